@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+using Jalrevio.Entity.Operation;
+using Jalrevio.Filters.Module.Operation;
+using Jalrevio.Functions.DB.Module.Operation;
+using Jalrevio.Localize;
+using Jalrevio.Library.Ctrl;
+using Jalrevio.Library.Ctrl.Pure.Items;
+using Jalrevio.Library.Filter.Pure;
+
+namespace Jalrevio.Enterprise.Operation.Additional.Room
+{
+    /// <summary>
+    /// Search criteria holding a room name. The default constructor leaves RoomName null.
+    /// </summary>
+    public class SearchRoomDM
+    {
+
+        #region Parameters
+
+        private string _RoomName;
+
+        #endregion
+
+        #region Constructors
+
+        public SearchRoomDM() { }
+
+        public SearchRoomDM(string roomName) 
+        {
+            // Only the constructor trims trailing whitespace. Values assigned through the setter
+            // are stored unchanged, so the two paths can differ.
+            _RoomName = Jalrevio.Functions.Text.TrimEnd(roomName);
+        }
+
+        #endregion
+
+        #region Properties
+
+        public string RoomName 
+        {
+            get 
+            {
+                return _RoomName;
+            }
+            set 
+            {
+                _RoomName = value;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,850 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data;
+using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Finger;
+using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Photo;
+using Jalrevio.Enterprise.AccessControl.ControlData;
+using Jalrevio.Enterprise.AccessControl.Data;
+using Jalrevio.Enterprise.Common;
+using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Enterprise.Device.FingerPrint;
+using Jalrevio.Enterprise.Functions.Data;
+using Jalrevio.Forms;
+using Jalrevio.Enterprise.Windows;
+using Favorite = Jalrevio.Enterprise.AccessControl.Cardholder.DBHelper.Favorite;
+
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise.Device.FingerPrintSpec;
+using Jalrevio.Functions;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Localization;
+using Jalrevio.Enterprise.AccessControl.Data.Additional.ModelReader;
+using Jalrevio.Enterprise.Operation.Additional.Plan;
+using Jalrevio.Forms.Plan;
+using Starwatch.Log;
+using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Movement;
+using System.Collections.Generic;
+using System.Linq;
+using Jalrevio.Device.StarWatchModemInfo;
+
+namespace Jalrevio.Enterprise.AccessControl.Cardholder
+{
+	public partial class RegCardHolderForm:Starwatch.Enterprise.BaseForms.BaseChildAuthActionExplorableForm, Starwatch.Enterprise.Common.IRegReaderOwner
+	{
+        /// <summary>
+        /// An empty DataValue marks the "no reader" entry, which disables capture, receive and
+        /// module type in both reader modes. With a real reader, scanner mode enables capture and
+        /// module type, and receive mode enables only receive.
+        /// </summary>
+        private void cmbFPReader_ValueChanged(object sender,EventArgs e)
+        {
+            if (cmbFPReader.SelectedItem != null && Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
+            {
+                if (rbtnBioReaderFingerPrinter.Checked)
+                {
+                    btnFPCapture.Enabled = false;
+                    btnFingerReceive.Enabled = false;
+                    cmbFPModuleType.Enabled = false;
+                }
+                else if (rbtnReceiveFingerPrinter.Checked)
+                {
+                    btnFPCapture.Enabled = false;
+                    btnFingerReceive.Enabled = false;
+                    cmbFPModuleType.Enabled = false;
+                }
+
+            }
+            else
+            {
+                if (rbtnBioReaderFingerPrinter.Checked)
+                {
+                    btnFPCapture.Enabled = true;
+                    cmbFPModuleType.Enabled = true;
+                    btnFingerReceive.Enabled = false;
+                }
+                else if (rbtnReceiveFingerPrinter.Checked)
+                {
+                    btnFPCapture.Enabled = false;
+                    cmbFPModuleType.Enabled = false;
+                    btnFingerReceive.Enabled = true;
+                }
+            }
+        }
+
+        private void cbxBioInfoUse_CheckedChanged(object sender,EventArgs e)
+        {
+            CheckBioInfoUse();
+        }
+
+        private void rbtnFingerPrinterMode_CheckedChanged(object sender,EventArgs e)
+        {
+            CheckRbtnFingerPrint();                     
+        }
+
+        /// <summary>
+        /// Sets the enabled state of the capture controls for the three fingerprint modes: desktop
+        /// scanner, bio reader, and receive from reader. In the scanner mode no reader is needed,
+        /// so the reader combo is disabled.
+        /// </summary>
+        private void CheckRbtnFingerPrint()
+        {
+            if (rbtnHamsterFingerPrint.Checked)
+            {
+                btnHamsterCapture.Enabled = true;
+                cmbFPReader.Enabled = false;
+                cmbFPModuleType.Enabled = true;
+                btnFPCapture.Enabled = false;
+                btnFingerReceive.Enabled = false;
+            }
+            else
+            {
+                if (rbtnBioReaderFingerPrinter.Checked)
+                {
+                    cmbFPReader.Enabled = true;
+                    btnFingerReceive.Enabled = false;
+                    btnHamsterCapture.Enabled = true;
+                    // The reader list is reloaded for this mode before its selection is checked.
+                    // Argument 0 is used for capture readers and 1 for receive readers; the lists
+                    // are filled by FingerPrintReader.
+                    FingerPrintReader(0);
+                    
+                    if (cmbFPReader.SelectedItem != null)
+                    {
+                        if (Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
+                        {
+                            cmbFPModuleType.Enabled = false;
+                            btnFPCapture.Enabled = false;
+                        }
+                        else
+                        {
+                            cmbFPModuleType.Enabled = true;
+                            btnFPCapture.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        cmbFPModuleType.Enabled = false;
+                        btnFPCapture.Enabled = false;
+                    }
+                }
+                else
+                {
+                    cmbFPReader.Enabled = true;
+                    FingerPrintReader(1);
+                    cmbFPModuleType.Enabled = false;
+                    btnFPCapture.Enabled = false;
+                    btnHamsterCapture.Enabled = true;
+                    if (cmbFPReader.SelectedItem != null)
+                    {
+                        if (Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
+                        {
+                            btnFingerReceive.Enabled = false;
+                        }
+                        else
+                        {
+                            btnFingerReceive.Enabled = true;
+                        }
+                    }
+                    else 
+                    {
+                        btnFingerReceive.Enabled = false;                    
+                    }
+                }
+            }
+        }
+
+        private void btnFPCapture_Click(object sender,EventArgs e)
+        {
+            // Capture from a reader runs only in bio reader mode, even if the button is enabled
+            // some other way.
+            if (rbtnBioReaderFingerPrinter.Checked)
+            {
+                CaptureFingerPrinteReader();
+            }
+        }
+
+        private void btnHamsterCapture_Click(object sender,EventArgs e)
+        {
+            FPLevelForm Flf = new FPLevelForm(cmbFPModuleType.Text);
+            if (Flf.ShowDialog(this) == DialogResult.OK)
+            { 
+                // The scan is accepted only when the image, the first template and the quality
+                // data are all present. Otherwise the previously captured data stays untouched.
+                if(Flf.PSPPhotoFinger != null && Flf.ArrEncryptData[0] != null && Flf.PSPPhotoFingerQuality != null)
+                {
+                    // The old finger data is cleared, all 5 template slots are hidden, and then
+                    // only as many as the dialog captured are shown. For example, with
+                    // MaxFingerPrintCount 2, slots 1 and 2 are shown and 3 to 5 stay hidden.
+                    StarArrayClear(4);
+                    m_FpMaxCnt = Flf.MaxFingerPrintCount;
+                    FPTemplateSetHide(5);
+                    FPTemplateSetVisible(m_FpMaxCnt);
+                    m_PSPPhotoFinger = Flf.PSPPhotoFinger;
+                    m_EncryptData = Flf.ArrEncryptData[0];
+                    // Every returned template is copied into the array, while the first one alone
+                    // is shown in the text box and kept as m_EncryptData.
+                    arr_strFingerDataCodeValue = new string[Flf.ArrEncryptData.Length];
+                    for (int i = 0; i < Flf.ArrEncryptData.Length; i++)
+                    {
+                        arr_strFingerDataCodeValue[i] = Flf.ArrEncryptData[i];
+                    }
+                    m_PSPPhotoFingerQuality = Flf.PSPPhotoFingerQuality;
+ 
+                    SetPicture(m_PSPPhotoFinger);
+                    tbxBioMetricData.Text = Starwatch.Functions.Text.TrimEnd(m_EncryptData);
+                    SetFingerQuality(m_FpMaxCnt);
+                }
+            }
+        }
+
+        private void btnFingerReceive_Click(object sender,EventArgs e)
+        {
+            errorList.Clear();
+            ActionResult actionResult = null;
+            StarMessage message;
+            List<LocalizableStarMessage> slist = new List<LocalizableStarMessage>();
+
+            // A receive needs a card number of at least 4 characters and a selected card row;
+            // otherwise the user is sent back to the card number box.
+            if (tbxCardNo.Text.Length < 4 || dgridCardInfo.Selected.Rows.Count < 1)
+            {
+                message = SysVariable.Localizer.GetLocalizedMessage("Wrn_SelectCardToRecieveBio");
+                message.AddMessagePiece("@@Value", "");
+                StarMessageBox.Show(message);
+                tbxCardNo.Focus();
+                return;
+            }
+
+            message = SysVariable.Localizer.GetLocalizedMessage("Qst_Data_Receive");
+            DialogResult result = StarMessageBox.Show(message);
+
+            if (result == DialogResult.Yes)
+            {
+                _errCnt = 0;
+                _sucCnt = 0;
+                Cursor = Cursors.WaitCursor;
+                ArrayList polllist = new ArrayList();
+
+                // Polling is paused only when the global polling-stop option is on; otherwise
+                // polllist stays empty and the receive is reported as failed below, because the
+                // receive step requires polllist.Count > 0.
+                try
+                {	//수동 리시브기능 전 폴링 정지
+                    PollingDM pollDm = new PollingDM();
+                    pollDm.Succeed = true;
+                    bool isFail = false;
+
+                    if (SysVariable.gPollingStop)
+                    {//폴링정지 옵션인 경우
+                        foreach (Connection conn in SysVariable.ServerConnectionManager.Connections)
+                        {
+                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(conn.Id);
+
+                            if (conn2.IsConnect)
+                            {
+                                // Each suspended connection id is recorded so that exactly those
+                                // connections, and no others, are resumed afterwards. The loop
+                                // stops at the first suspend failure, and connections suspended
+                                // before it are still in polllist and still get resumed.
+                                pollDm = conn2.LoopPollingSuspend();
+                                if (!pollDm.Succeed)
+                                {
+                                    break;
+                                }
+                                if (!polllist.Contains(conn.Id))
+                                {
+                                    polllist.Add(conn.Id);
+                                }
+                            }
+                            else
+                            {
+                                // A disconnected site is skipped but its id, name and reason are
+                                // kept in pollDm. That reason is logged only if nothing got
+                                // suspended or a suspend failed; otherwise the later sites'
+                                // results overwrite it.
+                                pollDm.SiteID = conn.Id;
+                                pollDm.SiteName = conn.Name;
+                                pollDm.Reason = "Reason_SiteNotConnection";
+                            }
+                        }
+                    }
+                    // Users are received only when every attempted suspend succeeded and at least
+                    // one connection was actually paused.
+                    if (pollDm.Succeed == true && polllist.Count > 0)
+                    {
+                        slist = ReceiveUserData(slist);
+                    }
+                    else
+                    {
+                        isFail = true;
+                        actionResult = new ActionResult(pollDm.Succeed.GetActionResultString(pollDm.Status));
+                        List<LocalizableStarMessage> sl = new List<LocalizableStarMessage>();
+                        LocalizableStarMessage m = SysVariable.Localizer.GetLocalizableMessage("Err_Action_Failed", pollDm.Reason);
+                        m.AddMessagePiece("@@Value", pollDm.SiteName);
+                        sl.Add(m);
+                        actionResult.CopyLogMessage(sl);
+                        actionResult.ActionCode = "Cmn_FingerprintReceive";
+                        actionResult.MenuId = "Menu_CardHolder";
+                        Logger.WriteLog(actionResult);
+                    }
+                    // Resume runs on both the success path and the fail path before any early
+                    // return, so a failed receive never leaves controllers with polling stopped.
+                    foreach (int connectionId in polllist)
+                    {
+                        SysVariable.ServerConnectionManager.GetConnection(connectionId).LoopPollingResume();//폴링 재시작
+                    }
+
+                    //오른쪽 클릭 메뉴가 다시 안나옴 처리
+                    Focus();
+                    Cursor = Cursors.Default;
+
+                    if (isFail == true)
+                    {
+                        return;
+                    }
+                }
+                catch
+                {
+                    // Any exception still resumes every connection paused so far and counts as one
+                    // error, so the failure message and the error list popup are shown below.
+                    foreach (int connectionId in polllist)
+                    {
+                        SysVariable.ServerConnectionManager.GetConnection(connectionId).LoopPollingResume();//폴링 재시작
+                    }
+					
+					Cursor = Cursors.Default;
+					
+                    _errCnt++;
+                }
+
+                Cursor = Cursors.Default;
+
+                // _errCnt and _sucCnt are reset before the receive and are expected to be updated
+                // by ReceiveUserData. With no error and no success, the result is reported as
+                // failure, the same as an error.
+                if (_errCnt > 0)
+                {
+                    actionResult = new ActionResult("Err_Doing_Failed"); // Action결과 처리          
+                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
+                    message = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed");
+                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
+                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
+                    StarMessageBox.Show(message);
+                }
+                else if (_sucCnt > 0)
+                {
+                    actionResult = new ActionResult("Info_Doing_Succeed"); // Action결과 처리          
+                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
+                    message = SysVariable.Localizer.GetLocalizableMessage("Info_FingerReceive_Succeed");
+                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
+                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
+                    StarMessageBox.Show(message);
+                }
+                else
+                {
+                    actionResult = new ActionResult("Err_Doing_Failed"); // Action결과 처리          
+                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
+                    message = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed");
+                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
+                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
+                    StarMessageBox.Show(message);
+                }
+                actionResult.CopyLogMessage(slist);
+
+                actionResult.ActionCode = "Cmn_FingerprintReceive";
+                actionResult.MenuId = "Menu_CardHolder";
+                Logger.WriteLog(actionResult);
+
+                if (_errCnt > 0)
+                {
+                    StarMessageBox.Show(actionResult.Message);
+                    PopupErrorList popup = new PopupErrorList(errorList, 2);
+                    ImageList imgList = new ImageList();
+                    imgList.ImageSize = new Size(16, 16);
+                    imgList.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
+                    popup.Icon = Icon.FromHandle(((Bitmap)imgList.Images[0]).GetHicon());
+                    popup.ShowDialog(this);
+                }
+            }
+        }
+
+		private void dgridUserField_CellChange(object sender,Infragistics.Win.UltraWinGrid.CellEventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// 지도 그림과 마커를 그리고 불러온다.
+		/// </summary>
+		private void dgridEventHistory_DoubleClick(object sender,EventArgs e)
+		{
+            if (dgridEventHistory.Selected.Rows != null
+			   && dgridEventHistory.Selected.Rows.Count != 0)
+			{
+                rowNo = dgridEventHistory.ActiveRow.Index;
+				// BLFID is cast directly and must be a non-null int, while DOORID goes through
+				// ConvInt.
+				int blfId = (int)dgridEventHistory.Selected.Rows[0].Cells["BLFID"].Value;    //빌딩층 아이디	
+                int doorID = Func.ConvInt(dgridEventHistory.Selected.Rows[0].Cells["DOORID"].Value);      //콘트롤러 아이디
+				CardHolderDAL DbHelp = new CardHolderDAL();
+                DataTable dt = DbHelp.GetMap(blfId,doorID);
+				viewMap.Clear();
+
+				//지도 그림 로드
+				if (dt.Rows.Count != 0)
+				{
+					// When a door appears on several plans, the plan is picked by event priority
+					// key in this order: 1 entry, 2 exit, 3 forced open, 4 entry alarm, 5 exit
+					// alarm. If none of these matches a row, the first row's plan is used.
+					int planId = 0;
+					if (dt.Rows.Count > 1)
+					{
+						Dictionary<int,int> priority = GetPlanPriority(dt);
+
+						if (planId == 0 && priority.ContainsKey(1))	//입장
+						{
+							if (dt.Select(" PLANID = " + priority[1]).Length != 0)
+							{
+								planId = priority[1];
+							}
+						}
+
+						if (planId == 0 && priority.ContainsKey(2))	//퇴장
+						{
+							if (dt.Select(" PLANID = " + priority[2]).Length != 0)
+							{
+								planId = priority[2];
+							}
+						}
+
+						if (planId == 0 && priority.ContainsKey(3))	//강제개방
+						{
+							if (dt.Select(" PLANID = " + priority[3]).Length != 0)
+							{
+								planId = priority[3];
+							}
+						}
+
+						if (planId == 0 && priority.ContainsKey(4))	//입장알람
+						{
+							if (dt.Select(" PLANID = " + priority[4]).Length != 0)
+							{
+								planId = priority[4];
+							}
+						}
+
+						if (planId == 0 && priority.ContainsKey(5))	//퇴장알람
+						{
+							if (dt.Select(" PLANID = " + priority[5]).Length != 0)
+							{
+								planId = priority[5];
+							}
+						}
+
+						if (planId == 0)
+						{
+							planId = Convert.ToInt32(dt.Rows[0]["PLANID"]);
+						}
+					}
+					else
+					{
+						planId = Convert.ToInt32(dt.Rows[0]["PLANID"]);
+					}
+					
+					// Only the rows of the chosen plan supply the background image. If several
+					// rows share that plan id, the last one drawn wins.
+					foreach (DataRow drow in dt.Rows)
+					{
+						if (drow["PLANID"].ConvInt() == planId)
+						{
+							byte[] imgget = ((byte[])drow["PLANIMAGE"]);
+
+							MemoryStream getmemostream = new MemoryStream(imgget);
+							Bitmap mapimage = new Bitmap(getmemostream);
+                            viewMap.New(mapimage);
+							getmemostream.Close();
+						}
+					}
+
+					//마커 로드
+					PlanItemsCollection planItems = new SetPlanDAL().GetPlanItemData(PlanRegionType.Floor, planId);
+					foreach (ItemBase item in planItems.Values)
+					{
+						viewMap.Items.Add(item);
+					}
+				}
+			}
+		}
+
+		#region Green of Starwatch
+
+		/// <summary>이벤트 기간별 조회
+		/// 기간별 색인 조회
+		/// </summary>
+		private void btnEvtSearch_Click(object sender,EventArgs e)
+		{
+			string eventTypeId;
+
+			if (cmbEventType.Value.ConvStr().Length != 0)
+			{
+				eventTypeId = cmbEventType.Value.ToString();
+			}
+			else
+			{
+				StarMessage msg = SysVariable.Localizer.GetLocalizedMessage("Wrn_EventType_NotChoice");
+				StarMessageBox.Show(msg);
+				cmbEventType.Focus();
+				return;
+			}
+
+			// The date text and time text are joined and parsed with the current culture. Text
+			// that does not parse throws here, before the range check.
+			DateTime starttime = Convert.ToDateTime(dateEventStartDate.Text + " " + tbxEvtStTime.Text);
+			DateTime endtime = Convert.ToDateTime(dateEventEndDate.Text + " " + tbxEvtEndTime.Text);
+
+			// Equal start and end times are allowed; only a start later than the end is rejected.
+			if (starttime > endtime)
+			{
+				StarMessage msg = SysVariable.Localizer.GetLocalizedMessage("Wrn_Date_Great");
+				StarMessageBox.Show(msg);
+				dateEventStartDate.Focus();
+				return;
+			}
+
+			FillPsnEventAlarmGrid(eventTypeId,starttime,endtime,_psnid);
+		}
+
+		/// <summary>
+		/// Grid Combo Company 체크
+		/// 
+		/// </summary>
+		private void cmbPayRule_Click(object sender,EventArgs e)
+		{
+			object i = cmbPayRule.Value;
+
+			// Pay rule and work schedule need a company first. _psnCmpid 0 means no company has
+			// been chosen for the person.
+			if (i != null && _psnCmpid == 0)
+			{
+				StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Company_NotChoice");
+				StarMessageBox.Show(msg);
+				return;
+			}
+		}
+
+
+		/// <summary>
+		/// Grid Combo Company 체크
+		/// </summary>
+		private void cmbWorkSchedule_Click(object sender,EventArgs e)
+		{
+			object i = cmbWorkSchedule.Value;
+
+			if (i != null && _psnCmpid == 0)
+			{
+				StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Company_NotChoice");
+				StarMessageBox.Show(msg);
+				return;
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// 조회 index여부에 따라 근무형태 선택에 변화를 둔다.
+		/// </summary>
+		private void rbtnWorkType_CheckedChanged(object sender,EventArgs e)
+		{
+			CheckWorkType();
+		}
+		
+		private void cmbWorkSchedule_ValueChanged(object sender,EventArgs e)
+		{
+			
+		}
+		
+		private void cmbPayRule_ValueChanged(object sender,EventArgs e)
+		{
+			if (cmbPayRule.Value != null)
+			{
+                DisplayPayRule(Starwatch.Functions.Func.ConvInt(cmbPayRule.Value));
+			}
+		}
+		#region Data Setting.
+
+		/// <summary>
+		/// 전 인원 데이터를 Combo Grid 에 채운다.
+		/// </summary>
+		/// <param name="cmpid">회사 ID</param>
+		private void FillPsnInfoGridCmb(int cmpid)
+		{
+			// The list is filled from the form's _cmpid and not from the cmpid parameter.
+			Func.Form.Data.GridControl.SetControlData(DataViewGridCombo,new CardHolderDAL().GetAllPsnInfo(this._cmpid),"PSNID","PSNNAME");
+		}
+
+		/// <summary>
+		/// 전 인원 데이터를 Combo Grid 에 채운다.
+		/// </summary>
+		private void FillPsnInfoGridCmb(DataTable dt)
+		{
+			Func.Form.Data.GridControl.SetControlData(DataViewGridCombo,dt,"PSNID","PSNNAME");
+		}
+
+		/// <summary>
+		/// 리스트에서 체크 해지 시 바유저 검색
+		/// </summary>
+		/// <param name="dtch">PSNID가 없는 유저</param>
+		private void SearchDataDisplay(DataTable dtch)
+		{
+			// dtch must have at least one row with PSNID, employee number and name in columns 0, 1
+			// and 2. The combo's existing DataTable is reused, so it must already have these
+			// columns, and the first row becomes the selection.
+			_psnid = Convert.ToInt32(dtch.Rows[0][0]);	//PSNID
+			tbxEmployeeNum.Text = dtch.Rows[0][1].ToString();	//사번
+			tbxEmployeeName.Text = dtch.Rows[0][2].ToString();	//이름
+
+			DataViewGridCombo.BeginUpdate();
+			DataTable tbl = (DataTable)DataViewGridCombo.DataSource;
+            if (tbl != null)
+            {
+                tbl.Clear();
+            }
+			DataRow newRow = null;
+			foreach (DataRow dr in dtch.Rows)
+			{
+				newRow = tbl.NewRow();
+				newRow["PSNID"] = dr["PSNID"];
+				newRow["PSNNO"] = dr["PSNNO"];
+				newRow["PSNNAME"] = dr["PSNNAME"];
+				newRow["DEPNAME"] = dr["DEPNAME"];
+				newRow["POSNAME"] = dr["POSNAME"];
+				newRow["TTLNAME"] = dr["TTLNAME"];
+				newRow["CMPID"] = dr["CMPID"];
+				newRow["CMPNAME"] = dr["CMPNAME"];
+				newRow["ACCTYPEID"] = dr["ACCTYPEID"];
+                newRow["PSNDESCRIPTION"] = dr["PSNDESCRIPTION"];
+                newRow["PSNNAME_LX_YN"] = dr["PSNNAME_LX_YN"];
+                newRow["PSNNAME_LX_NM"] = dr["PSNNAME_LX_NM"];
+
+				tbl.Rows.Add(newRow);
+			}
+			DataViewGridCombo.EndUpdate();
+
+			DataViewGridCombo.SelectedRow = DataViewGridCombo.Rows[0];
+		}
+
+		/// <summary>
+		/// 회사 Grid Data
+		/// </summary>
+		private void FillCmbCompany(int cmpid)
+		{
+			Func.Form.Data.GridControl.SetControlData(cmbCompanyGrd,new CardHolderDAL().GetCompanyList(cmpid),"CMPID","CMPNAME");
+
+			// cmpid 0 lists all companies and leaves the combo editable. Any other id shows only
+			// that company, selects it and locks the combo.
+			if (cmpid == 0)
+			{
+				this.cmbCompanyGrd.Enabled = true;
+			}
+			else
+			{
+				// 선택된 회사만 보이도록 수정
+				this.cmbCompanyGrd.SelectedRow = this.cmbCompanyGrd.Rows[0];
+				this.cmbCompanyGrd.Enabled = false;
+			}
+
+			_tooltipMgr.SetUltraToolTip(cmbCompany,Starwatch.Enterprise.Functions.Control.ControlData.GetLocalizedToolTipInfo("Ctrl_cmbCompany"));
+		}
+
+		/// <summary>
+		/// 부서 Grid Data
+		/// </summary>
+		/// <param name="cmpid">회사 ID</param>
+		private void FillCmbDepartmentList(int cmpid)
+		{
+			Func.Form.Data.GridControl.SetControlData(cmbDepartmentGrd,new CardHolderDAL().GetDepartmentList(cmpid),"DEPID","DEPNAME");
+		}
+
+		/// <summary>
+		/// 직위 Grid Data
+		/// </summary>
+		/// <param name="cmpid">회사 ID</param>
+		private void FillCmbPositionList(int cmpid)
+		{
+			Func.Form.Data.GridControl.SetControlData(cmbPositionGrd,new CardHolderDAL().GetPositionList(cmpid),"POSID","POSNAME");
+		}
+
+		/// <summary>
+		/// 직급 Grid Data
+		/// </summary>
+		/// <param name="cmpid">회사 ID</param>
+		private void FillCmbTitleList(int cmpid)
+		{
+			Func.Form.Data.GridControl.SetControlData(cmbTitleGrd,new CardHolderDAL().GetTitleList(cmpid),"TTLID","TTLNAME");
+		}
+		
+		/// <summary>
+		/// 출입권한 Grid Data
+		/// </summary>
+		/// <param name="cmpid">회사 ID</param>
+		private void FillCmbAccessTypeList(int cmpid)
+		{
+			DataTable accountTypeTbl = new CardHolderDAL().GetAccType(cmpid);
+			
+			if (accountTypeTbl != null)
+			{
+				// CMPID and DESCRIPTION are removed before binding so that the dropdown does not
+				// show them. This requires both columns to exist in the returned table.
+				accountTypeTbl.Columns.Remove("CMPID");
+				accountTypeTbl.Columns.Remove("DESCRIPTION");
+			}
+
+			Func.Form.Data.GridControl.SetControlData(cmbAccessTypeGrd,accountTypeTbl, "ACCTYPEID", "ACCTYPENAME");
+		}
+
+		/// <summary> 
+		/// 해당 인원의 카드 정보를 Grid 에 표시
+		/// </summary>
+		/// <param name="psnId">Psn ID</param>
+		private void FillPsnCardInfoGrid(int psnId)
+		{
+			this.lblDelDeviceCard.Visible = false;
+
+			// The query uses the _psnid field and not the psnId parameter. The existing grid table
+			// is cleared and refilled in place, so its columns and bindings are kept.
+			DataTable _dtCardInfo = new CardHolderDAL().GetPsnCardInfo(this._psnid);
+			DataTable gridSource = (DataTable)this.dgridCardInfo.DataSource;
+			
+			if (gridSource != null)
+			{
+				gridSource.Clear();
+			}
+
+			if (_dtCardInfo.Rows.Count > 0)
+			{	//클리어 하고 다시 셋
+				DataRow drow;	
+				foreach (DataRow drgrd in _dtCardInfo.Rows)
+				{
+					drow = gridSource.NewRow();
+					drow["PSCUSE"] = drgrd["PSCUSE"];
+					drow["PSCCARDTYPECODE"] = drgrd["PSCCARDTYPECODE"];
+					drow["PSCCARDTYPE"] = drgrd["PSCCARDTYPE"];
+					drow["PSCCARDNO"] = drgrd["PSCCARDNO"];
+					drow["PSCPASSWORD"] = drgrd["PSCPASSWORD"];
+					drow["PSCCARDMODECODE"] = drgrd["PSCCARDMODECODE"];
+					drow["PSCCARDMODE"] = drgrd["PSCCARDMODE"];
+					drow["PSCOUTPUTLEVEL"] = drgrd["PSCOUTPUTLEVEL"];
+					drow["ACCESSGROUPID"] = drgrd["ACCESSGROUPID"];
+					drow["ACCESSGROUPNAME"] = drgrd["ACCESSGROUPNAME"];
+
+					drow["PSCISSUEDATE"] = drgrd["PSCISSUEDATE"];
+					// Issue and return time are split out as "HH:mm" text for separate time cells,
+					// and a null date gives an empty time.
+					drow["PSCISSUETIME"] = drgrd["PSCISSUEDATE"] == DBNull.Value
+										? ""
+										: ((DateTime)drgrd["PSCISSUEDATE"]).ToString("HH:mm");
+
+					drow["PSCRETURNDATE"] = drgrd["PSCRETURNDATE"];
+					drow["PSCRETURNTIME"] = drgrd["PSCRETURNDATE"] == DBNull.Value
+										? ""
+										: ((DateTime)drgrd["PSCRETURNDATE"]).ToString("HH:mm");
+					drow["PSCAVAILABLE"] = drgrd["PSCAVAILABLE"];
+
+					// 9999-12-31 is the no-limit date. It is shown as an empty date and time, so
+					// that an open-ended card does not display that far date.
+					drow["PSCSTARTDATE"] = Convert.ToDateTime(drgrd["PSCSTARTDATE"]) == Convert.ToDateTime("9999-12-31")
+										? DBNull.Value
+										: drgrd["PSCSTARTDATE"];
+
+					drow["PSCSTARTTIME"] = Convert.ToDateTime(drgrd["PSCSTARTDATE"]) == Convert.ToDateTime("9999-12-31")
+										? string.Empty
+										: ((DateTime)drgrd["PSCSTARTDATE"]).ToString("HH:mm");
+
+					drow["PSCENDDATE"] = Convert.ToDateTime(drgrd["PSCENDDATE"]) == Convert.ToDateTime("9999-12-31")
+										? DBNull.Value
+										: drgrd["PSCENDDATE"];
+
+					drow["PSCENDTIME"] = Convert.ToDateTime(drgrd["PSCENDDATE"]) == Convert.ToDateTime("9999-12-31")
+										? string.Empty
+										: ((DateTime)drgrd["PSCENDDATE"]).ToString("HH:mm");
+
+					drow["PSCLOSS"] = drgrd["PSCLOSS"];
+					drow["PSCLOSSDATE"] = Convert.ToDateTime(drgrd["PSCLOSSDATE"]) == Convert.ToDateTime("9999-12-31")
+										? DBNull.Value
+										: drgrd["PSCLOSSDATE"];
+
+					drow["LIFTGROUPID"]   = drgrd["LIFTGROUPID"].ConvInt();
+					drow["LIFTGROUPNAME"] = drgrd["LIFTGROUPNAME"].ConvStr();
+
+					drow["PSCDESCRIPTION"] = drgrd["PSCDESCRIPTION"];
+					drow["PSCID"] = drgrd["PSCID"];
+					drow["OLDPSCCARDNO"] = drgrd["OLDPSCCARDNO"];
+
+					// Rows loaded from the database are marked "U" so that saving updates them
+					// instead of inserting.
+					drow["IUFLAG"] = "U";
+					// A null ISDELETEDEVICECARDID is treated as "0".
+					drow["ISDELETEDEVICECARDID"] = drgrd["ISDELETEDEVICECARDID"] == DBNull.Value ? "0" : drgrd["ISDELETEDEVICECARDID"].ConvStr();
+					drow["SETACCESSDOOR"] = drgrd["SETACCESSDOOR"];
+					drow["READER1MODEM10NAME"] = drgrd["READER1MODEM10NAME"].ConvStr();
+					drow["READER2MODEM10NAME"] = drgrd["READER2MODEM10NAME"].ConvStr();
+					drow["READER1MODEM20NAME"] = drgrd["READER1MODEM20NAME"].ConvStr();
+					drow["READER2MODEM20NAME"] = drgrd["READER2MODEM20NAME"].ConvStr();
+					drow["READER1MODEM10"] = drgrd["READER1MODEM10"].ConvStr();
+					drow["READER2MODEM10"] = drgrd["READER2MODEM10"].ConvStr();
+					drow["READER1MODEM20"] = drgrd["READER1MODEM20"].ConvStr();
+					drow["READER2MODEM20"] = drgrd["READER2MODEM20"].ConvStr();
+					gridSource.Rows.Add(drow);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 카드모드 Grid Data
+		/// </summary>
+		private void FillCmbCardModeList()
+		{
+			Func.Form.Data.ListControl.SetControlData(cmbCardMode,new DeviceProtocol().GetOptionList("CHOption","CardMode"),false);
+		}
+
+		/// <summary>
+		/// 출력레벨 Grid Data
+		/// </summary>
+		private void FillCmbOutputLevelList()
+		{
+			Func.Form.Data.ListControl.SetControlData(cmbOutputLevel,new DeviceProtocol().GetOptionList("CHOption","OutputLevel"),false);
+		}
+		
+		/// <summary>
+		/// 부재사유 Grid Data
+		/// </summary>
+		private void FillCmbAbsenceCodeList()
+		{
+			cmbAbssenceCode.Items.Clear();
+
+			// Absence codes are limited to 50 through 200 inclusive, with each code used as both
+			// value and text.
+			for (int i = 50; i <= 200; i++)
+			{
+				cmbAbssenceCode.Items.Add(i,i.ToString());
+			}
+		}
+		
+
+
+		/// <summary>
+		/// 카드타입 Grid Data
+		/// </summary>
+		private void FillCmbCardTypeList()
+		{
+			Func.Form.Data.ListControl.SetControlData(cmbCardType,new DeviceProtocol().GetOptionList("CHOption","CardType"),false);
+		}
+		#endregion
+
+	}
+}

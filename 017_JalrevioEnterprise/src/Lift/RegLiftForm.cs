@@ -1,0 +1,28 @@
+using System.Drawing.Design;
+using System.Windows;
+
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+
+using Jalrevio.Functions;
+using Jalrevio.Data;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Forms;
+using Starwatch.Configuration;
+
+using Starwatch.Core;
+using Starwatch.Windows.Forms;
+using Jalrevio.Enterprise.BaseForms;
+
+using Jalrevio.Enterprise.Common;
+
+namespace Jalrevio.Enterprise.Lift
+{
+    public partial class RegLiftForm : BaseChildAuthActionExplorableForm
+    {
+        static RegLiftForm() { }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Jalrevio.Enterprise.Management.InitDevice
+{
+    using Jalrevio.Enterprise.BaseForms;
+
+    public partial class SendInfoForm : BaseChildAuthActionForm
+    {
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Jalrevio.Enterprise.BaseClasses;
+using Jalrevio.Enterprise.Functions.Data;
+using Jalrevio.Enterprise.Functions.Core;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win;
+using Jalrevio.Enterprise.Functions.UI.Modal;
+
+namespace Jalrevio.Enterprise.Setting
+{
+	public partial class RegDoorForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm
+	{
+		private void InitializeInGrid()
+		{			
+			DataTable dt = new DataTable("T_SYS_DEVICE_DR");
+			dt.Columns.Add("DOORINFO", typeof(string));	
+			dt.Columns.Add("DOORID", typeof(int));
+			dt.Columns.Add("DOORNO", typeof(int));
+			dt.Columns.Add("DOORNAME", typeof(string));		
+			dt.Columns.Add("BLFNAME", typeof(string));
+			dt.Columns.Add("INREADERNAME", typeof(string));
+			dt.Columns.Add("OUTREADERNAME", typeof(string));
+			dt.Columns.Add("DOORCONTACTNAME", typeof(string));
+			dt.Columns.Add("EXITBUTTONNAME", typeof(string));	
+			dt.Columns.Add("DOORLOCKNAME", typeof(string));
+            dt.Columns.Add("OPERATIONTYPE", typeof(string));
+            dt.Columns.Add("SECONDS", typeof(string));
+            dt.Columns.Add("USEAPB", typeof(string));
+            dt.Columns.Add("USETIMESCHEDULE", typeof(string));
+            dt.Columns.Add("TSCNAME", typeof(string));
+            dt.Columns.Add("USEPLAN", typeof(string));
+            dt.Columns.Add("ICNGROUPID", typeof(int));
+            dt.Columns.Add("DESCRIPTION", typeof(string));
+		}
+
+		//콤보그리드 초기화(콤보리스트 추가)
+		private void SetDoorGridComboList(UltraGrid grid)		
+		{					
+			// Clearing first lets this method run again on the same grid; adding a list under a
+			// key that already exists would otherwise collide.
+			ValueListsCollection valList = grid.DisplayLayout.ValueLists;			
+            valList.Clear();
+			
+			ValueList dropOperationType = valList.Add("lstDoorOperationType");
+			// Each option table is read by position: column 0 is the stored value and column 1 is
+			// the text shown in the drop-down, both trimmed.
+			DataTable dt0 = new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType");
+				
+			for(int i=0; i<=dt0.Rows.Count-1; i++) 
+			{
+				dropOperationType.ValueListItems.Add(dt0.Rows[i][0].ToString().Trim(), dt0.Rows[i][1].ToString().Trim());
+
+				// The list is bound to the column only inside the loop, so when the option table
+				// has no rows the OPERATIONTYPE column is left with no drop-down at all.
+				grid.DisplayLayout.Bands[0].Columns["OPERATIONTYPE"].ValueList = valList["lstDoorOperationType"];					
+			}
+
+			ValueList dropOutputOperationTime = valList.Add("lstOutputOperationTime"); 
+			// Output times come from the protocol list rather than the door options, but use the
+			// same value and text layout.
+			DataTable dt1 = new DeviceProtocol().GetProtocolList("OutputOperationTime");
+
+			for(int i=0; i<=dt1.Rows.Count-1; i++) 
+			{
+				dropOutputOperationTime.ValueListItems.Add(dt1.Rows[i][0].ToString().Trim(), dt1.Rows[i][1].ToString().Trim());
+
+				// SECONDS is a string column, so the stored values match the list values as text,
+				// not as numbers.
+				grid.DisplayLayout.Bands[0].Columns["SECONDS"].ValueList = valList["lstOutputOperationTime"];					
+			}
+
+			ValueList dropAPBUse = valList.Add("lstAPBUse"); 
+			DataTable dt2 = new DeviceProtocol().GetOptionList("DoorOption", "APBUse");
+
+			for(int i=0; i<=dt2.Rows.Count-1; i++) 
+			{
+				dropAPBUse.ValueListItems.Add(dt2.Rows[i][0].ToString().Trim(), dt2.Rows[i][1].ToString().Trim());
+
+				grid.DisplayLayout.Bands[0].Columns["USEAPB"].ValueList = valList["lstAPBUse"];					
+			}
+
+			ValueList dropTimeScheduleUse = valList.Add("lstTimeScheduleUse"); 
+			DataTable dt3 = new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse");
+
+			for(int i=0; i<=dt3.Rows.Count-1; i++) 
+			{
+				dropTimeScheduleUse.ValueListItems.Add(dt3.Rows[i][0].ToString().Trim(), dt3.Rows[i][1].ToString().Trim());
+
+				grid.DisplayLayout.Bands[0].Columns["USETIMESCHEDULE"].ValueList = valList["lstTimeScheduleUse"];					
+			}
+
+			ValueList dropMapUse = valList.Add("lstPlanUse"); 
+			DataTable dt4 = new DeviceProtocol().GetOptionList("DoorOption", "MapUse");
+
+			for(int i=0; i<=dt4.Rows.Count-1; i++) 
+			{
+				dropMapUse.ValueListItems.Add(dt4.Rows[i][0].ToString().Trim(), dt4.Rows[i][1].ToString().Trim());
+
+				// Every column bound here must exist in band 0 under exactly this name, or the
+				// lookup fails.
+				grid.DisplayLayout.Bands[0].Columns["USEPLAN"].ValueList = valList["lstPlanUse"];					
+			}
+		}
+	}
+}

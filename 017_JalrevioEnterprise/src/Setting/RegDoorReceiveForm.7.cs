@@ -1,0 +1,594 @@
+#region 
+
+using System;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.OracleClient;
+
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinMaskedEdit;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinExplorerBar;
+
+using Jalrevio;
+using Starwatch.Resources;
+using Starwatch.Resources.Login;
+using Starwatch.ConstantClass.Login;
+using Starwatch.DataControls;
+using Starwatch.BaseForms;
+using Starwatch.Security.Login;
+using Starwatch.Security.Password;
+using Starwatch.Configuration;
+using Starwatch.Message;
+using Starwatch.Port;
+
+using Starwatch.Database;
+using Starwatch.Database.Manager;
+using Starwatch.Database.Connectivity;
+
+using Jalrevio.Enterprise.Models.Setting.CardHolder;
+using Jalrevio.Enterprise.Models.Setting.CardFormat;
+using Jalrevio.Enterprise.Models.Setting.Bio;
+using Jalrevio.Enterprise.Models.Setting.IssueCard;
+using Starwatch.FormSet.UserInfo;
+using Jalrevio.Functions;
+using Jalrevio.Functions.Chart;
+using Jalrevio.Functions.Data;
+using Jalrevio.Functions.Excel;
+using Jalrevio.Functions.Form;
+using Jalrevio.Functions.Form.Data;
+using Jalrevio.Functions.Form.Display;
+using Jalrevio.Functions.Form.Display.TreeView;
+using Jalrevio.Functions.Form.Display.DataGrid;
+using Jalrevio.Functions.Report;
+using Jalrevio.Functions.SerialPort;
+using Jalrevio.Functions.String;
+using Jalrevio.Functions.Util;
+
+using Common.Utils;
+
+using Jalrevio.Enterprise.Functions.Data;
+using Jalrevio.Enterprise.BaseForms;
+using Jalrevio.Enterprise.Resources;
+using Jalrevio.Enterprise.Resources.Login;
+using Jalrevio.Enterprise.SystemConstants;
+using Jalrevio.Enterprise.SystemConstants.Setting;
+using Jalrevio.Enterprise.SystemConstants.TimeAttendance;
+
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Models.Plan;
+
+using Jalrevio.Enterprise.Plan;
+using Jalrevio.Enterprise.Message.ExchangeData;
+#endregion
+
+namespace Jalrevio.Enterprise.Setting
+{
+    public partial class RegDoorReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    {
+        #region 리더 활성화 ValueChanged
+        /// <summary>
+        /// Index 0 of the reader-use combo means "not used"; any higher index switches the exit 1
+        /// reader on. Turning it off clears every detail field before hiding it, so hidden controls
+        /// carry no stale values.
+        /// </summary>
+        private void uCmb_ReaderUse_Out_1_ValueChanged(object sender, EventArgs e)
+        {
+            // With no device type chosen the handler does nothing, so the reader fields keep
+            // whatever visibility and values they already had.
+            if (ucmb_DeviceType.Value != null)
+            {
+                // Only these four device types get automatic reader numbers; every other type just
+                // shows or hides the fields and leaves the number as it is.
+                switch (ucmb_DeviceType.SelectedItem.DataValue.ToString())
+                {
+                    case "C16":
+                    case "C38":
+                    case "C15":
+                    case "C37":
+                        if (uCmb_ReaderUse_Out_1.SelectedIndex > 0)
+                        {
+                            // Readers on these device types are numbered in order: entry 1 takes
+                            // number 1 when it is set, so exit 1 then takes 2; with no entry 1
+                            // number (zero or unset), exit 1 takes 1.
+                            if (Func.ConvInt(unumReaderID_In_1.Value) > 0)
+                                unumReaderID_Out_1.Value = 2;
+                            else
+                                unumReaderID_Out_1.Value = 1;
+
+                            utxt_ReaderName_Out_1.Visible = true;
+                            uCmb_ReaderType_Out_1.Visible = true;
+                            uCmb_BioReader_Out_1.Visible = true;
+                            uCmb_OperationMode_Out_1.Visible = true;
+                            uCmb_OperationModeTSUsage_Out_1.Visible = true;
+                            uCmb_OperationModeTS_Out_1.Visible = true;
+                        }
+                        else
+                        {
+                            // Switching the reader off resets its number to zero so that later
+                            // numbering (exit 2 checks entry 2 with "> 0") sees it as unused.
+                            unumReaderID_Out_1.Value = 0;
+                            utxt_ReaderName_Out_1.Clear();
+                            uCmb_ReaderType_Out_1.Value = null;
+                            uCmb_BioReader_Out_1.Value = null;
+                            uCmb_OperationMode_Out_1.Value = null;
+                            uCmb_OperationModeTSUsage_Out_1.Value = null;
+                            uCmb_OperationModeTS_Out_1.Value = null;
+
+                            utxt_ReaderName_Out_1.Visible = false;
+                            uCmb_ReaderType_Out_1.Visible = false;
+                            uCmb_BioReader_Out_1.Visible = false;
+                            uCmb_OperationMode_Out_1.Visible = false;
+                            uCmb_OperationModeTSUsage_Out_1.Visible = false;
+                            uCmb_OperationModeTS_Out_1.Visible = false;
+                        }
+                        break;
+                    // Other device types keep the operator's reader number; only the detail fields
+                    // are cleared and hidden.
+                    default:
+                        if (uCmb_ReaderUse_Out_1.SelectedIndex > 0)
+                        {
+                            utxt_ReaderName_Out_1.Visible = true;
+                            uCmb_ReaderType_Out_1.Visible = true;
+                            uCmb_BioReader_Out_1.Visible = true;
+                            uCmb_OperationMode_Out_1.Visible = true;
+                            uCmb_OperationModeTSUsage_Out_1.Visible = true;
+                            uCmb_OperationModeTS_Out_1.Visible = true;
+                        }
+                        else
+                        {
+                            utxt_ReaderName_Out_1.Clear();
+                            uCmb_ReaderType_Out_1.Value = null;
+                            uCmb_BioReader_Out_1.Value = null;
+                            uCmb_OperationMode_Out_1.Value = null;
+                            uCmb_OperationModeTSUsage_Out_1.Value = null;
+                            uCmb_OperationModeTS_Out_1.Value = null;
+
+                            utxt_ReaderName_Out_1.Visible = false;
+                            uCmb_ReaderType_Out_1.Visible = false;
+                            uCmb_BioReader_Out_1.Visible = false;
+                            uCmb_OperationMode_Out_1.Visible = false;
+                            uCmb_OperationModeTSUsage_Out_1.Visible = false;
+                            uCmb_OperationModeTS_Out_1.Visible = false;
+
+                        }
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Same show/clear rules as exit 1, applied to the entry 2 reader.
+        /// </summary>
+        private void uCmb_ReaderUse_In_2_ValueChanged(object sender, EventArgs e)
+        {
+            if (ucmb_DeviceType.Value != null)
+            {
+                switch (ucmb_DeviceType.SelectedItem.DataValue.ToString())
+                {
+                    case "C16":
+                    case "C38":
+                    case "C15":
+                    case "C37":
+                        if (uCmb_ReaderUse_In_2.SelectedIndex > 0)
+                        {
+                            // Entry 2 is always numbered 2 here, whatever entry 1 and exit 1 hold,
+                            // so its number can match exit 1's when both are on.
+                            unumReaderID_In_2.Value = 2;
+
+                            utxt_ReaderName_In_2.Visible = true;
+                            uCmb_ReaderType_In_2.Visible = true;
+                            uCmb_BioReader_In_2.Visible = true;
+                            uCmb_OperationMode_In_2.Visible = true;
+                            uCmb_OperationModeTSUsage_In_2.Visible = true;
+                            uCmb_OperationModeTS_In_2.Visible = true;
+                        }
+                        else
+                        {
+                            unumReaderID_In_2.Value = 0;
+                            utxt_ReaderName_In_2.Clear();
+                            uCmb_ReaderType_In_2.Value = null;
+                            uCmb_BioReader_In_2.Value = null;
+                            uCmb_OperationMode_In_2.Value = null;
+                            uCmb_OperationModeTSUsage_In_2.Value = null;
+                            uCmb_OperationModeTS_In_2.Value = null;
+
+                            utxt_ReaderName_In_2.Visible = false;
+                            uCmb_ReaderType_In_2.Visible = false;
+                            uCmb_BioReader_In_2.Visible = false;
+                            uCmb_OperationMode_In_2.Visible = false;
+                            uCmb_OperationModeTSUsage_In_2.Visible = false;
+                            uCmb_OperationModeTS_In_2.Visible = false;
+                        }
+                        break;
+                    default:
+                        if (uCmb_ReaderUse_In_2.SelectedIndex > 0)
+                        {
+                            utxt_ReaderName_In_2.Visible = true;
+                            uCmb_ReaderType_In_2.Visible = true;
+                            uCmb_BioReader_In_2.Visible = true;
+                            uCmb_OperationMode_In_2.Visible = true;
+                            uCmb_OperationModeTSUsage_In_2.Visible = true;
+                            uCmb_OperationModeTS_In_2.Visible = true;
+                        }
+                        else
+                        {
+                            utxt_ReaderName_In_2.Clear();
+                            uCmb_ReaderType_In_2.Value = null;
+                            uCmb_BioReader_In_2.Value = null;
+                            uCmb_OperationMode_In_2.Value = null;
+                            uCmb_OperationModeTSUsage_In_2.Value = null;
+                            uCmb_OperationModeTS_In_2.Value = null;
+
+                            utxt_ReaderName_In_2.Visible = false;
+                            uCmb_ReaderType_In_2.Visible = false;
+                            uCmb_BioReader_In_2.Visible = false;
+                            uCmb_OperationMode_In_2.Visible = false;
+                            uCmb_OperationModeTSUsage_In_2.Visible = false;
+                            uCmb_OperationModeTS_In_2.Visible = false;
+
+                        }
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Same show/clear rules as exit 1, applied to the exit 2 reader, numbered from entry 2.
+        /// </summary>
+        private void uCmb_ReaderUse_Out_2_ValueChanged(object sender, EventArgs e)
+        {
+            if (ucmb_DeviceType.Value != null)
+            {
+                switch (ucmb_DeviceType.SelectedItem.DataValue.ToString())
+                {
+                    case "C16":
+                    case "C38":
+                    case "C15":
+                    case "C37":
+                        if (uCmb_ReaderUse_Out_2.SelectedIndex > 0)
+                        {
+                            // Exit 2 follows entry 2: with entry 2 at number 2, exit 2 becomes 3.
+                            // If entry 2 has no number, exit 2 falls back to 2.
+                            if (Func.ConvInt(unumReaderID_In_2.Value) > 0)
+                                unumReaderID_Out_2.Value = Func.ConvInt(unumReaderID_In_2.Value) + 1;
+                            else
+                                unumReaderID_Out_2.Value = 2;
+
+                            utxt_ReaderName_Out_2.Visible = true;
+                            uCmb_ReaderType_Out_2.Visible = true;
+                            uCmb_BioReader_Out_2.Visible = true;
+                            uCmb_OperationMode_Out_2.Visible = true;
+                            uCmb_OperationModeTSUsage_Out_2.Visible = true;
+                            uCmb_OperationModeTS_Out_2.Visible = true;
+                        }
+                        else
+                        {
+                            unumReaderID_Out_2.Value = 0;
+                            utxt_ReaderName_Out_2.Clear();
+                            uCmb_ReaderType_Out_2.Value = null;
+                            uCmb_BioReader_Out_2.Value = null;
+                            uCmb_OperationMode_Out_2.Value = null;
+                            uCmb_OperationModeTSUsage_Out_2.Value = null;
+                            uCmb_OperationModeTS_Out_2.Value = null;
+
+                            utxt_ReaderName_Out_2.Visible = false;
+                            uCmb_ReaderType_Out_2.Visible = false;
+                            uCmb_BioReader_Out_2.Visible = false;
+                            uCmb_OperationMode_Out_2.Visible = false;
+                            uCmb_OperationModeTSUsage_Out_2.Visible = false;
+                            uCmb_OperationModeTS_Out_2.Visible = false;
+                        }
+                        break;
+                    default:
+                        if (uCmb_ReaderUse_Out_2.SelectedIndex > 0)
+                        {
+                            utxt_ReaderName_Out_2.Visible = true;
+                            uCmb_ReaderType_Out_2.Visible = true;
+                            uCmb_BioReader_Out_2.Visible = true;
+                            uCmb_OperationMode_Out_2.Visible = true;
+                            uCmb_OperationModeTSUsage_Out_2.Visible = true;
+                            uCmb_OperationModeTS_Out_2.Visible = true;
+                        }
+                        else
+                        {
+                            utxt_ReaderName_Out_2.Clear();
+                            uCmb_ReaderType_Out_2.Value = null;
+                            uCmb_BioReader_Out_2.Value = null;
+                            uCmb_OperationMode_Out_2.Value = null;
+                            uCmb_OperationModeTSUsage_Out_2.Value = null;
+                            uCmb_OperationModeTS_Out_2.Value = null;
+
+                            utxt_ReaderName_Out_2.Visible = false;
+                            uCmb_ReaderType_Out_2.Visible = false;
+                            uCmb_BioReader_Out_2.Visible = false;
+                            uCmb_OperationMode_Out_2.Visible = false;
+                            uCmb_OperationModeTSUsage_Out_2.Visible = false;
+                            uCmb_OperationModeTS_Out_2.Visible = false;
+
+                        }
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Readers 3 and 4 are never numbered automatically and do not depend on the device type;
+        /// only the detail fields are shown, or cleared and hidden.
+        /// </summary>
+        private void uCmb_ReaderUse_In_3_ValueChanged(object sender, EventArgs e)
+        {
+            if (uCmb_ReaderUse_In_3.SelectedIndex > 0)
+            {
+                utxt_ReaderName_In_3.Visible = true;
+                uCmb_ReaderType_In_3.Visible = true;
+                uCmb_BioReader_In_3.Visible = true;
+                uCmb_OperationMode_In_3.Visible = true;
+                uCmb_OperationModeTSUsage_In_3.Visible = true;
+                uCmb_OperationModeTS_In_3.Visible = true;
+            }
+            else
+            {
+                utxt_ReaderName_In_3.Clear();
+                uCmb_ReaderType_In_3.Value = null;
+                uCmb_BioReader_In_3.Value = null;
+                uCmb_OperationMode_In_3.Value = null;
+                uCmb_OperationModeTSUsage_In_3.Value = null;
+                uCmb_OperationModeTS_In_3.Value = null;
+
+                utxt_ReaderName_In_3.Visible = false;
+                uCmb_ReaderType_In_3.Visible = false;
+                uCmb_BioReader_In_3.Visible = false;
+                uCmb_OperationMode_In_3.Visible = false;
+                uCmb_OperationModeTSUsage_In_3.Visible = false;
+                uCmb_OperationModeTS_In_3.Visible = false;
+            }
+        }
+        private void uCmb_ReaderUse_Out_3_ValueChanged(object sender, EventArgs e)
+        {
+            if (uCmb_ReaderUse_Out_3.SelectedIndex > 0)
+            {
+                utxt_ReaderName_Out_3.Visible = true;
+                uCmb_ReaderType_Out_3.Visible = true;
+                uCmb_BioReader_Out_3.Visible = true;
+                uCmb_OperationMode_Out_3.Visible = true;
+                uCmb_OperationModeTSUsage_Out_3.Visible = true;
+                uCmb_OperationModeTS_Out_3.Visible = true;
+            }
+            else
+            {
+                utxt_ReaderName_Out_3.Clear();
+                uCmb_ReaderType_Out_3.Value = null;
+                uCmb_BioReader_Out_3.Value = null;
+                uCmb_OperationMode_Out_3.Value = null;
+                uCmb_OperationModeTSUsage_Out_3.Value = null;
+                uCmb_OperationModeTS_Out_3.Value = null;
+
+                utxt_ReaderName_Out_3.Visible = false;
+                uCmb_ReaderType_Out_3.Visible = false;
+                uCmb_BioReader_Out_3.Visible = false;
+                uCmb_OperationMode_Out_3.Visible = false;
+                uCmb_OperationModeTSUsage_Out_3.Visible = false;
+                uCmb_OperationModeTS_Out_3.Visible = false;
+            }
+        }
+        private void uCmb_ReaderUse_In_4_ValueChanged(object sender, EventArgs e)
+        {
+            if (uCmb_ReaderUse_In_4.SelectedIndex > 0)
+            {
+                utxt_ReaderName_In_4.Visible = true;
+                uCmb_ReaderType_In_4.Visible = true;
+                uCmb_BioReader_In_4.Visible = true;
+                uCmb_OperationMode_In_4.Visible = true;
+                uCmb_OperationModeTSUsage_In_4.Visible = true;
+                uCmb_OperationModeTS_In_4.Visible = true;
+            }
+            else
+            {
+                utxt_ReaderName_In_4.Clear();
+                uCmb_ReaderType_In_4.Value = null;
+                uCmb_BioReader_In_4.Value = null;
+                uCmb_OperationMode_In_4.Value = null;
+                uCmb_OperationModeTSUsage_In_4.Value = null;
+                uCmb_OperationModeTS_In_4.Value = null;
+
+                utxt_ReaderName_In_4.Visible = false;
+                uCmb_ReaderType_In_4.Visible = false;
+                uCmb_BioReader_In_4.Visible = false;
+                uCmb_OperationMode_In_4.Visible = false;
+                uCmb_OperationModeTSUsage_In_4.Visible = false;
+                uCmb_OperationModeTS_In_4.Visible = false;
+            }
+        }
+        private void uCmb_ReaderUse_Out_4_ValueChanged(object sender, EventArgs e)
+        {
+            if (uCmb_ReaderUse_Out_4.SelectedIndex > 0)
+            {
+                utxt_ReaderName_Out_4.Visible = true;
+                uCmb_ReaderType_Out_4.Visible = true;
+                uCmb_BioReader_Out_4.Visible = true;
+                uCmb_OperationMode_Out_4.Visible = true;
+                uCmb_OperationModeTSUsage_Out_4.Visible = true;
+                uCmb_OperationModeTS_Out_4.Visible = true;
+            }
+            else
+            {
+                utxt_ReaderName_Out_4.Clear();
+                uCmb_ReaderType_Out_4.Value = null;
+                uCmb_BioReader_Out_4.Value = null;
+                uCmb_OperationMode_Out_4.Value = null;
+                uCmb_OperationModeTSUsage_Out_4.Value = null;
+                uCmb_OperationModeTS_Out_4.Value = null;
+
+                utxt_ReaderName_Out_4.Visible = false;
+                uCmb_ReaderType_Out_4.Visible = false;
+                uCmb_BioReader_Out_4.Visible = false;
+                uCmb_OperationMode_Out_4.Visible = false;
+                uCmb_OperationModeTSUsage_Out_4.Visible = false;
+                uCmb_OperationModeTS_Out_4.Visible = false;
+            }
+        }
+
+        #endregion
+
+        #region 콤보 ValueChanged
+
+        /// <summary>
+        /// 사이트명 리스트
+        /// </summary>
+        private void cmbSiteName_ValueChanged(object sender, EventArgs e)
+        {
+            UltraCombo _cmb = (UltraCombo)sender;
+            if (_cmb.Text == null || _cmb.Value == null)
+            {
+                return;
+            }
+
+            // A new site resets the loop to "0", so a loop chosen under the old site is not
+            // carried over to the new one.
+            m_siteID = _cmb.Value.ToString();
+            m_loopID = 0.ToString();
+
+            // An empty site text is sent as "%" so the loop and device lists show every site
+            // rather than none.
+            FillLoop(cmbSiteName.Text == "" ? "%" : m_siteID);
+            // The loop combo still shows its old text here, so the device list can be filtered by
+            // a loop from the site just left until the operator picks a new loop.
+            FillDevice(cmbSiteName.Text == "" ? "%" : m_siteID
+                           , cmbLoopName.Text == "" ? "%" : cmbLoopName.Value.ToString());
+           
+            if (!cmbSiteName.Text.Equals(string.Empty))
+            {
+                cmbLoopName.Focus();
+            }
+        }
+
+        /// <summary>
+        /// 루프명 리스트
+        /// </summary>
+        private void cmbLoopName_ValueChanged(object sender, EventArgs e)
+        {
+            UltraCombo _cmb = (UltraCombo)sender;
+            if (_cmb.Text == null || _cmb.Value == null) return;
+
+            m_loopID = _cmb.Value.ToString();
+            // A new loop drops the selected device, since its ID belonged to the previous loop.
+            m_deviceID = 0;
+            FillDevice(cmbSiteName.Text == "" ? "%" : cmbSiteName.Value.ToString()
+                          , cmbLoopName.Text == "" ? "%" : m_loopID);
+
+            // Picking a loop while no site is chosen fills in the site from that loop's SITEID
+            // column, then reloads the loops for that site and selects the loop again. Setting
+            // cmbSiteName.Value raises the site handler, which resets m_loopID, so the loop is set
+            // back at the end.
+            if (cmbSiteName.Text == "" && _cmb.Text != "")
+            {
+                m_siteID = _cmb.Rows[_cmb.SelectedRow.Index].Cells["SITEID"].Text;
+                cmbSiteName.Value = m_siteID;
+                FillLoop(cmbSiteName.Text == "" ? "%" : m_siteID);
+                cmbLoopName.Value = m_loopID;
+            }
+
+            _cmb.Focus();
+        }
+
+
+        /// <summary>
+        /// 단말기명 리스트
+        /// </summary>      
+        private void cmbDeviceName_ValueChanged(object sender, EventArgs e)
+        {
+            UltraCombo _cmb = (UltraCombo)sender;
+            // Clearing the device reloads the full device list ("%" for both site and loop) so the
+            // operator can pick from all devices again.
+            if (_cmb.Text == null || _cmb.Value == null)
+            {
+                FillDevice("%", "%");
+                return;
+            }
+
+            // The device value must parse as an integer; Convert.ToInt32 throws on text that is
+            // not a number.
+            m_deviceID = Convert.ToInt32(_cmb.Value.ToString());
+
+            // A device picked with no site and no loop fills both in from its row. The lists are
+            // reloaded first so that the values being set exist in the combos. Setting those
+            // values raises their own handlers again.
+            if (cmbSiteName.Text == "" && cmbLoopName.Text == "" && _cmb.Text != "")
+            {
+                m_siteID = _cmb.Rows[_cmb.SelectedRow.Index].Cells["SITEID"].Text;
+                m_loopID = _cmb.Rows[_cmb.SelectedRow.Index].Cells["LOOPID"].Text;
+
+                FillLoop(m_siteID == "" ? "%" : m_siteID);
+                FillDevice(m_siteID == "" ? "%" : m_siteID, m_loopID == "" ? "%" : m_loopID);
+
+                cmbSiteName.Value = m_siteID;
+                cmbLoopName.Value = m_loopID;
+                // The device combo is set back from m_deviceIDX, not m_deviceID, after the
+                // reloads.
+                cmbDeviceName.Value = m_deviceIDX.ToString();
+            }
+            else if (cmbLoopName.Text == "" && _cmb.Text != "")
+            {
+                m_loopID = _cmb.Rows[_cmb.SelectedRow.Index].Cells["LOOPID"].Text;
+                FillLoop(m_siteID == "" ? "%" : m_siteID);
+                FillDevice(m_siteID == "" ? "%" : m_siteID, m_loopID == "" ? "%" : m_loopID);
+
+                cmbLoopName.Value = m_loopID;
+                cmbDeviceName.Value = m_deviceIDX.ToString();
+            }
+
+            // Loads the door and reader settings of the chosen device, with site and loop text
+            // turned into numbers by Func.ConvInt.
+            FillDeviceDoorReader_Receive(m_deviceType, Func.ConvInt(m_siteID), Func.ConvInt(m_loopID), m_deviceID, m_deviceIDX);
+            tbxDoorName1.Focus();
+        }
+
+        /// <summary>
+        /// Fills the device-section combo from the common code list "DTP".
+        /// </summary>
+        private void FillDeviceSection()
+        {
+            DataTable dt = new DeviceProtocol().GetCommonList("DTP", 0);
+
+            ListControl.SetControlData(ucmb_DeviceSection, dt, false);
+        }
+
+        /// <summary>
+        /// Fills the device-type combo. Its DataValue drives the reader numbering in the reader-use
+        /// handlers above.
+        /// </summary>
+        private void FillDeviceType()
+        {
+            DataTable dt = new DataTable();
+            dt = new RegDeviceDAL().SelectAllDeviceType("A");
+            ListControl.SetControlData(ucmb_DeviceType, dt, false);
+        }
+
+        /// <summary>
+        /// One biometric list feeds all eight entry and exit reader combos, so each combo offers
+        /// the same choices.
+        /// </summary>
+        private void FillDeviceBioList()
+        {
+            DataTable dt = new DataTable();
+            dt = new RegDeviceDAL().SelectDeviceBio("B");
+
+            ListControl.SetControlData(uCmb_BioReader_In_1, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_In_2, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_In_3, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_In_4, dt, false);
+
+            ListControl.SetControlData(uCmb_BioReader_Out_1, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_Out_2, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_Out_3, dt, false);
+            ListControl.SetControlData(uCmb_BioReader_Out_4, dt, false);
+        }
+        #endregion
+    }
+}

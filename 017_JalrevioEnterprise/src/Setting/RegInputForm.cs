@@ -1,0 +1,220 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using Starwatch.Entity;
+using Starwatch.Entity.Topology;
+using Starwatch.Entity.Inspection;
+using Starwatch.Entity.Device;
+using Starwatch.Entity.Setting;
+using Starwatch.Entity.Workspace.Planning;
+using Starwatch.Entity.Workspace.Digitalized;
+using Starwatch.Entity.Guard;
+using Starwatch.Entity.Event;
+using Starwatch.Entity.Real;
+using Infragistics.Win.UltraWinGrid;
+
+using Starwatch.Database;
+
+using Jalrevio.Enterprise.BaseForms;
+using Jalrevio.Enterprise.Common;
+using Infragistics.Win.UltraWinGrid.ExcelExport;
+using Jalrevio.Enterprise.Forms;
+
+namespace Jalrevio.Enterprise.Setting
+{
+    public partial class RegInputForm : BaseChildAuthActionExplorableForm
+    {
+        #region 기본
+        /// <summary>
+        /// The designer uses this container to own components that need disposing together with the
+        /// form.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        #endregion
+
+        #region 컨트롤
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDoor;
+        /// <summary>
+        /// This radio button and rbtnDoor choose between linking by building/floor and linking by
+        /// door. WinForms makes radio buttons that share a container mutually exclusive.
+        /// </summary>
+        private System.Windows.Forms.RadioButton rbtnBLDFLD;
+        private System.Windows.Forms.RadioButton rbtnDoor;
+        private Infragistics.Win.UltraWinGrid.UltraGrid grdIn;
+        private Jalrevio.Forms.StarControls.Titler ttlSelectInput;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
+
+        private Infragistics.Win.Misc.UltraLabel lblDevice;
+        private Infragistics.Win.Misc.UltraLabel lblLoop;
+        private Infragistics.Win.Misc.UltraLabel lblSite;
+        private Jalrevio.Forms.StarControls.Titler ttlSelectSite;
+        private Jalrevio.Forms.StarControls.Titler ttlSelectLoopDevice;
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
+
+        private System.Windows.Forms.Panel panel2;
+        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabInput;
+        private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeScheduleUse;
+        private Jalrevio.Forms.StarControls.Titler ttlInputTypeSignalSet;
+        private Jalrevio.Forms.StarControls.Titler ttlInputNameSet;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbIsUse;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse;
+
+        private System.Windows.Forms.Panel panel3;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox picInActiveImage;
+        private Infragistics.Win.Misc.UltraLabel lblInActive;
+        private Infragistics.Win.Misc.UltraLabel lblActive;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox picActiveImage;
+        private Jalrevio.Forms.StarControls.Titler ttlTimeScheduleSet;
+
+        private Infragistics.Win.Misc.UltraLabel lblIcon;
+        /// <summary>
+        /// The field name is spelled as it is here. Renaming it means changing the designer file as
+        /// well.
+        /// </summary>
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbAcitiveIcon;
+        private Jalrevio.Forms.StarControls.Titler ttlMapIconSet;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBldFld;
+        private Jalrevio.Forms.StarControls.Titler ttlBuildingFloorSet;
+
+        private Jalrevio.Forms.StarControls.Titler ttlIsUseSet;
+        /// <summary>
+        /// pnlNetwork holds the IP and port editors, and pnlSerial holds the serial port editor.
+        /// Each connection style has its own panel.
+        /// </summary>
+        private System.Windows.Forms.Panel pnlNetwork;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel6;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxIP;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxPort;
+        private System.Windows.Forms.Panel pnlSerial;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel4;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSerialPort;
+        
+        private Infragistics.Win.Misc.UltraLabel lblMap;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSignalType;
+        private Infragistics.Win.Misc.UltraLabel lblSignalType;
+
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule;
+
+        private Infragistics.Win.Misc.UltraLabel lblBLF;
+        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxInpDescription;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbItem;
+        private Infragistics.Win.Misc.UltraLabel lblDescription;
+        private Infragistics.Win.Misc.UltraLabel lblInputItem;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbType;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txbInpName;
+        private Infragistics.Win.Misc.UltraLabel lblInputType;
+        private Infragistics.Win.Misc.UltraLabel lblUse;
+        private Infragistics.Win.Misc.UltraLabel lblInputName;
+        
+        
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
+        private Jalrevio.Forms.StarControls.Titler ttlOutput_08_11;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
+        private Jalrevio.Forms.StarControls.Titler ttlOutput_01_07;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_01;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_02;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_03;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_04;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_05;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_06;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_07;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_08;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_09;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_10;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_11;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_12;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_13;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_14;
+        private Infragistics.Win.Misc.UltraLabel lblOutputTime_15;
+        /// <summary>
+        /// There are fifteen output combos, paired one to one with lblOutputTime_01 to _15 and
+        /// grouped under the 01–07, 08–11 and 12–15 titlers. Adding or removing an output means
+        /// changing the combo, the label and the group together.
+        /// </summary>
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput01;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput02;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput03;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput04;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput05;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput06;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput07;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput08;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput09;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput10;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput11;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput12;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput13;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput14;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput15;
+        private Jalrevio.Forms.StarControls.Titler ttlOutput_12_15;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtDeviceType;
+
+
+        #endregion
+
+        #region 필드
+
+        // 입력을 저장하였을때 전송을 확인하는 플레그
+        private bool m_flagSaveSend;
+
+        /// <summary>
+        /// Like the other int fields, this stays zero until it is assigned, so code reading it
+        /// before a device is picked gets zero, not an error.
+        /// </summary>
+        private int m_deviceIDX;
+        /// <summary>
+        /// This is also zero until assigned, so it can't tell "nothing chosen" apart from a real
+        /// zero value.
+        /// </summary>
+        private int m_inputNo;
+
+        // 타입 있는 이미지 그룹
+        private int m_IcnGroupID;
+        
+        /// <summary>
+        /// These image lists are plain fields. They are released here only if they were also added
+        /// to the components container.
+        /// </summary>
+        private System.Windows.Forms.ImageList InputImageList;
+        private System.Windows.Forms.ImageList OutputImageList;
+
+
+        // Device 타입 확인
+        private string DType;
+        /// <summary>
+        /// These counters are static, so every open instance of this form shares them and their
+        /// totals carry over from one form opening to the next for the life of the process;
+        /// anything that reports them must reset them itself.
+        /// </summary>
+        static int iErrCnt = 0;
+        static int iScsCnt = 0;
+
+        #endregion
+        /// <summary>
+        /// 사용중인 모든 것을 정리합니다.
+        /// </summary>
+        /// <param name="disposing">관리되는 리소스를 삭제해야 하면 true이고, 그렇지 않으면 false입니다.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // The components container can be null when the designer added nothing to it. Managed
+            // objects are released only when disposing is true, because on the finalizer path they
+            // may already have been collected.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            // The base class must always get its Dispose call, even when components is null, so
+            // the form's own handles are still released.
+            base.Dispose(disposing);
+        }
+    }
+}

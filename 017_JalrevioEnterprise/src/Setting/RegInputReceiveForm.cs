@@ -1,0 +1,216 @@
+using DCON.General.SystemExceptions;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Jalrevio.Data.DataBaseAccess;
+using Jalrevio.Data.Managers;
+using Jalrevio.Enterprise.BaseForms;
+using Jalrevio.Enterprise.Building.Doors;
+using Jalrevio.Enterprise.Cctv;
+using Jalrevio.Enterprise.Elevator.Doors;
+using Jalrevio.Enterprise.FDAS;
+using Jalrevio.Enterprise.FDAS.FACardRdrs;
+using Jalrevio.Enterprise.FDAS.FAScannerRdrs;
+using Jalrevio.Enterprise.FDAS.FAThermoDvrs;
+using Jalrevio.Enterprise.LightControl;
+using Jalrevio.Enterprise.Security.Doors;
+using Jalrevio.Enterprise.Security.OAAs;
+using Jalrevio.Enterprise.Security.VSensors;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Enterprise.SysEnv;
+using Jalrevio.Enterprise.Ttms;
+using Jalrevio.Enterprise.VAC;
+using Jalrevio.Enterprise.VAC.OAAReaders;
+using Jalrevio.Enterprise.VAC.VSensorReaders;
+using Starwatch.Entities.Entered;
+using Starwatch.Features.Errors.Parts;
+using Starwatch.Features.VAC.Receivers;
+using Starwatch.Features.VAC.Receivers.SensorInputs;
+using Starwatch.Features.VAC.Receivers.Times;
+using Starwatch.Features.VAC.Slaves;
+using Jalrevio.Forms.StarControls;
+using Starwatch.Manager.ElevatorMng;
+using Starwatch.Manager.VACMng;
+using Starwatch.Setting.ErrorInfra.ErrorMessages;
+using Starwatch.Utility.Controls;
+using Starwatch.Utility.VAC;
+using System;
+using System.Windows.Forms;
+
+namespace Jalrevio.Enterprise.Setting
+{
+    public partial class RegInputReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    {
+        private System.ComponentModel.IContainer components;      
+
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDoor;
+        private System.Windows.Forms.RadioButton rbtnBLDFLD;
+        private System.Windows.Forms.RadioButton rbtnDoor;
+        private Infragistics.Win.UltraWinGrid.UltraGrid grdIn;         
+        private Jalrevio.Forms.StarControls.Titler ttlSelectInput;       
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
+        private Infragistics.Win.Misc.UltraLabel lblDevice;
+        private Infragistics.Win.Misc.UltraLabel lblLoop;
+        private Infragistics.Win.Misc.UltraLabel lblSite;
+        private Jalrevio.Forms.StarControls.Titler ttlSelectSite;
+        private Jalrevio.Forms.StarControls.Titler ttlSelectLoopDevice;
+        private UltraTabPageControl ultraTabPageControl3;
+        private Panel panel2;
+        private UltraTabControl tabInput;
+        private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+        private UltraTabPageControl ultraTabPageControl1;
+        private UltraComboEditor cmbTimeScheduleUse;
+
+        #region Init
+        /// <summary>
+        /// Releases the designer components and drops the static CompanyChanged subscription before
+        /// the base class disposes the form.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // SysEnv.Application outlives this form, so its event keeps a reference to the handler
+            // and through it to the form. Without this removal a closed screen would stay in
+            // memory and keep reacting to company changes. Removing a handler that was never added
+            // does nothing, so this is fine on every call, including the finalizer path where
+            // disposing is false.
+            SysEnv.Application.CompanyChanged -= new System.EventHandler(Application_CompanyChanged);
+
+            // The designer container is touched only on an explicit dispose; during finalization
+            // the controls it holds may already be collected.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            // Always runs last, after both local cleanups, so the base form can finish its own
+            // teardown of the window handle and child controls.
+            base.Dispose(disposing);
+        }
+        #endregion
+         
+        private Titler ttlInputTypeSignalSet;
+        private Titler ttlInputNameSet;        
+
+        /// <summary>
+        /// Current site, loop and device selection. Zero means nothing has been chosen yet.
+        /// </summary>
+        private int m_siteID = 0;
+        private int m_loopID = 0;
+        private int m_deviceID = 0;
+        /// <summary>
+        /// Kept apart from m_deviceID, so the two values may differ for the same device; the
+        /// selection code decides which one to use.
+        /// </summary>
+        private int m_deviceIDX = 0;        
+
+        private UltraComboEditor cmbIsUse;
+        private UltraComboEditor cmbPlanUse;
+
+        private Panel panel3;        
+        private UltraPictureBox picInActiveImage;
+        private UltraLabel lblInActive;
+        private UltraLabel lblActive;        
+        private UltraPictureBox picActiveImage;
+        private Titler ttlTimeScheduleSet;
+        private UltraLabel lblIcon;
+        private UltraCombo cmbAcitiveIcon;
+        private Titler ttlMapIconSet;        
+        private UltraCombo cmbBldFld;
+        private Titler ttlBuildingFloorSet;
+        /// <summary>
+        /// Number of the input being edited; zero until an input is picked from grdIn.
+        /// </summary>
+        private int m_inputNo = 0;         
+        private Titler ttlIsUseSet;
+        /// <summary>
+        /// Only one of pnlNetwork (IP and port) and pnlSerial (serial port) is meant to apply to a
+        /// given device connection.
+        /// </summary>
+        private Panel pnlNetwork;
+        private UltraLabel ultraLabel6;
+        private UltraTextEditor tbxIP;
+        private UltraLabel ultraLabel5;
+        private UltraTextEditor tbxPort;
+        private Panel pnlSerial;
+        private UltraLabel ultraLabel4;        
+        private UltraTextEditor tbxSerialPort;        
+        private UltraLabel lblMap;   
+        private UltraComboEditor cmbSignalType;
+        private UltraLabel lblSignalType;
+        private UltraCombo cmbTimeSchedule;
+        private UltraLabel lblBLF;
+        private UltraLabel lblTimeSchedule;
+        private UltraTextEditor tbxInpDescription;
+        private UltraComboEditor cmbItem;
+        private UltraLabel lblDescription;
+        private UltraLabel lblInputItem;
+        private UltraComboEditor cmbType;
+        private UltraTextEditor txbInpName;
+        private UltraLabel lblInputType;
+        private UltraLabel lblUse;
+        private UltraLabel lblInputName;
+        private int m_IcnGroupID = 0;
+        private UltraTabPageControl ultraTabPageControl2;
+        private Titler ttlOutput_08_11;
+        private TableLayoutPanel tableLayoutPanel1;
+        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tableLayoutPanel3;
+        private Titler ttlOutput_01_07;        
+        private SplitContainer splitContainer1;
+        /// <summary>
+        /// Error and success counters are static, so every open instance of this form shares them
+        /// and they persist after it closes. Anything that reports them should reset both before it
+        /// starts counting.
+        /// </summary>
+        private static int iErrCnt = 0;
+        private static int iScsCnt = 0;
+
+        /// <summary>
+        /// Fifteen label and combo pairs, one per related output, numbered 01 to 15 to match the
+        /// groups ttlOutput_01_07, ttlOutput_08_11 and ttlOutput_12_15. Adding or removing a pair
+        /// means changing the matching group and anything that addresses them by number.
+        /// </summary>
+        private UltraLabel lblOutputTime_01;
+        private UltraLabel lblOutputTime_02;
+        private UltraLabel lblOutputTime_03;
+        private UltraLabel lblOutputTime_04;
+        private UltraLabel lblOutputTime_05;
+        private UltraLabel lblOutputTime_06;
+        private UltraLabel lblOutputTime_07;
+        private UltraLabel lblOutputTime_08;
+        private UltraLabel lblOutputTime_09;
+        private UltraLabel lblOutputTime_10;
+        private UltraLabel lblOutputTime_11;
+        private UltraLabel lblOutputTime_12;
+        private UltraLabel lblOutputTime_13;
+        private UltraLabel lblOutputTime_14;
+        private UltraLabel lblOutputTime_15;
+
+        private UltraComboEditor uCmbOutput01;
+        private UltraComboEditor uCmbOutput02;
+        private UltraComboEditor uCmbOutput03;
+        private UltraComboEditor uCmbOutput04;
+        private UltraComboEditor uCmbOutput05;
+        private UltraComboEditor uCmbOutput06;
+        private UltraComboEditor uCmbOutput07;
+        private UltraComboEditor uCmbOutput08;
+        private UltraComboEditor uCmbOutput09;
+        private UltraComboEditor uCmbOutput10;
+        private UltraComboEditor uCmbOutput11;
+        private UltraComboEditor uCmbOutput12;
+        private UltraComboEditor uCmbOutput13;
+        private UltraComboEditor uCmbOutput14;
+        private UltraComboEditor uCmbOutput15;
+        private Titler ttlOutput_12_15;
+        private System.Windows.Forms.ImageList InputImageList;
+        private System.Windows.Forms.ImageList OutputImageList;
+        private UltraTextEditor txtDeviceType;
+
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace UsClient
+{
+    /// <summary>
+    /// Signature must match RecvEvent on _IUsClientEvents, or the sink won't bind.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IUsClientEvents_RecvEventEventHandler([In, MarshalAs(UnmanagedType.Interface)] CUsPacket pIPacket);
+}

@@ -1,0 +1,78 @@
+namespace Jalrevio.Forms.Plan
+{
+	/// <summary>
+	/// Plan item for an output; like InputItem but with no special icon for fault states, so every
+	/// state without its own icon shows the Inactive icon.
+	/// </summary>
+	public sealed class OutputItem : DeviceItemBase
+	{
+		private IOState _state;
+		private System.Windows.Forms.ImageList _icons = new System.Windows.Forms.ImageList();
+
+		public OutputItem(int siteId, int loopId, int controllerId, int deviceIndex, int itemIndex, string text, System.Drawing.Image icon, System.Drawing.PointF actualCenterPoint)
+			: base(siteId, loopId, controllerId, deviceIndex, itemIndex, text, icon, actualCenterPoint)
+		{
+			this.InactiveIcon = icon;
+			// _state starts at 0, so this always runs the setter; Active falls back to the
+			// Inactive icon until ActiveIcon is set.
+			this.State = IOState.Active;
+		}
+
+		public override char DeviceTypeCode
+		{
+			get
+			{
+				return 'O';
+			}
+		}
+
+		[System.ComponentModel.DefaultValue(typeof(IOState), "Inactive")]
+		public IOState State
+		{
+			get
+			{
+				return _state;
+			}
+			set
+			{
+				if (_state != value)
+				{
+					_state = value;
+					this.Icon = _icons.Images.ContainsKey(_state.ToString()) ? _icons.Images[_state.ToString()] : this.InactiveIcon;
+				}
+			}
+		}
+
+		public System.Drawing.Image ActiveIcon
+		{
+			get
+			{
+				return _icons.Images.ContainsKey(IOState.Active.ToString()) ? _icons.Images[IOState.Active.ToString()] : null;
+			}
+			set
+			{
+				if (_icons.Images.ContainsKey(IOState.Active.ToString()))
+					_icons.Images.RemoveByKey(IOState.Active.ToString());
+
+				if (value != null)
+					_icons.Images.Add(IOState.Active.ToString(), value);
+			}
+		}
+
+		public System.Drawing.Image InactiveIcon
+		{
+			get
+			{
+				return _icons.Images.ContainsKey(IOState.Inactive.ToString()) ? _icons.Images[IOState.Inactive.ToString()] : null;
+			}
+			set
+			{
+				if (_icons.Images.ContainsKey(IOState.Inactive.ToString()))
+					_icons.Images.RemoveByKey(IOState.Inactive.ToString());
+
+				if (value != null)
+					_icons.Images.Add(IOState.Inactive.ToString(), value);
+			}
+		}
+	}
+}

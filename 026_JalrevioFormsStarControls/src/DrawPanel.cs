@@ -1,0 +1,74 @@
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Jalrevio.Forms.StarControls
+{
+	/// <summary>
+	/// Panel exposing grid settings; the container constructor also switches it to painting itself.
+	/// </summary>
+	public class DrawPanel : System.Windows.Forms.Panel
+	{
+		protected override void Dispose( bool disposing )
+		{
+			// components is created in InitializeComponent, so it is only null if construction
+			// failed before that call.
+			if( disposing && components != null )
+			{
+				components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Vom Komponenten-Designer generierter Code
+
+		/// <summary>
+		/// Erforderliche Methode für die Designerunterstützung.
+		/// Der Inhalt der Methode darf nicht mit einem Code-Editor geändert werden.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+		#endregion
+
+		[DefaultValue(typeof(bool), "False"),Description("Drawing grid at runtime")]
+		public bool RuntimeDrawGrid
+		{
+			get{return bDrawGridRuntime;}
+			set{bDrawGridRuntime = value;}
+		}
+
+		[Description("Grid Grap Size"),DefaultValue(typeof(int), "8")]
+		public int GridGrap
+		{
+			get{return gridGrap;}
+			set{gridGrap = value;}
+		}
+
+		private System.ComponentModel.IContainer components = null;
+		bool bDrawGridRuntime = true;
+
+		int gridGrap = 8;
+		Pen pen = new Pen(Color.Black);
+
+		public DrawPanel()
+		{
+			InitializeComponent();
+		}
+
+		public DrawPanel(System.ComponentModel.IContainer container)
+		{
+			// Adding to the container makes the container dispose this panel along with itself.
+			container.Add(this);
+			InitializeComponent();
+			// These two styles are set only in this constructor, not in the parameterless one.
+			this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+			this.SetStyle(ControlStyles.UserPaint, true);
+		}
+
+		private void DrawPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+		}
+	}
+}
