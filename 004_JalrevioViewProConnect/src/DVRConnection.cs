@@ -1,4 +1,3 @@
-using Jalrevio.ViewPro.Utilities.UI;
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
