@@ -1,0 +1,408 @@
+// Stand-in for Infragistics.Win.UltraWinGrid (Infragistics WinForms 7.1), screen side: UltraGrid shows
+// band 0 of its list in a WinForms DataGridView bound to the same list (columns, captions, widths, hidden,
+// editability, alignment and sorting from the layout) and turns the user's clicks, selections and edits
+// into the grid's active row/cell, selected rows and events. UltraCombo shows its rows in a drop-down list.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public abstract partial class UltraGridBase
+    {
+        private DataGridView view;
+        private bool syncing;
+
+        internal virtual void CreateView()
+        {
+            view = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                RowHeadersVisible = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                BackgroundColor = SystemColors.Window,
+                EnableHeadersVisualStyles = false,
+            };
+            view.DataBindingComplete += delegate { ApplyColumns(); };
+            view.CellClick += View_CellClick;
+            view.CellDoubleClick += View_CellDoubleClick;
+            view.CurrentCellChanged += View_CurrentCellChanged;
+            view.SelectionChanged += View_SelectionChanged;
+            view.CellBeginEdit += View_CellBeginEdit;
+            view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
+            view.CellValueChanged += View_CellValueChanged;
+            view.CellFormatting += View_CellFormatting;
+            view.RowPostPaint += View_RowPostPaint;
+            view.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            Controls.Add(view);
+        }
+
+        internal virtual void BindView()
+        {
+            syncing = true;
+            try { view.DataSource = List; }
+            finally { syncing = false; }
+            ApplyColumns();
+        }
+
+        internal virtual void RefreshView()
+        {
+            ApplyColumns();
+            ShowSelection();
+            view.Invalidate();
+        }
+
+        private UltraGridBand Band0 { get { return DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null; } }
+
+        private UltraGridColumn ColumnOf(int viewColumn)
+        {
+            UltraGridBand band = Band0;
+            if (band == null || viewColumn < 0 || viewColumn >= view.Columns.Count) return null;
+            int i = band.Columns.IndexOf(view.Columns[viewColumn].DataPropertyName);
+            return i < 0 ? null : band.Columns[i];
+        }
+
+        private UltraGridCell CellAt(int viewRow, int viewColumn)
+        {
+            UltraGridColumn col = ColumnOf(viewColumn);
+            if (col == null || viewRow < 0 || viewRow >= Rows.Count) return null;
+            return Rows[viewRow].Cells[col];
+        }
+
+        private static HAlign HAlignOf(Infragistics.Win.Appearance specific, Infragistics.Win.Appearance general)
+        {
+            if (specific != null && specific.TextHAlign != HAlign.Default) return specific.TextHAlign;
+            return general != null ? general.TextHAlign : HAlign.Default;
+        }
+
+        private static VAlign VAlignOf(Infragistics.Win.Appearance specific, Infragistics.Win.Appearance general)
+        {
+            if (specific != null && specific.TextVAlign != VAlign.Default) return specific.TextVAlign;
+            return general != null ? general.TextVAlign : VAlign.Default;
+        }
+
+        /// <summary>Puts the layout's settings onto the DataGridView's columns.</summary>
+        private void ApplyColumns()
+        {
+            UltraGridBand band = Band0;
+            if (band == null || IsUpdating) return;
+            UltraGridLayout layout = DisplayLayout;
+            UltraGridOverride ov = layout.Override;
+            view.RowHeadersVisible = ov.RowSelectors == DefaultableBoolean.True;
+            view.MultiSelect = ov.SelectTypeRow != SelectType.Single;
+            switch (layout.Scrollbars)
+            {
+                case Scrollbars.None: view.ScrollBars = ScrollBars.None; break;
+                case Scrollbars.Horizontal: view.ScrollBars = ScrollBars.Horizontal; break;
+                case Scrollbars.Vertical: view.ScrollBars = ScrollBars.Vertical; break;
+                default: view.ScrollBars = ScrollBars.Both; break;
+            }
+            if (ov.HasRowAppearance && !ov.RowAppearance.BackColor.IsEmpty)
+                view.RowsDefaultCellStyle.BackColor = ov.RowAppearance.BackColor;
+            if (ov.HasActiveRowAppearance)
+            {
+                if (!ov.ActiveRowAppearance.BackColor.IsEmpty) view.DefaultCellStyle.SelectionBackColor = ov.ActiveRowAppearance.BackColor;
+                if (!ov.ActiveRowAppearance.ForeColor.IsEmpty) view.DefaultCellStyle.SelectionForeColor = ov.ActiveRowAppearance.ForeColor;
+            }
+            bool sortable = ov.HeaderClickAction == HeaderClickAction.SortSingle || ov.HeaderClickAction == HeaderClickAction.SortMulti
+                || ov.HeaderClickAction == HeaderClickAction.SortMultiSelectExtended;
+            DataGridViewColumn lastVisible = null;
+            foreach (DataGridViewColumn dc in view.Columns)
+            {
+                int i = band.Columns.IndexOf(dc.DataPropertyName);
+                if (i < 0) { dc.Visible = false; continue; }
+                UltraGridColumn col = band.Columns[i];
+                dc.Visible = !col.Hidden;
+                dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                if (col.Width >= dc.MinimumWidth) dc.Width = col.Width;
+                dc.HeaderText = col.Header.Caption;
+                dc.ReadOnly = col.CellActivation != Activation.AllowEdit;
+                dc.SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                Infragistics.Win.Appearance cellApp = col.HasCellAppearance ? col.CellAppearance : null;
+                Infragistics.Win.Appearance allCells = ov.HasCellAppearance ? ov.CellAppearance : null;
+                dc.DefaultCellStyle.Alignment = AppearanceHelper.ToGridAlignment(HAlignOf(cellApp, allCells), VAlignOf(cellApp, allCells));
+                Infragistics.Win.Appearance headApp = col.Header.HasAppearance ? col.Header.Appearance : null;
+                Infragistics.Win.Appearance allHeads = ov.HasHeaderAppearance ? ov.HeaderAppearance : null;
+                dc.HeaderCell.Style.Alignment = AppearanceHelper.ToGridAlignment(HAlignOf(headApp, allHeads), VAlignOf(headApp, allHeads));
+                if (headApp != null)
+                {
+                    if (!headApp.ForeColor.IsEmpty) dc.HeaderCell.Style.ForeColor = headApp.ForeColor;
+                    if (headApp.FontData.Bold == DefaultableBoolean.True) dc.HeaderCell.Style.Font = new Font(view.Font, FontStyle.Bold);
+                }
+                if (dc.Visible) lastVisible = dc;
+            }
+            if (lastVisible != null && (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn || layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns))
+                lastVisible.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+        }
+
+        internal virtual void ShowActiveRow()
+        {
+            if (syncing || view.DataSource == null) return;
+            syncing = true;
+            try
+            {
+                UltraGridRow row = ActiveRow;
+                if (row == null || row.Index < 0 || row.Index >= view.Rows.Count)
+                {
+                    view.CurrentCell = null;
+                }
+                else
+                {
+                    int c = ActiveCell != null ? FindViewColumn(ActiveCell.Column) : -1;
+                    if (c < 0 || !view.Columns[c].Visible)
+                        foreach (DataGridViewColumn dc in view.Columns)
+                            if (dc.Visible) { c = dc.Index; break; }
+                    if (c >= 0) view.CurrentCell = view.Rows[row.Index].Cells[c];
+                }
+            }
+            catch (InvalidOperationException) { }
+            finally { syncing = false; }
+            ShowSelection();
+        }
+
+        private int FindViewColumn(UltraGridColumn column)
+        {
+            foreach (DataGridViewColumn dc in view.Columns)
+                if (string.Equals(dc.DataPropertyName, column.Key, StringComparison.OrdinalIgnoreCase)) return dc.Index;
+            return -1;
+        }
+
+        internal virtual void ShowSelection()
+        {
+            if (syncing || view.DataSource == null) return;
+            syncing = true;
+            try
+            {
+                view.ClearSelection();
+                foreach (UltraGridRow row in Selected.Rows)
+                    if (row.Index >= 0 && row.Index < view.Rows.Count) view.Rows[row.Index].Selected = true;
+            }
+            finally { syncing = false; }
+        }
+
+        private void View_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            syncing = true;
+            try { ActiveCell = cell; }
+            finally { syncing = false; }
+            OnClickCell(cell);
+        }
+
+        private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < Rows.Count) OnDoubleClickRow(Rows[e.RowIndex]);
+        }
+
+        private void View_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing || view.CurrentCell == null) return;
+            UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            if (cell == null) return;
+            syncing = true;
+            try { ActiveCell = cell; }
+            finally { syncing = false; }
+        }
+
+        private void View_SelectionChanged(object sender, EventArgs e)
+        {
+            if (syncing) return;
+            List<UltraGridRow> picked = new List<UltraGridRow>();
+            foreach (DataGridViewRow r in view.SelectedRows)
+                if (r.Index >= 0 && r.Index < Rows.Count) picked.Add(Rows[r.Index]);
+            picked.Sort((a, b) => a.Index.CompareTo(b.Index));
+            Selected.Rows.Reset(picked);
+            syncing = true;
+            try { OnAfterSelectChange(); }
+            finally { syncing = false; }
+        }
+
+        private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null && cell.Activation != Activation.AllowEdit) e.Cancel = true;
+        }
+
+        private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (!view.IsCurrentCellDirty || view.CurrentCell == null) return;
+            UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            if (cell == null) return;
+            // A check box has no typing phase: its new value is committed at once, as a click does.
+            if (view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            OnCellChange(cell);
+        }
+
+        private void View_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (syncing) return;
+            UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            cell.Row.DataChanged = true;
+            OnAfterCellUpdate(cell);
+        }
+
+        private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            UltraGridColumn col = ColumnOf(e.ColumnIndex);
+            if (col == null || e.RowIndex < 0 || !(col.EditorControl is TextBox)) return;
+            e.Value = col.FormatValue(e.Value);
+            e.FormattingApplied = true;
+        }
+
+        private void View_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            UltraGridOverride ov = DisplayLayout.Override;
+            if (!view.RowHeadersVisible || ov.RowSelectorNumberStyle == RowSelectorNumberStyle.Default
+                || ov.RowSelectorNumberStyle == RowSelectorNumberStyle.None)
+                return;
+            Rectangle r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, view.RowHeadersWidth, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), view.Font, r, view.RowHeadersDefaultCellStyle.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        /// <summary>The element tree the layout's UIElement hands out for hit tests.</summary>
+        internal virtual UIElement CreateRootElement()
+        {
+            return new UltraGridUIElement(this);
+        }
+
+        /// <summary>Finds the header, row and cell under a point of the grid.</summary>
+        private sealed class UltraGridUIElement : UIElement
+        {
+            private readonly UltraGridBase grid;
+
+            public UltraGridUIElement(UltraGridBase grid) : base(null, grid.ClientRectangle, grid.DisplayLayout)
+            {
+                this.grid = grid;
+            }
+
+            public override UIElement ElementFromPoint(Point point)
+            {
+                if (!Rect.Contains(point)) return null;
+                DataGridView v = grid.view;
+                DataGridView.HitTestInfo hit = v.HitTest(point.X - v.Left, point.Y - v.Top);
+                switch (hit.Type)
+                {
+                    case DataGridViewHitTestType.ColumnHeader:
+                        {
+                            UltraGridColumn col = grid.ColumnOf(hit.ColumnIndex);
+                            if (col == null) return this;
+                            return new HeaderUIElement(this, v.GetCellDisplayRectangle(hit.ColumnIndex, -1, false), col.Header);
+                        }
+                    case DataGridViewHitTestType.Cell:
+                    case DataGridViewHitTestType.RowHeader:
+                        {
+                            if (hit.RowIndex < 0 || hit.RowIndex >= grid.Rows.Count) return this;
+                            RowUIElement rowEl = new RowUIElement(this, v.GetRowDisplayRectangle(hit.RowIndex, false), grid.Rows[hit.RowIndex]);
+                            UltraGridCell cell = hit.Type == DataGridViewHitTestType.Cell ? grid.CellAt(hit.RowIndex, hit.ColumnIndex) : null;
+                            if (cell == null) return rowEl;
+                            return new CellUIElement(rowEl, v.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false), cell);
+                        }
+                    default:
+                        return this;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// A drop-down whose list is the grid's rows: it shows the DisplayMember column and its Value is
+    /// the ValueMember column of the chosen row.
+    /// </summary>
+    public partial class UltraCombo : UltraGridBase
+    {
+        private ComboBox box;
+        private object value;
+        private string valueMember = string.Empty, displayMember = string.Empty;
+        private bool filling;
+
+        public event EventHandler ValueChanged;
+
+        public string ValueMember { get { return valueMember; } set { valueMember = value ?? string.Empty; RefreshView(); } }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value ?? string.Empty; RefreshView(); } }
+
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                SelectByValue();
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The row whose value is the combo's Value, or null.</summary>
+        public UltraGridRow SelectedRow
+        {
+            get
+            {
+                foreach (UltraGridRow row in Rows)
+                    if (Equals(ValueOf(row), value)) return row;
+                return null;
+            }
+        }
+
+        private object ValueOf(UltraGridRow row)
+        {
+            int i = row.Band.Columns.IndexOf(valueMember);
+            return i >= 0 ? row.Cells[i].Value : row.ListObject;
+        }
+
+        private string TextOf(UltraGridRow row)
+        {
+            int i = row.Band.Columns.IndexOf(displayMember);
+            if (i < 0) i = row.Band.Columns.IndexOf(valueMember);
+            if (i < 0 && row.Band.Columns.Count > 0) i = 0;
+            return i >= 0 ? row.Cells[i].Text : Convert.ToString(row.ListObject);
+        }
+
+        internal override void CreateView()
+        {
+            box = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+            box.SelectedIndexChanged += delegate
+            {
+                if (filling) return;
+                value = box.SelectedIndex >= 0 && box.SelectedIndex < Rows.Count ? ValueOf(Rows[box.SelectedIndex]) : null;
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            Controls.Add(box);
+            Height = box.PreferredHeight;
+        }
+
+        internal override void BindView() { RefreshView(); }
+
+        internal override void RefreshView()
+        {
+            if (box == null || IsUpdating) return;
+            filling = true;
+            try
+            {
+                box.BeginUpdate();
+                box.Items.Clear();
+                foreach (UltraGridRow row in Rows) box.Items.Add(TextOf(row));
+                box.EndUpdate();
+            }
+            finally { filling = false; }
+            SelectByValue();
+        }
+
+        private void SelectByValue()
+        {
+            UltraGridRow row = SelectedRow;
+            filling = true;
+            try { box.SelectedIndex = row != null && row.Index < box.Items.Count ? row.Index : -1; }
+            finally { filling = false; }
+        }
+
+        internal override void ShowActiveRow() { }
+        internal override void ShowSelection() { }
+        internal override UIElement CreateRootElement() { return new UIElement(null, ClientRectangle, DisplayLayout); }
+    }
+}
