@@ -1,0 +1,525 @@
+// Stand-in for System.Data.OleDb (SQL Server through OLE DB), handing on to Npgsql: turns the T-SQL the code
+// sends into PostgreSQL when a command runs. Only the forms the program's SQL uses: ? markers (bound by
+// position), [names] and "names", N'..', TOP n, CONVERT/CAST, DATEPART/DATEDIFF/DATEADD, CHAR(n), dbo., LIKE (which
+// SQL Server's default collation makes case-insensitive), COUNT (int),
+// DELETE without FROM, EXEC proc args and batches of several statements. Functions that PostgreSQL can hold
+// (isnull, getdate, len, str, ms_str, datepart, string +, bit = int ...) come from sql/mssql_compat.sql.
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+
+namespace System.Data.OleDb
+{
+    internal sealed class TSqlTranslation
+    {
+        public string Sql;
+        public int ParamCount;
+        public Dictionary<string, string> Names;
+
+        public string NameOf(string pgName)
+        {
+            if (pgName == "?column?") return string.Empty;
+            string name;
+            if (Names.TryGetValue(pgName.ToLowerInvariant(), out name)) return name;
+            return pgName == pgName.ToLowerInvariant() ? pgName.ToUpperInvariant() : pgName;
+        }
+    }
+
+    internal static class TSqlTranslator
+    {
+        private enum K { Space, Comment, Str, QIdent, Ident, Number, Param, Punct }
+
+        private sealed class Tok
+        {
+            public K Kind;
+            public string Text;
+            public Tok(K kind, string text) { Kind = kind; Text = text; }
+            public bool Is(string word) { return (Kind == K.Ident || Kind == K.Punct) && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase); }
+            public override string ToString() { return Text; }
+        }
+
+        private static readonly ConcurrentDictionary<string, TSqlTranslation> Cache = new ConcurrentDictionary<string, TSqlTranslation>();
+
+        public static TSqlTranslation Translate(string tsql)
+        {
+            return Cache.GetOrAdd(tsql ?? string.Empty, DoTranslate);
+        }
+
+        private static TSqlTranslation DoTranslate(string tsql)
+        {
+            var names = new Dictionary<string, string>();
+            int paramCount = 0;
+            bool inExec = false;
+            List<Tok> toks = Tokenize(RewriteIfBatch(tsql));
+            var list = new List<Tok>();
+            for (int i = 0; i < toks.Count; i++)
+            {
+                Tok t = toks[i];
+                if (t.Kind == K.Param) { list.Add(new Tok(K.Param, "@p" + (++paramCount).ToString(CultureInfo.InvariantCulture))); continue; }
+                if (t.Kind == K.Ident && t.Is("dbo") && i + 1 < toks.Count && toks[i + 1].Is(".")) { i++; continue; }
+                if (t.Is("EXEC") || t.Is("EXECUTE")) inExec = true;
+                if (t.Kind == K.Str && !inExec && IsStringAlias(list, toks, i))
+                    t = new Tok(K.QIdent, t.Text.Substring(1, t.Text.Length - 2).Replace("''", "'"));
+                if (t.Is("LIKE")) t = new Tok(K.Ident, "ILIKE");
+                if (t.Kind == K.Ident || t.Kind == K.QIdent)
+                {
+                    string key = t.Text.ToLowerInvariant();
+                    int p = PrevSignificant(list, list.Count);
+                    bool alias = p >= 0 && list[p].Is("AS");
+                    if (!names.ContainsKey(key) || alias) names[key] = t.Text;
+                    if (t.Kind == K.QIdent)
+                    {
+                        bool simple = IsSimpleName(t.Text);
+                        list.Add(new Tok(K.QIdent, "\"" + (simple ? key : t.Text.Replace("\"", "\"\"")) + "\""));
+                        continue;
+                    }
+                }
+                list.Add(t);
+            }
+            list = SplitStatements(list);
+            list = RewriteStatements(list);
+            list = RewriteTop(list);
+            list = RewriteFunctions(list);
+            var sb = new StringBuilder();
+            foreach (Tok t in list) sb.Append(t.Text);
+            return new TSqlTranslation { Sql = sb.ToString(), ParamCount = paramCount, Names = names };
+        }
+
+        // DECLARE @v type SELECT @v = expr FROM .. IF @v op value BEGIN q1 END ELSE BEGIN q2 END  ->  one query
+        // giving q1's rows when the condition holds and q2's otherwise.
+        private static readonly System.Text.RegularExpressions.Regex IfBatch = new System.Text.RegularExpressions.Regex(
+            @"^\s*DECLARE\s+@(?<v>\w+)\s+\w+\s+SELECT\s+@\k<v>\s*=\s*(?<set>.+?)\s+IF\s+@\k<v>\s*(?<cond>[^\r\n]+?)\s+BEGIN\s+(?<q1>.+?)\s+END\s+ELSE\s+BEGIN\s+(?<q2>.+?)\s+END\s*$",
+            System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+
+        private static string RewriteIfBatch(string tsql)
+        {
+            var m = IfBatch.Match(tsql);
+            if (!m.Success) return tsql;
+            string cond = "((SELECT " + m.Groups["set"].Value + ") " + m.Groups["cond"].Value + ")";
+            return "SELECT * FROM (" + m.Groups["q1"].Value + ") AS IF_TRUE WHERE " + cond
+                 + " UNION ALL SELECT * FROM (" + m.Groups["q2"].Value + ") AS IF_FALSE WHERE NOT " + cond;
+        }
+
+        private static readonly HashSet<string> NotBeforeAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT", "WHEN", "THEN", "ELSE", "LIKE", "ILIKE", "IN", "AND", "OR", "NOT", "IS", "BY", "VALUES", "SET", "ON", "WHERE",
+            "HAVING", "RETURN", "CASE", "DISTINCT", "TOP", "ALL", "UNION", "ESCAPE", "BETWEEN", "DEFAULT", "EXEC", "EXECUTE",
+        };
+
+        // 'name' as a column alias: SELECT x AS 'KEY', SELECT '-1' 'KEY', ... END 'TEXT' FROM
+        private static bool IsStringAlias(List<Tok> done, List<Tok> toks, int i)
+        {
+            int p = PrevSignificant(done, done.Count);
+            if (p < 0) return false;
+            Tok prev = done[p];
+            if (prev.Is("AS")) return true;
+            bool valueBefore = prev.Kind == K.Str || prev.Kind == K.Number || prev.Kind == K.QIdent || prev.Is(")")
+                               || (prev.Kind == K.Ident && !NotBeforeAlias.Contains(prev.Text));
+            if (!valueBefore) return false;
+            int n = NextSignificant(toks, i);
+            return n < 0 || toks[n].Is(",") || toks[n].Is("FROM") || toks[n].Is(";") || toks[n].Is("UNION");
+        }
+
+        private static bool IsSimpleName(string s)
+        {
+            if (s.Length == 0 || char.IsDigit(s[0])) return false;
+            foreach (char c in s) if (!(c == '_' || (c < 128 && char.IsLetterOrDigit(c)))) return false;
+            return true;
+        }
+
+        // ---- tokenizer ----
+        private static List<Tok> Tokenize(string s)
+        {
+            var r = new List<Tok>();
+            int i = 0, n = s.Length;
+            while (i < n)
+            {
+                char c = s[i];
+                int start = i;
+                if (char.IsWhiteSpace(c))
+                {
+                    while (i < n && char.IsWhiteSpace(s[i])) i++;
+                    r.Add(new Tok(K.Space, s.Substring(start, i - start)));
+                }
+                else if (c == '-' && i + 1 < n && s[i + 1] == '-')
+                {
+                    while (i < n && s[i] != '\n') i++;
+                    r.Add(new Tok(K.Comment, s.Substring(start, i - start)));
+                }
+                else if (c == '/' && i + 1 < n && s[i + 1] == '*')
+                {
+                    int end = s.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = end < 0 ? n : end + 2;
+                    r.Add(new Tok(K.Comment, s.Substring(start, i - start)));
+                }
+                else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\''))
+                {
+                    if (c != '\'') i++;
+                    int q = i;
+                    i++;
+                    while (i < n)
+                    {
+                        if (s[i] == '\'') { if (i + 1 < n && s[i + 1] == '\'') { i += 2; continue; } i++; break; }
+                        i++;
+                    }
+                    r.Add(new Tok(K.Str, s.Substring(q, i - q)));
+                }
+                else if (c == '[' || c == '"')
+                {
+                    char close = c == '[' ? ']' : '"';
+                    var sb = new StringBuilder();
+                    i++;
+                    while (i < n)
+                    {
+                        if (s[i] == close) { if (i + 1 < n && s[i + 1] == close) { sb.Append(close); i += 2; continue; } i++; break; }
+                        sb.Append(s[i++]);
+                    }
+                    r.Add(new Tok(K.QIdent, sb.ToString()));
+                }
+                else if (char.IsLetter(c) || c == '_' || c == '@' || c == '#')
+                {
+                    while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
+                    r.Add(new Tok(K.Ident, s.Substring(start, i - start)));
+                }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
+                {
+                    while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
+                    r.Add(new Tok(K.Number, s.Substring(start, i - start)));
+                }
+                else if (c == '?')
+                {
+                    i++;
+                    r.Add(new Tok(K.Param, "?"));
+                }
+                else
+                {
+                    i++;
+                    if (i < n && ((c == '<' && (s[i] == '=' || s[i] == '>')) || (c == '>' && s[i] == '=') || (c == '!' && s[i] == '='))) i++;
+                    r.Add(new Tok(K.Punct, s.Substring(start, i - start)));
+                }
+            }
+            return r;
+        }
+
+        private static int PrevSignificant(List<Tok> l, int before)
+        {
+            for (int i = before - 1; i >= 0; i--) if (l[i].Kind != K.Space && l[i].Kind != K.Comment) return i;
+            return -1;
+        }
+
+        private static int NextSignificant(List<Tok> l, int after)
+        {
+            for (int i = after + 1; i < l.Count; i++) if (l[i].Kind != K.Space && l[i].Kind != K.Comment) return i;
+            return -1;
+        }
+
+        private static int MatchParen(List<Tok> l, int open)
+        {
+            int d = 0;
+            for (int i = open; i < l.Count; i++)
+            {
+                if (l[i].Is("(")) d++;
+                else if (l[i].Is(")")) { d--; if (d == 0) return i; }
+            }
+            return l.Count - 1;
+        }
+
+        private static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "TRUNCATE", "DECLARE", "CREATE", "DROP", "ALTER", "USE", "IF" };
+
+        // T-SQL runs statements written one after another; PostgreSQL wants a ';' between them.
+        private static List<Tok> SplitStatements(List<Tok> l)
+        {
+            var r = new List<Tok>();
+            int depth = 0;
+            string stmt = null;
+            bool insertHasRows = false;
+            foreach (Tok t in l)
+            {
+                if (t.Is("(")) depth++;
+                else if (t.Is(")")) depth--;
+                else if (t.Is(";")) { stmt = null; }
+                else if (depth == 0 && t.Kind == K.Ident)
+                {
+                    int p = PrevSignificant(r, r.Count);
+                    Tok prev = p >= 0 ? r[p] : null;
+                    bool starts = false;
+                    if (StatementStarts.Contains(t.Text) && !(prev != null && (prev.Is("ON") || prev.Is("FOR"))))
+                        starts = true;
+                    else if (t.Is("SELECT"))
+                    {
+                        bool continues = prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("(") || prev.Is(";"));
+                        if (!continues && stmt == "INSERT" && !insertHasRows) { insertHasRows = true; }
+                        else if (!continues && stmt != null) starts = true;
+                        else if (stmt == null) { stmt = "SELECT"; }
+                    }
+                    else if (t.Is("VALUES") && stmt == "INSERT") insertHasRows = true;
+                    if (starts)
+                    {
+                        if (stmt != null && prev != null && !prev.Is(";")) r.Insert(p + 1, new Tok(K.Punct, ";"));
+                        stmt = t.Text.ToUpperInvariant();
+                        if (stmt == "EXECUTE") stmt = "EXEC";
+                        insertHasRows = false;
+                    }
+                }
+                r.Add(t);
+            }
+            return r;
+        }
+
+        // Statement-level forms: DELETE t WHERE, INSERT t VALUES, EXEC proc args.
+        private static List<Tok> RewriteStatements(List<Tok> l)
+        {
+            var r = new List<Tok>();
+            bool atStart = true;
+            for (int i = 0; i < l.Count; i++)
+            {
+                Tok t = l[i];
+                if (t.Kind == K.Space || t.Kind == K.Comment) { r.Add(t); continue; }
+                if (t.Is(";")) { r.Add(t); atStart = true; continue; }
+                if (atStart && (t.Is("DELETE") || t.Is("INSERT")))
+                {
+                    r.Add(t);
+                    int nx = NextSignificant(l, i);
+                    if (nx >= 0 && (l[nx].Kind == K.Ident || l[nx].Kind == K.QIdent) && !l[nx].Is("FROM") && !l[nx].Is("INTO"))
+                        r.Add(new Tok(K.Ident, t.Is("DELETE") ? " FROM" : " INTO"));
+                }
+                else if (atStart && (t.Is("EXEC") || t.Is("EXECUTE") || (r.Count == 0 || PrevSignificant(r, r.Count) < 0) && t.Text.StartsWith("sp_", StringComparison.OrdinalIgnoreCase)))
+                {
+                    int end = i + 1;
+                    while (end < l.Count && !l[end].Is(";")) end++;
+                    bool bare = !t.Is("EXEC") && !t.Is("EXECUTE");
+                    r.AddRange(RewriteExec(l.GetRange(bare ? i : i + 1, end - (bare ? i : i + 1))));
+                    i = end - 1;
+                }
+                else r.Add(t);
+                atStart = false;
+            }
+            return r;
+        }
+
+        // EXEC proc a, b / EXEC proc @x = a  ->  SELECT * FROM proc(a, b) / proc(x => a)
+        private static List<Tok> RewriteExec(List<Tok> body)
+        {
+            var r = new List<Tok>();
+            int k = NextSignificant(body, -1);
+            if (k < 0) return body;
+            var name = new StringBuilder();
+            while (k < body.Count && (body[k].Kind == K.Ident || body[k].Kind == K.QIdent || body[k].Is(".")))
+                name.Append(body[k++].Text);
+            r.Add(new Tok(K.Ident, "SELECT * FROM " + name + "("));
+            var args = SplitArgs(body, k, body.Count);
+            for (int a = 0; a < args.Count; a++)
+            {
+                List<Tok> arg = args[a];
+                int f = NextSignificant(arg, -1);
+                if (f < 0) continue;
+                if (a > 0) r.Add(new Tok(K.Punct, ", "));
+                int eq = NextSignificant(arg, f);
+                if (arg[f].Kind == K.Ident && arg[f].Text.StartsWith("@") && eq >= 0 && arg[eq].Is("="))
+                {
+                    r.Add(new Tok(K.Ident, arg[f].Text.Substring(1) + " => "));
+                    arg = arg.GetRange(eq + 1, arg.Count - eq - 1);
+                }
+                foreach (Tok t in arg) if (!t.Is("OUTPUT") && !t.Is("OUT")) r.Add(t);
+            }
+            r.Add(new Tok(K.Punct, ")"));
+            return r;
+        }
+
+        private static List<List<Tok>> SplitArgs(List<Tok> l, int from, int to)
+        {
+            var args = new List<List<Tok>>();
+            var cur = new List<Tok>();
+            int d = 0;
+            for (int i = from; i < to; i++)
+            {
+                Tok t = l[i];
+                if (t.Is("(")) d++;
+                else if (t.Is(")")) d--;
+                if (d == 0 && t.Is(",")) { args.Add(cur); cur = new List<Tok>(); continue; }
+                cur.Add(t);
+            }
+            if (cur.Count > 0 || args.Count > 0) args.Add(cur);
+            return args;
+        }
+
+        // SELECT [DISTINCT] TOP n ...  ->  SELECT [DISTINCT] ... LIMIT n (in parentheses beside a UNION).
+        private static List<Tok> RewriteTop(List<Tok> l)
+        {
+            for (int i = 0; i < l.Count; i++)
+            {
+                if (!l[i].Is("TOP")) continue;
+                int p = PrevSignificant(l, i);
+                if (p < 0 || !(l[p].Is("SELECT") || l[p].Is("DISTINCT"))) continue;
+                int sel = l[p].Is("SELECT") ? p : PrevSignificant(l, p);
+                int nx = NextSignificant(l, i);
+                if (nx < 0) continue;
+                List<Tok> count;
+                int after;
+                if (l[nx].Is("(")) { int c = MatchParen(l, nx); count = l.GetRange(nx, c - nx + 1); after = c; }
+                else { count = new List<Tok> { l[nx] }; after = nx; }
+                // end of this SELECT: a closing paren, ';', or UNION/EXCEPT/INTERSECT at the same depth
+                int d = 0, end = l.Count;
+                bool union = false;
+                for (int j = after + 1; j < l.Count; j++)
+                {
+                    if (l[j].Is("(")) d++;
+                    else if (l[j].Is(")")) { if (d == 0) { end = j; break; } d--; }
+                    else if (d == 0 && l[j].Is(";")) { end = j; break; }
+                    else if (d == 0 && (l[j].Is("UNION") || l[j].Is("EXCEPT") || l[j].Is("INTERSECT"))) { end = j; union = true; break; }
+                }
+                int beforeSel = PrevSignificant(l, sel);
+                if (beforeSel >= 0 && (l[beforeSel].Is("UNION") || l[beforeSel].Is("ALL") || l[beforeSel].Is("EXCEPT") || l[beforeSel].Is("INTERSECT")))
+                    union = true;
+                int last = PrevSignificant(l, end);
+                var limit = new List<Tok> { new Tok(K.Space, " "), new Tok(K.Ident, "LIMIT"), new Tok(K.Space, " ") };
+                limit.AddRange(count);
+                if (union) limit.Add(new Tok(K.Punct, ")"));
+                l.InsertRange(last + 1, limit);
+                l.RemoveRange(i, after - i + 1);
+                if (union) l.Insert(sel, new Tok(K.Punct, "("));
+            }
+            return l;
+        }
+
+        private static readonly Dictionary<string, string> DatePartNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "yy", "year" }, { "yyyy", "year" }, { "year", "year" }, { "qq", "quarter" }, { "q", "quarter" }, { "quarter", "quarter" },
+            { "mm", "month" }, { "m", "month" }, { "month", "month" }, { "dy", "dayofyear" }, { "y", "dayofyear" }, { "dayofyear", "dayofyear" },
+            { "dd", "day" }, { "d", "day" }, { "day", "day" }, { "wk", "week" }, { "ww", "week" }, { "week", "week" },
+            { "dw", "weekday" }, { "weekday", "weekday" }, { "hh", "hour" }, { "hour", "hour" }, { "mi", "minute" }, { "n", "minute" },
+            { "minute", "minute" }, { "ss", "second" }, { "s", "second" }, { "second", "second" }, { "ms", "millisecond" }, { "millisecond", "millisecond" },
+        };
+
+        // CONVERT(type, x[, style]), CAST(x AS type), DATEPART(part, x), DATEADD(part, n, x), DATEDIFF(part, a, b), CHAR(n)
+        private static List<Tok> RewriteFunctions(List<Tok> l)
+        {
+            var r = new List<Tok>();
+            for (int i = 0; i < l.Count; i++)
+            {
+                Tok t = l[i];
+                int open = t.Kind == K.Ident ? NextSignificant(l, i) : -1;
+                if (open < 0 || !l[open].Is("(")) { r.Add(t); continue; }
+                int pv = PrevSignificant(l, i);
+                if (pv >= 0 && l[pv].Is(".")) { r.Add(t); continue; }
+                string name = t.Text.ToUpperInvariant();
+                if (name != "CONVERT" && name != "CAST" && name != "DATEPART" && name != "DATEADD" && name != "DATEDIFF"
+                    && name != "DATENAME" && name != "CHAR" && name != "NCHAR" && name != "COUNT")
+                { r.Add(t); continue; }
+                if ((name == "CHAR" || name == "NCHAR") && pv >= 0 && l[pv].Is("AS")) { r.Add(t); continue; }
+                int close = MatchParen(l, open);
+                var args = SplitArgs(l, open + 1, close);
+                for (int a = name == "CONVERT" ? 1 : 0; a < args.Count; a++) args[a] = RewriteFunctions(args[a]);
+                int after = NextSignificant(l, close);
+                if (name == "COUNT")
+                {
+                    // COUNT is int in SQL Server (bigint in PostgreSQL)
+                    if (after >= 0 && l[after].Is("OVER")) { r.Add(t); r.Add(new Tok(K.Punct, "(")); r.AddRange(Join(args)); r.Add(new Tok(K.Punct, ")")); }
+                    else { r.Add(new Tok(K.Ident, "CAST(" + t.Text + "(")); r.AddRange(Join(args)); r.Add(new Tok(K.Punct, ") AS integer)")); }
+                }
+                else if (name == "CONVERT" && args.Count >= 2)
+                {
+                    int style = -1;
+                    if (args.Count > 2) int.TryParse(Text(args[2]).Trim(), out style);
+                    r.AddRange(Convert(Text(args[0]).Trim(), args[1], style));
+                }
+                else if (name == "CAST" && args.Count == 1)
+                {
+                    List<Tok> inner = args[0];
+                    int asAt = -1, d = 0;
+                    for (int j = 0; j < inner.Count; j++)
+                    {
+                        if (inner[j].Is("(")) d++;
+                        else if (inner[j].Is(")")) d--;
+                        else if (d == 0 && inner[j].Is("AS")) asAt = j;
+                    }
+                    if (asAt < 0) { r.Add(t); r.AddRange(l.GetRange(open, close - open + 1)); }
+                    else r.AddRange(Convert(Text(inner.GetRange(asAt + 1, inner.Count - asAt - 1)).Trim(), inner.GetRange(0, asAt), -1));
+                }
+                else if (name.StartsWith("DATE") && args.Count >= 2)
+                {
+                    string part = Text(args[0]).Trim();
+                    string mapped;
+                    if (!DatePartNames.TryGetValue(part, out mapped)) mapped = part.ToLowerInvariant();
+                    r.Add(new Tok(K.Ident, name.ToLowerInvariant() + "('" + mapped + "'"));
+                    for (int a = 1; a < args.Count; a++) { r.Add(new Tok(K.Punct, ",")); r.AddRange(args[a]); }
+                    r.Add(new Tok(K.Punct, ")"));
+                }
+                else if (name == "CHAR" || name == "NCHAR")
+                {
+                    r.Add(new Tok(K.Ident, "chr("));
+                    r.AddRange(args.Count > 0 ? args[0] : new List<Tok>());
+                    r.Add(new Tok(K.Punct, ")"));
+                }
+                else { r.Add(t); r.AddRange(l.GetRange(open, close - open + 1)); }
+                i = close;
+            }
+            return r;
+        }
+
+        private static List<Tok> Join(List<List<Tok>> args)
+        {
+            var r = new List<Tok>();
+            for (int a = 0; a < args.Count; a++) { if (a > 0) r.Add(new Tok(K.Punct, ",")); r.AddRange(args[a]); }
+            return r;
+        }
+
+        private static string Text(List<Tok> l)
+        {
+            var sb = new StringBuilder();
+            foreach (Tok t in l) sb.Append(t.Text);
+            return sb.ToString();
+        }
+
+        // Type conversion as SQL Server does it: to a string type through ms_str(x, style) (date styles), cut or
+        // padded to the length; to other types a PostgreSQL CAST with the type mapped.
+        private static List<Tok> Convert(string type, List<Tok> expr, int style)
+        {
+            string baseType = type, length = null;
+            int paren = type.IndexOf('(');
+            if (paren >= 0)
+            {
+                baseType = type.Substring(0, paren).Trim();
+                length = type.Substring(paren + 1).TrimEnd(')', ' ').Trim();
+            }
+            baseType = baseType.Trim('"').ToUpperInvariant();
+            var r = new List<Tok>();
+            bool isChar = baseType == "CHAR" || baseType == "NCHAR";
+            if (isChar || baseType == "VARCHAR" || baseType == "NVARCHAR")
+            {
+                bool cut = length != null && !length.Equals("max", StringComparison.OrdinalIgnoreCase);
+                if (cut) r.Add(new Tok(K.Ident, isChar ? "rpad(" : "left("));
+                r.Add(new Tok(K.Ident, "ms_str("));
+                r.AddRange(expr);
+                r.Add(new Tok(K.Punct, ", " + (style < 0 ? 0 : style).ToString(CultureInfo.InvariantCulture) + ")"));
+                if (cut) r.Add(new Tok(K.Punct, ", " + length + ")"));
+                return r;
+            }
+            string pgType;
+            switch (baseType)
+            {
+                case "BIT": pgType = "boolean"; break;
+                case "INT": case "INTEGER": pgType = "integer"; break;
+                case "TINYINT": case "SMALLINT": pgType = "smallint"; break;
+                case "BIGINT": pgType = "bigint"; break;
+                case "DATETIME": case "SMALLDATETIME": case "DATETIME2": pgType = "timestamp"; break;
+                case "DATE": pgType = "date"; break;
+                case "TIME": pgType = "time"; break;
+                case "DECIMAL": case "NUMERIC": pgType = "numeric(" + (length ?? "18,0") + ")"; break;
+                case "MONEY": pgType = "numeric(19,4)"; break;
+                case "FLOAT": pgType = "double precision"; break;
+                case "REAL": pgType = "real"; break;
+                case "IMAGE": case "VARBINARY": case "BINARY": pgType = "bytea"; break;
+                case "TEXT": case "NTEXT": pgType = "text"; break;
+                case "UNIQUEIDENTIFIER": pgType = "uuid"; break;
+                default: pgType = type; break;
+            }
+            r.Add(new Tok(K.Ident, "CAST("));
+            r.AddRange(expr);
+            r.Add(new Tok(K.Ident, " AS " + pgType + ")"));
+            return r;
+        }
+    }
+}
