@@ -12,7 +12,7 @@ namespace UsClient
     [Guid("6039C458-A39F-4DBC-8A29-8E215522D254")]
     [ComImport]
     [TypeLibType(0x1040)]
-    public interface IPacketResults : IEnumerable
+    public partial interface IPacketResults : IEnumerable
     {
         /// <summary>
         /// DispId -4 is the standard COM enumerator id, and the custom marshaler turns the returned

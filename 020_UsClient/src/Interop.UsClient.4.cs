@@ -11,7 +11,7 @@ namespace UsClient
     /// wrong native method.
     /// </summary>
     [ComImport, Guid("C8865116-1F6F-4F81-A6DE-CC5810DE92E9"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IUsClient
+    public partial interface IUsClient
     {
         /// <summary>
         /// InternalCall marks a body that lives in the COM object; the runtime forwards the call
@@ -93,7 +93,7 @@ namespace UsClient
     /// numbers, which skip values here.
     /// </summary>
     [ComImport, Guid("E5CDE0A2-06EB-49C3-AC1A-3E5DBE9C4476"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IUsPacket
+    public partial interface IUsPacket
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(19)]
         void Flush();

@@ -139,6 +139,8 @@ namespace UsClient
         pvRFL200C = 10000,
         
         pvIEDC = 11000,
+        
+        pvTwo = 12000,
     }
     
     /// <summary>
@@ -598,5 +600,7 @@ namespace UsClient
         eY = 28,
         
         eZ = 29,
+        
+        DLE = 30,
     }
 }

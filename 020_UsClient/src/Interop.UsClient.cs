@@ -1112,7 +1112,7 @@ namespace UsClient {
         }
 
         public void Dispose() {
-            this.Finalize();
+            // (was this.Finalize(): C# refuses the call; the class has no finalizer, so it ran object.Finalize, which does nothing)
             System.GC.SuppressFinalize(this);
         }
     }

@@ -7,6 +7,11 @@ namespace UsClient
     {
         BatchStart = 9,
         BatchRequestNext = 1,
-        BatchRequestSame = 0
+        BatchRequestSame = 0,
+        First = BatchStart,
+        Next = BatchRequestNext,
+        GlubPosition = 2,
+        FirstPacket = 3,
+        GoBackward = 4
     }
 }

@@ -242,6 +242,10 @@ namespace UsClient
         emacFileBlkLenErr,
         emacFileRecvTmoutErr,
         emacLengthErr,
-        emacIpAddrErr
+        emacIpAddrErr,
+        etIOStatusDeviceRead = 9001,
+        etIOStatusWrite,
+        etFunctionNamesWrite,
+        etFunctionImageNamesWrite
     }
 }
