@@ -10,6 +10,8 @@ namespace DataMan
             Register    = 1,
             Connect     = 2,
             Event       = 3,
+            AllowReconnect,
+            DoNotAllowReconnect,
         }
 
         public enum EventCode
@@ -45,6 +47,21 @@ namespace DataMan
             MasterServerReconnectFailed,
             StorageServerReconnectFailed,
             MediaReadyEvent,
+            TimeMessage,
+            IPInstaller,
+            KeepAlive,
+            GetCurrentRecorderStatus,
+            GetCurrentBackupServerStatus,
+            GetCurrentClusterStatus,
+            GetCurrentTieredStorageStatus,
+            Version,
+            GetCurrentEcoRecordingStatus,
+            ObjectList,
+            MediaInfo,
+            CameraEmergent,
+            PowerEmergent,
+            AlarmEmergent,
+            VideoEncoderListChanged,
         }
 
         public enum DeviceSetup

@@ -12,14 +12,8 @@ using DataMan.Diagnostics;
 namespace DataMan
 {
     // 管理通道 Session
-    internal sealed class MasterControlSession : ControlSession
+    internal sealed partial class MasterControlSession : ControlSession
     {
-        private Object _thisLock;
-
-        private List<VNP_BASE_UNIT> _objList;
-        private List<VideoInfo> _videoInfoList;
-
-        private Dictionary<UInt32, List<UInt32>> authCamera;        
 
         //事件通道
         void OnEvent(StateObject state)
@@ -442,16 +436,16 @@ namespace DataMan
             // The heartbeat carries the current UTC time as a time_t value. The header length must
             // match the serialized XML, because the peer reads that many bytes after the header.
             XMLHelper xml = new XMLHelper("HEARTBEAT");
-            xml.SetAttribute("heartbeat_time", (uint)Util.Control.ConvertDateTimeToTimeT(DateTime.UtcNow));
+            xml.SetAttribute("heartbeat_time", (uint)Utility.Control.ConvertDateTimeToTimeT(DateTime.UtcNow));
 
             byte[] heartbeatBuff = xml.XmlToArray();
 
             VNP_CMD_HEADER heartbeatHeader = new VNP_CMD_HEADER
             {
-                command = (UInt16)VNP_COMMAND.VNP_CMD_HEARTBEAT,
+                command = (byte)VNP_COMMAND.VNP_CMD_HEARTBEAT,
                 length = (UInt32)heartbeatBuff.Length,
                 session = SessionID,
-                reserved2 = (uint)HEARTBEAT_RES.HEARTBEAT_REQUEST
+                reserved2 = (byte)HEARTBEAT_RES.HEARTBEAT_REQUEST
             };
 
             _socketConnection.BeginSend(heartbeatHeader, heartbeatBuff);

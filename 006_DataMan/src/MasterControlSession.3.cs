@@ -4,7 +4,6 @@ using DataMan.Network;
 using DataMan.Structs;
 using DataMan.Utility;
 using DataMan.Enumerations;
-using DataMan.ControlParams;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

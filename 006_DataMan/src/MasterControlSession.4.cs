@@ -256,7 +256,7 @@ namespace DataMan
                         {
                             // A negative index means the camera is unknown locally, and the modify
                             // is then dropped without notice.
-                            int idx = GetObjectIndex(camera.uid, (uint)camera.type, camera.sub_type);
+                            int idx = GetObjectIndex(camera.uid, camera.type, camera.sub_type);
 
                             if (idx >= 0)
                             {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using DataMan.Types;
 using DataMan.Structs;
 using DataMan.EventArgs;
 using DataMan.Enumerations;
 using DataMan.Utility;
-using EngineType = DataMan.Types.EngineType;
 
 namespace DataMan
 {

@@ -70,7 +70,7 @@ namespace DataMan
                             // camera.
                             FireEvent(new DeviceEventArgs
                             {
-                                EventCode = DataMan.Enumerations.EventCode.ObjectEvent,
+                                EventCode = Enumerations.EventCode.ObjectEvent,
                                 Data = cameraList
                             });
                         }
@@ -153,7 +153,7 @@ namespace DataMan
                         {
                             FireEvent(new DeviceEventArgs
                             {
-                                EventCode = DataMan.Enumerations.EventCode.ObjectEvent,
+                                EventCode = Enumerations.EventCode.ObjectEvent,
                                 Data = cameraList
                             });
                         }

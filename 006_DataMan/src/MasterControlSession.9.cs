@@ -8,7 +8,6 @@ using min.NET;
 using DataMan.Enumerations;
 using DataMan.Network;
 using DataMan.Structs;
-using DataView;
 
 namespace DataMan {
 	//class for master server

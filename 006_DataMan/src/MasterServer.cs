@@ -341,12 +341,12 @@ namespace DataMan
 
 
 
-        public override void OnEvent(DataMan.EventArgs.DeviceEventArgs e)
+        public override void OnEvent(global::DataMan.EventArgs.DeviceEventArgs e)
         {
             base.OnEvent(e);
         }
 
-        public override void OnResponse(DataMan.EventArgs.DeviceEventArgs e)
+        public override void OnResponse(global::DataMan.EventArgs.DeviceEventArgs e)
         {
             switch (e.ResponseCode)
             {

@@ -1,7 +1,7 @@
 namespace DataMan
 {
     using global::System.ComponentModel;
-    using DataMan.EventArgs;
+    using global::DataMan.EventArgs;
     using global::System;
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using DataMan.Codec;
 using DataMan.Diagnostics;
 using DataMan.Enumerations;
 using DataMan.EventArgs;

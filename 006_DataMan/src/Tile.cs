@@ -6,6 +6,11 @@ namespace DataMan {
     /// 타일에 접속정보를 저장하는 클래스입니다.
     /// </summary>
     public sealed class Tile {
+        // A media ID is the storage control session ID shifted up, plus the tile ID (plus a
+        // reserved bit for playback and index streams).
+        public const uint LIVE_SESSION_SHIF_BIT = 16, PLAY_SESSION_SHIF_BIT = 16, INDEX_SESSION_SHIF_BIT = 16;
+        public const uint SESSION_PLAY_RESERVER_BIT = 0x1000, SESSION_INDEX_RESERVER_BIT = 0x2000;
+
         #region Constructor
 
         ///<summary>

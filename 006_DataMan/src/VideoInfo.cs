@@ -1,6 +1,6 @@
 namespace DataMan
 {
-    using DataMan.Structs;
+    using global::DataMan.Structs;
 
     /// <summary>
     /// 비디오 정보
@@ -53,6 +53,11 @@ namespace DataMan
                 this.videoInfo = value;
             }
         }
+
+        /// <summary>
+        /// The camera the video belongs to.
+        /// </summary>
+        public uint Camera { get; set; }
 
         public VNP_VIDEO_INFO Data
         {

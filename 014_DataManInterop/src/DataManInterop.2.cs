@@ -264,17 +264,6 @@ namespace DataManInterop
             ushort seq);
     };
     /// <summary>
-    /// This is a dispatch-only outgoing event interface. Event and Response hand over raw native
-    /// pointers whose layout depends on the code received, and they are valid only during the call.
-    /// </summary>
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [Guid("92BB3F08-AFFC-445D-B31F-06447630FDB2")]
-    public interface IDataManInteropEvents
-    {
-        void Event(IntPtr lpEventParams);
-        void Response(IntPtr lpResponseParams);
-    };
-    /// <summary>
     /// These lengths are fixed buffer sizes in the native structs. Changing one shifts every field
     /// that follows it when the structs are marshalled.
     /// </summary>

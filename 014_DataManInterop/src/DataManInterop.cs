@@ -15,6 +15,8 @@ namespace DataManInterop
     /// Outgoing COM event interface. Native sinks receive a pointer to an EventParams or
     /// ResponseParams block that is valid only for the duration of the call.
     /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("92BB3F08-AFFC-445D-B31F-06447630FDB2")]
     public interface IDataManInteropEvents
     {
         /// <summary>
@@ -796,7 +798,7 @@ namespace DataManInterop
                         if (nSize > byteOfVNPObjStruct.Length)
                             byteOfVNPObjStruct = new byte[nSize];
                         ObjectByteArrayConverter.ObjectToByteArray(objStruct, ref byteOfVNPObjStruct);
-                        Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)(objList._objs.ToInt32() + Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * listIndex++),
+                        Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)(objList._objs.ToInt64() + Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * listIndex++),
                             Marshal.SizeOf(typeof(VNP_BASE_UNIT)));
                     }
 
@@ -849,7 +851,7 @@ namespace DataManInterop
                     foreach (VNP_LOG_ITEM logStruct in data)
                     {
                         ObjectByteArrayConverter.ObjectToByteArray(logStruct, ref byteOfVNPLogStruct);
-                        Marshal.Copy(byteOfVNPLogStruct, 0, (IntPtr)(logList._logs.ToInt32() + Marshal.SizeOf(typeof(VNP_LOG_ITEM)) * listIndex++),
+                        Marshal.Copy(byteOfVNPLogStruct, 0, (IntPtr)(logList._logs.ToInt64() + Marshal.SizeOf(typeof(VNP_LOG_ITEM)) * listIndex++),
                             Marshal.SizeOf(typeof(VNP_LOG_ITEM)));
                     }
 
@@ -984,7 +986,7 @@ namespace DataManInterop
                         {
                             ObjectByteArrayConverter.ObjectToByteArray(diskStruct, ref byteOfVNPObjStruct);
                             Marshal.Copy(byteOfVNPObjStruct, 0, 
-                                (IntPtr)(objList._objs.ToInt32() + Marshal.SizeOf(typeof(VNP_DISK_INFO)) * listIndex++),
+                                (IntPtr)(objList._objs.ToInt64() + Marshal.SizeOf(typeof(VNP_DISK_INFO)) * listIndex++),
                                 Marshal.SizeOf(typeof(VNP_DISK_INFO)));
                         }
                     }
@@ -1281,7 +1283,7 @@ namespace DataManInterop
                     foreach (VNP_LOG_ITEM logStruct in data)
                     {
                         ObjectByteArrayConverter.ObjectToByteArray(logStruct, ref byteOfVNPLogStruct);
-                        Marshal.Copy(byteOfVNPLogStruct, 0, (IntPtr)(logList._logs.ToInt32() + Marshal.SizeOf(typeof(VNP_LOG_ITEM)) * listIndex++),
+                        Marshal.Copy(byteOfVNPLogStruct, 0, (IntPtr)(logList._logs.ToInt64() + Marshal.SizeOf(typeof(VNP_LOG_ITEM)) * listIndex++),
                             Marshal.SizeOf(typeof(VNP_LOG_ITEM)));
                     }
 
@@ -1373,7 +1375,7 @@ namespace DataManInterop
                         {
                             ObjectByteArrayConverter.ObjectToByteArray(cameraStruct, ref byteOfVNPObjStruct);
                             Marshal.Copy(byteOfVNPObjStruct, 0,
-                                (IntPtr)(objList._objs.ToInt32() + Marshal.SizeOf(typeof(VNP_CAMERA)) * listIndex++),
+                                (IntPtr)(objList._objs.ToInt64() + Marshal.SizeOf(typeof(VNP_CAMERA)) * listIndex++),
                                 Marshal.SizeOf(typeof(VNP_CAMERA)));
                         }
                     }
@@ -1648,7 +1650,7 @@ namespace DataManInterop
                             
                             ObjectByteArrayConverter.ObjectToByteArray(svrStruct, ref byteOfVNPObjStruct);
                             
-                            Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)objList._objs.ToInt32(),
+                            Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)objList._objs.ToInt64(),
                                 Marshal.SizeOf(typeof(VNP_NVR)));
 
                             objList._count = 1;
@@ -1713,7 +1715,7 @@ namespace DataManInterop
 							byteOfVNPObjStruct = new byte[nSize];
 
                         ObjectByteArrayConverter.ObjectToByteArray(objStruct, ref byteOfVNPObjStruct);
-                        Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)(objList._objs.ToInt32() + Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * listIndex++),
+                        Marshal.Copy(byteOfVNPObjStruct, 0, (IntPtr)(objList._objs.ToInt64() + Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * listIndex++),
                             Marshal.SizeOf(typeof(VNP_BASE_UNIT)));
                     }
 

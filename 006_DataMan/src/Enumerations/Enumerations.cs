@@ -270,7 +270,26 @@ namespace DataMan.Enumerations
         /// Device codes run without gaps from 0x1201 to 0x1223. A new code appended here takes
         /// 0x1224.
         /// </summary>
-        RES_BANDWIDTH_LIMIT_FULL = 0x1223   // 대역폭 리미트 초과 
+        RES_BANDWIDTH_LIMIT_FULL = 0x1223,   // 대역폭 리미트 초과
+        RES_OK = RES_NOERR,
+        VNP_RES_OK = RES_NOERR,
+        ACK_MEDIA_LINK = 0xA0,
+        E_LINK_ALREADY_JOINED = 0x1301,
+        E_LINK_NOT_OPEN = 0x1302,
+        RES_CONFIG_IMPORT_INVALID_SIZE = 0x1303,
+        RES_CONFIG_IMPORT_IN_PROGRESS = 0x1304,
+        RES_CONFIG_IMPORT_RESTART = 0x1305,
+        VNP_RES_ALREADY_EXIST = 0x1306,
+        VNP_RES_INVALID = 0x1307,
+        VNP_RES_MEDIA_FAILED = 0x1308,
+        VNP_RES_MEDIA_INVALID_DATA = 0x1309,
+        VNP_RES_NOT_EXIST = 0x130A,
+        VNP_RES_NO_ALLOCATED_DISKS = 0x130B,
+        VNP_RES_OUT_OF_BANDWIDTH = 0x130C,
+        VNP_RES_OUT_OF_CONNECTIONS = 0x130D,
+        VNP_RES_OUT_OF_USER_ACCESS = 0x130E,
+        VNP_RES_RECORDING_NO_MORE_FREE_SPACE = 0x130F,
+        VNP_RES_TOO_SHORT_RECORDING_TIME = 0x1310,
 
     };
     /// <summary>
@@ -315,6 +334,9 @@ namespace DataMan.Enumerations
         MOTION_SEARCH = 0x04,
         TOKEN_REQUEST = 0x10,
         TOKEN_RETURN = 0x11,
+        SEARCH_DAY = 0x05,
+        SEARCH_TIMELINE = 0x06,
+        SEARCH_EVENT = 0x07,
     };
 
     /// <summary>
@@ -378,6 +400,15 @@ namespace DataMan.Enumerations
         CMD_SUB_DISK_CHANGED,
         CMD_SUB_SYSTEM_NTP,
         CMD_SUB_SYSTEM_NTP_SERVER,
+        CMD_SUB_SERVICE,
+        CMD_SUB_SYSTEM,
+        CMD_SUB_DEVICE_SERVICE,
+        SEARCH_START,
+        SEARCH_END,
+        // Replies come back with the sub-command of their request.
+        CMD_SUB_ALL_OBJECT = CMD_SUB_ALL_OBJ_LIST,
+        CMD_SUB_DISK_INFO = CMD_SUB_NVR_DISK_ALLOC,
+        CMD_SUB_STORAGE = CMD_SUB_NVR,
     }
 
     /// <summary>
@@ -656,6 +687,10 @@ namespace DataMan.Enumerations
         MREQ_BACKUP = 0x04,
         MREQ_SEARCH_DEVICE = 0x08,
         MREQ_BACKUP_DEVICE = 0x10,
+        VIDEO = 0x20,
+        AUDIO = 0x40,
+        MS4_VIDEO = 0x60,
+        RECORD_STREAMING = 0x80,
     }
 
     public enum VideoSource
@@ -745,6 +780,12 @@ namespace DataMan.Enumerations
 
 
         XNSE_RTYPE_AUDIO_DETECTION = 0x00200000,
+        VNP_RTYPE_INTELLIGENT_VIDEO = 0x00400000,
+        VNP_RTYPE_FACE_RECOGNITION = 0x00800000,
+        VNP_RTYPE_LICENCE_PLATE_RECOGNITION = 0x01000000,
+        VNP_RTYPE_FIELD_DETECTION = 0x02000000,
+        VNP_RTYPE_TRIP_WIRE = 0x04000000,
+        VNP_RTYPE_LOITERING_DETECTION = 0x08000000,
 
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 
-using DataMan.Controls;
 using DataMan.Enumerations;
 using DataMan.EventArgs;
 using DataMan.Structs;

@@ -133,7 +133,7 @@ namespace DataMan.Utility
             if (m_ScanSec > 0)
             {
                 if (ObjectByteArrayConverter.ByteArrayToString(recvDataPacket.chIPAddress).Length > 0)
-                    Event(0, 0, new DataMan.EventArgs.DeviceEventArgs { EventCode = Enumerations.EventCode.MasterServerAutoScan, Data = recvDataPacket });
+                    Event(0, 0, new global::DataMan.EventArgs.DeviceEventArgs { EventCode = Enumerations.EventCode.MasterServerAutoScan, Data = recvDataPacket });
             }
 
             // 다른 Slave로부터 받은 Listen Socket Packet

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Text;
+using DataMan.Enumerations;
+using DataMan.EventArgs;
+using DataMan.Structs;
+using DataMan.Utility;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    /// <summary>
+    /// The DataMan facade against a master server played by the test on 127.0.0.1.
+    /// </summary>
+    public class DataManSessionTests
+    {
+        private static readonly int HeaderSize = Marshal.SizeOf(typeof(VNP_CMD_HEADER));
+
+        private static VNP_CMD_HEADER ReadRequest(NetworkStream stream, out string body)
+        {
+            byte[] head = ReadExactly(stream, HeaderSize);
+            VNP_CMD_HEADER header = (VNP_CMD_HEADER)ObjectByteArrayConverter.ByteArrayToObject(head, typeof(VNP_CMD_HEADER));
+            body = Encoding.UTF8.GetString(ReadExactly(stream, (int)header.length));
+            return header;
+        }
+
+        private static byte[] ReadExactly(NetworkStream stream, int count)
+        {
+            byte[] buf = new byte[count];
+            for (int read = 0; read < count; )
+                read += stream.Read(buf, read, count - read);
+            return buf;
+        }
+
+        private static void Reply(NetworkStream stream, VNP_CMD_HEADER request, ushort rescode, string xml)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(xml);
+            VNP_CMD_HEADER header = new VNP_CMD_HEADER
+            {
+                type = (byte)vnp_packetType.VNP_RESPONSE, command = request.command, command_sub = request.command_sub,
+                sequence = request.sequence, rescode = rescode, session = 7, length = (uint)body.Length
+            };
+            byte[] packet = new byte[HeaderSize + body.Length];
+            ObjectByteArrayConverter.ObjectToByteArray(header, ref packet);
+            Array.Copy(body, 0, packet, HeaderSize, body.Length);
+            stream.Write(packet, 0, packet.Length);
+        }
+
+        private static DeviceEventArgs Next(BlockingCollection<DeviceEventArgs> responses, ResponseCode wanted)
+        {
+            DeviceEventArgs e;
+            while (responses.TryTake(out e, 10000))
+                if (e.ResponseCode == wanted)
+                    return e;
+            throw new TimeoutException(wanted.ToString());
+        }
+
+        [Fact]
+        public void Login_ThenObjectList_ReadsTypedObjects()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            DataMan.DataMan dataMan = new DataMan.DataMan();
+            BlockingCollection<DeviceEventArgs> responses = new BlockingCollection<DeviceEventArgs>();
+            dataMan.Response += (group, server, e) => { if (group == 1) responses.Add(e); };
+            try
+            {
+                dataMan.Connect(1, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "4321", VNPE_MODE.MODE_NETI, ConnectType.Connect);
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string body;
+                    VNP_CMD_HEADER login = ReadRequest(stream, out body);
+                    Assert.Equal((byte)VNPE_COMMAND_ID.CMD_LOGIN, login.command);
+                    XMLHelper request = new XMLHelper(Encoding.UTF8.GetBytes(body));
+                    Assert.Equal("admin", request.GetAttribute("id"));
+                    Assert.Equal("4321", Encrypt.DecryptString(request.GetAttribute("password")));
+                    Next(responses, ResponseCode.Connect_OK);
+
+                    Reply(stream, login, (ushort)VNPE_RESPONSE_CODE.RES_OK, "<RES_LOGIN><MAC mac_addr=\"00:11:22:33:44:55\"/><TIMEZONE timezone=\"540\"/></RES_LOGIN>");
+                    Next(responses, ResponseCode.Authenticate_OK);
+
+                    dataMan.RequestObjectList(1, 77);
+                    VNP_CMD_HEADER listRequest = ReadRequest(stream, out body);
+                    Assert.Equal(7, listRequest.session);
+                    Reply(stream, listRequest, (ushort)VNPE_RESPONSE_CODE.RES_OK,
+                        "<OBJECT_LIST><NVR uid=\"1\" type=\"1\" name=\"Recorder\" oid=\"0102030405060708090A\"/>" +
+                        "<CAMERA uid=\"2\" type=\"6\" name=\"Gate\" parent_uid=\"1\"/></OBJECT_LIST>");
+                    DeviceEventArgs list = Next(responses, ResponseCode.ObjectList_OK);
+
+                    Assert.Equal(77, list.Seq);
+                    List<VNP_BASE_UNIT> objects = (List<VNP_BASE_UNIT>)list.Data;
+                    Assert.IsType<VNP_NVR>(objects[0]);
+                    Assert.Equal(10, objects[0].oid[9]);
+                    VNP_CAMERA camera = Assert.IsType<VNP_CAMERA>(Assert.Single(dataMan.GetAllCameras(1)));
+                    Assert.Equal("Gate", ObjectByteArrayConverter.ByteArrayToString(camera.name));
+                    Assert.Equal(1u, camera.parent_uid);
+                }
+            }
+            finally
+            {
+                dataMan.Disconnect(1);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void Login_RefusedPassword_ReportsPasswordInvalid()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            DataMan.DataMan dataMan = new DataMan.DataMan();
+            BlockingCollection<DeviceEventArgs> responses = new BlockingCollection<DeviceEventArgs>();
+            dataMan.Response += (group, server, e) => { if (group == 2) responses.Add(e); };
+            try
+            {
+                dataMan.Connect(2, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "bad", VNPE_MODE.MODE_NETI, ConnectType.Connect);
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    string body;
+                    VNP_CMD_HEADER login = ReadRequest(client.GetStream(), out body);
+                    Reply(client.GetStream(), login, (ushort)VNPE_RESPONSE_CODE.RES_LOGIN_INVAILID_PASSWORD, "<RES_LOGIN/>");
+
+                    Assert.Equal(Description.PasswordInvalid, Next(responses, ResponseCode.Authenticate_Failed).Description);
+                }
+            }
+            finally
+            {
+                dataMan.Disconnect(2);
+                listener.Stop();
+            }
+        }
+    }
+}
