@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 using Jalrevio.Data;
 using Jalrevio.Functions;

@@ -10,34 +10,6 @@ using System.Windows.Forms;
 
 namespace DataDynamics.ActiveReports.Design.Toolbox
 {
-	/// <summary>
-	/// Enumerates the allowed image alignments of buttons.
-	/// </summary>
-	public enum ImageAlignment
-	{
-		/// <summary>
-		/// The image is left aligned.
-		/// </summary>
-		Left , 
-		/// <summary>
-		/// The image is aligned to the top.
-		/// </summary>
-		Top , 
-		/// <summary>
-		/// The image is right aligned.
-		/// </summary>
-		Right , 
-		/// <summary>
-		/// The image is aligned to the bottom.
-		/// </summary>
-		Bottom
-	};
-	public enum ButtonStyle
-	{		
-		Normal,
-		Check	
-	}
-
 	#region Toolbox
 
 	/// <summary>
@@ -474,7 +446,7 @@ namespace DataDynamics.ActiveReports.Design.Toolbox
 
 		/// <summary>
 		/// The selected group is searched first, then all groups in order, matching by display
-		/// name. The fallback assigns the match to Selected, not to the group it was found in.
+		/// name. The fallback opens the group the match was found in.
 		/// </summary>
 		public void SetSelectedToolboxItem(ToolboxItem toolboxItem)
 		{
@@ -495,6 +467,7 @@ namespace DataDynamics.ActiveReports.Design.Toolbox
 				{
 					if (tool.Text == toolboxItem.DisplayName)
 					{
+						Selected = group;
 						Selected.SelectedTool = tool;
 						return;
 					}

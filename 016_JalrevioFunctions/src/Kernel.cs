@@ -84,9 +84,8 @@ namespace Jalrevio.Functions
         /// <returns></returns>
         public string Read(string section, string key)
         {
-            // Created with the default capacity; the 256 passed below is the size the call is told
-            // it may write.
-            StringBuilder temp = new StringBuilder();
+            // Sized for the 256 characters the call below is told it may write.
+            StringBuilder temp = new StringBuilder(256);
 
             try
             {

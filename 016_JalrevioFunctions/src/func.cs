@@ -40,8 +40,8 @@ namespace Jalrevio.Functions
             try
             {
                 if(objData == null || objData == DBNull.Value) return "";
-                // Bare LF is turned into CRLF, but existing CRLF pairs become CR CR LF.
-                return objData.ToString().Replace("\n", "\r\n").Trim();
+                // Bare LF is turned into CRLF; existing CRLF pairs stay as they are.
+                return objData.ToString().Replace("\r\n", "\n").Replace("\n", "\r\n").Trim();
             }
             catch
             {
@@ -466,12 +466,11 @@ namespace Jalrevio.Functions
 
             if ((time != null) && (!time.Trim().Equals("")))
             {
-                // The prefix width is 2 whether or not the input is 5 characters long, so for a
-                // five-character input the minute digits are read from the wrong place. The
-                // minutes are clamped to 59, so "1275" gives "1259".
+                // HHMM has a 2-digit prefix and HHHMM a 3-digit one. The minutes are clamped to 59,
+                // so "1275" gives "1259".
                 if (time.Length >= 5)
                 {
-                    fullLength = 2;
+                    fullLength = 3;
                 }
                 chgTime = time.Substring(0, fullLength);
                 chgTime += ((ConvInt(time.Substring(fullLength, 2)) > 59) ? "59" : time.Substring(fullLength, 2));
@@ -1035,8 +1034,8 @@ namespace Jalrevio.Functions
             {
                 // A missing file is not created, so settings can only be written into a file that
                 // already exists.
-                if (File.Exists(strPath) == false) return;
-                File.SetAttributes(strPath, FileAttributes.Normal);
+                if (System.IO.File.Exists(strPath) == false) return;
+                System.IO.File.SetAttributes(strPath, FileAttributes.Normal);
 
                 string strExistGroup = "X";
                 int iPos = -1;
@@ -1048,7 +1047,7 @@ namespace Jalrevio.Functions
                 // The rewrite reads from the "bak" copy while the original path is truncated and
                 // rewritten. The copy must be made before the StreamWriter opens, or there is
                 // nothing left to read.
-                File.Copy(strPath, strPath + "bak", true); //원본파일 백업본을 만든다.
+                System.IO.File.Copy(strPath, strPath + "bak", true); //원본파일 백업본을 만든다.
 
                 // The file is read and written as UTF-8, whatever encoding it had before.
                 StreamWriter sw = new StreamWriter(strPath, false, System.Text.Encoding.UTF8);
@@ -1063,21 +1062,20 @@ namespace Jalrevio.Functions
 
                     if (strLine.IndexOf(strGroupKey) != -1)
                         strExistGroup = "Y";
+                    else if (strExistGroup == "Y" && strLine.IndexOf("[") != -1)
+                        strExistGroup = "N";
 
-                    // "X" means the group header has not been seen yet and "Y" means it has; "N"
-                    // is never assigned. Once a line containing the group key is read, every later
-                    // line is checked for the key, including lines in groups that follow it.
+                    // "X" means the group header has not been seen yet, "Y" that the lines are in
+                    // the group, and "N" that a later group has begun.
                     if (strExistGroup == "N" || strExistGroup == "X")
                     {
                         sw.WriteLine(strLine);
                         continue;
                     }
 
-                    // The match is a substring search for "key=", so the key is found anywhere in
-                    // a line. For example, key "ID" also rewrites a line "LOOPID=3" that comes
-                    // after the group header.
-                    iPos = strLine.IndexOf(strKey);
-                    if (iPos != -1)
+                    // The line must start with "key=", so key "ID" leaves a line "LOOPID=3" alone.
+                    iPos = strLine.TrimStart().IndexOf(strKey);
+                    if (iPos == 0)
                     {
                         sw.WriteLine(strFindLine);
                         continue;
@@ -1098,9 +1096,9 @@ namespace Jalrevio.Functions
 
                 sr.Close();
 
-                if (File.Exists(strPath + "bak"))
+                if (System.IO.File.Exists(strPath + "bak"))
                 {
-                    File.Delete(strPath + "bak"); //백업본을 지운다.
+                    System.IO.File.Delete(strPath + "bak"); //백업본을 지운다.
                 }
             }
             catch (Exception objEx)
@@ -1169,7 +1167,7 @@ namespace Jalrevio.Functions
             {
                 Hashtable htRtn = new Hashtable();
 
-                if (File.Exists(strPath) == false) return htRtn;
+                if (System.IO.File.Exists(strPath) == false) return htRtn;
 
                 bool bSearch = false;
                 int iPos = -1;
@@ -1179,7 +1177,7 @@ namespace Jalrevio.Functions
                 string strStart = "[" + strGroup + "]";
                 string strEnd = "[";
 
-                StreamReader sr = File.OpenText(strPath);
+                StreamReader sr = System.IO.File.OpenText(strPath);
                 sr.BaseStream.Seek(0, SeekOrigin.Begin);
 
                 while (sr.Peek() > -1)
@@ -1553,7 +1551,7 @@ namespace Jalrevio.Functions
         /// </summary>        
         /// <param name="frm"></param>
         /// <param name="strFrm"></param>
-        public static void FindModalessFormClose(Form[] frm, string strFrm)
+        public static void FindModalessFormClose(System.Windows.Forms.Form[] frm, string strFrm)
         {
             for (int _iCnt = 0; _iCnt < frm.Length; _iCnt++)
             {
@@ -1570,7 +1568,7 @@ namespace Jalrevio.Functions
         /// <param name="frm"></param>
         /// <param name="strFrm"></param>
         /// <returns></returns>
-        public static Form FindModalessForm(Form[] frm, string strFrm, string strFormID)
+        public static System.Windows.Forms.Form FindModalessForm(System.Windows.Forms.Form[] frm, string strFrm, string strFormID)
         {
             for (int _iCnt = 0; _iCnt < frm.Length; _iCnt++)
             {

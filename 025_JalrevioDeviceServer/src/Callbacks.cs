@@ -3,7 +3,12 @@ namespace Jalrevio.Device.Server
     public enum EventErrorLevel
     {
         Normal,
-        Alarm
+        Alarm,
+        // Older names the monitoring screens still use for the same two levels.
+        Info = Normal,
+        EVENT = Normal,
+        AbNormal = Alarm,
+        ALARM = Alarm
     }
 
     /// <summary>

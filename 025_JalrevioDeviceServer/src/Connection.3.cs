@@ -1,6 +1,5 @@
 using System;
 using UsClient;
-using func;
 using System.Xml.Serialization;
 using System.Security.Policy;
 
@@ -84,7 +83,7 @@ namespace Jalrevio.Device.Server
 
                 // ExecutePacket takes no arguments. The result depends on whatever was staged on
                 // _requestPacket by the case that matched.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -134,7 +133,7 @@ namespace Jalrevio.Device.Server
 
                 // The boolean outcome of the send is wrapped as is. Exceptions are handled only by
                 // the catch below.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -217,7 +216,7 @@ namespace Jalrevio.Device.Server
                 }
 
                 // The result reflects only the write staged by the matched case.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -353,7 +352,7 @@ namespace Jalrevio.Device.Server
 
                 // The send result is wrapped directly. Only an exception leads to the null
                 // response.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -472,7 +471,7 @@ namespace Jalrevio.Device.Server
                 }
 
                 // Only the write staged by the matched case is sent.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -621,7 +620,7 @@ namespace Jalrevio.Device.Server
 
 
                 // The result comes from the single write staged by the matched case.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -674,7 +673,7 @@ namespace Jalrevio.Device.Server
 
 
                 // The send result is wrapped directly.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }
@@ -806,7 +805,7 @@ namespace Jalrevio.Device.Server
                 }
 
                 // Only the write staged by the matched case is sent.
-                bool ret = ExecutePacket();
+                var ret = ExecutePacket();
 
                 return new ResponseData(ret);
             }

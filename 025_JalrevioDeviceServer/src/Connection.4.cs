@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlTypes;
-using Jalrevio.Device.Entity;
-using Jalrevio.Device.Entity.Noise;
 using UsClient;
 
 namespace Jalrevio.Device.Server

@@ -1,9 +1,5 @@
 using System;
 
-using Jalrevio.Filter;
-using Jalrevio.Net;
-using Jalrevio.Net.Protocol;
-using Jalrevio.Diagnostics;
 
 
 

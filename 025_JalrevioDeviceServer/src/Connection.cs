@@ -36,6 +36,39 @@ namespace Jalrevio.Device.Server
 
 		public Connection(short id, string name, string host, string port, string password) : this(id, name, host, port, password, null) {}
 
+		/// <summary>
+		/// One UsClient client and one request packet per site; the client's events are handed to
+		/// the _usClient_* handlers (door contact, sensor, line cut and exit button Low/High alike).
+		/// </summary>
+		public Connection(short id, string name, string host, string port, string password, string description)
+		{
+			_id = id;
+			_name = name;
+			_host = host;
+			_port = port;
+			_password = password;
+			_description = description;
+			_usClient = new CUsClientClass();
+			_requestPacket = new CUsPacketClass();
+			_usClient.OnConnected += _usClient_OnConnected;
+			_usClient.OnDisconnected += _usClient_OnDisconnected;
+			_usClient.CardEvent += _usClient_CardEvent;
+			_usClient.IOStatusEvent += _usClient_IOStatusEvent;
+			_usClient.InputEvent += _usClient_InputEvent;
+			_usClient.DoorContactLowEvent += _usClient_DoorContactEvent;
+			_usClient.DoorContactHighEvent += _usClient_DoorContactEvent;
+			_usClient.SensorLowEvent += _usClient_SensorEvent;
+			_usClient.SensorHighEvent += _usClient_SensorEvent;
+			_usClient.OverTimeDoorOpenEvent += _usClient_OverTimeDoorOpenEvent;
+			_usClient.ForcedDoorOpenEvent += _usClient_ForcedDoorOpenEvent;
+			_usClient.InputLineCutEvent += _usClient_IOLineCutEvent;
+			_usClient.InputLineCutTwoEvent += _usClient_IOLineCutEvent;
+			_usClient.ExitButtonLowEvent += _usClient_ExitButtonEvent;
+			_usClient.ExitButtonHighEvent += _usClient_ExitButtonEvent;
+			_usClient.RecvEvent += _usClient_RecvEvent;
+			_usClient.ExecuteReplyEvent += _usClient_ExecuteReplyEvent;
+		}
+
 		public static bool TryConnect(string host, int port)
 		{
 			// A throwaway client is used, so checking a host never touches this connection's own

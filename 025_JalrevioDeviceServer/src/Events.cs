@@ -1013,7 +1013,7 @@ namespace Jalrevio.Device.Server
             // The COM object is released only after every field has been copied out, because
             // reading Strings, Input or Output after release would fail. The caller must not touch
             // ioEventData once this constructor returns.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(ioEventData);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(ioEventData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ioEventData);
         }
 
         #endregion
@@ -1152,7 +1152,7 @@ namespace Jalrevio.Device.Server
             // Status, LoopStatus and DeviceStatus are copied into fields before the release, so
             // these properties keep working after the COM object is gone. The caller must not use
             // executionReplyData after construction.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(executionReplyData);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(executionReplyData)) System.Runtime.InteropServices.Marshal.ReleaseComObject(executionReplyData);
         }
         #endregion
 

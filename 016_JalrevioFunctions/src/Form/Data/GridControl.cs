@@ -145,7 +145,8 @@ namespace Jalrevio.Functions.Form.Data
         {
             None,
             Column,
-            Row
+            Row,
+            ColumnHeader = Column
         }
         #endregion
 

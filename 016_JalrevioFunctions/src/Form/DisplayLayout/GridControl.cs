@@ -24,6 +24,16 @@ namespace Jalrevio.Functions.Form.DisplayLayout
             SingleSelection = 2,
             Editable = 4,
             RowNumbering = 8,
+            // Named styles of the callers (003, 017, 027), made of the bits above.
+            Control = Default | Editable,
+            Form = Default | SingleSelection,
+            Grid = Default,
+            Sort = Default,
+            TEXT_READONLY = Default,
+            EssentialHistory = Default | RowNumbering,
+            GridWindow2 = Default | SingleSelection,
+            Bottom_SelectedRow = Default | SingleSelection,
+            CHECK_EDIT_SINGLESELECT = SingleSelection | Editable,
         }
 
         /// <summary>
