@@ -4,6 +4,7 @@
 -- lets integers be stored into boolean (bit) columns, as SQL Server does). Safe to run again.
 
 SET client_min_messages = warning;
+SET search_path = public;
 CREATE EXTENSION IF NOT EXISTS citext;
 
 -- GETDATE(): the current local time (datetime keeps milliseconds)
@@ -15,6 +16,12 @@ CREATE OR REPLACE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompa
 $$ SELECT coalesce($1, $2) $$;
 CREATE OR REPLACE FUNCTION isnull(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS
 $$ SELECT coalesce($1, $2) $$;
+CREATE OR REPLACE FUNCTION isnull(text, integer) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, $2::text) $$;
+CREATE OR REPLACE FUNCTION isnull(integer, text) RETURNS integer LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, CASE WHEN trim($2) = '' THEN 0 ELSE $2::integer END) $$;
+CREATE OR REPLACE FUNCTION isnull(integer, boolean) RETURNS integer LANGUAGE sql IMMUTABLE AS
+$$ SELECT coalesce($1, $2::integer) $$;
 CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS
 $$ SELECT coalesce($1, $2 <> 0) $$;
 
@@ -29,6 +36,12 @@ CREATE OR REPLACE FUNCTION space(integer) RETURNS text LANGUAGE sql IMMUTABLE ST
 $$ SELECT repeat(' ', $1) $$;
 CREATE OR REPLACE FUNCTION str(numeric, integer DEFAULT 10, integer DEFAULT 0) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
 $$ SELECT CASE WHEN length(round($1, $3)::text) > $2 THEN repeat('*', $2) ELSE lpad(round($1, $3)::text, $2) END $$;
+
+CREATE OR REPLACE FUNCTION str(text, integer DEFAULT 10, integer DEFAULT 0) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
+$$ SELECT str($1::numeric, $2, $3) $$;
+
+CREATE OR REPLACE FUNCTION replace(text, text, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
+$$ SELECT replace($1, $2, $3::text) $$;
 
 CREATE OR REPLACE FUNCTION round(double precision, integer) RETURNS double precision LANGUAGE sql IMMUTABLE STRICT AS
 $$ SELECT round($1::numeric, $2)::double precision $$;
@@ -126,28 +139,14 @@ CREATE OR REPLACE FUNCTION ms_str(uuid, integer) RETURNS text LANGUAGE sql IMMUT
 
 -- string + string concatenates; datetime +/- n adds days
 CREATE OR REPLACE FUNCTION ms_concat(text, text) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 || $2 $$;
-DROP OPERATOR IF EXISTS + (text, text);
-CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = ms_concat);
 CREATE OR REPLACE FUNCTION ms_add_days(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 + make_interval(days => $2) $$;
 CREATE OR REPLACE FUNCTION ms_sub_days(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 - make_interval(days => $2) $$;
-DROP OPERATOR IF EXISTS + (timestamp, integer);
-CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = ms_add_days);
-DROP OPERATOR IF EXISTS - (timestamp, integer);
-CREATE OPERATOR - (LEFTARG = timestamp, RIGHTARG = integer, FUNCTION = ms_sub_days);
 
 -- bit columns (boolean) compared with 0/1
 CREATE OR REPLACE FUNCTION ms_bool_eq(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 = ($2 <> 0) $$;
 CREATE OR REPLACE FUNCTION ms_bool_ne(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 <> ($2 <> 0) $$;
 CREATE OR REPLACE FUNCTION ms_int_eq(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $2 = ($1 <> 0) $$;
 CREATE OR REPLACE FUNCTION ms_int_ne(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $2 <> ($1 <> 0) $$;
-DROP OPERATOR IF EXISTS = (boolean, integer);
-DROP OPERATOR IF EXISTS <> (boolean, integer);
-DROP OPERATOR IF EXISTS = (integer, boolean);
-DROP OPERATOR IF EXISTS <> (integer, boolean);
-CREATE OPERATOR = (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = ms_bool_eq, NEGATOR = <>);
-CREATE OPERATOR <> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = ms_bool_ne, NEGATOR = =);
-CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = ms_int_eq, NEGATOR = <>);
-CREATE OPERATOR <> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = ms_int_ne, NEGATOR = =);
 
 -- a character column compared with a number: SQL Server converts the text to the number
 CREATE OR REPLACE FUNCTION ms_txt_cmp(text, integer) RETURNS integer LANGUAGE sql IMMUTABLE STRICT AS
@@ -164,32 +163,32 @@ CREATE OR REPLACE FUNCTION ms_int_txt_lt(integer, text) RETURNS boolean LANGUAGE
 CREATE OR REPLACE FUNCTION ms_int_txt_gt(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($2, $1) < 0 $$;
 CREATE OR REPLACE FUNCTION ms_int_txt_le(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($2, $1) >= 0 $$;
 CREATE OR REPLACE FUNCTION ms_int_txt_ge(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($2, $1) <= 0 $$;
+-- a number matched with LIKE (the translator writes ILIKE) is matched as its text
+CREATE OR REPLACE FUNCTION ms_int_ilike(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text ILIKE $2 $$;
+CREATE OR REPLACE FUNCTION ms_int_nilike(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text NOT ILIKE $2 $$;
+-- the operators, created where missing (views and functions of the schema may depend on them)
 DO $$
 DECLARE op record;
 BEGIN
-  FOR op IN SELECT * FROM (VALUES ('=', 'eq'), ('<>', 'ne'), ('<', 'lt'), ('>', 'gt'), ('<=', 'le'), ('>=', 'ge')) AS v(sym, fn) LOOP
-    EXECUTE format('DROP OPERATOR IF EXISTS %s (text, integer)', op.sym);
-    EXECUTE format('CREATE OPERATOR %s (LEFTARG = text, RIGHTARG = integer, FUNCTION = ms_txt_%s)', op.sym, op.fn);
-    EXECUTE format('DROP OPERATOR IF EXISTS %s (integer, text)', op.sym);
-    EXECUTE format('CREATE OPERATOR %s (LEFTARG = integer, RIGHTARG = text, FUNCTION = ms_int_txt_%s)', op.sym, op.fn);
+  FOR op IN SELECT * FROM (VALUES
+      ('+', 'text', 'text', 'ms_concat', NULL), ('+', 'timestamp', 'integer', 'ms_add_days', NULL),
+      ('-', 'timestamp', 'integer', 'ms_sub_days', NULL),
+      ('=', 'boolean', 'integer', 'ms_bool_eq', '<>'), ('<>', 'boolean', 'integer', 'ms_bool_ne', '='),
+      ('=', 'integer', 'boolean', 'ms_int_eq', '<>'), ('<>', 'integer', 'boolean', 'ms_int_ne', '='),
+      ('=', 'text', 'integer', 'ms_txt_eq', NULL), ('<>', 'text', 'integer', 'ms_txt_ne', NULL),
+      ('<', 'text', 'integer', 'ms_txt_lt', NULL), ('>', 'text', 'integer', 'ms_txt_gt', NULL),
+      ('<=', 'text', 'integer', 'ms_txt_le', NULL), ('>=', 'text', 'integer', 'ms_txt_ge', NULL),
+      ('=', 'integer', 'text', 'ms_int_txt_eq', NULL), ('<>', 'integer', 'text', 'ms_int_txt_ne', NULL),
+      ('<', 'integer', 'text', 'ms_int_txt_lt', NULL), ('>', 'integer', 'text', 'ms_int_txt_gt', NULL),
+      ('<=', 'integer', 'text', 'ms_int_txt_le', NULL), ('>=', 'integer', 'text', 'ms_int_txt_ge', NULL),
+      ('~~*', 'integer', 'text', 'ms_int_ilike', '!~~*'), ('!~~*', 'integer', 'text', 'ms_int_nilike', '~~*'))
+      AS v(sym, l, r, fn, neg) LOOP
+    IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = op.sym AND oprleft = op.l::regtype AND oprright = op.r::regtype AND oprcode <> 0) THEN
+      EXECUTE format('CREATE OPERATOR %s (LEFTARG = %s, RIGHTARG = %s, FUNCTION = %s%s)', op.sym, op.l, op.r, op.fn,
+                     CASE WHEN op.neg IS NULL THEN '' ELSE ', NEGATOR = ' || op.neg END);
+    END IF;
   END LOOP;
 END $$;
-
--- IDENT_CURRENT('table'): the last value of the table's identity (serial) column
-CREATE OR REPLACE FUNCTION ident_current(text) RETURNS numeric LANGUAGE plpgsql STABLE STRICT AS
-$$
-DECLARE seq text; v bigint;
-BEGIN
-  SELECT pg_get_serial_sequence(a.attrelid::regclass::text, a.attname) INTO seq
-    FROM pg_attribute a
-   WHERE a.attrelid = to_regclass(lower($1)) AND a.attnum > 0 AND NOT a.attisdropped
-     AND pg_get_serial_sequence(a.attrelid::regclass::text, a.attname) IS NOT NULL
-   LIMIT 1;
-  IF seq IS NULL THEN RETURN NULL; END IF;
-  EXECUTE 'SELECT last_value FROM ' || seq INTO v;
-  RETURN v;
-END
-$$;
 
 -- SERVERPROPERTY('...') as the backup screen reads it
 CREATE OR REPLACE FUNCTION serverproperty(text) RETURNS text LANGUAGE sql STABLE STRICT AS

@@ -146,6 +146,9 @@ namespace System.Data.OleDb
             else s = v.ToString();
             if (type == OleDbType.Boolean && (s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("false", StringComparison.OrdinalIgnoreCase)))
                 s = s.Equals("true", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+            bool text = type == OleDbType.VarWChar || type == OleDbType.VarChar || type == OleDbType.Char || type == OleDbType.WChar
+                        || type == OleDbType.LongVarChar || type == OleDbType.LongVarWChar || type == OleDbType.BSTR;
+            if (text && p.Size > 0 && s.Length > p.Size) s = s.Substring(0, p.Size);   // OLE DB sends at most Size characters
             return new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = s };
         }
     }

@@ -79,6 +79,7 @@ namespace System.Data.OleDb
             }
             list = SplitStatements(list);
             list = RewriteStatements(list);
+            list = RewriteSelectAliases(list);
             list = RewriteTop(list);
             list = RewriteFunctions(list);
             var sb = new StringBuilder();
@@ -268,7 +269,7 @@ namespace System.Data.OleDb
             return r;
         }
 
-        // Statement-level forms: DELETE t WHERE, INSERT t VALUES, EXEC proc args.
+        // Statement-level forms: DELETE t WHERE, INSERT t VALUES, EXEC proc args, WITH cte.
         private static List<Tok> RewriteStatements(List<Tok> l)
         {
             var r = new List<Tok>();
@@ -285,6 +286,8 @@ namespace System.Data.OleDb
                     if (nx >= 0 && (l[nx].Kind == K.Ident || l[nx].Kind == K.QIdent) && !l[nx].Is("FROM") && !l[nx].Is("INTO"))
                         r.Add(new Tok(K.Ident, t.Is("DELETE") ? " FROM" : " INTO"));
                 }
+                else if (atStart && t.Is("WITH"))
+                    r.Add(new Tok(K.Ident, t.Text + " RECURSIVE"));   // T-SQL CTEs may refer to themselves without the word
                 else if (atStart && (t.Is("EXEC") || t.Is("EXECUTE") || (r.Count == 0 || PrevSignificant(r, r.Count) < 0) && t.Text.StartsWith("sp_", StringComparison.OrdinalIgnoreCase)))
                 {
                     int end = i + 1;
@@ -343,6 +346,40 @@ namespace System.Data.OleDb
             }
             if (cur.Count > 0 || args.Count > 0) args.Add(cur);
             return args;
+        }
+
+        // SELECT name = expr, ...  ->  SELECT expr AS name, ...
+        private static List<Tok> RewriteSelectAliases(List<Tok> l)
+        {
+            for (int i = 0; i < l.Count; i++)
+            {
+                if (!l[i].Is("SELECT")) continue;
+                int d = 0, itemStart = NextSignificant(l, i);
+                for (int j = itemStart; j >= 0 && j < l.Count; j++)
+                {
+                    Tok t = l[j];
+                    if (t.Is("(")) { d++; continue; }
+                    if (t.Is(")")) { if (d == 0) break; d--; continue; }
+                    if (d > 0) continue;
+                    if (t.Is("FROM") || t.Is(";") || t.Is("UNION") || t.Is("INTO")) break;
+                    bool atItem = j == itemStart;
+                    if (t.Is(",")) { itemStart = NextSignificant(l, j); continue; }
+                    int eq = NextSignificant(l, j);
+                    if (!atItem || (t.Kind != K.Ident && t.Kind != K.QIdent) || t.Text.StartsWith("@") || eq < 0 || !l[eq].Is("=")) continue;
+                    // find the end of this item
+                    int e = eq + 1, dd = 0;
+                    for (; e < l.Count; e++)
+                    {
+                        if (l[e].Is("(")) dd++;
+                        else if (l[e].Is(")")) { if (dd == 0) break; dd--; }
+                        else if (dd == 0 && (l[e].Is(",") || l[e].Is("FROM") || l[e].Is(";") || l[e].Is("UNION") || l[e].Is("INTO"))) break;
+                    }
+                    int last = PrevSignificant(l, e);
+                    l.InsertRange(last + 1, new[] { new Tok(K.Space, " "), new Tok(K.Ident, "AS"), new Tok(K.Space, " "), t });
+                    l.RemoveRange(j, eq - j + 1);
+                }
+            }
+            return l;
         }
 
         // SELECT [DISTINCT] TOP n ...  ->  SELECT [DISTINCT] ... LIMIT n (in parentheses beside a UNION).
