@@ -9,7 +9,6 @@ using Jalrevio.Forms;
 using Jalrevio.Data;
 using Jalrevio.Functions;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Localize;
 using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise
@@ -702,6 +701,18 @@ SELECT DATEDIFF(MINUTE, LASTTIME, GETDATE()) from C_AUTH_LICENSE
 			sbQuery.Append(_selViewMenus);
 
 			return	SysVariable.QueryHelper.FillDataTable(sbQuery.ToString(), paramList);
+		}
+
+		/// <summary>
+		/// 툴바에서 보여질 툴 (TOOLID ID, ICONFILENAME) 을 가져온다.
+		/// </summary>
+		/// <returns></returns>
+		public DataTable GetAllTools()
+		{
+			OleDbParamList paramList = new OleDbParamList();
+			paramList.Add(new OleDbParameter("p_SysId", OleDbType.UnsignedTinyInt)).Value = (byte)1;
+
+			return SysVariable.QueryHelper.FillDataTable(_selAllTools, paramList);
 		}
 
 		/// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 
-using Jalrevio.Data.Collection;
-using Jalrevio.Utilities;
 
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {

@@ -1,6 +1,4 @@
 using System;
-using Jalrevio.Utilities;
-using Jalrevio.Data.Monitoring;
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
     /// <summary>

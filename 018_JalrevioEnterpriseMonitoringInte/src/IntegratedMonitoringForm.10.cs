@@ -4,22 +4,12 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Jalrevio.DBConnector;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Common.Kernel;
-using Jalrevio.Enterprise.DataDef;
-using Jalrevio.Enterprise.Entities;
-using Jalrevio.Enterprise.Hardware;
-using Jalrevio.Enterprise.Kernel;
-using Jalrevio.Enterprise.Kernel.Authentication;
-using Jalrevio.Entity;
 using Jalrevio.Forms;
 using Jalrevio.Forms.Plan;
 using Jalrevio.Functions;
-using Jalrevio.QueryHelper;
-using Jalrevio.Reports;
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 {
@@ -200,7 +190,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
             // The pending paint messages are pumped here so the new indicator states show before
             // the caller goes on.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
         private void SetImageUpdateInputRtn(Jalrevio.Forms.Plan.PlanCanvas planCanvas, int intSite, int intLoop, int intDevice, string Input_data, string Output_data, string Device_Type, string DoorType, string DOORNO, string DOORID, string DOORID_2, string DOORID_3, string DOORID_4)
         {
@@ -592,7 +582,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 }
             }
             // The pending paint messages are pumped so the updated inputs repaint at once.
-            Application.DoEvents();     
+            System.Windows.Forms.Application.DoEvents();     
         }
 
         #region / Tree View Event /
@@ -648,7 +638,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
             // An open view is found by the key "DVRID|CameraID". This key must match the Tag set
             // on the new form below, or a second window would open for the same camera.
-            var form = Functions.Func.FindModalessForm(this.OwnedForms, "TestLiveView", tag.DVRID + "|" + tag.CameraID);
+            var form = Jalrevio.Functions.Func.FindModalessForm(this.OwnedForms, "TestLiveView", tag.DVRID + "|" + tag.CameraID);
             if (form != null)
             {
                 form.WindowState = FormWindowState.Normal;

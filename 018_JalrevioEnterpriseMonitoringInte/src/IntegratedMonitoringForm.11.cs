@@ -10,12 +10,10 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 
 using Jalrevio.Data;
-using Jalrevio.Data.Plan;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Common.Preferences;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Functions.View;
 using Jalrevio.Forms;
@@ -31,54 +29,6 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
     /// </summary>
 
     public sealed partial class IntegratedMonitoringForm : BaseChildForm {
-        #region [필드]     
-        /// <summary>
-
-        /// Plan Config 전역변수
-
-        /// </summary>
-
-        private readonly PlanAppData _planAppData;
-
-        /// <summary>
-
-        /// 장비 이벤트 파일 Data Manager
-
-        /// </summary>
-
-        private readonly DeviceEventAppData _devEventManager;
-        /// <summary>
-
-        /// 장비 이벤트 파일 Data Manager
-
-        /// </summary>
-
-        private readonly DeviceEventViewAppData _devEventViewManager;
-
-        /// <summary>
-
-        /// 경보음 정보 파일 Data Manager
-
-        /// </summary>
-
-        private readonly AlarmSoundManager _alarmSoundManager;
-
-        /// <summary>
-
-        /// 이벤트 디바이스 타입 정보
-
-        /// </summary>
-
-        private Dictionary<string, char> _eventDeviceType;
-
-        Queue m_objAlarmQueue;
-        Queue m_objEventQueue;
-        Queue m_objDataQueue;
-
-        private List<string> _mileStoneIpCameraLivePopList;
-        private List<string> _mileStoneIpCameraPlayBackPopList;
-
-        #endregion
 
         #region [메소드]
 
@@ -185,7 +135,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
 
             // Events whose error level is neither Info nor Alarm reach this point without being
             // added to either grid.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
         #endregion
 
@@ -870,7 +820,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
 
             }
 
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
         #endregion
         #endregion

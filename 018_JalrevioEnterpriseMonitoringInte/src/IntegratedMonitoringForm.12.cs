@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseDialogs;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Action;
 using Infragistics.Win;

@@ -462,7 +462,6 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             }
         }
 
-        private delegate void InsertDeviceEventDelegate(DeviceEventData eventData);
 
         private delegate void ShowPlanCallbackDelegate(int siteId, int loopId, int controllerId, char deviceType, int itemIndex, bool isAlarm);
 

@@ -18,18 +18,16 @@ using Infragistics.Win.UltraWinDock;
 using Jalrevio;
 using Jalrevio.Functions;
 using Jalrevio.Forms.Plan;
-using Jalrevio.Device.Master2M;
-using Jalrevio.Device.SWNetwork;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Service;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Reporting;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.ApplicationData;
 
 using System.IO;
+using Jalrevio.Enterprise.Application;
+using Infragistics.Win;
 #endregion
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
@@ -518,7 +516,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 				ShowPlan(eventData.Loop, eventData.Device, _planAppData.getDeviceIDX(eventData.Site, eventData.Loop, eventData.Device), 'D', iEquipment, false);
 			}
 			Console.WriteLine("{0} {1} CardHolderEvent - CardholderEventThread - 도면", DateTime.Now.ToString("hh:mm ss fff"), eventData.Time.ToString("hh:mm ss"));
-			Application.DoEvents();
+			System.Windows.Forms.Application.DoEvents();
 			m_eventCardData = eventData;
 			// Message 1025 tells the UI thread that m_eventCardData holds a new card event; 1026
 			// and 1027 do the same for input and door events, and the field is shared, so a later

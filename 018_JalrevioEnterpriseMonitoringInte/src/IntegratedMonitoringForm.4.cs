@@ -8,11 +8,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
-    using Site.Base;
-    using Site.Component.Plan;
     using Jalrevio.Functions.Form.DisplayLayout;
-    using Site.Functions.System;
     using Jalrevio.Enterprise.BaseForms;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public sealed partial class IntegratedMonitoringForm : BaseChildForm
     {

@@ -6,13 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Jalrevio.Enterprise.Functions.Data;
 
-using Jalrevio.Enterprise.Functions.Site;
-using Jalrevio.Enterprise.Functions.SiteLoop;
-using Jalrevio.Enterprise.Functions.Device;
-using Jalrevio.Enterprise.Functions.Door;
-using Jalrevio.Enterprise.Functions.Sys;
 using Jalrevio.Enterprise.Functions.View;
-using Jalrevio.Enterprise.Functions.ViewPro;
 using Jalrevio.Enterprise.BaseForms;
 
 using Infragistics.Win.UltraWinDock;

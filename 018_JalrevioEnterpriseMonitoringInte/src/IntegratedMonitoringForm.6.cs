@@ -13,29 +13,14 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Data;
-using Jalrevio.DBConnector;
 using Jalrevio.Device;
 using Jalrevio.Device.Server;
-using Jalrevio.Device.Server.Dvr;
-using Jalrevio.Device.Server.Dvr.Model;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.AccessControlClient;
-using Jalrevio.Enterprise.Common.MessageQueue;
-using Jalrevio.Enterprise.Common.Stream;
-using Jalrevio.Enterprise.Common.Controls.MenuDesign;
-using Jalrevio.Enterprise.Common.SiteManage;
-using Jalrevio.Enterprise.CustomControls;
-using Jalrevio.Enterprise.DBConnect;
-using Jalrevio.Enterprise.UI;
-using Jalrevio.Enterprise.UI.Controls;
 using Jalrevio.Functions;
-using Jalrevio.Security;
-using Jalrevio.Security.Packet;
-using Jalrevio.Security.Client;
-using Jalrevio.Enterprise.DBConnect.Packet;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Common.VideoWall;
+using File = System.IO.File;
 
 #endregion
 

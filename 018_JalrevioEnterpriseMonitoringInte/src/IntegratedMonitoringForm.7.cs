@@ -14,26 +14,19 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 
-using Jalrevio.Configuration;
 using Jalrevio.Data;
-using Jalrevio.DataAccess;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.ApplicationData;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Common.ArmDisarm;
 using Jalrevio.Enterprise.Monitoring;
-using Jalrevio.Enterprise.Monitoring.Monitoring;
-using Jalrevio.Enterprise.Monitoring.ReportFile;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.Notification;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Data;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Localization;
-using Jalrevio.LocalizeText;
+using File = System.IO.File;
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 {

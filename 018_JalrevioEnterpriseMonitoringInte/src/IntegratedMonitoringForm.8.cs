@@ -10,46 +10,21 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 
-using Jalrevio.Action;
-using Jalrevio.Configuration;
 using Jalrevio.Data;
-using Jalrevio.DataAccess;
-using Jalrevio.Data.Plan;
-using Jalrevio.Data.Device;
 
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Access.Action;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Access;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Common.Dialog.Communication;
-using Jalrevio.Enterprise.Common.Form.Plan.Properties;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Common.Selection;
-using Jalrevio.Enterprise.DataAccess;
-using Jalrevio.Enterprise.Event;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Functions.Device;
-using Jalrevio.Enterprise.Menu;
-using Jalrevio.Enterprise.MessageType;
-using Jalrevio.Enterprise.Monitoring.Communication;
-using Jalrevio.Enterprise.Monitoring.IntegratedMonitoring.Dialog;
-using Jalrevio.Enterprise.Monitoring.IntegratedMonitoring.Properties;
-using Jalrevio.Enterprise.Plan;
-using Jalrevio.Enterprise.Security;
-using Jalrevio.Enterprise.Tab;
-using Jalrevio.ReportView;
-using Jalrevio.Security.Permission;
 
 using Jalrevio.Forms.Plan;
 
 using Jalrevio.Localization;
 
-using Jalrevio.Resources.Localizer.Local;
 
 using Jalrevio.Functions.Form.Data;
 
-using Jalrevio.Core;
 
 using Jalrevio.ViewPro.Connect;
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring

@@ -20,7 +20,6 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Device.IntegratedMonitoring;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Action;
 
@@ -196,7 +195,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             {
                 // Pending UI messages are processed before the cursor is restored, so the menu
                 // closes and the canvas repaints after the command.
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 Cursor = Cursors.Default;
             }
         }
@@ -260,7 +259,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             }
             finally
             {
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 Cursor = Cursors.Default;
             }
         }
@@ -497,7 +496,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             }
             finally
             {
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 Cursor = Cursors.Default;
             }
         }

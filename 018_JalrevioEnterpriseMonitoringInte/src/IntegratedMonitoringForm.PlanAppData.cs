@@ -11,7 +11,6 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.ApplicationData;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Monitoring.PlanPopup;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Convert = Jalrevio.Enterprise.Functions.Data.Convert;

@@ -16,22 +16,12 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
 
-using Jalrevio.Enterprise.Core;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SiteData;
-using Jalrevio.Enterprise.MonDeviceData;
-using Jalrevio.Enterprise.CommDeviceData;
-using Jalrevio.Enterprise.PlanApplication;
-using Jalrevio.Enterprise.Monitoring.CameraComponents;
-using Jalrevio.Enterprise.Monitoring.PlanComponents;
 using Jalrevio.Enterprise.Monitoring.IntegratedMonitoring;
 using Jalrevio.Forms.Plan;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Device.IQControls;
+using Jalrevio.Enterprise.Application;
 
-using Jalrevio.Utility;
-using Jalrevio.Utility.Threading;
-using USCLIENTLib;
 
 namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 {

@@ -10,6 +10,7 @@ using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Functions.Form.DisplayLayout;
 using System.Drawing;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.Tool.Option
 {

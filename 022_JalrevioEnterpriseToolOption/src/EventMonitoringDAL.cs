@@ -2,14 +2,8 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 
-using Jalrevio.StarException;
-using Jalrevio.Query;
-using Jalrevio.Query.Builder;
-using Jalrevio.Query.Helper;
-using Jalrevio.Data.XmlFileManager;
-using SysConstant = Jalrevio.SystemDefinition.StarConstant;
-using SysVariable = Jalrevio.SystemDefinition.StarVariable;
-using SysEnv = Jalrevio.SystemDefinition.StarEnvironment;
+using Jalrevio.Data;
+using static Jalrevio.Data.XmlFileManager;
 
 namespace Jalrevio.Enterprise.Tool.Option
 {

@@ -114,7 +114,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             // The delay setting is in seconds and AutoPopDelay takes milliseconds; for example, 5
             // becomes 5000.
-            _tooltipMgr.AutoPopDelay = Jalrevio.Enterprise.Tool.SysEnv.Application.ToolTipDelayTime * 1000;
+            _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
 
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
 
@@ -140,7 +140,7 @@ namespace Jalrevio.Enterprise.Tool.Option
 
             // This unsubscribe runs whether or not disposing is true, so the application-wide
             // event stops calling into a disposed page.
-            Jalrevio.Enterprise.Tool.SysEnv.Application.ToolTipDelayTimeChanged -= new System.EventHandler(this.Application_ToolTipDelayTimeChanged);
+            SysEnv.Application.ToolTipDelayTimeChanged -= new System.EventHandler(this.Application_ToolTipDelayTimeChanged);
             base.Dispose(disposing);
         }
 

@@ -7,7 +7,6 @@ using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Dao.Constant;
 
 namespace Jalrevio.Enterprise.Tool.Option
 {

@@ -110,7 +110,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             // The delay setting is in seconds and AutoPopDelay takes milliseconds; for example, 5
             // becomes 5000.
-            _tooltipMgr.AutoPopDelay = Jalrevio.Enterprise.Tool.SysEnv.Application.ToolTipDelayTime * 1000;
+            _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
 
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
 
@@ -148,7 +148,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
             // This unsubscribe runs whether or not disposing is true, so the application-wide
             // event stops calling into a disposed page.
-            Jalrevio.Enterprise.Tool.SysEnv.Application.ToolTipDelayTimeChanged -= new System.EventHandler(this.Application_ToolTipDelayTimeChanged);
+            SysEnv.Application.ToolTipDelayTimeChanged -= new System.EventHandler(this.Application_ToolTipDelayTimeChanged);
 
             base.Dispose(disposing);
         }
@@ -178,12 +178,12 @@ namespace Jalrevio.Enterprise.Tool.Option
             // The value is stored as "1" or "0", which matches the test in InitializeForFirst.
             if (cbxMusteringReportAutoPrint.Checked)
             {
-                Jalrevio.Enterprise.Tool.SysEnv.Application.IsAutoPrintMusteringReport = "1";
+                SysEnv.Application.IsAutoPrintMusteringReport = "1";
 
             }
             else
             {
-                Jalrevio.Enterprise.Tool.SysEnv.Application.IsAutoPrintMusteringReport = "0";
+                SysEnv.Application.IsAutoPrintMusteringReport = "0";
 
             }
 

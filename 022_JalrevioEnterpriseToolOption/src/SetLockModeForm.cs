@@ -9,7 +9,8 @@ using Infragistics.Win.Misc;
 using Jalrevio.Localization;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions;
-using Jalrevio.Data.XmlFileManager;
+using Jalrevio.Data;
+using static Jalrevio.Data.XmlFileManager;
 using Jalrevio.Enterprise.Functions.Control;
 
 namespace Jalrevio.Enterprise.Tool.Option

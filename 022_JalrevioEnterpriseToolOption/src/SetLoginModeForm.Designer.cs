@@ -18,12 +18,12 @@ using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Form.Inquiry;
 using Jalrevio.Localization;
 
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Tool.Option
 {

@@ -11,20 +11,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using Infragistics.Win.FormattedLinkLabel;
-using Jalrevio.Enterprise.Tool.Modeling;
-using Jalrevio.Centurion.Tools.Option.Utility;
-using Jalrevio.Enterprise.Tool.Modeling.Buildings;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.DisplayLayout;
-using Jalrevio.Functions.Form.Editor;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Functions.Form.Validation;
-using Jalrevio.Functions.Control;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Forms;
 
 namespace Jalrevio.Enterprise.Tool.Option
 {

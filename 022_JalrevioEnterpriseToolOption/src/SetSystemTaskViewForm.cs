@@ -1,6 +1,5 @@
 using Jalrevio.Forms ;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Configuration;
 using Jalrevio.Data;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win;

@@ -16,10 +16,9 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Forms;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Control;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Functions.Server;
 using Jalrevio.Enterprise.Functions.Data;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace Jalrevio.Enterprise.Tool.Option

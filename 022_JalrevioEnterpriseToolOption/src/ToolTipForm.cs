@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Control;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
-using Jalrevio.Enterprise.Data;
 using Jalrevio.Enterprise.Functions;
 
 namespace Jalrevio.Enterprise.Tool.Option

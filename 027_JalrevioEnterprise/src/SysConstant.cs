@@ -19,20 +19,20 @@ namespace Jalrevio.Enterprise
 			/// Application.StartupPath, so they always point beside the running executable and
 			/// never follow a later change of working directory.
 			/// </summary>
-			public static readonly String MilestoneCommunicationModulePath_EXE	= String.Format("{0}\\{1}\\{2}", Application.StartupPath, "AccessControlManagement", "AccessControlManagement.exe");
-			public static readonly String MilestoneCommunicationModulePath	= String.Format("{0}\\{1}", Application.StartupPath, "AccessControlManagement");
-			public static readonly String StartupFolder	= Application.StartupPath;
-			public static readonly String ConfigFile	= String.Format("{0}\\{1}", Application.StartupPath, "config.xml");
-			public static readonly String ClientFile	= String.Format("{0}\\{1}", Application.StartupPath, "client.xml");
+			public static readonly String MilestoneCommunicationModulePath_EXE	= String.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "AccessControlManagement", "AccessControlManagement.exe");
+			public static readonly String MilestoneCommunicationModulePath	= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "AccessControlManagement");
+			public static readonly String StartupFolder	= System.Windows.Forms.Application.StartupPath;
+			public static readonly String ConfigFile	= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "config.xml");
+			public static readonly String ClientFile	= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "client.xml");
 			/// <summary>
 			/// Folder paths here end with a backslash so callers can append a file name directly;
 			/// file paths do not, so joining the two kinds differs.
 			/// </summary>
 			public static readonly String ImageFolder	= String.Format("{0}\\{1}\\", SysConstant.Path.StartupFolder, "Image");
 			public static readonly String SoundFolder	= String.Format("{0}\\{1}\\", SysConstant.Path.StartupFolder, "Sound");
-			public static readonly String ThemeFile	    = String.Format("{0}\\{1}", Application.StartupPath, "theme.dat");
-			public static readonly String LogImportFile	= String.Format("{0}\\{1}\\{2}", Application.StartupPath, "Log", "LogImport.txt");
-			public static readonly String UpgradeFolder	= String.Format("{0}\\{1}\\", Application.StartupPath, "Upgrade");
+			public static readonly String ThemeFile	    = String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "theme.dat");
+			public static readonly String LogImportFile	= String.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "Log", "LogImport.txt");
+			public static readonly String UpgradeFolder	= String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "Upgrade");
         }
 
         public struct ViewPro
@@ -45,8 +45,8 @@ namespace Jalrevio.Enterprise
                 /// These are static fields that are not readonly, so any code can reassign them at
                 /// run time and every later reader sees the new folder.
                 /// </summary>
-                public static String ViewProImageFolder = String.Format("{0}\\{1}\\", Application.StartupPath, "ViewProImage");
-                public static String ViewProVideoFolder = String.Format("{0}\\{1}\\", Application.StartupPath, "ViewProVideo");
+                public static String ViewProImageFolder = String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "ViewProImage");
+                public static String ViewProVideoFolder = String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "ViewProVideo");
             }
             
             public struct Management
@@ -1157,9 +1157,9 @@ namespace Jalrevio.Enterprise
         //------ 핑거프린트 인식기 정보. 경로 
         public readonly static String[] TPS_POCODE_FINGER_DATA_ARR    = { TPS_POCODE_FINGER_DATA1, TPS_POCODE_FINGER_DATA2, 
                                                             TPS_POCODE_FINGER_DATA3, TPS_POCODE_FINGER_DATA4, TPS_POCODE_FINGER_DATA5 };
-        public readonly static String PATH_HAMSTER_FINGER   = String.Format("{0}\\{1}", Application.StartupPath, "Hamster\\");
+        public readonly static String PATH_HAMSTER_FINGER   = String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "Hamster\\");
         //------ 핑거프린트 처리전 정보. 경로 
-        public readonly static String PATH_FDBFID_FILE		= String.Format("{0}\\{1}", Application.StartupPath, "FDBFID\\");
+        public readonly static String PATH_FDBFID_FILE		= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "FDBFID\\");
         //------ 템플릿. 사진                  사진 파일 확장자 : jpg
         public const String TPS_PHOTO_TYPE_PERSON           = "PICPSN";
         public const String TPS_PHOTO_TYPE_FACE			   = "PICFCE";

@@ -1,7 +1,6 @@
 using System.Text;
 using Jalrevio.Data.QueryHelper;
 using System.Data;
-using Jalrevio.StarResources;
 using System.Data.OleDb;
 
 namespace Jalrevio.Enterprise.CARDS

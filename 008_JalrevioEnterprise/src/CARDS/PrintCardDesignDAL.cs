@@ -4,7 +4,6 @@ using System.Text;
 using System.Data.OleDb;
 using System.Data;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 

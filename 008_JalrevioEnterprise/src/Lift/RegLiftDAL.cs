@@ -9,7 +9,6 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Functions;
 using static Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
 
 using Jalrevio.Enterprise.Lift;
 

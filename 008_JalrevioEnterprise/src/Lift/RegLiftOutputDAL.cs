@@ -6,7 +6,7 @@ namespace Jalrevio.Enterprise.Lift
     using System.Text;
     using Jalrevio.Data.QueryHelper;
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     using Jalrevio.Functions;
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Lift
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SetConfig.DataInterface;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Setting

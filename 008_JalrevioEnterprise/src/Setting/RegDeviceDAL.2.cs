@@ -1,7 +1,6 @@
 using System;
 using System.Data.OleDb;
 
-using Jalrevio.Enterprise.Site;
 
 namespace Jalrevio.Enterprise.Setting
 {

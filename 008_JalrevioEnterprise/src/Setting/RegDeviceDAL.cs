@@ -8,9 +8,8 @@ using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.QueryHelper;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -2,8 +2,7 @@ using System.Data;
 using System.Data.OleDb;
 
 using Jalrevio.Data;
-using Jalrevio.Enterprise.Workspace;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data.QueryHelper;
 

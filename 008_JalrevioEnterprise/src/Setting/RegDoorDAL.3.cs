@@ -1,9 +1,8 @@
 using System;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
-using Jalrevio.Logging;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -2,9 +2,7 @@ using System.Data.OleDb;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Plan;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.EnterpriseResource;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Setting
 {

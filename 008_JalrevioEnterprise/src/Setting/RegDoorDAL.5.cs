@@ -2,8 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Configuration;
 
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.DataAccess;
+using static Jalrevio.Enterprise.SysVariable;
 
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;

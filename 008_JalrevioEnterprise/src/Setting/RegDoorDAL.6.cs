@@ -4,9 +4,7 @@ using System.Data.OleDb;
 using System.Text;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysData;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using OleDbParamList = Jalrevio.Data.QueryHelper.OleDbParamList;
 

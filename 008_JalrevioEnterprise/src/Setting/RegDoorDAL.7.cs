@@ -7,12 +7,7 @@ using System.Collections;
 
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.ExceptionHandler;
-using Jalrevio.Enterprise.FileDM;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Interfaces.BL.SQL;
-using Jalrevio.Enterprise.Interfaces.BL.SQL.setting;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Setting
@@ -158,7 +153,7 @@ namespace Jalrevio.Enterprise.Setting
             // OleDb binds parameters by position, not by name, so the order of these three adds
             // must match the placeholder order in _chkCompanyDoor; the repeated parameter name
             // does not matter to the binding.
-            paramList.Add(new OleDbParameter("p_DORID", OleDbType.Integer)).Value = Application.CompanyId;
+            paramList.Add(new OleDbParameter("p_DORID", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
             paramList.Add(new OleDbParameter("p_DEVICEIDX", OleDbType.Integer)).Value = DoorData.DeviceId;
             paramList.Add(new OleDbParameter("p_DORID", OleDbType.Integer)).Value = DoorData.DoorId;
 

@@ -1,10 +1,7 @@
 #region Imports
 
-using Jalrevio.Enterprise.Setting.Structures;
-using Jalrevio.Enterprise.Setting.COM;
 
 #endregion
-using Jalrevio.Enterprise.Util;
 
 namespace Jalrevio.Enterprise.Setting
 {

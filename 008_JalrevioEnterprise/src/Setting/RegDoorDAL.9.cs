@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Common;
 namespace Jalrevio.Enterprise.Setting
 {

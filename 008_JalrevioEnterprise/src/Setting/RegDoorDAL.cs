@@ -1,6 +1,4 @@
 using System;
-using ADOCONN = Jalrevio.DataAccess.Connection;
-using Jalrevio.Enterprise.Security;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data;
 using System.Windows.Forms;
-using QueryHelper = Jalrevio.Enterprise.SysVariable.QueryHelper;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
+using Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.Setting
 {
@@ -630,7 +630,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public DataTable getIMDCBoard(int LoopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
 
@@ -650,7 +650,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public int getDeviceIDX(int LoopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
 
@@ -672,7 +672,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public string getServerIP(int SiteID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
 
@@ -684,7 +684,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public bool GetLoopUse(int loopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
             //조회조건을 셋팅한다.
             param.Add(new OleDbParameter("p_loopID", System.Data.OleDb.OleDbType.Integer)).Value = loopID;
             //루프 사용여부를 체크한다.
@@ -773,7 +773,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public DataTable getSendDeviceList(int LoopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
 
@@ -784,7 +784,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public DataTable getDeviceList(OleDbTransaction transaction, int LoopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
 
@@ -796,7 +796,7 @@ namespace Jalrevio.Enterprise.Setting
         private bool IsExistControllerInfo(OleDbTransaction transaction, int deviceIDX, string OptionConfig)
         {
             bool result = false;
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_DEVICEIDX", System.Data.OleDb.OleDbType.Integer)).Value = deviceIDX;
             param.Add(new OleDbParameter("p_OPTIONCONFIG", System.Data.OleDb.OleDbType.VarWChar)).Value = OptionConfig;
@@ -816,7 +816,7 @@ namespace Jalrevio.Enterprise.Setting
             // Update, so that save still commits.
             try
             {
-                QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+                OleDbParamList param = new OleDbParamList();
 
                 // The order is value, device, config. This matches both _updControllerInfo (SET,
                 // then the two WHERE terms) and the column order in _insControllerInfo.
@@ -870,7 +870,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void InsertLoop(OleDbTransaction transaction, LoopDM loopData)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.SiteId;
             param.Add(new OleDbParameter("p_LOOPNAME", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.LoopName;
@@ -938,7 +938,7 @@ namespace Jalrevio.Enterprise.Setting
         public bool IsExistRegisterReader(int SiteID)
         {
             bool result = false;
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
 
@@ -1004,7 +1004,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void UpdateLoop(OleDbTransaction transaction, LoopDM loopData)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.SiteId;
             param.Add(new OleDbParameter("p_LOOPName", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.LoopName;
@@ -1053,7 +1053,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void SaveDevice(OleDbTransaction transaction, LoopDM loopData)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             // DeviceIDX 0 means the device has not been stored yet. It is inserted along with its
             // default config and option rows; any other value updates that device row and its
@@ -1083,7 +1083,7 @@ namespace Jalrevio.Enterprise.Setting
 
                 #region Insert Controller Option
                 // The order must follow the five '?' placeholders in _insDeviceOption.
-                QueryHelper.OleDbParamList param1 = new QueryHelper.OleDbParamList();
+                OleDbParamList param1 = new OleDbParamList();
 
                 param1.Add(new OleDbParameter("p_CommIpAddress", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ServerIP;
                 // The port is turned into an integer and then bound as text. For example, "4001"
@@ -1110,7 +1110,7 @@ namespace Jalrevio.Enterprise.Setting
                 #region Update Controller Option
                 // The order must follow the four '?' placeholders in _updDeviceOption, which has
                 // no P2PCommMode.
-                QueryHelper.OleDbParamList param1 = new QueryHelper.OleDbParamList();
+                OleDbParamList param1 = new OleDbParamList();
 
                 param1.Add(new OleDbParameter("p_CommIpAddress", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ServerIP;
                 param1.Add(new OleDbParameter("p_CommPort", System.Data.OleDb.OleDbType.VarWChar)).Value = Func.ConvInt(loopData.IpPort);
@@ -1158,7 +1158,7 @@ namespace Jalrevio.Enterprise.Setting
                 //트랜잭션 생성
                 transaction = conn.BeginTransaction();
 
-                QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+                OleDbParamList param = new OleDbParamList();
 
                 param.Add(new OleDbParameter("p_LOOPNAME", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.LoopName;
                 param.Add(new OleDbParameter("p_CommType", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ComType;
@@ -1219,7 +1219,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public DataTable GetLoopInfo(int SiteID, int LoopID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SiteID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
             param.Add(new OleDbParameter("p_LoopID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
@@ -1258,11 +1258,11 @@ namespace Jalrevio.Enterprise.Setting
             // An empty name returns every loop name. A null name throws on Equals.
             if (siteName.Equals(string.Empty))
             {  //전체조회 
-                return QueryHelper.FillDataTable(this._getLoopList, (QueryHelper.OleDbParamList)null);
+                return QueryHelper.FillDataTable(this._getLoopList, (OleDbParamList)null);
             }
             else
             {
-                return QueryHelper.FillDataTable(this._getSiteLoopList, (QueryHelper.OleDbParamList)null);
+                return QueryHelper.FillDataTable(this._getSiteLoopList, (OleDbParamList)null);
             }
 
         }
@@ -1273,7 +1273,7 @@ namespace Jalrevio.Enterprise.Setting
         {
             DataTable resultDt = new DataTable();
             //조회조건을 설정한다.
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SiteID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
             param.Add(new OleDbParameter("p_LoopID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
@@ -1290,7 +1290,7 @@ namespace Jalrevio.Enterprise.Setting
         public DataTable SelectLoopDetail(int LoopID)
         {
             //조회조건을 설정한다.
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = LoopID;
 
@@ -1305,7 +1305,7 @@ namespace Jalrevio.Enterprise.Setting
         {
 
             //조회조건을 셋팅한다
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
 
@@ -1346,7 +1346,7 @@ namespace Jalrevio.Enterprise.Setting
         public DataTable Search(LoopDM loopData)
         {
             //조회조건을 셋팅한다
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             // The text is wrapped in '%' on both sides. Any '%' or '_' it contains also acts as a
             // wildcard.
@@ -1361,7 +1361,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>       
         public DataTable SelectCOMPortList(int iSiteID, int iLoopID, string Comport)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SiteID", System.Data.OleDb.OleDbType.Integer)).Value = iSiteID;
             // The site id is bound three times because the query has three separate site
@@ -1378,7 +1378,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         public DataTable SelectCOMPortList(int SiteID)
         {
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SiteID", System.Data.OleDb.OleDbType.Integer)).Value = SiteID;
             // The name repeats p_SiteID, but the value is the comm type. Only position matters,
@@ -1391,7 +1391,7 @@ namespace Jalrevio.Enterprise.Setting
         public DataTable SelectCOMPortList()
         {
             // Two placeholders are left with no parameters here.
-            return QueryHelper.FillDataTable(this._getCOMPortList1, (QueryHelper.OleDbParamList)null);
+            return QueryHelper.FillDataTable(this._getCOMPortList1, (OleDbParamList)null);
         }
 
 
@@ -1461,7 +1461,7 @@ namespace Jalrevio.Enterprise.Setting
         public void DeleteLoop(OleDbTransaction transaction, LoopDM loopData)
         {
             //파라미터 셋팅
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.LoopId;
 
@@ -1490,7 +1490,7 @@ namespace Jalrevio.Enterprise.Setting
         public void DeleteRegisterReader(OleDbTransaction transaction, LoopDM loopData)
         {
             //파라미터 셋팅
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_SITEID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.SiteId;
 
@@ -1504,7 +1504,7 @@ namespace Jalrevio.Enterprise.Setting
         public bool IsExistLoopName(string LoopName)
         {
             bool result = false;
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPNAME", System.Data.OleDb.OleDbType.VarWChar)).Value = LoopName;
 
@@ -1533,7 +1533,7 @@ namespace Jalrevio.Enterprise.Setting
         public bool IsExistLoop(LoopDM loopData)
         {
             bool result = false;
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             // Id first, then name, which matches LOOPID <> ? followed by LOOPNAME = ?.
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.LoopId;
@@ -1552,7 +1552,7 @@ namespace Jalrevio.Enterprise.Setting
         public bool IsExistRef(LoopDM loopData)
         {
             bool result = false;
-            QueryHelper.OleDbParamList param = new QueryHelper.OleDbParamList();
+            OleDbParamList param = new OleDbParamList();
 
             param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = loopData.LoopId;
 

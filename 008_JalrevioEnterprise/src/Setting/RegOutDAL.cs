@@ -10,9 +10,6 @@ using Jalrevio.Data.QueryHelper;
 
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
-using Jalrevio.Enterprise.Setting.Outputs;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Setting {
   /// <summary>

@@ -3,9 +3,9 @@ using System.Data;
 using System.Data.OleDb;
 
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;

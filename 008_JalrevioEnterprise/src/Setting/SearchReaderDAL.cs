@@ -5,7 +5,6 @@ using System.Text;
 
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Localization;
 using StringHelper = Jalrevio.Functions.Text;
 

@@ -5,7 +5,6 @@ using System.Configuration;
 using System.Text;
 using Jalrevio.Functions;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Data.Localize;
 
 namespace Jalrevio.Enterprise.Setting
 {

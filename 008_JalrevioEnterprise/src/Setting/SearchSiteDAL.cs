@@ -6,10 +6,9 @@ using System.Text;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Localization;
-using QueryHelper = Jalrevio.Enterprise.SysVariable.QueryHelper;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -8,8 +8,7 @@ namespace Jalrevio.Enterprise.Setting
     using Jalrevio.Data;
     using Jalrevio.Data.QueryHelper;
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysEnv;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     using System.Collections;
     using Jalrevio.Forms;
     using System.Data.OleDb;

@@ -8,13 +8,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
     using System.Data.SqlTypes;
 
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysVariable;
 
     using Jalrevio.Functions;
     using Jalrevio.Data;
     using Jalrevio.Data.QueryHelper;
-    using Jalrevio.Data.SqlHelper;
-    using Jalrevio.Data.OleDbHelper;
     using Jalrevio.Localization;
     #endregion
 

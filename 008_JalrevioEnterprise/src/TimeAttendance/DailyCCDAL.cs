@@ -7,8 +7,7 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 
-using Jalrevio.Windows.View;
 using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.TimeAttendance
@@ -363,7 +363,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                     // The result is a PSNID rather than a count, so callers should treat a
                     // non-zero value as closed.
-                    return Functions.Func.ConvInt(resultNo);
+                    return Jalrevio.Functions.Func.ConvInt(resultNo);
                 }
 
             #endregion

@@ -9,8 +9,7 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 #endregion
 namespace Jalrevio.Enterprise.TimeAttendance

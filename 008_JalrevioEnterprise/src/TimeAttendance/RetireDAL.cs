@@ -8,7 +8,7 @@ using Jalrevio.Data.QueryHelper;
 
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.TimeAttendance

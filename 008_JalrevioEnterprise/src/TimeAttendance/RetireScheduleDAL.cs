@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using System.ComponentModel;
 
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Data;

@@ -1,8 +1,7 @@
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using System.Collections.Generic;

@@ -5,9 +5,8 @@ using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.UserHelper;
 
 
 

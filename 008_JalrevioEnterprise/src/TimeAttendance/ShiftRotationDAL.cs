@@ -5,12 +5,10 @@ using System.Data.OleDb;
 using System.Text;
 
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Data.DataAccess;
 using Jalrevio.Localization;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.TimeAttendance;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Functions;
 
 

@@ -2,11 +2,10 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysEnv;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {
@@ -242,7 +241,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = cmpId;
 
-            string query = string.Format(_selShiftCmb, Application.LanguageType);
+            string query = string.Format(_selShiftCmb, SysEnv.Application.LanguageType);
 
             return QueryHelper.FillDataTable(query, pList);
         }
@@ -254,7 +253,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = cmpId;
 
             // This query has no {0} placeholder, so Format returns it unchanged.
-            string query = string.Format(_selShiftCmbWithOutAll, Application.LanguageType);
+            string query = string.Format(_selShiftCmbWithOutAll, SysEnv.Application.LanguageType);
 
             return QueryHelper.FillDataTable(query, pList);
         }
@@ -265,7 +264,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = cmpId;
 
-            string query = string.Format(_selRotationCmb, Application.LanguageType);
+            string query = string.Format(_selRotationCmb, SysEnv.Application.LanguageType);
 
             return QueryHelper.FillDataTable(query, pList);
         }
@@ -290,7 +289,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public DataTable GetWeekDays()
         {
-            string query = string.Format(_selWeekDays, Application.LanguageType);
+            string query = string.Format(_selWeekDays, SysEnv.Application.LanguageType);
 
             return QueryHelper.FillDataTable(query);
         }
@@ -310,7 +309,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// </summary>
         public DataTable GetMonthlySchedule(ShiftScheduleDM shiftScheduleDm)
         {
-            string query = string.Format(_selSchedule, Application.LanguageType);
+            string query = string.Format(_selSchedule, SysEnv.Application.LanguageType);
             OleDbParamList pList = new OleDbParamList();
 
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = shiftScheduleDm.CmpId;
@@ -342,7 +341,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public DataTable GetSchedulesWithRotId(ShiftScheduleDM shiftScheduleDm)
         {
-            string query = string.Format(_selRotDataWithRotid, Application.LanguageType);
+            string query = string.Format(_selRotDataWithRotid, SysEnv.Application.LanguageType);
             OleDbParamList pList = new OleDbParamList();
 
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = shiftScheduleDm.CmpId;
@@ -353,7 +352,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public DataTable GetWorkCodeTime(int cmpId, int wrcId)
         {
-            string query = string.Format(_selWrcTime, Application.LanguageType);
+            string query = string.Format(_selWrcTime, SysEnv.Application.LanguageType);
             OleDbParamList pList = new OleDbParamList();
 
             pList.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value = cmpId;

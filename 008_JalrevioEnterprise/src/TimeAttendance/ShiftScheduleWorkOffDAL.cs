@@ -8,8 +8,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

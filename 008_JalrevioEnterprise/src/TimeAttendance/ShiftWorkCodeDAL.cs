@@ -8,8 +8,7 @@ using System.Data.OleDb;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 

@@ -8,7 +8,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.TimeAttendance {
     public class TAReaderDAL{

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Framework;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using System.Data;

@@ -6,8 +6,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Authentication;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using System.Data;
 using System.Data.OleDb;
 

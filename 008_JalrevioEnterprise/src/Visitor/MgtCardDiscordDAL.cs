@@ -2,10 +2,8 @@ using System;
 using System.Text;
 using System.Data;
 using System.Data.OleDb;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 
@@ -60,8 +58,8 @@ FROM (
         public DataTable Search(string cmpName, string visitorName, string cardNo, DateTime startTime, DateTime endTime, bool click)
         {
             StringBuilder sbConditionCmp = new StringBuilder(" ");
-            if (Application.CompanyId != 0)
-                sbConditionCmp.AppendFormat(" CMPID = {0} AND ", Application.CompanyId);
+            if (SysEnv.Application.CompanyId != 0)
+                sbConditionCmp.AppendFormat(" CMPID = {0} AND ", SysEnv.Application.CompanyId);
 
             StringBuilder sbQuery = new StringBuilder(string.Format(_getMgtCardDiscord, Localizer.DefaultLanguageType, sbConditionCmp.ToString()));
             

@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Jalrevio.Collections;
-using Jalrevio.Data.Option;
 using Jalrevio.Data.QueryHelper;
 using System.Data;
 using Jalrevio.Functions;

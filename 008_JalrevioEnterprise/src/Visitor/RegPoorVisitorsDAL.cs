@@ -4,13 +4,10 @@ using System.Data.OleDb;
 using System.Text;
 
 using Jalrevio.Data;
-using Jalrevio.Data.Helper;
 
-using Jalrevio.Enterprise.Util;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 
-using QueryHelper = Jalrevio.Enterprise.SysVariable.QueryHelper;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Visitor
 {

@@ -8,8 +8,7 @@ using System.Text;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Visitor;
 using Jalrevio.Functions;
 
@@ -82,7 +81,7 @@ namespace Jalrevio.Enterprise.Visitor
     {
       // The language type is placed into the query text through a format placeholder, so the
       // stored query must contain {0} where it belongs.
-      return QueryHelper.FillDataTable(string.Format(_selVisitTypeInfo, Application.LanguageType));
+      return QueryHelper.FillDataTable(string.Format(_selVisitTypeInfo, SysEnv.Application.LanguageType));
     }
 
     public DataTable selCompanyVstTypeInfo(int CompanyID)
@@ -92,7 +91,7 @@ namespace Jalrevio.Enterprise.Visitor
 
       // The company id is a bound parameter and the language is formatted into the text. The query
       // therefore needs both a {0} and a single "?".
-      return QueryHelper.FillDataTable(string.Format(_selCompanyVisitTypeInfo, Application.LanguageType), oParam);
+      return QueryHelper.FillDataTable(string.Format(_selCompanyVisitTypeInfo, SysEnv.Application.LanguageType), oParam);
     }
 
     public DataTable selVstImageTypeList()

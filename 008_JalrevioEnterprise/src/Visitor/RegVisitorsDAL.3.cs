@@ -3,10 +3,9 @@ using System.Data;
 using System.Data.OleDb;
 
 using Jalrevio.Data;
-using Jalrevio.Management;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Visitor
 {

@@ -5,8 +5,7 @@ using System.Text;
 
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Database.Filter;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 

@@ -1,16 +1,7 @@
 using System;
 
-using Pelnevan.Framework;
-using Pelnevan.Framework.Data;
 
-using DX.AcessControlSystem.VisitorControl.ServerInterface;
-using DrateLor.StarServerModule;
-using DX.AcessControlSystem.IndependentControlMachines;
-using DX.AcessControlSystem.IndependentControlMachineServerInterface;
-using DX.AcessControlSystem.PolationControl.ServerInterface;
-using DX.AcessControlSystem.ParkingControl.ServerInterface;
 
-using DX.AcessControlSystem.VisitorMachinesControl.ServerInterface;
 using Jalrevio.Enterprise;
 
 namespace Jalrevio.Enterprise.Visitor

@@ -5,8 +5,7 @@ namespace Jalrevio.Enterprise.Visitor
     using System.Text;
     using System.Windows.Forms;
     using QH = Jalrevio.Data.QueryHelper;
-    using Jalrevio.Enterprise.SysEnv;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
 
     /// <summary>
     /// 방문객등록 DAL(데이터처리)

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SAMPLE;
 using Jalrevio.Enterprise.Visitor;
 using Jalrevio.Localization;
 

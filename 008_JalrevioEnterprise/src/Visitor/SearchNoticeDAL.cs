@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.Visitor
 {

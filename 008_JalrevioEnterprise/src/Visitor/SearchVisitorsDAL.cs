@@ -2,16 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Globalization;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysCmn;
-using Jalrevio.Enterprise.PeopleData;
-using Jalrevio.Enterprise.UserData;
-using Jalrevio.Enterprise.Reader;
-using Jalrevio.Enterprise.Controller;
-using Jalrevio.Enterprise.Plan;
-using Jalrevio.Enterprise.ApplData;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Security;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Visitor;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Jalrevio.Enterprise.Application;
-using Jalrevio.Enterprise.Data;
 using Jalrevio.Enterprise.Functions.Data;
 
 namespace Jalrevio.Enterprise.Application
@@ -83,7 +82,7 @@ namespace Jalrevio.Enterprise.Application
                 // Builds a comma list of connection IDs for the SQL IN clause, for example IDs 3
                 // and 7 give "3,7," trimmed to "3,7".
                 string connIdList = string.Empty;
-                foreach (var conn in Jalrevio.Enterprise.Application.SysVariable.DVRConnectionManager.Connections)
+                foreach (var conn in SysVariable.DVRConnectionManager.Connections)
                 {
                     connIdList += conn.ID + ",";
                 }
@@ -99,8 +98,8 @@ namespace Jalrevio.Enterprise.Application
                 sb1.AppendFormat(" WHERE A.DVRID IN ({0}) AND A.ISUSE = 1 ", connIdList);
                 // [V3.00.02][2014.07.09] MileStone AddOn END 
 
-                reader1 = Jalrevio.Enterprise.Application.SysVariable.QueryHelper.ExecuteReader(sb.ToString());
-                reader2 = Jalrevio.Enterprise.Application.SysVariable.QueryHelper.ExecuteReader(sb1.ToString());
+                reader1 = SysVariable.QueryHelper.ExecuteReader(sb.ToString());
+                reader2 = SysVariable.QueryHelper.ExecuteReader(sb1.ToString());
                 while (reader1.Read())
                 {
                     _DVRDataList.Add(

@@ -8,24 +8,14 @@ using System.Windows.Forms;
 using System.IO;
 
 using Jalrevio.Data;
-using Jalrevio.Data.Environment;
-using Starwatch.Database;
 using Jalrevio.Device.Server;
 using Jalrevio.Forms;
-using Jalrevio.Device.Defines;
 
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Access.DAL;
 using Jalrevio.Enterprise.Application;
-using Jalrevio.Enterprise.Application.Defines;
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Enterprise.Management.Log.DAL;
-using Jalrevio.Enterprise.Management.Log.DM;
-using Jalrevio.Enterprise.Management.User.DAL;
-using Jalrevio.Enterprise.Management.User.DM;
 using Jalrevio.Enterprise.Tool.Authority;
 
-using Jalrevio.Device.Server.DAL;
 #endregion
 
 namespace Jalrevio.Enterprise.Application

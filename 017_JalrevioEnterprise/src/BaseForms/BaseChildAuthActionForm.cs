@@ -7,13 +7,7 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Object;
-using Jalrevio.Enterprise.SYS.CLASSIFY;
-using Jalrevio.Enterprise.SYS.SYSTEM;
-using Jalrevio.Enterprise.SYS.SERVER;
-using Jalrevio.Enterprise.SYS.SITE;
-using Jalrevio.Enterprise.DEVICE.DEVICE;
-using Jalrevio.Enterprise.CardHolder.CARDHOLDER;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.BaseForms
 {

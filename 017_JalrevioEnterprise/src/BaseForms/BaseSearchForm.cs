@@ -7,12 +7,10 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Launcher;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Resources;
+using static Jalrevio.Enterprise.Launcher;
 
 namespace Jalrevio.Enterprise.BaseForms
 {

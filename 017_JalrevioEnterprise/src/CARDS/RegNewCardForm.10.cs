@@ -8,11 +8,6 @@ using Infragistics.Win.Misc;
 using Jalrevio;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Starwatch.ImageResize;
-using Jalrevio.Enterprise.Configurations;
-using Starwatch.Func;
-using Jalrevio.Enterprise.Systems;
-using Starwatch.Security;
 using System.Drawing.Drawing2D;
 using Jalrevio.Enterprise.CARDS;
 

@@ -7,19 +7,13 @@ using System.Windows.Forms;
 using Neodynamic.WinControls.BarcodeProfessional;
 
 using System.Drawing.Printing;
-using Jalrevio.Enterprise.Helpers;
 using Jalrevio.Enterprise.Report;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Structures;
-using Starwatch.Communication;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Security.Cryptography;
-using Jalrevio.Enterprise.Controls;
 using Jalrevio.Enterprise.Properties;
 
-using Starwatch.Windows.Forms;
-using Jalrevio.Enterprise.SECURITIES;
 
 #endregion
 

@@ -4,14 +4,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using starUtils;
-using starUtils.Controls;
-using starControls;
-using starControls.Controls;
-using starScriptX;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseControls;
-using Jalrevio.Enterprise.Adapter;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Shared;
 using System.Collections.Generic;
@@ -20,17 +13,11 @@ using Infragistics.Win;
 using System.Drawing;
 using Neodynamic.WinControls.BarcodeProfessional;
 using System.Drawing.Drawing2D;
-using com.common.base_class;
-using starUtils.Forms;
-using Jalrevio.Enterprise.Devices.CardDevice.DeviceObject;
-using Jalrevio.Enterprise.Devices.CardDevice.DeviceObject.Device;
-using Jalrevio.Enterprise.Devices.CardDevice.DeviceObject.SDK;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
-using Jalrevio.Enterprise.Traces;
 
 #endregion
 

@@ -4,14 +4,10 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win; 
 using System.Collections.Generic;
-using starCtrls;
 using Jalrevio.Enterprise.BaseForms;
 using System.Data.OracleClient;
-using plan;
 
-using func;
 using Infragistics.Win.UltraWinStatusBar;
-using AxSIGPLUSLib;
 using System.Drawing.Printing;
 namespace Jalrevio.Enterprise.CARDS
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.DataStructs;
 using Jalrevio.Enterprise.CARDS;
 using Neodynamic.WinControls.BarcodeProfessional;
 
@@ -12,60 +11,6 @@ namespace Jalrevio.Enterprise.CARDS
 {
 	public partial class RegNewCardForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm
 	{
-		/// <summary>
-		/// Read by down_Move_ObJ. Only when this is 1 are unselected shapes moved there as well.
-		/// </summary>
-		public int count_Sum = 0;
-		private int Rect_index = 0;
-		public Shape_Line _ShLine;
-		public Shape_Rect ShRect = null;
-		public Shape_Rect _ShRect;
-		public Shape_Circle _ShCircle;
-		public Shape_Text _ShText;
-		public Shape_Image _ShImage;
-		public Shape_Barcode _ShBar;
-
-		public int CopyCount = 0;
-		public int Pic1_Draw_State = 0;
-		public int Pic2_Draw_State = 0;
-
-		private DoubleBufferPicture picCanvas2;
-
-		private DoubleBufferPicture picCanvas1;
-
-		/// <summary>
-		/// Front-face shapes by kind, keyed by each shape's Key. The _Back dictionaries below hold
-		/// the same kinds for the back face.
-		/// </summary>
-		public System.Collections.Generic.Dictionary<int, Shape_Line> DicLine = new Dictionary<int, Shape_Line>();
-		public System.Collections.Generic.Dictionary<int, Shape_Rect> DicRect = new Dictionary<int, Shape_Rect>();
-		public System.Collections.Generic.Dictionary<int, Shape_Circle> DicCircle = new Dictionary<int, Shape_Circle>();
-		public System.Collections.Generic.Dictionary<int, Shape_Text> DicText = new Dictionary<int, Shape_Text>();
-		public System.Collections.Generic.Dictionary<int, Shape_Image> DicImage = new Dictionary<int, Shape_Image>();
-		public System.Collections.Generic.Dictionary<int, Shape_Barcode> DicBarcode = new Dictionary<int, Shape_Barcode>();
-
-		public System.Collections.Generic.Dictionary<int, Shape_Line> DicLine_Back = new Dictionary<int, Shape_Line>();
-		public System.Collections.Generic.Dictionary<int, Shape_Rect> DicRect_Back = new Dictionary<int, Shape_Rect>();
-		private int Rect_index_Back=0;
-		public System.Collections.Generic.Dictionary<int, Shape_Circle> DicCircle_Back = new Dictionary<int, Shape_Circle>();
-		public System.Collections.Generic.Dictionary<int, Shape_Text> DicText_Back = new Dictionary<int, Shape_Text>();
-		public System.Collections.Generic.Dictionary<int, Shape_Image> DicImage_Back = new Dictionary<int, Shape_Image>();
-		public System.Collections.Generic.Dictionary<int, Shape_Barcode> DicBarcode_Back = new Dictionary<int, Shape_Barcode>();
-
-		/// <summary>
-		/// Mode string read by MakeRectangle_Control: "R0" new drawing, "R1" first copy, "R2"
-		/// repeated copy.
-		/// </summary>
-		public string CopySet = "";
-		/// <summary>
-		/// Active card face: 1 selects the front dictionaries and picCanvas1, 2 the _Back
-		/// dictionaries and picCanvas2.
-		/// </summary>
-		public int SpaceSet = 0;
-
-
-		public int Total_index = 0;
-		public int Total_index_Back = 0;
 
 		/// <summary>
 		/// Nudges the selected shapes on the active card face down by one pixel. SpaceSet 1 works

@@ -12,21 +12,17 @@ using Infragistics.Win.Misc;
 
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
-using Jalrevio.Functions.Report;
-using Jalrevio.Functions.SysAuth;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Form.Toolbar;
 
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.BaseForms.Asset;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Functions.Property;
 using Jalrevio.Enterprise.Functions.Data;
 
 using System.Data.OleDb;
 using WebCamLib;
 using System.Net.Sockets;
 using Neodynamic.WinControls.BarcodeProfessional;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 #endregion
 
 namespace Jalrevio.Enterprise.CARDS

@@ -9,16 +9,12 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Starwatch.CommonControls;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Utility;
-using Starwatch.Utility;
 using Neodynamic.WinControls.BarcodeProfessional;
 
-using Localize = Jalrevio.Enterprise.LocalizeUtility;
 
 namespace Jalrevio.Enterprise.CARDS
 {

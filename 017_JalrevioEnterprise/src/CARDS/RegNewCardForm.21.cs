@@ -10,33 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Neodynamic.WinControls.BarcodeProfessional;
 using WebCamLib;
 
-using Starwatch.Database;
-using Starwatch.Database.Enterprise;
-using Starwatch.Entity;
-using Starwatch.Entity.Enterprise;
-using Starwatch.Entity.Poll;
-using Starwatch.MessageBoxEx;
-using Starwatch.Logging;
-using Starwatch.LookNFeel;
-using Starwatch.LookNFeel.Enterprise;
-using Starwatch.Network;
-using Starwatch.Network.Download;
-using Starwatch.Network.Poll;
-using Starwatch.Controls;
-using Starwatch.Controls.Poll;
-using Starwatch.CPluss;
-using Starwatch.ViewHelpers;
-using Starwatch.DeviceCaptureHelper;
-using Starwatch.Security.Cryptography;
-using Starwatch.Entity.Enterprise.Identification;
-using Starwatch.Security.Cryptography.Secugen;
-using Starwatch.Security.Cryptography.Suprema;
-using Starwatch.Security.Cryptography.Nitgen;
-using Starwatch.Utility;
-using Starwatch.Security.Cryptography.Fingkey;
-using Starwatch.Entity.User;
 
-using Starwatch.Database.Helper;
 
 namespace Jalrevio.Enterprise.CARDS
 {

@@ -17,13 +17,6 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.CARDS;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Data.Query;
-using Starwatch.Visitor;
-using Starwatch.Visitor.Servers;
-using Starwatch.SystemManage.Servers;
-using Starwatch.SystemManage;
-using Starwatch.OptionManage.Servers;
-using Chart;
 
 
 

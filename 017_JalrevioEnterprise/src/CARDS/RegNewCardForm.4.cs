@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Application;
@@ -19,7 +19,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.IO;
-using TPCtrls.Controls.TPDataGrid;
 
 
 namespace Jalrevio.Enterprise.CARDS

@@ -5,20 +5,13 @@ using System.Windows.Forms;
 
 using Jalrevio.Functions;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Launcher;
-using Jalrevio.Enterprise.MANAGE;
-using Jalrevio.Enterprise.EDIT;
-using Starwatch.Report;
-using GalriVex.RegCard;
-using GalriVex.Common;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using QRCodeEncodeDecode;
 using Neodynamic.WinControls.BarcodeProfessional;
 
 namespace Jalrevio.Enterprise.CARDS

@@ -8,7 +8,6 @@ using System.Resources;
 
 #region xml OBJECT 사용
 
-using starNETSERVER.BarcodeCenter;
 #endregion
 
 using Neodynamic.WinControls.BarcodeProfessional;

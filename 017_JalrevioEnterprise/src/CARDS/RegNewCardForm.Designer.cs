@@ -1,4 +1,3 @@
-using Jalrevio.Enterprise.CommonLibs;
 namespace Jalrevio.Enterprise.CARDS
 {
     partial class RegNewCardForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm

@@ -15,9 +15,6 @@ using Neodynamic.WinControls.BarcodeProfessional;     // barcode 기능 구현�
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Forms.StarControls;
-using Starwatch.Devices.WebCamera;
-using Jalrevio.Enterprise.CardMaker.Properties;
-using StarSQLControl;
 
 namespace Jalrevio.Enterprise.CARDS
 {

@@ -7,10 +7,6 @@ using System.Windows.Forms;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Localization;
-using Jalrevio.Enterprise.Functions.User;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
@@ -18,8 +14,6 @@ using Jalrevio.Enterprise.Action;
 
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Form.Events;
-using StarControls;
 
 using Jalrevio.Localization;
 using Jalrevio.Forms;

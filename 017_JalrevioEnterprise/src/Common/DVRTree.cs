@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Localization;

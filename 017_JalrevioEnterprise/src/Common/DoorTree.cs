@@ -8,10 +8,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Localization;
 using System.IO;
+using Infragistics.Win.UltraWinEditors;
 
 namespace Jalrevio.Enterprise.Common
 {

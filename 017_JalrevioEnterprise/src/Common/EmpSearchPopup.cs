@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using System.Data;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Data;
 using Jalrevio.Functions.Form;
-using Jalrevio.Functions.EX;
 using Jalrevio.Localization;
 #endregion
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Text;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Functions.Data;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Common

@@ -7,6 +7,7 @@ using Infragistics.Win.Misc;
 using System.Data;
 using System.Text;
 using Jalrevio.Data;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.Common
 {

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.ViewPro.Setting;
-using Jalrevio.Enterprise.Core.Presentation;
 using Jalrevio.Enterprise.ViewPro;
 
 namespace Jalrevio.Enterprise.Common

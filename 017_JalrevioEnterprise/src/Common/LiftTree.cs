@@ -22,7 +22,6 @@ using Infragistics.Win.UltraWinSchedule;
 using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
-using Starwatch.Configuration;
 using Jalrevio.Forms;
 using Infragistics.Win.UltraWinListView;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Jalrevio.Functions.DBQuery;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.CommunicationProtocol

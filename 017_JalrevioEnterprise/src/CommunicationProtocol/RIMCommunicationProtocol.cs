@@ -6,7 +6,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.CRC16;
 using Jalrevio.Enterprise.Setting;
 using Infragistics.Win.UltraWinEditors;
 

@@ -11,8 +11,6 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 {
 
 	// 데이터를 리시브 받을때 사용하는 delegate
-	public delegate void ReceivePacketHandler(System.IO.MemoryStream receiveData, SysConstant.SendForm  jobForm, SysConstant.SocketGubun jobGubun);
-	public delegate void ReceiveRIMPacketHandler(System.IO.MemoryStream receiveData, SysConstant.SendForm  jobForm, SysConstant.SocketGubun jobGubun);
 	#region class ReceiveCommunicationProtocol
 	/// <summary>
 	/// Sends broadcast requests from _socket and receives replies on _receiveSocket, which is bound

@@ -11,10 +11,7 @@ using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Forms;
-using Starwatch.Configuration;
 
-using Starwatch.Core;
-using Starwatch.Windows.Forms;
 using Jalrevio.Enterprise.BaseForms;
 
 using Jalrevio.Enterprise.Common;

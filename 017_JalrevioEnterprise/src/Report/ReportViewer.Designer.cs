@@ -8,7 +8,6 @@ namespace Jalrevio.Enterprise.Report {
     using Infragistics.Win;
     using Infragistics.Win.UltraWinToolbars;
 
-    using Starwatch.Library.BaseDataSource;
 
     /// <summary>
     /// 설명 : 리포트

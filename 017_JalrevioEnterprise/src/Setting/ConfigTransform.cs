@@ -1,12 +1,8 @@
 using System;
-using Starwatch.UiManager;
 using Jalrevio.Localization;
-using Starwatch.MaskExpression;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseControls;
-using Jalrevio.Enterprise.Implements.Controls;
 
 namespace Jalrevio.Enterprise.Setting
 {

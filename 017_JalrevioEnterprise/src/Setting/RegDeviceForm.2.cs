@@ -5,6 +5,7 @@ using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 namespace Jalrevio.Enterprise.Setting
 {
     public partial class RegDeviceForm : BaseChildAuthActionExplorableForm

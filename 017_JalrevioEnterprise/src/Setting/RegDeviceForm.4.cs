@@ -18,12 +18,8 @@ using Jalrevio.Data;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
-using Starwatch.Commands;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Message;
-using Starwatch.DbAgent;
-using Starwatch.Schedule.LocalData;
 
 namespace Jalrevio.Enterprise.Setting
 {
@@ -357,7 +353,7 @@ namespace Jalrevio.Enterprise.Setting
                         progressing.Value = iProgressCurValue;
                         // Lets the progress dialog repaint between device commands, which run
                         // synchronously on the UI thread.
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     #endregion Door Type 전송
 
                         #region 표시방식(User Name Display Mode)
@@ -384,7 +380,7 @@ namespace Jalrevio.Enterprise.Setting
                         }
                         iProgressCurValue = 2;
                         progressing.Value = iProgressCurValue;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                         #endregion
 
                         #region Anti-passback
@@ -415,7 +411,7 @@ namespace Jalrevio.Enterprise.Setting
                         }
                         iProgressCurValue = 3;
                         progressing.Value = iProgressCurValue;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                         #endregion
 
                         #region 문 경보시간

@@ -1,24 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.Functions.RIM;
-using Jalrevio.Encryption;
-using Jalrevio.SocketHandler;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Security;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Localization;
-using Jalrevio.MachineInfo;
-using TAProtocol;
-using Jalrevio.Protocol.Klock;
-using Jalrevio.Enterprise.Functions.Adventnet;
-using Jalrevio.Enterprise.Functions.Security.AAA.Library;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Functions.Form;
-using Jalrevio.Functions.Database;
 using System.Data.OracleClient;
-using ICM = Jalrevio.Protocol.ICM.Interop.ICM;
-using Excel = Infragistics.Excel;
 
 namespace Jalrevio.Enterprise.Setting
 {

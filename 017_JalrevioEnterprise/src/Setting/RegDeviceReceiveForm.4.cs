@@ -14,16 +14,14 @@ using Jalrevio.Device.Server;
 
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Functions;
 
-using Jalrevio.Enterprise.SysScreen;
 
 using UsClient;  //VideoServer
 
 ///////////////////////////////////////////////////////////////////////////////
-using DV = Starwatch.Database.Variable;     //DatabaseLib
 namespace Jalrevio.Enterprise.Setting
 {
     /// <summary>

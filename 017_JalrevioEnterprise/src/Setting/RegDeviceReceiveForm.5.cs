@@ -9,18 +9,13 @@ namespace Jalrevio.Enterprise.Setting
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Shared;
 
-	using Starwatch.DataAccess;
 	using Jalrevio.Data;
-	using Starwatch.Database.SQLServer;
-	using Starwatch.Services;
 	using Jalrevio.Forms;
 	using Jalrevio.Enterprise.BaseForms;
-	using Jalrevio.Enterprise.SysVariable;
+	using static Jalrevio.Enterprise.SysVariable;
 	using Jalrevio.Functions.Form.Data;
-	using Jalrevio.Functions.Enterprise.Function;
-	using Jalrevio.Functions.Grid.Data;
 	using Jalrevio.Functions;
-	using Jalrevio.Functions.Enterprise.Sys;
+	using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 	#endregion
 
 	/// <summary>

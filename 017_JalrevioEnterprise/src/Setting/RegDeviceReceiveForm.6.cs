@@ -3,11 +3,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using mdl.dao.dao.Setting;
-using mdl.dao.dto.Setting;
 using Jalrevio.Enterprise.BaseForms;
 using System.Data.OracleClient;
-using mdl.dao.share;
 
 namespace Jalrevio.Enterprise.Setting
 {

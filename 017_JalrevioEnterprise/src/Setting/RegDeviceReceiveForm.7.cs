@@ -6,10 +6,9 @@ namespace Jalrevio.Enterprise.Setting
     using Infragistics.Win.UltraWinListView;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Data;
-    using Jalrevio.Enterprise.SysConstant;
+    using static Jalrevio.Enterprise.SysConstant;
     using Jalrevio.Functions.Form.Data;
     using Jalrevio.Forms.StarControls;
-    using Starwatch.Function.Logging;
     using Jalrevio.Functions;
     using System;
     using System.Data;

@@ -1,22 +1,15 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QueryHelper;
-using qTrans = DBHelper.QueryTrans;
 
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
-using Starwatch.Common;
-using Starwatch.Entity;
-using Jalrevio.Enterprise.Controls;
 using Jalrevio.Enterprise.CommunicationProtocol;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Commands;
 using Jalrevio.Forms.StarControls;
-using Starwatch.Logs;
 using IPAddressControlLib;
 
 

@@ -9,13 +9,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.UserControls;
-using Jalrevio.Enterprise.DBComp;
-using Starwatch.DBConn;
-using Starwatch.Global.Data ;
 using Jalrevio.Enterprise;
-using Starwatch.DB;
-using Option;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -27,20 +27,14 @@ namespace Jalrevio.Enterprise.Setting
 	using Infragistics.Win.UltraWinExplorerBar;
 	using Infragistics.Win.EditorWithCombo;
 
-	using Jalrevio.Functions.Func;
+	using Jalrevio.Functions;
 
 	using Jalrevio.Functions.Form.Data;
-	using Jalrevio.Functions.Form.EventDelegator;
-	using Jalrevio.Functions.Form.Layout;
 
-	using Jalrevio.Functions.Data;
-	using Jalrevio.Functions.LogicDAL.Admin;
-	using Jalrevio.Functions.Security;
 	using Jalrevio.Enterprise.BaseForms;
 	using Jalrevio.Enterprise.Functions.Data;
-	using Jalrevio.Enterprise.Functions.Logic;
 	using Jalrevio.Enterprise.Functions.Control;
-	using Jalrevio.Enterprise.Login.Logic;
+	using GridComboDAL = Jalrevio.Enterprise.Functions.Data.GridComboDAL;
     #endregion
 
 

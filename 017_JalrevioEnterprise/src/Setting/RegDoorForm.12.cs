@@ -10,16 +10,8 @@ namespace Jalrevio.Enterprise.Setting
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
-    using Jalrevio.Enterprise.BaseControls;
     using Jalrevio.Enterprise.BaseForms;
-    using Jalrevio.Enterprise.BaseFunctions;
-    using Jalrevio.Enterprise.CommonType;
-    using Jalrevio.Enterprise.CTC;
-    using Jalrevio.Enterprise.DAL;
-    using Jalrevio.Enterprise.Resource;
-    using Jalrevio.Enterprise.Resource.Image;
     using Jalrevio.Functions;
-    using CON = Jalrevio.Enterprise.Setting.Connection;
     #endregion
     
     /// <summary>

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.CustomControls;
 using Jalrevio.Enterprise.Properties;
-using Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.Functions;
 
 using Infragistics.Win.UltraWinGrid;

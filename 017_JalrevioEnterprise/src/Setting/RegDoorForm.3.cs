@@ -14,14 +14,10 @@ using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.LogManager;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Report;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Interface;
-using Jalrevio.Enterprise.Calendar;
 
-using ACUClientControl;
 
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;

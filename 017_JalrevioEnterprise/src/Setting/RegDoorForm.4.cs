@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.BaseClasses;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Functions.Core;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using Jalrevio.Enterprise.Functions.UI.Modal;
 
 namespace Jalrevio.Enterprise.Setting
 {

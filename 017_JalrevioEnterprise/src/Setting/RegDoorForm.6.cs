@@ -1800,7 +1800,7 @@ namespace Jalrevio.Enterprise.Setting
                 {
                     // Reports the site and reason from the failed suspend, or from the last
                     // disconnected site when nothing was suspended.
-                    Action.ActionResult result = new Action.ActionResult(Functions.Func.GetActionResultString(objData.Succeed, objData.Status));
+                    Action.ActionResult result = new Action.ActionResult(Jalrevio.Functions.Func.GetActionResultString(objData.Succeed, objData.Status));
 
                     List<LocalizableStarMessage> lMessage = new List<LocalizableStarMessage>();
 

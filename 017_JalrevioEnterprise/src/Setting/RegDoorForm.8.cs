@@ -10,10 +10,8 @@ using Jalrevio.Data;
 using Jalrevio.Functions;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.License;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Widget;
 
 using SysStringAlias = Jalrevio.Enterprise.SysVariable;
 

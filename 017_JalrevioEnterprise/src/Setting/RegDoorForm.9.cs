@@ -3,12 +3,11 @@ using System.IO.Ports;
 using System.Data;
 using System.Drawing.Imaging;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Data;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Enterprise.Functions.Event;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.BaseForms;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 
 namespace Jalrevio.Enterprise.Setting

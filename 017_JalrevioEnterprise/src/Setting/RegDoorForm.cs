@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using mylib;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
@@ -20,8 +19,6 @@ using Infragistics.Win.UltraWinGauge;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Enterprise.BaseForms;
 
-using Starwatch.DataAccess.Enterprise;
-using Starwatch.DataAccess.Enterprise.Copy;
 
 
 namespace Jalrevio.Enterprise.Setting

@@ -8,15 +8,9 @@ using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using Jalrevio.Forms;
-using Starwatch.WinControls;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Dac;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DevCore;
-using Jalrevio.Device.Setting.Dac;
-using Jalrevio.Device.Setting.Object;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Device.Setting.Check;
 using Jalrevio.Device.Server;
 
 namespace Jalrevio.Enterprise.Setting

@@ -6,8 +6,6 @@ using Jalrevio.Functions;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.LocalDB;
-using Jalrevio.Enterprise.SysEnv;
 using Infragistics.Win.UltraWinTabControl;
 
 namespace Jalrevio.Enterprise.Setting

@@ -2,8 +2,9 @@ using System;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Functions.Form.Data;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Setting
 {

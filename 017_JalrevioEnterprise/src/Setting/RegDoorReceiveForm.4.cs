@@ -4,13 +4,12 @@ using System.Windows.Forms;
 using System.IO;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Functions.Form;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Define;
-using Jalrevio.Enterprise.DataAccess;
 using Infragistics.Win;
 using System.Drawing;
 using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Jalrevio.Enterprise.Setting
 {
@@ -18,10 +17,6 @@ namespace Jalrevio.Enterprise.Setting
     {
         #region 컨트롤 객체를 InitializeComponent와 분리/아이콘콤보/
 
-        private UltraCombo cmbIcon1;
-        private UltraCombo cmbIcon2;
-        private UltraCombo cmbIcon3;
-        private UltraCombo cmbIcon4;
         #endregion
 
         #region InitializeIconCombo(), FillComboIcon()

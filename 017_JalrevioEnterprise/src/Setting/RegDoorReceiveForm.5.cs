@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.LocalResource;
-using Jalrevio.Enterprise.Components;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Functions;
 #endregion

@@ -5,17 +5,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 
-using starCtrls;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Error;
-using Jalrevio.Enterprise.Functions.Form;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Function.Control;
-using Jalrevio.Enterprise.SQL;
 
-using StarFunc;
-using func;
 
 namespace Jalrevio.Enterprise.Setting
 {

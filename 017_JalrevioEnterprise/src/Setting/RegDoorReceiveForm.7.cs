@@ -19,55 +19,19 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinExplorerBar;
 
 using Jalrevio;
-using Starwatch.Resources;
-using Starwatch.Resources.Login;
-using Starwatch.ConstantClass.Login;
-using Starwatch.DataControls;
-using Starwatch.BaseForms;
-using Starwatch.Security.Login;
-using Starwatch.Security.Password;
-using Starwatch.Configuration;
-using Starwatch.Message;
-using Starwatch.Port;
 
-using Starwatch.Database;
-using Starwatch.Database.Manager;
-using Starwatch.Database.Connectivity;
 
-using Jalrevio.Enterprise.Models.Setting.CardHolder;
-using Jalrevio.Enterprise.Models.Setting.CardFormat;
-using Jalrevio.Enterprise.Models.Setting.Bio;
-using Jalrevio.Enterprise.Models.Setting.IssueCard;
-using Starwatch.FormSet.UserInfo;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Chart;
-using Jalrevio.Functions.Data;
-using Jalrevio.Functions.Excel;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Form.Display;
-using Jalrevio.Functions.Form.Display.TreeView;
-using Jalrevio.Functions.Form.Display.DataGrid;
-using Jalrevio.Functions.Report;
-using Jalrevio.Functions.SerialPort;
-using Jalrevio.Functions.String;
-using Jalrevio.Functions.Util;
 
-using Common.Utils;
 
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Resources;
-using Jalrevio.Enterprise.Resources.Login;
-using Jalrevio.Enterprise.SystemConstants;
-using Jalrevio.Enterprise.SystemConstants.Setting;
-using Jalrevio.Enterprise.SystemConstants.TimeAttendance;
 
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Models.Plan;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
-using Jalrevio.Enterprise.Plan;
-using Jalrevio.Enterprise.Message.ExchangeData;
 #endregion
 
 namespace Jalrevio.Enterprise.Setting

@@ -9,12 +9,8 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using NITGEN.SDK.NBioBSP;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.BaseCls;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Classes;
-using Jalrevio.Enterprise.Schedule;
 
-using Jalrevio.Enterprise.CommClasses;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -7,19 +7,10 @@ using Infragistics.Win.UltraWinInfoBar;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinSchedule;
 
-using Starwatch.Database;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Controls;
-using Starwatch.Entity;
-using Starwatch.Entity.Extensions;
 using Jalrevio.Enterprise.Properties;
-using Starwatch.Entity.Site;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Forms.StarControls.PopupScreen;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Starwatch.Entity.User;
-using Starwatch.Utility;
-using UsbFirDriver;
 
 
 namespace Jalrevio.Enterprise.Setting

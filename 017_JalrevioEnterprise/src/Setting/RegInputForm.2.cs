@@ -9,11 +9,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseForms.Interface;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Device;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Setting

@@ -4,21 +4,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Query.RegistView;
-using Jalrevio.Enterprise.Query.Setting;
 using Jalrevio.Functions;
-using Jalrevio.Data.AccessLayerProvider;
-using Jalrevio.Enterprise.BaseForms.Action;
-using Jalrevio.Enterprise.Controls.UserControls;
-using Jalrevio.Enterprise.Functions.ControlSetting;
-using Jalrevio.Enterprise.Query.System;
-using Jalrevio.Enterprise.Rule;
-using GALRIVEX;
-using GALRIVEX.Data;
-using Jalrevio.Device.Admin;
-using Jalrevio.Device.Admin.INFRA;
-using Jalrevio.Enterprise.Controls.FormControls;
-using Jalrevio.Enterprise.DisplayLib.Rdrno;
 using Jalrevio.Forms.StarControls;
 
 namespace Jalrevio.Enterprise.Setting

@@ -1,24 +1,12 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Starwatch.Entity;
-using Starwatch.Entity.Topology;
-using Starwatch.Entity.Inspection;
-using Starwatch.Entity.Device;
-using Starwatch.Entity.Setting;
-using Starwatch.Entity.Workspace.Planning;
-using Starwatch.Entity.Workspace.Digitalized;
-using Starwatch.Entity.Guard;
-using Starwatch.Entity.Event;
-using Starwatch.Entity.Real;
 using Infragistics.Win.UltraWinGrid;
 
-using Starwatch.Database;
 
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Jalrevio.Enterprise.Forms;
 
 namespace Jalrevio.Enterprise.Setting
 {

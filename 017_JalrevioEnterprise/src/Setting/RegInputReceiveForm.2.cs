@@ -9,11 +9,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 
 using Jalrevio.Data;
-using Starwatch.Exceptions;
 using Jalrevio.Forms.StarControls;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Localization;
 
 
 

@@ -10,16 +10,12 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
 using Jalrevio.Enterprise.BaseForms;
-using Starwatch.DAO;
 using Jalrevio.Data;
-using Starwatch.DBConnection;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
-using Starwatch.Manager;
-using Starwatch.RefObject;
 
 using UsClient;
 

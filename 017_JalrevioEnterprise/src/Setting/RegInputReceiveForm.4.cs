@@ -10,7 +10,6 @@ using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
@@ -247,7 +246,7 @@ namespace Jalrevio.Enterprise.Setting
 						progressing.Value = num2;
 						// Lets the progress bar repaint between sends, since the whole loop runs
 						// on the UI thread; user input is also processed while it runs.
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 					}
 				}
 				// A device type outside all three lists sends nothing, leaves both counters at
@@ -290,7 +289,7 @@ namespace Jalrevio.Enterprise.Setting
 						}
 						num2++;
 						progressing2.Value = num2;
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 					}
 					DataTable inputPoint_LX505_ = new RegInDAL().getInputPoint_LX505_1(m_deviceIDX);
 					num = 0;
@@ -328,7 +327,7 @@ namespace Jalrevio.Enterprise.Setting
 						}
 						num2++;
 						progressing3.Value = num2;
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 					}
 				}
 				if (deviceType == "C04" || deviceType == "C05" || deviceType == "C15" || deviceType == "C37" || deviceType == "C16" || deviceType == "C06" || deviceType == "C07" || deviceType == "CN1" || deviceType == "CN2" || deviceType == "B30" || deviceType == "B45")
@@ -365,7 +364,7 @@ namespace Jalrevio.Enterprise.Setting
 						}
 						num2++;
 						progressing4.Value = num2;
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 					}
 				}
 			}

@@ -10,14 +10,10 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.CommunicationProtocol;
-using Jalrevio.Enterprise.Entity.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Serial;
-using Jalrevio.Functions.TCPIP;
-using Jalrevio.Functions.Etc;
 using Jalrevio.Enterprise.Sockets;
 using Jalrevio.Enterprise.Setting.Wizzard;
 
@@ -26,10 +22,6 @@ using Infragistics.Win;
 
 using DX = Jalrevio.Enterprise.SysVariable;
 using DC = Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.Functions.Control.Grid;
-using Jalrevio.Functions.ExceptionHandling;
-using Jalrevio.Enterprise.Entity.BusinessLogic;
-using Jalrevio.Enterprise.Entity.Transaction;
 
 
 

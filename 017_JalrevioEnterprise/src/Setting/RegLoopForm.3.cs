@@ -7,8 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms.StarControls;
-using Starwatch.Collections.Generic;
-using Starwatch.Database;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Forms;
 using Jalrevio.Functions;

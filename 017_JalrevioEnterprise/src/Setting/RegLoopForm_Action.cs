@@ -21,14 +21,9 @@ using Jalrevio.Functions;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Helper;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Functions.Info;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Controls.ObjectTree;
-using Jalrevio.Device.Server.CommunicationProtocol;
 
 
 namespace Jalrevio.Enterprise.Setting

@@ -5,14 +5,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using System.Drawing;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.Functions.Graphic;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.FormManager;
-using Jalrevio.Enterprise.Action.Message;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Network;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Enterprise.BaseForms;
 
@@ -27,20 +23,6 @@ namespace Jalrevio.Enterprise.Setting
         string strCmn_Notuse = 0.ToString();
         string strtabInput = 0.ToString();
         string strttlOutput_01_07 = 0.ToString();
-        string strCmn_OutputTime_01 = 0.ToString();
-        string strCmn_OutputTime_02 = 0.ToString();
-        string strCmn_OutputTime_03 = 0.ToString();
-        string strCmn_OutputTime_04 = 0.ToString();
-        string strCmn_OutputTime_05 = 0.ToString();
-        string strCmn_OutputTime_03_P = 0.ToString();
-        string strCmn_OutputTime_04_P = 0.ToString();
-        string strCmn_OutputTime_05_P = 0.ToString();
-        string strCmn_Input = 0.ToString();
-        string strCmn_Input_01 = 0.ToString();
-        string strCmn_Input_02 = 0.ToString();
-        string strCmn_Input_03 = 0.ToString();
-        string strCmn_Input_04 = 0.ToString();
-        string strCmn_Input_05 = 0.ToString();
 
        
 

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using Jalrevio.Functions.Form.Data;
 
 using System.Data;
-using Starwatch.DB.DAL;
 using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Jalrevio.Functions.Form.Control;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Jalrevio.Functions.Form.Commons;
-using Jalrevio.Enterprise.Setting.Common;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -3,23 +3,13 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
-using Starwatch.Base;
-using Starwatch.Entity;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Commons;
-using Jalrevio.Enterprise.CommonE;
-using Jalrevio.Forms.Commons;
-using Jalrevio.Forms.Exceptions;
-using Jalrevio.Forms.Printer;
-using Jalrevio.Forms.Properties;
 using Jalrevio.Forms.StarControls;
-using Starwatch.Report.ActiveReports;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Starwatch.Entity.GALRIVEX;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -9,17 +9,12 @@ using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Forms;
 using Jalrevio.Data;
-using Starwatch.Browser;
 using Jalrevio.Localization;
-using Starwatch.Log;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Common.Configuration;
-using Jalrevio.Enterprise.Common.Constant;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysVariable.ServerConnection;
+using static Jalrevio.Enterprise.SysVariable;
 using System.Data;
 
 namespace Jalrevio.Enterprise.Setting
@@ -549,7 +544,7 @@ namespace Jalrevio.Enterprise.Setting
                         progress.Value = progressVal;
                         // DoEvents lets the progress dialog repaint between the blocking sends. It
                         // also lets other UI events run during the loop.
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     }
                 }
 
@@ -593,7 +588,7 @@ namespace Jalrevio.Enterprise.Setting
 
                         progressVal += 1;
                         progress.Value = progressVal;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     }
                 }
 
@@ -636,7 +631,7 @@ namespace Jalrevio.Enterprise.Setting
 
                         progressVal += 1;
                         progress.Value = progressVal;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     }
                 }
             }

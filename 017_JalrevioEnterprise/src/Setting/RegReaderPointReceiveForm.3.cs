@@ -8,7 +8,6 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Manage;
 
 #endregion
 

@@ -10,13 +10,14 @@ namespace Jalrevio.Enterprise.Setting
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Control;
     using Jalrevio.Enterprise.Functions.Data;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     using Jalrevio.Forms.StarControls;
     using System;
     using System.Data;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     #endregion
 
     public partial class RegReaderPointReceiveForm : BaseChildAuthActionForm

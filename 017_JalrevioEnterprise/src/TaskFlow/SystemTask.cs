@@ -14,20 +14,12 @@ using Infragistics.Win.UltraWinTree;
 
 using Microsoft.Win32;
 
-using Starwatch.Configuration;
-using Starwatch.Database;
 using Jalrevio.Data;
-using Jalrevio.Data.XmlFileManager;
-using Starwatch.Encoder;
+using static Jalrevio.Data.XmlFileManager;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Forms.TaskFlow;
-using Starwatch.Logging;
-using Starwatch.Log.Message;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Functions.DM;
-using Jalrevio.Enterprise.Functions.User;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Track;
 
 
 

@@ -3,10 +3,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
   using Infragistics.Win;
   using Infragistics.Win.UltraWinEditors;
   using Jalrevio.Enterprise.BaseForms;
-  using Jalrevio.Enterprise.Helper.Common;
-  using Starwatch.ADO.Enterprise.Helper.Common;
-  using Jalrevio.Forms.ActiveReport.Viewer;
-  using Jalrevio.Forms.BaseControls;
   using System.Windows.Forms;
   using System.ComponentModel;
   using Infragistics.Win.UltraWinTree;

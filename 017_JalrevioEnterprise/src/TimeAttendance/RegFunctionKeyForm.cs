@@ -1,12 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.Controls;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Entities;
-using Jalrevio.Enterprise.Enums;
-using Jalrevio.Enterprise.Exceptions;
-using Jalrevio.Enterprise.Interface;
 using Jalrevio.Forms.StarControls;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -11,11 +11,7 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.Application;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Application.Data.DTO;
 
 using Jalrevio.Forms;
 using Jalrevio.Functions;
@@ -24,8 +20,6 @@ using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Localization;
 
-using Jalrevio.Enterprise.Application.Data.DM;
-using Jalrevio.Enterprise.Application.Data.DAL;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

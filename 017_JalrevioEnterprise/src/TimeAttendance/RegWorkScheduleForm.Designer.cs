@@ -15,14 +15,8 @@ using Jalrevio.Forms;
 using Jalrevio.Enterprise.Application;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseForms.Window;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Functions.Display;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Image;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysConstant;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {	

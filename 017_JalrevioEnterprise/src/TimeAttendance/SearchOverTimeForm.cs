@@ -14,22 +14,9 @@ using Jalrevio.Data;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.DisplayLayout;
-using Starwatch.Document;
-using Jalrevio.Enterprise.StarEnumdef;
-using Jalrevio.Enterprise.Launcher;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DataMapping;
-using Jalrevio.Enterprise.DataMapping.MappingDAL;
-using Jalrevio.Enterprise.DataMapping.Enumdef;
-using Jalrevio.Enterprise.Bridge;
-using Jalrevio.Enterprise.Menu;
-using Jalrevio.Enterprise.BridgeCGridDM;
-using Jalrevio.Enterprise.BridgePGridDM;
-using Jalrevio.Enterprise.BridgePSearchDM;
-using Jalrevio.Enterprise.BridgeTGridDM;
-using Jalrevio.Enterprise.BridgeTSearchDM;
+using static Jalrevio.Enterprise.Launcher;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

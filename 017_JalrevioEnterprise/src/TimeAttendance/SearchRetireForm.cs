@@ -13,19 +13,12 @@ using Jalrevio.Forms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Data;
-using Jalrevio.Enterprise.Function.Control;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Form.Display;
-using Jalrevio.Enterprise.TA.Code;
-using Jalrevio.Enterprise.Tools.SiteHelper;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
-using Jalrevio.Localization.UI;
-using Starwatch.NewRetire;
-using Starwatch.WorkCalendars;
+using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 
 
 

@@ -14,6 +14,7 @@ using Jalrevio.Functions;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Localization;
+using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 
 #endregion
 

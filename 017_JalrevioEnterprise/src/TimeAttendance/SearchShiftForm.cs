@@ -8,8 +8,6 @@ using Jalrevio.Forms;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Functions.Style;
-using Jalrevio.Enterprise.SearchReceivers;
 using Jalrevio.Enterprise;
 using Jalrevio.Functions.Form;
 using Jalrevio.Localization;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.TimeAttendance;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;

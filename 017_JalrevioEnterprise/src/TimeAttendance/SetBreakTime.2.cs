@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 
 
-using Jalrevio.Forms.Components;
 using Jalrevio.Enterprise.BaseForms;
 using System.Drawing;
 using System.Collections.Generic;

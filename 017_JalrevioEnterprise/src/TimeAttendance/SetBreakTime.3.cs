@@ -3,18 +3,12 @@ using System.Windows.Forms;
 
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Code;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.Data;
 
 using System.Data;
 using System.Drawing;
-using Jalrevio.Enterprise.UIS;
-using Jalrevio.Enterprise.Options.GalriVexOptionTableAdapters;
-using Jalrevio.Enterprise.Options;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

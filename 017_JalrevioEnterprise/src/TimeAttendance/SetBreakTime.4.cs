@@ -9,13 +9,10 @@ using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Forms;
 
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Data;
-using Jalrevio.Enterprise.Class;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Application;
-using Jalrevio.Enterprise.BaseForms.Control;
 
 
 namespace Jalrevio.Enterprise.TimeAttendance

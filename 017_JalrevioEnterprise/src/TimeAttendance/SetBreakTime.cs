@@ -10,15 +10,10 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Jalrevio.Data;
-using Jalrevio.Data.SqlClient;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.DataAccess.TimeAttendance.TimeAttendance;
-using Jalrevio.Enterprise.Exceptions;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Forms.StarModals;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DataAccess.SystemMgmt;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

@@ -11,8 +11,6 @@ using StarFunc = Jalrevio.Functions.Func;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Cache;
-using Jalrevio.Enterprise.DB;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Functions.Control;
 

@@ -5,18 +5,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinMaskedEdit;
-    using Jalrevio.Data.qDataSource;
     using Jalrevio.Enterprise;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Control;
-    using Jalrevio.Enterprise.Functions.Datasource;
-    using Jalrevio.Enterprise.Functions.Form;
-    using Jalrevio.Enterprise.Functions.GridCtrl;
-    using Jalrevio.Enterprise.Functions.Validation;
     using Jalrevio.Forms.StarControls;
-    using Jalrevio.Functions.System;
     using Jalrevio.Localization;
-    using Jalrevio.Localization.Base;
 
     public partial class SetMealTime : BaseChildAuthActionExplorableForm
     {

@@ -4,7 +4,6 @@ namespace Jalrevio.Enterprise.TimeAttendance {
         using System.Windows.Forms;
 
         using Jalrevio.Forms.StarControls;
-        using Starwatch.Database;
         using Jalrevio.Enterprise.BaseForms;
         using Jalrevio.Forms;
 

@@ -14,9 +14,6 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Application;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

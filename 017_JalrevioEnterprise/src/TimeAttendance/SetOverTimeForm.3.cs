@@ -5,8 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Grid;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.Data;
 

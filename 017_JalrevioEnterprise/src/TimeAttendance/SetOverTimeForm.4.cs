@@ -1,10 +1,7 @@
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DataModels;
-using Jalrevio.Enterprise.Security;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Tables;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using System;

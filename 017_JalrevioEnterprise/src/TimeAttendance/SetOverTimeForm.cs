@@ -8,12 +8,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DataServices.TimeAttendance;
-using Jalrevio.Forms.BaseControl;
-using Jalrevio.Forms.StarCommand;
 using Jalrevio.Forms.StarControls;
-using Starwatch.forms;
-using Starwatch.ServiceAccess.TimeAttendance;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {

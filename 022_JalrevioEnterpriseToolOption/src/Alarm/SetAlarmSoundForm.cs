@@ -12,9 +12,9 @@ using Infragistics.Win.UltraWinToolTip;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Functions.Form;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace Jalrevio.Enterprise.Tool.Option.Alarm
 {

@@ -2,23 +2,16 @@ using System;
 using System.Windows.Forms;
 
 using Jalrevio.Localization;
-using Jalrevio.Data.XmlFileManager;
-using Jalrevio.Enterprise.Functions.Algorithm;
+using Jalrevio.Data;
+using static Jalrevio.Data.XmlFileManager;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Data;
-using Jalrevio.Forms.StarExceptions;
-using Jalrevio.Configuration;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Forms.StarControls.CalendarCombo;
 
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Functions.Access;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Variable;
-using Jalrevio.Enterprise.Meta.Info;
-using Jalrevio.Enterprise.Meta.Enum;
 using Infragistics.Win;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Tool.Option.Device
 {

@@ -13,7 +13,6 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Functions.Form.Control;
 using Jalrevio.Functions.Form.Data;
 
 using Jalrevio.Enterprise.Functions;

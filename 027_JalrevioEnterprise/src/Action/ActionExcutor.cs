@@ -1,6 +1,5 @@
 using System;
 
-using Jalrevio.Logger;
 using Jalrevio.Forms;
 
 namespace Jalrevio.Enterprise.Action

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Jalrevio.Enterprise.Functions.Enum;
 
 namespace Jalrevio.Enterprise.ApplicationData
 {

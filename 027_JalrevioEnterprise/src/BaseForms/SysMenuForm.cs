@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Data.Types;
 
 namespace Jalrevio.Enterprise.BaseForms
 {

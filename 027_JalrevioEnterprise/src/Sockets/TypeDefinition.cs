@@ -83,7 +83,11 @@ namespace Jalrevio.Enterprise.BaseForms
     {
         FreeChild,
         FixedChild,
-        Dialog
+        Dialog,
+        Default,
+        Embedded,
+        NoSingleInstance,
+        NoMultipleInstance
     }
 
     /// <summary>

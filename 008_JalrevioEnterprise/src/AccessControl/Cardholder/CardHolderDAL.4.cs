@@ -6,9 +6,8 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Constants;
 using System.Security.Cryptography;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder {

@@ -12,9 +12,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
     using Jalrevio.Functions;
     using Jalrevio.Data.QueryHelper;
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysEnv;
     using Jalrevio.Localization;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     #endregion
 
     /// <summary>
@@ -719,7 +718,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
             // The language type is formatted into the query text, so the query returns card
             // information in the current application language.
-            string sql = String.Format(_selPsnCardInfo, Application.LanguageType);
+            string sql = String.Format(_selPsnCardInfo, SysEnv.Application.LanguageType);
             return QueryHelper.FillDataTable(sql, opl);
         }
 

@@ -10,9 +10,7 @@ using Jalrevio.Device.Server;
 
 
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder

@@ -4,13 +4,7 @@ using System.Text;
 using System.Data;
 using System.Windows;
 using System.Data.OleDb;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.DAO;
-using Jalrevio.Enterprise.AccessControl.DAO;
-using Jalrevio.Enterprise.AccessControl.DM;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.AccessControl.Icas;
 using Jalrevio.Localization;
 using Jalrevio.Functions;
 

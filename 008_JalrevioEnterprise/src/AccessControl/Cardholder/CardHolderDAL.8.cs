@@ -3,11 +3,8 @@ using System.Data.OleDb;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysFunctions;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {

@@ -5,8 +5,6 @@ using System.Text;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise;
-using Jalrevio.Data.QueryString;
-using Jalrevio.Enterprise.Authority;
 using Jalrevio;
 using Jalrevio.Device.Server;
 using Jalrevio.Data.QueryHelper;

@@ -7,17 +7,14 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Data;
 
 using System.Data;
 using System.Text;
 using Jalrevio.Device.Server;
 using Jalrevio.Functions;
-using Jalrevio.Device.BasicDeviceComponent;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Localization.Logging;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Localization;
 
 #endregion

@@ -6,8 +6,7 @@ using System.Collections;
 
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
 using Jalrevio.Functions;

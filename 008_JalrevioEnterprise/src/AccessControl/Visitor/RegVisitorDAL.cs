@@ -9,9 +9,8 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Company;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Device.Server;
 
  

@@ -4,15 +4,13 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 // Local
 using Jalrevio.Device.Server;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.DataModel;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 // Data
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 //Function
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Setting;
 
 namespace Jalrevio.Enterprise.Management.InitDevice

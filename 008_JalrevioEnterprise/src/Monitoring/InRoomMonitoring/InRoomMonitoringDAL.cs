@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Text;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Monitoring.InRoomMonitoring
 {

@@ -1,12 +1,8 @@
 using System.Data;
 using System.Data.OleDb;
-using Jalrevio.Configuration;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Functions.Security;
 using Jalrevio.Localization;
 namespace Jalrevio.Enterprise.Monitoring.InRoomMonitoring
 {

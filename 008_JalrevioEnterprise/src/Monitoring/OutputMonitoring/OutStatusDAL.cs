@@ -6,10 +6,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using Jalrevio.Data;
-using Jalrevio.Device.Monitoring;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Endpoint.Device;
 using Convert = Jalrevio.Enterprise.Functions.Data.Convert;
 
 namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring

@@ -6,6 +6,7 @@ using Jalrevio.Data;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Setting;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 
 namespace Jalrevio.Enterprise.Operation.Area

@@ -4,6 +4,7 @@ using System.Text;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 
 namespace Jalrevio.Enterprise.Operation.Area

@@ -6,18 +6,14 @@ using System.Data.OleDb;
 using System.Text;
 
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 
-using Jalrevio.Enterprise.DataAccess;
 using Jalrevio.Functions;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.ApplicationForm.RelationSearch;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.Data;
 
 namespace Jalrevio.Enterprise.Operation.Basic
 {

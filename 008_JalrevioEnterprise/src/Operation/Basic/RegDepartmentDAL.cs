@@ -2,10 +2,8 @@ using System;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Data;
 using System.Data.OleDb;
 using System.Data;
-using Jalrevio.StarResources;
 using Jalrevio.Forms;
 
 

@@ -8,12 +8,10 @@ namespace Jalrevio.Enterprise.Operation.Basic
     using Jalrevio.Data;
     using Jalrevio.Data.QueryHelper;
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysEnv;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     using Jalrevio.Functions;
     using Jalrevio.Forms;
     //dialogs
-    using Jalrevio.Enterprise.Dialogs;
     using Jalrevio;
 
     #endregion

@@ -6,16 +6,9 @@ using System.Collections.Generic;
 using Jalrevio.Functions;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Controls;
-using Jalrevio.Action;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Basic;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.DataModel;
-using Jalrevio.Enterprise.Plan.Feature;
-using Jalrevio.Enterprise.FrameworkUI;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.ExceptionHandle;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Operation.Basic
 {

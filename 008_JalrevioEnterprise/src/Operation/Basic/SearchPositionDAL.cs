@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using Jalrevio.Data;
 using Jalrevio.Functions;
-using Jalrevio.Functions.LogHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Authority;
 using System.Data.OleDb;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Localization;
 namespace Jalrevio.Enterprise.Operation.Basic

@@ -2,7 +2,6 @@ using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Operation.Basic
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;

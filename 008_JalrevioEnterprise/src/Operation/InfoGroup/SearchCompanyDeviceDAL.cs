@@ -5,9 +5,8 @@ using System.Text;
 using System.Collections.Generic;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.SysEnv;
 
 namespace Jalrevio.Enterprise.Operation.InfoGroup
 {

@@ -6,8 +6,8 @@ using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Enterprise.Report.Rest;
 using Jalrevio.Data;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Enterprise.Action;
+using QueryHelper = Jalrevio.Data.QueryHelper;
 
 namespace Jalrevio.Enterprise.Report.Rest
 {

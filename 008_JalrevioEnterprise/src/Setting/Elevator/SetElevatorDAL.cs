@@ -2,15 +2,11 @@ using System;
 using System.Data;
 using Jalrevio;
 using Jalrevio.Data;
-using Jalrevio.Interface;
 using Jalrevio.Functions;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Data.Query;
 
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv.Permission;
 
 using System.Windows.Forms;
 using System.Data.OleDb;

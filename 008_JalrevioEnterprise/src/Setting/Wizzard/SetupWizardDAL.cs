@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data;
-using Jalrevio.Data.XmlFileManager;
+using static Jalrevio.Data.XmlFileManager;
 using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Localization;
 using Jalrevio.Forms;
 

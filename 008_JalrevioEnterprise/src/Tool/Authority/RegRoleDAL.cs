@@ -11,8 +11,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Tool.Authority
 {

@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Jalrevio.Enterprise.SysVariable;
 using System.Data;
 using System.Data.OleDb;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
-using Jalrevio.Layout;
 using Jalrevio.Functions;
-using Jalrevio.Layout.Controls;
-using Jalrevio.Data.Internal;
 using Jalrevio.Localization;
-using QueryHelper = Jalrevio.Enterprise.SysVariable.QueryHelper;
+using static Jalrevio.Enterprise.SysVariable;
 using OleDbParamList = Jalrevio.Data.QueryHelper.OleDbParamList;
 
 namespace Jalrevio.Enterprise.Tool.Authority {    

@@ -7,7 +7,7 @@ using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 using Jalrevio.Functions;
 using System.Collections;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Data.QueryHelper;
 using System.Data.OleDb;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.Dlg;
 
 namespace Jalrevio.Enterprise.Tool.DelRetCardId
 {

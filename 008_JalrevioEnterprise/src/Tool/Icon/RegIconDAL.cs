@@ -5,6 +5,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Tool.Icon;
+using Jalrevio.Enterprise.Tool.Option;
 
 namespace Jalrevio.Enterprise.Tool.Icon
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using StarConfigureClass;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.Dlg;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Jalrevio.Enterprise.Tool.Option

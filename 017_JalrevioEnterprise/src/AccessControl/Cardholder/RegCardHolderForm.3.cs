@@ -14,26 +14,16 @@ using DataDynamics.ActiveReports.Export.Text;
 using DataDynamics.ActiveReports.Export.Tiff;
 using DataDynamics.ActiveReports.Export.Xls;
 using DataDynamics.ActiveReports.Document;
-using Starwatch.Database;
-using Starwatch.Database.Accesscontrol;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
-using DatePicker = Infragistics.Win.UltraWinSchedule.UltraCalendarCombo;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseControls;
-using Starwatch.Compatibility.MultiLanguage;
-using Jalrevio.Enterprise.AccessControl.Controls;
 using Jalrevio.Enterprise.Common;
 
-using Starwatch.Connections.URUS;
-using Starwatch.Connections.Sotong;
 
-using Starwatch.Devices;
-using DeviceAdmin = Starwatch.Devices.DeviceAdmin;
 
 #endregion
 

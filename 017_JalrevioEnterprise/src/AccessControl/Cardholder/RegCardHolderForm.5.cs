@@ -8,35 +8,23 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Data;
-using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Finger;
-using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Photo;
-using Jalrevio.Enterprise.AccessControl.ControlData;
-using Jalrevio.Enterprise.AccessControl.Data;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Device.FingerPrint;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.Windows;
-using Favorite = Jalrevio.Enterprise.AccessControl.Cardholder.DBHelper.Favorite;
 
 using Jalrevio.Device.Server;
-using Jalrevio.Enterprise.Device.FingerPrintSpec;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.AccessControl.Data.Additional.ModelReader;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
 using Jalrevio.Forms.Plan;
-using Starwatch.Log;
-using Jalrevio.Enterprise.AccessControl.Cardholder.Additional.Movement;
 using System.Collections.Generic;
 using System.Linq;
-using Jalrevio.Device.StarWatchModemInfo;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
-	public partial class RegCardHolderForm:Starwatch.Enterprise.BaseForms.BaseChildAuthActionExplorableForm, Starwatch.Enterprise.Common.IRegReaderOwner
+	public partial class RegCardHolderForm:Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm, Jalrevio.Enterprise.Common.IRegReaderOwner
 	{
         /// <summary>
         /// An empty DataValue marks the "no reader" entry, which disables capture, receive and
@@ -198,7 +186,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     m_PSPPhotoFingerQuality = Flf.PSPPhotoFingerQuality;
  
                     SetPicture(m_PSPPhotoFinger);
-                    tbxBioMetricData.Text = Starwatch.Functions.Text.TrimEnd(m_EncryptData);
+                    tbxBioMetricData.Text = Jalrevio.Functions.Text.TrimEnd(m_EncryptData);
                     SetFingerQuality(m_FpMaxCnt);
                 }
             }
@@ -572,7 +560,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		{
 			if (cmbPayRule.Value != null)
 			{
-                DisplayPayRule(Starwatch.Functions.Func.ConvInt(cmbPayRule.Value));
+                DisplayPayRule(Jalrevio.Functions.Func.ConvInt(cmbPayRule.Value));
 			}
 		}
 		#region Data Setting.
@@ -658,7 +646,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				this.cmbCompanyGrd.Enabled = false;
 			}
 
-			_tooltipMgr.SetUltraToolTip(cmbCompany,Starwatch.Enterprise.Functions.Control.ControlData.GetLocalizedToolTipInfo("Ctrl_cmbCompany"));
+			_tooltipMgr.SetUltraToolTip(cmbCompany,Jalrevio.Enterprise.Functions.Control.ControlData.GetLocalizedToolTipInfo("Ctrl_cmbCompany"));
 		}
 
 		/// <summary>

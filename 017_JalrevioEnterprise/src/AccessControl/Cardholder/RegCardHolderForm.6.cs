@@ -4,32 +4,23 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Excel = Infragistics.Excel;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 using UsClient;
-using ICMControlLib.UI;
 
 using Jalrevio.Data;
-using Starwatch.Shell;
 using Jalrevio.Forms;
 using Jalrevio.Device.Server;
-using Starwatch.Shared.Hardware;
 using Jalrevio.Localization;
-using Starwatch.Common.Event;
 
 using Jalrevio.Functions;
-using Starwatch.Common;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.DataSet;
-using Jalrevio.Enterprise.FileManager;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Reports;
 
 using NITGEN.SDK.NBioBSP;
 

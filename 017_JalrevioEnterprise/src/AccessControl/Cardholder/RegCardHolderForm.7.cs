@@ -12,10 +12,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
     using Infragistics.Win.UltraWinListView;
     using Infragistics.Win.UltraWinStatusBar;
 
-    using Starwatch.Action;
-    using Starwatch.CACustomControl;
-    using Starwatch.Common;
-    using Starwatch.CustomControl;
     using Jalrevio.Data;
     using Jalrevio.Device.Server;
     using Jalrevio.Enterprise.Action;

@@ -4,7 +4,6 @@ using System.Timers;
 using System.Windows.Forms;
 
 using NITGEN.SDK.NBioBSP;
-using ThoughtWorks.QRCode.Codec;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -19,38 +18,15 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGauge.Meter;
 using Infragistics.Win.Printing;
 using Infragistics.Win.Misc;
-using NJin;
 
-using starUtils;
-using starUtils.TripleDes;
-using starUtils.SQLRimpl;
-using starUtils.TableViewHandle;
-using Run;
-using Option;
-using Hardware;
-using Socket;
-using PictureProcess;
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Functions.Form;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Scanner;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Device;
 using Jalrevio.Enterprise.Setting;
-using Jalrevio.Enterprise.Dialog;
-using Jalrevio.Enterprise.Log;
-using Jalrevio.Enterprise.AccessControl.Report;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Report;
-using Jalrevio.Data.AccessObject;
-using Jalrevio.Data.Object.Entity;
-using Jalrevio.Data.Object.Attribute;
-using Starwatch_If.LX;
 
-using CorAPI;
-using cameraclass;
 using Jalrevio.Enterprise.Monitoring;
-using Starwatch.HardwareDevice;
 
 #endregion
 

@@ -3,23 +3,8 @@ using System.Drawing;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.ActiveX;
-using Jalrevio.Enterprise.Annotations.Gui;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseObjects;
-using Jalrevio.Enterprise.Collections;
-using Jalrevio.Enterprise.ComponentProcessing.Configuration;
-using Jalrevio.Enterprise.Legacy.ApplicationDataSet;
-using Jalrevio.Enterprise.Legacy.Db;
-using Jalrevio.Enterprise.Localization;
-using Jalrevio.Enterprise.Resources;
-using Jalrevio.Enterprise.StarCommControls;
-using Jalrevio.Enterprise.StarControls;
-using Jalrevio.Enterprise.StarControls.Grid;
-using Jalrevio.Enterprise.StarExceptions;
-using Jalrevio.Enterprise.Utils;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.StarUltraToolbars;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {

@@ -2,33 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.AccessControl.Common;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Common.Actions.AccessControl;
-using Jalrevio.Enterprise.Common.Actions.CommonActions;
-using Jalrevio.Enterprise.Common.Hardware;
-using Jalrevio.Enterprise.Core.Stora;
-using Jalrevio.Enterprise.Data.Interface.AccessControl;
-using Jalrevio.Enterprise.Enums;
-using Jalrevio.Enterprise.GlobalCommon.Hardware;
-using Jalrevio.Enterprise.Item.AccessControl;
-using Jalrevio.Enterprise.SQL.Data.AccessControl;
-using Jalrevio.Enterprise.UserControls;
 using Infragistics.Win.Misc;
 
 
 using NITGEN.SDK.NBioBSP;
 using System.Resources;
-using Jalrevio.Enterprise.Common.Actions.SystemManage;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.Docking;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 using Infragistics.Win.UltraWinToolbars;
-using Jalrevio.Enterprise.Common.Actions.ApplicationSecurity;
-using Jalrevio.Enterprise.Common.Data;
 using Appearance = Infragistics.Win.Appearance;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder

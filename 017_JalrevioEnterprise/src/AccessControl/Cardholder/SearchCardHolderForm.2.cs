@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.Data;
 using Jalrevio.Enterprise.Common.Popup;
 using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Enterprise.Action;
@@ -17,7 +16,6 @@ using Jalrevio.Enterprise;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Localization;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Device;
 using Jalrevio.Data;
 
 
@@ -185,7 +183,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                         int cntGoNext = 0;
 
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
 
                         responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).BatchReceiveUserData(intloopid, intdeviceid, dttype: strdevicetype, flag: flag);
 
@@ -482,7 +480,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                         cntProgress++;
                         onOffStatusProgress.Value = cntProgress;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     }
                     #region 프로그래스바 100% 로 만들기
                     // The loop may end early on "!", so the bar is pushed to its maximum before it
@@ -490,7 +488,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     if (onOffStatusProgress.Value != cntBatchProgress)
                     {
                         onOffStatusProgress.Value = cntBatchProgress;
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                     }
                     #endregion
                 }

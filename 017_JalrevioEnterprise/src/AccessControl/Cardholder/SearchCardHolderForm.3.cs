@@ -13,8 +13,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
     using Jalrevio.Device.Server;
     using Jalrevio.Functions;
     using Jalrevio.Enterprise;
-    using Starwatch.Controls;
-    using Starwatch.Collections;
     using Jalrevio.Localization;
     using System.Collections.Generic;
 

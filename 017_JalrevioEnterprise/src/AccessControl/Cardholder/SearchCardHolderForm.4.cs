@@ -1765,14 +1765,14 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 						_progress.Value = _tmpSaveIdx;
 						// DoEvents keeps the progress dialog painting during this long loop on the
 						// UI thread.
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 					}
 				}
 
 				if (_progress.Value != _tmpErrCount)
 				{
 					_progress.Value = _tmpErrCount;
-					Application.DoEvents();
+					System.Windows.Forms.Application.DoEvents();
 				}
 			}
 			else
@@ -1797,7 +1797,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			if (_progress != null && _progress.Value != _tmpErrCount)
 			{
 				_progress.Value = _tmpErrCount;
-				Application.DoEvents();
+				System.Windows.Forms.Application.DoEvents();
 			}
 
 			// Polling resumes on every suspended site, on both the success and failure paths.

@@ -7,22 +7,8 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 
-using QBioBSPAtl;
 
-using Jalrevio.Enterprise.Plan;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.SysCmn;
-using Jalrevio.Enterprise.Data;
-using Jalrevio.Enterprise.AccessControl.AccessEnv;
-using Jalrevio.Enterprise.AccessControl.AccessEnv.Data.Object;
-using Jalrevio.Enterprise.FrameFactory;
-using Jalrevio.Enterprise.FrameFactory.DM.FDA;
-using Jalrevio.Enterprise.NGFP.SDK.DM.FTE;
-using QCtl;
-using CHPhoto;
-using Star.AccessControl.DVR.Forms;
-using Jalrevio.Enterprise.AccessControl.DataMigration.Import;
-using Jalrevio.Enterprise.DevCmn.DataObject;
 
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win;
+using Appearance = Infragistics.Win.Appearance;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 #endregion
 

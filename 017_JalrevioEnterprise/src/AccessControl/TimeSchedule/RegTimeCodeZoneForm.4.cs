@@ -3,18 +3,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Jalrevio.Enterprise.AccessControl.Data;
-using Jalrevio.Enterprise.AccessControl.Service;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseClasses;
-using Jalrevio.Enterprise.Resources;
-using Jalrevio.Enterprise.DesignModules;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 
 using Infragistics.UltraGauge.Resources;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 {

@@ -4,7 +4,6 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 {
 	partial class RegTimeCodeZoneForm 
 	{   
-		private Infragistics.Win.UltraWinGauge.UltraGauge uGauge;
 		
 		/// <summary>
 		/// Reads and writes the first marker of the first scale on the last gauge in the

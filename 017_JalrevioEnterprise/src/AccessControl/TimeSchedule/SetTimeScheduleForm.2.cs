@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTree;
-using ActiveReports.Viewer;
 using UsClient;
 using Jalrevio;
 using Jalrevio.Data;
@@ -21,8 +20,6 @@ using Jalrevio.Enterprise.Application;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Enterprise.Functions.UI;
-using Jalrevio.Enterprise.Functions.Print;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Common.Popup;
 
@@ -34,8 +31,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 
 //스타워치 공용 Controls
-using Starwatch.WinCtrls.Chart;
-using Starwatch.WinCtrls;
 
 namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 {

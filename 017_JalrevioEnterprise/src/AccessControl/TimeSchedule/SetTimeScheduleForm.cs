@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using LORNENIX.Controls;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Data.Types;
 
 namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 {

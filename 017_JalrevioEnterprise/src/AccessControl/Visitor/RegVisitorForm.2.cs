@@ -16,13 +16,8 @@ using Jalrevio.Forms;
 using Jalrevio.Functions.Form;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.AccessControl.Common;
-using Jalrevio.Forms.Input;
-using Jalrevio.Forms.Grid;
 
 using NITGEN.SDK.NBioBSP;
-using Jalrevio.Enterprise.AccessControl.Biometric;
-using starCard;
 
 namespace Jalrevio.Enterprise.AccessControl.Visitor
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ComImage = Jalrevio.Forms.ComImage;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
@@ -14,17 +13,8 @@ using IPAddressControlLib;
 using NITGEN.SDK.NBioBSP;
 
 using Jalrevio.Data;
-using Starwatch.LanguageSupport;
-using Starwatch.Authentication;
-using Starwatch.Structures;
-using Starwatch.Logging;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.AccessControl.Organization;
-using Jalrevio.Enterprise.AccessControl.AccessGroup;
-using Jalrevio.Enterprise.AccessControl.Security;
 using Jalrevio.Enterprise.AccessControl.Visitor;
-using Starwatch.Primitive;
-using Starwatch.Reflection;
 using System.Drawing.Imaging;
 using Neodynamic.WinControls.BarcodeProfessional;
 
@@ -34,9 +24,7 @@ using Jalrevio.Forms.StarControls;
 
 using Infragistics.Win.UltraWinListView;
 
-using Starwatch.Option;
 
-using CUtil = Starwatch.Utility.CommonUtility;
 
 using Jalrevio;
 

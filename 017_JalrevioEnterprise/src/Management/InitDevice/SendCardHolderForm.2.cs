@@ -10,15 +10,13 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
 using Jalrevio.Functions;
-using Starwatch.Database;
 using Jalrevio.Device.Server;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.AccessControl;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
-using Jalrevio.Enterprise.Management.Device;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {

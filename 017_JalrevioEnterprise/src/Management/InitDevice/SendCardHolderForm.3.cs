@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
 using Jalrevio.Enterprise.Functions;
-using Jalrevio.Enterprise.Management.Device;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {

@@ -7,27 +7,22 @@ using System.Windows.Forms;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysConstant;
-using DeviceComm = Jalrevio.Enterprise.Management.Standard.BasicInformation.DeviceComm;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using DevType = Jalrevio.Enterprise.SysConstant.DeviceType;
-using Jalrevio.Enterprise.Configuration.DM;
 using Jalrevio.Enterprise.Management.DataSync;
 using System.Runtime.InteropServices;
-using Jalrevio.Enterprise.Common.Device;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Functions;
 
-using DeviceError = Jalrevio.Enterprise.SysConstant.DeviceError;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
+using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {

@@ -10,20 +10,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTree;
-using Managements.SystemInfo.Device.SystemInformation;
 using Jalrevio.Data;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Common.Cards;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Communication;
-using Jalrevio.Enterprise.Device;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Interfaces;
-using Jalrevio.Enterprise.Security;
-using Starwatch.Expression;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
@@ -581,11 +574,11 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             if (ip == 0)
             {
                 prg.Show(this);
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 return;
             }
             prg.Value = ip;
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
         }
         #endregion
     }

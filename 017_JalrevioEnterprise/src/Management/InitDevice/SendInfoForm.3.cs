@@ -2,17 +2,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Jalrevio.Device;
-using Jalrevio.Device.Information;
-using Starwatch.Database;
-using Starwatch.Database.Accesses;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Localization;
-using Starwatch.GENIS.Devices.ICM;
-using Starwatch.GENIS.Packets.ICM;
-using Starwatch.IT_Security;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.BaseForms;

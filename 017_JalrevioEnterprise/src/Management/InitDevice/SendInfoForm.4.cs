@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Jalrevio.Enterprise;
 using Jalrevio.Localization;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Lift;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Enterprise.BaseForms;

@@ -5,18 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinTree;
-using Starwatch.Database;
 using Jalrevio.Device;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Mapping;
 using Jalrevio.Enterprise.Setting;
-using Jalrevio.Enterprise.Setting.Area;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.UserMessageBox;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
-using Starwatch.Management.DataConverting;
 using Infragistics.Win.UltraWinListView;
 
 namespace Jalrevio.Enterprise.Management.InitDevice

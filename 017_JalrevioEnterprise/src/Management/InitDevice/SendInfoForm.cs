@@ -12,27 +12,16 @@ namespace Jalrevio.Enterprise.Management.InitDevice
     //******************
     // * CUSTOM NAMESPACE
     //******************
-    using Starwatch.DataAccess.Database;
     using Jalrevio.Forms.StarControls;
     using Jalrevio.Functions;
-    using Jalrevio.Functions.Connect;
-    using Jalrevio.Functions.Data;
     using Jalrevio.Functions.Form.Data;
     using Jalrevio.Enterprise;
     using Jalrevio.Enterprise.Action;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Common;
-    using Jalrevio.Enterprise.Common.ActionDelegate;
     using Jalrevio.Enterprise.Common.Popup;
-    using Jalrevio.Enterprise.Const.Values;
-    using Jalrevio.Enterprise.Functions.Common;
     using Jalrevio.Enterprise.Functions.Data;
-    using Jalrevio.Enterprise.Management.DeviceManage;
-    using Jalrevio.Enterprise.SysConstant;
     using Jalrevio.Enterprise.Setting;
-    using Jalrevio.Enterprise.Controls.AppStarControl;
-    using Jalrevio.Enterprise.Validation;
-    using Jalrevio.Enterprise.Function;
     #endregion
 
     public partial class SendInfoForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm

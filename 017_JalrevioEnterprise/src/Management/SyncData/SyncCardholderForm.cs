@@ -20,18 +20,14 @@ using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Forms;
-using Jalrevio.Forms.QueryEditor;
 using Jalrevio.Localization;
-using Jalrevio.Data.Database;
-using Jalrevio.Device.Server.DeviceResult.InMessage;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.Data.Query;
-using Jalrevio.Enterprise.Data;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using Jalrevio.Forms.StarControls;
 using Infragistics.Win.UltraWinEditors;
 using UsClient;
+using Infragistics.Win;
 
 #endregion
 

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-using Starwatch.Sync;
-using Starwatch.Vo;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Device;
@@ -39,7 +37,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     // SetLayout runs after the Tag is assigned and before the per-column settings
                     // below. If it resets widths or Hidden flags, moving it later would undo them,
                     // so keep this order.
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     // Column 0 is pinned by index, not by name, so whatever column the table puts
@@ -71,7 +69,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     // PRIORITY, then DIFF.
                     grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName", "Cmn_PriorityEvent", 
                                                                           "Cmn_Priority", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -95,7 +93,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                           "Cmn_HiddenObject", "Cmn_OutNo", "Cmn_OutputName", "Cmn_AccOK",
                                                                           "Cmn_SpecialID", "Cmn_UnregisterID", "Cmn_TMErr", "Cmn_DRErr", "Cmn_APBErr", 
                                                                           "Cmn_Arm", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -113,7 +111,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                           "Cmn_HiddenObject", "Cmn_InputNo", "Cmn_InputName", "Cmn_HiddenObject",
                                                                           "Cmn_OutNo", "Cmn_OutputName", "Cmn_OutputTime", "Cmn_Diff" };
 
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -138,7 +136,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                           "Cmn_HiddenObject", "Cmn_HiddenObject","Cmn_HiddenObject", "Cmn_AntipassbackUse", 
                                                                           "Cmn_AntipassbackTime", "Cmn_ArmGroup", "Cmn_ARMTime", "Cmn_ArmCode", 
                                                                           "Cmn_DisarmCode", "Cmn_AliveUse", "Cmn_Expire", "Cmn_HiddenObject", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -164,7 +162,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                         grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName", "Cmn_TimeZone", 
                                                                               "Cmn_Div", "Cmn_SHour", "Cmn_SMin", "Cmn_EHour", "Cmn_EMin", "Cmn_TimeZone", "Cmn_Diff" };
 
-                        Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                        Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                         grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                         grdSync_C.DisplayLayout.UseFixedHeaders = true;
                         grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -180,7 +178,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                         // headers are simply not visible.
                         grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName", "Cmn_TimeSchedule", "Cmn_Day", "Cmn_Day",
                                                                               "Cmn_TimeZone", "Cmn_TimeSchedule", "Cmn_TimeZone", "Cmn_Diff" };
-                        Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                        Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                         grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                         grdSync_C.DisplayLayout.UseFixedHeaders = true;
                         grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -197,7 +195,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                         grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName", 
                                                                               "Cmn_TimeSchedule", "Cmn_HolidayManagementId", "Cmn_Month", "Cmn_Date",
                                                                               "Cmn_TimeZone", "Cmn_Date", "Cmn_TimeSchedule", "Cmn_HolidayManagementId", "Cmn_TimeZone", "Cmn_Diff" };
-                        Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                        Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                         grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                         grdSync_C.DisplayLayout.UseFixedHeaders = true;
                         grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -220,7 +218,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                           "Cmn_HiddenObject", "Cmn_InOutNo", "Cmn_InputName", "Cmn_InputType", "Cmn_IsUse", 
                                                                           "Cmn_DoorName", "Cmn_HiddenObject", "Cmn_HiddenObject",
                                                                           "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_SignalType", "Cmn_HiddenObject", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -244,7 +242,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                           "Cmn_HiddenObject", "Cmn_InOutNo", "Cmn_OutputName", "Cmn_OutputType", 
                                                                           "Cmn_IsUse", "Cmn_DoorName", "Cmn_HiddenObject", "Cmn_HiddenObject",
                                                                           "Cmn_HiddenObject", "Cmn_HiddenObject","Cmn_HiddenObject", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -270,7 +268,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                         // ICNGROUPID hidden below, and DIFF last.
                         grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName",
                                                                               "Cmn_HiddenObject", "Cmn_InputNo", "Cmn_InputName",  "Cmn_TimeSchedule", "Cmn_HiddenObject", "Cmn_Diff" };
-                        Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                        Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                         grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                         grdSync_C.DisplayLayout.UseFixedHeaders = true;
                         grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -288,7 +286,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                                                               "Cmn_HiddenObject", "Cmn_OutNo", "Cmn_OutputName", "Cmn_TimeSchedule", 
                                                                               "Cmn_OpMode", "Cmn_HiddenObject", "Cmn_Diff" };
 
-                        Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                        Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                         grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                         grdSync_C.DisplayLayout.UseFixedHeaders = true;
                         grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -308,7 +306,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     grdSync_C.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Kind", "Cmn_DeviceName", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",  
                                                                           "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_DoorName",
                                                                           "Cmn_InputName", "Cmn_OutputName", "Cmn_Diff" };
-                    Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
+                    Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdSync_C);
                     grdSync_C.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Both;
                     grdSync_C.DisplayLayout.UseFixedHeaders = true;
                     grdSync_C.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
@@ -328,7 +326,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
             // This runs after the switch for every key, so headers are translated even when no
             // case matched. It presumably reads the keys that the case stored in Bands[0].Tag, so
             // the Tag must be set before this call.
-            Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, grdSync_C);
+            Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, grdSync_C);
 
         }
 

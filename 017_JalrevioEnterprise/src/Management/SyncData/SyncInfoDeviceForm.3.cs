@@ -19,9 +19,6 @@ namespace Jalrevio.Enterprise.Management.SyncData
 	using Jalrevio.Forms.StarControls;	
 	using Jalrevio.Functions.Form;
 	using Jalrevio.Functions;
-	using Starwatch.Database;
-	using Jalrevio.Functions.Data;
-	using Jalrevio.Enterprise.Management.Controls;
 	using Jalrevio.Enterprise.Management.InitDevice;
 
     #endregion NameSpace

@@ -4,27 +4,13 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using Norrivex.Alarm.StarLib;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Types;
-using Norrivex.StarModules;
-using Norrivex.Alarm.Components;
 using Jalrevio.Enterprise.Setting;
-using Jalrevio.Enterprise.Models.Management;
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Enterprise.StarWatch;
-using Jalrevio.Enterprise.Management.Device;
-using Jalrevio.Enterprise.Management.Setting;
-using Jalrevio.Enterprise.Management.Setting.DownLoad;
-using Jalrevio.Enterprise.Management.DownLoad;
-using Jalrevio.Enterprise.Management.For_CF_Reader;
-using Jalrevio.Enterprise.Management.ErrorCode;
 using Infragistics.Win.UltraWinListView;
-using Jalrevio.Enterprise.Management.Helper;
-using Jalrevio.Enterprise.SysConfig;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Management.SyncData

@@ -3,27 +3,14 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using Jalrevio.Enterprise.AccessControl.Input;
-using Jalrevio.Enterprise.AccessControl.InputEvent;
-using Jalrevio.Enterprise.AccessControl.InputGroup;
-using Jalrevio.Enterprise.AccessControl.InputTimeSchedule;
-using Jalrevio.Enterprise.AccessControl.InputTimeSchedule.InputVDI;
-using Jalrevio.Enterprise.AccessControl.InputTimeSchedule.InputVDIO;
-using Jalrevio.Enterprise.AccessControl.InputTimeSchedule.InputVDO;
-using Jalrevio.Enterprise.AccessControl.InputTimeSchedule.OutputVDIO;
-using Jalrevio.Enterprise.AccessControl.OutPut;
-using Jalrevio.Enterprise.AccessControl.OutPutEvent;
-using Jalrevio.Enterprise.AccessControl.OutPutGroup;
-using Jalrevio.Enterprise.AccessControl.OutPutTimeSchedule;
 using Jalrevio.Enterprise.AccessControl.TimeSchedule;
-using Jalrevio.Enterprise.AccessControl.UDPDevice;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Management.DataSync;
-using Jalrevio.Enterprise.Management.DataSync.DataMapSet;
 using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Functions;
+using GridComboDAL = Jalrevio.Enterprise.Functions.Control.GridComboDAL;
 
 #endregion
 

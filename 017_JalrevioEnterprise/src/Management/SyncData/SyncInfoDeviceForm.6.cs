@@ -112,7 +112,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
             // A null stored value means nothing is saved for this item, and no stored row is added
             // for it.
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "AuthenticationStep");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "AuthenticationStep");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -140,7 +140,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 rtnTable = sensorTable.Copy();
             }
 
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "FingerprintRegMethod");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "FingerprintRegMethod");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -168,7 +168,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 rtnTable = sensorTable.Copy();
             }
 
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "Adative");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "Adative");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -195,7 +195,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 rtnTable = sensorTable.Copy();
             }
 
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "FingerprintOnly");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "FingerprintOnly");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -228,7 +228,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     rtnTable = sensorTable.Copy();
                 }
 
-                configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "OutputRunMode");
+                configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "OutputRunMode");
                 if (configvalue != null)
                 {
                     DataRow devNewRow = otherTable.NewRow();
@@ -258,7 +258,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 rtnTable = sensorTable.Copy();
             }
 
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "OutputFormat");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "OutputFormat");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -287,7 +287,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 rtnTable = sensorTable.Copy();
             }
 
-            configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "RegOpMode");
+            configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "RegOpMode");
             if (configvalue != null)
             {
                 DataRow devNewRow = otherTable.NewRow();
@@ -321,7 +321,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     rtnTable = sensorTable.Copy();
                 }
 
-                configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "LCDDisplayType");
+                configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "LCDDisplayType");
                 if (configvalue != null)
                 {
                     DataRow devNewRow = otherTable.NewRow();
@@ -349,7 +349,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     rtnTable = sensorTable.Copy();
                 }
 
-                configvalue = new Starwatch.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "KeyPadUse");
+                configvalue = new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetFGRConfigValue(deviceCommDM.DeviceIDX, "KeyPadUse");
                 if (configvalue != null)
                 {
                     DataRow devNewRow = otherTable.NewRow();
@@ -405,7 +405,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
         /// Sends the checked items to the checked readers on the active tab and reports the
         /// outcome. It returns null when the user cancels or nothing is selected.
         /// </summary>
-        private Starwatch.Enterprise.Action.ActionResult SyncInfoDeviceForm_SendToDevice(ActionArgs e)
+        private Jalrevio.Enterprise.Action.ActionResult SyncInfoDeviceForm_SendToDevice(ActionArgs e)
         {
 
             ActionResult rtnVal = null;
@@ -479,29 +479,29 @@ namespace Jalrevio.Enterprise.Management.SyncData
             // When some sends succeeded and some failed, the message reports both counts.
             if (iErrCnt > 0 && iScsCnt > 0)
             {
-                rtnVal = new Starwatch.Enterprise.Action.ActionResult("Err_SendResult_Failed");
+                rtnVal = new Jalrevio.Enterprise.Action.ActionResult("Err_SendResult_Failed");
 
                 rtnVal.Message.AddMessagePiece("@@Value1", Func.ConvStr(iScsCnt));
                 rtnVal.Message.AddMessagePiece("@@Value2", Func.ConvStr(iErrCnt));
             }
             else if (iErrCnt > 0)
             {
-                rtnVal = new Starwatch.Enterprise.Action.ActionResult("Err_Doing_Failed");
+                rtnVal = new Jalrevio.Enterprise.Action.ActionResult("Err_Doing_Failed");
                 rtnVal.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
             }
             else if (iScsCnt > 0)
             {
-                rtnVal = new Starwatch.Enterprise.Action.ActionResult("Info_Doing_Succeed");
+                rtnVal = new Jalrevio.Enterprise.Action.ActionResult("Info_Doing_Succeed");
                 rtnVal.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
             }
             else if (iScsCnt == 0 && iErrCnt == 0)
             {
-                rtnVal = new Starwatch.Enterprise.Action.ActionResult("Info_Doing_Succeed");
+                rtnVal = new Jalrevio.Enterprise.Action.ActionResult("Info_Doing_Succeed");
                 rtnVal.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
             }
             else
             {
-                rtnVal = new Starwatch.Enterprise.Action.ActionResult("Err_Doing_Failed");
+                rtnVal = new Jalrevio.Enterprise.Action.ActionResult("Err_Doing_Failed");
                 rtnVal.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
             }
 
@@ -530,7 +530,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
                 // Every node, checked or not, must carry a DeviceCommDM in Tag, because its SiteID
                 // is read below for the reload grouping.
-                Starwatch.Enterprise.Management.InitDevice.DeviceCommDM deviceCommDM = (Starwatch.Enterprise.Management.InitDevice.DeviceCommDM)node.Tag;
+                Jalrevio.Enterprise.Management.InitDevice.DeviceCommDM deviceCommDM = (Jalrevio.Enterprise.Management.InitDevice.DeviceCommDM)node.Tag;
                 if (node.CheckedState == CheckState.Checked)
                 {
                     bool cmdExec = false;

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
-using Constant = Jalrevio.Enterprise.Management.SyncData.SyncDataConstant;
 
 namespace Jalrevio.Enterprise.Management.SyncData
 {

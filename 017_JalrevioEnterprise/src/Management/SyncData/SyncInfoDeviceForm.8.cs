@@ -5,12 +5,10 @@ using System.Data;
 using System.Collections.Generic;
 using Jalrevio.Functions;
 using System.Windows.Forms;
-using Starwatch.BaseForms;
 using Jalrevio.Data;
 using Jalrevio.Device.Server;
 
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Enterprise.Management.SearchDevice;
 using Jalrevio.Enterprise.Management.DataSync;
 
 using Infragistics.Win;

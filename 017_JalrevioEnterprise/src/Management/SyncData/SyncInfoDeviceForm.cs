@@ -12,7 +12,6 @@ using Infragistics.Win.Misc;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Setting;
-using Jalrevio.Enterprise.Management.Comm;
 using Jalrevio.Enterprise.Management.DataSync;
 using Jalrevio.Enterprise.Management.InitDevice;
 

@@ -8,24 +8,18 @@ using System.Text;
 
 
 using Jalrevio.Data;
-using Jalrevio.Data.Base;
-using Jalrevio.Data.Type;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Monitoring.OutputMonitoring;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Setting;
-using Jalrevio.Functions.FormGrid;
-using Starwatch.Logger.Data;
 using Jalrevio.Enterprise.Functions.Data;
-using Starwatch.Security.Data;
 using Jalrevio.Localization;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
-using Jalrevio.Enterprise.DataAccess;
 #endregion  
 
 namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
@@ -276,7 +270,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 {
                     // Pending UI messages are pumped before the menus and tools are turned back
                     // on.
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                     this.Cursor = Cursors.Default;
 
                     ((ToolBase)((DesignForm)this)._tbrManager.Tools[TOOL_ACTIVATE]).SharedProps.Enabled = true;
@@ -507,7 +501,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 }
                 finally
                 {
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                     this.Cursor = Cursors.Default;
 
                     ((ToolBase)((DesignForm)this)._tbrManager.Tools[TOOL_ACTIVATE]).SharedProps.Enabled = true;

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinListView;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.BaseForms;
 
-using Starwatch.Database;
 
 namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 {

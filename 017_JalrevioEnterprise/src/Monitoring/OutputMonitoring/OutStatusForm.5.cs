@@ -9,19 +9,17 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Monitoring;
     using Jalrevio.Functions;
-    using Starwatch.Service.Monitor;
 
     using Infragistics.Win.UltraWinListView;
 
     /// <summary>
     /// Child monitoring form that shows each output relay's on or off icon for the rows of a grid.
     /// </summary>
-    public sealed class OutStatusForm : BaseChildForm
+    public sealed partial class OutStatusForm : BaseChildForm
     {
         /// <summary>
         /// Icon images are looked up by ICNGROUPID followed by "1" for on or "2" for off.
         /// </summary>
-        private ImageList _imlIcon;
 
         /// <summary>
         /// 표시건을 다른 이미지로 Update시킴

@@ -11,19 +11,13 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using Starwatch.Controls;
 using Jalrevio.Data;
 using Jalrevio.Device.Server;
-using Starwatch.DAL.Monitoring;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseFunctions;
-using Jalrevio.Enterprise.Types;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
-using Starwatch.Model.Enterprise;
-using Starwatch.Model.Monitoring;
 using Jalrevio.Localization;
 
 

@@ -18,24 +18,20 @@ using Infragistics.Win.UltraWinListView;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
-using Starwatch.Classes;
 
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Resources;
-using Jalrevio.Enterprise.SysFunctions;
-using Jalrevio.Enterprise.Dialogs;
-using Jalrevio.Enterprise.Monitoring.OutputMonitoring.UserForm;
-using Jalrevio.Enterprise.Functions.Log;
 using Jalrevio.Enterprise.Functions.Data;
 
 using Jalrevio.Device.Server;
 
 
 using UsClient;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
+using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
-using Jalrevio.Functions.Skins;
 
 
 namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring

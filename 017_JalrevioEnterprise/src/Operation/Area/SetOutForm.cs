@@ -2,26 +2,16 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Jalrevio.Enterprise.UIHelpers;
-using Jalrevio.Enterprise.BaseAccess;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseComponents;
-using Jalrevio.Enterprise.WndCtrlForms;
 
-using Jalrevio.Enterprise.MetaComponent;
-using Jalrevio.Enterprise.Starguard.DataStructure;
-using Jalrevio.Enterprise.Starguard.ProxyDeclare;
-using Jalrevio.Enterprise.Starguard.ProxyAccess;
 
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Data;
-using Starwatch.Windows;
 
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-using Jalrevio.Enterprise.Ctrl;
 
 namespace Jalrevio.Enterprise.Operation.Area
 {

@@ -9,14 +9,10 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Service;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Data;
 using Jalrevio.Functions.Form;
-using Jalrevio.Functions.Web;
 using Jalrevio.Forms;
 using Jalrevio.Localization;
-using Starwatch.Security;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

@@ -8,11 +8,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
 using Jalrevio.Data;
-using Jalrevio.Applications.Sockets.Messages;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.RPT;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;

@@ -4,14 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Starwatch.Action;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
@@ -21,6 +18,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Jalrevio.Enterprise.Operation.InfoGroup;
 using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
+using GridComboDAL = Jalrevio.Enterprise.Functions.Control.GridComboDAL;
 
 namespace Jalrevio.Enterprise.Operation.InfoGroup
 {

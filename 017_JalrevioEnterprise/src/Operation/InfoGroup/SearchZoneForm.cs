@@ -16,6 +16,7 @@ using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Localization;
 using Func=Jalrevio.Functions.Func;
 using GridControl=Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Operation.InfoGroup
 {

@@ -2,7 +2,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 {
 	#region Designer
 
-	public partial class CHDetailUserFieldReportDocument : Jalrevio.Enterprise.Report.AccessInfo.BaseReportDocument
+	public partial class CHDetailUserFieldReportDocument : Jalrevio.Enterprise.Report.BaseReportDocument
 	{
 		private void InitializeComponentPart5()
 		{

@@ -4,10 +4,8 @@ using System.Data.OleDb;
 using System.Data.OracleClient;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using starwatch.Service;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using starwatch.database;
 
 namespace Jalrevio.Enterprise.Report.AccessInfo
 {

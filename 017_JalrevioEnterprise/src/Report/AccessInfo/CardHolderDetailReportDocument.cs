@@ -8,10 +8,6 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 	using System.Text;
 	using DataDynamics.ActiveReports;
 	using DataDynamics.ActiveReports.Document;
-	using Starwatch.DSQLHelper;
-	using Starwatch.Localize;
-	using Starwatch.Options;
-	using Starwatch.Starwatch_Net;
 	using Jalrevio.Functions;
 	
 	/// <summary>

@@ -8,19 +8,13 @@ using Infragistics.Win;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
-using Jalrevio.Enterprise.Data.Manager;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.Functions.Device;
-using Jalrevio.Enterprise.Functions.Form;
-using Jalrevio.Enterprise.Localization;
 using Jalrevio.Enterprise.Report;
-using Jalrevio.Enterprise.SysResource;
 
-using Jalrevio.Forms.Util;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
-using Starwatch.Session;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Report.AccessInfo
 {

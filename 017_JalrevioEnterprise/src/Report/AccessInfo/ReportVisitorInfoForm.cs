@@ -5,10 +5,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.ComponentModel;
-	using Starwatch.Action;
 	using Jalrevio.Enterprise.Action;
 	using Jalrevio.Enterprise.BaseForms;
-	using Jalrevio.Enterprise.Functions.General;
 	using Jalrevio.Forms.StarControls;
 	using Jalrevio.Localization;
 

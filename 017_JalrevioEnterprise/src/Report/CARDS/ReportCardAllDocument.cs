@@ -3,7 +3,6 @@ using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using Jalrevio.Functions;
-using Starwatch.Tool.Reports;
 
 namespace Jalrevio.Enterprise.Report.CARDS
 {

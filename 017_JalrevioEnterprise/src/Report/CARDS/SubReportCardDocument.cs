@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using starCtrls.Local;
-using starCtrls;
-using func;
 
 
 namespace Jalrevio.Enterprise.Report.CARDS

@@ -1,9 +1,6 @@
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using Starwatch.Database;
 using Jalrevio.Enterprise.Operation.Area;
-using Starwatch.Utility.ComboItem;
-using Starwatch.Utility.Localization;
 
 namespace Jalrevio.Enterprise.Report.Mustering
 {

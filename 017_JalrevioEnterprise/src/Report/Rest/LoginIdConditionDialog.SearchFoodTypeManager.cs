@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Infragistics.Win.UltraWinTree;
 
-using Jalrevio.Forms.Editors;
 
 namespace Jalrevio.Enterprise.Report.Rest {
 	public partial class LoginIdConditionDialog {

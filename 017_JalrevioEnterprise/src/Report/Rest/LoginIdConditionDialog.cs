@@ -7,11 +7,9 @@ using Infragistics.Win.UltraWinTree;
 
 using Jalrevio.Data;
 using Jalrevio.Forms;
-using Jalrevio.Forms.Editors;
 
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.Report.Rest.POD;
 
 namespace Jalrevio.Enterprise.Report.Rest {
 	/// <summary>

@@ -7,7 +7,7 @@ namespace Jalrevio.Enterprise.Report.Rest
     using Jalrevio;
     using Jalrevio.Functions;
     using Jalrevio.Enterprise;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
 
     public class LoginIdOutReportDAL
     {

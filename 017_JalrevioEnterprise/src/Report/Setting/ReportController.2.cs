@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Jalrevio.Enterprise.Controller;
 #endregion Name Space
 
 namespace Jalrevio.Enterprise.Report.Setting
@@ -2031,102 +2030,19 @@ namespace Jalrevio.Enterprise.Report.Setting
         /// Grouping is keyed on DeviceIDX. The detail section holds no controls, so the per-device
         /// output all comes from this header.
         /// </summary>
-        private DataDynamics.ActiveReports.GroupHeader groupHeader1;
-        private DataDynamics.ActiveReports.GroupFooter groupFooter1;
         /// <summary>
         /// These controls are internal so other classes in the assembly can reach them. Text set
         /// here, such as "lblArmInfo", is only what shows until something else replaces it.
         /// </summary>
-        internal DataDynamics.ActiveReports.Label lblSiteName;
-        internal DataDynamics.ActiveReports.TextBox tbxSiteName;
-        internal DataDynamics.ActiveReports.Label lblLoopName;
-        internal DataDynamics.ActiveReports.TextBox tbxLoopName;
-        internal DataDynamics.ActiveReports.TextBox tbxCommType;
-        internal DataDynamics.ActiveReports.Label lblCommType;
-        internal DataDynamics.ActiveReports.Label lblControllerName;
-        internal DataDynamics.ActiveReports.Label lblControllerType;
-        internal DataDynamics.ActiveReports.Label lblControllerAddress;
-        internal DataDynamics.ActiveReports.Label lblBoardInfo;
-        internal DataDynamics.ActiveReports.Label lblDescription;
-        internal DataDynamics.ActiveReports.Label lblActive;
         /// <summary>
         /// Hidden at design time, together with tbxDoorOperationTime, and placed on the same row as
         /// the product version fields.
         /// </summary>
-        internal DataDynamics.ActiveReports.Label lblDoorOperationTime;
-        internal DataDynamics.ActiveReports.Label lblBoard;
-        internal DataDynamics.ActiveReports.Label lblDoorDelayTime;
-        internal DataDynamics.ActiveReports.TextBox tbxControllerName;
-        internal DataDynamics.ActiveReports.TextBox tbxDeviceType;
-        internal DataDynamics.ActiveReports.TextBox tbxAddress;
-        internal DataDynamics.ActiveReports.TextBox tbxDescription;
-        internal DataDynamics.ActiveReports.TextBox tbxActive;
-        internal DataDynamics.ActiveReports.TextBox tbxDelayTime;
-        internal DataDynamics.ActiveReports.TextBox tbxDoorOperationTime;
-        internal DataDynamics.ActiveReports.TextBox tbxProductName;
-        internal DataDynamics.ActiveReports.Line line7;
-        internal DataDynamics.ActiveReports.Label lblProductVersion;
-        internal DataDynamics.ActiveReports.TextBox tbxProductVersion;
-        internal DataDynamics.ActiveReports.Label lblDoorInfo;
-        internal DataDynamics.ActiveReports.Line line6;
-        internal DataDynamics.ActiveReports.Label lblDoorType;
-        internal DataDynamics.ActiveReports.TextBox tbxDoorType;
-        internal DataDynamics.ActiveReports.Label lblArmInfo;
-        internal DataDynamics.ActiveReports.Line line1;
-        internal DataDynamics.ActiveReports.Label lblArmusage;
-        internal DataDynamics.ActiveReports.TextBox tbxArmUse;
-        internal DataDynamics.ActiveReports.Label lblArmDisarmInput;
-        internal DataDynamics.ActiveReports.TextBox tbxArmDisarmInput;
-        internal DataDynamics.ActiveReports.Label lblArmCode;
-        internal DataDynamics.ActiveReports.TextBox tbxArmCode;
-        internal DataDynamics.ActiveReports.Label lblDisarmCode;
-        internal DataDynamics.ActiveReports.TextBox tbxDisarmCode;
-        internal DataDynamics.ActiveReports.Label lblAntipassbackInfo;
-        internal DataDynamics.ActiveReports.Line line3;
-        internal DataDynamics.ActiveReports.Label lblAntipassback;
-        internal DataDynamics.ActiveReports.TextBox tbxAntipassback;
-        internal DataDynamics.ActiveReports.Label lblVoiceMode;
-        internal DataDynamics.ActiveReports.TextBox tbxVoiceMode;
-        internal DataDynamics.ActiveReports.Label lblTwomen;
-        internal DataDynamics.ActiveReports.TextBox tbxTwoMen;
-        internal DataDynamics.ActiveReports.Label lblControllerOption;
-        internal DataDynamics.ActiveReports.Label lblFingerprintRegMethod;
-        internal DataDynamics.ActiveReports.TextBox tbxFingerprintRegMethod;
-        internal DataDynamics.ActiveReports.Label lblWiegand;
-        internal DataDynamics.ActiveReports.TextBox tbxWiegand;
-        internal DataDynamics.ActiveReports.Label lblAdaptive;
-        internal DataDynamics.ActiveReports.TextBox tbxAdaptive;
-        internal DataDynamics.ActiveReports.Label lblEventChecking;
-        internal DataDynamics.ActiveReports.TextBox tbxEventChecking;
-        internal DataDynamics.ActiveReports.Label lblLCDDisplay;
-        internal DataDynamics.ActiveReports.TextBox tbxLCDDisplay;
-        internal DataDynamics.ActiveReports.Label lblUserNmDisplay;
-        internal DataDynamics.ActiveReports.TextBox tbxUserNmDisplay;
-        internal DataDynamics.ActiveReports.Label lblAuthFingerprint;
-        internal DataDynamics.ActiveReports.TextBox tbxAuthFingerprint;
-        internal DataDynamics.ActiveReports.Label lblKeypadUsage;
-        internal DataDynamics.ActiveReports.TextBox tbxKeypadUsage;
-        internal DataDynamics.ActiveReports.Label lblOutputTSMode;
-        internal DataDynamics.ActiveReports.TextBox tbxOutputTSMode;
-        internal DataDynamics.ActiveReports.Label lblRegOpMode;
-        internal DataDynamics.ActiveReports.TextBox tbxRegOpMode;
-        internal DataDynamics.ActiveReports.Line line2;
-        internal DataDynamics.ActiveReports.Label lblOutputTime;
-        internal DataDynamics.ActiveReports.TextBox tbxOutputTime;
         /// <summary>
         /// label27, label21, label28, label29 and lblBioTitle are empty SteelBlue bands placed just
         /// above each section. Their Top values (1.1875, 2.3125, 3.125, 4.1875, 5.9375) must move
         /// with their sections.
         /// </summary>
-        internal DataDynamics.ActiveReports.Label label27;
-        internal DataDynamics.ActiveReports.Label label21;
-        internal DataDynamics.ActiveReports.Label label28;
-        internal DataDynamics.ActiveReports.Label label29;
-        internal DataDynamics.ActiveReports.Label lblLanguage;
-        internal DataDynamics.ActiveReports.TextBox tbxLanguage;
-        internal DataDynamics.ActiveReports.Line line4;
-        internal DataDynamics.ActiveReports.Label lblBioTitle;
-        internal DataDynamics.ActiveReports.Label lblBioSetting;
 
         #endregion
 
@@ -2134,6 +2050,5 @@ namespace Jalrevio.Enterprise.Report.Setting
         /// Rounded frame drawn around each block, 7 in tall inside the 7.05 in header. Resize it
         /// whenever the header height changes.
         /// </summary>
-        private DataDynamics.ActiveReports.Shape shape1;
     }
 }

@@ -7,8 +7,6 @@ using System.Resources;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using Jalrevio.Localization;
-using Starwatch.Security;
-using Starwatch.Database;
 
 namespace Jalrevio.Enterprise.Report.TimeAttendance
 {

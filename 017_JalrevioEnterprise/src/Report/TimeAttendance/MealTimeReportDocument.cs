@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
     /// <summary>
     /// Summary description for MealTimeReportDocument.
     /// </summary>
-    public class MealTimeReportDocument : Jalrevio.Enterprise.Report.TimeAttendance.BaseReportDocument
+    public class MealTimeReportDocument : Jalrevio.Enterprise.Report.BaseReportDocument
     {
         /// <summary>
         /// Builds the report from the given query, so the rows it returns decide which meal breaks

@@ -2,10 +2,6 @@ using System.Drawing;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using Starwatch.Collections.Generic;
-using Starwatch.Database;
-using Jalrevio.Enterprise.Log.Controls.DataHelper;
-using dtacc;
 namespace Jalrevio.Enterprise.Report.TimeAttendance
 {
 	/// <summary>

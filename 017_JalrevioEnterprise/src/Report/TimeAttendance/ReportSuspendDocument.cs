@@ -1,14 +1,13 @@
 using System.Data.OracleClient;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using plan;
  using DataDynamics.ActiveReports.Document;
 namespace Jalrevio.Enterprise.Report.TimeAttendance
 {
 	/// <summary>
 	/// Suspension records report, one detail row per record under a shaded heading bar.
 	/// </summary>
-	public class ReportSuspendDocument : Jalrevio.Enterprise.Report.TimeAttendance.BaseReportDocument
+	public class ReportSuspendDocument : Jalrevio.Enterprise.Report.BaseReportDocument
 	{ 
 		private DataDynamics.ActiveReports.Detail detail;
 		private DataDynamics.ActiveReports.GroupHeader groupHeader1;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 
-using Jalrevio.Enterprise.Base;
 using Jalrevio.Functions;
 using Jalrevio.Data.QueryHelper;
 

@@ -19,7 +19,7 @@ namespace Jalrevio.Enterprise.Report.ViewPro
 	/// <summary>
 	/// Report with one group per DVR ID: caption rows, a recorder line, then a camera sub-report.
 	/// </summary>
-	public class ReportDVR : Jalrevio.Enterprise.Report.ViewPro.BaseReportDocument
+	public class ReportDVR : Jalrevio.Enterprise.Report.BaseReportDocument
 	{
 		#region Fields
 

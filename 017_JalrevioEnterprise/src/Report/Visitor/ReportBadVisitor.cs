@@ -6,9 +6,6 @@ using System.Data.OleDb;
 using System.Data.OracleClient;
 using System.Data.SqlClient;
 
-using qFlow;
-using Connect;
-using WS.Data.Agents;
 
 #endregion
 

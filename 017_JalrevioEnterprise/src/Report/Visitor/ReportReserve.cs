@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using Starwatch.Objects;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Report.Visitor

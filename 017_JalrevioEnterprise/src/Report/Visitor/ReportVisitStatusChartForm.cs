@@ -4,17 +4,12 @@ using System.Windows.Forms;
 using System.Text;
 
 using Jalrevio.Data;
-using Starwatch.Overlap.Forms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Data;
-using Jalrevio.Enterprise.Business;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Data.Filter;
-using Jalrevio.Functions.Image;
 using Jalrevio.Localization;
 
 using Infragistics.Win;

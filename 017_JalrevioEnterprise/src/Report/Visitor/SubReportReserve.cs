@@ -4,10 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using System.Resources;
 
-using SPCMessage;
-using Starwatch.Entity.Hardware;
-using Starwatch.DataAccess;
-using Starwatch.Configuration;
 using Jalrevio.Enterprise.Report;
 
 namespace Jalrevio.Enterprise.Report.Visitor
@@ -15,7 +11,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
 	/// <summary>
 	/// SubReportReserve에 대한 요약 설명입니다.
 	/// </summary>
-	public class SubReportReserve : Jalrevio.Enterprise.Report.Visitor.BaseReportDocument
+	public class SubReportReserve : Jalrevio.Enterprise.Report.BaseReportDocument
 	{
 		private DataDynamics.ActiveReports.Detail detail;
 		/// <summary>

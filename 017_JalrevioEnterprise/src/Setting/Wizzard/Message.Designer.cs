@@ -1,4 +1,3 @@
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 namespace Jalrevio.Enterprise.Setting.Wizzard
 {

@@ -4,7 +4,6 @@ using Infragistics.Win.Misc;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.Setting.Wizzard

@@ -14,29 +14,16 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Grid;
-using Jalrevio.Enterprise.Login;
-using Jalrevio.Enterprise.SplashScreen;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Localization;
-using StarW3System.Network;
 using Jalrevio.Enterprise.Application;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.Launcher;
-using Jalrevio.Enterprise.Smc.StarComm;
-using Jalrevio.Enterprise.Smc.UI;
 using Jalrevio.Functions.Form.DisplayLayout;
 using System.Linq;
 using System.Net.NetworkInformation;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Smc.Algorithm;
-using Jalrevio.Enterprise.Direct;
-using Jalrevio.Enterprise.Smc.Device;
-using Jalrevio.Enterprise.Smc;
-using Jalrevio.Enterprise.SetGroup;
-using Jalrevio.Enterprise.Power;
-using starCtrls;
+using static Jalrevio.Enterprise.Launcher;
 
 
 namespace Jalrevio.Enterprise.Setting.Wizzard
@@ -319,7 +306,6 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             return tableColumn;
         }
 
-        private int iSiteCnt = 0;
 
         private void FillSiteGrid()
         {

@@ -7,12 +7,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     using Jalrevio.Enterprise;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Data;
-    using Jalrevio.Enterprise.SmartCard;
     using Jalrevio.Enterprise.Sockets;
-    using Jalrevio.Enterprise.Sounds;
     using Jalrevio.Enterprise.Visitor;
     using Jalrevio.Functions;
-    using Jalrevio.Functions.Data;
     using Jalrevio.Functions.Form.DisplayLayout;
     using System;
     using System.Data;
@@ -21,6 +18,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     using System.Net.Sockets;
     using System.Text;
     using System.Windows.Forms;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public partial class SetWizardForm : BaseForm
     {

@@ -5,17 +5,12 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinToolbars;
     using Jalrevio.Data;
-    using Starwatch.Drawing;
-    using Starwatch.Econnect;
     using Jalrevio.Enterprise.Application;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Setting;
     using Jalrevio.Forms;
     using Jalrevio.Functions;
     using Jalrevio.Functions.Form.Data;
-    using Starwatch.IPControls;
-    using Starwatch.Tools;
-    using Starwatch.Tools.ServiceLog;
     using System;
     using System.Collections.Generic;
     using System.Data;

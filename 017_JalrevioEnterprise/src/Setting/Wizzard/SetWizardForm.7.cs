@@ -15,7 +15,7 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Data;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 
 
 #endregion

@@ -1,16 +1,7 @@
 using System;
 using Infragistics.Win.UltraWinEditors;
-using Jalrevio.Enterprise.DataAccess;
-using Jalrevio.Enterprise.DataAccess.DBClass;
-using Jalrevio.Enterprise.DataAccess.DBClass.IMDC;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.BaseControls;
-using Jalrevio.Enterprise.Configuration;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.Utilities;
-using Jalrevio.Enterprise.Utilities.Net;
-using Jalrevio.Enterprise.Utilities.Debuging;
-using Wizzard;
+using static Jalrevio.Enterprise.SysConstant;
 
 namespace Jalrevio.Enterprise.Setting.Wizzard
 {

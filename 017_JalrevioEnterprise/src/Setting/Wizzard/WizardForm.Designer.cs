@@ -3,12 +3,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Starwatch.Management;
     using Jalrevio.Localization;
     using Jalrevio.Enterprise;
     using Jalrevio.Enterprise.BaseForms;
-    using Jalrevio.Enterprise.BaseValues;
-    using Jalrevio.Enterprise.BusinessLogics;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;

@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.Functions.QueryHelper;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Functions.Control;
 
 namespace Jalrevio.Enterprise.Setting.Wizzard

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Jalrevio.Enterprise.Base;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Form;
-using Jalrevio.Enterprise.Setting.DAL;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Setting.Wizzard

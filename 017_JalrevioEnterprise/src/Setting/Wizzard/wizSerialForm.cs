@@ -32,6 +32,7 @@ using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
 
 using Jalrevio.Enterprise.Setting;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 #endregion
 

@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Jalrevio.Data;
 using Jalrevio.Localization;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Form.Control;
 using Jalrevio.Functions.Form.DisplayLayout;
 
 using Jalrevio.Forms;
@@ -15,10 +14,8 @@ using Jalrevio.Forms.StarControls;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Operation.Basic;
-using Jalrevio.Enterprise.Security;
 
 namespace Jalrevio.Enterprise.Tool.Authority
 {

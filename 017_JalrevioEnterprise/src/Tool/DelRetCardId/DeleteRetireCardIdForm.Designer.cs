@@ -6,8 +6,6 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Form;
-using Jalrevio.Enterprise.Functions.Security;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;

@@ -11,29 +11,20 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
 using Jalrevio.Data;
-using Jalrevio.Enterprise.Cmn;
-using Jalrevio.Enterprise.Cmn.Caching;
-using Jalrevio.Enterprise.Cmn.Popup;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Form;
-using Jalrevio.Enterprise.Functions.Security;
 using Jalrevio.Enterprise.AccessControl;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Popup;
 
-using Jalrevio.Enterprise.Collections.Bitset;
 using Jalrevio.Enterprise.Action;
 
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
-using Jalrevio.Forms.StarControls.Grids;
 
 
-using Starwatch.Exception;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 
@@ -41,7 +32,6 @@ using UsClient;
 using Jalrevio.Device.Server;
 using System.Drawing.Drawing2D;
 
-using Jalrevio.Enterprise.Functions.Etc;
 using Jalrevio.Enterprise.Tool.DelRetCardId;
 
 using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;

@@ -5,30 +5,14 @@ using System.IO;
 using System.IO.Compression;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Configuration;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysEnv.UserSetting;
-using Jalrevio.Enterprise.SysEnv.UserSetting.Service;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.StarSQLClient.Units;
-using Jalrevio.Enterprise.GuiClient.SqlDman;
-using Jalrevio.Enterprise.GuiClient.Proxy;
-using Starwatch.ErrorReporting.Net;
 using Jalrevio.Localization;
-using Starwatch.Security;
 using Jalrevio.Data;
 using Jalrevio.Functions.Form;
-using Starwatch.Authentication;
-using Starwatch.Authorization;
 using Jalrevio.Functions;
-using Starwatch.SDK.GuiClient;
-using Starwatch.Driver;
 using Infragistics.Win;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
-using Jalrevio.Enterprise.SysConstant;
-using Starwatch.DBLib;
 
 namespace Jalrevio.Enterprise.Tool.Language
 {

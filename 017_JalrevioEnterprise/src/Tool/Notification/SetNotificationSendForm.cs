@@ -29,7 +29,7 @@ namespace Jalrevio.Enterprise.Tool.Notification
     public class SetNotificationSendForm : BaseChildAuthActionForm
     {
         #region [ Member Variables ]
-        private readonly string PATH_FILE = string.Format("{0}\\{1}", Application.StartupPath, "smscli.ini");
+        private readonly string PATH_FILE = string.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "smscli.ini");
         private const string DEFAULT_SMTP_PORT = "25";
         private NotificationSettingFileManager _settingFileMgr = new NotificationSettingFileManager();
         #endregion

@@ -5,7 +5,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Functions.Data;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Device;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
 
 namespace Jalrevio.Enterprise.ViewPro.Setting

@@ -4,7 +4,7 @@ using System.Text;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Data.XmlFileManager;
+using static Jalrevio.Data.XmlFileManager;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Functions;

@@ -14,7 +14,6 @@ using Jalrevio.Enterprise.Application;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.AccessControlClient;
 using Jalrevio.Enterprise.Functions.Control;
-using Starwatch.ExceptionHandling;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions;

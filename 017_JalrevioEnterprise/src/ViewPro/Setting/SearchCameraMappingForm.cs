@@ -11,7 +11,6 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.Data.DAL;
 using Jalrevio.Functions.Form;
 using Jalrevio.Localization;
 using Jalrevio.Forms;

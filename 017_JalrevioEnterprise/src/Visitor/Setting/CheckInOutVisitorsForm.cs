@@ -13,25 +13,17 @@ using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.Functions.Common;
 using Jalrevio.Enterprise.Functions.Control; // ControlData
 using Jalrevio.Enterprise.Functions.Data;    // GetOptionList()
 using Jalrevio.Enterprise.StringEncryter;
-using Jalrevio.Enterprise.Visitor.VisitorsMgt;
-using Jalrevio.Enterprise.Visitor.ViewModel;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Exception;
 using Jalrevio.Functions.Form.Data;  // ListControl
 using Jalrevio.Functions.Form.DisplayLayout;  //GridControl
 using Jalrevio.Localization;   // LocalizableStarMessage
-using Starwatch.Window;
-using ButtonType = Jalrevio.Enterprise.Common.Connection.ExMessageBox.ButtonType;
-using Jalrevio.Enterprise.Site.Event.Site;
-using Jalrevio.Enterprise.SysEnv;
-using ProgressDisplay = Starwatch.Window.ProgressDisplay;
-using Jalrevio.Enterprise.Devices.ViewModel;
-using Jalrevio.Enterprise.MgtBoard.Event.MonitoringBoard;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
+using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using File = System.IO.File;
 
 
 

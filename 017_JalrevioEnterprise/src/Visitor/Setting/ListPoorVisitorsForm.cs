@@ -16,7 +16,6 @@ using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Data.DataAccess;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {
@@ -280,7 +279,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             this.btnClose.Text = localizer.GetLocalizedForm("Tool_Close");
             this.lblVisitorName.Text = localizer.GetLocalizedForm("Cmn_VisitorName");
 
-            Functions.Form.Localize.LocalizeGrid(Enterprise.SysVariable.Localizer, this.poorgrid);
+            Jalrevio.Functions.Form.Localize.LocalizeGrid(Enterprise.SysVariable.Localizer, this.poorgrid);
         }
 
         #endregion

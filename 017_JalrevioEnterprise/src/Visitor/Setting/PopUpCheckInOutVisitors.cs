@@ -12,6 +12,7 @@ using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Localization;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {

@@ -13,13 +13,11 @@ using System.Data.OleDb;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Application;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.StringEncryter;
 using Jalrevio.Enterprise.Functions.Control;
 
 using Jalrevio.Localization;
-using Jalrevio.Security.Authority;
-using Jalrevio.Diagnostics.Debug;
 using Infragistics.Win.UltraWinGrid;
 
 

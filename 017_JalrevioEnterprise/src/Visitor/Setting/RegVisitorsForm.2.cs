@@ -406,7 +406,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                 // 진행바 업데이트
                                                 currentPosition += 1;
                                                 loopProgressing.Value = currentPosition;
-                                                Application.DoEvents();
+                                                System.Windows.Forms.Application.DoEvents();
                                             }
                                         }
                                     }
@@ -574,7 +574,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
                                                     currentPosition += 1;
                                                     loopProgressing.Value = currentPosition;
-                                                    Application.DoEvents();
+                                                    System.Windows.Forms.Application.DoEvents();
                                                     // continue skips the progress update at the end of
                                                     // the loop body, which is why the bar is advanced
                                                     // just above.
@@ -2482,7 +2482,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                         // 진행바 업데이트
                                         currentPosition += 1;
                                         loopProgressing.Value = currentPosition;
-                                        Application.DoEvents();
+                                        System.Windows.Forms.Application.DoEvents();
                                     }
                                     #endregion
                                 }

@@ -14,36 +14,22 @@ using Jalrevio.Forms;
 using Jalrevio.Data;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form.Data;
-using Jalrevio.Functions.Form.Control;
-using Jalrevio.Functions.Db;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Security;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
-using Jalrevio.Enterprise.TPSExcute;
-using Jalrevio.Enterprise.UpDownloadExecuter;
-using Jalrevio.Enterprise.Controller.SamsungTerminal.Element;
-using Jalrevio.Enterprise.Controller.SamsungTerminal;
 
 #endregion
-using Nitgen.SDK.NBioBSP;
 using Jalrevio.Enterprise.Visitor.Setting;
-using Jalrevio.Functions.Crypto;
 using System.Drawing.Imaging;
 
 
 #region Define
 
-using Jalrevio.Enterprise.Excel;
 using System.Xml.Serialization;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
-using Jalrevio.Enterprise.Controller;
-using PSPPhotoModel = Jalrevio.Enterprise.Controller.SamsungTerminal.Element.PSPPhotoModel;
-using PSPPhotoMode = Jalrevio.Enterprise.Controller.SamsungTerminal.Element.PSPPhotoMode;
 
 #endregion
 
@@ -56,37 +42,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
     /// </summary>
     public partial class RegVisitorsForm : BaseChildAuthActionExplorableForm, Jalrevio.Enterprise.Common.IRegReaderOwner, IMessageFilter
     {
-        private UltraButton btnEmpSearch;
-        private UltraTextEditor tbxBioMetricData;
-        private UltraPictureBox pbxFingerprint1;
-        private UltraPictureBox pbxFingerprint2;
-        private UltraCheckEditor chkBioInfoUse;
-        private UltraGrid dgridHiddenFingerPrint;
-        private UltraGrid dgridUserField;
-        private UltraTextEditor tbxCardNumber;
-        private UltraTextEditor tbxPassword;
-        private UltraComboEditor cmbAccessGroupList;
-        private UltraButton btnVisitDelete;
-        private UltraGrid gridVisitHistory;
-        private UltraLabel lblVisitNumber;
-        private UltraComboEditor cmbReserveNo;
-        private UltraButton btnCardPrint;
-        private UltraButton btnCheckIn;
-        private UltraButton btnCheckOut;
 
         #region 전역변수
-        private int m_visitorID;
-        private int m_visitID;
-        private int m_checkStatus;
-        private string[] arr_strFingerDataCodeValue;
-        private Byte[] m_fingerprint;
-        private int m_fingerStauts;
         private Byte[][] m_PSPPhotoFinger;
         private int[] m_PSPPhotoFingerQuality;
 
-        private UltraPictureBox pbxFingerprint3;
-        private UltraPictureBox pbxFingerprint4;
-        private UltraPictureBox pbxFingerprint5;
         #endregion
 
         /// <summary>

@@ -780,10 +780,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
         #region
 
-        public System.Windows.Forms.RadioButton rbtnHamsterFingerPrint;
 
 
-        public Infragistics.Win.UltraWinGrid.UltraGrid dgridHiddenFingerPrintReader;
 
         #endregion
     }

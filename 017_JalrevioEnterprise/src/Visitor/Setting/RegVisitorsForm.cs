@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using ShockwaveFlashObjects;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -16,17 +15,11 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Data;
-using Jalrevio.Data.Management;
-using Jalrevio.Data.Setting;
-using Jalrevio.Forms.Common;
 using Jalrevio.Forms.StarControls;
 using NITGEN.SDK.NBioBSP;
 using System.Security.Cryptography;
 using System.Data.OleDb;
-using Jalrevio.Enterprise.ElevatorControl;
 using Jalrevio.Enterprise.Management.InitDevice;
-using Jalrevio.Data.MoveData;
-using Jalrevio.Enterprise.ElevatorControl;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Visitor.Setting {

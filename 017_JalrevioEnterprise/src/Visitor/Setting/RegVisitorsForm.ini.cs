@@ -22,7 +22,6 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 	using Infragistics.Win.UltraWinMaskedEdit;
 	using Jalrevio.Enterprise.Common;
 	using Jalrevio.Enterprise.BaseForms;
-	using Jalrevio.Enterprise.DAQ;
 
 	public partial class RegVisitorsForm : BaseChildAuthActionExplorableForm, IMessageFilter, IRegReaderOwner
 	{

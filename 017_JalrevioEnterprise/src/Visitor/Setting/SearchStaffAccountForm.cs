@@ -12,13 +12,12 @@ using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.StringEncryter;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {

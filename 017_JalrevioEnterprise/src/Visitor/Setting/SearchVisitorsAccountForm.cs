@@ -7,15 +7,11 @@ using Infragistics.Win.UltraWinEditors;
 
 using Jalrevio.Data;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.UserVariable;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.StringEncryter;
 using Jalrevio.Forms;
 using Jalrevio.Localization;
-using Starwatch.LogicalDataModel;
-using Starwatch.Workflow.Task;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {

@@ -1996,7 +1996,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                     p.Value = sendCount;
                                     // Lets the progress form repaint while this loop runs on the
                                     // UI thread.
-                                    Application.DoEvents();
+                                    System.Windows.Forms.Application.DoEvents();
                                 }
                             }
                         }
@@ -2005,7 +2005,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 if (p.Value != dataCount)
                 {
                     p.Value = dataCount;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
             }
             else
@@ -2033,7 +2033,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 if (p.Value != dataCount)
                 {
                     p.Value = dataCount;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
             }
             // Resuming runs on both paths, so every site suspended above is restarted even when

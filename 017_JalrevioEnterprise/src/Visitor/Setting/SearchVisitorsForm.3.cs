@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Starwatch.Entities.Authorization;
 using Infragistics.Win.UltraWinGrid;
-using Jalrevio.Enterprise.Authorization;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.Popup;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
-using Starwatch.Entities;
-using Starwatch.Entities.Device;
 using Jalrevio.Localization;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
@@ -242,7 +237,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 prg.Value = nCnt;
                 // DoEvents keeps the progress form painting during the blocking socket calls. It
                 // also lets other UI input run again while the loop is still going.
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             }
             return msgList;
         }
@@ -374,7 +369,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
                                 nCnt++;
                                 prg2.Value = nCnt;
-                                Application.DoEvents();
+                                System.Windows.Forms.Application.DoEvents();
                             }
                             //// 지문리더기에 카드전송처리
                             foreach (DataRow drow in dtDeviceConfigBio.Rows)
@@ -434,7 +429,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
                                 nCnt++;
                                 prg2.Value = nCnt;
-                                Application.DoEvents();
+                                System.Windows.Forms.Application.DoEvents();
                             }
 
 
@@ -563,7 +558,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
                                         nCnt++;
                                         prg3.Value = nCnt;
-                                        Application.DoEvents();
+                                        System.Windows.Forms.Application.DoEvents();
                                     }
                                 }
                             }
@@ -742,7 +737,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
                     tmpCnt++;
                     prg.Value = tmpCnt;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
                 
                 bool test; 
@@ -756,7 +751,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 {
                     // 인원수 강제 보정(입출카드리더 - Sender 차이 보정)
                     prg.Value = procCount;
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                 }
                 this.Focus();
                 this.Cursor = Cursors.Default;

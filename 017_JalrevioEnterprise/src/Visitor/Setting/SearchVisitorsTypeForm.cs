@@ -17,6 +17,7 @@ using Jalrevio.Localization;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {

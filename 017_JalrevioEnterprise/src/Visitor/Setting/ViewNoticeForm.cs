@@ -3,8 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using Jalrevio.Localization;
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Functions.Control;

@@ -347,7 +347,7 @@ namespace Jalrevio.Enterprise.Common.Notification
             String[] tmpArry;
             foreach (String address in addresses)
             {
-                tmp = Functions.Text.TrimEnd(address);
+                tmp = Jalrevio.Functions.Text.TrimEnd(address);
 
                 if (tmp == null)
                 {

@@ -16,7 +16,7 @@ namespace Jalrevio.Enterprise.Common.Notification
 		/// The file always sits in the application startup folder, so that folder must be writable
 		/// for saves to persist.
 		/// </summary>
-		readonly string PATH_FILE = string.Format(@"{0}\{1}", Application.StartupPath, "smscli.ini");
+		readonly string PATH_FILE = string.Format(@"{0}\{1}", System.Windows.Forms.Application.StartupPath, "smscli.ini");
 		#region 윈도우 API
 		[DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
 		static extern bool WritePrivateProfileString(string appName, string keyName, string value, string PATH_FILE);

@@ -6,16 +6,13 @@ using System.ComponentModel;
 using Jalrevio.Data;
 using Jalrevio.ViewPro;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.Popup;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Extenders;
-using Jalrevio.Enterprise.Extenders.Controls;
-using Jalrevio.Enterprise.Connect;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Functions.View;
+using Jalrevio.ViewPro.Connect;
 
 namespace Jalrevio.Enterprise.Common.Popup
 {

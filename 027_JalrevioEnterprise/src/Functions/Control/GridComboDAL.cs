@@ -5,9 +5,6 @@ using System.IO;
 using Microsoft.Win32;
 using Jalrevio.Data;
 using Jalrevio.Functions;
-using Jalrevio.Structures;
-using Jalrevio.Enterprise.Functions.DMaster;
-using Jalrevio.Network;
 
 namespace Jalrevio.Enterprise.Functions.Control
 {

@@ -5,13 +5,8 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Jalrevio.Enterprise.Functions.Enum;
-using Jalrevio.Enterprise.Functions.Network;
-using Jalrevio.Enterprise.Functions.Security;
-using Jalrevio.Enterprise.Functions.Service;
 using Jalrevio.Functions;
-using Jalrevio.Functions.Site;
-using Jalrevio.Enterprise.SystemCmn;
+using File = System.IO.File;
 // ReSharper disable InconsistentNaming
 
 #endregion
@@ -28,7 +23,7 @@ namespace Jalrevio.Enterprise.Functions.Data
         /// The folder is relative to the startup folder. It is created on demand before every
         /// write.
         /// </summary>
-        private readonly string _strPath = Application.StartupPath + @"\Config";
+        private readonly string _strPath = System.Windows.Forms.Application.StartupPath + @"\Config";
 
         private readonly string _strHead = @"#";
         private readonly string _strRec = @"REC";

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Jalrevio.Enterprise.Variables;
 using Jalrevio.Functions;
 using Jalrevio.Data.QueryHelper;
 using System.Data.OleDb;

@@ -1,4 +1,3 @@
-using PAC2000.BIZCOM.Common;
 
 namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 {

@@ -2,17 +2,13 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Collections.Generic;
-using Jalrevio.Enterprise.Session;
-using Jalrevio.Enterprise.Query;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.User.Language;
+using static Jalrevio.Enterprise.SysVariable;
 using System.Text;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
-using Jalrevio.Log;
 using Jalrevio;
+using Jalrevio.Data.QueryHelper;
 
 
 
@@ -349,7 +345,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             {
                 // LanguageType is used as the column that holds the display text for the current
                 // language.
-                string selQuery = string.Format(_selDisplay, Application.LanguageType);
+                string selQuery = string.Format(_selDisplay, SysEnv.Application.LanguageType);
  
                 return QueryHelper.FillDataTable(selQuery,null);
             }
@@ -416,7 +412,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
 
             // {0} is used as a column name of C_LANG_FORM and {1} as the IN list. Only integers
             // produced by ToIdList reach the SQL text.
-            string selAccessGroupDoorQuery = string.Format(_selAccessGroupDoor, Application.LanguageType, ToIdList(AccessGroupID));
+            string selAccessGroupDoorQuery = string.Format(_selAccessGroupDoor, SysEnv.Application.LanguageType, ToIdList(AccessGroupID));
 
             try
             {
@@ -469,7 +465,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             try
             {
 
-                string selTreeQuery = string.Format(_selAccessGroupDoorTree, CompanyID, Application.LanguageType);
+                string selTreeQuery = string.Format(_selAccessGroupDoorTree, CompanyID, SysEnv.Application.LanguageType);
 
                 return QueryHelper.FillDataTable(selTreeQuery, null);
             }

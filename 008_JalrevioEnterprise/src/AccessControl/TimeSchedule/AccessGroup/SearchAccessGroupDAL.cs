@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Text;
-using Jalrevio.Configuration;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Functions.Security;
 using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
@@ -299,7 +295,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
         /// <param name="AccessGroupName">AccessGroupName</param>
         public SearchAccessGroupDM(string AccessGroupName)
         {
-            _AccessGroupName = Functions.Text.TrimEnd(AccessGroupName);            
+            _AccessGroupName = Jalrevio.Functions.Text.TrimEnd(AccessGroupName);            
         }
 
         public string AccessGroupName

@@ -6,8 +6,8 @@ using System.Data.OleDb;
 
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Data;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise;
@@ -435,7 +435,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
         public DataTable getAntipassBackDoorGroup()
         {
             // {0} picks the C_LANG_FORM column for the current language type.
-            string selAntipassBackDoorGroup = string.Format(_selAntipassBackDoorGroup, Application.LanguageType);
+            string selAntipassBackDoorGroup = string.Format(_selAntipassBackDoorGroup, SysEnv.Application.LanguageType);
 
             return QueryHelper.FillDataTable(selAntipassBackDoorGroup);
         }
@@ -447,7 +447,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
         /// <returns>DATATABLE</returns>
         public DataTable getAntipassBackGroup(int AntipassBackID)
         {
-            string selAntipassBackGroup = string.Format(_selAntipassBackGroup, Application.LanguageType);
+            string selAntipassBackGroup = string.Format(_selAntipassBackGroup, SysEnv.Application.LanguageType);
 
             OleDbParamList param = new OleDbParamList();
             param.Add(new OleDbParameter("p_APBID", OleDbType.Integer)).Value = AntipassBackID;
@@ -484,11 +484,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             // A CompanyId of 0 applies no company filter. Any other value limits the list to doors
             // listed for that company in SA_ACC_COMPANYDOOR.
-            if (Application.CompanyId != 0)
+            if (SysEnv.Application.CompanyId != 0)
             {
                 sb.Append("AND DOORID IN (SELECT DOORID ");
                 sb.Append("               FROM   SA_ACC_COMPANYDOOR ");
-                sb.Append("               WHERE  CMPID = ").Append(Application.CompanyId).Append(")");
+                sb.Append("               WHERE  CMPID = ").Append(SysEnv.Application.CompanyId).Append(")");
             }
 
             // {0} picks the language column of C_LANG_FORM. {1} puts the same door filters into

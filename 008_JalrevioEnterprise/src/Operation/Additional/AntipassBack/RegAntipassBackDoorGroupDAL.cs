@@ -3,8 +3,8 @@ using System.Data.OleDb;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.SysEnv;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysEnv;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
@@ -330,11 +330,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             // A company ID of 0 means no company filter. Otherwise only doors linked to that
             // company in SA_ACC_COMPANYDOOR are listed.
-            if (Application.CompanyId != 0)
+            if (SysEnv.Application.CompanyId != 0)
             {
                 sb.Append("WHERE A.DOORID IN (SELECT DOORID ");
                 sb.Append("                   FROM   SA_ACC_COMPANYDOOR ");
-                sb.Append("                   WHERE  CMPID = ").Append(Application.CompanyId).Append(")");
+                sb.Append("                   WHERE  CMPID = ").Append(SysEnv.Application.CompanyId).Append(")");
             }
             sb.Append(" ORDER BY LEV, POSITION");
 
@@ -345,7 +345,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
         {
             // The group ID is formatted into the SQL text as an integer rather than passed as a
             // parameter.
-            var sql = string.Format(this._selAntipassBackDoor, Application.LanguageType,
+            var sql = string.Format(this._selAntipassBackDoor, SysEnv.Application.LanguageType,
                 antipassbackDoorGroupID.ToString());
 
             return QueryHelper.FillDataTable(sql);

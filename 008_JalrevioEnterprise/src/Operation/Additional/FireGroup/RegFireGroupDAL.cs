@@ -2,7 +2,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.FireGroup
 {
     using Jalrevio.Data.QueryHelper;
     using Jalrevio.Enterprise.Action;
-    using Jalrevio.Enterprise.SysVariable;
+    using static Jalrevio.Enterprise.SysVariable;
     using System;
     using System.Data;
     using System.Data.OleDb;

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using Jalrevio.Functions;
 
 using Jalrevio.Data;
-using Jalrevio.Database;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;
 using OleDbParamList = Jalrevio.Data.QueryHelper.OleDbParamList;

@@ -4,7 +4,6 @@ using System.Text;
 
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.StarResources;
 
 namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Drawing;
 
 using Jalrevio.Data.QueryHelper;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms.Plan;
 
 namespace Jalrevio.Enterprise.Operation.Additional.Plan

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Jalrevio.Entity.Operation;
-using Jalrevio.Filters.Module.Operation;
-using Jalrevio.Functions.DB.Module.Operation;
-using Jalrevio.Localize;
-using Jalrevio.Library.Ctrl;
-using Jalrevio.Library.Ctrl.Pure.Items;
-using Jalrevio.Library.Filter.Pure;
 
 namespace Jalrevio.Enterprise.Operation.Additional.Room
 {

@@ -10,10 +10,8 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.TimeSchedule.TimeSchedule;
 using Jalrevio.Forms;
 using Jalrevio.Localization;
-using Starwatch.Service.Common;
 using System;
 using System.Windows.Forms;
 

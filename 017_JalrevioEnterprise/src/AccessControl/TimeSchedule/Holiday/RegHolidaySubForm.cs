@@ -9,11 +9,9 @@ using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Localization;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise;
-using Jalrevio.Enterprise.SysVariable;
-using Jalrevio.Enterprise.SysConstant;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.AccessControl;
-using Jalrevio.Enterprise.AccessControl.Function;
 using Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday;
 
 
@@ -23,7 +21,6 @@ using Infragistics.Win;
 
 
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.AccessControl.Service;
 
 namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
 {

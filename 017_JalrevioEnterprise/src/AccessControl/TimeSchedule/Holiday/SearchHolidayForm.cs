@@ -12,7 +12,7 @@ using Infragistics.Win;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariable;
+using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Localization;
 using System.Drawing;
 

@@ -21,12 +21,9 @@ using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
 
-using Jalrevio.Enterprise.SysConstant;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Functions;
 using Jalrevio.Enterprise.Functions.Data;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Functions.Data.Device.Connect;
 
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
@@ -34,6 +31,10 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Device.Server;
 using Jalrevio.Functions;
 using Infragistics.Win.UltraWinToolTip;
+using ScrollBounds = Infragistics.Win.UltraWinTree.ScrollBounds;
+using GridComboDAL = Jalrevio.Enterprise.Functions.Control.GridComboDAL;
+using SelectType = Infragistics.Win.UltraWinTree.SelectType;
+using ViewStyle = Infragistics.Win.UltraWinTree.ViewStyle;
 namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 {
 	/// <summary>

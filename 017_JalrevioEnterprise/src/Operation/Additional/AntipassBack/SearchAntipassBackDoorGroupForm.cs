@@ -10,15 +10,12 @@ using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Config;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Functions.Form.DisplayLayout;
-using Jalrevio.Functions.Form.PropertyContorol;
 
 
 namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack

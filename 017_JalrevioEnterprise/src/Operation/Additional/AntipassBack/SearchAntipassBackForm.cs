@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using Jalrevio.Data;
 using Jalrevio.Functions;
-using Starwatch.DataConvert;
 
 using Jalrevio.Forms;
 using Jalrevio.Functions.Form;

@@ -7,12 +7,9 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Data;
-using Jalrevio.Data.DataSource;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.SysVariables;
 using Jalrevio.Forms;
-using Jalrevio.Enterprise.DataModel;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Functions.Form.Data;
@@ -22,6 +19,7 @@ using Jalrevio.Localization;
 using Jalrevio.Functions;
 using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 using LocalizeForm = Jalrevio.Functions.Form.Localize;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Operation.Additional.FireGroup
 {

@@ -224,7 +224,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                 return;
             }
 
-            _CompanyID = Functions.Func.ConvInt(cmbCompanyT.SelectedRow.Cells["CMPID"].Value);
+            _CompanyID = Jalrevio.Functions.Func.ConvInt(cmbCompanyT.SelectedRow.Cells["CMPID"].Value);
             FillCheckPoint();
         }
 
@@ -240,8 +240,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                 // The route's company is locked and copied into the company combo. Setting that
                 // combo's value fires cmbCompanyT_ValueChanged, which reloads the checkpoints
                 // before the details are filled.
-                _guardTourId = Functions.Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["GTID"].Value);
-                _CompanyID = Functions.Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["CMPID"].Value);
+                _guardTourId = Jalrevio.Functions.Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["GTID"].Value);
+                _CompanyID = Jalrevio.Functions.Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["CMPID"].Value);
                 cmbCompanyT.Enabled = false;
                 cmbCompanyT.Value = _CompanyID;
                 TxtGuardName.Value = DataViewGridCombo.SelectedRow.Cells["GTName"].Value;

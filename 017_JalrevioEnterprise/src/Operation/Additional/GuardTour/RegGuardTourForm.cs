@@ -9,7 +9,6 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 
 using Jalrevio.Functions.Form.DisplayLayout;
-using Jalrevio.Functions.File;
 
 namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 { 

@@ -6,15 +6,12 @@ using System.Windows.Forms;
 
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.DisplayLayout;
-using Jalrevio.Functions.Input;
 
 using Jalrevio.Localization;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
-using Jalrevio.Enterprise.BaseObjects.Operation.Additional;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
-using Jalrevio.Enterprise.SysEnv;
 
 namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 {

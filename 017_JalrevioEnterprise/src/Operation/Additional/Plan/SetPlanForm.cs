@@ -15,6 +15,7 @@ using Jalrevio.Localization;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Functions.Form;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Jalrevio.Enterprise.Operation.Additional.Plan
 {

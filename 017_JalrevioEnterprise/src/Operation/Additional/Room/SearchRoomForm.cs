@@ -6,8 +6,6 @@ using System.Drawing;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.DataModel;
-using Jalrevio.Enterprise.SysEnv;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
@@ -108,7 +106,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.Room
             base.Localize(localizer);
             btnSearch.Text = localizer.GetLocalizedForm("Cmn_Search");
             lblSearchName.Text = localizer.GetLocalizedForm("Cmn_RoomName");
-            Functions.Form.Localize.LocalizeGrid(localizer, gridSearch);
+            Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, gridSearch);
         }
         #endregion Localize
 
@@ -138,7 +136,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.Room
         {
             // When the search word fails validation, the previous filter and grid contents are
             // kept.
-            if (!Functions.Func.SearchWordValidate(Functions.Func.ConvStr(tbxSearchName.Text)))
+            if (!Jalrevio.Functions.Func.SearchWordValidate(Jalrevio.Functions.Func.ConvStr(tbxSearchName.Text)))
             {
                 StarMessage localizableMessage = SysVariable.Localizer.GetLocalizedMessage("Wrn_SearchWord_Format");
                 StarMessageBox.Show(localizableMessage);

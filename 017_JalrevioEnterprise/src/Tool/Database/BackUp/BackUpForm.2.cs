@@ -11,7 +11,7 @@ using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
-using Jalrevio.Enterprise.Launcher;
+using static Jalrevio.Enterprise.Launcher;
 
 #endregion
 

@@ -9,7 +9,6 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
-using Jalrevio.Enterprise.Tools;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;

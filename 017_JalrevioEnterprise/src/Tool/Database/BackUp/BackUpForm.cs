@@ -12,10 +12,6 @@ using Infragistics.Win.UltraWinDock;
 using Microsoft.Win32;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Forms.StarControls;
-using Starwatch.Entity;
-using Starwatch.Entity.Authenticate;
-using Starwatch.Entity.User;
-using Starwatch.Entity.Department;
 
 namespace Jalrevio.Enterprise.Tool.Database.BackUp
 {
