@@ -110,23 +110,23 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // NORMAL and items 2 and 5 become ERROR.
                                 if (buf.ItemIndex.ToString() == "1")
                                 {
-                                    if (str0 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                    if (str0 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
-                                    if (str1 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                    if (str1 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
-                                    if (str2 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                    if (str2 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
-                                    if (str3 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                    if (str3 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
-                                    if (str4 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                    if (str4 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 // The 25 ms pause runs once for each matching item of the
                                 // controller, so a canvas with many items on one controller blocks
@@ -139,43 +139,43 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (buf.ItemIndex.ToString() == "6")
                                     {
-                                        if (str5 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str5 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "7")
                                     {
-                                        if (str6 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str6 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "8")
                                     {
-                                        if (str7 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str7 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "9")
                                     {
-                                        if (str8 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str8 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "10")
                                     {
-                                        if (str9 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str9 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "11")
                                     {
-                                        if (str10 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str10 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "12")
                                     {
-                                        if (str11 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str11 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "13")
                                     {
-                                        if (str12 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str12 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "14")
                                     {
-                                        if (str13 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str13 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "15")
                                     {
-                                        if (str14 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR; }
+                                        if (str14 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
 
                                     // A second 25 ms pause applies only to C34 and C51 items, so
@@ -283,95 +283,95 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str0 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str0 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str0 == "2" || str0 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
                                     if (str1 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str1 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str1 == "2" || str1 == "3") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN; 
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection; 
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL; 
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; 
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
                                     if (str2 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str2 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str2 == "2" || str2 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
                                     if (str3 == "0")
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str3 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str3 == "2" || str3 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
                                     if (str4 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str4 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str4 == "2" || str4 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 // For types other than C34 and C51, str5 to str14 are still empty.
@@ -381,95 +381,95 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str5 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str5 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str5 == "2" || str5 == "3") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "7")
                                 {
                                     if (str6 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str6 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str6 == "2" || str6 == "3")
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "8")
                                 {
                                     if (str7 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str7 == "1")
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str7 == "2" || str7 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "9")
                                 {
                                     if (str8 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str8 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str8 == "2" || str8 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "10")
                                 {
                                     if (str9 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str9 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str9 == "2" || str9 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -477,19 +477,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str10 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str10 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str10 == "2" || str10 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -497,19 +497,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str11 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str11 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str11 == "2" || str11 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -517,19 +517,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str12 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str12 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str12 == "2" || str12 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -537,19 +537,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str13 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str13 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str13 == "2" || str13 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -557,19 +557,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (str14 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                     else if (str14 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.ERROR;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
                                     else if (str14 == "2" || str14 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.UNKNOWN;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.NORMAL;
+                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
 

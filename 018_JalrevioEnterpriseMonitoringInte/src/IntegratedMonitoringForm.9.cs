@@ -21,6 +21,7 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Enterprise.Action;
 
 
@@ -661,16 +662,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                         // Any other character, or an empty one, leaves the icon
                                         // state unchanged.
                                         if (strOut == "0" && strDoor == "1")
-                                        { item.State = DoorState.StatusOne; }
+                                        { item.State = DoorState.LockClose; }
 
                                         if (strOut == "0" && strDoor == "0")
-                                        { item.State = DoorState.StatusTwo; }
+                                        { item.State = DoorState.LockOpen; }
 
                                         if (strOut == "1" && strDoor == "1")
-                                        { item.State = DoorState.StatusThree; }
+                                        { item.State = DoorState.UnlockClose; }
 
                                         if (strOut == "1" && strDoor == "0")
-                                        { item.State = DoorState.StatusFour; }
+                                        { item.State = DoorState.UnlockOpen; }
 
 
                                         // Pauses the worker thread for 25 ms after each door icon
@@ -689,16 +690,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                     if (item.ItemIndex.ToString() == DOORID_2)
                                     {
                                         if (strOut_2 == "0" && strDoor_2 == "1")
-                                        { item.State = DoorState.StatusOne; }
+                                        { item.State = DoorState.LockClose; }
 
                                         if (strOut_2 == "0" && strDoor_2 == "0")
-                                        { item.State = DoorState.StatusTwo; }
+                                        { item.State = DoorState.LockOpen; }
 
                                         if (strOut_2 == "1" && strDoor_2 == "1")
-                                        { item.State = DoorState.StatusThree; }
+                                        { item.State = DoorState.UnlockClose; }
 
                                         if (strOut_2 == "1" && strDoor_2 == "0")
-                                        { item.State = DoorState.StatusFour; }
+                                        { item.State = DoorState.UnlockOpen; }
 
 
                                         System.Threading.Thread.Sleep(25);
@@ -715,16 +716,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                     if (item.ItemIndex.ToString() == DOORID_3)
                                     {
                                         if (strOut_3 == "0" && strDoor_3 == "1")
-                                        { item.State = DoorState.StatusOne; }
+                                        { item.State = DoorState.LockClose; }
 
                                         if (strOut_3 == "0" && strDoor_3 == "0")
-                                        { item.State = DoorState.StatusTwo; }
+                                        { item.State = DoorState.LockOpen; }
 
                                         if (strOut_3 == "1" && strDoor_3 == "1")
-                                        { item.State = DoorState.StatusThree; }
+                                        { item.State = DoorState.UnlockClose; }
 
                                         if (strOut_3 == "1" && strDoor_3 == "0")
-                                        { item.State = DoorState.StatusFour; }
+                                        { item.State = DoorState.UnlockOpen; }
 
 
                                         System.Threading.Thread.Sleep(25);
@@ -741,16 +742,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                     if (item.ItemIndex.ToString() == DOORID_4)
                                     {
                                         if (strOut_4 == "0" && strDoor_4 == "1")
-                                        { item.State = DoorState.StatusOne; }
+                                        { item.State = DoorState.LockClose; }
 
                                         if (strOut_4 == "0" && strDoor_4 == "0")
-                                        { item.State = DoorState.StatusTwo; }
+                                        { item.State = DoorState.LockOpen; }
 
                                         if (strOut_4 == "1" && strDoor_4 == "1")
-                                        { item.State = DoorState.StatusThree; }
+                                        { item.State = DoorState.UnlockClose; }
 
                                         if (strOut_4 == "1" && strDoor_4 == "0")
-                                        { item.State = DoorState.StatusFour; }
+                                        { item.State = DoorState.UnlockOpen; }
 
 
                                         System.Threading.Thread.Sleep(25);

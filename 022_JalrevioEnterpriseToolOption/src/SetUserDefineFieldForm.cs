@@ -18,6 +18,7 @@ using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 

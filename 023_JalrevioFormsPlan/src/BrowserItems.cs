@@ -35,6 +35,10 @@ namespace Jalrevio.Forms.Plan
 	{
 		StretchImage,
 		ActualSize,
+		// Names the monitoring and the plan area use: Normal fits the plan into the panel,
+		// AutoSize shows it at its own size.
+		Normal = StretchImage,
+		AutoSize = ActualSize,
 	}
 
 	internal enum DrawStates : byte

@@ -232,7 +232,13 @@ namespace Jalrevio.Enterprise
 			RIMInformationDownload		= 0xa1,
 			IMDCBroadcastDownload		= 0x18,
             IMDCInformationDownload		= 0x19,
-			RIMReBooting				= 0xae
+			RIMReBooting				= 0xae,
+			// Names used by the setup wizard (SetWizardForm) for the same codes: device search,
+			// MAC-family search, and the replies awaited after a register order.
+			CT_IN_DR					= RIMBroadcastDownload,
+			DR_IP_HMS					= IMDCBroadcastDownload,
+			Order_Reply					= RIMInformationDownload,
+			MacSetting_Reply			= IMDCInformationDownload
 		}
 
 		public struct Common
@@ -638,6 +644,16 @@ namespace Jalrevio.Enterprise
 		/// Framing bytes: a frame starts with DLE STX and ends with DLE ETX, so a DLE inside the
 		/// data has to be escaped for the end marker to stay unique.
 		/// </summary>
+		/// <summary>Frame marker bytes as the 017 CommunicationProtocol decoder compares them.</summary>
+		public const byte GS_COMM_PRO_DLE = (byte)PacketBuilder.DLE;
+		public const byte GS_COMM_PRO_ETX = (byte)PacketBuilder.ETX;
+
+		/// <summary>First byte of a module request frame: the packet type (0x01 = request).</summary>
+		public enum AddressValue : byte
+		{
+			sendData = 0x01
+		}
+
 		public enum PacketBuilder : byte
 		{
 			DLE            = 0x10,    // Data Link Escape
@@ -772,7 +788,10 @@ namespace Jalrevio.Enterprise
 			Loop		= 1,
 			Device		= 2,
 			Change		= 3,
-			None		= 4
+			None		= 4,
+			_RegRIMForm	= 5,
+			// The wizard's search on opening.
+			FormLoad	= Wizard
 		}
 
 		public struct ServerMode
@@ -799,7 +818,26 @@ namespace Jalrevio.Enterprise
 			ILANBroadcasting		= 9,
 			ILANInformationDown		= 10,
 			MACBroadcasting			= 11,
-			MACInformationDown		= 12
+			MACInformationDown		= 12,
+			DVR						= 13,
+			// Other names of the jobs above, used by the setup wizard (SetWizardForm) and the
+			// 017 CommunicationProtocol classes. SocketManager routes on the value, so each name
+			// has the value of the job it starts.
+			RIM						= RIMBroadcasting,
+			NM						= IMDCBroadcasting,
+			RIM_NET_REQUEST			= RIMBroadcasting,
+			RIM_RESPONSE			= RIMInformationDown,
+			IMDC_BROAD_CASTING		= IMDCBroadcasting,
+			IMDC_INFORMATION		= IMDCInformationDown,
+			CONTROLLER_SEARCH		= RIMBroadcasting,
+			HMS_SEARCH				= MACBroadcasting,
+			IMDC_SEARCH				= IIM7100Broadcasting,
+			ILAN_SEARCH				= ILANBroadcasting,
+			Command					= RIMInformationDown,
+			MacSetting				= MACInformationDown,
+			IIM						= IIM7100InformationDown,
+			ILAN					= ILANInformationDown,
+			SET_TCPIP_LOOP			= ILANInformationDown
 		} 
 
 		public struct SortOption
@@ -830,6 +868,9 @@ namespace Jalrevio.Enterprise
             _STATE_CONTROLLER_PORT_ERROR   = 0xCB,     // Controller Port Error
             _STATE_SERVER_IP_ERROR         = 0xCC,     // Server IP Address Error
             _STATE_SERVER_PORT_ERROR       = 0xCD,     // Server Port Error
+            // Setup wizard names: a search/setting request and the success reply it waits for.
+            Setting_Request                = _STATE_GENERAL_SUCESS,
+            ack                            = _STATE_GENERAL_SUCESS,
 		}
 
 		public struct SystemDeleteID
@@ -1162,6 +1203,7 @@ namespace Jalrevio.Enterprise
         public readonly static String PATH_FDBFID_FILE		= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "FDBFID\\");
         //------ 템플릿. 사진                  사진 파일 확장자 : jpg
         public const String TPS_PHOTO_TYPE_PERSON           = "PICPSN";
+        public const String TPS_PHOTO_TYPE_PICPSN           = TPS_PHOTO_TYPE_PERSON;
         public const String TPS_PHOTO_TYPE_FACE			   = "PICFCE";
         public const int    TPS_TEMPLATE_MAX_COUNT		   = 5;      // 템플릿. 개수
         public const String TPS_FINGER_EXT				   = "jpg";

@@ -116,7 +116,7 @@ namespace Jalrevio.Enterprise.Setting
             bool bIsRef = false;
             string sSql = "";
 
-            using (OleDbConnection dbConn = new OleDbConnection(SetEnv.Database.ConnectString))
+            using (OleDbConnection dbConn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
                 dbConn.Open();
 
@@ -207,7 +207,7 @@ namespace Jalrevio.Enterprise.Setting
             OleDbDataReader _reader;
             OleDbConnection sqlConn;
 
-            using (sqlConn = new OleDbConnection(SetEnv.Database.ConnectString))
+            using (sqlConn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
                 sqlConn.Open();
                 _reader = QueryHelper.ExecuteReader(this._isExistRef, inputParams);

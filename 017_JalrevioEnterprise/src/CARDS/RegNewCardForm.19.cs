@@ -17,6 +17,7 @@ using Jalrevio.Functions.Form.Data;
 using static Jalrevio.Enterprise.SysConstant;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 
 using System.Data.OleDb;
 using WebCamLib;

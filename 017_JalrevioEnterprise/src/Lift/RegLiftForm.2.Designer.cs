@@ -1116,5 +1116,76 @@ namespace Jalrevio.Enterprise.Lift
         }
 
         #endregion
+
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageSetFloor;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private Infragistics.Win.Misc.UltraLabel lblFloorList;
+        private Infragistics.Win.Misc.UltraLabel lblElevatorFloorList;
+        private Infragistics.Win.Misc.UltraButton btnAdd;
+        private Infragistics.Win.Misc.UltraButton btnRemove;
+        private Infragistics.Win.UltraWinListView.UltraListView lvFloorList;
+        private Infragistics.Win.UltraWinListView.UltraListView lvElevatorFloorList;
+        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageSetElevatorDevice;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
+        private Jalrevio.Forms.StarControls.Titler ttlReaderInfo;
+        private Infragistics.Win.Misc.UltraLabel lblReaderName1;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxReaderName1;
+        private Infragistics.Win.Misc.UltraLabel lblBioReader1;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBioReader1;
+        private Infragistics.Win.Misc.UltraLabel lblReaderName3;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxReaderName3;
+        private Infragistics.Win.Misc.UltraLabel lblBioReader3;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBioReader3;
+        private Jalrevio.Forms.StarControls.Titler ttlElevatorDeviceList;
+        private Infragistics.Win.Misc.UltraLabel lblDeviceList;
+        private Infragistics.Win.UltraWinListView.UltraListView lvDeviceList;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxReaderName2;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBioReader2;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxReaderName4;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBioReader4;
+        private Infragistics.Win.Misc.UltraLabel lblBioReader4;
+        private Infragistics.Win.Misc.UltraLabel lblReaderName4;
+        private Infragistics.Win.Misc.UltraLabel lblBioReader2;
+        private Infragistics.Win.Misc.UltraLabel lblReaderName2;
+        private Infragistics.Win.Misc.UltraLabel lblElevatorDeviceList;
+        private Infragistics.Win.UltraWinListView.UltraListView lvElevatorDeviceList;
+        private Infragistics.Win.Misc.UltraButton btnAddElv;
+        private Infragistics.Win.Misc.UltraButton btnRemoveElv;
+        private Jalrevio.Forms.StarControls.Titler ttlReader1;
+        private Jalrevio.Forms.StarControls.Titler ttlReader2;
+        private Jalrevio.Forms.StarControls.Titler ttlReader3;
+        private Jalrevio.Forms.StarControls.Titler ttlReader4;
+        private Infragistics.Win.Misc.UltraLabel lblUse1;
+        private Infragistics.Win.Misc.UltraLabel lblUse2;
+        private Infragistics.Win.Misc.UltraLabel lblUse3;
+        private Infragistics.Win.Misc.UltraLabel lblUse4;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbUse1;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbUse2;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbUse3;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbUse4;
+        private Infragistics.Win.Misc.UltraLabel lblReaderType1;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbReaderType1;
+        private Infragistics.Win.Misc.UltraLabel lblReaderType2;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbReaderType2;
+        private Infragistics.Win.Misc.UltraLabel lblReaderType3;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbReaderType3;
+        private Infragistics.Win.Misc.UltraLabel lblReaderType4;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbReaderType4;
+        private Infragistics.Win.Misc.UltraLabel lblReaderType;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbReaderType;
+        private Infragistics.Win.Misc.UltraLabel lblReaderModeTSC;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbReaderModeTSC;
+        private Infragistics.Win.Misc.UltraLabel lblReaderMode;
+        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbReaderMode;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private Jalrevio.Forms.StarControls.Titler ttlElevatorBasicInfo;
+        private Infragistics.Win.UltraWinTabControl.UltraTabControl ultraTabControl1;
+        private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+        private Infragistics.Win.Misc.UltraLabel lblElevatorName;
+        private Infragistics.Win.Misc.UltraLabel lblBuilding;
+        private Infragistics.Win.Misc.UltraLabel lblDescription;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxElevatorName;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBuilding;
     }
 }

@@ -21,5 +21,9 @@ namespace Jalrevio.Enterprise.Lift
     public partial class RegLiftForm : BaseChildAuthActionExplorableForm
     {
         static RegLiftForm() { }
+
+        // The lift being edited (0 for a new one) and its saved name, read by the validation.
+        private int m_liftID;
+        private string m_liftName;
     }
 }

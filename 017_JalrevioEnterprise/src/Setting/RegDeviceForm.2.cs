@@ -1,6 +1,7 @@
 using System;using System.Data;using System.Windows.Forms;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;

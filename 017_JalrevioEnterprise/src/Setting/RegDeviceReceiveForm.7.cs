@@ -6,6 +6,7 @@ namespace Jalrevio.Enterprise.Setting
     using Infragistics.Win.UltraWinListView;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Data;
+    using Convert = System.Convert;
     using static Jalrevio.Enterprise.SysConstant;
     using Jalrevio.Functions.Form.Data;
     using Jalrevio.Forms.StarControls;

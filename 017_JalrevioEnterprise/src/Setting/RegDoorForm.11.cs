@@ -25,7 +25,6 @@ namespace Jalrevio.Enterprise.Setting
 
 	using Infragistics.Win.CalcEngine;
 	using Infragistics.Win.UltraWinExplorerBar;
-	using Infragistics.Win.EditorWithCombo;
 
 	using Jalrevio.Functions;
 

@@ -21,7 +21,7 @@ namespace Jalrevio.Enterprise.Setting
     {
         #region VARIABLE DECLARATION
 
-        private enum ComboType
+        internal enum ComboType
         {
             Create                                    // 생성
             ,New                                        // 신규 추가란 (일반 문콘트롤러)

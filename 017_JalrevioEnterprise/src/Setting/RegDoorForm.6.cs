@@ -30,7 +30,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         /// <param name="e">The Argument of Action.</param>
         /// <returns>The result of Action.</returns>
-        [Action.ActionDescription("Cmn_Toolbar_Send", "Tool_Send", Menu.DoorSend)]
+        [Action.ActionDescription("Cmn_Toolbar_Send", "Tool_Send", Action.Menu.DoorSend)]
         private Action.ActionResult DoorForm_SendToDevice(Action.ActionArgs e)
         {
             Action.ActionResult actionResult = null;

@@ -7,6 +7,7 @@ using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win.UltraWinTabControl;
+using ComboType = Jalrevio.Enterprise.Setting.RegDoorForm.ComboType;
 
 namespace Jalrevio.Enterprise.Setting
 {

@@ -27,6 +27,7 @@ using Jalrevio.Functions.Form.Data;
 
 
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Enterprise.BaseForms;
 
 using Jalrevio.Enterprise;

@@ -10,6 +10,7 @@ using Infragistics.Win.Misc;
 using NITGEN.SDK.NBioBSP;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.BaseForms;
+using ComboType = Jalrevio.Enterprise.Setting.RegDoorForm.ComboType;
 
 
 namespace Jalrevio.Enterprise.Setting

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 
-using Infragistics.Functions.STDialog;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 

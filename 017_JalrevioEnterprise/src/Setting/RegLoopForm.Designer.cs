@@ -111,5 +111,243 @@ namespace Jalrevio.Enterprise.Setting
         private Titler ttlConnModeSet;
         private UltraButton btnILANSetting;
         private UltraButton btnPassivity;
+
+        /// <summary>
+        /// Creates the controls the form declares (the designer layout is not in the tree): tab pages on
+        /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
+        /// no code subscribes (named control_Event).
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlDesignerFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.tabCommType = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+            this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.tabSerial = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.cmbStopbit = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblStopbit = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbDatabit = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblDatabit = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbParitybit = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblParitybit = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbCommSpeed = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblCommSpeed = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbCommPort = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblCommPort = new Infragistics.Win.Misc.UltraLabel();
+            this.tabTCPIP = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tabBasicInfo = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.cmbNoOfRetransmit = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblNoOfRetransmit = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbResponseWaitTime = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblResponseWaitTime = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbPollingSpeed = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblPollingSpeed = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbCommType = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.cbxActive = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.lblDescription = new Infragistics.Win.Misc.UltraLabel();
+            this.lblActive = new Infragistics.Win.Misc.UltraLabel();
+            this.lblCommType = new Infragistics.Win.Misc.UltraLabel();
+            this.lblLoopName = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.tbxLoopName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.tabDialup = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.lblModem = new Infragistics.Win.Misc.UltraLabel();
+            this.dteDialupEndTime = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.dteDialupStartTime = new Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit();
+            this.lblDialupStartTime = new Infragistics.Win.Misc.UltraLabel();
+            this.cbxAutoDialup = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.tbxDialUpNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.tbxExtensionNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblExtensionNo = new Infragistics.Win.Misc.UltraLabel();
+            this.cbxExtension = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.lblDialupEndTime = new Infragistics.Win.Misc.UltraLabel();
+            this.lblAutoDialup = new Infragistics.Win.Misc.UltraLabel();
+            this.lblDialUpNo = new Infragistics.Win.Misc.UltraLabel();
+            this.lblExtension = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxDialUpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.lblDialUpName = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraTabSharedControlsPage2 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.ultraTabStripControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabStripControl();
+            this.ultraTabSharedControlsPage3 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ttlSelectSite = new Jalrevio.Forms.StarControls.Titler();
+            this.cmbSiteName = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.lblSiteName = new Infragistics.Win.Misc.UltraLabel();
+            this.ttlLoopNameSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlCommTypeActiveSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlOptionSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlCommportSpeedSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlBitSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlModemConnNameSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlModemSearch = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlExtensionSet = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlDialSet = new Jalrevio.Forms.StarControls.Titler();
+            this.cmbModemCommPort = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.ttlConnectionNumSetting = new Jalrevio.Forms.StarControls.Titler();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.btnLoopBroadcasting = new Infragistics.Win.Misc.UltraButton();
+            this.lblTcpIpLoopInfo = new Infragistics.Win.Misc.UltraLabel();
+            this.gridTcpIpLoop = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.grdLoopBroadcasting = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.btnLoopSetting = new Infragistics.Win.Misc.UltraButton();
+            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.btnNetworkLoopRemove = new Infragistics.Win.Misc.UltraButton();
+            this.btnNetworkLoopAdd = new Infragistics.Win.Misc.UltraButton();
+            this.txtSearchPort = new System.Windows.Forms.TextBox();
+            this.lblSearchPort = new Infragistics.Win.Misc.UltraLabel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lblIpAddress = new Infragistics.Win.Misc.UltraLabel();
+            this.lblConverterType = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxIpAddress = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.cmbConverterType = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.tbxIpPort = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.cmbRunMode = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblIpPort = new Infragistics.Win.Misc.UltraLabel();
+            this.lblRunMode = new Infragistics.Win.Misc.UltraLabel();
+            this.ttlConnModeSet = new Jalrevio.Forms.StarControls.Titler();
+            this.btnILANSetting = new Infragistics.Win.Misc.UltraButton();
+            this.btnPassivity = new Infragistics.Win.Misc.UltraButton();
+            this.SuspendLayout();
+            this.panel2.Name = "panel2";
+            this.tabCommType.Name = "tabCommType";
+            this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
+            this.tabSerial.Name = "tabSerial";
+            this.cmbStopbit.Name = "cmbStopbit";
+            this.lblStopbit.Name = "lblStopbit";
+            this.cmbDatabit.Name = "cmbDatabit";
+            this.lblDatabit.Name = "lblDatabit";
+            this.cmbParitybit.Name = "cmbParitybit";
+            this.lblParitybit.Name = "lblParitybit";
+            this.cmbCommSpeed.Name = "cmbCommSpeed";
+            this.lblCommSpeed.Name = "lblCommSpeed";
+            this.cmbCommPort.Name = "cmbCommPort";
+            this.lblCommPort.Name = "lblCommPort";
+            this.tabTCPIP.Name = "tabTCPIP";
+            this.tabBasicInfo.Name = "tabBasicInfo";
+            this.cmbNoOfRetransmit.Name = "cmbNoOfRetransmit";
+            this.lblNoOfRetransmit.Name = "lblNoOfRetransmit";
+            this.cmbResponseWaitTime.Name = "cmbResponseWaitTime";
+            this.lblResponseWaitTime.Name = "lblResponseWaitTime";
+            this.cmbPollingSpeed.Name = "cmbPollingSpeed";
+            this.lblPollingSpeed.Name = "lblPollingSpeed";
+            this.cmbCommType.Name = "cmbCommType";
+            this.cbxActive.Name = "cbxActive";
+            this.lblDescription.Name = "lblDescription";
+            this.lblActive.Name = "lblActive";
+            this.lblCommType.Name = "lblCommType";
+            this.lblLoopName.Name = "lblLoopName";
+            this.tbxDescription.Name = "tbxDescription";
+            this.tbxLoopName.Name = "tbxLoopName";
+            this.tabDialup.Name = "tabDialup";
+            this.lblModem.Name = "lblModem";
+            this.dteDialupEndTime.Name = "dteDialupEndTime";
+            this.dteDialupStartTime.Name = "dteDialupStartTime";
+            this.lblDialupStartTime.Name = "lblDialupStartTime";
+            this.cbxAutoDialup.Name = "cbxAutoDialup";
+            this.tbxDialUpNo.Name = "tbxDialUpNo";
+            this.tbxExtensionNo.Name = "tbxExtensionNo";
+            this.lblExtensionNo.Name = "lblExtensionNo";
+            this.cbxExtension.Name = "cbxExtension";
+            this.lblDialupEndTime.Name = "lblDialupEndTime";
+            this.lblAutoDialup.Name = "lblAutoDialup";
+            this.lblDialUpNo.Name = "lblDialUpNo";
+            this.lblExtension.Name = "lblExtension";
+            this.tbxDialUpName.Name = "tbxDialUpName";
+            this.lblDialUpName.Name = "lblDialUpName";
+            this.ultraTabSharedControlsPage2.Name = "ultraTabSharedControlsPage2";
+            this.panel1.Name = "panel1";
+            this.ultraTabStripControl1.Name = "ultraTabStripControl1";
+            this.ultraTabSharedControlsPage3.Name = "ultraTabSharedControlsPage3";
+            this.ttlSelectSite.Name = "ttlSelectSite";
+            this.cmbSiteName.Name = "cmbSiteName";
+            this.lblSiteName.Name = "lblSiteName";
+            this.ttlLoopNameSet.Name = "ttlLoopNameSet";
+            this.ttlCommTypeActiveSet.Name = "ttlCommTypeActiveSet";
+            this.ttlOptionSet.Name = "ttlOptionSet";
+            this.ttlCommportSpeedSet.Name = "ttlCommportSpeedSet";
+            this.ttlBitSet.Name = "ttlBitSet";
+            this.ttlModemConnNameSet.Name = "ttlModemConnNameSet";
+            this.ttlModemSearch.Name = "ttlModemSearch";
+            this.ttlExtensionSet.Name = "ttlExtensionSet";
+            this.ttlDialSet.Name = "ttlDialSet";
+            this.cmbModemCommPort.Name = "cmbModemCommPort";
+            this.ttlConnectionNumSetting.Name = "ttlConnectionNumSetting";
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.btnLoopBroadcasting.Name = "btnLoopBroadcasting";
+            this.lblTcpIpLoopInfo.Name = "lblTcpIpLoopInfo";
+            this.gridTcpIpLoop.Name = "gridTcpIpLoop";
+            this.grdLoopBroadcasting.Name = "grdLoopBroadcasting";
+            this.btnLoopSetting.Name = "btnLoopSetting";
+            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+            this.btnNetworkLoopRemove.Name = "btnNetworkLoopRemove";
+            this.btnNetworkLoopAdd.Name = "btnNetworkLoopAdd";
+            this.txtSearchPort.Name = "txtSearchPort";
+            this.lblSearchPort.Name = "lblSearchPort";
+            this.panel3.Name = "panel3";
+            this.lblIpAddress.Name = "lblIpAddress";
+            this.lblConverterType.Name = "lblConverterType";
+            this.tbxIpAddress.Name = "tbxIpAddress";
+            this.cmbConverterType.Name = "cmbConverterType";
+            this.tbxIpPort.Name = "tbxIpPort";
+            this.cmbRunMode.Name = "cmbRunMode";
+            this.lblIpPort.Name = "lblIpPort";
+            this.lblRunMode.Name = "lblRunMode";
+            this.ttlConnModeSet.Name = "ttlConnModeSet";
+            this.btnILANSetting.Name = "btnILANSetting";
+            this.btnPassivity.Name = "btnPassivity";
+            this.tabCommType.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.tabCommType.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.tabCommType.Controls.Add(this.tabBasicInfo);
+            this.tabCommType.Controls.Add(this.tabSerial);
+            this.tabCommType.Controls.Add(this.tabTCPIP);
+            this.tabCommType.Controls.Add(this.tabDialup);
+            Infragistics.Win.UltraWinTabControl.UltraTab tabCommTypeTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabCommTypeTab1.TabPage = this.tabBasicInfo;
+            tabCommTypeTab1.Text = "tabBasicInfo";
+            Infragistics.Win.UltraWinTabControl.UltraTab tabCommTypeTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabCommTypeTab2.TabPage = this.tabSerial;
+            tabCommTypeTab2.Text = "tabSerial";
+            Infragistics.Win.UltraWinTabControl.UltraTab tabCommTypeTab3 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabCommTypeTab3.TabPage = this.tabTCPIP;
+            tabCommTypeTab3.Text = "tabTCPIP";
+            Infragistics.Win.UltraWinTabControl.UltraTab tabCommTypeTab4 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabCommTypeTab4.TabPage = this.tabDialup;
+            tabCommTypeTab4.Text = "tabDialup";
+            this.tabCommType.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabCommTypeTab1, tabCommTypeTab2, tabCommTypeTab3, tabCommTypeTab4 });
+            this.tabCommType.Size = new System.Drawing.Size(900, 60);
+            this.pnlDesignerFlow.AutoScroll = true;
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlDesignerFlow.Name = "pnlDesignerFlow";
+            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.tabCommType, this.cmbStopbit, this.lblStopbit, this.cmbDatabit,
+            this.lblDatabit, this.cmbParitybit, this.lblParitybit, this.cmbCommSpeed,
+            this.lblCommSpeed, this.cmbCommPort, this.lblCommPort, this.cmbNoOfRetransmit,
+            this.lblNoOfRetransmit, this.cmbResponseWaitTime, this.lblResponseWaitTime, this.cmbPollingSpeed,
+            this.lblPollingSpeed, this.cmbCommType, this.cbxActive, this.lblDescription,
+            this.lblActive, this.lblCommType, this.lblLoopName, this.tbxDescription,
+            this.tbxLoopName, this.lblModem, this.dteDialupEndTime, this.dteDialupStartTime,
+            this.lblDialupStartTime, this.cbxAutoDialup, this.tbxDialUpNo, this.tbxExtensionNo,
+            this.lblExtensionNo, this.cbxExtension, this.lblDialupEndTime, this.lblAutoDialup,
+            this.lblDialUpNo, this.lblExtension, this.tbxDialUpName, this.lblDialUpName,
+            this.ultraTabStripControl1, this.ttlSelectSite, this.cmbSiteName, this.lblSiteName,
+            this.ttlLoopNameSet, this.ttlCommTypeActiveSet, this.ttlOptionSet, this.ttlCommportSpeedSet,
+            this.ttlBitSet, this.ttlModemConnNameSet, this.ttlModemSearch, this.ttlExtensionSet,
+            this.ttlDialSet, this.cmbModemCommPort, this.ttlConnectionNumSetting, this.btnLoopBroadcasting,
+            this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.grdLoopBroadcasting, this.btnLoopSetting,
+            this.btnNetworkLoopRemove, this.btnNetworkLoopAdd, this.txtSearchPort, this.lblSearchPort,
+            this.lblIpAddress, this.lblConverterType, this.tbxIpAddress, this.cmbConverterType,
+            this.tbxIpPort, this.cmbRunMode, this.lblIpPort, this.lblRunMode,
+            this.ttlConnModeSet, this.btnILANSetting, this.btnPassivity
+            });
+            // 
+            // RegLoopForm
+            // 
+            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this.Name = "RegLoopForm";
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
     }
 }

@@ -24,6 +24,7 @@ using Jalrevio.Localization;
 using Jalrevio.Enterprise.BaseForms;
 using static Jalrevio.Enterprise.SysVariable;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 
 
 namespace Jalrevio.Enterprise.Setting

@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinToolTip;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Functions.Form.Data;
 using Jalrevio.Localization;
 using ColumnStyle = System.Windows.Forms.ColumnStyle;

@@ -448,7 +448,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // The device index 0 is both put into the SQL text and bound as a parameter, so the
             // query may use either form.
             oleDbparam.Add(new OleDbParameter("p_DEVICEIDX", OleDbType.Integer)).Value = 0;
-            string sql = string.Format(this._selDeviceList, "0");
+            string sql = string.Format(_selDeviceList, "0");
             return SysVariable.QueryHelper.FillDataTable(sql, oleDbparam);
         }
 
@@ -458,7 +458,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             oleDbparam.Add(new OleDbParameter("p_DEVICEIDX", OleDbType.Integer)).Value = DEVICEIDX;
             // The device index goes into the SQL text through string.Format and is also bound as a
             // parameter.
-            string sql = string.Format(this._selDeviceInfo, DEVICEIDX);
+            string sql = string.Format(_selDeviceInfo, DEVICEIDX);
             return SysVariable.QueryHelper.FillDataTable(sql, oleDbparam);
         }
 

@@ -192,7 +192,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             inputParams2.Add(new OleDbParameter("P_TiId", OleDbType.Integer)).Value = TitleData.TiId;
 
             QueryHelper.ExecuteNonQuery(_updTitle, inputParams2);
-            using (OleDbConnection dbconn = new OleDbConnection(SetEnv.Database.ConnectString))
+            using (OleDbConnection dbconn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
                 dbconn.Open();
                 using (OleDbTransaction dbtr = dbconn.BeginTransaction())
@@ -230,7 +230,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             ActionResult rslt;
             OleDbParamList inputParams = new OleDbParamList();
             inputParams.Add(new OleDbParameter("P_TiId", OleDbType.Integer)).Value = TitleData.TiId;
-            using (OleDbConnection dbconn = new OleDbConnection(SetEnv.Database.ConnectString))
+            using (OleDbConnection dbconn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
                 dbconn.Open();
 

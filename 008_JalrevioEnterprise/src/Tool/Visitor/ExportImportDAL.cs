@@ -10,6 +10,7 @@ using Infragistics.Win;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise.Tool.Visitor

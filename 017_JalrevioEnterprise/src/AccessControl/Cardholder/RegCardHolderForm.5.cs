@@ -11,6 +11,7 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Forms;
 
 using Jalrevio.Device.Server;
@@ -572,7 +573,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private void FillPsnInfoGridCmb(int cmpid)
 		{
 			// The list is filled from the form's _cmpid and not from the cmpid parameter.
-			Func.Form.Data.GridControl.SetControlData(DataViewGridCombo,new CardHolderDAL().GetAllPsnInfo(this._cmpid),"PSNID","PSNNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(DataViewGridCombo,new CardHolderDAL().GetAllPsnInfo(this._cmpid),"PSNID","PSNNAME");
 		}
 
 		/// <summary>
@@ -580,7 +581,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FillPsnInfoGridCmb(DataTable dt)
 		{
-			Func.Form.Data.GridControl.SetControlData(DataViewGridCombo,dt,"PSNID","PSNNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(DataViewGridCombo,dt,"PSNID","PSNNAME");
 		}
 
 		/// <summary>
@@ -631,7 +632,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FillCmbCompany(int cmpid)
 		{
-			Func.Form.Data.GridControl.SetControlData(cmbCompanyGrd,new CardHolderDAL().GetCompanyList(cmpid),"CMPID","CMPNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbCompanyGrd,new CardHolderDAL().GetCompanyList(cmpid),"CMPID","CMPNAME");
 
 			// cmpid 0 lists all companies and leaves the combo editable. Any other id shows only
 			// that company, selects it and locks the combo.
@@ -655,7 +656,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <param name="cmpid">회사 ID</param>
 		private void FillCmbDepartmentList(int cmpid)
 		{
-			Func.Form.Data.GridControl.SetControlData(cmbDepartmentGrd,new CardHolderDAL().GetDepartmentList(cmpid),"DEPID","DEPNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbDepartmentGrd,new CardHolderDAL().GetDepartmentList(cmpid),"DEPID","DEPNAME");
 		}
 
 		/// <summary>
@@ -664,7 +665,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <param name="cmpid">회사 ID</param>
 		private void FillCmbPositionList(int cmpid)
 		{
-			Func.Form.Data.GridControl.SetControlData(cmbPositionGrd,new CardHolderDAL().GetPositionList(cmpid),"POSID","POSNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbPositionGrd,new CardHolderDAL().GetPositionList(cmpid),"POSID","POSNAME");
 		}
 
 		/// <summary>
@@ -673,7 +674,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <param name="cmpid">회사 ID</param>
 		private void FillCmbTitleList(int cmpid)
 		{
-			Func.Form.Data.GridControl.SetControlData(cmbTitleGrd,new CardHolderDAL().GetTitleList(cmpid),"TTLID","TTLNAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbTitleGrd,new CardHolderDAL().GetTitleList(cmpid),"TTLID","TTLNAME");
 		}
 		
 		/// <summary>
@@ -692,7 +693,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				accountTypeTbl.Columns.Remove("DESCRIPTION");
 			}
 
-			Func.Form.Data.GridControl.SetControlData(cmbAccessTypeGrd,accountTypeTbl, "ACCTYPEID", "ACCTYPENAME");
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbAccessTypeGrd,accountTypeTbl, "ACCTYPEID", "ACCTYPENAME");
 		}
 
 		/// <summary> 
@@ -797,7 +798,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FillCmbCardModeList()
 		{
-			Func.Form.Data.ListControl.SetControlData(cmbCardMode,new DeviceProtocol().GetOptionList("CHOption","CardMode"),false);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCardMode,new DeviceProtocol().GetOptionList("CHOption","CardMode"),false);
 		}
 
 		/// <summary>
@@ -805,7 +806,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FillCmbOutputLevelList()
 		{
-			Func.Form.Data.ListControl.SetControlData(cmbOutputLevel,new DeviceProtocol().GetOptionList("CHOption","OutputLevel"),false);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbOutputLevel,new DeviceProtocol().GetOptionList("CHOption","OutputLevel"),false);
 		}
 		
 		/// <summary>
@@ -830,7 +831,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FillCmbCardTypeList()
 		{
-			Func.Form.Data.ListControl.SetControlData(cmbCardType,new DeviceProtocol().GetOptionList("CHOption","CardType"),false);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCardType,new DeviceProtocol().GetOptionList("CHOption","CardType"),false);
 		}
 		#endregion
 

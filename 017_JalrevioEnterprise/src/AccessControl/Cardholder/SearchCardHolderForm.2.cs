@@ -185,7 +185,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                         System.Windows.Forms.Application.DoEvents();
 
-                        responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).BatchReceiveUserData(intloopid, intdeviceid, dttype: strdevicetype, flag: flag);
+                        responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).BatchReceiveUserData(intloopid, intdeviceid, devicetype: strdevicetype, flag: flag);
 
                         //CD4000-CDI go_next protocol
                         while (responsedate.ReponsePacket.ProtocolError == enumProtocolError.DLE && cntGoNext < 2)
@@ -196,7 +196,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                 flag = enumBatchFlag.GoBackward;
                             }
                             cntGoNext++;
-                            responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).BatchReceiveUserData(intloopid, intdeviceid, dttype: strdevicetype, flag: flag);
+                            responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).BatchReceiveUserData(intloopid, intdeviceid, devicetype: strdevicetype, flag: flag);
                         }
                         // A result of "!" means the device has no more records. This ends the loop
                         // early, even before intResultData * 2 passes are used.
@@ -272,8 +272,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                         for (int i = 0; i < Func.ConvInt(batchReceiveData.fingercount); i++)
                                         {
                                             fingerIdx[i] = "0" + (i + 1);
-                                            responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).ReceiveFingerData(intloopid, intdeviceid, dttype: strdevicetype,
-                                                cardtype: batchReceiveData.iddigit, fingercount: cardNumber, fingerindex: fingerIdx[i]);
+                                            responsedate = SysVariable.ServerConnectionManager.GetConnection(intsiteid).ReceiveFingerData(intloopid, intdeviceid, deviceType: strdevicetype,
+                                                idDigit: batchReceiveData.iddigit, cardID: cardNumber, fpIndex: fingerIdx[i]);
 
                                             // ProcessSucceed is overwritten for each finger. If
                                             // the last finger fails, this card is not saved.
@@ -614,7 +614,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         }
 
         //카드정보 수신부분
-        private List<LocalizableStarMessage> ReceiveBatchIDRead(List<LocalizableStarMessage> msgList, ResponseData responsedate, string devicename, int cnt, out bool bExecute)
+        private List<LocalizableStarMessage> ReceiveBatchIDRead(List<LocalizableStarMessage> msgList, ResponseData responsedate, string devicename, int cnt, out bool bExecute, ErrorListDM errorAdd)
         {
             IPacketResults result = null;
 
@@ -749,6 +749,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 msg.AddMessagePiece("@@Value2", devicename);
                 msgList.Add(msg);
                 bExecute = false;
+                errorAdd.REASON = responsedate.Reason;
+                errorList.Add(errorAdd);
             }
             return msgList;
         }

@@ -21,6 +21,7 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Enterprise.Common.Popup;
 
 //인터그라피스

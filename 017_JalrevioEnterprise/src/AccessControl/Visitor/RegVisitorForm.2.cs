@@ -419,7 +419,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
             // 방문이력
             this.dgridVisitorHistory.DataSource = null;
             InitVisitorHistoryGrid();
-            Localize.LocalizeGrid(SysVariable.Localizer, this.dgridVisitorHistory);
+            Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, this.dgridVisitorHistory);
 
             // 표찰인쇄
             this.gridBadge.DataSource = null;

@@ -16,6 +16,7 @@ using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Functions;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.Data;

@@ -17,6 +17,7 @@ using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Functions.Form;
 using Jalrevio.Functions.Form.DisplayLayout;
 using Jalrevio.Forms;

@@ -46,5 +46,113 @@ namespace Jalrevio.Enterprise.Management.SyncData {
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// Creates the controls the form declares (the designer layout is not in the tree): tab pages on
+        /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
+        /// no code subscribes (named control_Event).
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlDesignerFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.tabDevice = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+            this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.grdSync_C = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ttlDevice_C = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlSync_C = new Jalrevio.Forms.StarControls.Titler();
+            this.treeKind_C = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.btnSearch_C = new Infragistics.Win.Misc.UltraButton();
+            this.optDirection_C = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
+            this.grdResult_C = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ttlResult_C = new Jalrevio.Forms.StarControls.Titler();
+            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.grdSync_B = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ttlDevice_B = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlSync_B = new Jalrevio.Forms.StarControls.Titler();
+            this.treeKind_B = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.btnSearch_B = new Infragistics.Win.Misc.UltraButton();
+            this.optDirection_B = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
+            this.grdResult_B = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.ttlResult_B = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlOption_C = new Jalrevio.Forms.StarControls.Titler();
+            this.ttlOption_B = new Jalrevio.Forms.StarControls.Titler();
+            this.lstDesc_C = new Infragistics.Win.UltraWinListView.UltraListView();
+            this.lstDesc_B = new Infragistics.Win.UltraWinListView.UltraListView();
+            this.btnNext_C = new Infragistics.Win.Misc.UltraButton();
+            this.btnPrev_C = new Infragistics.Win.Misc.UltraButton();
+            this.lblTitle_C = new Infragistics.Win.Misc.UltraLabel();
+            this.btnPrev_B = new Infragistics.Win.Misc.UltraButton();
+            this.btnNext_B = new Infragistics.Win.Misc.UltraButton();
+            this.lblTitle_B = new Infragistics.Win.Misc.UltraLabel();
+            this.SuspendLayout();
+            this.tabDevice.Name = "tabDevice";
+            this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
+            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.grdSync_C.Name = "grdSync_C";
+            this.ttlDevice_C.Name = "ttlDevice_C";
+            this.ttlSync_C.Name = "ttlSync_C";
+            this.treeKind_C.Name = "treeKind_C";
+            this.btnSearch_C.Name = "btnSearch_C";
+            this.optDirection_C.Name = "optDirection_C";
+            this.grdResult_C.Name = "grdResult_C";
+            this.ttlResult_C.Name = "ttlResult_C";
+            this.ultraTabPageControl2.Name = "ultraTabPageControl2";
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.grdSync_B.Name = "grdSync_B";
+            this.ttlDevice_B.Name = "ttlDevice_B";
+            this.ttlSync_B.Name = "ttlSync_B";
+            this.treeKind_B.Name = "treeKind_B";
+            this.btnSearch_B.Name = "btnSearch_B";
+            this.optDirection_B.Name = "optDirection_B";
+            this.grdResult_B.Name = "grdResult_B";
+            this.ttlResult_B.Name = "ttlResult_B";
+            this.ttlOption_C.Name = "ttlOption_C";
+            this.ttlOption_B.Name = "ttlOption_B";
+            this.lstDesc_C.Name = "lstDesc_C";
+            this.lstDesc_B.Name = "lstDesc_B";
+            this.btnNext_C.Name = "btnNext_C";
+            this.btnPrev_C.Name = "btnPrev_C";
+            this.lblTitle_C.Name = "lblTitle_C";
+            this.btnPrev_B.Name = "btnPrev_B";
+            this.btnNext_B.Name = "btnNext_B";
+            this.lblTitle_B.Name = "lblTitle_B";
+            this.tabDevice.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.tabDevice.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.tabDevice.Controls.Add(this.ultraTabPageControl1);
+            this.tabDevice.Controls.Add(this.ultraTabPageControl2);
+            Infragistics.Win.UltraWinTabControl.UltraTab tabDeviceTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabDeviceTab1.TabPage = this.ultraTabPageControl1;
+            tabDeviceTab1.Text = "ultraTabPageControl1";
+            Infragistics.Win.UltraWinTabControl.UltraTab tabDeviceTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            tabDeviceTab2.TabPage = this.ultraTabPageControl2;
+            tabDeviceTab2.Text = "ultraTabPageControl2";
+            this.tabDevice.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabDeviceTab1, tabDeviceTab2 });
+            this.tabDevice.Size = new System.Drawing.Size(900, 60);
+            this.pnlDesignerFlow.AutoScroll = true;
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlDesignerFlow.Name = "pnlDesignerFlow";
+            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.tabDevice, this.grdSync_C, this.ttlDevice_C, this.ttlSync_C,
+            this.treeKind_C, this.btnSearch_C, this.optDirection_C, this.grdResult_C,
+            this.ttlResult_C, this.grdSync_B, this.ttlDevice_B, this.ttlSync_B,
+            this.treeKind_B, this.btnSearch_B, this.optDirection_B, this.grdResult_B,
+            this.ttlResult_B, this.ttlOption_C, this.ttlOption_B, this.lstDesc_C,
+            this.lstDesc_B, this.btnNext_C, this.btnPrev_C, this.lblTitle_C,
+            this.btnPrev_B, this.btnNext_B, this.lblTitle_B
+            });
+            // 
+            // SyncInfoDeviceForm
+            // 
+            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this.Name = "SyncInfoDeviceForm";
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
     }
 }

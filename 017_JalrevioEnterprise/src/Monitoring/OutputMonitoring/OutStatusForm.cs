@@ -23,6 +23,7 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 
 using Jalrevio.Device.Server;
 
@@ -123,6 +124,14 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
         /// IO 상태 IO 명령응답 메시지큐 처리 스레드시 폼종료에따른 스레드 종료플래그
         /// </summary>
         private int m_nIOStatusThreadStopFlag = 1;
+
+        private DataSet _dsDoorStatus;
+        private DataSet _dsOutputStatus;
+        private DataSet _dsInputStats;
+        private bool _gridActivated;
+        private bool _listviewActivated;
+        private int iErrCnt;
+        private int iScsCnt;
         #endregion
 
         public OutStatusForm()

@@ -7,6 +7,7 @@ using Jalrevio.Data;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;

@@ -7,6 +7,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     using Jalrevio.Enterprise;
     using Jalrevio.Enterprise.BaseForms;
     using Jalrevio.Enterprise.Functions.Data;
+    using Convert = System.Convert;
     using Jalrevio.Enterprise.Sockets;
     using Jalrevio.Enterprise.Visitor;
     using Jalrevio.Functions;

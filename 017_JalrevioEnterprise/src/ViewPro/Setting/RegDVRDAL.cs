@@ -5,6 +5,7 @@ using Jalrevio.Enterprise.Action;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
 using static Jalrevio.Data.XmlFileManager;
+using StarXmlFileManager = Jalrevio.Data.XmlFileManager;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Functions;

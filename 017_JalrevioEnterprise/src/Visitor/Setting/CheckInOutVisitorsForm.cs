@@ -307,28 +307,28 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
         private void FillCmbCheckInOutMode()
         {
-            List<OptionData> optList = new DeviceProtocol().GetOptionList("CInOutMode", "CheckInOutMode");
+            DataTable optList = new DeviceProtocol().GetOptionList("CInOutMode", "CheckInOutMode");
             ListControl.SetControlData(cmbMode, optList, false);
             InitReaderDevice();
         }
 
         private void FillSearchType()
         {
-            List<OptionData> optList = new DeviceProtocol().GetOptionList("BInOutSearch", "CheckInOut");
+            DataTable optList = new DeviceProtocol().GetOptionList("BInOutSearch", "CheckInOut");
             ListControl.SetControlData(cmbSearchType, optList, false);
             cmbSearchType.SelectedIndex = 0;
         }
 
         private void FillCmbBarCodeReader()
         {
-            List<OptionData> optList = new DeviceProtocol().GetOptionList("BVisitDBbar1", "VisitDBbar1");
+            DataTable optList = new DeviceProtocol().GetOptionList("BVisitDBbar1", "VisitDBbar1");
             ListControl.SetControlData(cmbBarCode, optList, false);
             cmbBarCode.SelectedIndex = 0;
         }
 
         private void FillCmb2DBarCodeReader()
         {
-            List<OptionData> optList = new DeviceProtocol().GetOptionList("BVisitDBbar2", "VisitDBbar2");
+            DataTable optList = new DeviceProtocol().GetOptionList("BVisitDBbar2", "VisitDBbar2");
             ListControl.SetControlData(cmbBarCode, optList, false);
             cmbBarCode.SelectedIndex = 0;
         }

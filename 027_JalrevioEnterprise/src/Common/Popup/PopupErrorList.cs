@@ -11,6 +11,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Data;
+using Convert = System.Convert;
 using Jalrevio.Forms;
 using Jalrevio.Forms.StarControls;
 using Jalrevio.Functions;

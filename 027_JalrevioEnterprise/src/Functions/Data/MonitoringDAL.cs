@@ -32,7 +32,7 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                 // A missing row gives a null scalar, which converts to 0. Any exception also
                 // returns 0, so callers cannot tell "not found" from "failed".
-                return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(_getInputType, paramlist));
+                return System.Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(_getInputType, paramlist));
             }
             catch (Exception ex)
             { return 0;}

@@ -7,6 +7,12 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
 	{
 		All = 0,			
 		BuildingFloor = 1,	
-		Zone = 2			
+		Zone = 2,
+		// Names the plan forms and DALs use: a Common (whole-site) plan is the region "all"
+		// (BLFID NULL, every floor), a floor plan is a building-floor region.
+		Common = All,
+		WholePlan = All,
+		Building = All,
+		Floor = BuildingFloor
 	}
 }

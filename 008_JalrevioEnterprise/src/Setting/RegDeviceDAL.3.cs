@@ -1,0 +1,219 @@
+// The query and save methods of RegDeviceDAL that the device, door, input and reader-point forms call
+// (the SQL constants of RegDeviceDAL.2.cs plus the few statements below), and the default-copy steps
+// its Insert/Update run.
+using System;
+using System.Data;
+using System.Data.OleDb;
+
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Functions;
+
+using static Jalrevio.Enterprise.SysVariable;
+
+namespace Jalrevio.Enterprise.Setting
+{
+    public sealed partial class RegDeviceDAL
+    {
+        #region SQL
+        private const string _selDeviceIDMax = " SELECT MAX(DEVICEIDX) FROM T_SYS_DEVICE ";
+
+        private const string _getReaderID = " SELECT MAX(READERIDX) FROM T_SYS_DEVICE_DR_RD ";
+
+        private const string _isExitConfig = " SELECT COUNT(*) FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? ";
+        private const string _isExitDefault_In = " SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ? ";
+        private const string _isExitDefault_Reader = " SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? ";
+        private const string _isExitDefault_Out = " SELECT COUNT(*) FROM T_SYS_DEVICE_OUT WHERE DEVICEIDX = ? ";
+        private const string _isExitDefault_InOut = " SELECT COUNT(*) FROM T_SYS_DEVICE_IN_OUT WHERE DEVICEIDX = ? ";
+        private const string _isExitDefault_ReaderOut = " SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT_OUT WHERE DEVICEIDX = ? ";
+        private const string _isExitMacEvent = " SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = ? ";
+
+        private const string _selDeviceTrans = @"
+            SELECT DEV.DEVICEIDX, DEV.SITEID, SIT.SITENAME, DEV.LOOPID, LOP.LOOPNAME, DEV.DEVICEID, DEV.DEVICESECTION,
+                   DEV.DEVICETYPE, DEV.DEVICENAME, DEV.ACTIVE, DEV.DESCRIPTION
+            FROM   T_SYS_DEVICE DEV
+                   LEFT OUTER JOIN T_SYS_SITE SIT ON DEV.SITEID = SIT.SITEID
+                   LEFT OUTER JOIN T_SYS_LOOP LOP ON DEV.LOOPID = LOP.LOOPID
+            WHERE  DEV.DEVICEIDX = ? ";
+
+        private const string _selDeviceOption = " SELECT OPTIONCODE, OPTIONVALUE FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? ";
+
+        private const string _selDeviceList = @"
+            SELECT DEV.DEVICEIDX, DEV.SITEID, DEV.LOOPID, DEV.DEVICEID, DEV.DEVICESECTION, DEV.DEVICETYPE, DEV.DEVICENAME,
+                   DEV.ACTIVE, DEV.DESCRIPTION,
+                   (SELECT MAX(OPTIONVALUE) FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = DEV.DEVICEIDX AND OPTIONCODE = 'Door Type') AS DOORTYPE
+            FROM   T_SYS_DEVICE DEV
+            WHERE  DEV.DEVICEIDX = ? ";
+
+        private const string _selDeviceAddress = " SELECT DEVICEID FROM T_SYS_DEVICE WHERE DEVICEIDX = ? ";
+        private const string _selDoorCount = " SELECT COUNT(*) FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = ? ";
+        private const string _selDeviceInOutReader = " SELECT DEVICEIDX, BOARD, READERBOARD, INPUTBOARD, OUTPUTBOARD FROM T_SYS_DEVICE_INOUTREADER WHERE DEVICEIDX = ? ";
+        private const string _selCommunicationSetting = " SELECT * FROM T_SYS_LOOP WHERE LOOPID = ? ";
+
+        private const string _isExitControllerInfo = " SELECT COUNT(*) FROM T_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? AND OPTIONCONFIG = ? ";
+        private const string _insControllerInfo = " INSERT INTO T_SYS_DEVICE_OPTION(OPTIONVALUE, DEVICEIDX, OPTIONCONFIG) VALUES(?, ?, ?) ";
+        private const string _updControllerInfo = " UPDATE T_SYS_DEVICE_OPTION SET OPTIONVALUE = ? WHERE DEVICEIDX = ? AND OPTIONCONFIG = ? ";
+        #endregion
+
+        private static OleDbParamList Params(params object[] values)
+        {
+            OleDbParamList p = new OleDbParamList();
+            for (int i = 0; i < values.Length; i++)
+                p.Add(new OleDbParameter("p" + i, values[i] is int ? OleDbType.Integer : OleDbType.VarWChar)).Value = values[i];
+            return p;
+        }
+
+        #region Read
+        /// <summary>
+        /// The device's row (site, loop and their names, address, type, name) with one more column per stored
+        /// option of STD_SYS_DEVICE_OPTION, named after the option code without spaces ('Door Type' gives
+        /// DoorType, 'Card Memory' CardMemory...). The lift schedule and keypad options are also given under the
+        /// names the send code reads (LiftFloorTimeSchedule, LiftReaderModeTimeSchedule, LiftKeyPadUse).
+        /// </summary>
+        public DataTable selDeviceTransData(int deviceIdx)
+        {
+            DataTable dt = QueryHelper.FillDataTable(_selDeviceTrans, Params(deviceIdx));
+            DataTable options = QueryHelper.FillDataTable(_selDeviceOption, Params(deviceIdx));
+
+            foreach (DataRow option in options.Rows)
+            {
+                string column = Func.ConvStr(option["OPTIONCODE"]).Replace(" ", "");
+                SetOption(dt, column, option["OPTIONVALUE"]);
+                if (column == "LiftFloorTS") SetOption(dt, "LiftFloorTimeSchedule", option["OPTIONVALUE"]);
+                if (column == "LiftReaderModeTS") SetOption(dt, "LiftReaderModeTimeSchedule", option["OPTIONVALUE"]);
+                if (column == "LiftKeypadUsage") SetOption(dt, "LiftKeyPadUse", option["OPTIONVALUE"]);
+            }
+            return dt;
+        }
+
+        private static void SetOption(DataTable dt, string column, object value)
+        {
+            if (column.Length == 0) return;
+            if (!dt.Columns.Contains(column)) dt.Columns.Add(column, typeof(string));
+            foreach (DataRow row in dt.Rows) row[column] = Func.ConvStr(value);
+        }
+
+        public string GetDeviceType(int deviceIdx)
+        {
+            return Func.ConvStr(QueryHelper.ExecuteScalar(_getDeviceType, Params(deviceIdx)));
+        }
+
+        public DataTable GetDeviceList(int deviceIdx)
+        {
+            return QueryHelper.FillDataTable(_selDeviceList, Params(deviceIdx));
+        }
+
+        public int getDeviceCnt()
+        {
+            return Func.ConvInt(QueryHelper.ExecuteScalar(_selDeviceCnt));
+        }
+
+        /// <summary>Number of active LX controllers (CN3..CN6), as text.</summary>
+        public string GetDevice_LX_CNT()
+        {
+            return Func.ConvStr(QueryHelper.ExecuteScalar(_getDevice_LX_CNT, Params(1)));
+        }
+
+        /// <summary>All model codes (VALUE, TEXT); the filter value must be "A".</summary>
+        public DataTable SelectAllDeviceType(string all)
+        {
+            return QueryHelper.FillDataTable(string.Format(_selectAllDeviceType, SysEnv.Application.LanguageType), Params(all));
+        }
+
+        /// <summary>Bio readers (VALUE = DEVICEIDX, TEXT = DEVICENAME); the filter value must be "B".</summary>
+        public DataTable SelectDeviceBio(string bio)
+        {
+            return QueryHelper.FillDataTable(_selectDeviceBio, Params(bio));
+        }
+
+        /// <summary>Model codes of one device section ("C" controller, "B" bio reader).</summary>
+        public DataTable SelectDeviceType(string section)
+        {
+            return QueryHelper.FillDataTable(string.Format(_selectDeviceType, SysEnv.Application.LanguageType), Params(section));
+        }
+
+        public int GetDeviceAddress(int deviceIdx)
+        {
+            return Func.ConvInt(QueryHelper.ExecuteScalar(_selDeviceAddress, Params(deviceIdx)));
+        }
+
+        public int getDoorcount(int deviceIdx)
+        {
+            return Func.ConvInt(QueryHelper.ExecuteScalar(_selDoorCount, Params(deviceIdx)));
+        }
+
+        public DataTable getEventPriority(int deviceIdx)
+        {
+            return QueryHelper.FillDataTable(_getEventPriority, Params(deviceIdx));
+        }
+
+        public DataTable getEventSaveType(int deviceIdx)
+        {
+            return QueryHelper.FillDataTable(_getEventSaveType, Params(deviceIdx));
+        }
+
+        public DataTable SelectDeviceInOutReader(int deviceIdx)
+        {
+            return QueryHelper.FillDataTable(_selDeviceInOutReader, Params(deviceIdx));
+        }
+
+        public DataTable GetCommunicationSettingList(int loopId)
+        {
+            return QueryHelper.FillDataTable(_selCommunicationSetting, Params(loopId));
+        }
+
+        /// <summary>True when another device of the same site and loop already has the address.</summary>
+        public bool IsExistDeviceAddr(DeviceDM deviceData)
+        {
+            return QueryHelper.FillDataTable(_chkDeviceAddr, Params(deviceData.SiteId, deviceData.LoopId, deviceData.DeviceAddress)).Rows.Count > 0;
+        }
+
+        public bool IsExistDeviceName(string deviceName)
+        {
+            return QueryHelper.FillDataTable(_chkDeviceName, Params(deviceName)).Rows.Count > 0;
+        }
+        #endregion
+
+        #region Save
+        /// <summary>Stores one controller value read from the device (T_SYS_DEVICE_OPTION), inserting the row when it is missing.</summary>
+        public void SaveControllerInfo(int deviceIdx, string optionConfig, string optionValue)
+        {
+            int count = Func.ConvInt(QueryHelper.ExecuteScalar(_isExitControllerInfo, Params(deviceIdx, optionConfig)));
+            QueryHelper.ExecuteNonQuery(count > 0 ? _updControllerInfo : _insControllerInfo, Params(optionValue ?? "", deviceIdx, optionConfig));
+        }
+
+        /// <summary>Copies the default input-to-output links of the device's type and door type, when the device has none.</summary>
+        private void SaveDeviceInOutDef(OleDbTransaction transaction, DeviceDM deviceData)
+        {
+            CopyDefaults(transaction, deviceData, _isExitDefault_InOut, _insRegDeviceInOutDef);
+        }
+
+        /// <summary>Copies the default reader-point-to-output links, when the device has none.</summary>
+        private void SaveDeviceReaderOutDef(OleDbTransaction transaction, DeviceDM deviceData)
+        {
+            CopyDefaults(transaction, deviceData, _isExitDefault_ReaderOut, _insRegDeviceReaderOutDef);
+        }
+
+        private void CopyDefaults(OleDbTransaction transaction, DeviceDM deviceData, string countSql, string insertSql)
+        {
+            int count = Func.ConvInt(QueryHelper.ExecuteScalar(transaction, countSql, Params(deviceData.DeviceId)));
+            if (count == 0)
+                QueryHelper.ExecuteNonQuery(transaction, string.Format(insertSql, deviceData.DeviceId), Params(deviceData.DeviceType, deviceData.DoorType));
+        }
+
+        /// <summary>Stores the event priorities and save types of the device (T_SYS_DEVICE_ALARM), one row per event.</summary>
+        private void SaveMACEvent(OleDbTransaction transaction, DeviceDM deviceData)
+        {
+            if (deviceData.DeviceEventDic == null) return;
+
+            foreach (DeviceEventDM deviceEvent in deviceData.DeviceEventDic.Values)
+            {
+                int count = Func.ConvInt(QueryHelper.ExecuteScalar(transaction, _isExitMacEvent, Params(deviceData.DeviceId, deviceEvent.AlarmID)));
+                if (count > 0)
+                    QueryHelper.ExecuteNonQuery(transaction, _updMACEvent, Params(deviceEvent.Priority, deviceEvent.SaveType, deviceData.DeviceId, deviceEvent.AlarmID));
+                else
+                    QueryHelper.ExecuteNonQuery(transaction, _insMacEvent, Params(deviceData.DeviceId, deviceEvent.AlarmID, deviceEvent.Priority, deviceEvent.SaveType));
+            }
+        }
+        #endregion
+    }
+}

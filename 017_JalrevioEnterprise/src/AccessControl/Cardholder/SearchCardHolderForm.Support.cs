@@ -1,0 +1,215 @@
+// Members of SearchCardHolderForm that its pieces use and none of them declares: the send logs
+// and error list, the batch-receive state, the fingerprint template conversions and the
+// handlers the designer and Dispose name.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTree;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise.Common;
+using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Forms;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.AccessControl.Cardholder
+{
+	public partial class SearchCardHolderForm
+	{
+		public struct NGN_FDA_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
+			public byte[] FDATemplate;
+		}
+
+		public struct NGN_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
+			public byte[] Template;
+		}
+
+		/// <summary>The device picked in the device tree for the batch receive.</summary>
+		private struct stDeviceConfig
+		{
+			public int deviceidx;
+			public int siteid;
+			public int loopid;
+			public int deviceid;
+			public string devicename;
+			public string devicetype;
+		}
+
+		private stDeviceConfig deviceConfig;
+		private List<ErrorListDM> errorList = new List<ErrorListDM>();
+		private CardHolderDM cardholderDM = new CardHolderDM();
+		private CardHolderDAL cardholderDAL = new CardHolderDAL();
+		private CardHolderDM.BatchReceiveUserData batchReceiveData;
+		private CardHolderDM.CardFingerRead stCardFingerRead;
+		private Dictionary<string, string> dic2MacIndexFpData = new Dictionary<string, string>();
+
+		/// <summary>
+		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
+		/// with the reason. gubun "0" is an unregistration, any other value a registration.
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM)
+		{
+			if (response == null || response.Reason == "Reason_NotUsed")
+				return msgList;
+
+			LocalizableStarMessage msg;
+			if (response.Succeed || response.ErrCode == "C")
+			{
+				iScsCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+			}
+			else
+			{
+				iErrCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
+				if (errDM != null)
+				{
+					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
+					errDM.REASON = response.Reason;
+					errorList.Add(errDM);
+				}
+			}
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A card left out of the send because today is outside its period of use.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
+		{
+			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+			msg.AddMessagePiece("@@Value", cardNo, true);
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A device whose site is not connected: counted as failed.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+		{
+			if (!result)
+			{
+				iErrCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
+				msg.AddMessagePiece("@@Value1", SITE_ID);
+				msg.AddMessagePiece("@@Value2", strLangCode, true);
+				msg.AddMessagePiece("@@ActionName", strGB, true);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>The person's two first fingers as the template block a reader takes.</summary>
+		private string EncryptBioData2DeviceWithOutMac1000(int psnid)
+		{
+			return FDATemplate.Join(FDATemplate.CodeValues(cardholderDAL.GetPsnFingerPrintInfoInSearch(psnid)));
+		}
+
+		/// <summary>Fills dic2MacIndexFpData with the person's fingers (index to SDK template) for MAC1000 readers.</summary>
+		private void EncryptBioData2DeviceWithMac1000(int psnid)
+		{
+			dic2MacIndexFpData.Clear();
+			foreach (string codeValue in FDATemplate.CodeValues(cardholderDAL.GetPsnFingerPrintInfoInSearch(psnid)))
+			{
+				NGN_FDA_TEMPLATE fda;
+				NGN_TEMPLATE sdk;
+				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(codeValue), FDATemplate.FDA_SIZE);
+				sdk.Template = new byte[FDATemplate.SDK_SIZE];
+				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
+				dic2MacIndexFpData[FDATemplate.Index(codeValue)] = FDATemplate.Encrypt(sdk.Template);
+			}
+		}
+
+		/// <summary>A MAC1000 reader's SDK template turned into a stored FDA template (without index).</summary>
+		private string Convert2FDATemplate(string fingerData)
+		{
+			NGN_TEMPLATE sdk;
+			NGN_FDA_TEMPLATE fda;
+			sdk.Template = FDATemplate.Fit(FDATemplate.Decrypt(fingerData), FDATemplate.SDK_SIZE);
+			fda.FDATemplate = new byte[FDATemplate.FDA_SIZE];
+			NGN_ConvertToFDATemplate(ref sdk, ref fda);
+			return FDATemplate.Encrypt(fda.FDATemplate);
+		}
+
+		private string[] DivFDATemplate(string fingerData)
+		{
+			return FDATemplate.Divide(fingerData);
+		}
+
+		/// <summary>The received cards are filed under the chosen company and access group: both must be chosen.</summary>
+		private bool ChkSelectCmpAcgGroupForBatchReceive()
+		{
+			if (Func.ConvInt(cmbCompany.Value) <= 0 || cmbAccessGroup.Value == null)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizableMessage("Wrn_Company_NotChoice"));
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>Reads the template of one finger answer into stCardFingerRead.</summary>
+		private List<LocalizableStarMessage> ResultReceiveFingerData(List<LocalizableStarMessage> msgList, ResponseData response, string cardNo, string deviceName, out bool bExecute)
+		{
+			bExecute = response != null && response.Succeed;
+			if (bExecute)
+			{
+				CardholderReceive.ReadFinger(response, ref stCardFingerRead);
+			}
+			else
+			{
+				_RerrCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed", response == null ? string.Empty : response.Reason);
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>Entering the device tree takes its active device node as the device of the batch receive.</summary>
+		private void treeDevice_Enter(object sender, EventArgs e)
+		{
+			UltraTreeNode node = treeDevice.ActiveNode;
+			if (node == null || node.Key == null)
+				return;
+			selectNode = node;
+			int deviceIdx;
+			if (!int.TryParse(node.Key, out deviceIdx))
+				return;
+			DataTable dt = cardholderDAL.selDeviceInfo(deviceIdx);
+			if (dt.Rows.Count == 0)
+				return;
+			DataRow dr = dt.Rows[0];
+			deviceConfig.deviceidx = Func.ConvInt(dr["DEVICEIDX"]);
+			deviceConfig.siteid = Func.ConvInt(dr["SITEID"]);
+			deviceConfig.loopid = Func.ConvInt(dr["LOOPID"]);
+			deviceConfig.deviceid = Func.ConvInt(dr["DEVICEID"]);
+			deviceConfig.devicename = Func.ConvStr(dr["DEVICENAME"]);
+			deviceConfig.devicetype = Func.ConvStr(dr["DEVICETYPE"]);
+		}
+
+		/// <summary>The company of the application is the company searched.</summary>
+		private void Application_CompanyChanged(object sender, EventArgs e)
+		{
+			cmbCompany.Value = SysEnv.Application.CompanyId;
+		}
+
+		/// <summary>A card read on the desk reader becomes the card number range searched.</summary>
+		private void Application_CardNumberReceived(object sender, EventArgs e)
+		{
+			if (!this.ContainsFocus)
+				return;
+			mkeStartCardNo.Text = SysEnv.Application.CardNumber;
+			mkeEndCardNo.Text = SysEnv.Application.CardNumber;
+		}
+	}
+}

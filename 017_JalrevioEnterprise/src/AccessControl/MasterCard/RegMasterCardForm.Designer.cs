@@ -1,0 +1,255 @@
+namespace Jalrevio.Enterprise.AccessControl.MasterCard
+{
+    public partial class RegMasterCardForm
+    {
+        /// <summary>
+        /// Creates the controls the form declares (the designer layout is not in the tree): tab pages on
+        /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
+        /// no code subscribes (named control_Event).
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlDesignerFlow = new System.Windows.Forms.FlowLayoutPanel();
+            this.dgridMasterCard = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.imgListBio2 = new System.Windows.Forms.ImageList(this.components);
+            this.ultraLabel9 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraButton1 = new Infragistics.Win.Misc.UltraButton();
+            this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxMSTPassword = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.tbxMSTDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel10 = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxMSTNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxMSTName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.cmbCMP = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.ultraTabControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+            this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.titBioInfo = new Jalrevio.Forms.StarControls.Titler();
+            this.lblHamsterDescription = new Infragistics.Win.Misc.UltraLabel();
+            this.btnHamsterCapture = new Infragistics.Win.Misc.UltraButton();
+            this.lblQualityDescription = new Infragistics.Win.Misc.UltraLabel();
+            this.pnlQuality2 = new System.Windows.Forms.Panel();
+            this.pbxStar2A = new System.Windows.Forms.PictureBox();
+            this.pbxStar2B = new System.Windows.Forms.PictureBox();
+            this.pbxStar2C = new System.Windows.Forms.PictureBox();
+            this.pbxStar2D = new System.Windows.Forms.PictureBox();
+            this.pbxStar2E = new System.Windows.Forms.PictureBox();
+            this.lblQuality = new Infragistics.Win.Misc.UltraLabel();
+            this.pnlQuality1 = new System.Windows.Forms.Panel();
+            this.pbxStar1C = new System.Windows.Forms.PictureBox();
+            this.pbxStar1E = new System.Windows.Forms.PictureBox();
+            this.pbxStar1D = new System.Windows.Forms.PictureBox();
+            this.pbxStar1B = new System.Windows.Forms.PictureBox();
+            this.pbxStar1A = new System.Windows.Forms.PictureBox();
+            this.pbxFingerprint1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.pbxFingerprint2 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.rbtnHamsterFingerPrint = new System.Windows.Forms.RadioButton();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.titBiometricRegisterReceive = new Jalrevio.Forms.StarControls.Titler();
+            this.lblFingerReaderDescription = new Infragistics.Win.Misc.UltraLabel();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pbxFinger006 = new System.Windows.Forms.PictureBox();
+            this.dgridHiddenFingerPrintReader = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.rbtnBioReaderFingerPrinter = new System.Windows.Forms.RadioButton();
+            this.rbtnReceiveFingerPrinter = new System.Windows.Forms.RadioButton();
+            this.lblBioInfoUse = new Infragistics.Win.Misc.UltraLabel();
+            this.cmbFPModuleType = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.cmbFPReader = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.lblFgr006SR = new Infragistics.Win.Misc.UltraLabel();
+            this.lblSelectFingerPrintModuleType = new Infragistics.Win.Misc.UltraLabel();
+            this.lblFgr006 = new Infragistics.Win.Misc.UltraLabel();
+            this.btnFPCapture = new Infragistics.Win.Misc.UltraButton();
+            this.btnFingerReceive = new Infragistics.Win.Misc.UltraButton();
+            this.lblFinger006SR = new Infragistics.Win.Misc.UltraLabel();
+            this.lblFinger006 = new Infragistics.Win.Misc.UltraLabel();
+            this.lblBioMetricData = new Infragistics.Win.Misc.UltraLabel();
+            this.tbxBioMetricData = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.titBioInfoManagement = new Jalrevio.Forms.StarControls.Titler();
+            this.lblSelectFingerPrintReader = new Infragistics.Win.Misc.UltraLabel();
+            this.cbxBioInfoUse = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ttlAccessDoor = new Jalrevio.Forms.StarControls.Titler();
+            this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
+            this.lblSelectedDoor = new Infragistics.Win.Misc.UltraLabel();
+            this.treeDeviceB = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.rbtnPinNo = new System.Windows.Forms.RadioButton();
+            this.rbtnCardNo = new System.Windows.Forms.RadioButton();
+            this.pbxHamster = new System.Windows.Forms.PictureBox();
+            this.pnlQuality5 = new System.Windows.Forms.Panel();
+            this.pbxStar5A = new System.Windows.Forms.PictureBox();
+            this.pbxStar5B = new System.Windows.Forms.PictureBox();
+            this.pbxStar5C = new System.Windows.Forms.PictureBox();
+            this.pbxStar5D = new System.Windows.Forms.PictureBox();
+            this.pbxStar5E = new System.Windows.Forms.PictureBox();
+            this.pnlQuality4 = new System.Windows.Forms.Panel();
+            this.pbxStar4A = new System.Windows.Forms.PictureBox();
+            this.pbxStar4B = new System.Windows.Forms.PictureBox();
+            this.pbxStar4C = new System.Windows.Forms.PictureBox();
+            this.pbxStar4D = new System.Windows.Forms.PictureBox();
+            this.pbxStar4E = new System.Windows.Forms.PictureBox();
+            this.pnlQuality3 = new System.Windows.Forms.Panel();
+            this.pbxStar3A = new System.Windows.Forms.PictureBox();
+            this.pbxStar3B = new System.Windows.Forms.PictureBox();
+            this.pbxStar3C = new System.Windows.Forms.PictureBox();
+            this.pbxStar3D = new System.Windows.Forms.PictureBox();
+            this.pbxStar3E = new System.Windows.Forms.PictureBox();
+            this.pbxFingerprint5 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.pbxFingerprint4 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.pbxFingerprint3 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.dgridHiddenFingerPrint = new Infragistics.Win.UltraWinGrid.UltraGrid();
+            this.SuspendLayout();
+            this.dgridMasterCard.Name = "dgridMasterCard";
+            this.ultraLabel9.Name = "ultraLabel9";
+            this.ultraButton1.Name = "ultraButton1";
+            this.ultraLabel3.Name = "ultraLabel3";
+            this.tbxMSTPassword.Name = "tbxMSTPassword";
+            this.tbxMSTDescription.Name = "tbxMSTDescription";
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel10.Name = "ultraLabel10";
+            this.tbxMSTNo.Name = "tbxMSTNo";
+            this.ultraLabel4.Name = "ultraLabel4";
+            this.tbxMSTName.Name = "tbxMSTName";
+            this.ultraTabPageControl1.Name = "ultraTabPageControl1";
+            this.cmbCMP.Name = "cmbCMP";
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.ultraTabControl1.Name = "ultraTabControl1";
+            this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
+            this.ultraTabPageControl2.Name = "ultraTabPageControl2";
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.panel3.Name = "panel3";
+            this.panel2.Name = "panel2";
+            this.titBioInfo.Name = "titBioInfo";
+            this.lblHamsterDescription.Name = "lblHamsterDescription";
+            this.btnHamsterCapture.Name = "btnHamsterCapture";
+            this.lblQualityDescription.Name = "lblQualityDescription";
+            this.pnlQuality2.Name = "pnlQuality2";
+            this.pbxStar2A.Name = "pbxStar2A";
+            this.pbxStar2B.Name = "pbxStar2B";
+            this.pbxStar2C.Name = "pbxStar2C";
+            this.pbxStar2D.Name = "pbxStar2D";
+            this.pbxStar2E.Name = "pbxStar2E";
+            this.lblQuality.Name = "lblQuality";
+            this.pnlQuality1.Name = "pnlQuality1";
+            this.pbxStar1C.Name = "pbxStar1C";
+            this.pbxStar1E.Name = "pbxStar1E";
+            this.pbxStar1D.Name = "pbxStar1D";
+            this.pbxStar1B.Name = "pbxStar1B";
+            this.pbxStar1A.Name = "pbxStar1A";
+            this.pbxFingerprint1.Name = "pbxFingerprint1";
+            this.pbxFingerprint2.Name = "pbxFingerprint2";
+            this.rbtnHamsterFingerPrint.Name = "rbtnHamsterFingerPrint";
+            this.panel1.Name = "panel1";
+            this.titBiometricRegisterReceive.Name = "titBiometricRegisterReceive";
+            this.lblFingerReaderDescription.Name = "lblFingerReaderDescription";
+            this.pictureBox1.Name = "pictureBox1";
+            this.pbxFinger006.Name = "pbxFinger006";
+            this.dgridHiddenFingerPrintReader.Name = "dgridHiddenFingerPrintReader";
+            this.rbtnBioReaderFingerPrinter.Name = "rbtnBioReaderFingerPrinter";
+            this.rbtnReceiveFingerPrinter.Name = "rbtnReceiveFingerPrinter";
+            this.lblBioInfoUse.Name = "lblBioInfoUse";
+            this.cmbFPModuleType.Name = "cmbFPModuleType";
+            this.cmbFPReader.Name = "cmbFPReader";
+            this.lblFgr006SR.Name = "lblFgr006SR";
+            this.lblSelectFingerPrintModuleType.Name = "lblSelectFingerPrintModuleType";
+            this.lblFgr006.Name = "lblFgr006";
+            this.btnFPCapture.Name = "btnFPCapture";
+            this.btnFingerReceive.Name = "btnFingerReceive";
+            this.lblFinger006SR.Name = "lblFinger006SR";
+            this.lblFinger006.Name = "lblFinger006";
+            this.lblBioMetricData.Name = "lblBioMetricData";
+            this.tbxBioMetricData.Name = "tbxBioMetricData";
+            this.titBioInfoManagement.Name = "titBioInfoManagement";
+            this.lblSelectFingerPrintReader.Name = "lblSelectFingerPrintReader";
+            this.cbxBioInfoUse.Name = "cbxBioInfoUse";
+            this.ultraTabPageControl3.Name = "ultraTabPageControl3";
+            this.ttlAccessDoor.Name = "ttlAccessDoor";
+            this.tableLayoutPanel13.Name = "tableLayoutPanel13";
+            this.lblSelectedDoor.Name = "lblSelectedDoor";
+            this.treeDeviceB.Name = "treeDeviceB";
+            this.panel4.Name = "panel4";
+            this.rbtnPinNo.Name = "rbtnPinNo";
+            this.rbtnCardNo.Name = "rbtnCardNo";
+            this.pbxHamster.Name = "pbxHamster";
+            this.pnlQuality5.Name = "pnlQuality5";
+            this.pbxStar5A.Name = "pbxStar5A";
+            this.pbxStar5B.Name = "pbxStar5B";
+            this.pbxStar5C.Name = "pbxStar5C";
+            this.pbxStar5D.Name = "pbxStar5D";
+            this.pbxStar5E.Name = "pbxStar5E";
+            this.pnlQuality4.Name = "pnlQuality4";
+            this.pbxStar4A.Name = "pbxStar4A";
+            this.pbxStar4B.Name = "pbxStar4B";
+            this.pbxStar4C.Name = "pbxStar4C";
+            this.pbxStar4D.Name = "pbxStar4D";
+            this.pbxStar4E.Name = "pbxStar4E";
+            this.pnlQuality3.Name = "pnlQuality3";
+            this.pbxStar3A.Name = "pbxStar3A";
+            this.pbxStar3B.Name = "pbxStar3B";
+            this.pbxStar3C.Name = "pbxStar3C";
+            this.pbxStar3D.Name = "pbxStar3D";
+            this.pbxStar3E.Name = "pbxStar3E";
+            this.pbxFingerprint5.Name = "pbxFingerprint5";
+            this.pbxFingerprint4.Name = "pbxFingerprint4";
+            this.pbxFingerprint3.Name = "pbxFingerprint3";
+            this.dgridHiddenFingerPrint.Name = "dgridHiddenFingerPrint";
+            this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.ultraTabControl1.Controls.Add(this.ultraTabPageControl1);
+            this.ultraTabControl1.Controls.Add(this.ultraTabPageControl2);
+            this.ultraTabControl1.Controls.Add(this.ultraTabPageControl3);
+            Infragistics.Win.UltraWinTabControl.UltraTab ultraTabControl1Tab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            ultraTabControl1Tab1.TabPage = this.ultraTabPageControl1;
+            ultraTabControl1Tab1.Text = "ultraTabPageControl1";
+            Infragistics.Win.UltraWinTabControl.UltraTab ultraTabControl1Tab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            ultraTabControl1Tab2.TabPage = this.ultraTabPageControl2;
+            ultraTabControl1Tab2.Text = "ultraTabPageControl2";
+            Infragistics.Win.UltraWinTabControl.UltraTab ultraTabControl1Tab3 = new Infragistics.Win.UltraWinTabControl.UltraTab();
+            ultraTabControl1Tab3.TabPage = this.ultraTabPageControl3;
+            ultraTabControl1Tab3.Text = "ultraTabPageControl3";
+            this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { ultraTabControl1Tab1, ultraTabControl1Tab2, ultraTabControl1Tab3 });
+            this.ultraTabControl1.Size = new System.Drawing.Size(900, 60);
+            this.pnlDesignerFlow.AutoScroll = true;
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlDesignerFlow.Name = "pnlDesignerFlow";
+            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.dgridMasterCard, this.ultraLabel9, this.ultraButton1, this.ultraLabel3,
+            this.tbxMSTPassword, this.tbxMSTDescription, this.ultraLabel1, this.ultraLabel10,
+            this.tbxMSTNo, this.ultraLabel4, this.tbxMSTName, this.cmbCMP,
+            this.ultraTabControl1, this.titBioInfo, this.lblHamsterDescription, this.btnHamsterCapture,
+            this.lblQualityDescription, this.pbxStar2A, this.pbxStar2B, this.pbxStar2C,
+            this.pbxStar2D, this.pbxStar2E, this.lblQuality, this.pbxStar1C,
+            this.pbxStar1E, this.pbxStar1D, this.pbxStar1B, this.pbxStar1A,
+            this.pbxFingerprint1, this.pbxFingerprint2, this.rbtnHamsterFingerPrint, this.titBiometricRegisterReceive,
+            this.lblFingerReaderDescription, this.pictureBox1, this.pbxFinger006, this.dgridHiddenFingerPrintReader,
+            this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.lblBioInfoUse, this.cmbFPModuleType,
+            this.cmbFPReader, this.lblFgr006SR, this.lblSelectFingerPrintModuleType, this.lblFgr006,
+            this.btnFPCapture, this.btnFingerReceive, this.lblFinger006SR, this.lblFinger006,
+            this.lblBioMetricData, this.tbxBioMetricData, this.titBioInfoManagement, this.lblSelectFingerPrintReader,
+            this.cbxBioInfoUse, this.ttlAccessDoor, this.lblSelectedDoor, this.treeDeviceB,
+            this.rbtnPinNo, this.rbtnCardNo, this.pbxHamster, this.pbxStar5A,
+            this.pbxStar5B, this.pbxStar5C, this.pbxStar5D, this.pbxStar5E,
+            this.pbxStar4A, this.pbxStar4B, this.pbxStar4C, this.pbxStar4D,
+            this.pbxStar4E, this.pbxStar3A, this.pbxStar3B, this.pbxStar3C,
+            this.pbxStar3D, this.pbxStar3E, this.pbxFingerprint5, this.pbxFingerprint4,
+            this.pbxFingerprint3, this.dgridHiddenFingerPrint
+            });
+            // 
+            // RegMasterCardForm
+            // 
+            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this.Name = "RegMasterCardForm";
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
+    }
+}

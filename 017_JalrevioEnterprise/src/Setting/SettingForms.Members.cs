@@ -1,0 +1,156 @@
+// Members of the device setting forms that none of their pieces declares: the working fields their steps read
+// and write (sizes and steps of the memory editors, the selected device, counters of the send logs, the
+// combo texts), ConvertLength, the send-log builders of RegDeviceForm, and the constructor
+// RegReaderPointForm calls to open RegReaderPointReceiveForm.
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Jalrevio.Device.Server;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.Setting
+{
+    /// <summary>Zero-padding of codes and numbers shown in the combos ("7", 2 gives "07").</summary>
+    internal static class SettingFormText
+    {
+        public static string ConvertLength(string value, int length)
+        {
+            return (value ?? "").PadLeft(length, '0');
+        }
+    }
+
+    partial class RegDeviceForm
+    {
+        private int CardMemoryGep;
+        private int TranMemoryGep;
+        private int CardMemory_MinValue;
+        private int CardMemory_MaxValue;
+        private int TranMemory_MinValue;
+        private int TranMemory_MaxValue;
+        private int m_deviceIDX;
+        private string m_deviceType = string.Empty;
+        /// <summary>Set while a save runs its send, so that the send asks no second confirmation.</summary>
+        private bool m_flagSaveSend;
+        private int iQryCnt;
+        private static int iErrCnt;
+        private static int iScsCnt;
+
+        private string _Disable = "Disable";
+        private string _Enable = "Enable";
+        private string _Normal = "Normal";
+        private string _Extention = "Extention";
+        private string _Status = "Status";
+        private string _CardNo = "Card No";
+        private string _UseManually = "Use Manually";
+        private string _UseAutomatically = "Use Automatically";
+
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+
+    partial class RegDeviceReceiveForm
+    {
+        private string m_siteID = 0.ToString();
+        private string m_loopID = 0.ToString();
+        private string m_deviceName = string.Empty;
+
+        private string _Disable = "Disable";
+        private string _Enable = "Enable";
+        private string _Normal = "Normal";
+        private string _Extention = "Extention";
+        private string _Status = "Status";
+        private string _CardNo = "Card No";
+        private string _UseManually = "Use Manually";
+        private string _UseAutomatically = "Use Automatically";
+
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+
+    partial class RegInputForm
+    {
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+
+    partial class RegInputReceiveForm
+    {
+        private readonly string InputItem_Local = "LOCAL";
+        private readonly string InputItem_Serial = "SERIAL";
+        private readonly string InputItem_Network = "NETWORK";
+        private string m_deviceType = string.Empty;
+
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+
+    partial class RegReaderPointForm
+    {
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+
+    partial class RegReaderPointReceiveForm
+    {
+        private int m_siteID;
+        private int m_loopID;
+        private int m_deviceID;
+        private int m_deviceIDX;
+        private string m_deviceType = string.Empty;
+        private int m_inputNo;
+        private int m_IcnGroupID;
+        private static int iErrCnt;
+        private static int iScsCnt;
+        private ImageList InputImageList;
+        private ImageList OutputImageList;
+        private readonly string InputItem_Local = "LOCAL";
+        private readonly string InputItem_Serial = "SERIAL";
+        private readonly string InputItem_Network = "NETWORK";
+
+        /// <summary>Opens the reader-point settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
+        public RegReaderPointReceiveForm(DeviceDM dm)
+        {
+            m_siteID = dm.SiteId;
+            m_loopID = dm.LoopId;
+            m_deviceID = new RegDeviceDAL().GetDeviceAddress(dm.DeviceIdx);
+            m_deviceIDX = dm.DeviceIdx;
+            m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
+            InitializeComponent();
+
+            // The same set-up as RegReaderPointForm: defaults, option lists, icons; then the
+            // handlers of the input grid and the editors.
+            InitializeControl();
+            FillInputUse();
+            FillTimeScheduleUse();
+            FillPlanUse();
+            FillInputItem();
+            FillInputType();
+            FillSignalType();
+            InitializeIconCombo();
+            FillInputImageList();
+
+            DataNew += new Jalrevio.Enterprise.Action.ActionHandler(Form_DataInitialize);
+            grdIn.Click += new System.EventHandler(grdIn_Click);
+            cmbIcon.ValueChanged += new System.EventHandler(cmbIcon_ValueChanged);
+            cmbType.ValueChanged += new System.EventHandler(cmbType_ValueChanged);
+            cmbItem.ValueChanged += new System.EventHandler(cmdItem_ValueChanged);
+            cmbTimeScheduleUse.ValueChanged += new System.EventHandler(cmbTimeScheduleUse_ValueChanged);
+            SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
+        }
+
+        private static string ConvertLength(string value, int length)
+        {
+            return SettingFormText.ConvertLength(value, length);
+        }
+    }
+}
