@@ -1,13 +1,15 @@
 // Stand-in for the COM connection-point plumbing of the XNS SDK OCXs: the one connection point of a control's
 // source interface. Sinks are advised and unadvised by cookie as COM does; events reach them on the thread
-// that created the control (posted through its synchronization context, as an ActiveX control posts its
-// events through its window), or at once on the calling thread where that thread has none.
+// that created the control (posted through a hidden window of that thread, as an ActiveX control posts its
+// events through its window; Mono's WindowsFormsSynchronizationContext would post them to the process's first
+// UI thread instead), or at once on the calling thread where that thread has no synchronization context.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace XnsSdk
 {
@@ -15,13 +17,14 @@ namespace XnsSdk
     {
         private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200), CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
         private readonly Dictionary<int, TSink> sinks = new Dictionary<int, TSink>();
-        private readonly SynchronizationContext context = SynchronizationContext.Current;
+        private readonly Control window = SynchronizationContext.Current != null ? new Control() : null;
         private readonly IConnectionPointContainer container;
         private int lastCookie;
 
         public EventSource(IConnectionPointContainer container)
         {
             this.container = container;
+            if (window != null) window.CreateControl();
         }
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
@@ -66,7 +69,7 @@ namespace XnsSdk
                 lock (sinks) current = sinks.Values.ToArray();
                 foreach (TSink sink in current) call(sink);
             };
-            if (context != null) context.Post(fire, null);
+            if (window != null) window.BeginInvoke(fire, new object[] { null });
             else fire(null);
         }
     }
