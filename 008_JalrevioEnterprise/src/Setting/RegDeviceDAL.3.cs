@@ -136,6 +136,12 @@ namespace Jalrevio.Enterprise.Setting
             return Func.ConvInt(QueryHelper.ExecuteScalar(_selDeviceAddress, Params(deviceIdx)));
         }
 
+        /// <summary>The addresses (DEVICEID) used by the other controllers of the site and loop.</summary>
+        public DataTable GetUsedDeviceAddress(int siteId, int loopId, int deviceIdx)
+        {
+            return QueryHelper.FillDataTable(string.Format(_getAddressList, siteId, loopId, deviceIdx));
+        }
+
         public int getDoorcount(int deviceIdx)
         {
             return Func.ConvInt(QueryHelper.ExecuteScalar(_selDoorCount, Params(deviceIdx)));

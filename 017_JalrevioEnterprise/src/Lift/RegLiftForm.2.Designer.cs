@@ -1117,6 +1117,7 @@ namespace Jalrevio.Enterprise.Lift
 
         #endregion
 
+        private System.ComponentModel.IContainer components = null;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabPageSetFloor;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private Infragistics.Win.Misc.UltraLabel lblFloorList;

@@ -1576,6 +1576,7 @@ namespace Jalrevio.Enterprise.Setting
 
         }
 
+        private System.ComponentModel.IContainer components = null;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private Jalrevio.Forms.StarControls.Titler ttlIsUseSet;

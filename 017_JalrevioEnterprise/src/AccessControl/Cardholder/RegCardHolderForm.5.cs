@@ -273,7 +273,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     else
                     {
                         isFail = true;
-                        actionResult = new ActionResult(pollDm.Succeed.GetActionResultString(pollDm.Status));
+                        actionResult = new ActionResult(Func.GetActionResultString(pollDm.Succeed, pollDm.Status));
                         List<LocalizableStarMessage> sl = new List<LocalizableStarMessage>();
                         LocalizableStarMessage m = SysVariable.Localizer.GetLocalizableMessage("Err_Action_Failed", pollDm.Reason);
                         m.AddMessagePiece("@@Value", pollDm.SiteName);

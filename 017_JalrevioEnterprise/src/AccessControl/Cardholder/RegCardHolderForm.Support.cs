@@ -1,0 +1,523 @@
+// Members of RegCardHolderForm that its pieces use and none of them declares: the send logs and
+// error list, the reader answers, the fingerprint capture display (pictures and quality stars),
+// the fingerprint template conversions, and the small grid/combo fills of the tabs.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Common;
+using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.AccessControl.Cardholder
+{
+	public partial class RegCardHolderForm
+	{
+		public struct NGN_FDA_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
+			public byte[] FDATemplate;
+		}
+
+		public struct NGN_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
+			public byte[] Template;
+		}
+
+		private List<ErrorListDM> errorList = new List<ErrorListDM>();
+		private CardHolderDM.CardFingerRead stCardFingerRead;
+		private CardHolderDM.ReceiveCardDataToiMDC stReceiveCardDataToiMDC;
+		private int _cmpid;
+		private string m_psnNo;
+		private int m_FpMaxCnt;
+		private byte[][] m_PSPPhotoFinger;
+		private int[] m_PSPPhotoFingerQuality;
+		private string deviceCardIdSuccessDel;
+		private string deviceCardIdFailDel;
+
+		/// <summary>
+		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
+		/// with the reason. gubun "0" is an unregistration, any other value a registration.
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM = null)
+		{
+			if (response == null || response.Reason == "Reason_NotUsed")
+				return msgList;
+
+			LocalizableStarMessage msg;
+			if (response.Succeed || response.ErrCode == "C")
+			{
+				iScsCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+			}
+			else
+			{
+				iErrCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
+				if (errDM != null)
+				{
+					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
+					errDM.REASON = response.Reason;
+					errorList.Add(errDM);
+				}
+			}
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A card left out of the send because today is outside its period of use.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
+		{
+			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+			msg.AddMessagePiece("@@Value", cardNo, true);
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A device whose site is not connected: counted as failed.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+		{
+			if (!result)
+			{
+				iErrCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
+				msg.AddMessagePiece("@@Value1", SITE_ID);
+				msg.AddMessagePiece("@@Value2", strLangCode, true);
+				msg.AddMessagePiece("@@ActionName", strGB, true);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>Writes one result with its messages to the action log.</summary>
+		private void LogMessageWrite(ActionResult result, List<LocalizableStarMessage> messages, string actionName, string menuId)
+		{
+			result.MenuId = menuId;
+			result.ActionCode = actionName;
+			result.CopyLogMessage(messages);
+			Logger.WriteLog(result);
+		}
+
+		/// <summary>Takes the card record a reader answered into stCardFingerRead.</summary>
+		private List<LocalizableStarMessage> ResultReceiveCardData(List<LocalizableStarMessage> msgList, ResponseData response, string cardid, string devicename, out bool bExecute)
+		{
+			bExecute = response != null && response.Succeed;
+			if (bExecute)
+			{
+				CardholderReceive.ReadCard(response, ref stCardFingerRead);
+			}
+			else
+			{
+				_errCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_CardReceive_Failed", response == null ? string.Empty : response.Reason);
+				msg.AddMessagePiece("@@Value1", devicename);
+				msg.AddMessagePiece("@@Value2", cardid);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>Takes the finger template a reader answered into stCardFingerRead.</summary>
+		private List<LocalizableStarMessage> ResultReceiveFingerData(List<LocalizableStarMessage> msgList, ResponseData response, string devicename, string cardid, out bool bExecute)
+		{
+			bExecute = response != null && response.Succeed;
+			if (bExecute)
+			{
+				CardholderReceive.ReadFinger(response, ref stCardFingerRead);
+			}
+			else
+			{
+				_errCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed", response == null ? string.Empty : response.Reason);
+				msg.AddMessagePiece("@@Value1", devicename);
+				msg.AddMessagePiece("@@Value2", cardid);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>The fingers on the form as the template block a reader takes.</summary>
+		private string EncryptBioData2DeviceWithOutMac1000()
+		{
+			return FDATemplate.Join(arr_strFingerDataCodeValue);
+		}
+
+		/// <summary>The fingers on the form as SDK templates for MAC1000 readers (_fpIndex / _ToMac1000).</summary>
+		private void EncryptBioData2DeviceWithMac1000()
+		{
+			List<string> fingers = new List<string>();
+			if (arr_strFingerDataCodeValue != null)
+				foreach (string codeValue in arr_strFingerDataCodeValue)
+					if (!string.IsNullOrEmpty(codeValue))
+						fingers.Add(codeValue);
+
+			_fpIndex = new string[fingers.Count];
+			_ToMac1000 = new string[fingers.Count];
+			for (int i = 0; i < fingers.Count; i++)
+			{
+				NGN_FDA_TEMPLATE fda;
+				NGN_TEMPLATE sdk;
+				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(fingers[i]), FDATemplate.FDA_SIZE);
+				sdk.Template = new byte[FDATemplate.SDK_SIZE];
+				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
+				_fpIndex[i] = FDATemplate.Index(fingers[i]);
+				_ToMac1000[i] = FDATemplate.Encrypt(sdk.Template);
+			}
+		}
+
+		/// <summary>A MAC1000 reader's SDK template turned into a stored FDA template (without index).</summary>
+		private string Convert2FDATemplate(string fingerData)
+		{
+			NGN_TEMPLATE sdk;
+			NGN_FDA_TEMPLATE fda;
+			sdk.Template = FDATemplate.Fit(FDATemplate.Decrypt(fingerData), FDATemplate.SDK_SIZE);
+			fda.FDATemplate = new byte[FDATemplate.FDA_SIZE];
+			NGN_ConvertToFDATemplate(ref sdk, ref fda);
+			return FDATemplate.Encrypt(fda.FDATemplate);
+		}
+
+		private string[] DivFDATemplate(string fingerData)
+		{
+			return FDATemplate.Divide(fingerData);
+		}
+
+		#region fingerprint display
+
+		private UltraPictureBoxArray FingerPictures
+		{
+			get { return new UltraPictureBoxArray(pbxFingerprint1, pbxFingerprint2, pbxFingerprint3, pbxFingerprint4, pbxFingerprint5); }
+		}
+
+		private PictureBox[] Stars(int finger)
+		{
+			switch (finger)
+			{
+				case 0: return new PictureBox[] { pbxStar1A, pbxStar1B, pbxStar1C, pbxStar1D, pbxStar1E };
+				case 1: return new PictureBox[] { pbxStar2A, pbxStar2B, pbxStar2C, pbxStar2D, pbxStar2E };
+				case 2: return new PictureBox[] { pbxStar3A, pbxStar3B, pbxStar3C, pbxStar3D, pbxStar3E };
+				case 3: return new PictureBox[] { pbxStar4A, pbxStar4B, pbxStar4C, pbxStar4D, pbxStar4E };
+				default: return new PictureBox[] { pbxStar5A, pbxStar5B, pbxStar5C, pbxStar5D, pbxStar5E };
+			}
+		}
+
+		/// <summary>Hides the quality stars of fingers 0 to last.</summary>
+		private void StarArrayClear(int last)
+		{
+			for (int finger = 0; finger <= last && finger < 5; finger++)
+				foreach (PictureBox star in Stars(finger))
+					star.Visible = false;
+		}
+
+		/// <summary>Shows the quality of the captured fingers as 1 to 5 stars (a 0..100 score counts 20 a star).</summary>
+		private void SetFingerQuality(int count)
+		{
+			StarArrayClear(4);
+			for (int finger = 0; m_PSPPhotoFingerQuality != null && finger < count && finger < m_PSPPhotoFingerQuality.Length && finger < 5; finger++)
+			{
+				int quality = m_PSPPhotoFingerQuality[finger];
+				int stars = quality <= 4 ? quality + 1 : (quality + 19) / 20;
+				PictureBox[] row = Stars(finger);
+				for (int s = 0; s < row.Length; s++)
+					row[s].Visible = s < stars;
+			}
+		}
+
+		private void SetFingerQuality()
+		{
+			SetFingerQuality(m_PSPPhotoFingerQuality == null ? 0 : m_PSPPhotoFingerQuality.Length);
+		}
+
+		/// <summary>Hides the finger pictures 1 to count.</summary>
+		private void FPTemplateSetHide(int count)
+		{
+			FingerPictures.Show(count, false);
+		}
+
+		/// <summary>Shows the finger pictures 1 to count.</summary>
+		private void FPTemplateSetVisible(int count)
+		{
+			FingerPictures.Show(count, true);
+		}
+
+		/// <summary>Puts the captured finger images into the finger pictures.</summary>
+		private void SetPicture(byte[][] images)
+		{
+			UltraPictureBoxArray pictures = FingerPictures;
+			for (int i = 0; i < pictures.Length; i++)
+			{
+				byte[] image = images != null && i < images.Length ? images[i] : null;
+				pictures[i].Image = image == null || image.Length == 0 ? null : Image.FromStream(new MemoryStream(image));
+			}
+		}
+
+		/// <summary>Clears the captured fingerprint of fingers 1 to count: pictures, stars and template.</summary>
+		private void ClearBio(int count)
+		{
+			UltraPictureBoxArray pictures = FingerPictures;
+			for (int i = 0; i < count && i < pictures.Length; i++)
+				pictures[i].Image = null;
+			StarArrayClear(count - 1);
+			m_PSPPhotoFinger = null;
+			m_PSPPhotoFingerQuality = null;
+			arr_strFingerDataCodeValue = null;
+			tbxBioMetricData.Text = string.Empty;
+		}
+
+		/// <summary>The finger pictures of the biometric tab as one list.</summary>
+		private struct UltraPictureBoxArray
+		{
+			private readonly Infragistics.Win.UltraWinEditors.UltraPictureBox[] _items;
+
+			public UltraPictureBoxArray(params Infragistics.Win.UltraWinEditors.UltraPictureBox[] items)
+			{
+				_items = items;
+			}
+
+			public int Length { get { return _items.Length; } }
+
+			public Infragistics.Win.UltraWinEditors.UltraPictureBox this[int index] { get { return _items[index]; } }
+
+			public void Show(int count, bool visible)
+			{
+				for (int i = 0; i < count && i < _items.Length; i++)
+					_items[i].Visible = visible;
+			}
+		}
+
+		#endregion
+
+		/// <summary>The biometric controls are usable only while "use biometric" is ticked.</summary>
+		private void CheckBioInfoUse()
+		{
+			bool use = cbxBioInfoUse.Checked;
+			rbtnHamsterFingerPrint.Enabled = use;
+			rbtnBioReaderFingerPrinter.Enabled = use;
+			rbtnReceiveFingerPrinter.Enabled = use;
+			if (use)
+			{
+				CheckRbtnFingerPrint();
+			}
+			else
+			{
+				cmbFPReader.Enabled = false;
+				cmbFPModuleType.Enabled = false;
+				btnHamsterCapture.Enabled = false;
+				btnFPCapture.Enabled = false;
+				btnFingerReceive.Enabled = false;
+			}
+		}
+
+		/// <summary>
+		/// Fills the reader combo from the fingerprint readers of the company (hidden reader grid):
+		/// an empty entry first ("no reader"), then each reader by name. mode 0 lists readers to
+		/// capture on, mode 1 readers to receive from; both are the same readers.
+		/// </summary>
+		private void FingerPrintReader(int mode)
+		{
+			cmbFPReader.Items.Clear();
+			cmbFPReader.Items.Add(string.Empty, string.Empty);
+			DataTable readers = dgridHiddenFingerPrintReader.DataSource as DataTable;
+			if (readers != null)
+				foreach (DataRow row in readers.Rows)
+					cmbFPReader.Items.Add(Func.ConvStr(row["DEVICEIDX"]), Func.ConvStr(row["DEVICENAME"]));
+			cmbFPReader.SelectedIndex = 0;
+		}
+
+		/// <summary>A regular worker takes a work schedule; a shift worker's schedule comes from the shift plan.</summary>
+		private void CheckWorkType()
+		{
+			cmbWorkSchedule.Enabled = rbtnRegular.Checked;
+		}
+
+		/// <summary>Shows the pay type and description of a pay rule.</summary>
+		private void DisplayPayRule(int parid)
+		{
+			DataTable dt = new CardHolderDAL().GetPayRule(parid);
+			if (dt.Rows.Count == 0)
+			{
+				tbxPayType.Text = string.Empty;
+				tbxPayRuleDescription.Text = string.Empty;
+				return;
+			}
+			tbxPayType.Text = Func.ConvStr(dt.Rows[0]["PARTYPE"]);
+			tbxPayRuleDescription.Text = Func.ConvStr(dt.Rows[0]["PARDESCRIPTION"]);
+		}
+
+		/// <summary>The person's events and alarms of the period into the history grid.</summary>
+		private void FillPsnEventAlarmGrid(string eventTypeId, DateTime starttime, DateTime endtime, int psnid)
+		{
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridEventHistory, new CardHolderDAL().GetEventandAlarm(eventTypeId, starttime, endtime, psnid));
+		}
+
+		/// <summary>
+		/// The doors of the access groups and the floors of the elevator groups of the person's
+		/// cards (card grid: ACCESSGROUPID, ELEVATORGROUPID).
+		/// </summary>
+		private void FillAccessGroupElevatorGroupGrid(int psnid)
+		{
+			CardHolderDAL dal = new CardHolderDAL();
+			DataTable doors = null;
+			DataTable floors = null;
+			DataTable cards = dgridCardInfo.DataSource as DataTable;
+			if (cards != null)
+				foreach (DataRow card in cards.Rows)
+				{
+					int acgid = Func.ConvInt(card["ACCESSGROUPID"]);
+					if (acgid > 0)
+						doors = Merge(doors, dal.GetAccessGroupDoorList(_psnCmpid, acgid));
+					int liftGroupId = Func.ConvInt(card["ELEVATORGROUPID"]);
+					if (liftGroupId > 0)
+						floors = Merge(floors, dal.GetElevatorFloor(liftGroupId));
+				}
+			if (doors != null)
+				Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridAcgAvailibleDoor, doors);
+			else if (dgridAcgAvailibleDoor.DataSource is DataTable)
+				((DataTable)dgridAcgAvailibleDoor.DataSource).Clear();
+			if (floors != null)
+				Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridAcgAvailibleDoor1, floors);
+			else if (dgridAcgAvailibleDoor1.DataSource is DataTable)
+				((DataTable)dgridAcgAvailibleDoor1.DataSource).Clear();
+		}
+
+		private static DataTable Merge(DataTable all, DataTable part)
+		{
+			if (all == null)
+				return part;
+			all.Merge(part);
+			return all;
+		}
+
+		/// <summary>Marks the card rows: lost cards red, cards out of use grey.</summary>
+		private void SetRowColor()
+		{
+			foreach (UltraGridRow row in dgridCardInfo.Rows)
+			{
+				if (Convert.ToBoolean(Func.ConvStr(row.Cells["PSCLOSS"].Value) == string.Empty ? false : row.Cells["PSCLOSS"].Value))
+					row.Appearance.ForeColor = Color.Red;
+				else if (!Convert.ToBoolean(Func.ConvStr(row.Cells["PSCUSE"].Value) == string.Empty ? false : row.Cells["PSCUSE"].Value))
+					row.Appearance.ForeColor = Color.Gray;
+				else
+					row.Appearance.ForeColor = Color.Black;
+			}
+		}
+
+		/// <summary>Re-reads the person's cards after a send (revoked numbers cleared) and marks them.</summary>
+		private void CheckCardCount()
+		{
+			if (_psnid <= 0)
+				return;
+			FillPsnCardInfoGrid(_psnid);
+			SetRowColor();
+		}
+
+		/// <summary>The cards of the card table that are in use.</summary>
+		private DataTable AvailableCardSend(DataTable dtCardInfo)
+		{
+			DataTable result = dtCardInfo.Clone();
+			foreach (DataRow row in dtCardInfo.Rows)
+				if (Convert.ToBoolean(row["PSCUSE"]))
+					result.ImportRow(row);
+			return result;
+		}
+
+		/// <summary>
+		/// Plan to show a door on when it stands on several plans: for each priority 1 (highest)
+		/// to 5 the first plan of that priority (Tool option "plan priority", client file; a plan
+		/// without one counts as 3).
+		/// </summary>
+		private Dictionary<int, int> GetPlanPriority(DataTable dt)
+		{
+			Dictionary<int, int> planPriority = new Dictionary<int, int>();
+			Jalrevio.Data.XmlFileManager.StarXmlElementList elements = new Jalrevio.Data.XmlFileManager().GetChildElementList(SysConstant.Path.ClientFile, SysConstant.ClientFileKeys.PlanPriorityElement);
+			if (elements != null)
+				foreach (Jalrevio.Data.XmlFileManager.StarXmlElement element in elements)
+				{
+					int planId, priority;
+					string id, value;
+					if (element.AttributeList.TryGetValue("id", out id) && element.AttributeList.TryGetValue("priority", out value)
+						&& int.TryParse(id, out planId) && int.TryParse(value, out priority))
+						planPriority[planId] = priority;
+				}
+
+			Dictionary<int, int> result = new Dictionary<int, int>();
+			foreach (DataRow row in dt.Rows)
+			{
+				int planId = Func.ConvInt(row["PLANID"]);
+				int priority;
+				if (!planPriority.TryGetValue(planId, out priority))
+					priority = 3;
+				if (!result.ContainsKey(priority))
+					result.Add(priority, planId);
+			}
+			return result;
+		}
+
+		/// <summary>Number of ticked rows of the face grid.</summary>
+		private int getReceiveFaceCount()
+		{
+			int count = 0;
+			DataTable faces = gridFace.DataSource as DataTable;
+			if (faces != null)
+				foreach (DataRow row in faces.Rows)
+					if (row["ISCHECK"] != DBNull.Value && Convert.ToBoolean(row["ISCHECK"]))
+						count++;
+			return count;
+		}
+
+		/// <summary>After a face receive the ticks are taken off and the grid can be ticked again.</summary>
+		private void FaceGridActivationSetting()
+		{
+			DataTable faces = gridFace.DataSource as DataTable;
+			if (faces != null)
+				foreach (DataRow row in faces.Rows)
+					row["ISCHECK"] = false;
+			gridFace.Enabled = true;
+		}
+
+		/// <summary>The receive result column of the face grid shows succeeded (0) / failed (1).</summary>
+		private void SetFaceGridComboList(UltraGrid grid)
+		{
+			if (grid.DisplayLayout.Bands.Count == 0 || !grid.DisplayLayout.Bands[0].Columns.Exists("RECEIVERESULT"))
+				return;
+			ValueList list = new ValueList();
+			list.ValueListItems.Add("0", SysVariable.Localizer.GetLocalizedForm("Cmn_Succeed"));
+			list.ValueListItems.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_Failed"));
+			grid.DisplayLayout.Bands[0].Columns["RECEIVERESULT"].ValueList = list;
+		}
+
+		private bool checkEmailFormat(string email)
+		{
+			return Regex.IsMatch(email.Trim(), @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+		}
+
+		/// <summary>The company lists follow the application's company.</summary>
+		private void Application_CompanyChanged(object sender, EventArgs e)
+		{
+			_cmpid = SysEnv.Application.CompanyId;
+			FillCmbCompany(_cmpid);
+			FillPsnInfoGridCmb(_cmpid);
+		}
+
+		/// <summary>A card read on the desk reader is taken as the card number being entered.</summary>
+		private void Application_CardNumberReceived(object sender, EventArgs e)
+		{
+			if (this.ContainsFocus)
+				tbxCardNo.Text = SysEnv.Application.CardNumber;
+		}
+	}
+}
