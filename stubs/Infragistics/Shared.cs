@@ -41,3 +41,21 @@ namespace Infragistics.Shared
         }
     }
 }
+
+namespace Infragistics.Shared
+{
+    /// <summary>A part of a control that can carry a tag.</summary>
+    public abstract partial class SubObjectBase
+    {
+        public object Tag { get; set; }
+    }
+
+    /// <summary>A part of a control found by its key.</summary>
+    public abstract partial class KeyedSubObjectBase : SubObjectBase
+    {
+        protected KeyedSubObjectBase() { }
+        protected KeyedSubObjectBase(string key) { Key = key; }
+
+        public string Key { get; set; }
+    }
+}

@@ -88,7 +88,7 @@ namespace Infragistics.Win.Misc
             TextAlign = AppearanceHelper.ToContentAlignment(app.TextHAlign, app.TextVAlign, ContentAlignment.TopLeft);
             if (app.FontData.Bold != DefaultableBoolean.Default)
                 Font = new Font(Font, app.FontData.Bold == DefaultableBoolean.True ? Font.Style | FontStyle.Bold : Font.Style & ~FontStyle.Bold);
-            if (app.Image != null) Image = app.Image;
+            if (app.Image is Image) Image = (Image)app.Image;
             Invalidate();
         }
 
@@ -154,7 +154,7 @@ namespace Infragistics.Win.Misc
                 else
                     FlatAppearance.BorderColor = app.BorderColor;
             }
-            if (app.Image != null) Image = app.Image;
+            if (app.Image is Image) Image = (Image)app.Image;
             TextAlign = AppearanceHelper.ToContentAlignment(app.TextHAlign, app.TextVAlign, ContentAlignment.MiddleCenter);
             Invalidate();
         }

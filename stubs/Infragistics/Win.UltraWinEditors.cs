@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A single-line text editor; Value is its text.</summary>
-    public partial class UltraTextEditor : TextBox, ISupportInitialize
+    public partial class UltraTextEditor : TextEditorControlBase, ISupportInitialize
     {
         public event EventHandler ValueChanged;
 
@@ -147,6 +147,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (filling) return;
             value = SelectedIndex >= 0 && SelectedIndex < items.Count ? items[SelectedIndex].DataValue : null;
             ValueChanged?.Invoke(this, EventArgs.Empty);
+            OnSelectionChanged();
         }
 
         public void BeginInit() { }

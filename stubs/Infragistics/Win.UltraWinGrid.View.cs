@@ -38,6 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellFormatting += View_CellFormatting;
             view.RowPostPaint += View_RowPostPaint;
             view.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            HookViewEvents();
             Controls.Add(view);
         }
 
@@ -135,6 +136,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (dc.Visible) lastVisible = dc;
             }
+            ApplyColumnExtras(band);
             if (lastVisible != null && (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn || layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns))
                 lastVisible.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
@@ -347,6 +349,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (Equals(ValueOf(row), value)) return row;
                 return null;
             }
+            set { Value = value != null ? ValueOf(value) : null; }
         }
 
         private object ValueOf(UltraGridRow row)

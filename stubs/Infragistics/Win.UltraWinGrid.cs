@@ -19,13 +19,12 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ColumnStyle { Default = 0, Edit, CheckBox, Color, Date, DateTime, DropDownList, Image }
     public enum Activation { AllowEdit = 0, ActivateOnly, NoEdit, Disabled }
     public enum CellClickAction { Default = 0, Edit, EditAndSelectText, RowSelect, CellSelect }
-    public enum ButtonDisplayStyle { Default = 0, Always, OnMouseEnter, OnCellActivate, OnRowActivate }
     public enum HeaderClickAction { Default = 0, Select, SortSingle, SortMulti, SortMultiSelectExtended }
     public enum AllowColMoving { Default = 0, NotAllowed, WithinBand, WithinGroup }
     public enum SelectType { Default = 0, None, Single, Extended, ExtendedAutoDrag }
     public enum RowSelectorNumberStyle { Default = 0, None, RowIndex, VisibleIndex, ListIndex }
     public enum ScrollStyle { Default = 0, Deferred, Immediate }
-    public enum ScrollBounds { Default = 0, ScrollToLastItem, ScrollToFill }
+    public enum ScrollBounds { Default = 0, ScrollToLastItem, ScrollToFill, None }
     public enum ViewStyleBand { Default = 0, Vertical, Horizontal, OutlookGroupBy }
     public enum AutoFitStyle { Default = 0, None, ResizeAllColumns, ExtendLastColumn }
     public enum Scrollbars { Default = 0, None, Horizontal, Vertical, Both, Automatic }
@@ -471,7 +470,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public partial class UltraGridBand
+    public partial class UltraGridBand : Infragistics.Shared.SubObjectBase
     {
         internal int index;
 
@@ -487,7 +486,6 @@ namespace Infragistics.Win.UltraWinGrid
         public int Index { get { return index; } }
         public UltraGridBand ParentBand { get; internal set; }
         public ColumnsCollection Columns { get; }
-        public object Tag { get; set; }
     }
 
     public partial class ColumnsCollection : IEnumerable
@@ -783,7 +781,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>What is selected in the grid.</summary>
     public partial class Selected
     {
-        internal Selected(UltraGridBase grid) { Rows = new SelectedRowsCollection(); }
+        internal Selected(UltraGridBase grid) { Rows = new SelectedRowsCollection(grid); }
 
         public SelectedRowsCollection Rows { get; }
     }
@@ -791,15 +789,19 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class SelectedRowsCollection : IEnumerable
     {
         private readonly List<UltraGridRow> rows = new List<UltraGridRow>();
+        private readonly UltraGridBase grid;
+
+        internal SelectedRowsCollection(UltraGridBase grid) { this.grid = grid; }
 
         public int Count { get { return rows.Count; } }
         public UltraGridRow this[int index] { get { return rows[index]; } }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
         public IEnumerator GetEnumerator() { return rows.GetEnumerator(); }
 
-        internal void Add(UltraGridRow row) { if (!rows.Contains(row)) rows.Add(row); }
+        public void Add(UltraGridRow row) { if (!rows.Contains(row)) rows.Add(row); grid.ShowSelection(); }
         internal bool Remove(UltraGridRow row) { return rows.Remove(row); }
-        internal void Clear() { rows.Clear(); }
+        public void Clear() { rows.Clear(); grid.ShowSelection(); }
+        public int IndexOf(UltraGridRow row) { return rows.IndexOf(row); }
         internal void Reset(IEnumerable<UltraGridRow> newRows) { rows.Clear(); rows.AddRange(newRows); }
     }
 

@@ -51,6 +51,5 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public int InitialResizeAreaExtent { get; set; }
-        public UltraToolbarsManager ToolbarsManager { get; set; }
     }
 }

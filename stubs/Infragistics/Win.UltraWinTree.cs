@@ -32,7 +32,7 @@ namespace Infragistics.Win.UltraWinTree
             Name = key ?? string.Empty;
         }
 
-        public string Key { get { return Name; } }
+        public string Key { get { return Name; } set { Name = value ?? string.Empty; } }
 
         public bool Expanded
         {
@@ -42,7 +42,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public new TreeNodesCollection Nodes
         {
-            get { return nodes ?? (nodes = new TreeNodesCollection(base.Nodes)); }
+            get { return nodes ?? (nodes = new TreeNodesCollection(base.Nodes) { ParentNode = this }); }
         }
     }
 

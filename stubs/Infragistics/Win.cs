@@ -66,7 +66,7 @@ namespace Infragistics.Win
         private Alpha themedElementAlpha;
         private ImageBackgroundStyle imageBackgroundStyle;
         private object key;
-        private Image image;
+        private object image;
         private readonly FontData fontData = new FontData();
 
         public event EventHandler PropertyChanged;
@@ -100,7 +100,8 @@ namespace Infragistics.Win
         public Alpha ThemedElementAlpha { get { return themedElementAlpha; } set { Set(ref themedElementAlpha, value); } }
         public ImageBackgroundStyle ImageBackgroundStyle { get { return imageBackgroundStyle; } set { Set(ref imageBackgroundStyle, value); } }
         public object Key { get { return key; } set { Set(ref key, value); } }
-        public Image Image { get { return image; } set { Set(ref image, value); } }
+        /// <summary>The image (an Image; other values such as image list indexes are kept but not drawn).</summary>
+        public object Image { get { return image; } set { Set(ref image, value); } }
         public FontData FontData { get { return fontData; } }
 
         /// <summary>Designer form of TextHAlign ("Left", "Center", "Right").</summary>
