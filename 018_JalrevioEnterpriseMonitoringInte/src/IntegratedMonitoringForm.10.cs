@@ -1,4 +1,5 @@
 using System;
+using Jalrevio.Enterprise.Application;
 using System.Data;
 using System.Drawing;
 using System.Threading;

@@ -218,7 +218,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
         {
             // Keeps at most 10 live windows, tracked by camera object id in the order they were
             // opened. Index 0 is always the oldest.
-            AccessControlClient.MgmtClient mcMcClient = new AccessControlClient.MgmtClient();
+            Common.AccessControlClient.MgmtClient mcMcClient = new Common.AccessControlClient.MgmtClient();
             int rst = 0;
 
             bool listFind = false;
@@ -319,7 +319,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
             // Same rules as LivePopupShow, applied to playback windows: at most 10, oldest closed
             // first, a 300 ms pause after each request. The event time is passed to the request
             // and shown in brackets in the title.
-            AccessControlClient.MgmtClient mcMcClient = new AccessControlClient.MgmtClient();
+            Common.AccessControlClient.MgmtClient mcMcClient = new Common.AccessControlClient.MgmtClient();
             int rst = 0;
 
             bool listFind = false;

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using Jalrevio.Enterprise.Application;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
@@ -301,7 +302,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 DataTable dt = gridAlarmEvent.DataSource as DataTable;
 
                 DataRow newRow = dt.NewRow();
-                RecordView eventRecordView = new RecordView();
+                Functions.View.RecordView eventRecordView = new Functions.View.RecordView();
 
                 if (eventData.CardholderData != null)
                 {

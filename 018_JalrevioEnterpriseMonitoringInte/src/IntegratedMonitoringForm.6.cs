@@ -1,5 +1,6 @@
 #region using
 using System;
+using Jalrevio.Enterprise.Application;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

@@ -515,7 +515,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
         private void SetOutputStatus(object state)
         {
-            StatusArgs args = state as StatusArgs;
+            StatusArgs args = (StatusArgs)state;
 
             DataTable dt;
             string strDeviceType = "", strDoorType = "", strDoorNo = "";

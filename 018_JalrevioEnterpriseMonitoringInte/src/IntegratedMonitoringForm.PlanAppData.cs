@@ -528,10 +528,10 @@ WHERE PLNCAM.PLANID=?
             /// </summary>
             public void Localize(ILocalizer localizer)
             {
-                if (_ctmPlanItem_Door != null) { localizer.LocalizeContextMenuStrip(_ctmPlanItem_Door); }
-                if (_ctmPlanItem_Out != null) { localizer.LocalizeContextMenuStrip(_ctmPlanItem_Out); }
-                if (_ctmPlanItem_In != null) { localizer.LocalizeContextMenuStrip(_ctmPlanItem_In); }
-                if (_ctmPlanItem_Camera != null) { localizer.LocalizeContextMenuStrip(_ctmPlanItem_Camera); }
+                if (_ctmPlanItem_Door != null) { Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, _ctmPlanItem_Door); }
+                if (_ctmPlanItem_Out != null) { Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, _ctmPlanItem_Out); }
+                if (_ctmPlanItem_In != null) { Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, _ctmPlanItem_In); }
+                if (_ctmPlanItem_Camera != null) { Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, _ctmPlanItem_Camera); }
             }
 
             #endregion

@@ -1127,6 +1127,8 @@ namespace Jalrevio.Enterprise
         /// they are compile-time values and the array is filled correctly even though the consts
         /// are declared further down.
         /// </summary>
+        /// <summary>POCODE of a card's password in C_PSN_CARDHOLDER_CARD_CONFIG (beside BIOUSE and FINGERDATA).</summary>
+        public const string FDV_IDCONFIG_CODE_PASSWORD = "PASSWORD";
         public readonly static String[] TPSS_DEVICE_TYPE	= {	FGR006, FGR006SR, FINGER006, FINGER006SR, 
                                                             LX006, LX006SR, LX007, LX007SR, FINGER007,
                                                             FINGER007AVR, FINGER007SR, FINGER007SRAVR,

@@ -284,62 +284,6 @@ namespace Jalrevio.Enterprise.Setting
 		{
 		}
 
-		/// <summary>
-		/// 장치 구분 Combo Box Value 값의 변경 값에 따른 장치 타입 Combo DataSouce 변경 이벤트
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		private void cmbDeviceSection_ValueChanged(object sender, System.EventArgs e)
-		{
-			// The type list is cleared even when no section is chosen, so a stale type from an
-			// earlier section cannot stay selectable.
-			this.cmbDeviceType.Items.Clear();
 
-			if(this.cmbDeviceSection.Value != null )
-			{
-				System.Data.DataTable dt = new DataTable();
-				dt = new RegDeviceDAL().SelectDeviceType(this.cmbDeviceSection.Value.ToString());
-				
-				ListControl.SetControlData(this.cmbDeviceType, dt, false);
-				
-				// Controllers ('C') enable every settings tab except the bio tab, and biometric
-				// devices ('B') enable the opposite set. Any other section leaves the tabs in
-				// their current state.
-				if(this.cmbDeviceSection.Value.ToString() == 'C'.ToString())
-				{
-					this.tabMemorySetting.Enabled = true;
-					this.tabFormatSetting.Enabled = true;
-					this.tabInOutSetting.Enabled = true;
-					this.tabCommunicationSetting.Enabled = true;
-					this.tabLCDSetting.Enabled = true;
-					this.tabEtcSetting.Enabled = true;
-					this.tabEventSetting.Enabled = true;
-					this.tabBioSetting.Enabled = false;
-					// 컨트롤러일 경우...
-					if(this.cmbDeviceType != null && this.m_deviceIDX == 0 ) 
-					{
-						this.cmbDeviceType.Value = "C35";
-					}
-				}
-				else
-				{	
-					if(this.cmbDeviceSection.Value.ToString() == 'B'.ToString())
-					{
-						this.tabBioSetting.Enabled = true;
-						this.tabMemorySetting.Enabled = false;
-						this.tabFormatSetting.Enabled = false;
-						this.tabInOutSetting.Enabled = false;
-						this.tabCommunicationSetting.Enabled = false;
-						this.tabLCDSetting.Enabled = false;
-						this.tabEtcSetting.Enabled = false;
-						this.tabEventSetting.Enabled = false;
-						if(this.cmbDeviceType != null && this.m_deviceIDX == 0 ) 
-						{
-							this.cmbDeviceType.Value = "B30";
-						}
-					}
-				}
-			}
-		}
     }
 }

@@ -1927,52 +1927,10 @@ namespace Jalrevio.Enterprise.Setting
             return actionResult;
         }
 
+        /// <summary>The Receive action of the receive form reads the doors of its controller from the device again.</summary>
         private ActionResult DoorForm_Receive(ActionArgs e)
         {
-            ActionResult result = null;
-
-            StarMessage lmsg;
-
-            // A device ID of 0 means no controller is selected; the user is warned and no window
-            // opens.
-            if (m_deviceID == 0)
-            {
-                lmsg = SysVariable.Localizer.GetLocalizedMessage("Wrn_Device_NoChoice");
-                StarMessageBox.Show(lmsg);
-                return result;
-            }
-            else
-            {
-                StarMessage msg = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
-                msg.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
-                // Only an explicit No cancels; any other dialog result goes on to open the receive
-                // window.
-                DialogResult dResult = StarMessageBox.Show(msg);
-                if (dResult == DialogResult.No)
-                {
-                    return result;
-                }
-            }
-
-            DeviceDM deviceInfo = new DeviceDM();
-
-            deviceInfo.SiteId = Func.ConvInt(cmbSiteName.Value);
-            deviceInfo.LoopId = Func.ConvInt(cmbLoopName.Value);
-
-            // The section is always "C" here; the remaining fields come from the current combo and
-            // numeric editor values.
-            deviceInfo.DeviceSection = "C";
-            deviceInfo.DeviceType = ucmb_DeviceType.Value.ToString();
-            deviceInfo.DeviceId = Func.ConvInt(cmbDeviceName.Value);
-            deviceInfo.DeviceIdx = Func.ConvInt(unumDeviceIDX.Value);
-            deviceInfo.DeviceName = Func.ConvStr(cmbDeviceName.Text);
-
-            // The window is shown modeless with this form as owner, so the action returns right
-            // away; the read-back itself happens inside RegDoorReceiveForm.
-            RegDoorReceiveForm RegDoorReceiveForm = new RegDoorReceiveForm(deviceInfo);
-            RegDoorReceiveForm.Show(this);
-
-            // Every path returns null, so callers get no ActionResult from this action.
+            FillDeviceDoorReader_Receive(m_deviceType, Func.ConvInt(m_siteID), Func.ConvInt(m_loopID), m_deviceID, m_deviceIDX);
             return null;
         }
 
@@ -2799,6 +2757,142 @@ namespace Jalrevio.Enterprise.Setting
                 this.picLockOpen4.Image = null;
                 this.picUnlockOpen4.Image = null;
             }
+        }
+
+        private void FillDoorInfo(int DoorID)
+        {
+            // With a door selected in the combo, the site, loop and device come from its selected
+            // row. Otherwise every ID falls back to 0 and the combos are set to 0, so the fields
+            // show no site, loop or device.
+            if (DataViewGridCombo.Value != null)
+            {
+                cmbSiteName.Value = DataViewGridCombo.SelectedRow.Cells["SITEID"].Value.ToString();
+                cmbLoopName.Value = DataViewGridCombo.SelectedRow.Cells["LOOPID"].Value.ToString();
+                cmbDeviceName.Value = Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["DEVICEIDX"].Value.ToString());
+                m_doorID = DoorID;
+            }
+            else
+            {
+                m_siteID = 0.ToString();
+                m_loopID = 0.ToString();
+                m_deviceID = 0;
+                m_doorID = 0;
+
+                cmbSiteName.Value = m_siteID;
+                cmbLoopName.Value = m_loopID;
+                cmbDeviceName.Value = m_deviceID;
+            }
+
+            // If the query returns no rows, the loop is skipped and the door fields keep their
+            // previous values. With several rows, the last row's values win.
+            DataTable dt = new RegDoorDAL().SelectDoorList(m_doorID);            
+            
+            foreach (DataRow dr in dt.Rows)
+            {                
+                tbxDoorName1.Text = dr["DOORNAME"].ToString();
+
+                // All four floor, icon, plan and operation type tab copies get the same stored
+                // value, so the pages agree whichever one is shown.
+                cmbBuildingFloor1.Value = dr["BLFID"].ToString();
+                cmbBuildingFloor2.Value = dr["BLFID"].ToString();
+                cmbBuildingFloor3.Value = dr["BLFID"].ToString();
+                cmbBuildingFloor4.Value = dr["BLFID"].ToString();
+
+                // Trim before conversion because the icon group column may hold padded text.
+                m_iconGroupID = Func.ConvInt(dr["ICNGROUPID"].ToString().Trim());
+
+                cmbIcon1.Value = m_iconGroupID;
+                // Each icon combo is paired with its own image loader, so the lock and open
+                // previews match the icon group just set.
+                SetImage1(m_iconGroupID);
+
+                cmbIcon2.Value = m_iconGroupID;
+                SetImage2(m_iconGroupID);
+
+                cmbIcon3.Value = m_iconGroupID;
+                SetImage3(m_iconGroupID);
+
+                cmbIcon4.Value = m_iconGroupID;
+                SetImage4(m_iconGroupID);
+
+
+                cmbPlanUse1.Value = dr["USEPLAN"];
+                cmbPlanUse2.Value = dr["USEPLAN"];
+                cmbPlanUse3.Value = dr["USEPLAN"];
+                cmbPlanUse4.Value = dr["USEPLAN"];
+
+                // An empty schedule usage leaves the schedule combo as it was. A value of 0
+                // disables the schedule field, and any other value enables it and loads the stored
+                // schedule index when there is one.
+                if (dr["USETIMESCHEDULE"].ToString().Length > 0)
+                {
+                    cmbTimeSchduleUse1.Value = dr["USETIMESCHEDULE"].ToString();
+
+                    if (cmbTimeSchduleUse1.Value.ToString().Equals("0"))
+                    {
+                        cmbTimeSchedule1.Enabled = false;
+                    }
+                    else
+                    {
+                        cmbTimeSchedule1.Enabled = true;
+
+                        if (dr["TIMESCHEDULEINDEX"].ToString().Length > 0)
+                        {
+                            cmbTimeSchedule1.Value = dr["TIMESCHEDULEINDEX"];
+                        }
+                    }
+                }
+
+                //운영모드
+                uCmb_OperationModeTS_In_1.Enabled = true;
+                // The operation mode schedule combos take the same stored schedule index as the
+                // time schedule field; the value is set only when that column is not empty.
+                if (dr["TIMESCHEDULEINDEX"].ToString().Length > 0)
+                {
+                    uCmb_OperationModeTS_In_1.Value = dr["TIMESCHEDULEINDEX"];
+                }
+
+                uCmb_OperationModeTS_Out_1.Enabled = true;
+                if (dr["TIMESCHEDULEINDEX"].ToString().Length > 0)
+                {
+                    uCmb_OperationModeTS_Out_1.Value = dr["TIMESCHEDULEINDEX"];
+                }
+
+                // The stored seconds apply only when the operation type is 0. For any other type
+                // the change handler has already forced 3 seconds and locked the field.
+                cmbDoorOperationType1.Value = dr["OPERATIONTYPE"].ToString().Trim();
+
+                if (cmbDoorOperationType1.Value.ToString().Equals("0"))
+                {
+                    cmbSeconds1.Text = dr["SECONDS"].ToString();
+                }
+
+                cmbDoorOperationType2.Value = dr["OPERATIONTYPE"].ToString().Trim();
+
+                if (cmbDoorOperationType2.Value.ToString().Equals("0"))
+                {
+                    cmbSeconds2.Text = dr["SECONDS"].ToString();
+                }
+
+                cmbDoorOperationType3.Value = dr["OPERATIONTYPE"].ToString().Trim();
+
+                if (cmbDoorOperationType3.Value.ToString().Equals("0"))
+                {
+                    cmbSeconds3.Text = dr["SECONDS"].ToString();
+                }
+
+                cmbDoorOperationType4.Value = dr["OPERATIONTYPE"].ToString().Trim();
+
+                if (cmbDoorOperationType4.Value.ToString().Equals("0"))
+                {
+                    cmbSeconds4.Text = dr["SECONDS"].ToString();
+                }
+
+                tbxDescription1.Text = dr["DESCRIPTION"].ToString();                
+            }
+
+            tbxDoorName1.Focus();
+            tbxDoorName1.SelectAll();
         }
     }
 }

@@ -325,7 +325,7 @@ namespace Jalrevio.Enterprise.Setting
                                , "Cmn_PlanUse"       , "Cmn_HiddenObject", "Cmn_Description"
                                , "Cmn_HiddenObject"  , "Cmn_HiddenObject"};
 
-            DisplayLayout.GridControl.SetLayout(grdIn);
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdIn);
 
             grdIn.DisplayLayout.AutoFitStyle = AutoFitStyle.None;
             // Column indexes here and in the InitCols calls below are positions in the table built
@@ -622,5 +622,249 @@ namespace Jalrevio.Enterprise.Setting
             }
             
         }
+
+        /// <summary>
+        /// Control to Entity
+        /// </summary>
+        /// <returns></returns>
+        private DeviceInDM getSaveData()
+        {
+            DeviceInDM dm					= new DeviceInDM();
+            dm.DevId			= Func.ConvInt(m_deviceIDX);
+            dm.InpItem			= cmbItem.Value == null ? "" : cmbItem.Value.ToString();
+            // InpNo and InpNum both take the same selected input number.
+            dm.InpNo			= m_inputNo;
+            dm.InpNum			= m_inputNo;
+            dm.InpName			= txbInpName.Text;
+            // A null input type is stored as "0".
+            dm.InpType			= cmbType.Value == null ? 0.ToString() : cmbType.Value.ToString();
+            dm.InpSignalType	= cmbSignalType.Value == null ? "" : cmbSignalType.Value.ToString();
+            dm.IsUse			= cmbIsUse.Value == null ? string.Empty : cmbIsUse.Value.ToString();
+            // A null or local item stores -1 for the serial port and the port, and "NONE" for the
+            // IP. A serial or network item fills only its own fields. Any other item leaves them
+            // at the entity's defaults.
+            if (cmbItem.Value == null)
+            {
+                dm.InpSerialPort = -1;
+                dm.InpIp = "NONE";
+                dm.InpPort = -1;
+            }
+            else if (cmbItem.Value.ToString() == InputItem_Local)
+            {
+                dm.InpSerialPort = -1;
+                dm.InpIp = "NONE";
+                dm.InpPort = -1;
+            }
+            else if (cmbItem.Value.ToString() == InputItem_Serial)
+            {
+                // An empty text box stores -1. Other text goes through Func.ConvInt.
+                dm.InpSerialPort = tbxSerialPort.Text.Equals(string.Empty) ? -1 : Func.ConvInt(tbxSerialPort.Text);
+                dm.InpIp = "NONE";
+                dm.InpPort = -1;
+            }
+            else if (cmbItem.Value.ToString() == InputItem_Network)
+            {
+                dm.InpSerialPort = -1;
+                dm.InpIp = tbxIP.Text;
+                dm.InpPort = tbxPort.Text.Equals(string.Empty) ? -1 : Func.ConvInt(tbxPort.Text);
+            }
+            // cmbTimeScheduleUse must hold a value here, because its Value is read without a null
+            // check.
+            dm.InpTimeScheduleUse = cmbTimeScheduleUse.Value.ToString();
+			
+            // A null schedule, floor or plan combo is stored as 0 or "0".
+            if(cmbTimeSchedule.Value == null)
+                dm.InpTimeSchedule    = 0;
+            else
+				dm.InpTimeSchedule    = Func.ConvInt(cmbTimeSchedule.Value.ToString());
+			
+            if(cmbBldFld.Value == null)
+                dm.InpBlfId         = 0;
+            else
+                dm.InpBlfId         = Func.ConvInt(cmbBldFld.Value);
+			
+            if(cmbPlanUse.Value == null)
+                dm.PlanUse          = "0";
+            else
+                dm.PlanUse          = cmbPlanUse.Value.ToString();
+
+            dm.InpIcon          = m_IcnGroupID;
+            dm.InpDescription   = tbxInpDescription.Text;
+
+            //출력값 
+            dm.OutputNo_01		= Func.ConvInt(uCmbOutput01.Value); 
+            dm.OutputNo_02		= Func.ConvInt(uCmbOutput02.Value); 
+            dm.OutputNo_03		= Func.ConvInt(uCmbOutput03.Value); 
+            dm.OutputNo_04		= Func.ConvInt(uCmbOutput04.Value); 
+            dm.OutputNo_05		= Func.ConvInt(uCmbOutput05.Value); 
+            dm.OutputNo_06      = Func.ConvInt(uCmbOutput06.Value);
+            dm.OutputNo_07      = Func.ConvInt(uCmbOutput07.Value);
+            dm.OutputNo_08      = Func.ConvInt(uCmbOutput08.Value);
+            dm.OutputNo_09      = Func.ConvInt(uCmbOutput09.Value);
+            dm.OutputNo_10      = Func.ConvInt(uCmbOutput10.Value);
+            dm.OutputNo_11      = Func.ConvInt(uCmbOutput11.Value);
+            dm.OutputNo_12      = Func.ConvInt(uCmbOutput12.Value);
+            dm.OutputNo_13      = Func.ConvInt(uCmbOutput13.Value);
+            dm.OutputNo_14      = Func.ConvInt(uCmbOutput14.Value);
+            dm.OutputNo_15      = Func.ConvInt(uCmbOutput15.Value);
+
+            return dm;
+        }
+
+		/// <summary>
+		/// Checks fields in a fixed order and stops at the first failure, showing one message and
+		/// focusing the matching control where there is one.
+		/// </summary>
+		private bool ValidateDataAction(DeviceInDM deviceInData)
+		{
+			// The device and input checks rely on the form fields m_deviceIDX and m_inputNo being
+			// nonzero, not only on the values in deviceInData.
+			if (deviceInData.DevId.ToString().Equals(string.Empty) || m_deviceIDX == 0)
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_DeviceName").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				cmbDevice.Focus();
+				return false;
+			}
+			if (deviceInData.InpNo.ToString().Equals(string.Empty) || m_inputNo == 0)
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputNo").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				return false;
+			}
+			if (deviceInData.IsUse.Equals(string.Empty))
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_Use").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				cmbIsUse.Focus();
+				return false;
+			}
+			if (deviceInData.InpType.Equals(0.ToString()))
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputType").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				cmbType.Focus();
+				return false;
+			}
+			if (deviceInData.InpSignalType.Equals(string.Empty))
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputSignalType").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				cmbSignalType.Focus();
+				return false;
+			}
+			if (deviceInData.InpName.Equals(string.Empty))
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				txbInpName.Focus();
+				return false;
+			}
+			if (deviceInData.InpName.Length > 50)
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Length_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				txbInpName.Focus();
+				return false;
+			}
+			// A building/floor is required only when the input is in use ("1").
+			if (deviceInData.IsUse == "1")
+			{
+				if (deviceInData.InpBlfId.Equals(0))
+				{
+					StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+					string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor").ToString();
+					message.AddMessagePiece("@@Value", str);
+					StarMessageBox.Show(message);
+					cmbBldFld.Focus();
+					return false;
+				}
+			}
+			// A time schedule must be chosen only when schedule use is "1".
+			if (deviceInData.InpTimeScheduleUse == "1" && deviceInData.InpTimeSchedule == 0)
+			{
+				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_TimeSchedule").ToString();
+				message.AddMessagePiece("@@Value", str);
+				StarMessageBox.Show(message);
+				cmbTimeSchedule.Focus();
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Responses whose Reason is "Reason_NotUsed" are neither counted nor logged, so they
+		/// affect neither the summary nor the log.
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData responseConfigData, List<LocalizableStarMessage> msgList, string strLangCode)
+		{
+			if (responseConfigData.Reason != "Reason_NotUsed")
+			{
+				if (!responseConfigData.Succeed)
+				{
+					iErrCnt++;
+					LocalizableStarMessage localizableMessage = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", responseConfigData.Reason);
+					((StarMessage)localizableMessage).AddMessagePiece("@@Value1", cmbDevice.Text.ToString());
+					localizableMessage.AddMessagePiece("@@Value2", strLangCode, true);
+					msgList.Add(localizableMessage);
+				}
+				else
+				{
+					iScsCnt++;
+					LocalizableStarMessage localizableMessage2 = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Info_ConfigSend_Succeed");
+					((StarMessage)localizableMessage2).AddMessagePiece("@@Value1", cmbDevice.Text.ToString());
+					localizableMessage2.AddMessagePiece("@@Value2", strLangCode, true);
+					msgList.Add(localizableMessage2);
+				}
+			}
+			return msgList;
+		}
+
+		/// <summary>
+		/// Used when the controller gave no packet results; always counts one error and tags the
+		/// message with "Not Response".
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting_err(List<LocalizableStarMessage> msgList, string strLangCode)
+		{
+			iErrCnt++;
+			LocalizableStarMessage localizableMessage = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed");
+			((StarMessage)localizableMessage).AddMessagePiece("@@Value1", cmbDevice.Text.ToString());
+			localizableMessage.AddMessagePiece("@@Value2", strLangCode, true);
+			localizableMessage.AddMessagePiece("@@Value3", "Not Response", true);
+			msgList.Add(localizableMessage);
+			return msgList;
+		}
+
+		/// <summary>
+		/// Only logs and counts when result is false; a true result returns the list untouched.
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+		{
+			if (!result)
+			{
+				iErrCnt++;
+				LocalizableStarMessage localizableMessage = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
+				((StarMessage)localizableMessage).AddMessagePiece("@@Value1", SITE_ID);
+				localizableMessage.AddMessagePiece("@@Value2", strLangCode, true);
+				((StarMessage)localizableMessage).AddMessagePiece("@@ActionName", strGB);
+				msgList.Add(localizableMessage);
+			}
+			return msgList;
+		}
     }
 }

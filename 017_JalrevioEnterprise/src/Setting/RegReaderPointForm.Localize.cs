@@ -258,7 +258,7 @@ namespace Jalrevio.Enterprise.Setting
                                , "Cmn_PlanUse"       , "Cmn_HiddenObject", "Cmn_Description"
                                , "Cmn_HiddenObject"  , "Cmn_HiddenObject"};
 
-            DisplayLayout.GridControl.SetLayout(grdIn);
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdIn);
 
             grdIn.DisplayLayout.AutoFitStyle = AutoFitStyle.None;
             // Column indexes here and in the InitCols calls below are positions in the table built

@@ -81,6 +81,29 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegInputReceiveForm
     {
+        /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
+        public RegInputReceiveForm(DeviceDM dm)
+        {
+            m_siteID = dm.SiteId;
+            m_loopID = dm.LoopId;
+            m_deviceID = new RegDeviceDAL().GetDeviceAddress(dm.DeviceIdx);
+            m_deviceIDX = dm.DeviceIdx;
+            m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
+            InitializeComponent();
+
+            InitializeControl();
+            InitializeIconCombo();
+            FillGridDeviceIn(m_deviceIDX);
+
+            DataNew += new Jalrevio.Enterprise.Action.ActionHandler(Form_DataInitialize);
+            grdIn.Click += new System.EventHandler(grdIn_Click);
+            cmbAcitiveIcon.ValueChanged += new System.EventHandler(cmbAcitiveIcon_ValueChanged);
+            cmbType.ValueChanged += new System.EventHandler(cmbType_ValueChanged);
+            cmbItem.ValueChanged += new System.EventHandler(cmdItem_ValueChanged);
+            cmbTimeScheduleUse.ValueChanged += new System.EventHandler(cmbTimeScheduleUse_ValueChanged);
+            SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
+        }
+
         private readonly string InputItem_Local = "LOCAL";
         private readonly string InputItem_Serial = "SERIAL";
         private readonly string InputItem_Network = "NETWORK";

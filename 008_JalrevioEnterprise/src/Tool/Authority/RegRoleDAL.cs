@@ -202,7 +202,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
             paramList.Add(new OleDbParameter("p_SysId", OleDbType.UnsignedTinyInt)).Value = (byte)1;
             paramList.Add(new OleDbParameter("p_role", OleDbType.VarWChar)).Value = roleId;
 
-            OleDbConnection conn = new OleDbConnection(Database.ConnectString);
+            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
 
             // The using block disposes the transaction on both paths. The connection opened above

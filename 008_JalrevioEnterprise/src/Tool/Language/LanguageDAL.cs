@@ -340,7 +340,7 @@ namespace Jalrevio.Enterprise.Tool.Language
             {
                 // A dedicated connection is opened so that every row update in this save shares
                 // one transaction. Either all edited rows are stored or none are.
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
 
                 tran = connection.BeginTransaction();
@@ -470,7 +470,7 @@ namespace Jalrevio.Enterprise.Tool.Language
             try
             {
                 // This follows the same one-transaction pattern as LanguageCommonCodeSave.
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -580,7 +580,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -687,7 +687,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -813,7 +813,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -860,7 +860,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -907,7 +907,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -1164,7 +1164,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 
@@ -1216,7 +1216,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             try
             {
-                connection = new OleDbConnection(StarConfigureClass.SysEnv.Database.ConnectString);
+                connection = new OleDbConnection(SysEnv.Database.ConnectString);
                 connection.Open();
                 tran = connection.BeginTransaction();
 

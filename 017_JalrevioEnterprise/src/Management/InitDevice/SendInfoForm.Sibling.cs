@@ -16,7 +16,6 @@ using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.AccessControl;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
-using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
@@ -991,21 +990,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             }
             #endregion
 
-            return msgList;
-        }
-
-        /// <summary>Only a false result produces a message: the device or site could not be reached.</summary>
-        private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string deviceName, string strLangCode, string strReason, string strGB)
-        {
-            if (result == false)
-            {
-                iErrCnt++;
-                LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
-                msg.AddMessagePiece("@@Value1", deviceName);
-                msg.AddMessagePiece("@@Value2", strLangCode, true);
-                msg.AddMessagePiece("@@ActionName", strGB);
-                msgList.Add(msg);
-            }
             return msgList;
         }
     }

@@ -141,7 +141,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
             InitializeTabControl();
             btnEmpSearch.Click += new System.EventHandler(btnEmpSearch_Click);
 
-            btnEmpSearch.Appearance.Image = SysResource.SysResource.GetBitmapByName("tl_search.png");
+            btnEmpSearch.Appearance.Image = SysResource.GetBitmapByName("tl_search.png");
             btnEmpSearch.Appearance.ImageHAlign = HAlign.Center;
             btnEmpSearch.Appearance.ImageVAlign = VAlign.Middle;
 

@@ -1,6 +1,5 @@
 using System;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.Toc;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Report.TimeAttendance

@@ -86,7 +86,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
         {
             ToolsDM toolsDM = new ToolsDM();
 
-            ArrayList toolsArray = new SetAuthorityDAL().GetToolList();
+            ArrayList toolsArray = (ArrayList)new SetAuthorityDAL().GetToolList();
             IEnumerator enumerator = toolsArray.GetEnumerator();
 
             while (enumerator.MoveNext())
@@ -168,19 +168,19 @@ namespace Jalrevio.Enterprise.Tool.Authority
             // Fill S_ACC_Authority Table
             if (dtMenu != null)
             {
-                DataRow row;
+                DataRow menuRow;
                 foreach (DataRow item in dt.Rows)
                 {
-                    row = dtMenu.NewRow();
+                    menuRow = dtMenu.NewRow();
 
                     // Copies by column position, so the query result must return its columns in
                     // the same order as the table built in InitializeGridAuthority.
                     for (int i = 0; i < dtMenu.Columns.Count; i++)
                     {
-                        row[i] = item[i];
+                        menuRow[i] = item[i];
                     }
 
-                    dtMenu.Rows.Add(row);
+                    dtMenu.Rows.Add(menuRow);
                 }
                 // EndUpdate is only reached when the bound table exists, pairing with the
                 // BeginUpdate above.

@@ -10,7 +10,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         public int DVRId { get; set; }
         public int PlanID { get; set; }
         public string CameraName { get; set; }
-        public int CameraIsUse { get; set; }
+        public bool CameraIsUse { get; set; }
         public int CameraIsPTZ { get; set; }
         public int CameraBLFId { get; set; }
         public int CameraUsePaln { get; set; }

@@ -354,11 +354,11 @@ LEFT JOIN SA_SYS_FLOOR FLR ON BLDF.FLRID = FLR.FLRID
         /// <summary>
         /// 이벤트 전체 리스트를 조회합니다.
         /// </summary>
-        /// <returns>항상 null</returns>
+        /// <returns>이벤트 리스트 (ID, TEXT, 구분)</returns>
         public DataTable GetAllEventList()
         {
            
-            DataTable dtResult = null;
+            DataTable dtResult = selEventList();
             return dtResult;
         }
         #endregion

@@ -11,7 +11,7 @@ using GF = Jalrevio.Functions.Form;
 using GC = Jalrevio.Enterprise.Functions.Control;
 using GFLE = Jalrevio.Functions.Form.Localize;
 using SysVar = Jalrevio.Enterprise.SysVariable;
-using DAL=Jalrevio.Enterprise.Visitor.Setting;
+using DAL=Jalrevio.Enterprise.Visitor;
 using GFD = Jalrevio.Functions.Form.Data;
 
 namespace Jalrevio.Enterprise.Visitor.Setting

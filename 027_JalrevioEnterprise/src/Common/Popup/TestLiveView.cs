@@ -1093,7 +1093,7 @@ namespace Jalrevio.Enterprise.Common.Popup
             m_nCameraID = nCameraID + 1;
 
             // The PTZ check takes the zero-based camera number, unlike the SDK calls.
-            bPTZ = new RecordView().IsPTZ(nDVRID, nCameraID);
+            bPTZ = new Functions.View.RecordView().IsPTZ(nDVRID, nCameraID);
 
             SetbtnImage(this.bPTZ);
             if (this.bPTZ)
@@ -1101,7 +1101,7 @@ namespace Jalrevio.Enterprise.Common.Popup
                 SetPtzImage(1);
                 m_bDisabled = false;
 
-                string model = new RecordView().getDVRModelName(m_nDVRID);
+                string model = new Functions.View.RecordView().getDVRModelName(m_nDVRID);
                 // The model names listed get only move, zoom and preset. Iris, menu, scan, pattern
                 // and auto-pan are hidden. All other models show every control.
                 switch (model)

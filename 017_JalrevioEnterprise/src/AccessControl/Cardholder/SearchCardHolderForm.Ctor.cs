@@ -1,0 +1,107 @@
+// The constructor and the search of SearchCardHolderForm, which none of its pieces has: the
+// toolbar actions and buttons its pieces handle are wired here, the search fills the grid with
+// the cardholders (and their cards below) of the conditions on the form, and the delete removes
+// the cardholders ticked in the grid.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data;
+using Jalrevio.Forms;
+using Jalrevio.Localization;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Functions;
+
+namespace Jalrevio.Enterprise.AccessControl.Cardholder
+{
+	public partial class SearchCardHolderForm
+	{
+		public SearchCardHolderForm()
+		{
+			InitializeComponent();
+			btnSearch.Click += new EventHandler(btnSearch_Click);
+			DataDelete += new ActionHandlerHavingResult(SearchCardHolderForm_DataDelete);
+			DataSend += new ActionHandlerHavingResult(SearchCardHolderForm_DataSend);
+			DataBatchSend += new ActionHandlerHavingResult(SearchCardHolderForm_DataBatchSend);
+			DataBatchReceive += new ActionHandlerHavingResult(SearchCardHolderForm_DataBatchReceive);
+			AcceptButton = btnSearch;
+			SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
+			SysEnv.Application.CardNumberReceived += new EventHandler(Application_CardNumberReceived);
+
+			int cmpid = SysEnv.Application.CompanyId;
+			CardHolderDAL dal = new CardHolderDAL();
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCompany, dal.GetCompanyList(cmpid), false);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbAccessGroup, dal.GetAccessGroupList(cmpid), false);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbAccessGroupSearch, dal.GetAccessGroupListCHSearch(cmpid), true);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbLiftAccessGroup, dal.GetElevatorGroupList(cmpid), true);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbDepartment, dal.GetDepartmentList(cmpid), true);
+			if (cmpid != 0)
+				cmbCompany.Value = cmpid;
+		}
+
+		private void btnSearch_Click(object sender, EventArgs e)
+		{
+			FillGridSearch();
+		}
+
+		/// <summary>The cardholders of the conditions on the form into the grid; the conditions are kept.</summary>
+		private void FillGridSearch()
+		{
+			CardHolderDM condition = new CardHolderDM();
+			condition.CmpId = SysEnv.Application.CompanyId;
+			condition.AccessGroupId = cmbAccessGroupSearch.Value == null || Func.ConvStr(cmbAccessGroupSearch.Value).Length == 0 ? -1 : Func.ConvInt(cmbAccessGroupSearch.Value);
+			condition.PsnNum = Func.ConvStr(tbxEmployeeNum.Text);
+			condition.PsnName = Func.ConvStr(tbxEmployeeName.Text);
+			condition.ConditionType = Func.ConvStr(cmbConditionName.Value);
+			condition.ConditionValue = Func.ConvStr(tbxConditionValue.Text);
+			condition.PscCardNumStart = Func.ConvStr(mkeStartCardNo.Text);
+			condition.PscCardNumEnd = Func.ConvStr(mkeEndCardNo.Text);
+			condition.ChkIssue = cbxIssue.Checked;
+			if (condition.ChkIssue)
+			{
+				condition.PscIssueDateStart = Convert.ToDateTime(datePscIssueStDate.Value);
+				condition.PscIssueDateEnd = Convert.ToDateTime(datePscIssueEndDate.Value);
+			}
+			condition.ChkAvailable = cbxAvailable.Checked;
+			if (condition.ChkAvailable)
+			{
+				condition.PscStartDate = Convert.ToDateTime(dateAvailableStDate.Value);
+				condition.PscEndDate = Convert.ToDateTime(dateAvailableEndDate.Value);
+			}
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(gridSearch, new CardHolderDAL().SearchPsnInfo(condition));
+			_lastCardHolderDM = condition;
+		}
+
+		/// <summary>Deletes the cardholders ticked in the grid, after asking.</summary>
+		private ActionResult SearchCardHolderForm_DataDelete(ActionArgs e)
+		{
+			UltraGridRow[] rows = SelectedRows;
+			if (rows.Length == 0)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizableMessage("Wrn_DeleteItem_NotChoice"));
+				return null;
+			}
+			StarMessage question = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+			question.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+			if (StarMessageBox.Show(question) != DialogResult.Yes)
+				return null;
+
+			List<CardHolderDM.stCardHolder> cardholders = new List<CardHolderDM.stCardHolder>();
+			foreach (UltraGridRow row in rows)
+			{
+				CardHolderDM.stCardHolder cardholder = new CardHolderDM.stCardHolder();
+				cardholder._psnId = Func.ConvInt(row.Cells["PSNID"].Value);
+				cardholder._psnName = Func.ConvStr(row.Cells["PSNNAME"].Value);
+				cardholders.Add(cardholder);
+			}
+			bool deleted;
+			List<LocalizableStarMessage> messages = new CardHolderDAL().SearchDelete(new List<LocalizableStarMessage>(), cardholders, out deleted);
+			ActionResult result = new ActionResult(deleted ? "Info_Doing_Succeed" : "Err_Doing_Failed");
+			result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+			result.CopyLogMessage(messages);
+			if (deleted)
+				FillGridSearch();
+			return result;
+		}
+	}
+}

@@ -1,0 +1,64 @@
+// The constructor of SetTimeScheduleForm, which none of its pieces has, and its receive action:
+// the controls' handlers its pieces define are wired here and the lists are filled.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
+{
+	public partial class SetTimeScheduleForm
+	{
+		public SetTimeScheduleForm()
+		{
+			InitializeComponent();
+			Receive += new ActionHandlerHavingResult(SetTimeScheduleForm_Receive);
+
+			DataViewGridCombo.ValueChanged += DataViewGridCombo_ValueChanged;
+			Chart.SizeChanged += Chart_SizeChanged;
+			btnDevice.Click += btnDevice_Click;
+			treeDevice.MouseDown += treeDevice_MouseDown;
+			cmbSunday.ValueChanged += cmbSunday_ValueChanged;
+			cmbMonday.ValueChanged += cmbMonday_ValueChanged;
+			cmbTuesday.ValueChanged += cmbTuesday_ValueChanged;
+			cmbWednesday.ValueChanged += cmbWednesday_ValueChanged;
+			cmbThursday.ValueChanged += cmbThursday_ValueChanged;
+			cmbFriday.ValueChanged += cmbFriday_ValueChanged;
+			cmbSaturday.ValueChanged += cmbSaturday_ValueChanged;
+			cmbHoliday1.ValueChanged += cmbHoliday1_ValueChanged;
+			cmbHoliday2.ValueChanged += cmbHoliday2_ValueChanged;
+			cmbHoliday3.ValueChanged += cmbHoliday3_ValueChanged;
+			cmbHolidayCode1.ValueChanged += cmbHolidayCode1_ValueChanged;
+			cmbHolidayCode2.ValueChanged += cmbHolidayCode2_ValueChanged;
+			cmbHolidayCode3.ValueChanged += cmbHolidayCode3_ValueChanged;
+
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(DataViewGridCombo, new TimeScheduleDAL().GetTimeSchedule(), "TSCID", "TSCNAME");
+			InitDayGridCombo();
+			InitializeControl();
+			FillDeviceTree();
+		}
+
+		/// <summary>Reads the time schedules of the device picked in the tree.</summary>
+		private ActionResult SetTimeScheduleForm_Receive(ActionArgs e)
+		{
+			if (deviceCommDM.DeviceID <= 0)
+			{
+				StarMessageBoxShow("Wrn_Device_NoChoice");
+				return null;
+			}
+			List<LocalizableStarMessage> messages = ReceiveTimeScheduleData(new List<LocalizableStarMessage>());
+			ActionResult result = new ActionResult("Info_Receive_Result");
+			result.Message.AddMessagePiece("@@Value1", Func.ConvStr(iScsCnt));
+			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(iErrCnt));
+			result.CopyLogMessage(messages);
+			return result;
+		}
+
+		private static void StarMessageBoxShow(string key)
+		{
+			Jalrevio.Forms.StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage(key));
+		}
+	}
+}

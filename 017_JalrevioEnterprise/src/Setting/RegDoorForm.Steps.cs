@@ -1,0 +1,210 @@
+// Reader-mode lists and small control steps of the door setting forms (RegDoorForm, RegDoorReceiveForm) that
+// their pieces call but none declares. The model codes follow the model switches of RegDoorForm.10 and
+// RegDoorReceiveForm.8 (the first code of each case).
+using System;
+using System.Data;
+using Infragistics.Win.UltraWinEditors;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Functions.Data;
+using Jalrevio.Functions;
+using ListControl = Jalrevio.Functions.Form.Data.ListControl;
+using ComboType = Jalrevio.Enterprise.Setting.RegDoorForm.ComboType;
+
+namespace Jalrevio.Enterprise.Setting
+{
+    internal static class DoorModelCode
+    {
+        /// <summary>The device code whose reader modes a model uses; null for Create/New.</summary>
+        public static string Of(ComboType comboType)
+        {
+            switch (comboType)
+            {
+                case ComboType.ITDC: return "C34";
+                case ComboType.R505: return "C04";
+                case ComboType.R505SR: return "C29";
+                case ComboType.ICON100: return "C15";
+                case ComboType.FINGER007: return "C06";
+                case ComboType.FINGER007AVR: return "C07";
+                case ComboType.FGR007: return "CN1";
+                case ComboType.LX505: return "CN3";
+                case ComboType.LX006: return "BN2";
+                case ComboType.LX007: return "CN4";
+                case ComboType.MAC1000: return "C10";
+                case ComboType.MAC2000: return "C11";
+                case ComboType.AreaFloor: return "C33";
+                default: return null;
+            }
+        }
+    }
+
+    partial class RegDoorForm
+    {
+        /// <summary>Fills a reader operation-mode combo with the modes of the device model (P_PTC lists of
+        /// protocol type ptcType, "RM" for reader modes).</summary>
+        private void SetReaderModeByType(UltraComboEditor combo, string deviceType, string ptcType)
+        {
+            ListControl.SetControlData(combo, new DeviceProtocol().GetProtocolTypeList(deviceType, ptcType), false);
+        }
+
+        /// <summary>Gives the eight reader operation-mode combos the modes of the controller model
+        /// (Create empties them until a controller is chosen).</summary>
+        private void SetComboList(ComboType comboType)
+        {
+            UltraComboEditor[] modes = { uCmb_OperationMode_In_1, uCmb_OperationMode_In_2, uCmb_OperationMode_In_3, uCmb_OperationMode_In_4,
+                                         uCmb_OperationMode_Out_1, uCmb_OperationMode_Out_2, uCmb_OperationMode_Out_3, uCmb_OperationMode_Out_4 };
+            string deviceType = DoorModelCode.Of(comboType);
+            foreach (UltraComboEditor combo in modes)
+            {
+                if (deviceType == null) combo.Items.Clear();
+                else SetReaderModeByType(combo, deviceType, SysConstant.ReaderMode.ReaderMode_TYPE);
+            }
+        }
+
+        /// <summary>A bio reader type unlocks the bio reader choice of that reader; any other type clears it.</summary>
+        private void ReaderTypeChanged(UltraComboEditor readerType, UltraComboEditor bioReader, UltraComboEditor operationModeTSUsage)
+        {
+            bool bio = Func.ConvStr(readerType.Value) == "BIO";
+            bioReader.Enabled = bio;
+            if (!bio) bioReader.Value = null;
+            if (bio && operationModeTSUsage.Items.Count > 0)
+            {
+                operationModeTSUsage.SelectedIndex = 0;
+                operationModeTSUsage.Enabled = false;
+            }
+        }
+
+        private void uCmb_ReaderType_In_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationModeTSUsage_In_1); }
+        private void uCmb_ReaderType_In_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationModeTSUsage_In_2); }
+        private void uCmb_ReaderType_In_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_3, uCmb_BioReader_In_3, uCmb_OperationModeTSUsage_In_3); }
+        private void uCmb_ReaderType_In_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_4, uCmb_BioReader_In_4, uCmb_OperationModeTSUsage_In_4); }
+        private void uCmb_ReaderType_Out_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationModeTSUsage_Out_1); }
+        private void uCmb_ReaderType_Out_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationModeTSUsage_Out_2); }
+        private void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
+        private void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
+
+        /// <summary>The entrance reader of door 1 is always shown while it is in use (number 1).</summary>
+        private void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
+        {
+            bool used = uCmb_ReaderUse_In_1.SelectedIndex > 0;
+            if (used && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
+            utxt_ReaderName_In_1.Visible = used;
+            uCmb_ReaderType_In_1.Visible = used;
+            uCmb_BioReader_In_1.Visible = used;
+            uCmb_OperationMode_In_1.Visible = used;
+            uCmb_OperationModeTSUsage_In_1.Visible = used;
+            uCmb_OperationModeTS_In_1.Visible = used;
+        }
+
+        /// <summary>The DataNew action: an empty screen for a new entry, the lists kept.</summary>
+        private void Form_DataInitialize(ActionArgs e)
+        {
+            InitializeControl();
+        }
+
+        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded.</summary>
+        private void FillDeviceDoorReader(int deviceIDX)
+        {
+            DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
+            if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
+                FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
+        }
+
+        /// <summary>Doors 2 to 4 take part once they are named: the entrance reader is then switched on.</summary>
+        private void DoorNameChanged(Infragistics.Win.UltraWinEditors.UltraTextEditor doorName, UltraComboEditor readerUseIn)
+        {
+            if (doorName.Text.Trim().Length > 0 && readerUseIn.SelectedIndex == 0 && readerUseIn.Items.Count > 1 && !readerUseIn.ReadOnly)
+                readerUseIn.SelectedIndex = 1;
+        }
+
+        private void tbxDoorName2_TextChanged(object sender, EventArgs e) { DoorNameChanged(tbxDoorName2, uCmb_ReaderUse_In_2); }
+        private void tbxDoorName3_TextChanged(object sender, EventArgs e) { DoorNameChanged(tbxDoorName3, uCmb_ReaderUse_In_3); }
+        private void tbxDoorName4_TextChanged(object sender, EventArgs e) { DoorNameChanged(tbxDoorName4, uCmb_ReaderUse_In_4); }
+
+        private void uCmb_BioReader_Out_3_ValueChanged(object sender, EventArgs e) { BioReaderChanged(uCmb_BioReader_Out_3, uCmb_OperationMode_Out_3); }
+        private void uCmb_BioReader_Out_4_ValueChanged(object sender, EventArgs e) { BioReaderChanged(uCmb_BioReader_Out_4, uCmb_OperationMode_Out_4); }
+
+        /// <summary>As the other bio reader handlers: the modes of the chosen reader's model, the first selected.</summary>
+        private void BioReaderChanged(UltraComboEditor bioReader, UltraComboEditor operationMode)
+        {
+            if (bioReader.Value == null) return;
+            SetReaderModeByType(operationMode, new RegDeviceDAL().GetDeviceType(Func.ConvInt(bioReader.Value)), SysConstant.ReaderMode.ReaderMode_TYPE);
+            if (operationMode.Items.Count > 0) operationMode.SelectedIndex = 0;
+        }
+    }
+
+    partial class RegDoorReceiveForm
+    {
+        /// <summary>Fills a reader operation-mode combo with the modes of the device model (P_PTC lists of
+        /// protocol type ptcType, "RM" for reader modes).</summary>
+        private void SetReaderModeByType(UltraComboEditor combo, string deviceType, string ptcType)
+        {
+            ListControl.SetControlData(combo, new DeviceProtocol().GetProtocolTypeList(deviceType, ptcType), false);
+        }
+
+        /// <summary>Gives the eight reader operation-mode combos the modes of the controller model
+        /// (Create empties them until a controller is chosen).</summary>
+        private void SetComboList(ComboType comboType)
+        {
+            UltraComboEditor[] modes = { uCmb_OperationMode_In_1, uCmb_OperationMode_In_2, uCmb_OperationMode_In_3, uCmb_OperationMode_In_4,
+                                         uCmb_OperationMode_Out_1, uCmb_OperationMode_Out_2, uCmb_OperationMode_Out_3, uCmb_OperationMode_Out_4 };
+            string deviceType = DoorModelCode.Of(comboType);
+            foreach (UltraComboEditor combo in modes)
+            {
+                if (deviceType == null) combo.Items.Clear();
+                else SetReaderModeByType(combo, deviceType, SysConstant.ReaderMode.ReaderMode_TYPE);
+            }
+        }
+
+        /// <summary>A bio reader type unlocks the bio reader choice of that reader; any other type clears it.</summary>
+        private void ReaderTypeChanged(UltraComboEditor readerType, UltraComboEditor bioReader, UltraComboEditor operationModeTSUsage)
+        {
+            bool bio = Func.ConvStr(readerType.Value) == "BIO";
+            bioReader.Enabled = bio;
+            if (!bio) bioReader.Value = null;
+            if (bio && operationModeTSUsage.Items.Count > 0)
+            {
+                operationModeTSUsage.SelectedIndex = 0;
+                operationModeTSUsage.Enabled = false;
+            }
+        }
+
+        private void uCmb_ReaderType_In_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationModeTSUsage_In_1); }
+        private void uCmb_ReaderType_In_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationModeTSUsage_In_2); }
+        private void uCmb_ReaderType_In_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_3, uCmb_BioReader_In_3, uCmb_OperationModeTSUsage_In_3); }
+        private void uCmb_ReaderType_In_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_4, uCmb_BioReader_In_4, uCmb_OperationModeTSUsage_In_4); }
+        private void uCmb_ReaderType_Out_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationModeTSUsage_Out_1); }
+        private void uCmb_ReaderType_Out_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationModeTSUsage_Out_2); }
+        private void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
+        private void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
+
+        /// <summary>The entrance reader of door 1 is always shown while it is in use (number 1).</summary>
+        private void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
+        {
+            bool used = uCmb_ReaderUse_In_1.SelectedIndex > 0;
+            if (used && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
+            utxt_ReaderName_In_1.Visible = used;
+            uCmb_ReaderType_In_1.Visible = used;
+            uCmb_BioReader_In_1.Visible = used;
+            uCmb_OperationMode_In_1.Visible = used;
+            uCmb_OperationModeTSUsage_In_1.Visible = used;
+            uCmb_OperationModeTS_In_1.Visible = used;
+        }
+
+        /// <summary>The DataNew action: an empty screen for a new entry, the lists kept.</summary>
+        private void Form_DataInitialize(ActionArgs e)
+        {
+            InitializeControl();
+        }
+
+        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded.</summary>
+        private void FillDeviceDoorReader(int deviceIDX)
+        {
+            DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
+            if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
+                FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
+        }
+
+        /// <summary>Set while a save runs its send, so that the send asks no second confirmation.</summary>
+        private bool m_flagSaveSend;
+    }
+}

@@ -1,0 +1,29 @@
+// The constructor of RegVisitorsForm, which none of its pieces has: its send action and the
+// handlers its pieces define are wired here, the desk card reader is opened and the company list
+// filled.
+using System;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Common;
+
+namespace Jalrevio.Enterprise.Visitor.Setting
+{
+	public partial class RegVisitorsForm
+	{
+		private RegReader _regReader;
+
+		public RegVisitorsForm()
+		{
+			InitializeComponent();
+			SendToDevice += delegate(ActionArgs e) { return DataSendToDevice(e, true); };
+			btnVisitDelete.Click += btnVisitDelete_Click;
+			gridVisitHistory.CellChange += gridVisitHistory_CellChange;
+			SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
+			SysEnv.Application.CardNumberReceived += new EventHandler(Application_CardNumberReceived);
+			_regReader = new RegReader(this);
+			Disposed += delegate { _regReader.Dispose(); };
+			tw = new Twain();
+			FillCmbCompany();
+			SetVisitHistoryInfo();
+		}
+	}
+}

@@ -1,0 +1,168 @@
+// Members of SearchVisitorsForm that its pieces use and none of them declares: the search itself,
+// the send logs, the fingerprint template conversions and the removal of a visit's card from
+// the devices.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.InteropServices;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise.Common;
+using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.Visitor.Setting
+{
+	public partial class SearchVisitorsForm
+	{
+		public struct NGN_FDA_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
+			public byte[] FDATemplate;
+		}
+
+		public struct NGN_TEMPLATE
+		{
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
+			public byte[] Template;
+		}
+
+		/// <summary>Company combo and visitor kinds (all, inner "1", outer "2"), then the first search.</summary>
+		private void InitializeForFirst()
+		{
+			FillCmbCompany();
+			cmbVisitorKind.Items.Clear();
+			cmbVisitorKind.Items.Add("0", SysVariable.Localizer.GetLocalizedForm("Cmn_All"));
+			cmbVisitorKind.Items.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_InnerVisitor"));
+			cmbVisitorKind.Items.Add("2", SysVariable.Localizer.GetLocalizedForm("Cmn_OuterVisitor"));
+			cmbVisitorKind.SelectedIndex = 0;
+			SearchVisitorList();
+		}
+
+		private void btnSearch_Click(object sender, EventArgs e)
+		{
+			SearchVisitorList();
+		}
+
+		/// <summary>Searches the visitors by the conditions on the form.</summary>
+		private void SearchVisitorList()
+		{
+			SearchVisitorsDM condition = new SearchVisitorsDM();
+			condition.VisitorName = Func.ConvStr(tbxVisitorName.Text).Trim();
+			condition.CompanyName = Func.ConvStr(tbxCompanyName.Text).Trim();
+			condition.Email = Func.ConvStr(tbxEmail.Text).Trim();
+			condition.PhoneMobile = Func.ConvStr(tbxPhoneMobile.Text).Trim();
+			condition.VisitorTypeCode = Func.ConvStr(cmbVisitorKind.Value);
+			condition.CmpID = Func.ConvInt(cmbCompanyName.Value);
+			FillGridSearch(condition);
+		}
+
+		/// <summary>Visitors (with their visits below) of the conditions into the grid; the conditions are kept for a refresh.</summary>
+		private void FillGridSearch(SearchVisitorsDM condition)
+		{
+			if (condition == null)
+				return;
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(gridSearch, new SearchVisitorsDAL().Search(condition));
+			_searchedVisitorsData = condition;
+		}
+
+		/// <summary>
+		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
+		/// with the reason. gubun "0" is an unregistration, any other value a registration.
+		/// </summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM = null)
+		{
+			if (response == null || response.Reason == "Reason_NotUsed")
+				return msgList;
+
+			LocalizableStarMessage msg;
+			if (response.Succeed || response.ErrCode == "C")
+			{
+				_sucCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+			}
+			else
+			{
+				_errCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
+				if (errDM != null)
+				{
+					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
+					errDM.REASON = response.Reason;
+					errorList.Add(errDM);
+				}
+			}
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A card left out of the send because now is outside its period of use.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
+		{
+			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+			msg.AddMessagePiece("@@Value", cardNo, true);
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A device whose site is not connected: counted as failed.</summary>
+		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+		{
+			if (!result)
+			{
+				_errCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
+				msg.AddMessagePiece("@@Value1", SITE_ID);
+				msg.AddMessagePiece("@@Value2", strLangCode, true);
+				msg.AddMessagePiece("@@ActionName", strGB, true);
+				msgList.Add(msg);
+			}
+			return msgList;
+		}
+
+		/// <summary>The visitor's two first fingers as the template block a reader takes.</summary>
+		private string EncryptBioData2DeviceWithOutMac1000(int vstId)
+		{
+			return FDATemplate.Join(FDATemplate.CodeValues(new RegVisitorsDAL().GetPsnFingerPrintInfoInSearch(vstId)));
+		}
+
+		/// <summary>Fills dic2MacIndexFpData with the visitor's fingers (index to SDK template) for MAC1000 readers.</summary>
+		private void EncryptBioData2DeviceWithMac1000(int vstId)
+		{
+			dic2MacIndexFpData.Clear();
+			foreach (string codeValue in FDATemplate.CodeValues(new RegVisitorsDAL().GetPsnFingerPrintInfoInSearch(vstId)))
+			{
+				NGN_FDA_TEMPLATE fda;
+				NGN_TEMPLATE sdk;
+				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(codeValue), FDATemplate.FDA_SIZE);
+				sdk.Template = new byte[FDATemplate.SDK_SIZE];
+				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
+				dic2MacIndexFpData[FDATemplate.Index(codeValue)] = FDATemplate.Encrypt(sdk.Template);
+			}
+		}
+
+		/// <summary>Removes the cards of a visit from the controllers and readers it was sent to.</summary>
+		private void deleteALLDataVisitorInfoInDevice(int visitId)
+		{
+			RegVisitorsDAL dal = new RegVisitorsDAL();
+			DataTable cards = dal.GetSendVisitData(visitId);
+			if (cards == null)
+				return;
+			DataTable devices = dal.GetAllDeviceConfigiMDC(visitId);
+			DataTable readers = dal.GetAllBioReaderIniMDC(visitId);
+			List<LocalizableStarMessage> messages = new List<LocalizableStarMessage>();
+			foreach (DataRow row in cards.Rows)
+			{
+				VisitorsDM card = new VisitorsDM();
+				card.CardId = Func.ConvStr(row["CARDID"]);
+				messages = DeleteUserData(messages, devices, card, "Tool_Delete");
+				messages = DeleteUserData(messages, readers, card, "Tool_Delete");
+			}
+		}
+	}
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Jalrevio.Enterprise.Tool.Option
+{
+    /// <summary>
+    /// Hosts option pages: the list on the left picks the page shown; Apply (enabled once a page
+    /// reports a change through IsChanged) and OK apply every changed page, Cancel closes.
+    /// </summary>
+    public class OptionForm : Form
+    {
+        private readonly BaseSettingForm[] _pages;
+        private readonly ListBox _lstPages = new ListBox();
+        private readonly Panel _pnlPage = new Panel();
+        private readonly Button _btnApply = new Button();
+
+        public OptionForm(params BaseSettingForm[] pages)
+        {
+            _pages = pages;
+
+            this.Name = "OptionForm";
+            this.Text = SysVariable.Localizer.GetLocalizedForm("Menu_Option");
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.ClientSize = new Size(760, 520);
+
+            Panel pnlButtons = new Panel();
+            pnlButtons.Dock = DockStyle.Bottom;
+            pnlButtons.Height = 40;
+            Button btnOk = NewButton(pnlButtons, "Cmn_OK", 500);
+            Button btnCancel = NewButton(pnlButtons, "Cmn_Cancel", 585);
+            NewButton(pnlButtons, "Cmn_Apply", 670, _btnApply);
+            _btnApply.Enabled = false;
+            btnOk.Click += delegate { ApplyPages(); this.DialogResult = DialogResult.OK; };
+            btnCancel.Click += delegate { this.DialogResult = DialogResult.Cancel; };
+            _btnApply.Click += delegate { ApplyPages(); };
+
+            _lstPages.Dock = DockStyle.Left;
+            _lstPages.Width = 180;
+            foreach (BaseSettingForm page in pages)
+            {
+                page.Localize(SysVariable.Localizer);
+                page.Dock = DockStyle.Fill;
+                page.Visible = false;
+                _pnlPage.Controls.Add(page);
+                _lstPages.Items.Add(page.Text.Length > 0 ? page.Text : page.Name);
+            }
+            _lstPages.SelectedIndexChanged += delegate { ShowPage(_lstPages.SelectedIndex); };
+            _pnlPage.Dock = DockStyle.Fill;
+
+            this.Controls.Add(_pnlPage);
+            this.Controls.Add(_lstPages);
+            this.Controls.Add(pnlButtons);
+            this.AcceptButton = btnOk;
+            this.CancelButton = btnCancel;
+
+            if (pages.Length > 0)
+                _lstPages.SelectedIndex = 0;
+        }
+
+        /// <summary>Enables or disables the Apply button (pages enable it when they change).</summary>
+        public void SetApplyButtonActivate(bool activate)
+        {
+            _btnApply.Enabled = activate;
+        }
+
+        private void ShowPage(int index)
+        {
+            for (int i = 0; i < _pages.Length; i++)
+                _pages[i].Visible = i == index;
+        }
+
+        /// <summary>Applies every changed page, then disables Apply.</summary>
+        private void ApplyPages()
+        {
+            foreach (BaseSettingForm page in _pages)
+            {
+                if (page.IsChanged)
+                {
+                    page.Apply();
+                    page.IsChanged = false;
+                }
+            }
+            SetApplyButtonActivate(false);
+        }
+
+        private static Button NewButton(Control parent, string textCode, int left, Button button = null)
+        {
+            button = button ?? new Button();
+            button.Text = SysVariable.Localizer.GetLocalizedForm(textCode);
+            button.SetBounds(left, 7, 80, 26);
+            parent.Controls.Add(button);
+            return button;
+        }
+    }
+}
