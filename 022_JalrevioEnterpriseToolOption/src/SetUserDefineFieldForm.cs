@@ -361,7 +361,7 @@ ORDER BY FieldNo
             private string _value;
             private UserDefinedControlType _type;
             private Label _label;
-            private UltraControlBase _control;
+            private Control _control;
             private int _top;
             private int _bottom;
 

@@ -31,6 +31,14 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
     /// </summary>
     public sealed partial class OutStatusForm : BaseChildForm
     {
+        /// <summary>
+        /// "RW" when the role gave this form its activate tool (C_AUTH_ROLE_TOOL), else "R" (view only).
+        /// </summary>
+        internal string SecurityOperation
+        {
+            get { return _tbrManager.Tools.Exists(TOOL_ACTIVATE) ? "RW" : "R"; }
+        }
+
         #region == 출입기 수동설정 ==
 
         /// <summary>
