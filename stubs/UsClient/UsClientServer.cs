@@ -2,7 +2,8 @@
 // simulated server per site on this machine, holding its controllers in memory by loop and device.
 // What a command writes to a controller (cards, schedules, holidays, settings) is kept per device,
 // and the matching read returns it under the names the write took; a test or a try makes a device
-// raise card, input/door and IO status events through SimDevice.Raise*.
+// raise card, input/door and IO status events through SimDevice.Raise*. A file announced by FileWrite
+// is taken on a local port the reply names and kept in SimDevice.Files.
 namespace UsClient
 {
     using System;
@@ -135,6 +136,9 @@ namespace UsClient
                             enumProtocolError error = Device(request.LoopID, request.DeviceID).Execute(request, results, out eventType);
                             CUsPacketClass answer = request.Reply(enumError.etSucceeded, error, results);
                             answer.PacketEventType = eventType;
+                            // Past its last record a batch read answers "!" (no more records).
+                            if (error == enumProtocolError.eR && request.Command.Contains("BatchRead"))
+                                ((CPacketResultsClass)answer.PacketResults).Data = "!";
                             return answer;
                         }
                         break;
@@ -247,6 +251,26 @@ namespace UsClient
                     Store("OutputPort", args);
                     eventType = enumEventType.etIOStatusWrite;
                     return enumProtocolError.eZ;
+                case "InoutTableRead":
+                    // The table was written as one string of two-digit values, outputs 1 to 15
+                    // (or 1 to 5); the device answers them as Out1..Out7 and EOut1..EOut8.
+                    List<KeyValuePair<string, string>> entry = Table("InoutTable").FindLast(r => Matches(r, args));
+                    if (entry == null) return enumProtocolError.eZ;
+                    foreach (KeyValuePair<string, string> v in entry)
+                    {
+                        if (v.Key != "InputData") { results.Add(v); continue; }
+                        for (int i = 0; i * 2 + 2 <= v.Value.Length; i++)
+                            results.Add(SimSite.Pair(i < 7 ? "Out" + (i + 1) : "EOut" + (i - 6), v.Value.Substring(i * 2, 2)));
+                    }
+                    return enumProtocolError.eZ;
+                case "FileWrite":
+                    // The device announces where the file's bytes are to be pushed and takes them
+                    // on one connection, keeping them under the file name.
+                    Store("File", args);
+                    int filePort = ReceiveFile(args[0].Value);
+                    results.Add(SimSite.Pair("IPAddress", "127.0.0.1"));
+                    results.Add(SimSite.Pair("PortNo", filePort.ToString()));
+                    return enumProtocolError.eZ;
                 case "TempFingerRead":
                 case "TempFingerReadQuality":
                     // No finger is ever put on the simulated sensor.
@@ -269,6 +293,41 @@ namespace UsClient
                 }
             // Any other command (temporary finger input/delete, auto-detect, file save...) is accepted.
             return enumProtocolError.eZ;
+        }
+
+        /// <summary>Files pushed to this device after a FileWrite, by file name.</summary>
+        public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+        /// <summary>Listens on a free local port for one connection and keeps what it sends until it closes.</summary>
+        private int ReceiveFile(string fileName)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            System.Threading.ThreadPool.QueueUserWorkItem(delegate
+            {
+                try
+                {
+                    IAsyncResult accept = listener.BeginAcceptTcpClient(null, null);
+                    if (!accept.AsyncWaitHandle.WaitOne(30000)) return;
+                    using (TcpClient client = listener.EndAcceptTcpClient(accept))
+                    using (System.IO.MemoryStream data = new System.IO.MemoryStream())
+                    {
+                        client.GetStream().CopyTo(data);
+                        lock (Files) Files[fileName] = data.ToArray();
+                    }
+                }
+                catch (SocketException)
+                {
+                }
+                catch (System.IO.IOException)
+                {
+                }
+                finally
+                {
+                    listener.Stop();
+                }
+            });
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         private List<List<KeyValuePair<string, string>>> Table(string name)
