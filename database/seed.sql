@@ -36,7 +36,7 @@ INSERT INTO C_AUTH_TOOL (SYSID, TOOLID, TOOLTYPE, TOOLGROUP, SORTCODE, ICONFILEN
 (1, 'Tool_Receive', 1, '3', '2', 'tl_receive.png', NULL),
 (1, 'Tool_BatchSend', 1, '3', '3', 'tl_batchsend.png', NULL),
 (1, 'Tool_BatchReceive', 1, '3', '4', 'tl_batchreceive.png', NULL),
-(1, 'Tool_View', 0, '0', '0', NULL, NULL),
+(1, 'Tool_View', 0, '0', '0', '', NULL),
 (1, 'Tool_Refresh', 2, '4', '1', 'tl_refresh.png', 'F5'),
 (1, 'Tool_Modify', 2, '4', '2', 'tl_modify.png', NULL);
 
@@ -1668,7 +1668,20 @@ INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG, CODELO
 ('MDT', 'C38', 'MDTC38', 15, 'ICONv100I2', 'ICONv100I2', 0, NULL),
 ('MDT', 'C51', 'MDTC51', 16, 'ITDC', 'ITDC', 0, NULL),
 ('MDT', 'C54', 'MDTC54', 17, 'FC 6000', 'FC 6000', 0, NULL),
-('MDT', 'C55', 'MDTC55', 18, 'Controller C55', 'Controller C55', 0, NULL);
+('MDT', 'C55', 'MDTC55', 18, 'Controller C55', 'Controller C55', 0, NULL),
+('PCO', '1', 'PCO1', 0, 'Regular work', 'Regular work', 0, NULL),
+('PCO', '2', 'PCO2', 0, 'Meal time', 'Meal time', 0, NULL),
+('PCO', '3', 'PCO3', 0, 'Break time', 'Break time', 0, NULL),
+('PCO', '4', 'PCO4', 0, 'Overtime', 'Overtime', 0, NULL),
+('PCO', '5', 'PCO5', 0, 'Night work', 'Night work', 0, NULL),
+('PCO', '6', 'PCO6', 0, 'Holiday work', 'Holiday work', 0, NULL),
+('PCO', '7', 'PCO7', 0, 'Holiday overtime', 'Holiday overtime', 0, NULL),
+('PCO', '8', 'PCO8', 0, 'Holiday night work', 'Holiday night work', 0, NULL),
+('PCO', '9', 'PCO9', 0, 'Early work', 'Early work', 0, NULL);
+
+-- The pay codes every company starts with (company 0); the work code form reads one row per code.
+INSERT INTO A_BS_ATT_PAYCODE_SET (PCDNO, PCSID, PCSTYPE, CMPID) VALUES
+(1, 1, 1, 0), (2, 2, 1, 0), (3, 3, 1, 0), (4, 4, 1, 0), (5, 5, 1, 0), (6, 6, 1, 0), (7, 7, 1, 0), (8, 8, 1, 0), (9, 9, 1, 0);
 
 INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
 ('DeviceOption', 'CommSpeed', '9600', 1, '9600', '9600'),

@@ -98,6 +98,13 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>An index past the items (none loaded yet) leaves the selection as it is.</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { if (value < base.Items.Count) base.SelectedIndex = value; }
+        }
+
         private int IndexOfValue(object dataValue)
         {
             for (int i = 0; i < items.Count; i++)

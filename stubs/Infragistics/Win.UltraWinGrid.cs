@@ -427,7 +427,8 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
         private const int MaxDepth = 10;
 
-        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; }
+        // A grid has its band 0 before it is bound (code sets its Tag and columns first); binding keeps it.
+        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; bands.Add(new UltraGridBand(layout, "")); }
 
         public int Count { get { return bands.Count; } }
         public UltraGridBand this[int index] { get { return bands[index]; } }

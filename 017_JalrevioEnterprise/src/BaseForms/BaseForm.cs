@@ -38,7 +38,8 @@ namespace Jalrevio.Enterprise.BaseForms
             _tbrDockAreaTop.Name = "_BaseForm_Toolbars_Dock_Area_Top";
 
             // The panel fills what the toolbars leave; the tab control only carries shared
-            // controls the designers hand it, so it sits inside the panel.
+            // controls the designers hand it, so it stays hidden (a child of the form: some
+            // designers move it with Controls.SetChildIndex).
             _pnlBase = new Panel();
             _pnlBase.Name = "_pnlBase";
             _pnlBase.Dock = DockStyle.Fill;
@@ -46,7 +47,7 @@ namespace Jalrevio.Enterprise.BaseForms
             tabctrlBase = new UltraTabControl();
             tabctrlBase.Name = "tabctrlBase";
             tabctrlBase.Visible = false;
-            _pnlBase.Controls.Add(tabctrlBase);
+            this.Controls.Add(tabctrlBase);
 
             _tooltipMgr = new UltraToolTipManager(components);
             _tooltipMgr.ContainingControl = this;

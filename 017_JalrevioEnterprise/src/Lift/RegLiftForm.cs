@@ -22,6 +22,11 @@ namespace Jalrevio.Enterprise.Lift
     {
         static RegLiftForm() { }
 
+        public RegLiftForm()
+        {
+            InitializeComponent();
+        }
+
         // The lift being edited (0 for a new one) and its saved name, read by the validation.
         private int m_liftID;
         private string m_liftName;

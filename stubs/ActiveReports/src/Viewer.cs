@@ -160,7 +160,11 @@ namespace DataDynamics.ActiveReports.Viewer
         private void RebuildToolbar()
         {
             _strip.SuspendLayout();
+            // The old items are disposed: Mono's finalizer of an undisposed control host fails on its font.
+            ToolStripItem[] old = new ToolStripItem[_strip.Items.Count];
+            _strip.Items.CopyTo(old, 0);
             _strip.Items.Clear();
+            foreach (ToolStripItem item in old) item.Dispose();
             if (_toolbar.Font != null) _strip.Font = _toolbar.Font;
             foreach (Tool tool in _toolbar.Tools)
             {

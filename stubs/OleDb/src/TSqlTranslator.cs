@@ -82,6 +82,7 @@ namespace System.Data.OleDb
             list = RewriteSelectAliases(list);
             list = RewriteTop(list);
             list = RewriteFunctions(list);
+            list = RewriteUnionNesting(list);
             var sb = new StringBuilder();
             foreach (Tok t in list) sb.Append(t.Text);
             return new TSqlTranslation { Sql = sb.ToString(), ParamCount = paramCount, Names = names };
@@ -127,6 +128,103 @@ namespace System.Data.OleDb
             if (s.Length == 0 || char.IsDigit(s[0])) return false;
             foreach (char c in s) if (!(c == '_' || (c < 128 && char.IsLetterOrDigit(c)))) return false;
             return true;
+        }
+
+        // A UNION B UNION C: PostgreSQL types a column of two bare NULLs as text, which then fails against C's
+        // number (SQL Server gives NULL the other branches' type). When the left-to-right order joins two NULLs
+        // of a column some later branch types, and the right-to-left order A UNION (B UNION C) does not, use it.
+        private static List<Tok> RewriteUnionNesting(List<Tok> l)
+        {
+            int depth = 0, start = 0;
+            var unions = new List<int>();
+            for (int i = 0; i <= l.Count; i++)
+            {
+                bool end = i == l.Count || (depth == 0 && l[i].Is(";"));
+                if (!end)
+                {
+                    if (l[i].Is("(")) depth++;
+                    else if (l[i].Is(")")) depth--;
+                    else if (depth == 0 && l[i].Is("UNION")) unions.Add(i);
+                    else if (depth == 0 && l[i].Is("ORDER") && unions.Count > 0) end = true;
+                    if (!end) continue;
+                }
+                if (unions.Count >= 2)
+                {
+                    var branches = new List<bool[]>();
+                    int from = start;
+                    bool all = false, mixed = false;
+                    for (int u = 0; u <= unions.Count; u++)
+                    {
+                        int to = u < unions.Count ? unions[u] : i;
+                        branches.Add(BareNullItems(l, from, to));
+                        if (u < unions.Count)
+                        {
+                            int nx = NextSignificant(l, unions[u]);
+                            bool isAll = nx >= 0 && l[nx].Is("ALL");
+                            if (u == 0) all = isAll; else if (isAll != all) mixed = true;
+                            from = isAll ? nx + 1 : unions[u] + 1;
+                        }
+                    }
+                    if (!mixed && JoinsNulls(branches, false) && !JoinsNulls(branches, true))
+                    {
+                        int open = unions[0];
+                        if (all) open = NextSignificant(l, open);
+                        l.Insert(i, new Tok(K.Punct, ") "));
+                        l.Insert(open + 1, new Tok(K.Punct, " ("));
+                        return RewriteUnionNesting(l);
+                    }
+                }
+                unions.Clear();
+                while (i < l.Count && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
+                start = i + 1;
+            }
+            return l;
+        }
+
+        // Which items of the branch's select list are a bare NULL (with or without an alias); null when unread.
+        private static bool[] BareNullItems(List<Tok> l, int from, int to)
+        {
+            int s = NextSignificant(l, from - 1);
+            if (s < 0 || s >= to || !l[s].Is("SELECT")) return null;
+            var items = new List<bool>();
+            int depth = 0, count = 0;
+            bool bare = true;
+            for (int i = s + 1; i <= to; i++)
+            {
+                bool stop = i == to || (depth == 0 && l[i].Is("FROM"));
+                if (stop || (depth == 0 && l[i].Is(",")))
+                {
+                    items.Add(bare && count > 0);
+                    bare = true; count = 0;
+                    if (stop) break;
+                    continue;
+                }
+                if (l[i].Kind == K.Space || l[i].Kind == K.Comment || (count == 0 && l[i].Is("DISTINCT") && items.Count == 0)) continue;
+                if (l[i].Is("(")) depth++;
+                else if (l[i].Is(")")) depth--;
+                if (count == 0 ? !l[i].Is("NULL") : !(l[i].Is("AS") || ((l[i].Kind == K.Ident || l[i].Kind == K.QIdent) && count <= 2))) bare = false;
+                count++;
+            }
+            return items.ToArray();
+        }
+
+        // True when joining the branches in order (or from the right) first joins two bare NULLs of a column
+        // that another branch types.
+        private static bool JoinsNulls(List<bool[]> branches, bool fromRight)
+        {
+            foreach (bool[] b in branches) if (b == null || b.Length != branches[0].Length) return false;
+            int n = branches.Count;
+            for (int c = 0; c < branches[0].Length; c++)
+            {
+                int run = 0;
+                for (int k = 0; k < n; k++)
+                {
+                    bool isNull = branches[fromRight ? n - 1 - k : k][c];
+                    if (isNull && run == k) run++;
+                    else if (!isNull && run >= 2) return true;
+                }
+            }
+            return false;
         }
 
         // ---- tokenizer ----

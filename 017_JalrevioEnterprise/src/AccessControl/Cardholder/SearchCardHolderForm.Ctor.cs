@@ -30,13 +30,22 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
 			int cmpid = SysEnv.Application.CompanyId;
 			CardHolderDAL dal = new CardHolderDAL();
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCompany, dal.GetCompanyList(cmpid), false);
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbAccessGroup, dal.GetAccessGroupList(cmpid), false);
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbAccessGroupSearch, dal.GetAccessGroupListCHSearch(cmpid), true);
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbLiftAccessGroup, dal.GetElevatorGroupList(cmpid), true);
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbDepartment, dal.GetDepartmentList(cmpid), true);
+			// The DAL's lists keep their own column names (id, name); the search lists start blank (no condition).
+			BindList(cmbCompany, dal.GetCompanyList(cmpid), "CMPID", "CMPNAME", false);
+			BindList(cmbAccessGroup, dal.GetAccessGroupList(cmpid), "ACGID", "ACGNAME", false);
+			BindList(cmbAccessGroupSearch, dal.GetAccessGroupListCHSearch(cmpid), "ACGID", "ACGNAME", true);
+			BindList(cmbLiftAccessGroup, dal.GetElevatorGroupList(cmpid), "LIFTGROUPID", "LIFTGROUPNAME", false);
+			BindList(cmbDepartment, dal.GetDepartmentList(cmpid), "DEPID", "DEPNAME", true);
 			if (cmpid != 0)
 				cmbCompany.Value = cmpid;
+		}
+
+		private static void BindList(Infragistics.Win.UltraWinEditors.UltraComboEditor combo, System.Data.DataTable table, string valueMember, string displayMember, bool blankFirst)
+		{
+			if (blankFirst) table.Rows.InsertAt(table.NewRow(), 0);
+			combo.DataSource = table;
+			combo.ValueMember = valueMember;
+			combo.DisplayMember = displayMember;
 		}
 
 		private void btnSearch_Click(object sender, EventArgs e)

@@ -328,8 +328,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
         {
             StringBuilder strFilter = new StringBuilder();
 
-            // The view-type combo must hold a boxed int. Any other type fails this cast.
-            switch ((ViewType)(int)viewTypeCombo.Value)
+            switch ((ViewType)viewTypeCombo.Value)
             {
                 case ViewType.Blf:
                     // A value of 0 means "all buildings", and then no filter is added. Equals(0)
