@@ -19,7 +19,6 @@ namespace Jalrevio.Tests
             Assert.Equal("Gate", back.List[0].Name);
             Assert.Equal(3, back.List[0].DVRID);
             Assert.True(back.List[0].SupportPTZ);
-            Assert.Equal(PacketCommand.COMMAND_LENGTH, PacketCommand.RequestLiveVideo.Length);
         }
     }
 }

@@ -73,5 +73,28 @@ namespace Jalrevio.Tests
                 if (saved == null) File.Delete(path); else File.WriteAllText(path, saved);
             }
         }
+            [Fact]
+        public void DatabaseTestOpensTheDatabaseTheBoxesName()
+        {
+            string path = Path.Combine(Application.StartupPath, "config.xml");
+            string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+            try
+            {
+                string password = new XmlFileManager().Encrypt("jalrevio", "");
+                File.WriteAllText(path, "<config><database type=\"MSSQL.V9\" host=\"127.0.0.1\" name=\"jalrevio\" user=\"jalrevio\" password=\"" + password + "\" /></config>");
+                var tryDbConnect = typeof(ConfigForm).GetMethod("TryDbConnect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                using (var form = new ConfigForm())
+                {
+                    Assert.True((bool)tryDbConnect.Invoke(form, null));
+                    form.Controls.Find("tbxPassword", true)[0].Text = "wrong";
+                    Assert.False((bool)tryDbConnect.Invoke(form, null));
+                }
+            }
+            finally
+            {
+                if (saved == null) File.Delete(path); else File.WriteAllText(path, saved);
+            }
+        }
     }
 }

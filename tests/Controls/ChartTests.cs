@@ -97,5 +97,30 @@ namespace Jalrevio.Tests
             Assert.Equal(0, chart.HCaptionVisibleGap);
             Assert.False(chart.HCaptionVisible);
         }
+            [Fact]
+        public void CaptionGapsSpaceTheGridLinesAndRows()
+        {
+            var chart = new Chart();
+            chart.HCaptionCount = 5;
+            chart.VCaptionCount = 3;
+
+            chart.HCaptionGap = 22;
+            chart.VCaptionGap = 20;
+
+            Assert.Equal(109, Graph(chart).Controls["Line_V5"].Left);
+            Assert.Equal(122, Graph(chart).Height);
+        }
+
+        [Fact]
+        public void DeletedBarLeavesTheRowWithOneBarLess()
+        {
+            var chart = new Chart();
+            chart.ValueBarCount(1, 2);
+
+            chart.DeleteValueBar(1, 2);
+
+            Assert.Null(Graph(chart).Controls["ValueBar_1_2"]);
+            Assert.Equal(1, chart.GetValueBarCount(1));
+        }
     }
 }

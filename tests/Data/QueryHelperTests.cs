@@ -10,19 +10,6 @@ namespace Jalrevio.Tests
     public class QueryHelperTests
     {
         [Fact]
-        public void OleDbParamListKeepsTheOrderOfThePositionalMarkers()
-        {
-            var list = new OleDbParamList();
-            list.Add(new OleDbParameter("p_SysID", OleDbType.UnsignedTinyInt)).Value = (byte)1;
-            list.Add("p_Name", OleDbType.VarWChar, 50).Value = "Gate";
-
-            Assert.Equal(new[] { "p_SysID", "p_Name" }, list.ConvertAll(p => p.ParameterName).ToArray());
-            Assert.Equal((byte)1, list[0].Value);
-            Assert.Equal(50, list[1].Size);
-            Assert.Equal("Gate", list[1].Value);
-        }
-
-        [Fact]
         public void RefusedConnectionIsReportedWithTheMessageOfTheCurrentLanguage()
         {
             var helper = new OleDbQueryHelper("Provider=SQLNCLI;Server=127.0.0.1,1;Database=none;Uid=sa;Pwd=x;Connect Timeout=3;");

@@ -81,5 +81,18 @@ namespace Jalrevio.Tests
             Assert.Null(_xml.GetChildElementList(missingFile, "sites"));
             Assert.ThrowsAny<SystemException>(() => _xml.GetAttribute(missingFile, "database", "host"));
         }
+            [Fact]
+        public void ElementsAreCreatedRemovedFromTheirParentAndCleared()
+        {
+            _xml.CreateElement(_path, "bio", "reader");
+            _xml.SetElement(_path, "sites", new XmlFileManager.StarXmlElement("site", new XmlFileManager.StarXmlAttributeList { { "id", "2" } }));
+
+            _xml.RemoveElement(_path, "sites", "site", "id", "1");
+
+            Assert.NotNull(_xml.GetElement(_path, "reader"));
+            Assert.Equal("2", Assert.Single(_xml.GetChildElementList(_path, "sites")).AttributeList["id"]);
+            _xml.ClearChildElement(_path, "sites");
+            Assert.Empty(_xml.GetChildElementList(_path, "sites"));
+        }
     }
 }

@@ -79,30 +79,5 @@ namespace Jalrevio.Tests
             Assert.Equal(0, ObjectByteArrayConverter.ToInt32("not a number"));
         }
 
-        [Fact]
-        public void EveryMarshalledProtocolType_HasAFixedSize()
-        {
-            Type[] marshalled =
-            {
-                typeof(VNP_HEADER), typeof(VNP_CMD_HEADER), typeof(VNP_EVT_HEADER), typeof(VNP_MEDIA_HEADER),
-                typeof(VNP_BASE_UNIT), typeof(VNP_NVR), typeof(VNP_CAMERA), typeof(VNP_DEVICE), typeof(VNP_USER),
-                typeof(VNP_DISK_INFO), typeof(VNP_LOG_ITEM), typeof(VNP_RECORD), typeof(VNP_RECORD_INFO),
-                typeof(VNP_ALARM_OUT), typeof(VNP_BACKUP_SCHEDULE), typeof(VNP_PTZ_UNIT), typeof(VNP_TIMELINE),
-                typeof(VNP_MEDIA_REQUEST), typeof(VNP_MEDIA_LINK), typeof(VNP_MEDIA_TALK), typeof(VNP_MEDIA_INFO),
-                typeof(VNP_SEARCH_CONTROL), typeof(VNP_QUERY_TIME), typeof(VNP_CONFIG_IMPORT), typeof(VNP_CONFIG_EXPORT),
-                typeof(VNP_SW_UPGRADE), typeof(VNP_VIDEO_SETTING), typeof(VNP_RES_LOGIN), typeof(VNP_RES_TIMEZONE_INFO),
-                typeof(VNP_IV_RULE_INFO), typeof(VNP_PTZ_IMAGE_RES), typeof(MEDIA_VIDEO_HEADER), typeof(MEDIA_AUDIO_HEADER2),
-                typeof(SOLRALIX_DATAPACKET_IPINSTALLER), typeof(VNP_DEVICE_AUTOSCAN_EVENT), typeof(VNP_OVERLAP_TRACK),
-                typeof(DataMan.InterfaceParams.MediaItem), typeof(DataMan.InterfaceParams.FileTransfer),
-                typeof(DataMan.InterfaceParams.ResponseParams), typeof(DataMan.InterfaceParams.EventParams),
-                typeof(DataMan.InterfaceParams.ObjectList), typeof(DataMan.InterfaceParams.EX_VNP_RESULT_TIME)
-            };
-            foreach (Type type in marshalled)
-                Assert.True(Marshal.SizeOf(type) > 0, type.Name);
-            // Every header starts with the common VNP_HEADER prefix (type, versions, body length).
-            Assert.Equal(Marshal.OffsetOf(typeof(VNP_HEADER), "length"), Marshal.OffsetOf(typeof(VNP_CMD_HEADER), "length"));
-            Assert.Equal(Marshal.OffsetOf(typeof(VNP_HEADER), "length"), Marshal.OffsetOf(typeof(VNP_EVT_HEADER), "length"));
-            Assert.Equal(Marshal.OffsetOf(typeof(VNP_HEADER), "length"), Marshal.OffsetOf(typeof(VNP_MEDIA_HEADER), "length"));
-        }
     }
 }

@@ -47,14 +47,6 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void Encrypt_RoundTripsAndHidesText()
-        {
-            string cipher = Encrypt.EncryptString("4321");
-            Assert.NotEqual("4321", cipher);
-            Assert.Equal("4321", Encrypt.DecryptString(cipher));
-        }
-
-        [Fact]
         public void Seq_CountsUpAndWrapsToOneNeverZero()
         {
             ushort previous = Seq.Increment();

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Functions.Form;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -42,6 +46,63 @@ namespace Jalrevio.Tests
                 .Distinct().ToList();
 
             Assert.Empty(missing);
+        }
+            [Fact]
+        public void LocalizableMessageTranslatesFlaggedPiecesAsScreenTexts()
+        {
+            var localizer = new OleDbLocalizer(1, new OleDbQueryHelper(ConnectionString), LanguageType.ENG_LANG, false);
+
+            LocalizableStarMessage message = localizer.GetLocalizableMessage("Cmn_ExitCardHolderSearch");
+            message.AddMessagePiece("@@Value1", "Tool_Save", true);
+
+            Assert.Equal("Exit card holder search. (Save)", message.Message);
+            Assert.Equal("Tool_Save", message.GetRawMessagePiece("@@Value1"));
+        }
+
+        [Fact]
+        public void QueryHelperRunsOneParameterListThroughATransaction()
+        {
+            var helper = new OleDbQueryHelper(ConnectionString);
+            var code = new OleDbParamList();
+            code.Add("p_Code", OleDbType.VarWChar, 50).Value = "Test_InTransaction";
+            const string select = "SELECT ENG_LANG FROM C_LANG_FORM WHERE SYSID = 1 AND LANG_CODE = ?";
+            using (var connection = new OleDbConnection(ConnectionString))
+            {
+                connection.Open();
+                OleDbTransaction transaction = connection.BeginTransaction();
+
+                Assert.Equal(1, helper.ExecuteNonQuery(transaction, "INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES (1, ?, 0, 'Inside', 'Inside')", code));
+                Assert.Equal("Inside", helper.ExecuteScalar(transaction, select, code));
+                using (OleDbDataReader reader = helper.ExecuteReader(transaction, select, code))
+                    Assert.True(reader.Read());
+                transaction.Rollback();
+            }
+
+            Assert.Equal(0, helper.FillDataTable(select, code).Rows.Count);
+        }
+
+        [Fact]
+        public void FormHelpersTranslateCombosGridHeadersAndMenus()
+        {
+            var localizer = new OleDbLocalizer(1, new OleDbQueryHelper(ConnectionString), LanguageType.ENG_LANG, true);
+            var items = new DataTable();
+            items.Columns.Add("TEXT");
+            items.Columns.Add("KEY");
+            items.Rows.Add("", "Tool_Save");
+            var combo = new ComboBox { DataSource = items };
+            var grid = new UltraGrid { DataSource = items.Copy() };
+            grid.DisplayLayout.Bands[0].Tag = new[] { "Tool_New", "Tool_Delete" };
+            var menu = new ContextMenuStrip { Tag = new[] { "Tool_Search" } };
+            menu.Items.Add(new ToolStripMenuItem("x"));
+
+            Localize.LocalizeComboBox(localizer, combo);
+            Localize.LocalizeGrid(localizer, grid);
+            Localize.LocalizeContextMenuStrip(localizer, menu);
+
+            Assert.Equal("Save", items.Rows[0]["TEXT"]);
+            Assert.Equal("Delete", grid.DisplayLayout.Bands[0].Columns[1].Header.Caption);
+            Assert.Equal("Search", menu.Items[0].Text);
+            Assert.Throws<ArgumentException>(() => Localize.LocalizeComboBox(localizer, new ComboBox()));
         }
     }
 }

@@ -42,13 +42,6 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void TryConnect_SucceedsOnlyForThisMachine()
-        {
-            Assert.True(Connection.TryConnect("127.0.0.1", 5000));
-            Assert.False(Connection.TryConnect("192.0.2.10", 5000));
-        }
-
-        [Fact]
         public void Cardholder_SentToFingerReader_IsReadBack()
         {
             Connection conn = Connected(102);

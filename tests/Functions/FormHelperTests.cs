@@ -5,6 +5,11 @@ using Infragistics.Win.UltraWinGrid;
 using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 using Xunit;
 using LayoutGrid = Jalrevio.Functions.Form.DisplayLayout.GridControl;
+using DataGrid = Jalrevio.Functions.Form.Data.GridControl;
+using UltraTree = Infragistics.Win.UltraWinTree.UltraTree;
+using UltraTreeNode = Infragistics.Win.UltraWinTree.UltraTreeNode;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Jalrevio.Functions.Form.DisplayLayout;
 
 namespace Jalrevio.Tests
 {
@@ -49,6 +54,61 @@ namespace Jalrevio.Tests
             Assert.Equal(SelectType.Extended, grid.DisplayLayout.Override.SelectTypeRow);
             Assert.Equal(Activation.ActivateOnly, grid.DisplayLayout.Bands[0].Columns[1].CellActivation);
             Assert.Equal(DefaultableBoolean.True, grid.DisplayLayout.Override.RowSelectors);
+        }
+            [Fact]
+        public void ColumnHelpersHideMaskAndLockColumns()
+        {
+            var grid = new UltraGrid();
+            DataTable table = Table();
+            table.Columns.Add("NO");
+            grid.DataSource = table;
+            UltraGridBand band = grid.DisplayLayout.Bands[0];
+
+            LayoutGrid.InitCols(grid, 0, 0, 0, ColumnStyle.Default, Activation.NoEdit, HAlign.Left, "");
+            LayoutGrid.InitCols(grid, 0, 2, 80, "No.", HAlign.Right, ColumnStyle.Default, Activation.AllowEdit, "999-999", HAlign.Center);
+            LayoutGrid.SetColumnEditable(false, grid, 0, "VALUE");
+            LayoutGrid.HideColumns(grid, 0, "VALUE");
+
+            Assert.True(band.Columns[0].Hidden);
+            Assert.Equal("No.", band.Columns[2].Header.Caption);
+            Assert.Equal(80, band.Columns[2].Width);
+            Assert.Equal("999-999", band.Columns[2].MaskInput);
+            Assert.Equal(Infragistics.Win.UltraWinMaskedEdit.MaskMode.Raw, band.Columns[2].MaskDataMode);
+            Assert.Equal(Activation.ActivateOnly, band.Columns[1].CellActivation);
+            Assert.Equal(CellClickAction.RowSelect, band.Columns[1].CellClickAction);
+            Assert.True(band.Columns[1].Hidden);
+        }
+
+        [Fact]
+        public void GridGetsACopyAndReportsOnlyChangedRows()
+        {
+            var grid = new UltraGrid();
+            DataTable table = Table();
+            table.Rows.Add("Two", "2");
+
+            DataGrid.SetControlData(grid, table);
+            table.Rows[0]["TEXT"] = "Changed outside";
+
+            Assert.Equal("One", grid.Rows[0].Cells["TEXT"].Value);
+            Assert.Null(DataGrid.GetChangedRows(grid));
+            grid.Rows[1].Cells["TEXT"].Value = "Deux";
+            Assert.Same(grid.Rows[1], Assert.Single(DataGrid.GetChangedRows(grid)));
+        }
+
+        [Fact]
+        public void TreeExpandsNodesDownToTheLevel()
+        {
+            var tree = new UltraTree();
+            UltraTreeNode site = tree.Nodes.Add("S1", "Site");
+            UltraTreeNode loop = site.Nodes.Add("L1", "Loop");
+            UltraTreeNode device = loop.Nodes.Add("D1", "Device");
+            device.Nodes.Add("R1", "Reader");
+
+            TreeControl.ExpandChildTreeNode(tree, 1);
+
+            Assert.True(site.Expanded);
+            Assert.True(loop.Expanded);
+            Assert.False(device.Expanded);
         }
     }
 }

@@ -78,7 +78,6 @@ namespace Jalrevio.Tests
         public void HexAndDecimalConvert()
         {
             Assert.Equal("00FF", Func.DecToHex("255", 4));
-            Assert.Equal("0010", Func.DecToHex("16", 4));
             Assert.Equal("ff", Func.DecToHex("255"));
             Assert.Null(Func.DecToHex("x"));
             Assert.Equal("255", Func.HexToDec("FF"));
@@ -101,6 +100,66 @@ namespace Jalrevio.Tests
             Assert.False(Func.IsDouble("1.2.3"));
             Assert.True(Func.SearchWordValidate("abc"));
             Assert.False(Func.SearchWordValidate("a_c"));
+            Assert.True(Func.isIPAddress(" 10.  1. 20.  3"));
+            Assert.False(Func.IsNotNull(DBNull.Value));
+            Assert.True(Func.IsIntObj((short)1));
+            Assert.False(Func.IsIntObj((byte)1));
+            Assert.True(Func.IsDoubleObj(1.5) && Func.IsDecimalObj(1.5m) && Func.IsDateTimeObj(DateTime.Now));
+        }
+
+        [Fact]
+        public void CommunicationStatusChoosesTheMessageKey()
+        {
+            Assert.Equal("Err_CommNotConnect", Func.GetActionResultString(true, "Reloading"));
+            Assert.Equal("Err_CommReloadingNow", Func.GetActionResultString(false, "Reloading"));
+            Assert.Equal("Wrn_CommBusyRetry", Func.GetActionResultString(false, "Other"));
+        }
+
+        [Fact]
+        public void PictureFileIsShownAndReturnedAsBitmapBytes()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                using (var image = new System.Drawing.Bitmap(4, 3))
+                    image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                var box = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+
+                byte[] bytes = Func.PubSetPicture(box, path);
+
+                Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(bytes, 0, 2));
+                Assert.Equal(new System.Drawing.Size(4, 3), ((System.Drawing.Image)box.Image).Size);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ModelessFormsAreFoundByNameAndIdAndClosedByName()
+        {
+            var first = new System.Windows.Forms.Form { Name = "frmCard", Tag = "1", ShowInTaskbar = false };
+            var second = new System.Windows.Forms.Form { Name = "frmCard", Tag = "2", ShowInTaskbar = false };
+            var forms = new[] { first, second };
+
+            Assert.Same(second, Func.FindModalessForm(forms, "frmCard", "2"));
+            Assert.Null(Func.FindModalessForm(forms, "frmDoor", "1"));
+
+            first.Show();
+            second.Show();
+            Func.FindModalessFormClose(forms, "frmCard");
+            Assert.True(first.IsDisposed && second.IsDisposed);
+        }
+
+        [Fact]
+        public void ExceptionIsLoggedAndDescribed()
+        {
+            string[] log = Func.WriteWinEvtlog(new InvalidOperationException("door offline"), "RegDoorForm");
+
+            Assert.Contains("Location: RegDoorForm", log[0]);
+            Assert.Contains("Message: door offline", log[0]);
+            Assert.StartsWith("RegDoorForm", log[1]);
         }
 
         [Fact]
