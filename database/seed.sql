@@ -1816,3 +1816,15 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('WSDayOption', 'DayCode', '5', 5, 'Thursday', 'Thursday'),
 ('WSDayOption', 'DayCode', '6', 6, 'Friday', 'Friday'),
 ('WSDayOption', 'DayCode', '7', 7, 'Saturday', 'Saturday');
+INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
+(1, '_Qst_Area_Delete_Relation', 3, 'The area is in use. Delete it with its related data?', 'The area is in use. Delete it with its related data?'),
+(1, '_Qst_Department_Delete_Relation', 3, 'The department is in use. Delete it with its related data?', 'The department is in use. Delete it with its related data?'),
+(1, '_Qst_HolidayGroup_Delete_Relation', 3, 'The holiday group is in use. Delete it with its related data?', 'The holiday group is in use. Delete it with its related data?'),
+(1, '_Qst_OverTime_Delete_Relation', 3, 'The overtime rule is in use. Delete it with its related data?', 'The overtime rule is in use. Delete it with its related data?'),
+(1, '_Qst_Plan_Delete_Relation', 3, 'The plan is in use. Delete it with its related data?', 'The plan is in use. Delete it with its related data?'),
+(1, '_Qst_Position_Delete_Relation', 3, 'The position is in use. Delete it with its related data?', 'The position is in use. Delete it with its related data?'),
+(1, '_Qst_Title_Delete_Relation', 3, 'The title is in use. Delete it with its related data?', 'The title is in use. Delete it with its related data?'),
+(1, '_Qst_WorkCodeTime_Delete_Relation', 3, 'The work code time is in use. Delete it with its related data?', 'The work code time is in use. Delete it with its related data?'),
+(1, '_Qst_WorkSchedule_Delete_Relation', 3, 'The work schedule is in use. Delete it with its related data?', 'The work schedule is in use. Delete it with its related data?'),
+(1, 'Wrn_BadVisitor', 1, 'This visitor is on the list of refused visitors.', 'This visitor is on the list of refused visitors.'),
+(1, 'Wrn_Item_Required', 1, 'Fill in the required items.', 'Fill in the required items.');
