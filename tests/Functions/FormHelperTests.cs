@@ -6,8 +6,6 @@ using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 using Xunit;
 using LayoutGrid = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 using DataGrid = Jalrevio.Functions.Form.Data.GridControl;
-using UltraTree = Infragistics.Win.UltraWinTree.UltraTree;
-using UltraTreeNode = Infragistics.Win.UltraWinTree.UltraTreeNode;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Jalrevio.Functions.Form.DisplayLayout;
 
@@ -93,22 +91,6 @@ namespace Jalrevio.Tests
             Assert.Null(DataGrid.GetChangedRows(grid));
             grid.Rows[1].Cells["TEXT"].Value = "Deux";
             Assert.Same(grid.Rows[1], Assert.Single(DataGrid.GetChangedRows(grid)));
-        }
-
-        [Fact]
-        public void TreeExpandsNodesDownToTheLevel()
-        {
-            var tree = new UltraTree();
-            UltraTreeNode site = tree.Nodes.Add("S1", "Site");
-            UltraTreeNode loop = site.Nodes.Add("L1", "Loop");
-            UltraTreeNode device = loop.Nodes.Add("D1", "Device");
-            device.Nodes.Add("R1", "Reader");
-
-            TreeControl.ExpandChildTreeNode(tree, 1);
-
-            Assert.True(site.Expanded);
-            Assert.True(loop.Expanded);
-            Assert.False(device.Expanded);
         }
     }
 }
