@@ -155,6 +155,8 @@ namespace Infragistics.Win.Misc
                     FlatAppearance.BorderColor = app.BorderColor;
             }
             if (app.Image is Image) Image = (Image)app.Image;
+            if (app.ImageBackground != null) BackgroundImage = app.ImageBackground;
+            BackgroundImageLayout = app.ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : app.ImageBackgroundStyle == ImageBackgroundStyle.Tiled ? ImageLayout.Tile : ImageLayout.Stretch;
             TextAlign = AppearanceHelper.ToContentAlignment(app.TextHAlign, app.TextVAlign, ContentAlignment.MiddleCenter);
             Invalidate();
         }

@@ -1,8 +1,8 @@
 namespace Jalrevio.Enterprise.Properties {
     /// <summary>
     ///   The program's images (Properties/Resources.resx): the start page background, the about and
-    ///   technical support pictures and the visitor "prepare" picture. The resx ships blank, so each
-    ///   reads null and the screens show no picture.
+    ///   technical support pictures and the visitor "prepare" picture. The resx ships a plain white
+    ///   background only; the others read null and the screens show no picture.
     /// </summary>
     internal class Resources {
         
