@@ -150,7 +150,8 @@ CREATE OR REPLACE FUNCTION ms_int_ne(integer, boolean) RETURNS boolean LANGUAGE 
 
 -- a character column compared with a number: SQL Server converts the text to the number
 CREATE OR REPLACE FUNCTION ms_txt_cmp(text, integer) RETURNS integer LANGUAGE sql IMMUTABLE STRICT AS
-$$ SELECT CASE WHEN $1::numeric < $2 THEN -1 WHEN $1::numeric > $2 THEN 1 ELSE 0 END $$;
+$$ SELECT CASE WHEN n < $2 THEN -1 WHEN n > $2 THEN 1 WHEN n = $2 THEN 0 END
+     FROM (SELECT CASE WHEN btrim($1) ~ '^[+-]?[0-9]+(\.[0-9]+)?$' THEN btrim($1)::numeric WHEN btrim($1) = '' THEN 0 END AS n) t $$;
 CREATE OR REPLACE FUNCTION ms_txt_eq(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($1, $2) = 0 $$;
 CREATE OR REPLACE FUNCTION ms_txt_ne(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($1, $2) <> 0 $$;
 CREATE OR REPLACE FUNCTION ms_txt_lt(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_cmp($1, $2) < 0 $$;
@@ -224,5 +225,5 @@ SELECT p.proname::text, p.oid::integer, 'P'
  WHERE n.nspname NOT IN ('pg_catalog', 'information_schema');
 GRANT SELECT ON sysobjects TO PUBLIC;
 
--- INSERT/UPDATE of 0/1 into a bit (boolean) column
-UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
+-- INSERT/UPDATE of 0/1 into a bit (boolean) column, and of a bit into a number column
+UPDATE pg_cast SET castcontext = 'a' WHERE (castsource, casttarget) IN (('integer'::regtype, 'boolean'::regtype), ('boolean'::regtype, 'integer'::regtype));
