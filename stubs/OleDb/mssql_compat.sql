@@ -128,7 +128,10 @@ $$ SELECT CASE WHEN $2 IN (0, 100) THEN to_char($1, 'YYYY-MM-DD') ELSE ms_str($1
 CREATE OR REPLACE FUNCTION ms_str(time, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
 $$ SELECT CASE WHEN $2 IN (8, 108, 20, 120) THEN to_char($1, 'HH24:MI:SS') WHEN $2 IN (14, 114) THEN to_char($1, 'HH24:MI:SS:MS')
     ELSE to_char($1, 'HH24:MI:SS.US') END $$;
-CREATE OR REPLACE FUNCTION ms_str(text, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1 $$;
+-- a date the client wrote as text (month/day/year here) given a date style reads as that date, as SQL Server reads
+-- the client's own date text
+CREATE OR REPLACE FUNCTION ms_str(text, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
+$$ SELECT CASE WHEN $2 IN (20, 120, 21, 121, 23, 126, 127) AND $1 ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN ms_str($1::timestamp, $2) ELSE $1 END $$;
 CREATE OR REPLACE FUNCTION ms_str(integer, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text $$;
 CREATE OR REPLACE FUNCTION ms_str(bigint, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text $$;
 CREATE OR REPLACE FUNCTION ms_str(numeric, integer) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text $$;
