@@ -15,6 +15,14 @@ namespace Jalrevio.Enterprise.Tool.Option
         private readonly Panel _pnlPage = new Panel();
         private readonly Button _btnApply = new Button();
 
+        /// <summary>Every option page of the program (the menu's way in, Menu_Option).</summary>
+        public OptionForm()
+            : this(Array.ConvertAll(Array.FindAll(typeof(BaseSettingForm).Assembly.GetTypes(),
+                       t => t.IsSubclassOf(typeof(BaseSettingForm)) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null),
+                   t => (BaseSettingForm)Activator.CreateInstance(t)))
+        {
+        }
+
         public OptionForm(params BaseSettingForm[] pages)
         {
             _pages = pages;
@@ -31,8 +39,8 @@ namespace Jalrevio.Enterprise.Tool.Option
             Button btnCancel = NewButton(pnlButtons, "Cmn_Cancel", 585);
             NewButton(pnlButtons, "Cmn_Apply", 670, _btnApply);
             _btnApply.Enabled = false;
-            btnOk.Click += delegate { ApplyPages(); this.DialogResult = DialogResult.OK; };
-            btnCancel.Click += delegate { this.DialogResult = DialogResult.Cancel; };
+            btnOk.Click += delegate { ApplyPages(); this.DialogResult = DialogResult.OK; this.Close(); };
+            btnCancel.Click += delegate { this.DialogResult = DialogResult.Cancel; this.Close(); };
             _btnApply.Click += delegate { ApplyPages(); };
 
             _lstPages.Dock = DockStyle.Left;

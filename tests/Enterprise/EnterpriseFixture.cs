@@ -27,9 +27,9 @@ namespace Jalrevio.Tests
         {
             foreach (string name in new[] { "config.xml", "client.xml" })
             {
+                // The test host's folder is shared by every checkout on the machine: this build's copy is put there.
                 string path = Path.Combine(Application.StartupPath, name);
-                if (File.Exists(path)) continue;
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), path);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), path, true);
                 _placed.Add(path);
             }
             lock (Gate)
