@@ -271,6 +271,13 @@ namespace UsClient
                     results.Add(SimSite.Pair("IPAddress", "127.0.0.1"));
                     results.Add(SimSite.Pair("PortNo", filePort.ToString()));
                     return enumProtocolError.eZ;
+                case "CardIDMemoryWrite":
+                case "IDEventMemoryWrite":
+                    // Flag 9 is the read form Jalrevio.Device.Server sends (RecvCardMemory): the
+                    // device answers with the memory setting written before.
+                    if (args[0].Value != "9") break;
+                    Find(cmd.Substring(0, cmd.Length - "Write".Length), new List<KeyValuePair<string, string>>(), results);
+                    return enumProtocolError.eZ;
                 case "TempFingerRead":
                 case "TempFingerReadQuality":
                     // No finger is ever put on the simulated sensor.
