@@ -29,6 +29,7 @@ namespace Jalrevio.Forms.StarControls
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.DrawPanel_Paint);
 		}
 		#endregion
 
@@ -36,14 +37,14 @@ namespace Jalrevio.Forms.StarControls
 		public bool RuntimeDrawGrid
 		{
 			get{return bDrawGridRuntime;}
-			set{bDrawGridRuntime = value;}
+			set{bDrawGridRuntime = value; this.Invalidate();}
 		}
 
 		[Description("Grid Grap Size"),DefaultValue(typeof(int), "8")]
 		public int GridGrap
 		{
 			get{return gridGrap;}
-			set{gridGrap = value;}
+			set{gridGrap = value; this.Invalidate();}
 		}
 
 		private System.ComponentModel.IContainer components = null;
@@ -67,8 +68,18 @@ namespace Jalrevio.Forms.StarControls
 			this.SetStyle(ControlStyles.UserPaint, true);
 		}
 
+		/// <summary>
+		/// Draws the grid lines every GridGrap pixels across the panel while RuntimeDrawGrid is set.
+		/// </summary>
 		private void DrawPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
+			if( !bDrawGridRuntime || gridGrap <= 0 )
+				return;
+
+			for( int x = gridGrap; x < this.ClientSize.Width; x += gridGrap )
+				e.Graphics.DrawLine(pen, x, 0, x, this.ClientSize.Height);
+			for( int y = gridGrap; y < this.ClientSize.Height; y += gridGrap )
+				e.Graphics.DrawLine(pen, 0, y, this.ClientSize.Width, y);
 		}
 	}
 }
