@@ -1,7 +1,7 @@
 // Example of a caller of the ActiveReports designer toolbox (005), run by examples/run.sh Toolbox: a
-// report designer puts its controls into the toolbox by category, the user picks one (the toolbox opens
-// its category and arms it; a control put in twice is kept once) and places it on the report (the item is used up), and an item dragged
-// elsewhere is serialized and read back.
+// report designer puts its controls into the toolbox by category (a control put in twice is kept once),
+// the user picks one (the toolbox opens its category and arms it) and places it on the report (the item
+// is used up), and an item dragged elsewhere is serialized and read back.
 using System;
 using System.Drawing;
 using System.Drawing.Design;
