@@ -1301,6 +1301,19 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'New_Write', 0, 'New', 'New'),
 (1, 'Cmn_MainFrame', 0, 'Main Window', 'Main Window');
 
+INSERT INTO C_LANG_TOOLTIP (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
+(1, 'Ctrl_SystemTask_btnSetWizard', 0, 'Sets up the system step by step with the wizard.', 'Sets up the system step by step with the wizard.'),
+(1, 'Ctrl_SystemTask_btnRegBuildingFloor', 0, 'Registers the buildings and their floors.', 'Registers the buildings and their floors.'),
+(1, 'Ctrl_SystemTask_btnRegSite', 0, 'Registers the sites and their communication servers.', 'Registers the sites and their communication servers.'),
+(1, 'Ctrl_SystemTask_btnRegLoop', 0, 'Registers the communication loops of a site.', 'Registers the communication loops of a site.'),
+(1, 'Ctrl_SystemTask_btnRegDevice', 0, 'Registers the controllers on a loop.', 'Registers the controllers on a loop.'),
+(1, 'Ctrl_SystemTask_btnRegDoor', 0, 'Registers the doors of the controllers.', 'Registers the doors of the controllers.'),
+(1, 'Ctrl_SystemTask_btnRegZone', 0, 'Registers the time codes and zones the schedules use.', 'Registers the time codes and zones the schedules use.'),
+(1, 'Ctrl_SystemTask_btnTimeSchedule', 0, 'Sets the time schedules of the doors.', 'Sets the time schedules of the doors.'),
+(1, 'Ctrl_SystemTask_btnAccessGroup', 0, 'Registers the access groups: which doors at which times.', 'Registers the access groups: which doors at which times.'),
+(1, 'Ctrl_SystemTask_btnRegCardholder', 0, 'Registers the cardholders and their cards.', 'Registers the cardholders and their cards.'),
+(1, 'Ctrl_SystemTask_btnIntegratedMonitring', 0, 'Monitors the doors, devices and events of all sites.', 'Monitors the doors, devices and events of all sites.');
+
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Card_DBNotFind', 0, 'Dbnot find.', 'Dbnot find.'),
 (1, 'Card_DeleteDesign', 0, 'Delete design.', 'Delete design.'),

@@ -24,6 +24,8 @@ namespace Jalrevio.Forms.TaskFlow
 		private Image _overImage;
 		private Image _pressImage;
 
+		private string _description;
+
 		private TaskButtonStatus _status;
 		private bool _statusMouseOn;
 
@@ -32,15 +34,13 @@ namespace Jalrevio.Forms.TaskFlow
 		public TaskButton() : this(null, null, null)
 		{ }
 
-		/// <summary>
-		/// Only the normal image is taken here; text and description are not used by this
-		/// constructor.
-		/// </summary>
 		public TaskButton(Image normalImage, string text, string description)
 		{
 			SuspendLayout();
 
 			_normalImage = normalImage;
+			Text = text;
+			_description = description;
 
 			_foreBrush = new SolidBrush(ForeColor);
 
@@ -95,19 +95,31 @@ namespace Jalrevio.Forms.TaskFlow
 		/// </summary>
 		protected override void OnClick(EventArgs e)
 		{
-			Control parent = Parent;
+			ITaskFlowParent realParent = TaskFlowParent;
 
-			while (parent != null)
+			if (realParent != null)
 			{
-				ITaskFlowParent realParent = parent as Jalrevio.Forms.TaskFlow.ITaskFlowParent;
+				realParent.RunTask(this);
+			}
+		}
 
-				if (realParent != null)
-				{
-					realParent.RunTask(this);
-					break;
-				}
+		/// <summary>
+		/// Draws the image of the current status (over and press fall back to the normal image) over
+		/// the button; with no images stored the button shows only what its Appearance gives.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
 
-				parent = parent.Parent;
+			Image image = _normalImage;
+			if (_status == TaskButtonStatus.Over && _overImage != null)
+				image = _overImage;
+			else if (_status == TaskButtonStatus.Press && _pressImage != null)
+				image = _pressImage;
+
+			if (image != null)
+			{
+				e.Graphics.DrawImage(image, (Width - image.Width) / 2, (Height - image.Height) / 2, image.Width, image.Height);
 			}
 		}
 
@@ -155,6 +167,12 @@ namespace Jalrevio.Forms.TaskFlow
 
 			_status = TaskButtonStatus.Over;
 			this.Invalidate();
+
+			ITaskFlowParent realParent = TaskFlowParent;
+			if (realParent != null)
+			{
+				realParent.WriteDescription(_description);
+			}
 		}
 
 		protected override void OnMouseDown(MouseEventArgs mevent)
@@ -190,6 +208,12 @@ namespace Jalrevio.Forms.TaskFlow
 
 			_status = TaskButtonStatus.Normal;
 			this.Invalidate();
+
+			ITaskFlowParent realParent = TaskFlowParent;
+			if (realParent != null)
+			{
+				realParent.CelarDescription();
+			}
 		}
 
 		protected override void OnLostFocus(EventArgs e)
@@ -218,6 +242,34 @@ namespace Jalrevio.Forms.TaskFlow
 				{
 					Size = value.Size;
 				}
+			}
+		}
+
+		/// <summary>
+		/// The task's description, handed to the ITaskFlowParent while the pointer is on the button.
+		/// </summary>
+		[DefaultValue(null)]
+		public string Description
+		{
+			get { return _description; }
+			set { _description = value; }
+		}
+
+		/// <summary>
+		/// The first ITaskFlowParent up the parent chain, or null when there is none.
+		/// </summary>
+		private ITaskFlowParent TaskFlowParent
+		{
+			get
+			{
+				Control parent = Parent;
+
+				while (parent != null && !(parent is ITaskFlowParent))
+				{
+					parent = parent.Parent;
+				}
+
+				return parent as ITaskFlowParent;
 			}
 		}
 

@@ -21,6 +21,7 @@ namespace Jalrevio.Enterprise.BaseForms
 		private Font _titleFont;
 		protected Bitmap _backgroundImage;
 		private string _title;
+		private string _description;
 
 		protected override void Dispose( bool disposing )
 		{
@@ -151,6 +152,12 @@ namespace Jalrevio.Enterprise.BaseForms
 			{
 				e.Graphics.DrawImage(_backgroundImage, 0, 0, ClientSize.Width, ClientSize.Height);
 			}
+
+			// The description of the task button under the pointer, along the top of the page.
+			if(!string.IsNullOrEmpty(_description))
+			{
+				TextRenderer.DrawText(e.Graphics, _description, this.Font, new Point(8, 4), this.ForeColor);
+			}
 		}
 
 		/// <summary>
@@ -185,10 +192,14 @@ namespace Jalrevio.Enterprise.BaseForms
 
 		public void WriteDescription(string description)
 		{
+			_description = description;
+			this.Invalidate();
 		}
 
 		public void CelarDescription()
 		{
+			_description = null;
+			this.Invalidate();
 		}
 		public void RunTask(TaskButton taskButton)
 		{

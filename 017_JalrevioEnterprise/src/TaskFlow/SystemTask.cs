@@ -985,6 +985,15 @@ namespace Jalrevio.Enterprise.TaskFlow
             this._tooltipMgr.SetUltraToolTip(this.btnIntegratedMonitring, ControlData.GetLocalizedToolTipInfo("Ctrl_SystemTask_btnIntegratedMonitring"));
             this._tooltipMgr.SetUltraToolTip(this.chkIsNotViewNext, ControlData.GetLocalizedToolTipInfo("Ctrl_Option_chkIsNotView"));
 
+            // Each task button describes its task with its tool tip text; the page writes it while
+            // the pointer is on the button (BaseTaskForm.WriteDescription).
+            foreach (Control ctrl in this.Controls)
+            {
+                TaskButton taskBtn = ctrl as TaskButton;
+                if (taskBtn != null)
+                    taskBtn.Description = this._tooltipMgr.GetUltraToolTip(taskBtn).ToolTipText;
+            }
+
             // Wizard와 비관련 직무는 사용불가
             if (SysEnv.Application.RoleId.ToLower() == "admin")
             {
