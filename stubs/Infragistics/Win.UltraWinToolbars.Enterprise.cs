@@ -124,7 +124,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (item != null) return item;
                 item = CreateItem();
                 item.Click += delegate { OnItemClick(); };
-                SharedProps.Changed += delegate { Show(); };
+                SharedProps.Changed += delegate
+                {
+                    Show();
+                    if (ToolbarsManager != null) ToolbarsManager.SizeDockArea();
+                };
                 Show();
                 return item;
             }
@@ -367,6 +371,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Key = key;
             Tools = new ToolsCollection(this);
             Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
+            Strip.SizeChanged += delegate { manager.SizeDockArea(); };
         }
 
         public string Key { get; }
@@ -375,10 +380,23 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Text { get; set; }
         internal ToolStrip Strip { get; }
 
+        private bool visible = true;
+
+        /// <summary>Whether the toolbar is meant to show; it shows once it has a visible tool.</summary>
         public bool Visible
         {
-            get { return Strip.Visible; }
-            set { Strip.Visible = value; }
+            get { return visible; }
+            set { visible = value; ToolbarsManager.SizeDockArea(); }
+        }
+
+        internal bool Shown
+        {
+            get
+            {
+                if (!visible) return false;
+                foreach (ToolBase t in Tools) if (t.SharedProps.Visible) return true;
+                return false;
+            }
         }
 
         internal void Fill()
@@ -391,6 +409,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 Strip.Items.Add(t.Item);
             }
             Strip.ResumeLayout();
+            ToolbarsManager.SizeDockArea();
         }
     }
 
@@ -450,15 +469,31 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             UltraToolbarsDockArea top = dockAreas.Find(a => a.DockedPosition == DockedPosition.Top);
             if (top == null) return;
-            int height = 0;
             for (int i = Toolbars.Count - 1; i >= 0; i--)
             {
                 ToolStrip strip = Toolbars[i].Strip;
                 if (strip.Parent != top) top.Controls.Add(strip);
                 strip.SendToBack();
             }
-            foreach (UltraToolbar bar in Toolbars) if (bar.Visible) height += bar.Strip.PreferredSize.Height;
-            top.Height = Math.Max(height, 0);
+            SizeDockArea();
+        }
+
+        /// <summary>
+        /// The top dock area is as high as the toolbars it shows; it follows them whenever a toolbar,
+        /// its tools or their visibility change.
+        /// </summary>
+        internal void SizeDockArea()
+        {
+            UltraToolbarsDockArea top = dockAreas.Find(a => a.DockedPosition == DockedPosition.Top);
+            if (top == null) return;
+            int height = 0;
+            foreach (UltraToolbar bar in Toolbars)
+            {
+                bool shown = bar.Shown;
+                bar.Strip.Visible = shown;
+                if (shown) height += bar.Strip.PreferredSize.Height;
+            }
+            top.Height = height;
         }
     }
 
