@@ -680,12 +680,19 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsAddRow { get { return false; } }
         public bool IsDeleted { get { return isDeleted; } }
 
+        /// <summary>Whether the row is selected; a combo's selected row is its SelectedRow (and Value).</summary>
         public bool Selected
         {
-            get { return Grid.Selected.Rows.Contains(this); }
+            get
+            {
+                UltraCombo combo = Grid as UltraCombo;
+                return combo != null ? combo.SelectedRow == this : Grid.Selected.Rows.Contains(this);
+            }
             set
             {
                 if (value == Selected) return;
+                UltraCombo combo = Grid as UltraCombo;
+                if (combo != null) { combo.SelectedRow = value ? this : null; return; }
                 if (value)
                 {
                     if (Grid.DisplayLayout.Override.SelectTypeRow == SelectType.Single) Grid.Selected.Rows.Clear();
