@@ -29,6 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             view.DataBindingComplete += delegate { ApplyColumns(); };
             view.CellClick += View_CellClick;
+            view.CellContentClick += View_CellContentClick;
             view.CellDoubleClick += View_CellDoubleClick;
             view.CurrentCellChanged += View_CurrentCellChanged;
             view.SelectionChanged += View_SelectionChanged;
@@ -38,8 +39,24 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellFormatting += View_CellFormatting;
             view.RowPostPaint += View_RowPostPaint;
             view.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            // The pointer and the keys reach the DataGridView; the grid raises them as its own.
+            view.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(ToGrid(e)); };
+            view.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(ToGrid(e)); };
+            view.MouseMove += delegate (object s, MouseEventArgs e) { OnMouseMove(ToGrid(e)); };
+            view.MouseClick += delegate (object s, MouseEventArgs e) { OnMouseClick(ToGrid(e)); };
+            view.MouseDoubleClick += delegate (object s, MouseEventArgs e) { OnMouseDoubleClick(ToGrid(e)); };
+            view.Click += delegate (object s, EventArgs e) { OnClick(e); };
+            view.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
+            view.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            view.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            view.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             HookViewEvents();
             Controls.Add(view);
+        }
+
+        private MouseEventArgs ToGrid(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + view.Left, e.Y + view.Top, e.Delta);
         }
 
         internal virtual void BindView()
@@ -228,6 +245,19 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null && cell.Activation != Activation.AllowEdit) e.Cancel = true;
+        }
+
+        /// <summary>
+        /// A click on a check box changes the cell. Mono's DataGridView never marks the cell dirty, so the
+        /// click itself commits the value and raises CellChange, as a dirty check box does below.
+        /// </summary>
+        private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!(view.CurrentCell is DataGridViewCheckBoxCell) || !view.IsCurrentCellInEditMode || view.IsCurrentCellDirty) return;
+            UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            OnCellChange(cell);
         }
 
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
