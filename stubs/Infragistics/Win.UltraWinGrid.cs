@@ -458,7 +458,8 @@ namespace Infragistics.Win.UltraWinGrid
             List<PropertyDescriptor> relations = new List<PropertyDescriptor>();
             foreach (PropertyDescriptor pd in props)
             {
-                if (typeof(IList).IsAssignableFrom(pd.PropertyType)) relations.Add(pd);
+                // A list-valued property is a child band; an array (a byte[] picture column) is a value.
+                if (typeof(IList).IsAssignableFrom(pd.PropertyType) && !pd.PropertyType.IsArray) relations.Add(pd);
                 else fields.Add(pd);
             }
             band.Columns.Build(fields);
