@@ -194,7 +194,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The value being typed or picked in the cell, else its value.</summary>
         internal object EditingValue(UltraGridCell cell)
         {
-            if (IsEditing(cell) && view.IsCurrentCellDirty) return view.CurrentCell.EditedFormattedValue;
+            if (IsEditing(cell) && (view.IsCurrentCellDirty || typed)) return view.CurrentCell.EditedFormattedValue;
             return cell.Value;
         }
 

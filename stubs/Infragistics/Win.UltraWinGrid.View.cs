@@ -13,6 +13,10 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private DataGridView view;
         private bool syncing;
+        private string editStartText;
+
+        /// <summary>Whether the text typed in the cell being edited differs from its value.</summary>
+        private bool typed;
 
         internal virtual void CreateView()
         {
@@ -30,6 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.DataBindingComplete += delegate { ApplyColumns(); };
             view.CellClick += View_CellClick;
             view.CellContentClick += View_CellContentClick;
+            view.EditingControlShowing += View_EditingControlShowing;
             view.CellDoubleClick += View_CellDoubleClick;
             view.CurrentCellChanged += View_CurrentCellChanged;
             view.SelectionChanged += View_SelectionChanged;
@@ -245,6 +250,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null && cell.Activation != Activation.AllowEdit) e.Cancel = true;
+            typed = false;
         }
 
         /// <summary>
@@ -258,6 +264,26 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null) return;
             view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             OnCellChange(cell);
+        }
+
+        /// <summary>Typing in a cell changes it at each key: the text box the cell edits in raises CellChange.</summary>
+        private void View_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox box = e.Control as TextBox;
+            if (box == null) return;
+            box.TextChanged -= EditingBox_TextChanged;
+            box.TextChanged += EditingBox_TextChanged;
+            editStartText = Convert.ToString(view.CurrentCell.FormattedValue);
+        }
+
+        private void EditingBox_TextChanged(object sender, EventArgs e)
+        {
+            // The text the cell starts its edit with is no change.
+            if (view.EditingControl != sender || view.CurrentCell == null || ((TextBox)sender).Text == editStartText) return;
+            editStartText = null;
+            typed = true;
+            UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            if (cell != null) OnCellChange(cell);
         }
 
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
