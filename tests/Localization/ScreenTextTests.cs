@@ -16,10 +16,11 @@ namespace Jalrevio.Tests
         private const string Literal = @"@""(?:[^""]|"""")*""|""(?:[^""\\]|\\.)*""";
         private static readonly Regex LiteralHere = new Regex(@"\G(?:" + Literal + ")");
 
-        // Every code the source files hand to the localizer as a literal has its English text: the codes of the
-        // localizer's calls and of ControlData's tool tips (a message call's second code is a reason, a screen text),
-        // the tool keys given to AddToolInToolBar, the pieces a message translates, and the codes the grids, menus and
-        // report labels keep in their Tag. Form texts are read as the grids read them, by exact spelling.
+        // Every code the source files hand to the localizer as a literal (or as a string constant) has its English
+        // text: the codes of the localizer's calls and of ControlData's tool tips (a message call's second code is a
+        // reason, a screen text), the keys of the tools the forms make (caption and tool tip), the pieces a message
+        // translates, and the codes the grids, menus and report labels keep in their Tag. Form texts are read as the
+        // grids read them, by exact spelling.
         [Fact]
         public void EveryCodeTheFilesPassToTheLocalizerHasItsEnglishText()
         {
@@ -28,12 +29,18 @@ namespace Jalrevio.Tests
             var message = new SortedSet<string>(StringComparer.Ordinal);
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             var code = new Regex(@"^[A-Za-z][A-Za-z0-9]*_\w+$");
+            List<string> sources = Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories)
+                .Where(f => Regex.IsMatch(f, @"/0\d\d_[^/]+/src/"))
+                .Select(f => Regex.Replace(File.ReadAllText(f), Literal + @"|'(?:[^'\\]|\\.)*'|//[^\n]*|/\*.*?\*/",
+                    m => m.Value.StartsWith("/") ? " " : m.Value, RegexOptions.Singleline))
+                .ToList();
+            ILookup<string, string> constants = sources
+                .SelectMany(text => Regex.Matches(text, @"\bconst\s+string\s+(\w+)\s*=\s*(" + Literal + @")\s*;").Cast<Match>())
+                .ToLookup(m => m.Groups[1].Value, m => Unquote(m.Groups[2].Value));
 
-            foreach (string file in Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories).Where(f => Regex.IsMatch(f, @"/0\d\d_[^/]+/src/")))
+            foreach (string text in sources)
             {
-                string text = Regex.Replace(File.ReadAllText(file), Literal + @"|'(?:[^'\\]|\\.)*'|//[^\n]*|/\*.*?\*/",
-                    m => m.Value.StartsWith("/") ? " " : m.Value, RegexOptions.Singleline);
-                foreach (Match call in Regex.Matches(text, @"\b(GetLocalized(?:Form|Label|Tooltip|ToolTipInfo|Message)|GetLocalizableMessage|AddToolInToolBar|AddMessagePiece)\s*\("))
+                foreach (Match call in Regex.Matches(text, @"\b(GetLocalized(?:Form|Label|Tooltip|ToolTipInfo|Message)|GetLocalizableMessage|AddToolInToolBar|AddMessagePiece|new\s+\w+Tool)\s*\("))
                 {
                     List<string> args = Arguments(text, call.Index + call.Length);
                     if (args.Count > 0 && Regex.IsMatch(args[0], @"^(LanguageType\.|languageType$|DefaultLanguageType$)")) args.RemoveAt(0);
@@ -44,10 +51,10 @@ namespace Jalrevio.Tests
                         if (method == "GetLocalizedTooltip") tables = new[] { tooltip };
                         else if (method == "GetLocalizedToolTipInfo") tables = new[] { i == args.Count - 1 ? tooltip : form };
                         else if (method == "GetLocalizedMessage" || method == "GetLocalizableMessage") tables = new[] { i == 0 ? message : form };
-                        else if (method == "AddToolInToolBar") tables = i == 0 ? new[] { form, tooltip } : new ISet<string>[0];
+                        else if (method == "AddToolInToolBar" || method.StartsWith("new")) tables = i == 0 ? new[] { form, tooltip } : new ISet<string>[0];
                         else if (method == "AddMessagePiece") tables = i == 1 && args.Count == 3 && args[2] == "true" ? new[] { form } : new ISet<string>[0];
                         else tables = new[] { form };
-                        foreach (string value in Codes(args[i]))
+                        foreach (string value in Codes(args[i], constants, code))
                             foreach (ISet<string> table in tables) table.Add(value);
                     }
                 }
@@ -78,12 +85,13 @@ namespace Jalrevio.Tests
             Assert.Empty(missing);
         }
 
-        // The literal codes an argument gives: a literal, or the two literals of a conditional; a literal that is only
-        // part of a code (joined with +) gives none.
-        private static IEnumerable<string> Codes(string argument)
+        // The codes an argument gives: a literal, the two literals of a conditional, or the code a string constant of
+        // that name holds; a literal that is only part of a code (joined with +) gives none.
+        private static IEnumerable<string> Codes(string argument, ILookup<string, string> constants, Regex code)
         {
             Match m = Regex.Match(argument, @"^(?:" + Literal + @")$|\?\s*(" + Literal + @")\s*:\s*(" + Literal + @")$", RegexOptions.Singleline);
-            if (!m.Success) return new string[0];
+            Match name = Regex.Match(argument, @"^(?:\w+\.)*(\w+)$");
+            if (!m.Success) return name.Success ? constants[name.Groups[1].Value].Where(v => code.IsMatch(v)) : new string[0];
             return (m.Groups[1].Success ? new[] { m.Groups[1].Value, m.Groups[2].Value } : new[] { m.Value })
                 .Select(Unquote).Where(v => v.Length > 0);
         }
