@@ -143,7 +143,11 @@ namespace Infragistics.Win.UltraWinGrid
                 dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
                 if (col.Width >= dc.MinimumWidth) dc.Width = col.Width;
                 dc.HeaderText = col.Header.Caption;
-                dc.ReadOnly = col.CellActivation != Activation.AllowEdit;
+                // A cell's own activation wins over its column's: such a column's cells are read-only one by one.
+                dc.ReadOnly = col.CellActivation != Activation.AllowEdit && !col.SomeCellAllowsEdit;
+                if (col.SomeCellAllowsEdit)
+                    for (int r = 0; r < view.Rows.Count && r < Rows.Count; r++)
+                        view.Rows[r].Cells[dc.Index].ReadOnly = Rows[r].Cells[col].Activation != Activation.AllowEdit;
                 dc.SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 Infragistics.Win.Appearance cellApp = col.HasCellAppearance ? col.CellAppearance : null;
                 Infragistics.Win.Appearance allCells = ov.HasCellAppearance ? ov.CellAppearance : null;

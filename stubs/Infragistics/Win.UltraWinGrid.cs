@@ -568,6 +568,9 @@ namespace Infragistics.Win.UltraWinGrid
         public int Width { get { return width; } set { width = value; Changed(); } }
         public ColumnStyle Style { get { return style; } set { style = value; Changed(); } }
         public Activation CellActivation { get { return cellActivation; } set { cellActivation = value; Changed(); } }
+
+        /// <summary>A cell of the column was given edit rights of its own (a cell's activation wins over its column's).</summary>
+        internal bool SomeCellAllowsEdit { get; set; }
         public CellClickAction CellClickAction { get { return cellClickAction; } set { cellClickAction = value; Changed(); } }
         public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
         public string MaskInput { get; set; }
@@ -773,7 +776,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Activation Activation
         {
             get { return activation ?? Column.CellActivation; }
-            set { activation = value; Row.Grid.OnLayoutChanged(); }
+            set { activation = value; if (value == Activation.AllowEdit) Column.SomeCellAllowsEdit = true; Row.Grid.OnLayoutChanged(); }
         }
 
         public Infragistics.Win.Appearance Appearance

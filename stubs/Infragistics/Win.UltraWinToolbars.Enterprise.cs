@@ -150,8 +150,10 @@ namespace Infragistics.Win.UltraWinToolbars
             item.Visible = SharedProps.Visible;
             Image img = SharedProps.AppearancesSmall.Appearance.Image as Image;
             item.Image = img;
+            // The program's pictures are blank placeholders here, so a tool with a picture shows its caption beside it
+            // unless it asks for the picture alone.
             item.DisplayStyle = img == null ? ToolStripItemDisplayStyle.Text
-                : SharedProps.DisplayStyle == ToolDisplayStyle.ImageAndText ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+                : SharedProps.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
         }
     }
 
