@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
+using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Localization;
@@ -14,6 +15,15 @@ namespace Jalrevio.Enterprise.Setting
 	/// </summary>
 	public partial class RegDeviceForm : BaseChildAuthActionExplorableForm
 	{
+		public RegDeviceForm()
+		{
+			InitializeComponent();
+			InitializeAddToolBar();
+
+			DataNew += new ActionHandler(Form_DataInitialize);
+			SendToDevice += new ActionHandlerHavingResult(RegDeviceForm_SendToDevice);
+		}
+
 		#region Locallize + public voiid Localize(ILocalizer localizer)
 		/// <summary>
 		/// µð¹ÙÀ̽º¼³Á¤ UI ´Ù±¹¾î ÁöÁ¤.

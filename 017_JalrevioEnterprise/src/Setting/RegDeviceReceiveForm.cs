@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -8,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
 using Jalrevio.Enterprise.CommunicationProtocol;
+using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Forms.StarControls;
 using IPAddressControlLib;
@@ -226,6 +228,17 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private bool _DoorTypeFlag;
         private bool _DeviceTypeFlag;
+
+        public RegDeviceReceiveForm()
+        {
+            InitializeComponent();
+
+            DataNew += new ActionHandler(Form_DataInitialize);
+            Receive += new ActionHandlerHavingResult(RegDeviceReceiveForm_Receive);
+
+            this.cmbSiteName.ValueChanged += new EventHandler(this.cmbSiteName_ValueChanged);
+            this.cmbLoopName.ValueChanged += new EventHandler(this.cmbLoopName_ValueChanged);
+        }
 
 
         /// <summary>

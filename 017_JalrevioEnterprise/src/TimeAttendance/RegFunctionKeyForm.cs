@@ -141,6 +141,15 @@ namespace Jalrevio.Enterprise.TimeAttendance
         private bool m_flagSaveSend;
         private bool _firstCheck;
 
+        public RegFunctionKeyForm()
+        {
+            InitializeComponent();
+            InitializeAddToolBar();
+
+            Jalrevio.Enterprise.SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
+            Application_CompanyChanged(this, EventArgs.Empty);
+        }
+
         protected override void Dispose(bool disposing)
         {
             // The company-changed event lives on a static application object, so it keeps a

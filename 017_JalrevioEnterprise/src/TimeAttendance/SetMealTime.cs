@@ -173,6 +173,14 @@ namespace Jalrevio.Enterprise.TimeAttendance {
             bool m_isFunckeyUse = false;
         #endregion
         
+        public SetMealTime() {
+            InitializeComponent();
+            InitializeAddToolBar();
+
+            SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
+            Application_CompanyChanged(this, EventArgs.Empty);
+        }
+
         #region override 
 
             /// <summary>

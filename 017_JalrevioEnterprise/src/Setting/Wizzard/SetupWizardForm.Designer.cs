@@ -9,6 +9,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
 
         public SetupWizardForm()
         {
+            InitializeComponent();
         }
 
         /// <summary>

@@ -132,6 +132,12 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
         private UltraLabel lblNotice1;
         private SQLDMO.SQLServer2Class sqlServer;
 
+        public BackUpForm()
+        {
+            InitializeComponent();
+            GetServerProperty();
+        }
+
         /// <summary>
         /// Releases the form's resources. When disposing is true, the call came from Dispose(), and
         /// the designer-created components are released before the base form tears down its window
