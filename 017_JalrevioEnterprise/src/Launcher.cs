@@ -111,8 +111,9 @@ namespace Jalrevio.Enterprise
         }
 
         /// <summary>
-        /// Connects the site servers of config.xml marked connect="true" whose id and password
-        /// T_SYS_SITE accepts (as LoginFormOneEdition does after another user logs in).
+        /// Adds the site servers of config.xml marked connect="true" whose id and password
+        /// T_SYS_SITE accepts (as LoginFormOneEdition does after another user logs in); the main
+        /// window connects them when it loads (MainFrame.OnloadFunc).
         /// </summary>
         private static void ConnectSites()
         {

@@ -109,8 +109,8 @@ namespace Jalrevio.Enterprise.Application
         }
 
         /// <summary>
-        /// What follows a log-in: the log-in log, the function key option, the start page, the
-        /// timers and the Milestone bridge.
+        /// What follows a log-in: the log-in log, the function key option, the connection of the
+        /// site servers added at the log-in, the start page, the timers and the Milestone bridge.
         /// </summary>
         public void OnloadFunc(EventArgs e)
         {
@@ -118,6 +118,11 @@ namespace Jalrevio.Enterprise.Application
             dal.SetLogInOutLog(CreateLogInOutData(SysConstant.LogInOutMode.SuccessLogIn));
             dal.SetIsFunctionKeyEnv();
             dal.SetServerLive();
+
+            foreach (Jalrevio.Device.Server.Connection connection in SysVariable.ServerConnectionManager.InactiveConnections)
+            {
+                connection.Connect();
+            }
 
             if (!SysVariable.SystemTaskNotView && ResolveFormType(CLASS_SYSTEMTASK) != null)
             {
