@@ -25,11 +25,12 @@ namespace Jalrevio.Enterprise
 			public static readonly String ConfigFile	= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "config.xml");
 			public static readonly String ClientFile	= String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "client.xml");
 			/// <summary>
-			/// Folder paths here end with a backslash so callers can append a file name directly;
-			/// file paths do not, so joining the two kinds differs.
+			/// Folder paths here end with the directory separator so callers can append a file name
+			/// directly; file paths do not, so joining the two kinds differs. The picture and sound
+			/// folders take the system's separator: GDI+ opens a picture by the name as given.
 			/// </summary>
-			public static readonly String ImageFolder	= String.Format("{0}\\{1}\\", SysConstant.Path.StartupFolder, "Image");
-			public static readonly String SoundFolder	= String.Format("{0}\\{1}\\", SysConstant.Path.StartupFolder, "Sound");
+			public static readonly String ImageFolder	= String.Format("{0}{2}{1}{2}", SysConstant.Path.StartupFolder, "Image", System.IO.Path.DirectorySeparatorChar);
+			public static readonly String SoundFolder	= String.Format("{0}{2}{1}{2}", SysConstant.Path.StartupFolder, "Sound", System.IO.Path.DirectorySeparatorChar);
 			public static readonly String ThemeFile	    = String.Format("{0}\\{1}", System.Windows.Forms.Application.StartupPath, "theme.dat");
 			public static readonly String LogImportFile	= String.Format("{0}\\{1}\\{2}", System.Windows.Forms.Application.StartupPath, "Log", "LogImport.txt");
 			public static readonly String UpgradeFolder	= String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "Upgrade");
@@ -45,8 +46,8 @@ namespace Jalrevio.Enterprise
                 /// These are static fields that are not readonly, so any code can reassign them at
                 /// run time and every later reader sees the new folder.
                 /// </summary>
-                public static String ViewProImageFolder = String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "ViewProImage");
-                public static String ViewProVideoFolder = String.Format("{0}\\{1}\\", System.Windows.Forms.Application.StartupPath, "ViewProVideo");
+                public static String ViewProImageFolder = String.Format("{0}{2}{1}{2}", System.Windows.Forms.Application.StartupPath, "ViewProImage", System.IO.Path.DirectorySeparatorChar);
+                public static String ViewProVideoFolder = String.Format("{0}{2}{1}{2}", System.Windows.Forms.Application.StartupPath, "ViewProVideo", System.IO.Path.DirectorySeparatorChar);
             }
             
             public struct Management
