@@ -18,6 +18,7 @@ namespace Jalrevio.Tests
         [InlineData("Jalrevio.Enterprise.TimeAttendance.SetMealTime", "cmbCompany")]
         [InlineData("Jalrevio.Enterprise.Tool.Database.BackUp.BackUpForm", "BN_BackUp")]
         [InlineData("Jalrevio.Enterprise.Setting.Wizzard.SetupWizardForm", "btnSite")]
+        [InlineData("Jalrevio.Enterprise.AccessControl.Cardholder.RegCardHolderForm", "cmbCompany")]
         public void AMenuFormShowsItsDesignerLayout(string className, string controlName)
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
