@@ -112,10 +112,19 @@ namespace Jalrevio.Enterprise.Action
             set { _menuId = value; }
         }
 
+        /// <summary>
+        /// The action run; a message that names the action (@@ActionName) and was given no name
+        /// gets this action's text.
+        /// </summary>
         public string ActionCode
         {
             get { return _actionCode; }
-            set { _actionCode = value; }
+            set
+            {
+                _actionCode = value;
+                if (!string.IsNullOrEmpty(value) && _message.GetRawMessagePiece("@@ActionName") == null)
+                    _message.AddMessagePiece("@@ActionName", value, true);
+            }
         }
 
         public bool WriteLog

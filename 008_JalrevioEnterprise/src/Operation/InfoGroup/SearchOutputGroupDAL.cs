@@ -126,7 +126,9 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                 if (transaction != null && transaction.Connection != null)
                     transaction.Rollback();
 
-                return new ActionResult("Err_Delete_Failed");
+                ActionResult failed = new ActionResult("Err_Delete_Failed");
+                failed.Message.AddMessagePiece("@@Value", deleteList.Count.ToString());
+                return failed;
             }
             finally
             {
@@ -137,6 +139,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             }
 
             ActionResult actionResult = new ActionResult("Info_Delete_Succeed");
+            actionResult.Message.AddMessagePiece("@@Value", deleteList.Count.ToString());
             foreach (DeleteOutputGroupDM item in deleteList)
             {
                 LocalizableStarMessage message = SysVariable.Localizer.GetLocalizableMessage("Info_Action_Succeed");

@@ -52,6 +52,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			ActionResult result = new ActionResult("Info_Receive_Result");
 			result.Message.AddMessagePiece("@@Value1", Func.ConvStr(iScsCnt));
 			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(iErrCnt));
+			result.Message.AddMessagePiece("@@Value", Func.ConvStr(iScsCnt));
 			result.CopyLogMessage(messages);
 			return result;
 		}

@@ -437,7 +437,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             Connection connection = SysVariable.ServerConnectionManager.GetConnection(m_siteID);
             if (connection == null || !connection.IsConnect)
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_SiteConnection_Failed"));
+                Jalrevio.Data.StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Err_SiteConnection_Failed");
+                message.AddMessagePiece("@@Value", Func.ConvStr(m_siteID));
+                StarMessageBox.Show(message);
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
@@ -602,6 +604,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                     if (ReceivePacket != null) _SettingSucceed++; else _SettingFailed++;
                     if (_SettingSucceed + _SettingFailed < _SettingCount) break;
                     settingActionResult = new ActionResult(_SettingFailed == 0 ? "Info_Doing_Succeed" : "Err_Doing_Failed");
+                    settingActionResult.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm("Tool_Send"));
                     _SettingCount = 0;
                     StarMessageBox.Show(settingActionResult.Message);
                     break;

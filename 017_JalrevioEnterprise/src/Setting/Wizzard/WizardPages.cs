@@ -73,7 +73,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             int port;
             if (tbxSiteName.Text.Trim().Length == 0 || tbxIpAddress.Text.Trim().Length == 0 || !int.TryParse(tbxPort.Text.Trim(), out port))
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert"));
+                Jalrevio.Data.StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm(tbxSiteName.Text.Trim().Length == 0 ? "Cmn_SiteName" : tbxIpAddress.Text.Trim().Length == 0 ? "Cmn_IpAddress" : "Cmn_Port"));
+                StarMessageBox.Show(message);
                 return null;
             }
 

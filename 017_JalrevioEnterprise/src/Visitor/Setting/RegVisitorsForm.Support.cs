@@ -383,6 +383,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 					}
 			}
 			ActionResult result = new ActionResult(iErrCnt > 0 ? "Err_Action_Failed" : "Info_Action_Succeed");
+			result.Message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Tool_Delete"));
 			result.MenuId = MenuId;
 			result.ActionCode = "Tool_Delete";
 			result.CopyLogMessage(messages);

@@ -174,7 +174,9 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             {
                 if (transaction != null && transaction.Connection != null)
                     transaction.Rollback();
-                return new ActionResult("Err_Delete_Failed");
+                ActionResult failed = new ActionResult("Err_Delete_Failed");
+                failed.Message.AddMessagePiece("@@Value", items.Count.ToString());
+                return failed;
             }
             finally
             {
@@ -183,7 +185,9 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 if (connection != null)
                     connection.Dispose();
             }
-            return new ActionResult("Info_Delete_Succeed");
+            ActionResult result = new ActionResult("Info_Delete_Succeed");
+            result.Message.AddMessagePiece("@@Value", items.Count.ToString());
+            return result;
         }
     }
 }
