@@ -520,10 +520,13 @@ namespace Jalrevio.Enterprise.Application
                 _menuForms[menuData.MenuId] = form;
             }
             string menuId = menuData.MenuId;
+            // Whether the form holds a search screen is read now: under Mono the closed form has
+            // already given up its controls when FormClosed is raised.
+            bool hostsSearch = GetSearchForm(form) != null;
             form.FormClosed += delegate(object sender, FormClosedEventArgs e)
             {
                 _childForms.Remove(form);
-                if (GetSearchForm(form) != null)
+                if (hostsSearch)
                 {
                     foreach (ToolStripItem item in _toolBar.Items) item.Enabled = false;
                 }
