@@ -10,7 +10,8 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class FormLayoutTests : IClassFixture<EnterpriseFixture>
     {
-        // Forms whose layout comes from their designer file: shown, each has the designer's controls.
+        // Forms whose layout comes from their designer file: shown (their Load, Localize included, raises nothing), each has
+        // the designer's controls.
         [Theory]
         [InlineData("Jalrevio.Enterprise.Setting.RegDeviceForm", "tabDevice")]
         [InlineData("Jalrevio.Enterprise.Setting.RegDeviceReceiveForm", "tabDevice")]
@@ -22,16 +23,27 @@ namespace Jalrevio.Tests
         public void AMenuFormShowsItsDesignerLayout(string className, string controlName)
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Exception failure = null;
             var found = EnterpriseFixture.OnOwnThread(() =>
             {
-                using (var form = (Form)Activator.CreateInstance(MainFrame.ResolveFormType(className)))
+                System.Threading.ThreadExceptionEventHandler caught = (sender, e) => failure = failure ?? e.Exception;
+                System.Windows.Forms.Application.ThreadException += caught;
+                try
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    Control control = form.Controls.Find(controlName, true).FirstOrDefault();
-                    return control != null && control.Width > 0 && control.Height > 0;
+                    using (var form = (Form)Activator.CreateInstance(MainFrame.ResolveFormType(className)))
+                    {
+                        form.Show();
+                        System.Windows.Forms.Application.DoEvents();
+                        Control control = form.Controls.Find(controlName, true).FirstOrDefault();
+                        return control != null && control.Width > 0 && control.Height > 0;
+                    }
+                }
+                finally
+                {
+                    System.Windows.Forms.Application.ThreadException -= caught;
                 }
             });
+            Assert.True(failure == null, failure == null ? null : failure.ToString());
             Assert.True(found);
         }
     }

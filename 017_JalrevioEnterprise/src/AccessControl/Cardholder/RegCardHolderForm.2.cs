@@ -162,6 +162,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			this.lvElevatorList.Name = "lvElevatorList";
 			this.lvElevatorList.Size = new System.Drawing.Size(432, 257);
 			this.lvElevatorList.TabIndex = 99;
+			this.elvColumn0 = this.lvElevatorList.SubItemColumns.Add("Floor");
+			this.elvColumn = this.lvElevatorList.SubItemColumns.Add("TimeSchedule");
 			this.lvElevatorList.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.SingleColumn;
 			this.tabPageBasic.Controls.Add(this.tableLayoutPanel3);
 			this.tabPageBasic.Controls.Add(this.pnlPhoto);

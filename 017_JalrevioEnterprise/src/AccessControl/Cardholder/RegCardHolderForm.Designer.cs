@@ -549,6 +549,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             this.tableLayoutPanel10.SetRowSpan(this.lvDoorList, 4);
             this.lvDoorList.Size = new System.Drawing.Size(220, 196);
             this.lvDoorList.TabIndex = 75;
+            this.lvDoorList.SubItemColumns.Add("Building");
+            this.lvDoorList.SubItemColumns.Add("Floor");
+            this.lvDoorList.SubItemColumns.Add("TimeSchedule");
             this.lvDoorList.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.Details;
             // 
             // btnAcgAdd
@@ -577,6 +580,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             this.tableLayoutPanel10.SetRowSpan(this.lvAcgAvailibleDoorList, 5);
             this.lvAcgAvailibleDoorList.Size = new System.Drawing.Size(160, 227);
             this.lvAcgAvailibleDoorList.TabIndex = 78;
+            this.lvAcgAvailibleDoorList.SubItemColumns.Add("Building");
+            this.lvAcgAvailibleDoorList.SubItemColumns.Add("Floor");
             this.lvAcgAvailibleDoorList.Text = "ultraListView1";
             this.lvAcgAvailibleDoorList.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.Details;
             // 
