@@ -109,8 +109,8 @@ namespace Jalrevio.Enterprise.Application
         }
 
         /// <summary>
-        /// What follows a log-in: the log-in log, the function key option, the start page, the
-        /// timers and the Milestone bridge.
+        /// What follows a log-in: the log-in log, the function key option, the connection of the
+        /// site servers added at the log-in, the start page, the timers and the Milestone bridge.
         /// </summary>
         public void OnloadFunc(EventArgs e)
         {
@@ -118,6 +118,11 @@ namespace Jalrevio.Enterprise.Application
             dal.SetLogInOutLog(CreateLogInOutData(SysConstant.LogInOutMode.SuccessLogIn));
             dal.SetIsFunctionKeyEnv();
             dal.SetServerLive();
+
+            foreach (Jalrevio.Device.Server.Connection connection in SysVariable.ServerConnectionManager.InactiveConnections)
+            {
+                connection.Connect();
+            }
 
             if (!SysVariable.SystemTaskNotView && ResolveFormType(CLASS_SYSTEMTASK) != null)
             {
@@ -515,10 +520,13 @@ namespace Jalrevio.Enterprise.Application
                 _menuForms[menuData.MenuId] = form;
             }
             string menuId = menuData.MenuId;
+            // Whether the form holds a search screen is read now: under Mono the closed form has
+            // already given up its controls when FormClosed is raised.
+            bool hostsSearch = GetSearchForm(form) != null;
             form.FormClosed += delegate(object sender, FormClosedEventArgs e)
             {
                 _childForms.Remove(form);
-                if (GetSearchForm(form) != null)
+                if (hostsSearch)
                 {
                     foreach (ToolStripItem item in _toolBar.Items) item.Enabled = false;
                 }

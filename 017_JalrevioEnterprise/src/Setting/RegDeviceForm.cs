@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
+using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Localization;
@@ -14,6 +15,15 @@ namespace Jalrevio.Enterprise.Setting
 	/// </summary>
 	public partial class RegDeviceForm : BaseChildAuthActionExplorableForm
 	{
+		public RegDeviceForm()
+		{
+			InitializeComponent();
+			InitializeAddToolBar();
+
+			DataNew += new ActionHandler(Form_DataInitialize);
+			SendToDevice += new ActionHandlerHavingResult(RegDeviceForm_SendToDevice);
+		}
+
 		#region Locallize + public voiid Localize(ILocalizer localizer)
 		/// <summary>
 		/// µð¹ÙÀ̽º¼³Á¤ UI ´Ù±¹¾î ÁöÁ¤.
@@ -217,11 +227,9 @@ namespace Jalrevio.Enterprise.Setting
 			this.cmbDoorOpenAlarmTime.Value = objDoorOpenAlarmTimeValue;
 
 			object objVoiceModeValue = this.cmbVoiceMode.Value;
-			// Unlike the check above, this reads SelectedItem.DataValue with no null guard. It
-			// expects a device type to be selected whenever Localize runs. Types "C10" and "C11"
-			// fill the voice mode list with the "VoiceMode" argument, and all other types use the
-			// default fill.
-			if (this.cmbDeviceType.SelectedItem.DataValue.ToString() == "C10" || this.cmbDeviceType.SelectedItem.DataValue.ToString() == "C11")
+			// Types "C10" and "C11" fill the voice mode list with the "VoiceMode" argument, and all
+			// other types (none chosen yet included) use the default fill.
+			if (Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C10" || Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C11")
 			{
 				FillVoiceMode("VoiceMode");
 			}
