@@ -52,6 +52,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnInfoGridCmb(_cmpid);
 			CheckBioInfoUse();
 			CheckWorkType();
+			InitializeDataJobs();
 		}
 	}
 }

@@ -1,0 +1,361 @@
+// The data jobs of RegCardHolderForm that none of its pieces has: the card table of the card grid,
+// loading the person chosen in the person list (or handed on by the search form), adding and
+// removing cards with their access group, and New, Save and Delete over CardHolderDAL.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Forms;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.AccessControl.Cardholder
+{
+	public partial class RegCardHolderForm
+	{
+		/// <summary>Opened from the search form with the chosen people (search grid columns).</summary>
+		public RegCardHolderForm(DataTable selectedData)
+			: this()
+		{
+			if (selectedData != null && selectedData.Rows.Count > 0)
+				SearchDataDisplay(selectedData);
+		}
+
+		/// <summary>Wires the data jobs; called by the constructor.</summary>
+		private void InitializeDataJobs()
+		{
+			DataNew += new ActionHandler(RegCardHolderForm_DataNew);
+			DataSave += new ActionHandlerHavingResult(RegCardHolderForm_DataSave);
+			DataDelete += new ActionHandlerHavingResult(RegCardHolderForm_DataDelete);
+			DataViewGridCombo.ValueChanged += new EventHandler(DataViewGridCombo_ValueChanged);
+			cmbCompanyGrd.ValueChanged += new EventHandler(cmbCompanyGrd_ValueChanged);
+			cmbAccessGroupList.ValueChanged += new EventHandler(cmbAccessGroupList_ValueChanged);
+			btnCardAdd.Click += new EventHandler(btnCardAdd_Click);
+			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
+
+			dgridCardInfo.DataSource = NewCardTable();
+			FillCmbAccessGroupList(_cmpid);
+		}
+
+		private static DataTable NewCardTable()
+		{
+			DataTable dt = new DataTable("CardInfo");
+			foreach (string name in new string[] { "PSCCARDTYPECODE", "PSCCARDTYPE", "PSCCARDNO", "PSCPASSWORD", "PSCCARDMODECODE", "PSCCARDMODE",
+				"PSCOUTPUTLEVEL", "ACCESSGROUPNAME", "PSCISSUETIME", "PSCRETURNTIME", "PSCSTARTTIME", "PSCENDTIME", "LIFTGROUPNAME", "PSCDESCRIPTION",
+				"OLDPSCCARDNO", "IUFLAG", "ISDELETEDEVICECARDID", "READER1MODEM10NAME", "READER2MODEM10NAME", "READER1MODEM20NAME",
+				"READER2MODEM20NAME", "READER1MODEM10", "READER2MODEM10", "READER1MODEM20", "READER2MODEM20" })
+				dt.Columns.Add(name, typeof(string));
+			foreach (string name in new string[] { "PSCUSE", "PSCAVAILABLE", "PSCLOSS" })
+				dt.Columns.Add(name, typeof(bool));
+			foreach (string name in new string[] { "PSCISSUEDATE", "PSCRETURNDATE", "PSCSTARTDATE", "PSCENDDATE", "PSCLOSSDATE" })
+				dt.Columns.Add(name, typeof(DateTime));
+			foreach (string name in new string[] { "ACCESSGROUPID", "LIFTGROUPID", "ELEVATORGROUPID", "PSCID", "SETACCESSDOOR" })
+				dt.Columns.Add(name, typeof(int));
+			return dt;
+		}
+
+		/// <summary>The access groups of the company (0 = individual doors).</summary>
+		private void FillCmbAccessGroupList(int cmpid)
+		{
+			cmbAccessGroupList.DataSource = new CardHolderDAL().GetAccessGroupList(cmpid);
+			cmbAccessGroupList.DisplayMember = "ACGNAME";
+			cmbAccessGroupList.ValueMember = "ACGID";
+		}
+
+		private void cmbCompanyGrd_ValueChanged(object sender, EventArgs e)
+		{
+			int cmpid = Func.ConvInt(cmbCompanyGrd.Value);
+			if (cmpid <= 0)
+				return;
+			_psnCmpid = cmpid;
+			FillCmbAccessGroupList(cmpid);
+		}
+
+		/// <summary>The doors of the chosen access group in the door list.</summary>
+		private void cmbAccessGroupList_ValueChanged(object sender, EventArgs e)
+		{
+			lvDoorList.Items.Clear();
+			int acgid = Func.ConvInt(cmbAccessGroupList.Value);
+			if (acgid <= 0)
+				return;
+			foreach (DataRow door in new CardHolderDAL().GetAccessGroupDoorList(_psnCmpid, acgid).Rows)
+				lvDoorList.Items.Add(Func.ConvStr(door["DOORID"]), Func.ConvStr(door["DOORNAME"]));
+		}
+
+		/// <summary>A person picked in the person list is shown with his cards.</summary>
+		private void DataViewGridCombo_ValueChanged(object sender, EventArgs e)
+		{
+			if (DataViewGridCombo.SelectedRow == null)
+				return;
+			LoadPerson(Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["PSNID"].Value));
+		}
+
+		private void LoadPerson(int psnid)
+		{
+			CardHolderDAL dal = new CardHolderDAL();
+			DataTable code = dal.GetPsnCodeInfo(psnid);
+			if (code.Rows.Count == 0)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_AlreadyDelete"));
+				return;
+			}
+			_psnid = psnid;
+			m_psnNo = Func.ConvStr(code.Rows[0]["PSNNO"]);
+			_psnCmpid = Func.ConvInt(code.Rows[0]["CMPID"]);
+			cmbCompanyGrd.Value = _psnCmpid;
+			cmbDepartmentGrd.Value = Func.ConvInt(code.Rows[0]["DEPID"]);
+			cmbPositionGrd.Value = Func.ConvInt(code.Rows[0]["POSID"]);
+			cmbTitleGrd.Value = Func.ConvInt(code.Rows[0]["TTLID"]);
+
+			UltraGridRow row = DataViewGridCombo.SelectedRow;
+			tbxEmployeeNum.Text = m_psnNo;
+			tbxEmployeeName.Text = row != null ? Func.ConvStr(row.Cells["PSNNAME"].Value) : string.Empty;
+			tbxDescription.Text = row != null ? Func.ConvStr(row.Cells["PSNDESCRIPTION"].Value) : string.Empty;
+			cbxLxNameYN.Checked = row != null && Func.ConvStr(row.Cells["PSNNAME_LX_YN"].Value) == "1";
+			tbxLX_NAME.Text = row != null ? Func.ConvStr(row.Cells["PSNNAME_LX_NM"].Value) : string.Empty;
+
+			DataTable detail = dal.GetPsnDetailInfo(psnid);
+			if (detail.Rows.Count > 0)
+			{
+				DataRow d = detail.Rows[0];
+				cmbAccessTypeGrd.Value = Func.ConvInt(row != null ? row.Cells["ACCTYPEID"].Value : null);
+				tbxJuminNumber.Text = Func.ConvStr(d["PSNJUMIN"]);
+				tbxTelephoneHome.Text = Func.ConvStr(d["PSNPHONEHOME"]);
+				tbxTelephoneOffice.Text = Func.ConvStr(d["PSNPHONEOFFICE"]);
+				tbxMobilePhone.Text = Func.ConvStr(d["PSNPHONEMOBILE"]);
+				tbxEmail.Text = Func.ConvStr(d["PSNEMAIL"]);
+				rbtnMale.Checked = Func.ConvInt(d["PSNGENDER"]) == 0;
+				rbtnFemale.Checked = Func.ConvInt(d["PSNGENDER"]) == 1;
+				tbxNationality.Text = Func.ConvStr(d["PSNNATIONALITY"]);
+				tbxPlateNumber.Text = Func.ConvStr(d["PSNPLATENUMBER"]);
+				tbxDriverLicense.Text = Func.ConvStr(d["PSNDRIVERLICENSE"]);
+				tbxVehicleType.Text = Func.ConvStr(d["PSNVEHICLETYPE"]);
+			}
+
+			FillPsnCardInfoGrid(psnid);
+			SetRowColor();
+			FillAccessGroupElevatorGroupGrid(psnid);
+		}
+
+		/// <summary>The card being entered is added to the card grid (saved with the person).</summary>
+		private void btnCardAdd_Click(object sender, EventArgs e)
+		{
+			if (!ValidateCardAdd())
+				return;
+			if (cbxAvailable.Checked && !ValidateAvailableDate())
+				return;
+			DataTable cards = (DataTable)dgridCardInfo.DataSource;
+			string cardNo = tbxCardNo.Text.Trim();
+			foreach (DataRow existing in cards.Rows)
+				if (Func.ConvStr(existing["PSCCARDNO"]) == cardNo)
+				{
+					StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+					message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber"));
+					StarMessageBox.Show(message);
+					tbxCardNo.Focus();
+					return;
+				}
+
+			DataRow card = cards.NewRow();
+			card["PSCUSE"] = cbxUse.Checked;
+			card["PSCCARDTYPECODE"] = Func.ConvStr(cmbCardType.Value);
+			card["PSCCARDTYPE"] = cmbCardType.Text;
+			card["PSCCARDNO"] = cardNo;
+			card["PSCPASSWORD"] = tbxPassWord.Text;
+			card["PSCCARDMODECODE"] = Func.ConvStr(cmbCardMode.Value);
+			card["PSCCARDMODE"] = cmbCardMode.Text;
+			card["PSCOUTPUTLEVEL"] = Func.ConvStr(cmbOutputLevel.Value);
+			card["ACCESSGROUPID"] = Func.ConvInt(cmbAccessGroupList.Value);
+			card["ACCESSGROUPNAME"] = cmbAccessGroupList.Text;
+			card["PSCISSUEDATE"] = Convert.ToDateTime(datePscIssueDate.Value).Date;
+			if (datePscReturnDate.Value != null && Func.ConvStr(datePscReturnDate.Value).Length > 0)
+				card["PSCRETURNDATE"] = Convert.ToDateTime(datePscReturnDate.Value).Date;
+			card["PSCAVAILABLE"] = cbxAvailable.Checked;
+			if (cbxAvailable.Checked)
+			{
+				card["PSCSTARTDATE"] = Convert.ToDateTime(dateStartDate.Value).Date;
+				card["PSCENDDATE"] = Convert.ToDateTime(dateEndDate.Value).Date;
+			}
+			card["PSCLOSS"] = cbxLoss.Checked;
+			if (cbxLoss.Checked && dateLossDate.Value != null)
+				card["PSCLOSSDATE"] = Convert.ToDateTime(dateLossDate.Value).Date;
+			card["LIFTGROUPID"] = Func.ConvInt(cmbElevatorGroupList.Value);
+			card["PSCDESCRIPTION"] = tbxMemo.Text;
+			card["OLDPSCCARDNO"] = cardNo;
+			card["IUFLAG"] = "I";
+			card["SETACCESSDOOR"] = cbxAccessDoor.Checked ? 1 : 0;
+			cards.Rows.Add(card);
+			SetRowColor();
+			FillAccessGroupElevatorGroupGrid(_psnid);
+			tbxCardNo.Text = string.Empty;
+		}
+
+		/// <summary>The selected card leaves the grid; a stored card is deleted from the database.</summary>
+		private void btnCardDelete_Click(object sender, EventArgs e)
+		{
+			UltraGridRow selected = dgridCardInfo.ActiveRow;
+			if (selected == null && dgridCardInfo.Selected.Rows.Count > 0)
+				selected = dgridCardInfo.Selected.Rows[0];
+			if (selected == null)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_DeleteItem_NotChoice"));
+				return;
+			}
+			DataRow card = ((DataRowView)selected.ListObject).Row;
+			if (Func.ConvStr(card["IUFLAG"]) == "U")
+			{
+				ActionResult result = new CardHolderDAL().DeleteOneCard(_psnid, Func.ConvStr(card["PSCCARDNO"]));
+				StarMessageBox.Show(result.Message);
+				if (!result.IsSucceed)
+					return;
+			}
+			card.Table.Rows.Remove(card);
+			FillAccessGroupElevatorGroupGrid(_psnid);
+		}
+
+		private void RegCardHolderForm_DataNew(ActionArgs e)
+		{
+			_psnid = 0;
+			m_psnNo = null;
+			tbxEmployeeNum.Text = string.Empty;
+			tbxEmployeeName.Text = string.Empty;
+			tbxDescription.Text = string.Empty;
+			tbxJuminNumber.Text = string.Empty;
+			tbxTelephoneHome.Text = string.Empty;
+			tbxTelephoneOffice.Text = string.Empty;
+			tbxMobilePhone.Text = string.Empty;
+			tbxEmail.Text = string.Empty;
+			tbxNationality.Text = string.Empty;
+			tbxPlateNumber.Text = string.Empty;
+			tbxDriverLicense.Text = string.Empty;
+			tbxVehicleType.Text = string.Empty;
+			tbxCardNo.Text = string.Empty;
+			tbxPassWord.Text = string.Empty;
+			cbxLxNameYN.Checked = false;
+			tbxLX_NAME.Text = string.Empty;
+			cmbDepartmentGrd.Value = null;
+			cmbPositionGrd.Value = null;
+			cmbTitleGrd.Value = null;
+			((DataTable)dgridCardInfo.DataSource).Clear();
+			lvDoorList.Items.Clear();
+			FillAccessGroupElevatorGroupGrid(0);
+			DataViewGridCombo.SelectedRow = null;
+			tbxEmployeeNum.Focus();
+		}
+
+		/// <summary>The person on the form as the DAL saves him; an empty text is null, no choice -1.</summary>
+		private CardHolderDM GetCardHolderDM()
+		{
+			CardHolderDM chDm = new CardHolderDM();
+			chDm.PsnId = _psnid;
+			chDm.PsnNum = tbxEmployeeNum.Text.Trim().Length == 0 ? null : tbxEmployeeNum.Text.Trim();
+			chDm.PsnName = tbxEmployeeName.Text.Trim().Length == 0 ? null : tbxEmployeeName.Text.Trim();
+			chDm.PsnName_LX_YN = cbxLxNameYN.Checked ? "1" : "0";
+			chDm.PsnName_LX_NM = tbxLX_NAME.Text;
+			chDm.CmpId = cmbCompanyGrd.Value == null ? -1 : Func.ConvInt(cmbCompanyGrd.Value);
+			chDm.DepId = cmbDepartmentGrd.Value == null ? -1 : Func.ConvInt(cmbDepartmentGrd.Value);
+			chDm.PosId = Func.ConvInt(cmbPositionGrd.Value);
+			chDm.TitId = Func.ConvInt(cmbTitleGrd.Value);
+			chDm.AccessTypeId = Func.ConvInt(cmbAccessTypeGrd.Value);
+			chDm.Gender = rbtnFemale.Checked ? 1 : 0;
+			chDm.PsnDescription = tbxDescription.Text;
+			chDm.PsnJumin = tbxJuminNumber.Text;
+			chDm.Email = tbxEmail.Text;
+			chDm.MobilePhone = tbxMobilePhone.Text;
+			chDm.TelePhoneHome = tbxTelephoneHome.Text;
+			chDm.TelePhoneOffice = tbxTelephoneOffice.Text;
+			chDm.Nationality = tbxNationality.Text;
+			chDm.PlateNum = tbxPlateNumber.Text;
+			chDm.DriverLicense = tbxDriverLicense.Text;
+			chDm.VehicleType = tbxVehicleType.Text;
+			chDm.Vehicle = m_vehicle;
+			chDm.Photo = m_photo;
+			chDm.PhotoFinger = m_PSPPhotoFinger ?? new byte[0][];
+			chDm.PhotoQuality = m_PSPPhotoFingerQuality ?? new int[0];
+			chDm.ParId = Func.ConvInt(cmbPayRule.Value);
+			chDm.WrsId = Func.ConvInt(cmbWorkSchedule.Value);
+			chDm.WrsType = rbtnShift.Checked ? 1 : 0;
+			chDm.PsnIsApply = rbtnYes.Checked;
+			chDm.ConfigBioUseCodeValue = cbxBioInfoUse.Checked ? "1" : "0";
+			chDm.ConfigFingerDataCodeValue = _strFingerDataCodeValue;
+			chDm.ArrConfigFingerDataCodeValue = arr_strFingerDataCodeValue;
+
+			DataTable userFields = dgridUserField.DataSource as DataTable;
+			if (userFields == null)
+			{
+				userFields = new DataTable();
+				userFields.Columns.Add("FIELDNO");
+				userFields.Columns.Add("FIELDTYPE");
+				userFields.Columns.Add("FIELDVALUE");
+			}
+			chDm.DtUserField = userFields;
+
+			chDm.PscCardInfo = (DataTable)dgridCardInfo.DataSource;
+			DataTable doors = new DataTable();
+			doors.Columns.Add("PSCCARDNO", typeof(string));
+			doors.Columns.Add("DEVICEIDX", typeof(int));
+			doors.Columns.Add("DOORID", typeof(int));
+			doors.Columns.Add("TSCID", typeof(int));
+			CardHolderDAL dal = new CardHolderDAL();
+			foreach (DataRow card in chDm.PscCardInfo.Rows)
+			{
+				int acgid = Func.ConvInt(card["ACCESSGROUPID"]);
+				if (acgid <= 0)
+					continue;
+				foreach (DataRow door in dal.GetAccessGroupDoorList(chDm.CmpId, acgid).Rows)
+					doors.Rows.Add(card["PSCCARDNO"], door["DEVICEIDX"], door["DOORID"], door["TSCID"]);
+			}
+			chDm.AcgAvailibleDoorInfo = doors;
+			return chDm;
+		}
+
+		private ActionResult RegCardHolderForm_DataSave(ActionArgs e)
+		{
+			CardHolderDM chDm = GetCardHolderDM();
+			if (!ValidateDataAction(chDm))
+				return null;
+
+			ActionResult result = new CardHolderDAL().Save(chDm);
+			if (result.IsSucceed)
+			{
+				int psnid = chDm.PsnId;
+				FillPsnInfoGridCmb(_cmpid);
+				foreach (UltraGridRow row in DataViewGridCombo.Rows)
+					if (Func.ConvInt(row.Cells["PSNID"].Value) == psnid)
+						DataViewGridCombo.SelectedRow = row;
+				LoadPerson(psnid);
+			}
+			return result;
+		}
+
+		private ActionResult RegCardHolderForm_DataDelete(ActionArgs e)
+		{
+			if (_psnid <= 0)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_DeleteItem_NotChoice"));
+				DataViewGridCombo.Focus();
+				return null;
+			}
+			if (StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Qst_Delete_Do")) == DialogResult.No)
+				return null;
+
+			CardHolderDM chDm = new CardHolderDM();
+			chDm.PsnId = _psnid;
+			chDm.PsnName = tbxEmployeeName.Text;
+			bool deleted;
+			List<LocalizableStarMessage> messages = new CardHolderDAL().Delete(new List<LocalizableStarMessage>(), chDm, out deleted);
+			ActionResult result = new ActionResult(deleted ? "Info_Action_Succeed" : "Err_Action_Failed", _psnid);
+			((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
+			result.CopyLogMessage(messages);
+			if (deleted)
+			{
+				FillPsnInfoGridCmb(_cmpid);
+				RegCardHolderForm_DataNew(e);
+			}
+			return result;
+		}
+	}
+}

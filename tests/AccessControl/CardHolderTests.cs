@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
+using Jalrevio.Enterprise.Action;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Cardholders through RegCardHolderForm's own handlers and CardHolderDAL, against the database.
+    [Collection("config.xml")]
+    public class CardHolderTests : IClassFixture<AccessControlFixture>
+    {
+        private readonly AccessControlFixture _ac;
+        public CardHolderTests(AccessControlFixture ac) { _ac = ac; }
+
+        private const string Cards = "SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?";
+        private const string Doors = "SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_ACCESSDOOR WHERE PSNID = ?";
+        private const string AcCards = "SELECT COUNT(*) FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?";
+        private const string AcPerson = "SELECT COUNT(*) FROM AC_PSN_CARDHOLDER WHERE PSNID = ?";
+
+        private static string NewCardNo()
+        {
+            return "1" + (new Random().Next(10, 99)).ToString() + new Random().Next(10000, 65535).ToString();
+        }
+
+        internal static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
+        }
+
+        internal static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Runs on a thread of its own; every message box shown is closed and its text kept.
+        internal static T WithMessages<T>(List<string> messages, Func<T> action)
+        {
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                            box.DialogResult = DialogResult.Yes;
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    return action();
+                }
+            });
+        }
+
+        private void EnterPerson(RegCardHolderForm form, string number, string name)
+        {
+            Call(form, "RegCardHolderForm_DataNew", new ActionArgs("Tool_New", null));
+            Field<Control>(form, "tbxEmployeeNum").Text = number;
+            Field<Control>(form, "tbxEmployeeName").Text = name;
+            Field<UltraCombo>(form, "cmbCompanyGrd").Value = _ac.CmpId;
+            Field<UltraCombo>(form, "cmbDepartmentGrd").Value = _ac.DepId;
+        }
+
+        private void EnterCard(RegCardHolderForm form, string cardNo)
+        {
+            Field<Control>(form, "tbxCardNo").Text = cardNo;
+            Field<Control>(form, "tbxPassWord").Text = "1234";
+            Field<UltraCheckEditor>(form, "cbxUse").Checked = true;
+            Field<UltraComboEditor>(form, "cmbCardType").SelectedIndex = 0;
+            Field<UltraComboEditor>(form, "cmbCardMode").SelectedIndex = 0;
+            Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = _ac.AcgId;
+            Field<UltraDateTimeEditor>(form, "datePscIssueDate").Value = DateTime.Today;
+            Call(form, "btnCardAdd_Click", form, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void CardholderIsSavedWithCardsAndDoorsEditedAndDeleted()
+        {
+            var messages = new List<string>();
+            string first = NewCardNo(), second = NewCardNo(), number = "E" + first;
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, number, "Alice Kim");
+                    EnterCard(form, first);
+                    EnterCard(form, second);
+                    var saved = (ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+                    Assert.True(saved != null && saved.IsSucceed, string.Join(" | ", messages));
+                    int id = Field<int>(form, "_psnid");
+
+                    Field<Control>(form, "tbxEmployeeName").Text = "Alice Park";
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed);
+                    return id;
+                }
+            });
+
+            Assert.True(psnid > 0);
+            Assert.Equal("Alice Park", SysVariable.QueryHelper.ExecuteScalar("SELECT PSNNAME FROM C_PSN_CARDHOLDER WHERE PSNID = " + psnid).ToString());
+            Assert.Equal(2, AccessControlFixture.Count(Cards, psnid));
+            Assert.Equal(2, AccessControlFixture.Count(AcCards, psnid));
+            Assert.Equal(4, AccessControlFixture.Count(Doors, psnid));
+
+            WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
+                {
+                    Assert.Equal(psnid, Field<int>(form, "_psnid"));
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataDelete", new ActionArgs("Tool_Delete", null))).IsSucceed);
+                    return 0;
+                }
+            });
+            foreach (string table in new[] { Cards, AcCards, Doors, AcPerson })
+                Assert.Equal(0, AccessControlFixture.Count(table, psnid));
+        }
+        private static int CardRows(RegCardHolderForm form)
+        {
+            return ((DataTable)Field<UltraGrid>(form, "dgridCardInfo").DataSource).Rows.Count;
+        }
+
+        [Fact]
+        public void CardIsRefusedWithABadNumberOrValidity()
+        {
+            var messages = new List<string>();
+            WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, "E0", "Nobody");
+                    foreach (string bad in new[] { "1234567", "30000001", "12800000", "4294967296" })
+                        EnterCard(form, bad);
+                    Assert.Equal(0, CardRows(form));
+                    Assert.Equal(4, messages.Count);
+
+                    Field<UltraCheckEditor>(form, "cbxAvailable").Checked = true;
+                    Field<UltraDateTimeEditor>(form, "dateStartDate").Value = DateTime.Today.AddDays(1);
+                    Field<UltraDateTimeEditor>(form, "dateEndDate").Value = DateTime.Today;
+                    EnterCard(form, NewCardNo());
+                    Assert.Equal(0, CardRows(form));
+
+                    Field<UltraDateTimeEditor>(form, "dateEndDate").Value = DateTime.Today.AddDays(30);
+                    EnterCard(form, "4294967295");
+                    Assert.Equal(1, CardRows(form));
+                    Assert.Equal(5, messages.Count);
+                    return 0;
+                }
+            });
+        }
+
+        [Fact]
+        public void DuplicateCardNumbersAndAMissingNameAreRefused()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo();
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, "D" + card, "Bob Lee");
+                    EnterCard(form, card);
+                    EnterCard(form, card);
+                    Assert.Equal(1, CardRows(form));
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed);
+                    int first = Field<int>(form, "_psnid");
+
+                    EnterPerson(form, "X" + card, "Carol Diaz");
+                    EnterCard(form, card);
+                    int before = messages.Count;
+                    Assert.Null(Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null)));
+                    Assert.Equal(before + 1, messages.Count);
+
+                    Field<Control>(form, "tbxEmployeeName").Text = "";
+                    Assert.Null(Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null)));
+                    return first;
+                }
+            });
+            Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER WHERE PSNNO = 'X" + card + "'")));
+            Assert.Equal(1, AccessControlFixture.Count(Cards, psnid));
+
+            bool deleted;
+            new CardHolderDAL().SearchDelete(new List<Jalrevio.Localization.LocalizableStarMessage>(),
+                new List<CardHolderDM.stCardHolder> { new CardHolderDM.stCardHolder { _psnId = psnid, _psnName = "Bob Lee" } }, out deleted);
+            Assert.True(deleted);
+            foreach (string table in new[] { Cards, AcCards, Doors, AcPerson, "SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE PSCID IN (SELECT PSCID FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?)" })
+                Assert.Equal(0, AccessControlFixture.Count(table, psnid));
+        }
+    }
+}
