@@ -74,6 +74,17 @@ END $$;
 DROP TRIGGER IF EXISTS c_psn_cardholder_delete ON dbo.C_PSN_CARDHOLDER;
 CREATE TRIGGER c_psn_cardholder_delete AFTER DELETE ON dbo.C_PSN_CARDHOLDER FOR EACH ROW EXECUTE FUNCTION dbo.c_psn_cardholder_delete();
 
+-- An access group's doors and readers go with the group (as a cascade would).
+CREATE OR REPLACE FUNCTION dbo.sa_acc_accessgroup_delete() RETURNS trigger
+LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM dbo.SA_ACC_ACCESSGROUPDOOR WHERE ACGID = OLD.ACGID;
+  DELETE FROM dbo.SA_ACC_ACCESSGROUPREADER WHERE ACGID = OLD.ACGID;
+  RETURN OLD;
+END $$;
+DROP TRIGGER IF EXISTS sa_acc_accessgroup_delete ON dbo.SA_ACC_ACCESSGROUP;
+CREATE TRIGGER sa_acc_accessgroup_delete AFTER DELETE ON dbo.SA_ACC_ACCESSGROUP FOR EACH ROW EXECUTE FUNCTION dbo.sa_acc_accessgroup_delete();
+
 CREATE OR REPLACE FUNCTION dbo.isexistref(p_id text, p_stringid text, p_type text) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE
