@@ -56,6 +56,12 @@ namespace Jalrevio.Tests
                             box.DialogResult = DialogResult.Yes;
                             box.Close();
                         }
+                        // A dialog that reviews what a device gave back is closed without taking it.
+                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.EndsWith("ReceiveForm")).ToList())
+                        {
+                            messages.Add(dialog.GetType().Name);
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
                     };
                     timer.Start();
                     return action();

@@ -38,6 +38,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			InitDayGridCombo();
 			InitializeControl();
 			FillDeviceTree();
+			InitializeDataJobs();
 		}
 
 		/// <summary>Reads the time schedules of the device picked in the tree.</summary>
@@ -48,10 +49,13 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				StarMessageBoxShow("Wrn_Device_NoChoice");
 				return null;
 			}
+			_sucCnt = 0;
+			_errCnt = 0;
 			List<LocalizableStarMessage> messages = ReceiveTimeScheduleData(new List<LocalizableStarMessage>());
 			ActionResult result = new ActionResult("Info_Receive_Result");
-			result.Message.AddMessagePiece("@@Value1", Func.ConvStr(iScsCnt));
-			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(iErrCnt));
+			result.Message.AddMessagePiece("@@Value", deviceCommDM.DeviceNm);
+			result.Message.AddMessagePiece("@@Value1", Func.ConvStr(_sucCnt));
+			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(_errCnt));
 			result.CopyLogMessage(messages);
 			return result;
 		}
