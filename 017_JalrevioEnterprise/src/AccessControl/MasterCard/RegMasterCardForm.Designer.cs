@@ -221,9 +221,9 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
             this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.dgridMasterCard, this.ultraLabel9, this.ultraButton1, this.ultraLabel3,
-            this.tbxMSTPassword, this.tbxMSTDescription, this.ultraLabel1, this.ultraLabel10,
-            this.tbxMSTNo, this.ultraLabel4, this.tbxMSTName, this.cmbCMP,
+            this.ultraLabel9, this.cmbCMP, this.ultraLabel4, this.tbxMSTNo,
+            this.ultraLabel1, this.tbxMSTName, this.ultraLabel3, this.tbxMSTPassword,
+            this.ultraLabel10, this.tbxMSTDescription, this.ultraButton1, this.dgridMasterCard,
             this.ultraTabControl1, this.titBioInfo, this.lblHamsterDescription, this.btnHamsterCapture,
             this.lblQualityDescription, this.pbxStar2A, this.pbxStar2B, this.pbxStar2C,
             this.pbxStar2D, this.pbxStar2E, this.lblQuality, this.pbxStar1C,
@@ -242,6 +242,10 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.pbxStar3D, this.pbxStar3E, this.pbxFingerprint5, this.pbxFingerprint4,
             this.pbxFingerprint3, this.dgridHiddenFingerPrint
             });
+            // Each label stands before its box, one field a line.
+            foreach (System.Windows.Forms.Control box in new System.Windows.Forms.Control[] { this.cmbCMP, this.tbxMSTNo, this.tbxMSTName, this.tbxMSTPassword, this.tbxMSTDescription, this.dgridMasterCard })
+                this.pnlDesignerFlow.SetFlowBreak(box, true);
+            this.dgridMasterCard.Size = new System.Drawing.Size(600, 200);
             // 
             // RegMasterCardForm
             // 

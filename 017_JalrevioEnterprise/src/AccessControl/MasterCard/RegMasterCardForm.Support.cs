@@ -27,6 +27,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             Jalrevio.Enterprise.SysEnv.Application.CompanyChanged += Application_CompanyChanged;
             _regReader = new Jalrevio.Enterprise.Common.RegReader(this);
             Application_CompanyChanged(this, EventArgs.Empty);
+            InitializeDataJobs();
         }
 
         /// <summary>The company combo follows the application's company (all companies for the head office, 0).</summary>

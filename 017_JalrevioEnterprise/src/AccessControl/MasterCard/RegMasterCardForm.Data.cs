@@ -1,0 +1,149 @@
+// The data jobs of RegMasterCardForm that none of its pieces has: its labels, the company's master
+// cards in the grid (a row picked is shown), and New, Save and Delete over RegMasterCardDAL.
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Forms;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.AccessControl.MasterCard
+{
+	public partial class RegMasterCardForm
+	{
+		/// <summary>The number of the master card shown (null: a new one).</summary>
+		private string m_mstNo;
+
+		/// <summary>Wires the data jobs; called by the constructor.</summary>
+		private void InitializeDataJobs()
+		{
+			DataNew += new ActionHandler(RegMasterCardForm_DataNew);
+			DataSave += new ActionHandlerHavingResult(RegMasterCardForm_DataSave);
+			DataDelete += new ActionHandlerHavingResult(RegMasterCardForm_DataDelete);
+			dgridMasterCard.AfterRowActivate += new EventHandler(dgridMasterCard_AfterRowActivate);
+			cmbCMP.ValueChanged += new EventHandler(cmbCMP_ValueChanged);
+			rbtnCardNo.Checked = true;
+			tbxMSTNo.Appearance.BackColor = SysConstant.Colors.EssentialItemColor;
+			tbxMSTName.Appearance.BackColor = SysConstant.Colors.EssentialItemColor;
+			FillMasterCardGrid();
+		}
+
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			ultraLabel9.Text = localizer.GetLocalizedForm("Cmn_Company");
+			ultraLabel4.Text = localizer.GetLocalizedForm("Cmn_CardNumber");
+			ultraLabel1.Text = localizer.GetLocalizedForm("Cmn_Name");
+			ultraLabel3.Text = localizer.GetLocalizedForm("Cmn_Password");
+			ultraLabel10.Text = localizer.GetLocalizedForm("Cmn_Description");
+			rbtnCardNo.Text = localizer.GetLocalizedForm("Cmn_CardNo");
+			rbtnPinNo.Text = localizer.GetLocalizedForm("Cmn_PinNo");
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, dgridMasterCard);
+		}
+
+		private void FillMasterCardGrid()
+		{
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridMasterCard, new RegMasterCardDAL().GetMasterCardInfo(Func.ConvInt(cmbCMP.Value)));
+		}
+
+		private void cmbCMP_ValueChanged(object sender, EventArgs e)
+		{
+			FillMasterCardGrid();
+		}
+
+		private void dgridMasterCard_AfterRowActivate(object sender, EventArgs e)
+		{
+			UltraGridRow row = dgridMasterCard.ActiveRow;
+			DataRowView card = row == null ? null : row.ListObject as DataRowView;
+			if (card == null)
+				return;
+			m_mstNo = Func.ConvStr(card["MSTNO"]);
+			cmbCMP.Value = Func.ConvInt(card["CMPID"]);
+			tbxMSTNo.Text = m_mstNo;
+			tbxMSTName.Text = Func.ConvStr(card["MSTNAME"]);
+			tbxMSTPassword.Text = Func.ConvStr(card["MSTPASSWORD"]);
+			tbxMSTDescription.Text = Func.ConvStr(card["MSTDESCRIPTION"]);
+			rbtnPinNo.Checked = Func.ConvStr(card["MSTNOGUBUN"]) == "1";
+			rbtnCardNo.Checked = !rbtnPinNo.Checked;
+		}
+
+		private void RegMasterCardForm_DataNew(ActionArgs e)
+		{
+			m_mstNo = null;
+			tbxMSTNo.Text = string.Empty;
+			tbxMSTName.Text = string.Empty;
+			tbxMSTPassword.Text = string.Empty;
+			tbxMSTDescription.Text = string.Empty;
+			rbtnCardNo.Checked = true;
+			tbxMSTNo.Focus();
+		}
+
+		private ActionResult RegMasterCardForm_DataSave(ActionArgs e)
+		{
+			MasterDM dm = new MasterDM();
+			dm.CmpId = Func.ConvInt(cmbCMP.Value);
+			dm.MstNo = tbxMSTNo.Text.Trim();
+			dm.MstName = tbxMSTName.Text.Trim();
+			dm.MstPassword = tbxMSTPassword.Text;
+			dm.MstDescription = tbxMSTDescription.Text;
+			dm.MstNoGubun = rbtnPinNo.Checked ? "1" : "0";
+			dm.BioUse = cbxBioInfoUse.Checked ? 1 : 0;
+			dm.ArrConfigFingerDataCodeValue = arr_strFingerDataCodeValue;
+
+			string missing = dm.MstNo.Length == 0 ? "Cmn_CardNumber" : dm.MstName.Length == 0 ? "Cmn_Name" : cmbCMP.Value == null ? "Cmn_Company" : null;
+			if (missing != null)
+			{
+				StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm(missing));
+				StarMessageBox.Show(message);
+				return null;
+			}
+			// A new number may be neither another master card's nor a cardholder's card in use; the
+			// number of the card shown can't change (it is the key).
+			if ((m_mstNo == null && new CardHolderDAL().GetExistPscCardNo(dm.MstNo).Length > 0) || (m_mstNo != null && m_mstNo != dm.MstNo))
+			{
+				StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+				message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber"));
+				StarMessageBox.Show(message);
+				tbxMSTNo.Focus();
+				return null;
+			}
+
+			ActionResult result = new RegMasterCardDAL().Save(dm);
+			if (result.IsSucceed)
+			{
+				m_mstNo = dm.MstNo;
+				FillMasterCardGrid();
+			}
+			return result;
+		}
+
+		private ActionResult RegMasterCardForm_DataDelete(ActionArgs e)
+		{
+			if (m_mstNo == null)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_DeleteItem_NotChoice"));
+				return null;
+			}
+			StarMessage question = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+			question.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+			if (StarMessageBox.Show(question) == DialogResult.No)
+				return null;
+
+			MasterDM dm = new MasterDM();
+			dm.MstNo = m_mstNo;
+			dm.MstName = tbxMSTName.Text;
+			ActionResult result = new RegMasterCardDAL().Delete(dm);
+			if (result.IsSucceed)
+			{
+				FillMasterCardGrid();
+				RegMasterCardForm_DataNew(e);
+			}
+			return result;
+		}
+	}
+}
