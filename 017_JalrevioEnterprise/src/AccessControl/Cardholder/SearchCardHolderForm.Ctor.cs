@@ -5,7 +5,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Data;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
 using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Localization;
@@ -36,8 +38,49 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			BindList(cmbAccessGroupSearch, dal.GetAccessGroupListCHSearch(cmpid), "ACGID", "ACGNAME", true);
 			BindList(cmbLiftAccessGroup, dal.GetElevatorGroupList(cmpid), "LIFTGROUPID", "LIFTGROUPNAME", false);
 			BindList(cmbDepartment, dal.GetDepartmentList(cmpid), "DEPID", "DEPNAME", true);
+			cmbCompany.ValueChanged += new EventHandler(cmbCompany_ValueChanged);
 			if (cmpid != 0)
 				cmbCompany.Value = cmpid;
+			FillDeviceTree();
+			// A device clicked in the tree is the device of the batch receive.
+			treeDevice.MouseDown += delegate(object sender, MouseEventArgs me)
+			{
+				UltraTreeNode node = treeDevice.GetNodeFromPoint(me.Location);
+				if (node == null)
+					return;
+				treeDevice.ActiveNode = node;
+				treeDevice_Enter(sender, me);
+			};
+		}
+
+		/// <summary>The access groups and lift groups of the company chosen for the batch receive.</summary>
+		private void cmbCompany_ValueChanged(object sender, EventArgs e)
+		{
+			int cmpid = Func.ConvInt(cmbCompany.Value);
+			CardHolderDAL dal = new CardHolderDAL();
+			BindList(cmbAccessGroup, dal.GetAccessGroupList(cmpid), "ACGID", "ACGNAME", false);
+			BindList(cmbLiftAccessGroup, dal.GetElevatorGroupList(cmpid), "LIFTGROUPID", "LIFTGROUPNAME", false);
+		}
+
+		/// <summary>Sites, loops and the controllers and readers that hold cards; a controller's key is its DEVICEIDX.</summary>
+		private void FillDeviceTree()
+		{
+			treeDevice.Nodes.Clear();
+			foreach (DataRow row in new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetAllDeviceItems_Fgr().Rows)
+			{
+				int type = Func.ConvInt(row["TYPE"]);
+				UltraTreeNode node = new UltraTreeNode(type == 3 ? Func.ConvStr(row["DEVICEIDX"]) : Func.ConvStr(row["MYKEY"]).Trim(), Func.ConvStr(row["NAME"]).Trim());
+				node.Enabled = type != 3 || Func.ConvStr(row["ACTIVE"]).ToUpper() == "TRUE" || Func.ConvStr(row["ACTIVE"]) == "1";
+				if (type == 1)
+				{
+					treeDevice.Nodes.Add(node);
+					continue;
+				}
+				UltraTreeNode parent = treeDevice.GetNodeByKey(Func.ConvStr(row["PARENTKEY"]));
+				if (parent != null)
+					parent.Nodes.Add(node);
+			}
+			treeDevice.ExpandAll();
 		}
 
 		private static void BindList(Infragistics.Win.UltraWinEditors.UltraComboEditor combo, System.Data.DataTable table, string valueMember, string displayMember, bool blankFirst)
