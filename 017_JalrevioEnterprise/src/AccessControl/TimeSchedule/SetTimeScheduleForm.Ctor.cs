@@ -53,9 +53,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			_errCnt = 0;
 			List<LocalizableStarMessage> messages = ReceiveTimeScheduleData(new List<LocalizableStarMessage>());
 			ActionResult result = new ActionResult("Info_Receive_Result");
-			result.Message.AddMessagePiece("@@Value", deviceCommDM.DeviceNm);
 			result.Message.AddMessagePiece("@@Value1", Func.ConvStr(_sucCnt));
 			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(_errCnt));
+			result.Message.AddMessagePiece("@@Value", deviceCommDM.DeviceNm);
 			result.CopyLogMessage(messages);
 			return result;
 		}
