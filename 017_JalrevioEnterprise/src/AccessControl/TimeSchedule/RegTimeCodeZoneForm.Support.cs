@@ -53,9 +53,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			cbxTime12.CheckedChanged += new EventHandler(cbxTime12_CheckedChanged);
 			cbxTime13.CheckedChanged += new EventHandler(cbxTime13_CheckedChanged);
 			for (int zone = 1; zone <= MaxZones; zone++)
-				for (int part = 1; part <= 4; part++)
-					if (GetuNumEditor(zone, part) != null)
-						GetuNumEditor(zone, part).Leave += new EventHandler(TimeZoneEndTime_Leave);
+				if (GetuNumEditor(zone, 4) != null)
+					GetuNumEditor(zone, 4).Leave += new EventHandler(TimeZoneEndTime_Leave);
 
 			InitializeDataJobs();
 			if (timeCode != null)
@@ -225,7 +224,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			return false;
 		}
 
-		/// <summary>A time typed in moves its zone on the dial; a ticked row not drawn yet is drawn.</summary>
+		/// <summary>An end time typed in moves the end of its zone on the dial.</summary>
 		private void TimeZoneEndTime_Leave(object sender, EventArgs e)
 		{
 			UltraNumericEditor editor = sender as UltraNumericEditor;
@@ -234,15 +233,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			int zone;
 			if (!int.TryParse(editor.Name.Substring(ZoneKey.Length, editor.Name.Length - ZoneKey.Length - 2), out zone))
 				return;
-			int start = Convert.ToInt32(GetuNumEditor(zone, 1).Value) * 3600 + Convert.ToInt32(GetuNumEditor(zone, 2).Value) * 60;
 			int seconds = Convert.ToInt32(GetuNumEditor(zone, 3).Value) * 3600 + Convert.ToInt32(GetuNumEditor(zone, 4).Value) * 60;
-			if (Zone(zone.ToString()) == null && GaugeCollection.Count == zone && GetTimeCheckBox(zone) != null && GetTimeCheckBox(zone).Checked)
-			{
-				AddTimeZone(start, Color.FromArgb(255, 192, 192));
-				GetuNumEditor(zone, 3).Value = seconds / 3600;
-				GetuNumEditor(zone, 4).Value = seconds % 3600 / 60;
-			}
-			SetStartZone_FromMarkValue(zone, start);
 			SetEndZone_FromMarkValue(zone, seconds);
 		}
 	}
