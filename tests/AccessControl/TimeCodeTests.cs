@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
 using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.AccessControl.TimeSchedule;
@@ -54,18 +55,25 @@ namespace Jalrevio.Tests
                     Assert.True(Save(form).IsSucceed);
                     int second = CardHolderTests.Field<int>(form, "_tcdId");
 
+                    SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_TIMESCHEDULEDETAIL (TSCID, DOW, TCDID) VALUES (99, '02', " + first + "), (99, '03', " + second + ")");
                     form.DataViewGridCombo.Value = first;
                     Assert.Equal(day, CardHolderTests.Field<UltraTextEditor>(form, "tbxTimeCodeName").Text);
                     Assert.True(CardHolderTests.Field<UltraCheckEditor>(form, "cbxTime2").Checked);
                     CardHolderTests.Field<UltraNumericEditor>(form, "TimeZone1H1").Value = 7;
                     Assert.True(Save(form).IsSucceed);
+
+                    form.DataViewGridCombo.Value = second;
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegTimeCodeZoneForm_DataDelete", new ActionArgs("Tool_Delete", null))).IsSucceed);
                     return new[] { first, second };
                 }
             });
             Assert.NotEqual(ids[0], ids[1]);
             Assert.Equal("7-18,19-21", string.Join(",", new TimeCodeDAL().GetTimeCodeToCondition(ids[0]).Select("", "DIV")
                 .Select(r => r["SHOUR"] + "-" + r["EHOUR"])));
-            Assert.Equal(1, new TimeCodeDAL().GetTimeCodeToCondition(ids[1]).Rows.Count);
+            Assert.Equal(0, new TimeCodeDAL().GetTimeCodeToCondition(ids[1]).Rows.Count);
+            // A schedule keeps an edited time code; a deleted one's days fall back to code 0.
+            Assert.Equal(ids[0] + ",0", string.Join(",", SysVariable.QueryHelper.FillDataTable("SELECT TCDID FROM SA_ACC_TIMESCHEDULEDETAIL WHERE TSCID = 99 ORDER BY DOW").Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_TIMESCHEDULEDETAIL WHERE TSCID = 99");
         }
     }
 }

@@ -193,10 +193,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				conn.Open();
 				tran = conn.BeginTransaction();
 				
-				// Editing a code also sets every schedule detail that used it back to code 0. The
-				// details are then deleted and written again from the model, so the stored periods
+				// The details are deleted and written again from the model, so the stored periods
 				// always match Div exactly. Rows that the model no longer holds do not survive.
-				DeleteTimeScheduleTimCode(tran, timecodeDM.TcdId);
 				DeleteTimeCodeDetail(tran, timecodeDM.TcdId);
 				UpdateTimeCodeHeader(tran, timecodeDM);
 				InsertTimeCodeDetail(tran, timecodeDM);
@@ -244,9 +242,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				tran = conn.BeginTransaction();
 
 				// Holiday links and detail rows are removed before the header, which goes last.
-				// Unlike SearchDelete, this path does not reset schedule details that use the
-				// code.
+				// As in SearchDelete, schedule details that use the code are set back to code 0.
 				DeleteHolTimeCode(tran, tcdm.TcdId);				
+				DeleteTimeScheduleTimCode(tran, tcdm.TcdId);
 				DeleteTimeCodeDetail(tran, tcdm.TcdId);
 				DeleteTimeCodeHeader(tran, tcdm.TcdId);
 				tran.Commit();

@@ -185,7 +185,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			if (conn == null || !conn.IsConnect)
 			{
 				msgList = LogMessageSetting_DISCONN(false, msgList, deviceCommDM.DeviceNm, "Information", "Reason_SiteNotConnection", "Tool_Send");
-				StarMessageBox.Show(SysVariable.Localizer.GetLocalizableMessage("Err_SiteConnection_Failed"));
+				LocalizableStarMessage err = SysVariable.Localizer.GetLocalizableMessage("Err_SiteConnection_Failed");
+				err.AddMessagePiece("@@Value", Func.ConvStr(deviceCommDM.SiteID));
+				StarMessageBox.Show(err);
 				return msgList;
 			}
 
