@@ -458,7 +458,8 @@ namespace Infragistics.Win.UltraWinGrid
             List<PropertyDescriptor> relations = new List<PropertyDescriptor>();
             foreach (PropertyDescriptor pd in props)
             {
-                if (typeof(IList).IsAssignableFrom(pd.PropertyType)) relations.Add(pd);
+                // A list-valued property is a child band; an array (a byte[] picture column) is a value.
+                if (typeof(IList).IsAssignableFrom(pd.PropertyType) && !pd.PropertyType.IsArray) relations.Add(pd);
                 else fields.Add(pd);
             }
             band.Columns.Build(fields);
@@ -680,12 +681,19 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsAddRow { get { return false; } }
         public bool IsDeleted { get { return isDeleted; } }
 
+        /// <summary>Whether the row is selected; a combo's selected row is its SelectedRow (and Value).</summary>
         public bool Selected
         {
-            get { return Grid.Selected.Rows.Contains(this); }
+            get
+            {
+                UltraCombo combo = Grid as UltraCombo;
+                return combo != null ? combo.SelectedRow == this : Grid.Selected.Rows.Contains(this);
+            }
             set
             {
                 if (value == Selected) return;
+                UltraCombo combo = Grid as UltraCombo;
+                if (combo != null) { combo.SelectedRow = value ? this : null; return; }
                 if (value)
                 {
                     if (Grid.DisplayLayout.Override.SelectTypeRow == SelectType.Single) Grid.Selected.Rows.Clear();
