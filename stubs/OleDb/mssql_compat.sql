@@ -191,6 +191,15 @@ BEGIN
   END LOOP;
 END $$;
 
+-- a value in a UNION column that another branch gives as a number (the translator's second try): SQL Server's number
+CREATE OR REPLACE FUNCTION ms_unionnum(text) RETURNS integer LANGUAGE sql IMMUTABLE AS
+$$ SELECT CASE WHEN btrim($1) ~ '^[+-]?[0-9]+$' THEN btrim($1)::integer WHEN btrim($1) = '' THEN 0 END $$;
+CREATE OR REPLACE FUNCTION ms_unionnum(integer) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
+CREATE OR REPLACE FUNCTION ms_unionnum(bigint) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
+CREATE OR REPLACE FUNCTION ms_unionnum(numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
+CREATE OR REPLACE FUNCTION ms_unionnum(double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
+CREATE OR REPLACE FUNCTION ms_unionnum(boolean) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT $1::integer $$;
+
 -- SERVERPROPERTY('...') as the backup screen reads it
 CREATE OR REPLACE FUNCTION serverproperty(text) RETURNS text LANGUAGE sql STABLE STRICT AS
 $$ SELECT CASE upper($1)

@@ -193,6 +193,7 @@ FROM   A_BS_WORKSCHEDULE A
                 // either leaves nothing stored.
                 this.InsertWorkSchedule(tran, wsdm, wssdm);
                 this.InsertWorkScheduleSet(tran, wsdm, wssdm);
+                this.GenerateWorkSchedule(tran, new WorkScheduleDM { CmpId = wsdm.CmpId, WrsId = wssdm.WrsId });
 
                 tran.Commit();
             }

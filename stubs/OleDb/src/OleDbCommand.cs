@@ -100,6 +100,11 @@ namespace System.Data.OleDb
             if (_parameters.Count < tr.ParamCount)
                 throw new OleDbException("No value given for one or more required parameters.", 0, "07002");
 
+            return Run(tr, text, behavior, closeAfter, false);
+        }
+
+        private DbDataReader Run(TSqlTranslation tr, string text, CommandBehavior behavior, OleDbConnection closeAfter, bool again)
+        {
             // In a transaction a failing statement is undone alone and the transaction goes on, as in SQL Server.
             NpgsqlTransaction tx = _connection.Transaction != null ? _connection.Transaction.Inner : null;
             string sql = tx == null ? tr.Sql : "SAVEPOINT oledb_stmt;" + tr.Sql + "\n;RELEASE SAVEPOINT oledb_stmt";
@@ -118,6 +123,14 @@ namespace System.Data.OleDb
                 if (tx != null && ex is PostgresException && _connection.Inner.FullState == ConnectionState.Open)
                     using (var undo = new NpgsqlCommand("ROLLBACK TO SAVEPOINT oledb_stmt; RELEASE SAVEPOINT oledb_stmt", _connection.Inner, tx))
                         undo.ExecuteNonQuery();
+                // A UNION refused for its column types runs once more with SQL Server's conversions to numbers.
+                var pg = ex as PostgresException;
+                if (!again && pg != null && ((pg.SqlState == "42804" && pg.MessageText.StartsWith("UNION types", StringComparison.Ordinal))
+                                             || (pg.SqlState == "22P02" && pg.MessageText.EndsWith("\"\"", StringComparison.Ordinal))))
+                {
+                    TSqlTranslation retry = TSqlTranslator.TranslateUnionTypes(text);
+                    if (retry.Sql != tr.Sql) return Run(retry, text, behavior, closeAfter, true);
+                }
                 OleDbException o = OleDbException.From(ex);
                 if (o == null) throw;
                 throw o;

@@ -43,10 +43,16 @@ namespace System.Data.OleDb
 
         public static TSqlTranslation Translate(string tsql)
         {
-            return Cache.GetOrAdd(tsql ?? string.Empty, DoTranslate);
+            return Cache.GetOrAdd(tsql ?? string.Empty, t => DoTranslate(t, false));
         }
 
-        private static TSqlTranslation DoTranslate(string tsql)
+        // The translation again for a UNION that PostgreSQL refused for its column types (see RewriteUnionTypes).
+        public static TSqlTranslation TranslateUnionTypes(string tsql)
+        {
+            return DoTranslate(tsql ?? string.Empty, true);
+        }
+
+        private static TSqlTranslation DoTranslate(string tsql, bool unionTypes)
         {
             var names = new Dictionary<string, string>();
             int paramCount = 0;
@@ -83,6 +89,7 @@ namespace System.Data.OleDb
             list = RewriteTop(list);
             list = RewriteFunctions(list);
             list = RewriteUnionNesting(list);
+            if (unionTypes) list = RewriteUnionTypes(list);
             var sb = new StringBuilder();
             foreach (Tok t in list) sb.Append(t.Text);
             return new TSqlTranslation { Sql = sb.ToString(), ParamCount = paramCount, Names = names };
@@ -179,6 +186,116 @@ namespace System.Data.OleDb
                 start = i + 1;
             }
             return l;
+        }
+
+        // A UNION column where a branch gives a number: SQL Server turns the other branches' values into numbers
+        // ('' into 0), PostgreSQL refuses the mix ("UNION types integer and text cannot be matched", or '' read as an
+        // integer). Those values go through ms_unionnum; an '' in a column where no branch gives text becomes 0.
+        private static List<Tok> RewriteUnionTypes(List<Tok> l)
+        {
+            var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
+            int depth = 0, start = 0;
+            var unions = new List<int>();
+            for (int i = 0; i <= l.Count; i++)
+            {
+                bool end = i == l.Count || (depth == 0 && (l[i].Is(";") || (l[i].Is("ORDER") && unions.Count > 0)));
+                if (!end)
+                {
+                    if (l[i].Is("(")) depth++;
+                    else if (l[i].Is(")")) depth--;
+                    else if (depth == 0 && l[i].Is("UNION")) unions.Add(i);
+                    continue;
+                }
+                if (unions.Count > 0)
+                {
+                    var branches = new List<List<int[]>>();
+                    int from = start;
+                    for (int u = 0; u <= unions.Count; u++)
+                    {
+                        branches.Add(SelectItems(l, from, u < unions.Count ? unions[u] : i));
+                        if (u < unions.Count) { int nx = NextSignificant(l, unions[u]); from = nx >= 0 && l[nx].Is("ALL") ? nx + 1 : unions[u] + 1; }
+                    }
+                    bool same = true;
+                    foreach (var b in branches) if (b == null || b.Count != branches[0].Count) same = false;
+                    for (int c = 0; same && c < branches[0].Count; c++)
+                    {
+                        bool number = false, text = false;
+                        foreach (var b in branches)
+                        {
+                            if (IsNumberItem(l, b[c])) number = true;
+                            else if (!IsEmptyStrItem(l, b[c])) for (int k = b[c][0]; k <= b[c][1]; k++) if (l[k].Kind == K.Str) text = true;
+                        }
+                        foreach (var b in branches)
+                        {
+                            if (number && !IsNumberItem(l, b[c]))
+                            {
+                                edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
+                                edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
+                            }
+                            else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
+                        }
+                    }
+                }
+                unions.Clear();
+                while (i < l.Count && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
+                start = i + 1;
+            }
+            edits.Sort((a, b) => b.Key.CompareTo(a.Key));
+            foreach (var e in edits)
+            {
+                if (e.Value.Length == 0) l[e.Key] = new Tok(K.Number, "0");
+                else l.Insert(e.Key, new Tok(K.Punct, e.Value));
+            }
+            return l;
+        }
+
+        // The value part (first and last token, alias left out) of each item of a branch's select list; null when unread.
+        private static List<int[]> SelectItems(List<Tok> l, int from, int to)
+        {
+            int s = NextSignificant(l, from - 1);
+            if (s < 0 || s >= to || !l[s].Is("SELECT")) return null;
+            var items = new List<int[]>();
+            var sig = new List<int>();
+            int depth = 0;
+            for (int i = s + 1; i <= to; i++)
+            {
+                bool stop = i == to || (depth == 0 && (l[i].Is("FROM") || l[i].Is("WHERE")));
+                if (stop || (depth == 0 && l[i].Is(",")))
+                {
+                    if (sig.Count == 0) return null;
+                    int last = sig.Count - 1;
+                    Tok lt = l[sig[last]];
+                    if (sig.Count >= 2 && (lt.Kind == K.Ident || lt.Kind == K.QIdent))
+                    {
+                        Tok pt = l[sig[last - 1]];
+                        if (pt.Is("AS")) last -= 2;
+                        else if (!pt.Is(".") && (pt.Kind == K.Ident || pt.Kind == K.QIdent || pt.Kind == K.Str || pt.Kind == K.Number || pt.Is(")"))) last -= 1;
+                    }
+                    if (last < 0) return null;
+                    items.Add(new[] { sig[0], sig[last] });
+                    sig.Clear();
+                    if (stop) break;
+                    continue;
+                }
+                if (l[i].Kind == K.Space || l[i].Kind == K.Comment) continue;
+                if (sig.Count == 0 && items.Count == 0 && (l[i].Is("DISTINCT") || l[i].Is("ALL"))) continue;
+                if (l[i].Is("(")) depth++;
+                else if (l[i].Is(")")) depth--;
+                sig.Add(i);
+            }
+            return items;
+        }
+
+        private static bool IsNumberItem(List<Tok> l, int[] item)
+        {
+            int a = item[0];
+            if (l[a].Is("-")) a = NextSignificant(l, a);
+            return a == item[1] && l[a].Kind == K.Number;
+        }
+
+        private static bool IsEmptyStrItem(List<Tok> l, int[] item)
+        {
+            return item[0] == item[1] && l[item[0]].Kind == K.Str && l[item[0]].Text == "''";
         }
 
         // Which items of the branch's select list are a bare NULL (with or without an alias); null when unread.

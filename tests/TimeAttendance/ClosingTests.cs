@@ -1,0 +1,236 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Operation.Basic;
+using Jalrevio.Enterprise.TimeAttendance;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // A company set up through the program's DALs (work codes, a Mon-Fri work schedule, pay rules) with cardholders on
+    // the schedule, a TA reader and card events in the week of Monday 2025-01-06, then closed through DailyCCDAL.
+    public sealed class ClosingFixture : IDisposable
+    {
+        public readonly int CmpId, DayCode, NightCode, DaySchedule, NightSchedule, Weekly, Monthly;
+        public readonly int Kim, Lee, Park, Choi;
+
+        public ClosingFixture()
+        {
+            new EnterpriseFixture();
+            var company = new CompanyDM { CMPName = "TA " + Guid.NewGuid().ToString("N").Substring(0, 8), CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
+            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
+            CmpId = company.CMPId;
+
+            Scalar("INSERT INTO A_BS_OVERTIME (CMPID, OTRNAME, OTRISBEFORE, OTRISDAILY) VALUES (?, 'OT', 0, 1)", CmpId);
+            int overtime = Convert.ToInt32(Scalar("SELECT MAX(OTRID) FROM A_BS_OVERTIME WHERE CMPID = ?", CmpId));
+            Scalar("INSERT INTO A_BS_OVERTIMESET (OTRID, CMPID, OTSTYPE, OTSTIMERECOGMIN, OTSTIMEMIN, OTSTIMEMAX) VALUES (?, ?, 2, '0030', '0030', '0400')", overtime, CmpId);
+            Scalar("UPDATE A_BS_OVERTIME SET OTRDAILYSETID = (SELECT MAX(OTSID) FROM A_BS_OVERTIMESET WHERE OTRID = ?) WHERE OTRID = ?", overtime, overtime);
+            Scalar("INSERT INTO A_BS_MEALTIME (CMPID, MELTYPE, MELNAME, MELTIMEMINWORK, MELTIMEMINCOMPULSORY) VALUES (?, 0, 'Lunch', '0400', '0100')", CmpId);
+            int meal = Convert.ToInt32(Scalar("SELECT MAX(MELID) FROM A_BS_MEALTIME WHERE CMPID = ?", CmpId));
+
+            DayCode = WorkCode("Day0918", "0900", 1, "1800", 1, "0300", 2, overtime, meal);
+            NightCode = WorkCode("Night2206", "2200", 1, "0600", 2, "1200", 2, 0, 0);
+            Scalar("INSERT INTO A_OM_HOLIDAY (CMPID, HOLNAME, HOLDATE) VALUES (?, 'Founders', '2025-01-08')", CmpId);
+            DaySchedule = Schedule("Weekdays", DayCode, 2, 3, 4, 5, 6);
+            NightSchedule = Schedule("Nights", NightCode, 2, 3);
+
+            Weekly = PayRule("Weekly rule", 1);
+            Monthly = PayRule("Monthly rule", 4);
+            Kim = Person("Kim", DaySchedule);
+            Lee = Person("Lee", DaySchedule);
+            Park = Person("Park", NightSchedule);
+            Choi = Person("Choi", DaySchedule);
+
+            int device = 9000 + CmpId;
+            Scalar("INSERT INTO AC_ATT_TIMEATTENDANCE_READER (CMPID, DEVICEIDX, READERID, READERIDX, DOORID, READERNAME) VALUES (?, ?, 1, 1, 1, 'Gate')", CmpId, device);
+            Events(device, Kim, "2025-01-06 08:55", "2025-01-06 18:05", "2025-01-07 08:50", "2025-01-07 20:10");
+            Events(device, Lee, "2025-01-06 09:20", "2025-01-06 17:30", "2025-01-08 10:00", "2025-01-08 14:00");
+            Events(device + 1, Lee, "2025-01-07 09:00", "2025-01-07 18:00");   // not a TA reader
+            Events(device, Park, "2025-01-06 21:55", "2025-01-07 06:02");
+            Events(device, Choi, "2025-01-06 08:58", "2025-01-06 18:00");
+            Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (?, ?, 2, '2025-01-07')", CmpId, Choi);
+        }
+
+        public void Dispose() { }
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            var list = new OleDbParamList();
+            for (int i = 0; i < values.Length; i++)
+                list.Add(new OleDbParameter("p" + i, values[i] is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = values[i];
+            return SysVariable.QueryHelper.ExecuteScalar(sql, list);
+        }
+
+        private int WorkCode(string name, string start, int startPcn, string end, int endPcn, string closing, int closingPcn, int overtime, int meal)
+        {
+            var dm = new WorkCodeDM { CmpId = CmpId, WrcName = name, WrcType = 1, WrcStartTime = start, WrcStartPcn = startPcn, WrcEndTime = end, WrcEndPcn = endPcn,
+                                      ShiftClosingTime = closing, ShiftClosingPcn = closingPcn, OtrId = overtime, MealTimeID = meal, WrcDescription = "" };
+            Assert.True(new WorkCodeDAL().Save(dm).IsSucceed);
+            return dm.WrcId;
+        }
+
+        private int Schedule(string name, int workCode, params int[] weekdays)
+        {
+            var set = new WorkScheduleSetDM(-1, weekdays.Length);
+            for (int i = 0; i < weekdays.Length; i++) { set.WssWeekDay[i] = weekdays[i]; set.WrcId[i] = workCode; }
+            var ws = new WorkScheduleDM { CmpId = CmpId, WrsName = name, WrsIsHolidayOff = true, WrsDescription = "" };
+            var result = new WorkScheduleDAL().Save(ws, set);
+            Assert.True(result.IsSucceed);
+            return Convert.ToInt32(result.ResultValue);
+        }
+
+        private int PayRule(string name, int type)
+        {
+            var dm = new PayRuleDM { CmpId = CmpId, ParName = name, ParType = type, ParStartDate = new DateTime(2025, 1, 1), ParTimeConclude = "0000", ParTimeWorkMax = "0000", ParDescription = "" };
+            var result = new PayRuleDAL().Save(dm);
+            Assert.True(result.IsSucceed);
+            return dm.ParId;
+        }
+
+        private int Person(string name, int schedule)
+        {
+            Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, ?, ?, '2024-01-01')", CmpId, name + CmpId, name);
+            int id = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", CmpId));
+            Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, WRSID, WRSTYPE, PARID, PSNISAPPLY) VALUES (?, ?, 0, ?, 1)", id, schedule, Weekly);
+            return id;
+        }
+
+        private static void Events(int device, int person, params string[] times)
+        {
+            foreach (string t in times)
+                Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES (?, ?, 1, ?, 'C')", t, device, person);
+        }
+    }
+
+    [Collection("config.xml")]
+    public class ClosingTests : IClassFixture<ClosingFixture>
+    {
+        private readonly ClosingFixture _f;
+
+        public ClosingTests(ClosingFixture f) { _f = f; }
+
+        // The closing's header rows; the regular-work detail rows (times) in detail.
+        private DataRow[] Close(string from, string to, out DataRow[] detail)
+        {
+            Assert.True(new DailyCCDAL().DailyClosing(_f.CmpId, from, to));
+            DataSet ds = new DailyCCDAL().ResultDailyClosingData(_f.CmpId, from, to);
+            Assert.Equal(2, ds.Tables.Count);
+            Assert.Single(ds.Relations.Cast<DataRelation>());
+            detail = ds.Tables[1].Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["PCDID"]) == 1).ToArray();
+            return ds.Tables[0].Rows.Cast<DataRow>().ToArray();
+        }
+
+        private DataRow[] Close(string from, string to)
+        {
+            DataRow[] detail;
+            return Close(from, to, out detail);
+        }
+
+        private static DataRow Day(DataRow[] rows, int person, string date)
+        {
+            return rows.Single(r => Convert.ToInt32(r["PSNID"]) == person && ((DateTime)r["CCDDATE"]).ToString("yyyy-MM-dd") == date);
+        }
+
+        private static string[] Values(DataRow row, params string[] columns)
+        {
+            return columns.Select(c => row[c] is DBNull ? null : Convert.ToString(row[c])).ToArray();
+        }
+
+        [Fact]
+        public void WorkScheduleSavedMakesItsDatedWeekdaysWithoutTheHoliday()
+        {
+            var days = SysVariable.QueryHelper.FillDataTable(string.Format(
+                "SELECT CONVERT(VARCHAR(10), SCHDATE, 120) D FROM A_OM_SCHEDULE_SHIFT WHERE SHFID = {0} AND WRSTYPE = 0 AND SCHDATE BETWEEN '2025-01-04' AND '2025-01-12' ORDER BY SCHDATE", _f.DaySchedule));
+            Assert.Equal(new[] { "2025-01-06", "2025-01-07", "2025-01-09", "2025-01-10" }, days.Rows.Cast<DataRow>().Select(r => (string)r["D"]));
+        }
+
+        [Fact]
+        public void DailyClosingGivesInOutRegularLateEarlyAbsentOvertimeAndHolidayWork()
+        {
+            DataRow[] detail;
+            DataRow[] rows = Close("2025-01-06", "2025-01-08", out detail);
+            string[] cols = { "CCDTOTAL", "CCDREGULAR", "CCDACTUAL", "CCDNO01", "CCDNO02", "CCDEX02", "CCDEX03", "CCDEX06", "CCDEX07" };
+
+            // on time, meal hour taken off
+            Assert.Equal(new[] { "0910", "0800", "0810", "0800", "0100", null, null, null, null }, Values(Day(rows, _f.Kim, "2025-01-06"), cols));
+            // late 20 minutes and left 30 minutes early
+            Assert.Equal(new[] { "0810", "0710", "0710", "0710", "0100", "0030", "0020", null, null }, Values(Day(rows, _f.Lee, "2025-01-06"), cols));
+            // its events were on a reader that does not count: absent
+            Assert.Equal("1", Values(Day(rows, _f.Lee, "2025-01-07"), "CCDEX06")[0]);
+            // no schedule on the holiday: its work is holiday work, no absence
+            DataRow holiday = Day(rows, _f.Lee, "2025-01-08");
+            Assert.Equal(new[] { "0400", "0000", null, null }, Values(holiday, "CCDTOTAL", "CCDREGULAR", "CCDEX06", "CCDEX07"));
+            Assert.DoesNotContain(rows, r => Convert.ToInt32(r["PSNID"]) == _f.Kim && ((DateTime)r["CCDDATE"]).Day == 8);
+            // the next-day work code takes the out event of the next morning
+            Assert.Equal(new[] { "0800", null }, Values(Day(rows, _f.Park, "2025-01-06"), "CCDREGULAR", "CCDEX03"));
+            Assert.Equal(new[] { "2155", "2025-01-07", "0602" }, Values(Day(detail, _f.Park, "2025-01-06"), "CCDTIMESTART", "CCDDATEEND", "CCDTIMEEND"));
+            // retired from the 7th
+            Assert.Single(rows, r => Convert.ToInt32(r["PSNID"]) == _f.Choi);
+
+            DataTable codes = new DailyCCDAL().ResultDailyClosingData(_f.CmpId, "2025-01-07", "2025-01-07").Tables[1];
+            DataRow overtime = codes.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["PSNID"]) == _f.Kim && Convert.ToInt32(r["PCDID"]) == 4);
+            Assert.Equal(new[] { "1800", "2010", "0210", "Overtime" }, Values(overtime, "CCDTIMESTART", "CCDTIMEEND", "TOTALTIME", "PCDIDLANG"));
+            Assert.NotEqual(0, new DailyCCDAL().ExistDailyClosing(_f.CmpId, "2025-01-06", "2025-01-08"));
+        }
+
+        [Fact]
+        public void CorrectionSurvivesClosingAgainAndReClosingTakesIt()
+        {
+            Close("2025-01-06", "2025-01-06");
+            var dm = new CorrectCCDM
+            {
+                State = "U", CmpId = _f.CmpId, PsnId = _f.Choi, PsnName = "Choi", CCDDate = new DateTime(2025, 1, 6), OldCCDDate = new DateTime(2025, 1, 6),
+                PcdId = 1, OldPcdId = 1, PcdIdSeq = 0, OldPcdIdSeq = 0, WrcId = _f.DayCode, OldWrcId = _f.DayCode,
+                CCDDateStart = new DateTime(2025, 1, 6), CCDDateEnd = new DateTime(2025, 1, 6), CCDTimeStart = "09:30", CCDTimeEnd = "18:00",
+                CCDTimeTotal = "07:30", CCDIsChanged = true, CCDReason = "forgot card", CCDLockFlag = false,
+            };
+            Assert.True(new CorrectCCDAL().Save(dm).IsSucceed);
+
+            DataRow[] detail;
+            DataRow choi = Day(Close("2025-01-06", "2025-01-06", out detail), _f.Choi, "2025-01-06");
+            Assert.Equal(new[] { "0730", null, "0030" }, Values(choi, "CCDREGULAR", "CCDEX02", "CCDEX03"));
+            Assert.Equal(new[] { "0930", "1800", "0" }, Values(Day(detail, _f.Choi, "2025-01-06"), "CCDTIMESTART", "CCDTIMEEND", "CCDISCHANGED"));
+
+            new DailyCCDAL().DailyCancel(_f.CmpId, "2025-01-06", "2025-01-06");
+            Assert.Equal(0, new DailyCCDAL().ExistDailyClosing(_f.CmpId, "2025-01-06", "2025-01-06"));
+            Assert.True(new DailyCCDAL().DailyReClosing(_f.CmpId, new DateTime(2025, 1, 6), new DateTime(2025, 1, 6)));
+            Assert.NotEqual(0, new DailyCCDAL().ExistDailyClosing(_f.CmpId, "2025-01-06", "2025-01-06"));
+            Assert.Equal("0930", Convert.ToString(Scalar("SELECT CCDTIMESTART FROM A_CC_DAILY WHERE PSNID = ?", _f.Choi)));
+            Assert.Equal("forgot card", Convert.ToString(Scalar("SELECT CCDREASON FROM A_CC_CORRECT WHERE PSNID = ? AND PCDID = 1", _f.Choi)));
+        }
+
+        [Fact]
+        public void WeeklyAndMonthlyClosingsSumTheDaysOfThePayRule()
+        {
+            Close("2025-01-06", "2025-01-10");
+            var weekly = new WeeklyCCDAL();
+            Assert.Contains(weekly.GetPayRule(_f.CmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["PARID"]) == _f.Weekly);
+            Assert.True(weekly.WeeklyClosing(_f.CmpId, "2025-01", 2, _f.Weekly, "2025-01-06", "2025-01-12"));
+            DataRow kim = weekly.ResultWeeklyClosingData(_f.CmpId, "2025-01-06", "2025-01-12").Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["PSNID"]) == _f.Kim);
+            // Mon and Tue worked, Wed the holiday, Thu and Fri absent
+            Assert.Equal(new[] { "1600", "0200", "2" }, Values(kim, "CCDREGULAR", "CCDNO02", "CCDEX06"));
+
+            var monthly = new MonthlyCCDAL();
+            Assert.Contains(monthly.GetPayRule(_f.CmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["PARID"]) == _f.Monthly);
+            Scalar("UPDATE AC_PSN_CARDHOLDER SET PARID = ? WHERE PSNID = ?", _f.Monthly, _f.Park);
+            Assert.True(monthly.MonthlyClosing(_f.CmpId, _f.Monthly, "2025-01-01", "2025-01-31"));
+            DataRow park = monthly.ResultMonthlyClosingData(_f.CmpId, "2025-01-01", "2025-01-31").Rows.Cast<DataRow>().Single();
+            // the Monday night worked, the Tuesday night absent
+            Assert.Equal(new[] { "0800", "1" }, Values(park, "CCDREGULAR", "CCDEX06"));
+        }
+
+        private static object Scalar(string sql, params object[] values) { return ClosingFixture.Scalar(sql, values); }
+
+        [Fact]
+        public void CaptionsAndRetireTypesReadDespiteTheirMixedUnions()
+        {
+            DataTable captions = new DailyCCDAL().GetAttExpCode(_f.CmpId);
+            Assert.Equal("-1", Convert.ToString(captions.Rows[0]["KEY"]));
+            DataTable types = new RetireDAL().GetCmbRetTypeAll();
+            Assert.Equal(new[] { 0, 1, 2 }, types.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["KEY"])));
+        }
+    }
+}
