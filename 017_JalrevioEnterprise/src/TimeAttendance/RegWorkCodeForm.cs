@@ -175,14 +175,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this.FillCmbCompany(_cmpId);
             this.checkRuleUse();
 
-            // The start day combo is hidden and fixed to 1, so regular and free starts always fall
-            // on offset 1. Only the end (and closing) offsets can move.
+            // The start day combo is hidden and fixed to 1 (its items hold the day codes as text), so
+            // regular and free starts always fall on offset 1. Only the end (and closing) offsets can move.
             this.cmbStartDate.Visible = false;
-            this.cmbStartDate.Value = 1;
-            this.cmbEndDate.Value = 1;
+            this.cmbStartDate.Value = "1";
+            this.cmbEndDate.Value = "1";
 
             this.cmbStartDateF.Visible = false;
-            this.cmbStartDateF.Value = 1;
+            this.cmbStartDateF.Value = "1";
         }
 
         #region Init Control
