@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
+using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise.BaseForms;
 using StarFunc = Jalrevio.Functions.Func;
@@ -168,9 +169,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
             return true;
         }
 
-        private void ShowResult(bool succeeded)
+        private void ShowResult(bool succeeded, string action)
         {
-            StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed"));
+            StarMessage msg = SysVariable.Localizer.GetLocalizableMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed");
+            msg.AddMessagePiece("@@Value", action);
+            StarMessageBox.Show(msg);
             this.FillResult();
         }
 
@@ -179,24 +182,39 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this._result = new DailyCCDAL().ResultDailyClosingData(this._cmpId, this.DateF, this.DateT);
             this.grdDaily.DataSource = this._result.Tables.Count > 0 ? this._result.Tables[0] : null;
             this.grdDetail.DataSource = null;
+            if (this.grdDaily.DataSource == null) return;
+            // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n)
+            foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
+            {
+                string key = StarFunc.ConvStr(code["KEY"]);
+                if (this.grdDaily.DisplayLayout.Bands[0].Columns.Exists(key))
+                    this.grdDaily.DisplayLayout.Bands[0].Columns[key].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
+            }
+            HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1");
+        }
+
+        private static void HideColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keys)
+        {
+            foreach (string key in keys)
+                if (grid.DisplayLayout.Bands[0].Columns.Exists(key)) grid.DisplayLayout.Bands[0].Columns[key].Hidden = true;
         }
 
         private void btnClosing_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod()) return;
-            this.ShowResult(new DailyCCDAL().DailyClosing(this._cmpId, this.DateF, this.DateT));
+            this.ShowResult(new DailyCCDAL().DailyClosing(this._cmpId, this.DateF, this.DateT), this.btnClosing.Text);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod()) return;
-            this.ShowResult(new DailyCCDAL().DailyCancel(this._cmpId, this.DateF, this.DateT));
+            this.ShowResult(new DailyCCDAL().DailyCancel(this._cmpId, this.DateF, this.DateT), this.btnCancel.Text);
         }
 
         private void btnReClosing_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod()) return;
-            this.ShowResult(new DailyCCDAL().DailyReClosing(this._cmpId, this.dtpFrom.DateTime.Date, this.dtpTo.DateTime.Date));
+            this.ShowResult(new DailyCCDAL().DailyReClosing(this._cmpId, this.dtpFrom.DateTime.Date, this.dtpTo.DateTime.Date), this.btnReClosing.Text);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -213,6 +231,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
             detail.RowFilter = string.Format("PSNID = {0} AND CCDDATE = #{1:MM/dd/yyyy}#",
                 StarFunc.ConvInt(this.grdDaily.ActiveRow.Cells["PSNID"].Value), Convert.ToDateTime(this.grdDaily.ActiveRow.Cells["CCDDATE"].Value));
             this.grdDetail.DataSource = detail;
+            HideColumns(this.grdDetail, "PSNID", "PSNNO", "PSNNAME", "DEPID", "DEPNAME", "POSID", "POSNAME", "TTLID", "TTLNAME",
+                        "PCDIDSEQ", "WRCID", "CMPID", "PCDID", "PCDIDSEQ1");
+            this.grdDetail_AfterRowActivate(this.grdDetail, EventArgs.Empty);
         }
 
         private void grdDetail_AfterRowActivate(object sender, EventArgs e)
@@ -264,7 +285,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             dm.CCDLockFlag = false;
             bool done = new CorrectCCDAL().Save(dm).IsSucceed
                         && new DailyCCDAL().DailyClosing(this._cmpId, day.ToString("yyyy-MM-dd"), day.ToString("yyyy-MM-dd"));
-            this.ShowResult(done);
+            this.ShowResult(done, this.btnCorrect.Text);
         }
 
         /// <summary>The session's company, locked; all companies to choose from when the session has none.</summary>

@@ -135,9 +135,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
             return true;
         }
 
-        private void ShowResult(bool succeeded)
+        private void ShowResult(bool succeeded, string action)
         {
-            StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed"));
+            StarMessage msg = SysVariable.Localizer.GetLocalizableMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed");
+            msg.AddMessagePiece("@@Value", action);
+            StarMessageBox.Show(msg);
             this.FillResult();
         }
 
@@ -149,13 +151,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
         private void btnClosing_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod(true)) return;
-            this.ShowResult(new MonthlyCCDAL().MonthlyClosing(this._cmpId, this.ParId, this.DateF, this.DateT));
+            this.ShowResult(new MonthlyCCDAL().MonthlyClosing(this._cmpId, this.ParId, this.DateF, this.DateT), this.btnClosing.Text);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod(false)) return;
-            this.ShowResult(new MonthlyCCDAL().MonthlyCancel(this._cmpId, this.DateF, this.DateT, this.ParId));
+            this.ShowResult(new MonthlyCCDAL().MonthlyCancel(this._cmpId, this.DateF, this.DateT, this.ParId), this.btnCancel.Text);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)

@@ -135,9 +135,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
             return true;
         }
 
-        private void ShowResult(bool succeeded)
+        private void ShowResult(bool succeeded, string action)
         {
-            StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed"));
+            StarMessage msg = SysVariable.Localizer.GetLocalizableMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed");
+            msg.AddMessagePiece("@@Value", action);
+            StarMessageBox.Show(msg);
             this.FillResult();
         }
 
@@ -150,13 +152,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             if (!this.IsValidPeriod(true)) return;
             DateTime from = this.dtpFrom.DateTime.Date;
-            this.ShowResult(new WeeklyCCDAL().WeeklyClosing(this._cmpId, from.ToString("yyyy-MM"), (from.Day - 1) / 7 + 1, this.ParId, this.DateF, this.DateT));
+            this.ShowResult(new WeeklyCCDAL().WeeklyClosing(this._cmpId, from.ToString("yyyy-MM"), (from.Day - 1) / 7 + 1, this.ParId, this.DateF, this.DateT), this.btnClosing.Text);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             if (!this.IsValidPeriod(false)) return;
-            this.ShowResult(new WeeklyCCDAL().WeeklyCancel(this._cmpId, this.DateF, this.DateT, this.ParId));
+            this.ShowResult(new WeeklyCCDAL().WeeklyCancel(this._cmpId, this.DateF, this.DateT, this.ParId), this.btnCancel.Text);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
