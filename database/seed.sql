@@ -1323,6 +1323,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_CloseTime', 0, 'Out', 'Out'),
 (1, 'Cmn_Reason', 0, 'Reason', 'Reason'),
 (1, 'Cmn_Correct', 0, 'Correct', 'Correct'),
+(1, 'Cmn_PayRule', 0, 'Pay rule', 'Pay rule'),
 (1, 'Cmn_Password', 0, 'Password', 'Password'),
 (1, 'Cmn_UserID', 0, 'User ID', 'User ID'),
 (1, 'New_Write', 0, 'New', 'New'),

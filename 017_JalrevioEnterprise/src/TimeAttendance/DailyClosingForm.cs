@@ -260,7 +260,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
             TimeSpan tin, tout;
             if (!TimeSpan.TryParse(this.tbxAttendTime.Text, out tin) || !TimeSpan.TryParse(this.tbxCloseTime.Text, out tout))
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_Action_Failed"));
+                StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Incorrect_Insert");
+                msg.AddMessagePiece("@@Value", this.lblAttendTime.Text + " / " + this.lblCloseTime.Text);
+                StarMessageBox.Show(msg);
                 this.tbxAttendTime.Focus();
                 return;
             }

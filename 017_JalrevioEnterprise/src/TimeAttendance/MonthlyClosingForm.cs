@@ -115,7 +115,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             if (this.ParId == 0)
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_Action_Failed"));
+                StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Incorrect_Insert");
+                msg.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_PayRule"));
+                StarMessageBox.Show(msg);
                 this.cmbPayRule.Focus();
                 return false;
             }
@@ -146,6 +148,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
         private void FillResult()
         {
             this.grdResult.DataSource = new MonthlyCCDAL().ResultMonthlyClosingData(this._cmpId, this.DateF, this.DateT);
+            // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n), ids hidden
+            Infragistics.Win.UltraWinGrid.ColumnsCollection columns = this.grdResult.DisplayLayout.Bands[0].Columns;
+            foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
+                if (columns.Exists(StarFunc.ConvStr(code["KEY"]))) columns[StarFunc.ConvStr(code["KEY"])].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
+            foreach (string key in new[] { "PSNID", "DEPID", "POSID", "TTLID", "PARID" })
+                if (columns.Exists(key)) columns[key].Hidden = true;
         }
 
         private void btnClosing_Click(object sender, EventArgs e)
