@@ -233,6 +233,11 @@ BEGIN
     v_off := wk.OFFDAY;
     IF wk.WRCID IS NULL THEN
       st := p_day; en := p_day; ws := p_day; cl := p_day + interval '1 day';
+      -- not the events the day before's work code takes (a next-day code's out)
+      SELECT GREATEST(ws, MAX(COALESCE(dbo.ta_at(p_day - 1, NULLIF(btrim(K.WRCSHIFTCLOSINGTIME), ''), K.WRCSHIFTCLOSINGPCN),
+                                       dbo.ta_at(p_day - 1, K.WRCSTARTTIME, K.WRCSTARTPCN) + interval '20 hours')))
+        INTO ws FROM dbo.A_OM_SCHEDULE_SHIFT S JOIN dbo.A_BS_WORKCODE K ON K.WRCID = S.WRCID
+       WHERE S.SHFID = psn.WRSID AND S.WRSTYPE = psn.WRSTYPE AND S.SCHDATE::date = p_day - 1;
     ELSE
       st := dbo.ta_at(p_day, wk.WRCSTARTTIME, wk.WRCSTARTPCN);
       en := dbo.ta_at(p_day, wk.WRCENDTIME, wk.WRCENDPCN);

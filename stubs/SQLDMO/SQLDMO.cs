@@ -3,10 +3,13 @@
 // no SQL Server here (the database is PostgreSQL), so the server's job list is kept in this process, one
 // list per server name: jobs added through one connection are seen, read back and removed through any
 // later connection to the same server. Collections are 1-based as in SQL-DMO and take an index or a name.
-// No agent runs the jobs' steps.
+// The agent is a timer of this process: while the program runs, it runs the T-SQL steps of the jobs applied to a
+// target server at their daily start time, on the step's database through System.Data.OleDb.
 using System;
 using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 namespace SQLDMO
 {
@@ -45,6 +48,7 @@ namespace SQLDMO
             {
                 if (!Servers.TryGetValue(name, out _jobServer))
                     Servers[name] = _jobServer = new JobServer();
+                _jobServer.Login(name, Convert.ToString(login), Convert.ToString(password));
             }
         }
 
@@ -62,10 +66,68 @@ namespace SQLDMO
     public class JobServer
     {
         private readonly Jobs _jobs = new Jobs();
+        private string _server, _login, _password;
+        private Timer _agent;
+        private DateTime _lastMinute = DateTime.Now;
 
         public Jobs Jobs
         {
             get { return _jobs; }
+        }
+
+        internal void Login(string server, string login, string password)
+        {
+            _server = server;
+            _login = login;
+            _password = password;
+            if (_agent == null)
+                _agent = new Timer(delegate { RunDue(); }, null, 20000, 20000);
+        }
+
+        // Each minute that passed since the last look: the daily schedules whose start time falls in it.
+        private void RunDue()
+        {
+            DateTime now = DateTime.Now;
+            DateTime from = _lastMinute;
+            _lastMinute = now;
+            for (int i = 1; i <= _jobs.Count; i++)
+            {
+                Job job;
+                try { job = _jobs.Item(i); } catch (COMException) { break; }
+                if (!job.HasTargetServer) continue;
+                for (int k = 1; k <= job.JobSchedules.Count; k++)
+                {
+                    Schedule s = job.JobSchedules.Item(k).Schedule;
+                    int today = int.Parse(now.ToString("yyyyMMdd"));
+                    if (s.FrequencyType != SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Daily || today < s.ActiveStartDate || today > s.ActiveEndDate) continue;
+                    DateTime at = now.Date.AddHours(s.ActiveStartTimeOfDay / 10000).AddMinutes(s.ActiveStartTimeOfDay / 100 % 100).AddSeconds(s.ActiveStartTimeOfDay % 100);
+                    if (at > from && at <= now) RunSteps(job);
+                }
+            }
+        }
+
+        private void RunSteps(Job job)
+        {
+            for (int i = 1; i <= job.JobSteps.Count; i++)
+            {
+                JobStep step = job.JobSteps.Item(i);
+                if (!string.Equals(step.SubSystem, "TSQL", StringComparison.OrdinalIgnoreCase)) continue;
+                try
+                {
+                    string cs = string.Format("Provider=SQLOLEDB;Data Source={0};Initial Catalog={1};User Id={2};Password={3}", _server, step.DatabaseName, _login, _password);
+                    using (var con = new OleDbConnection(cs))
+                    using (var cmd = new OleDbCommand(step.Command, con))
+                    {
+                        con.Open();
+                        cmd.CommandTimeout = 0;
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                catch (Exception)
+                {
+                    if (step.OnFailAction == SQLDMO_JOBSTEPACTION_TYPE.SQLDMOJobStepAction_QuitWithFailure) return;
+                }
+            }
         }
     }
 
@@ -172,6 +234,11 @@ namespace SQLDMO
         {
             if (!_targetServers.Contains(serverName))
                 _targetServers.Add(serverName);
+        }
+
+        internal bool HasTargetServer
+        {
+            get { return _targetServers.Count > 0; }
         }
     }
 

@@ -16,10 +16,10 @@ namespace Jalrevio.Tests
     {
         public readonly int CmpId, DayCode, NightCode, DaySchedule, NightSchedule, Weekly, Monthly;
         public readonly int Kim, Lee, Park, Choi;
+        private readonly EnterpriseFixture _program = new EnterpriseFixture();
 
         public ClosingFixture()
         {
-            new EnterpriseFixture();
             var company = new CompanyDM { CMPName = "TA " + Guid.NewGuid().ToString("N").Substring(0, 8), CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
             Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
             CmpId = company.CMPId;
@@ -54,7 +54,7 @@ namespace Jalrevio.Tests
             Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (?, ?, 2, '2025-01-07')", CmpId, Choi);
         }
 
-        public void Dispose() { }
+        public void Dispose() { _program.Dispose(); }
 
         public static object Scalar(string sql, params object[] values)
         {
@@ -223,6 +223,25 @@ namespace Jalrevio.Tests
         }
 
         private static object Scalar(string sql, params object[] values) { return ClosingFixture.Scalar(sql, values); }
+
+        [Fact]
+        public void ShiftMembersCloseUnderTheShiftsDatedSchedule()
+        {
+            Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, 'S1', 'Shin', '2024-01-01')", _f.CmpId);
+            int shin = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", _f.CmpId));
+            Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, WRSID, WRSTYPE, PARID, PSNISAPPLY) VALUES (?, 0, 0, ?, 1)", shin, _f.Weekly);
+            var shift = new ShiftDM { CmpId = _f.CmpId, ShfName = "Nights " + _f.CmpId, ShfDescription = "", ShfMember = new[] { shin } };
+            Assert.True(new ShiftDAL().Save(shift).IsSucceed);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT WRSTYPE FROM AC_PSN_CARDHOLDER WHERE PSNID = ? AND WRSID = ?", shin, shift.ShfId)));
+            // the shift's dated schedule (as ShiftScheduleDAL writes it): the night code on Monday the 6th
+            Scalar("INSERT INTO A_OM_SCHEDULE_SHIFT (CMPID, SHFID, WRSTYPE, SCHDATE, WRCID, WRCSEQ) VALUES (?, ?, 1, '2025-01-06', ?, 0)", _f.CmpId, shift.ShfId, _f.NightCode);
+            Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES ('2025-01-06 22:30', ?, 1, ?, 'S')", 9000 + _f.CmpId, shin);
+            Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES ('2025-01-07 06:00', ?, 1, ?, 'S')", 9000 + _f.CmpId, shin);
+
+            DataRow[] rows = Close("2025-01-06", "2025-01-07").Where(r => Convert.ToInt32(r["PSNID"]) == shin).ToArray();
+            Assert.Equal(new[] { "0730", "0030" }, Values(Day(rows, shin, "2025-01-06"), "CCDREGULAR", "CCDEX03"));
+            Assert.Single(rows);
+        }
 
         [Fact]
         public void CaptionsAndRetireTypesReadDespiteTheirMixedUnions()

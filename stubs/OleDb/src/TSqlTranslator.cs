@@ -57,7 +57,7 @@ namespace System.Data.OleDb
             var names = new Dictionary<string, string>();
             int paramCount = 0;
             bool inExec = false;
-            List<Tok> toks = Tokenize(RewriteIfBatch(tsql));
+            List<Tok> toks = Tokenize(RewriteDeclareBatch(RewriteIfBatch(tsql)));
             var list = new List<Tok>();
             for (int i = 0; i < toks.Count; i++)
             {
@@ -108,6 +108,19 @@ namespace System.Data.OleDb
             string cond = "((SELECT " + m.Groups["set"].Value + ") " + m.Groups["cond"].Value + ")";
             return "SELECT * FROM (" + m.Groups["q1"].Value + ") AS IF_TRUE WHERE " + cond
                  + " UNION ALL SELECT * FROM (" + m.Groups["q2"].Value + ") AS IF_FALSE WHERE NOT " + cond;
+        }
+
+        // DECLARE @v type SELECT @v = expr (line end) EXEC ...  ->  the EXEC with (expr) for @v (the closing job's step).
+        private static readonly System.Text.RegularExpressions.Regex DeclareBatch = new System.Text.RegularExpressions.Regex(
+            @"^\s*DECLARE\s+@(?<v>\w+)\s+\w+(\s*\(\s*\d+\s*\))?\s+SELECT\s+@\k<v>\s*=\s*(?<set>[^\r\n]+?)\s*[\r\n]+\s*(?<rest>EXEC\s.+)$",
+            System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+
+        private static string RewriteDeclareBatch(string tsql)
+        {
+            var m = DeclareBatch.Match(tsql);
+            if (!m.Success) return tsql;
+            return System.Text.RegularExpressions.Regex.Replace(m.Groups["rest"].Value, "@" + m.Groups["v"].Value + @"\b",
+                "(" + m.Groups["set"].Value.Replace("$", "$$") + ")", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         private static readonly HashSet<string> NotBeforeAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
