@@ -225,6 +225,22 @@ namespace Jalrevio.Tests
         private static object Scalar(string sql, params object[] values) { return ClosingFixture.Scalar(sql, values); }
 
         [Fact]
+        public void AbsenceDayIsNotAbsentWithoutNoticeAndClosesUnderItsCode()
+        {
+            var absence = new ReceiveExceptionDM { CmpId = _f.CmpId, PsnId = _f.Kim, PsnName = "Kim", PcdId = 8, PcdDayHour = 1, AbnStartDate = new DateTime(2025, 1, 15),
+                                                   AbnEndDate = new DateTime(2025, 1, 15), AbnStartTime = "0000", AbnEndTime = "2359", Description = "sick" };
+            Assert.False(new ReceiveExceptionDAL().GetExistClosingInAbn(absence));
+            Assert.True(new ReceiveExceptionDAL().Save(absence).IsSucceed);
+
+            DataRow[] detail;
+            DataRow kim = Day(Close("2025-01-15", "2025-01-15", out detail), _f.Kim, "2025-01-15");
+            Assert.Equal(new string[] { null, null }, Values(kim, "CCDEX06", "CCDREGULAR"));
+            Assert.Equal("0900", Convert.ToString(Scalar("SELECT CCDTIMETOTAL FROM A_CC_CORRECT WHERE PSNID = ? AND PCDID = 8", _f.Kim)));
+            // once closed, the day takes no other absence
+            Assert.True(new ReceiveExceptionDAL().GetExistClosingInAbn(absence));
+        }
+
+        [Fact]
         public void ShiftMembersCloseUnderTheShiftsDatedSchedule()
         {
             Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, 'S1', 'Shin', '2024-01-01')", _f.CmpId);
