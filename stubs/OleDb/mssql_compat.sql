@@ -167,6 +167,10 @@ CREATE OR REPLACE FUNCTION ms_int_txt_ge(integer, text) RETURNS boolean LANGUAGE
 -- a number matched with LIKE (the translator writes ILIKE) is matched as its text
 CREATE OR REPLACE FUNCTION ms_int_ilike(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text ILIKE $2 $$;
 CREATE OR REPLACE FUNCTION ms_int_nilike(integer, text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT $1::text NOT ILIKE $2 $$;
+-- a character column added to a number: SQL Server adds the text's number ('0900' + 2400 * 1 is 3300)
+CREATE OR REPLACE FUNCTION ms_txt_add(text, integer) RETURNS integer LANGUAGE sql IMMUTABLE STRICT AS
+$$ SELECT CASE WHEN btrim($1) ~ '^[+-]?[0-9]+$' THEN btrim($1)::integer WHEN btrim($1) = '' THEN 0 END + $2 $$;
+CREATE OR REPLACE FUNCTION ms_int_txt_add(integer, text) RETURNS integer LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT ms_txt_add($2, $1) $$;
 -- the operators, created where missing (views and functions of the schema may depend on them)
 DO $$
 DECLARE op record;
@@ -174,6 +178,7 @@ BEGIN
   FOR op IN SELECT * FROM (VALUES
       ('+', 'text', 'text', 'ms_concat', NULL), ('+', 'timestamp', 'integer', 'ms_add_days', NULL),
       ('-', 'timestamp', 'integer', 'ms_sub_days', NULL),
+      ('+', 'text', 'integer', 'ms_txt_add', NULL), ('+', 'integer', 'text', 'ms_int_txt_add', NULL),
       ('=', 'boolean', 'integer', 'ms_bool_eq', '<>'), ('<>', 'boolean', 'integer', 'ms_bool_ne', '='),
       ('=', 'integer', 'boolean', 'ms_int_eq', '<>'), ('<>', 'integer', 'boolean', 'ms_int_ne', '='),
       ('=', 'text', 'integer', 'ms_txt_eq', NULL), ('<>', 'text', 'integer', 'ms_txt_ne', NULL),
