@@ -1,4 +1,4 @@
-// The constructor of RegVisitorsForm, which none of its pieces has: its send action and the
+// The constructor of RegVisitorsForm, which none of its pieces has: its actions and the
 // handlers its pieces define are wired here, the desk card reader is opened and the company list
 // filled.
 using System;
@@ -23,6 +23,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			Disposed += delegate { _regReader.Dispose(); };
 			tw = new Twain();
 			FillCmbCompany();
+			WireDataActions();
 			SetVisitHistoryInfo();
 		}
 	}

@@ -287,6 +287,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			dm.DtUserField = dgridUserField.DataSource as DataTable;
 			dm.VisitorInfoChange = m_changeVisitorInfo;
 			dm.CardHolderStatus = m_changeCardHolder;
+			string cardHolders = string.Empty;
+			foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in gridEmpList.Rows)
+				cardHolders += (cardHolders.Length > 0 ? "," : "") + Func.ConvStr(row.Cells["PSNID"].Value);
+			dm.CardHolderList = cardHolders;
 
 			dm.Photo = m_photo;
 			dm.Extention = m_Ext;

@@ -52,7 +52,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // 
             // SearchVisitorsForm
             // 
-            this.Controls.Add(this.pnlDesignerFlow);
+            this.pnlSearch.Controls.Add(this.pnlDesignerFlow);
+            this.tabctrlBase.Height = 96;
             this.Name = "SearchVisitorsForm";
             this.ResumeLayout(false);
         }

@@ -1,0 +1,141 @@
+// The toolbar actions of RegVisitorsForm, which none of its pieces has: the visitor opened from the
+// search screen's row, New, Save (RegVisitorsDAL.Save) and Delete (RegVisitorsDAL.Remove), and the
+// visitor type, kind and access group lists they use.
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Data;
+using Jalrevio.Forms;
+using Jalrevio.Functions;
+using Jalrevio.Localization;
+
+namespace Jalrevio.Enterprise.Visitor.Setting
+{
+	public partial class RegVisitorsForm
+	{
+		/// <summary>Opens the visitor of the search screen's row (its VSTID) with the latest visit.</summary>
+		public RegVisitorsForm(DataTable selectedData)
+			: this()
+		{
+			if (selectedData != null && selectedData.Rows.Count > 0)
+				SetVisitorInfo(Func.ConvInt(selectedData.Rows[0]["VSTID"]));
+		}
+
+		private void WireDataActions()
+		{
+			DataNew += new ActionHandler(RegVisitorsForm_DataNew);
+			DataSave += new ActionHandlerHavingResult(RegVisitorsForm_DataSave);
+			DataDelete += new ActionHandlerHavingResult(RegVisitorsForm_DataDelete);
+			cmbVisitorKind.Items.Clear();
+			cmbVisitorKind.Items.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_InnerVisitor"));
+			cmbVisitorKind.Items.Add("2", SysVariable.Localizer.GetLocalizedForm("Cmn_OuterVisitor"));
+			cmbVisitorKind.Value = "2";
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbVisitorType, new RegVisitorsDAL().selCompanyVstTypeInfo(SysEnv.Application.CompanyId), false);
+			if (cmbVisitorType.Items.Count > 0)
+				cmbVisitorType.SelectedIndex = 0;
+			cmbAccessGroupList.Items.Clear();
+			foreach (DataRow row in new RegVisitorsDAL().GetAccessGroupList(SysEnv.Application.CompanyId).Rows)
+				cmbAccessGroupList.Items.Add(Func.ConvInt(row["ACGID"]), Func.ConvStr(row["ACGNAME"]));
+			if (cmbAccessGroupList.Items.Count > 0)
+				cmbAccessGroupList.SelectedIndex = 0;
+			FillUserFieldGrid();
+		}
+
+		/// <summary>The visitor's details, blacklist state, visits and user fields; the latest visit is shown.</summary>
+		private void SetVisitorInfo(int visitorId)
+		{
+			DataTable dt = new RegVisitorsDAL().getVisitorInfo(visitorId);
+			if (dt.Rows.Count == 0)
+				return;
+			DataRow dr = dt.Rows[0];
+			m_visitorID = visitorId;
+			tbxVisitorName.Text = Func.ConvStr(dr["VSTNAME"]);
+			tbxJuminNo.Text = Func.ConvStr(dr["VSTJUMIN"]);
+			tbxEmail.Text = Func.ConvStr(dr["VSTEMAIL"]);
+			tbxPhoneMobile.Text = Func.ConvStr(dr["VSTPHONEMOBILE"]);
+			tbxCompanyName.Text = Func.ConvStr(dr["VSTCMPNAME"]);
+			tbxDepartmentName.Text = Func.ConvStr(dr["VSTDEPNAME"]);
+			tbxPositionName.Text = Func.ConvStr(dr["VSTPOSNAME"]);
+			tbxTitleName.Text = Func.ConvStr(dr["VSTTITLENAME"]);
+			tbxPhoneCompany.Text = Func.ConvStr(dr["CMPPHONE"]);
+			tbxCompanyAddress.Text = Func.ConvStr(dr["CMPADRESS"]);
+			tbxCmpHomPage.Text = Func.ConvStr(dr["CMPHOMEPAGE"]);
+			tbxFaxNumber.Text = Func.ConvStr(dr["CMPFAX"]);
+			tbxPlateNumber.Text = Func.ConvStr(dr["PLATENUMBER"]);
+			tbxVSTDescription.Text = Func.ConvStr(dr["DESCRIPTION"]);
+			cmbVisitorKind.Value = Func.ConvStr(dr["VSTKIND"]);
+			cbxLxNameYN.Checked = Func.ConvStr(dr["PSNNAME_LX_YN"]) == "Y";
+			tbxLX_NAME.Text = Func.ConvStr(dr["PSNNAME_LX_NM"]);
+			m_visitorTypeID = new RegVisitorsDAL().getVisitTypeID(visitorId, SysEnv.Application.CompanyId);
+			if (m_visitorTypeID > 0)
+				cmbVisitorType.Value = m_visitorTypeID;
+			m_isAntiVisitor = new RegVisitorsDAL().getBadVisitor(visitorId) > 0;
+
+			DataTable visits = new RegVisitorsDAL().selVisitHistoryList(visitorId, SysEnv.Application.CompanyId);
+			m_visitID = visits.Rows.Count > 0 ? Func.ConvInt(visits.Rows[0]["VSID"]) : 0;
+			SetVisitHistoryInfo();
+			FillGridVisitHistoryList();
+			FillVisitorUserFieldGrid(visitorId);
+		}
+
+		private void RegVisitorsForm_DataNew(ActionArgs e)
+		{
+			m_visitorID = 0;
+			m_visitID = 0;
+			m_isAntiVisitor = false;
+			foreach (Infragistics.Win.UltraWinEditors.UltraTextEditor tbx in new Infragistics.Win.UltraWinEditors.UltraTextEditor[] {
+				tbxVisitorName, tbxJuminNo, tbxEmail, tbxPhoneMobile, tbxCompanyName, tbxDepartmentName, tbxPositionName,
+				tbxTitleName, tbxPhoneCompany, tbxCompanyAddress, tbxCmpHomPage, tbxFaxNumber, tbxPlateNumber, tbxVSTDescription, tbxLX_NAME })
+				tbx.Text = string.Empty;
+			cbxLxNameYN.Checked = false;
+			if (cmbAccessGroupList.Items.Count > 0)
+				cmbAccessGroupList.SelectedIndex = 0;
+			SetVisitHistoryInfo();
+			FillGridVisitHistoryList();
+			FillUserFieldGrid();
+		}
+
+		/// <summary>Saves the visitor and the visit on the form: a new visitor, a new visit of the visitor, or the visit's changes.</summary>
+		private ActionResult RegVisitorsForm_DataSave(ActionArgs e)
+		{
+			if (Func.ConvStr(tbxVisitorName.Text).Trim().Length == 0)
+			{
+				StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+				message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_VisitorName"));
+				StarMessageBox.Show(message);
+				tbxVisitorName.Focus();
+				return null;
+			}
+			VisitorsDM visitorsDM = DataToVisitorDM();
+			if (visitorsDM.VisitStartDT > visitorsDM.VisitEndDT)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_Date_Great"));
+				dteVisitStartDate.Focus();
+				return null;
+			}
+			visitorsDM.VisitorInfoChange = 1;
+			ActionResult result = new RegVisitorsDAL().Save(visitorsDM, true);
+			if (result.IsSucceed)
+				SetVisitorInfo(visitorsDM.VisitorId);
+			return result;
+		}
+
+		private ActionResult RegVisitorsForm_DataDelete(ActionArgs e)
+		{
+			if (m_visitorID < 1)
+			{
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_DeleteItem_NotChoice"));
+				return null;
+			}
+			StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+			message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+			if (StarMessageBox.Show(message) != DialogResult.Yes)
+				return null;
+			ActionResult result = new RegVisitorsDAL().Remove(DataToVisitorDM());
+			if (result.IsSucceed)
+				RegVisitorsForm_DataNew(e);
+			return result;
+		}
+	}
+}
