@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Visitor.Setting;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // Visitor registration (RegVisitorsForm) as its toolbar runs it, and the visitor opened again from a search row.
+    [Collection("config.xml")]
+    public class VisitorRegistrationTests : IClassFixture<EnterpriseFixture>
+    {
+        internal static void Press(Form form, string toolId)
+        {
+            Control dockArea = form.Controls.Find("_BaseForm_Toolbars_Dock_Area_Top", true).Single();
+            dockArea.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .Single(i => i.Text == SysVariable.Localizer.GetLocalizedForm(toolId)).PerformClick();
+        }
+
+        internal static Timer CloseMessageBoxes()
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static int VisitorId(string name)
+        {
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_VstName", OleDbType.VarWChar)).Value = name;
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
+                "SELECT COALESCE(MAX(D.VSTID), 0) FROM V_VISIT_DETAIL D JOIN V_VISIT_HISTORY H ON H.VSTID = D.VSTID WHERE D.VSTNAME = ?", p));
+        }
+
+        [Fact]
+        public void AVisitorSavedOnTheFormOpensAgainFromItsSearchRowAndAnEmptyNameIsRefused()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string reopened = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Press(form, "Tool_Save");
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        Press(form, "Tool_Save");
+                    }
+                    DataTable row = new DataTable();
+                    row.Columns.Add("VSTID", typeof(int));
+                    row.Rows.Add(VisitorId(name));
+                    using (var form = new RegVisitorsForm(row))
+                        return form.Controls.Find("tbxVisitorName", true).Single().Text;
+                }
+            });
+
+            Assert.NotEqual(0, VisitorId(name));
+            Assert.Equal(name, reopened);
+            Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_DETAIL WHERE VSTNAME = ''")));
+        }
+    }
+}
