@@ -1,0 +1,154 @@
+namespace Jalrevio.Enterprise.Report.AccessInfo
+{
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+	using Jalrevio.Enterprise.Action;
+	using Jalrevio.Localization;
+
+	/// <summary>
+	/// Condition form of the cardholder reports, which take an employee number and a name:
+	/// access information, retired and suspended cardholders. The menu the form is opened from
+	/// (MenuId) names the report.
+	/// </summary>
+	public class ReportCardHolderForm : ReportViewer
+	{
+		private System.Windows.Forms.TableLayoutPanel tlpCondition;
+		private Jalrevio.Forms.StarControls.Titler titCondition;
+		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
+		private Infragistics.Win.Misc.UltraLabel lblEmpNo;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxEmpNo;
+		private Infragistics.Win.Misc.UltraLabel lblEmpName;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxEmpName;
+
+		/// <summary>
+		/// Cardholders and their company, department, position and title. {0}: employee number,
+		/// {1}: name (LIKE, quotes doubled). {2} adds the report's own condition.
+		/// </summary>
+		private readonly string _selCardHolder =
+			"\r\nSELECT {3}\r\nFROM C_PSN_CARDHOLDER A\r\n       LEFT OUTER JOIN C_PSN_COMPANY C ON A.CMPID = C.CMPID\r\n       LEFT OUTER JOIN C_PSN_DEPARTMENT D ON A.DEPID = D.DEPID\r\n       LEFT OUTER JOIN C_PSN_POSITION P ON A.POSID = P.POSID\r\n       LEFT OUTER JOIN C_PSN_TITLE T ON A.TTLID = T.TTLID\r\n{2}\r\nWHERE PSNNO LIKE '%{0}%'\r\nAND PSNNAME LIKE N'%{1}%'\r\n";
+
+		private readonly string _colAccessInfo = "A.PSNID, PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME";
+
+		/// <summary>
+		/// Cards of one cardholder: CardHolderReportDocument appends " AND CH.PSNID = ...".
+		/// </summary>
+		private readonly string _selAccessInfoCard =
+			"\r\nSELECT CH.PSCCARDNO, CH.PSCCARDTYPE, AC.PSCCARDMODE, G.ACGNAME, CH.PSCISSUEDATE, CH.PSCRETURNDATE, AC.PSCUSE, AC.PSCAVAILABLE, AC.PSCSTARTDATE, AC.PSCENDDATE\r\nFROM C_PSN_CARDHOLDER_CARD CH\r\n       LEFT OUTER JOIN AC_PSN_CARDHOLDER_CARD AC ON CH.PSCID = AC.PSCID\r\n       LEFT OUTER JOIN SA_ACC_ACCESSGROUP G ON CH.ACCESSGROUPID = G.ACGID\r\nWHERE 1 = 1\r\n";
+
+		private readonly string _colRetire = "PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME, R.RETDATESTART, R.RETDESCRIPTION";
+
+		private readonly string _colSuspend = "PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME, R.RETDATESTART, R.RETDATEEND, R.RETDESCRIPTION";
+
+		/// <summary>
+		/// {0}: RETTYPE (2 retired, 1 suspended).
+		/// </summary>
+		private readonly string _joinRetire = "       INNER JOIN A_OM_RETIRE R ON A.PSNID = R.PSNID AND R.RETTYPE = {0}";
+
+		public ReportCardHolderForm()
+		{
+			InitializeComponent();
+			this.ReportView += new ActionHandler(this.ReportCardHolderForm_ReportView);
+		}
+
+		private void ReportCardHolderForm_ReportView(ActionArgs e)
+		{
+			string no = tbxEmpNo.Text.Replace("'", "''");
+			string name = tbxEmpName.Text.Replace("'", "''");
+
+			BaseReportDocument brd;
+			switch (this.MenuId)
+			{
+				case "Menu_RetireReport":
+					brd = new Jalrevio.Enterprise.Report.TimeAttendance.ReportRetireDocument(
+						string.Format(_selCardHolder, no, name, string.Format(_joinRetire, 2), _colRetire) + "ORDER BY PSNNO");
+					break;
+				case "Menu_SuspendReport":
+					brd = new Jalrevio.Enterprise.Report.TimeAttendance.ReportSuspendDocument(
+						string.Format(_selCardHolder, no, name, string.Format(_joinRetire, 1), _colSuspend) + "ORDER BY PSNNO");
+					break;
+				default:
+					brd = new CardHolderReportDocument(
+						string.Format(_selCardHolder, no, name, string.Empty, _colAccessInfo) + "ORDER BY A.PSNID", _selAccessInfoCard);
+					break;
+			}
+
+			string menuId = this.MenuId;
+			View(brd);
+			this.MenuId = menuId;
+		}
+
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
+			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
+			this.lblEmpNo.Text = localizer.GetLocalizedForm("Cmn_EmployeeNumber");
+			this.lblEmpName.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
+		}
+
+		private void InitializeComponent()
+		{
+			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
+			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
+			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
+			this.lblEmpNo = new Infragistics.Win.Misc.UltraLabel();
+			this.tbxEmpNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+			this.lblEmpName = new Infragistics.Win.Misc.UltraLabel();
+			this.tbxEmpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+			this._spltCtrl.Panel1.SuspendLayout();
+			this.tlpCondition.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// tlpCondition
+			// 
+			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
+			this.tlpCondition.ColumnCount = 5;
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
+			this.tlpCondition.Controls.Add(this.lblEmpNo, 0, 1);
+			this.tlpCondition.Controls.Add(this.tbxEmpNo, 1, 1);
+			this.tlpCondition.Controls.Add(this.lblEmpName, 3, 1);
+			this.tlpCondition.Controls.Add(this.tbxEmpName, 4, 1);
+			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 2);
+			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
+			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
+			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tlpCondition.Name = "tlpCondition";
+			this.tlpCondition.RowCount = 3;
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.titCondition.Name = "titCondition";
+			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ttlReportPreview.Name = "ttlReportPreview";
+			this.lblEmpNo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblEmpNo.Name = "lblEmpNo";
+			this.tbxEmpNo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tbxEmpNo.Name = "tbxEmpNo";
+			this.lblEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblEmpName.Name = "lblEmpName";
+			this.tbxEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tbxEmpName.Name = "tbxEmpName";
+			// 
+			// _spltCtrl
+			// 
+			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
+			this._spltCtrl.SplitterDistance = 90;
+			// 
+			// ReportCardHolderForm
+			// 
+			this.ClientSize = new System.Drawing.Size(1010, 700);
+			this.Name = "ReportCardHolderForm";
+			this.Text = "ReportCardHolderForm";
+			this._spltCtrl.Panel1.ResumeLayout(false);
+			this.tlpCondition.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+	}
+}

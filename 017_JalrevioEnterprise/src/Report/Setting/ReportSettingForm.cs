@@ -1,0 +1,146 @@
+namespace Jalrevio.Enterprise.Report.Setting
+{
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+	using Jalrevio.Enterprise.Action;
+	using Jalrevio.Localization;
+
+	/// <summary>
+	/// Condition form of the setting reports, which take only a name: holidays, time schedules,
+	/// DVR/cameras, break and meal times. The menu the form is opened from (MenuId) names the
+	/// report.
+	/// </summary>
+	public class ReportSettingForm : ReportViewer
+	{
+		private System.Windows.Forms.TableLayoutPanel tlpCondition;
+		private Jalrevio.Forms.StarControls.Titler titCondition;
+		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
+		private Infragistics.Win.Misc.UltraLabel lblName;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxName;
+
+		/// <summary>
+		/// Queries of the setting reports, in the columns of their documents. {0}: the name typed
+		/// in the condition (LIKE), quotes doubled.
+		/// </summary>
+		private readonly string _selHoliday =
+			"\r\nSELECT G.HOLGRPNAME, G.HOLGRPDESCRIPTION, H.HOLNAME, H.HOLDATE, H.HOLDESCRIPTION\r\nFROM SA_ACC_HOLIDAYGROUP G, SA_ACC_HOLIDAY H\r\nWHERE G.HOLGRPID = H.HOLGRPID\r\nAND G.HOLGRPNAME LIKE N'%{0}%'\r\nORDER BY G.HOLGRPNAME, H.HOLDATE\r\n";
+
+		private readonly string _selTimeSchedule =
+			"\r\nSELECT H.TSCNAME, H.DESCRIPTION, D.DOW, C.TCDNAME, D.DOW AS SORTORDER\r\nFROM SA_ACC_TIMESCHEDULEHEADER H, SA_ACC_TIMESCHEDULEDETAIL D, SA_ACC_TIMECODEHEADER C\r\nWHERE H.TSCID = D.TSCID\r\nAND D.TCDID = C.TCDID\r\nAND H.TSCNAME LIKE N'%{0}%'\r\nORDER BY H.TSCNAME, D.DOW\r\n";
+
+		/// <summary>
+		/// Ends before WHERE: TimeScheduleReportDocument appends the time code and the GROUP BY.
+		/// </summary>
+		private readonly string _selTimeScheduleSub =
+			"\r\nSELECT B.DIV, CONCAT(B.SHOUR, ':', B.SMIN) AS STARTTIME, CONCAT(B.EHOUR, ':', B.EMIN) AS ENDTIME\r\nFROM SA_ACC_TIMECODEHEADER A INNER JOIN SA_ACC_TIMECODEDETAIL B ON A.TCDID = B.TCDID\r\n";
+
+		private readonly string _selDVR =
+			"\r\nSELECT MODELNAME, DVRNAME, CHANEL, IPADDRESS, IPPORT, DESCRIPTION, DVRID\r\nFROM SA_VIDEO_DVR\r\nWHERE DVRNAME LIKE N'%{0}%'\r\nORDER BY DVRID\r\n";
+
+		private readonly string _selBreakTime =
+			"\r\nSELECT BRKNAME, CMPNAME, BRKTIMEMINWORK, BRKTIMEMINCOMPULSORY, BRKDESCRIPTION, BRKID\r\nFROM A_BS_BREAKTIME B LEFT OUTER JOIN C_PSN_COMPANY C ON B.CMPID = C.CMPID\r\nWHERE BRKNAME LIKE N'%{0}%'\r\nORDER BY BRKID\r\n";
+
+		private readonly string _selMealTime =
+			"\r\nSELECT MELNAME, CMPNAME, MELTIMEMINWORK, MELTIMEMINCOMPULSORY, MELDESCRIPTION, MELID\r\nFROM A_BS_MEALTIME M LEFT OUTER JOIN C_PSN_COMPANY C ON M.CMPID = C.CMPID\r\nWHERE MELNAME LIKE N'%{0}%'\r\nORDER BY MELID\r\n";
+
+		public ReportSettingForm()
+		{
+			InitializeComponent();
+			this.ReportView += new ActionHandler(this.ReportSettingForm_ReportView);
+		}
+
+		private void ReportSettingForm_ReportView(ActionArgs e)
+		{
+			string name = tbxName.Text.Replace("'", "''");
+
+			BaseReportDocument brd;
+			switch (this.MenuId)
+			{
+				case "Menu_TimeScheduleReport":
+					brd = new TimeScheduleReportDocument(string.Format(_selTimeSchedule, name), _selTimeScheduleSub);
+					break;
+				case "Menu_SetDVRCameraReport":
+					brd = new Jalrevio.Enterprise.Report.ViewPro.ReportDVR(string.Format(_selDVR, name));
+					break;
+				case "Menu_BreakTimeReport":
+					brd = new Jalrevio.Enterprise.Report.TimeAttendance.BreakTimeReportDocument(string.Format(_selBreakTime, name));
+					break;
+				case "Menu_MealTimeReport":
+					brd = new Jalrevio.Enterprise.Report.TimeAttendance.MealTimeReportDocument(string.Format(_selMealTime, name));
+					break;
+				default:
+					brd = new HolidayReportFormDocument(string.Format(_selHoliday, name));
+					break;
+			}
+
+			string menuId = this.MenuId;
+			View(brd);
+			this.MenuId = menuId;
+		}
+
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
+			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
+			this.lblName.Text = localizer.GetLocalizedForm("Cmn_Name");
+		}
+
+		private void InitializeComponent()
+		{
+			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
+			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
+			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
+			this.lblName = new Infragistics.Win.Misc.UltraLabel();
+			this.tbxName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+			this._spltCtrl.Panel1.SuspendLayout();
+			this.tlpCondition.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// tlpCondition
+			// 
+			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
+			this.tlpCondition.ColumnCount = 5;
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
+			this.tlpCondition.Controls.Add(this.lblName, 0, 1);
+			this.tlpCondition.Controls.Add(this.tbxName, 1, 1);
+			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 2);
+			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
+			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
+			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tlpCondition.Name = "tlpCondition";
+			this.tlpCondition.RowCount = 3;
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.titCondition.Name = "titCondition";
+			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ttlReportPreview.Name = "ttlReportPreview";
+			this.lblName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblName.Name = "lblName";
+			this.tbxName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tbxName.Name = "tbxName";
+			// 
+			// _spltCtrl
+			// 
+			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
+			this._spltCtrl.SplitterDistance = 90;
+			// 
+			// ReportSettingForm
+			// 
+			this.ClientSize = new System.Drawing.Size(1010, 700);
+			this.Name = "ReportSettingForm";
+			this.Text = "ReportSettingForm";
+			this._spltCtrl.Panel1.ResumeLayout(false);
+			this.tlpCondition.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+	}
+}
