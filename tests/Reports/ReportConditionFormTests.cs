@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Report;
+using Jalrevio.Enterprise.Report.AccessInfo;
+using Jalrevio.Enterprise.Report.Rest;
+using Jalrevio.Enterprise.Report.Setting;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // The report condition forms as the Report menu opens them (the menu row's MenuId names the report): the
+    // conditions typed, the form's Report tool pressed, the rows of the document shown in its viewer.
+    [Collection("config.xml")]
+    public class ReportConditionFormTests : IClassFixture<EnterpriseFixture>
+    {
+        private static void Execute(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            for (int i = 0; i < values.Length; i++)
+            {
+                p.Add(new OleDbParameter("p" + i, values[i] is int ? OleDbType.Integer : values[i] is DateTime ? OleDbType.DBTimeStamp : OleDbType.VarWChar)).Value = values[i];
+            }
+            SysVariable.QueryHelper.ExecuteNonQuery(sql, p);
+        }
+
+        private static int NewId(string sql)
+        {
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(sql));
+        }
+
+        // Opens the form for the menu, types the conditions into the named boxes, presses its Report tool and
+        // gives back the lines of the shown document (the texts of a line separated by tabs).
+        private static string[] Run<T>(string menuId, params string[] conditions) where T : ReportViewer, new()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new T { MenuId = menuId })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    for (int i = 0; i + 1 < conditions.Length; i += 2)
+                    {
+                        Control box = form.Controls.Find(conditions[i], true).Single();
+                        if (box is Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)
+                            ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)box).Value = DateTime.Parse(conditions[i + 1]);
+                        else
+                            box.Text = conditions[i + 1];
+                    }
+                    Control dockArea = form.Controls.Find("_BaseForm_Toolbars_Dock_Area_Top", true).Single();
+                    dockArea.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                        .Single(t => t.Text == SysVariable.Localizer.GetLocalizedForm("Tool_ReportView")).PerformClick();
+                    Assert.Equal(menuId, form.MenuId);
+
+                    string path = Path.GetTempFileName();
+                    try
+                    {
+                        new DataDynamics.ActiveReports.Export.Text.TextExport().Export(form.GetReportDoc, path);
+                        return File.ReadAllLines(path);
+                    }
+                    finally
+                    {
+                        File.Delete(path);
+                    }
+                }
+            });
+        }
+
+        private static bool Shows(string[] lines, params string[] texts)
+        {
+            return lines.Any(l => texts.All(t => l.Split('\t').Contains(t)));
+        }
+
+        [Fact]
+        public void CardholderReportsListTheHoldersOfTheConditionsWithTheirCardsAndRetirements()
+        {
+            string no = "R" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            Execute("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME) VALUES (?, ?)", no + "1", "Alice " + no);
+            Execute("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME) VALUES (?, ?)", no + "2", "Bob " + no);
+            int alice = NewId("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER") - 1;
+            try
+            {
+                Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", alice, no + "C");
+                Execute("INSERT INTO A_OM_RETIRE (PSNID, RETTYPE, RETDATESTART, RETDESCRIPTION) VALUES (?, 2, ?, 'left')", alice + 1, new DateTime(2026, 12, 10));
+                Execute("INSERT INTO A_OM_RETIRE (PSNID, RETTYPE, RETDATESTART, RETDESCRIPTION) VALUES (?, 1, ?, 'leave')", alice, new DateTime(2026, 12, 11));
+
+                string[] all = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no);
+                Assert.True(Shows(all, no + "1", "Alice " + no));
+                Assert.True(Shows(all, no + "C"));
+                Assert.True(Shows(all, no + "2", "Bob " + no));
+
+                string[] byName = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no, "tbxEmpName", "Bob");
+                Assert.False(Shows(byName, no + "1"));
+                Assert.True(Shows(byName, no + "2", "Bob " + no));
+
+                // The retirement report holds the retired (RETTYPE 2) only; the suspension report the suspended (1).
+                string[] retired = Run<ReportCardHolderForm>("Menu_RetireReport", "tbxEmpNo", no);
+                Assert.True(Shows(retired, no + "2", "Bob " + no, "left"));
+                Assert.False(Shows(retired, no + "1"));
+                string[] suspended = Run<ReportCardHolderForm>("Menu_SuspendReport", "tbxEmpNo", no);
+                Assert.True(Shows(suspended, no + "1", "Alice " + no, "leave"));
+                Assert.False(Shows(suspended, no + "2"));
+            }
+            finally
+            {
+                Execute("DELETE FROM A_OM_RETIRE WHERE PSNID IN (?, ?)", alice, alice + 1);
+                Execute("DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", alice);
+                Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNNO LIKE ?", no + "%");
+            }
+        }
+
+        [Fact]
+        public void SettingReportsListTheNamedGroupAndANameThatSelectsNothingGivesAnEmptyReport()
+        {
+            string name = "Hol" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            int group = NewId("SELECT COALESCE(MAX(HOLGRPID), 0) + 1 FROM SA_ACC_HOLIDAYGROUP");
+            Execute("INSERT INTO SA_ACC_HOLIDAYGROUP (HOLGRPID, HOLGRPNAME, HOLGRPDESCRIPTION) VALUES (?, ?, 'public')", group, name);
+            Execute("INSERT INTO SA_ACC_HOLIDAY (HOLGRPID, HOLNAME, HOLDATE, HOLDESCRIPTION) VALUES (?, 'Christmas', ?, 'xmas')", group, new DateTime(2026, 12, 25));
+            try
+            {
+                string[] lines = Run<ReportSettingForm>("Menu_HolidayReport", "tbxName", name);
+                Assert.True(Shows(lines, name, "public"));
+                Assert.True(Shows(lines, "Christmas", "xmas"));
+
+                string[] none = Run<ReportSettingForm>("Menu_HolidayReport", "tbxName", name + "x");
+                Assert.False(Shows(none, "Christmas"));
+            }
+            finally
+            {
+                Execute("DELETE FROM SA_ACC_HOLIDAY WHERE HOLGRPID = ?", group);
+                Execute("DELETE FROM SA_ACC_HOLIDAYGROUP WHERE HOLGRPID = ?", group);
+            }
+        }
+
+        [Fact]
+        public void PeriodReportsListTheEventsOfThePeriodOnly()
+        {
+            string host = "host" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'I')", new DateTime(2026, 12, 14, 8, 0, 0), host);
+            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'O')", new DateTime(2026, 12, 20, 8, 0, 0), host);
+            try
+            {
+                // The end date counts whole: an event late on that day is in the period.
+                string[] lines = Run<ReportPeriodForm>("Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14");
+                Assert.True(Shows(lines, host, "I"));
+                Assert.False(Shows(lines, host, "O"));
+            }
+            finally
+            {
+                Execute("DELETE FROM AC_AUTH_LOGINOUT_LOG WHERE HOSTNAME = ?", host);
+            }
+        }
+    }
+}
