@@ -3,6 +3,7 @@
 // NumericUpDown, CheckBox, DateTimePicker, RadioButton and ComboBox, plus the owner settings of the
 // embeddable mask editor. They keep Value/Text/Checked and fire ValueChanged.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
@@ -262,6 +263,7 @@ namespace Infragistics.Win.UltraWinEditors
         private Point itemOrigin;
         private int checkedIndex = -1, itemSpacingHorizontal, itemSpacingVertical = 4;
         private bool filling;
+        private readonly List<ValueListItem> shownItems = new List<ValueListItem>();
 
         public event EventHandler ValueChanged;
 
@@ -310,7 +312,8 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Lays the items out in a row (with horizontal spacing) or in a column.</summary>
+        /// <summary>Lays the items out in a row (with horizontal spacing) or in columns as high as the set, and
+        /// again when the set is resized or an item's text changes.</summary>
         private void Fill()
         {
             filling = true;
@@ -318,20 +321,44 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 SuspendLayout();
                 Controls.Clear();
+                foreach (ValueListItem shown in shownItems) shown.DisplayTextChanged -= ItemTextChanged;
+                shownItems.Clear();
                 Point p = itemOrigin;
+                int columnWidth = 0;
                 for (int i = 0; i < items.Count; i++)
                 {
                     int index = i;
-                    RadioButton rb = new RadioButton { Text = items[i].DisplayText, AutoSize = true, Location = p, Checked = i == checkedIndex };
+                    RadioButton rb = new RadioButton { Text = items[i].DisplayText, AutoSize = true, Checked = i == checkedIndex };
                     if (itemAppearance != null) EditorLook.Apply(rb, itemAppearance);
-                    rb.CheckedChanged += delegate { if (!filling && rb.Checked) CheckedIndex = index; };
                     Controls.Add(rb);
+                    rb.Size = rb.PreferredSize;
+                    if (itemSpacingHorizontal <= 0 && p.Y > itemOrigin.Y && p.Y + rb.PreferredSize.Height > ClientSize.Height)
+                    {
+                        p = new Point(p.X + columnWidth + itemSpacingVertical, itemOrigin.Y);
+                        columnWidth = 0;
+                    }
+                    rb.Location = p;
+                    rb.CheckedChanged += delegate { if (!filling && rb.Checked) CheckedIndex = index; };
+                    items[i].DisplayTextChanged += ItemTextChanged;
+                    shownItems.Add(items[i]);
                     if (itemSpacingHorizontal > 0) p.X += rb.PreferredSize.Width + itemSpacingHorizontal;
-                    else p.Y += rb.PreferredSize.Height + itemSpacingVertical;
+                    else
+                    {
+                        p.Y += rb.PreferredSize.Height + itemSpacingVertical;
+                        columnWidth = Math.Max(columnWidth, rb.PreferredSize.Width);
+                    }
                 }
                 ResumeLayout();
             }
             finally { filling = false; }
+        }
+
+        private void ItemTextChanged(object sender, EventArgs e) { Fill(); }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Fill();
         }
 
         private void ShowChecked()

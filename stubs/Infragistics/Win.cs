@@ -313,8 +313,11 @@ namespace Infragistics.Win
         public string DisplayText
         {
             get { return displayText ?? (DataValue == null || DataValue is DBNull ? string.Empty : DataValue.ToString()); }
-            set { displayText = value; }
+            set { displayText = value; DisplayTextChanged?.Invoke(this, EventArgs.Empty); }
         }
+
+        /// <summary>Lets a control that shows the item show its new text.</summary>
+        internal event EventHandler DisplayTextChanged;
 
         public override string ToString() { return DisplayText; }
     }
