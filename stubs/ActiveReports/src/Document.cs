@@ -269,11 +269,14 @@ namespace DataDynamics.ActiveReports.Document
 
         public override PageItem Offset(float dx, float dy) { return Moved(dx, dy); }
 
-        /// <summary>Where the image goes: the whole box when stretched, else its own size at the top-left, clipped.</summary>
+        /// <summary>Where the image goes: the whole box when stretched, else its own size at the top-left, clipped.
+        /// An image drawn in memory has no resolution of its own (0): it is taken at 96 dots an inch.</summary>
         public RectangleF ImageRect()
         {
             if (Stretch) return Bounds;
-            return new RectangleF(Bounds.Left, Bounds.Top, Image.Width / Image.HorizontalResolution, Image.Height / Image.VerticalResolution);
+            float dpiX = Image.HorizontalResolution > 0 ? Image.HorizontalResolution : 96f;
+            float dpiY = Image.VerticalResolution > 0 ? Image.VerticalResolution : 96f;
+            return new RectangleF(Bounds.Left, Bounds.Top, Image.Width / dpiX, Image.Height / dpiY);
         }
 
         public override void Draw(Graphics g, Scale s)

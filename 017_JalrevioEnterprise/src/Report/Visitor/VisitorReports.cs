@@ -94,6 +94,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
             Picture chart = new Picture();
             chart.Location = new PointF(0f, 0.3f);
             chart.Size = new SizeF(PrintWidth, PrintWidth * IMAGE_HEIGHT / IMAGE_WIDTH);
+            chart.SizeMode = SizeModes.Stretch;
             chart.Image = Draw(kind, counts, bucketName, countName);
             chartDetail.Controls.Add(period);
             chartDetail.Controls.Add(chart);
