@@ -2,7 +2,8 @@
 // simulated server per site on this machine, holding its controllers in memory by loop and device.
 // What a command writes to a controller (cards, schedules, holidays, settings) is kept per device,
 // and the matching read returns it under the names the write took; a test or a try makes a device
-// raise card, input/door and IO status events through SimDevice.Raise*. A file announced by FileWrite
+// raise card, input/door and IO status events through SimDevice.Raise* (stored by EventLog, under the
+// event family of the controller's registered model). A file announced by FileWrite
 // is taken on a local port the reply names and kept in SimDevice.Files.
 namespace UsClient
 {
@@ -180,13 +181,17 @@ namespace UsClient
         /// <summary>A card is read at a reader of this device.</summary>
         public void RaiseCardEvent(string cardId, string readerNo, string eventNo, string status)
         {
-            _site.Raise("CardEvent", Loop, Device, new CCardEventClass(DeviceType, cardId, readerNo, eventNo, status, cardId + readerNo + eventNo + status + "000000"));
+            CCardEventClass e = new CCardEventClass(EventFamily(), cardId, readerNo, eventNo, status, cardId + readerNo + eventNo + status + "000000");
+            EventLog.StoreCard(_site.Id, Loop, Device, e.DateTimes, cardId, readerNo, eventNo, status);
+            _site.Raise("CardEvent", Loop, Device, e);
         }
 
         /// <summary>An input or door event: eventName is the UsClient event (InputEvent, DoorContactLowEvent, ForcedDoorOpenEvent, ...).</summary>
         public void RaiseInputEvent(string eventName, string readerNo, string eventNo, string status)
         {
-            _site.Raise(eventName, Loop, Device, new CInputEventClass(DeviceType, readerNo, eventNo, status, readerNo + eventNo + status + "00"));
+            CInputEventClass e = new CInputEventClass(EventFamily(), readerNo, eventNo, status, readerNo + eventNo + status + "00");
+            EventLog.StoreInput(_site.Id, Loop, Device, e.DateTimes, readerNo, eventNo, status);
+            _site.Raise(eventName, Loop, Device, e);
         }
 
         /// <summary>The inputs/outputs change (one character per point).</summary>
@@ -194,7 +199,14 @@ namespace UsClient
         {
             Input = input;
             Output = output;
-            _site.Raise("IOStatusEvent", Loop, Device, new CIOEventClass(DeviceType, input, output, input + output + "00"));
+            _site.Raise("IOStatusEvent", Loop, Device, new CIOEventClass(EventFamily(), input, output, input + output + "00"));
+        }
+
+        /// <summary>The event family of the controller's model as registered in the database (else the type last sent to it).</summary>
+        private enumDeviceType EventFamily()
+        {
+            object[] row = EventLog.Device(_site.Id, Loop, Device);
+            return row == null ? DeviceType : EventLog.Family(Convert.ToString(row[1]));
         }
 
         internal enumProtocolError Execute(CUsPacketClass request, List<KeyValuePair<string, string>> results, out enumEventType eventType)
