@@ -32,6 +32,33 @@ LANGUAGE sql IMMUTABLE AS $$
               ELSE 'R' END::varchar
 $$;
 
+-- The program's caches (cardholders, readers, inputs, outputs, plans) reload when SA_SYS_SYNCMETA says
+-- their tables changed: every change of those tables stamps the cache's item code.
+CREATE OR REPLACE FUNCTION dbo.syncmeta_touch() RETURNS trigger
+LANGUAGE plpgsql AS $$
+BEGIN
+  UPDATE dbo.SA_SYS_SYNCMETA SET MODIFIEDTIME = LOCALTIMESTAMP WHERE ITEMCODE = TG_ARGV[0];
+  RETURN NULL;
+END $$;
+
+DO $$
+DECLARE
+  t text[];
+BEGIN
+  FOREACH t SLICE 1 IN ARRAY ARRAY[
+    ['c_psn_cardholder', 'EMP'], ['c_psn_cardholder_card', 'EMP'], ['c_psn_cardholder_photo', 'EMP'], ['ac_psn_cardholder', 'EMP'],
+    ['ac_psn_cardholder_card', 'EMP'], ['a_om_retire', 'EMP'], ['c_psn_company', 'EMP'], ['c_psn_department', 'EMP'],
+    ['c_psn_position', 'EMP'], ['c_psn_title', 'EMP'],
+    ['t_sys_device', 'RDR'], ['t_sys_device_dr', 'RDR'], ['t_sys_device_dr_rd', 'RDR'], ['sa_sys_building_floor', 'RDR'],
+    ['t_sys_device_in', 'INP'], ['t_sys_device_out', 'OUT'],
+    ['sa_opr_plan_blf', 'PLAN'], ['sa_opr_plan_blf_door', 'PLAN'], ['sa_opr_plan_blf_reader', 'PLAN'], ['sa_opr_plan_blf_input', 'PLAN'],
+    ['sa_opr_plan_blf_output', 'PLAN'], ['sa_opr_plan_blf_camera', 'PLAN']]
+  LOOP
+    EXECUTE format('CREATE TRIGGER %I AFTER INSERT OR UPDATE OR DELETE ON dbo.%I FOR EACH STATEMENT EXECUTE FUNCTION dbo.syncmeta_touch(%L)',
+                   t[1] || '_syncmeta', t[1], t[2]);
+  END LOOP;
+END $$;
+
 CREATE OR REPLACE FUNCTION dbo.relationtabledeleteta(p_numberid integer, p_stringid text, p_type text) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE
