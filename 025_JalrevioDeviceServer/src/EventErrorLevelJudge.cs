@@ -94,6 +94,15 @@ namespace Jalrevio.Device.Server
                 case UsClient.enumDeviceType.LX_CONTROLLER_WITH_READER:
                     eel = GetErrorLevel_LX(status);
                     break;
+                // Events carry the reader family: C34 and C51 controllers speak ITDC, C33 EL.
+                case UsClient.enumDeviceType.WDT_DES:
+                case UsClient.enumDeviceType.WDT_REMOTE_READER_I_TYPE:
+                    eel = GetErrorLevel_ITDC(status);
+                    break;
+                case UsClient.enumDeviceType.WDT_MDES:
+                case UsClient.enumDeviceType.WDT_ALARMPRINT:
+                    eel = GetErrorLevel_EL(status);
+                    break;
             }
             return eel;
         }
