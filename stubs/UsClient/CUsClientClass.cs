@@ -70,7 +70,10 @@ namespace UsClient
         {
             CUsPacketClass request = (CUsPacketClass)pIClientPacket;
             CUsPacketClass reply = _site == null ? request.Reply(enumError.etNotConnected, enumProtocolError.eR, null) : _site.Execute(request, this);
-            if (reply.PacketEventType != 0) Raise("RecvEvent", reply);
+            // A sink's failure goes back to the server as the event's result, not to the command's caller.
+            if (reply.PacketEventType != 0)
+                try { Raise("RecvEvent", reply); }
+                catch (TargetInvocationException) { }
             return reply;
         }
 

@@ -390,6 +390,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         if (conn != null)
                         {
                             resData = conn.RequestInOutStatus(arrDeviceInfo[3], arrDeviceInfo[1], arrDeviceInfo[2]);
+                            if (!resData.Succeed) continue;
                             resDatas = resData.ReponsePacket.PacketResults as IPacketResults;
 
                             #region [응답 결과에 따른 정보 파싱]
