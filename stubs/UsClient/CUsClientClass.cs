@@ -74,6 +74,12 @@ namespace UsClient
             if (reply.PacketEventType != 0)
                 try { Raise("RecvEvent", reply); }
                 catch (TargetInvocationException) { }
+            // A controller whose outputs were written reports its new IO status.
+            if (reply.PacketEventType == enumEventType.etIOStatusWrite)
+            {
+                SimDevice device = _site.Device(request.LoopID, request.DeviceID);
+                device.RaiseIOStatus(device.Input, device.Output);
+            }
             return reply;
         }
 
