@@ -1,0 +1,131 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.ApplicationData;
+using Jalrevio.Enterprise.Monitoring.IntegratedMonitoring;
+using Jalrevio.Enterprise.Monitoring.OutputMonitoring;
+using UsClient;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Events a controller raises, shown in Integrated Monitoring and stored by the communication server; an output
+    // command from Output Monitoring reaching the controller; the rules they rest on.
+    [Collection("config.xml")]
+    public class MonitoringTests : IClassFixture<EnterpriseFixture>
+    {
+        private static readonly BindingFlags Member = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Member).GetValue(owner);
+        }
+
+        // Pumps the form's messages until the condition holds (at most the given time).
+        private static void WaitFor(Func<bool> condition, int milliseconds = 20000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void ACardEventOfAControllerShowsInIntegratedMonitoringAndIsStored()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
+            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
+            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            using (var rig = new MonitoringRig())
+            {
+                Assert.True(rig.Connect().IsConnect);
+                string[] row = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        // The form takes the server's events two seconds after it shows.
+                        WaitFor(() => false, 2500);
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "0");
+                        UltraGrid grid = Field<UltraGrid>(form, "gridNormalEvent");
+                        WaitFor(() => grid.Rows.Count > 0);
+                        if (grid.Rows.Count == 0) return null;
+                        UltraGridRow shown = grid.Rows[grid.Rows.Count - 1];
+                        string[] cells = { Convert.ToString(shown.Cells["EVENTTEXT"].Value), Convert.ToString(shown.Cells["PSNNAME"].Value), Convert.ToString(shown.Cells["DORNAME"].Value) };
+                        form.Close();
+                        return cells;
+                    }
+                });
+
+                Assert.Equal(new[] { "Access granted", MonitoringRig.HolderName, "Mon Door" }, row);
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_EVENT WHERE CARDNO = ? AND DEVICEIDX = 901 AND EVENTTYPE = '2' AND EVENTSTATUS = '0' AND PSNID = 901", MonitoringRig.CardNo));
+            }
+        }
+
+        [Fact]
+        public void UnlockFromOutputMonitoringsContextMenuReachesTheController()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var rig = new MonitoringRig())
+            {
+                Assert.True(rig.Connect().IsConnect);
+                UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseIOStatus("00000000", "00000000");
+                int rows = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        UltraGrid grid = Field<UltraGrid>(form, "gridDoor");
+                        UltraGridRow door = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Door");
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(door);
+                        // What a right-click on the row records before its menu opens.
+                        form.GetType().GetField("_gridActivated", Member).SetValue(form, true);
+                        Field<ContextMenuStrip>(form, "ctmDoorAction").Items[1].PerformClick();
+                        WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        form.Close();
+                        return grid.Rows.Count;
+                    }
+                });
+
+                Assert.True(rows > 0);
+                Assert.Equal("10000000", UsClientServer.Device(MonitoringRig.Site, 1, 1).Output);
+            }
+        }
+
+        [Fact]
+        public void ControllerEventsAreAlarmsByTheirFamilysTable()
+        {
+            var judge = new EventErrorLevelJudge();
+            // C34 (ITDC): a granted card is an event, a denied one an alarm; C33 (EL) uses the 50s.
+            Assert.Equal(EventErrorLevel.Normal, judge.GetErrorLevel(enumDeviceType.WDT_DES, "20"));
+            Assert.Equal(EventErrorLevel.Alarm, judge.GetErrorLevel(enumDeviceType.WDT_DES, "21"));
+            Assert.Equal(EventErrorLevel.Alarm, judge.GetErrorLevel(enumDeviceType.WDT_DES, "70"));
+            Assert.Equal(EventErrorLevel.Normal, judge.GetErrorLevel(enumDeviceType.WDT_MDES, "50"));
+            Assert.Equal(EventErrorLevel.Alarm, judge.GetErrorLevel(enumDeviceType.WDT_MDES, "51"));
+        }
+
+        [Fact]
+        public void OnlyEventsSetToMonitoredInClientXmlAreInUse()
+        {
+            Type type = typeof(IntegratedMonitoringForm).GetNestedType("DeviceEventAppData", BindingFlags.NonPublic);
+            object events = Activator.CreateInstance(type, true);
+            Func<string, bool> inUse = code => (bool)type.GetMethod("GetEventIsInUse").Invoke(events, new object[] { code });
+
+            Assert.True(inUse("EAGR"));
+            Assert.True(inUse("AFDO"));
+            Assert.False(inUse(""));
+            Assert.False(inUse("XXXX"));
+        }
+    }
+}
