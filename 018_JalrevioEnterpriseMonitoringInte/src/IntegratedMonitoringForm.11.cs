@@ -781,6 +781,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
                         deviceEventData.StatusText = SysVariable.Localizer.GetLocalizedForm("Cmn_DoorContactClose");
                     }
                 }
+                else if (getInputType.Equals("4") && arg.StatusCode.Equals("AISO")) // 화재 입력: 화재그룹 출입문 자동 개방
+                {
+                    object[] fireInput = { arg.Site, arg.Loop, arg.Device, arg.Equipment };
+                    Launcher.MainFrame.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        Launcher.MainFrame.CreateForm(new MenuExecutionData("Task_OutputMonitoring", "Menu_AutoFireAlram",
+                            typeof(Jalrevio.Enterprise.Monitoring.OutputMonitoring.AutoFireAlramForm).FullName, FormDisplayType.NoSingleInstance, fireInput));
+                    }));
+                }
             }
 
             // 접점불량 발견! 이경우 StatusText에 처리할수 있는방법이 없음.
