@@ -8,7 +8,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // A site with one C34 controller (loop 1, device 1), its door with reader, contact input and lock output on a
-    // building floor, and a cardholder with a card: the rows the setting and cardholder forms write. Connect() joins
+    // building floor, a fire input (2) whose fire group holds the door, and a cardholder with a card: the rows the setting and cardholder forms write. Connect() joins
     // the site as the log-in does; Dispose removes the rows, the events stored for the controller and the connection.
     public sealed class MonitoringRig : IDisposable
     {
@@ -30,6 +30,9 @@ namespace Jalrevio.Tests
             "INSERT INTO T_SYS_DEVICE_DR_RD (READERIDX, DEVICEIDX, DOORID, READERID, READERNAME, READERTYPE, ICNGROUPID, USEPLAN) VALUES (901, 901, 901, 1, 'Mon Reader', '1', 1, 1)",
             "INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, DOORID, INPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 1, 1, 'Mon Contact', 1, 1, 901, 1, 1, 1)",
             "INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTREALNO, OUTPUTNAME, DOORID, OUTPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 1, '1', 'Mon Lock', 1, '1', 901, 1, 1, 1)",
+            "INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, DOORID, INPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 2, 2, 'Mon Fire', 0, 4, 901, 1, 1, 1)",
+            "INSERT INTO AC_ACC_FIREGROUP (FIRID, DEVICEIDX, INPUTNO, FIRNAME) VALUES ('901', 901, 2, 'Mon Fire Group')",
+            "INSERT INTO AC_ACC_FIREGROUP_DOOR (DEVICEIDX, DOORID, FIRID) VALUES (901, 901, '901')",
             "INSERT INTO C_PSN_CARDHOLDER (PSNID, PSNNAME, PSNNO, PSNSTARTDATE, PSNENDDATE, CMPID, DEPID, POSID, TTLID) VALUES (901, 'Mon Holder', 'M901', '2020-01-01', '2099-12-31', 0, 0, 0, 0)",
             "INSERT INTO C_PSN_CARDHOLDER_CARD (PSCCARDNO, PSNID, PSCCARDTYPE) VALUES ('90100001', 901, '1')",
         };
@@ -38,6 +41,7 @@ namespace Jalrevio.Tests
         {
             "DELETE FROM T_EVT_EVENT WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_ALARM WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_IO WHERE DEVICEIDX = 901",
             "DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = 901", "DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = 901",
+            "DELETE FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = '901'", "DELETE FROM AC_ACC_FIREGROUP WHERE FIRID = '901'",
             "DELETE FROM T_SYS_DEVICE_OUT WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = 901",
             "DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = 901",
             "DELETE FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE WHERE DEVICEIDX = 901",

@@ -104,6 +104,29 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AFireInputOpensTheDoorsOfItsFireGroup()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseIOStatus("00000000", "00000000");
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new AutoFireAlramForm(MonitoringRig.Site, 1, 1, 2) { MenuId = "Menu_AutoFireAlram" })
+                    {
+                        form.Show();
+                        WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        form.Close();
+                        return true;
+                    }
+                });
+
+                Assert.Equal("10000000", UsClientServer.Device(MonitoringRig.Site, 1, 1).Output);
+            }
+        }
+
+        [Fact]
         public void ControllerEventsAreAlarmsByTheirFamilysTable()
         {
             var judge = new EventErrorLevelJudge();
