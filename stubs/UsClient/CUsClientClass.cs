@@ -70,7 +70,16 @@ namespace UsClient
         {
             CUsPacketClass request = (CUsPacketClass)pIClientPacket;
             CUsPacketClass reply = _site == null ? request.Reply(enumError.etNotConnected, enumProtocolError.eR, null) : _site.Execute(request, this);
-            if (reply.PacketEventType != 0) Raise("RecvEvent", reply);
+            // A sink's failure goes back to the server as the event's result, not to the command's caller.
+            if (reply.PacketEventType != 0)
+                try { Raise("RecvEvent", reply); }
+                catch (TargetInvocationException) { }
+            // A controller whose outputs were written reports its new IO status.
+            if (reply.PacketEventType == enumEventType.etIOStatusWrite)
+            {
+                SimDevice device = _site.Device(request.LoopID, request.DeviceID);
+                device.RaiseIOStatus(device.Input, device.Output);
+            }
             return reply;
         }
 
