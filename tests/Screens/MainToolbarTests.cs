@@ -1,9 +1,13 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Application;
+using Jalrevio.Data.QueryHelper;
 using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
@@ -15,6 +19,7 @@ namespace Jalrevio.Tests
         public void RefreshAndNewAreEnabledWhileTheTitleSearchIsOpenAndNotAfterItCloses()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DateTime start = DateTime.Now.AddSeconds(-1);
             var states = EnterpriseFixture.OnOwnThread(() =>
             {
                 FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
@@ -41,6 +46,10 @@ namespace Jalrevio.Tests
                     return new[] { open, closed };
                 }
             });
+            OleDbParamList param = new OleDbParamList();
+            param.Add(new OleDbParameter("p_Start", OleDbType.DBTimeStamp)).Value = start;
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM AC_AUTH_LOGINOUT_LOG WHERE EVENTTIME >= ?", param);
+
             Assert.True(states[0]);
             Assert.False(states[1]);
         }
