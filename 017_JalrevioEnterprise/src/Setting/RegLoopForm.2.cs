@@ -315,7 +315,7 @@ namespace Jalrevio.Enterprise.Setting
             cmbCommType.Value = "CMT1";
             cmbRunMode.Value = "P";
             cmbCommSpeed.Text = "9600";
-            cmbParitybit.Text = "N";
+            cmbParitybit.Value = "N";
             cmbDatabit.Text = "8";
             cmbStopbit.Text = "1";
 

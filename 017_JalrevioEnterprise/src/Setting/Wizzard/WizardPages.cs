@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Forms;
@@ -24,6 +25,11 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         private readonly TextBox tbxDescription = new TextBox();
         private readonly CheckBox cbxActive = new CheckBox { Checked = true };
         private readonly Label[] labels = new Label[6];
+
+        /// <summary>A new site, as the start page's site step opens it.</summary>
+        public wizSiteForm() : this(0)
+        {
+        }
 
         public wizSiteForm(int siteId)
         {
@@ -70,10 +76,13 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         /// <summary>Saves the site; a name, an address and a numeric port are required. On success the dialog closes with OK.</summary>
         private ActionResult SiteForm_DataSave(ActionArgs e)
         {
-            int port;
-            if (tbxSiteName.Text.Trim().Length == 0 || tbxIpAddress.Text.Trim().Length == 0 || !int.TryParse(tbxPort.Text.Trim(), out port))
+            int port = 0;
+            string missing = tbxSiteName.Text.Trim().Length == 0 ? "Cmn_SiteName" : tbxIpAddress.Text.Trim().Length == 0 ? "Cmn_IpAddress" : !int.TryParse(tbxPort.Text.Trim(), out port) ? "Cmn_Port" : null;
+            if (missing != null)
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert"));
+                StarMessage sm = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                sm.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm(missing));
+                StarMessageBox.Show(sm);
                 return null;
             }
 
