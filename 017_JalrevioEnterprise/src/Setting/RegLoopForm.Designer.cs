@@ -315,39 +315,85 @@ namespace Jalrevio.Enterprise.Setting
             tabCommTypeTab4.TabPage = this.tabDialup;
             tabCommTypeTab4.Text = "tabDialup";
             this.tabCommType.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabCommTypeTab1, tabCommTypeTab2, tabCommTypeTab3, tabCommTypeTab4 });
-            this.tabCommType.Size = new System.Drawing.Size(900, 60);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabCommType.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The site strip above the tabs; each tab page shows its controls a row each.
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlDesignerFlow.Height = 64;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabCommType, this.cmbStopbit, this.lblStopbit, this.cmbDatabit,
-            this.lblDatabit, this.cmbParitybit, this.lblParitybit, this.cmbCommSpeed,
-            this.lblCommSpeed, this.cmbCommPort, this.lblCommPort, this.cmbNoOfRetransmit,
-            this.lblNoOfRetransmit, this.cmbResponseWaitTime, this.lblResponseWaitTime, this.cmbPollingSpeed,
-            this.lblPollingSpeed, this.cmbCommType, this.cbxActive, this.lblDescription,
-            this.lblActive, this.lblCommType, this.lblLoopName, this.tbxDescription,
-            this.tbxLoopName, this.lblModem, this.dteDialupEndTime, this.dteDialupStartTime,
-            this.lblDialupStartTime, this.cbxAutoDialup, this.tbxDialUpNo, this.tbxExtensionNo,
-            this.lblExtensionNo, this.cbxExtension, this.lblDialupEndTime, this.lblAutoDialup,
-            this.lblDialUpNo, this.lblExtension, this.tbxDialUpName, this.lblDialUpName,
-            this.ultraTabStripControl1, this.ttlSelectSite, this.cmbSiteName, this.lblSiteName,
-            this.ttlLoopNameSet, this.ttlCommTypeActiveSet, this.ttlOptionSet, this.ttlCommportSpeedSet,
-            this.ttlBitSet, this.ttlModemConnNameSet, this.ttlModemSearch, this.ttlExtensionSet,
-            this.ttlDialSet, this.cmbModemCommPort, this.ttlConnectionNumSetting, this.btnLoopBroadcasting,
-            this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.grdLoopBroadcasting, this.btnLoopSetting,
-            this.btnNetworkLoopRemove, this.btnNetworkLoopAdd, this.txtSearchPort, this.lblSearchPort,
-            this.lblIpAddress, this.lblConverterType, this.tbxIpAddress, this.cmbConverterType,
-            this.tbxIpPort, this.cmbRunMode, this.lblIpPort, this.lblRunMode,
-            this.ttlConnModeSet, this.btnILANSetting, this.btnPassivity
-            });
+            LayoutRows(this.pnlDesignerFlow, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlSelectSite },
+                new System.Windows.Forms.Control[] { this.lblSiteName, this.cmbSiteName } });
+            LayoutRows(this.tabBasicInfo, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlLoopNameSet },
+                new System.Windows.Forms.Control[] { this.lblLoopName, this.tbxLoopName },
+                new System.Windows.Forms.Control[] { this.lblDescription, this.tbxDescription },
+                new System.Windows.Forms.Control[] { this.ttlCommTypeActiveSet },
+                new System.Windows.Forms.Control[] { this.lblCommType, this.cmbCommType },
+                new System.Windows.Forms.Control[] { this.lblActive, this.cbxActive },
+                new System.Windows.Forms.Control[] { this.ttlOptionSet },
+                new System.Windows.Forms.Control[] { this.lblPollingSpeed, this.cmbPollingSpeed },
+                new System.Windows.Forms.Control[] { this.lblResponseWaitTime, this.cmbResponseWaitTime },
+                new System.Windows.Forms.Control[] { this.lblNoOfRetransmit, this.cmbNoOfRetransmit } });
+            LayoutRows(this.tabSerial, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlCommportSpeedSet },
+                new System.Windows.Forms.Control[] { this.lblCommPort, this.cmbCommPort },
+                new System.Windows.Forms.Control[] { this.lblCommSpeed, this.cmbCommSpeed },
+                new System.Windows.Forms.Control[] { this.ttlBitSet },
+                new System.Windows.Forms.Control[] { this.lblParitybit, this.cmbParitybit },
+                new System.Windows.Forms.Control[] { this.lblDatabit, this.cmbDatabit },
+                new System.Windows.Forms.Control[] { this.lblStopbit, this.cmbStopbit } });
+            LayoutRows(this.tabTCPIP, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlConnModeSet },
+                new System.Windows.Forms.Control[] { this.lblConverterType, this.cmbConverterType, this.lblRunMode, this.cmbRunMode },
+                new System.Windows.Forms.Control[] { this.lblIpAddress, this.tbxIpAddress, this.lblIpPort, this.tbxIpPort },
+                new System.Windows.Forms.Control[] { this.lblTcpIpLoopInfo },
+                new System.Windows.Forms.Control[] { this.gridTcpIpLoop },
+                new System.Windows.Forms.Control[] { this.btnNetworkLoopAdd, this.btnNetworkLoopRemove, this.btnLoopSetting, this.btnILANSetting, this.btnPassivity },
+                new System.Windows.Forms.Control[] { this.btnLoopBroadcasting, this.lblSearchPort, this.txtSearchPort },
+                new System.Windows.Forms.Control[] { this.grdLoopBroadcasting } });
+            LayoutRows(this.tabDialup, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlModemConnNameSet },
+                new System.Windows.Forms.Control[] { this.lblDialUpName, this.tbxDialUpName },
+                new System.Windows.Forms.Control[] { this.ttlModemSearch },
+                new System.Windows.Forms.Control[] { this.lblModem, this.cmbModemCommPort },
+                new System.Windows.Forms.Control[] { this.ttlConnectionNumSetting },
+                new System.Windows.Forms.Control[] { this.lblDialUpNo, this.tbxDialUpNo },
+                new System.Windows.Forms.Control[] { this.ttlExtensionSet },
+                new System.Windows.Forms.Control[] { this.lblExtension, this.cbxExtension, this.lblExtensionNo, this.tbxExtensionNo },
+                new System.Windows.Forms.Control[] { this.ttlDialSet },
+                new System.Windows.Forms.Control[] { this.lblAutoDialup, this.cbxAutoDialup },
+                new System.Windows.Forms.Control[] { this.lblDialupStartTime, this.dteDialupStartTime, this.lblDialupEndTime, this.dteDialupEndTime } });
             // 
             // RegLoopForm
             // 
+            this._pnlBase.Controls.Add(this.tabCommType);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "RegLoopForm";
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
+
+        /// <summary>Puts the controls on the page a row each: titles across, labels 150 wide, grids 620 x 150, fields 200 wide.</summary>
+        private static void LayoutRows(System.Windows.Forms.Control page, System.Windows.Forms.Control[][] rows)
+        {
+            System.Windows.Forms.FlowLayoutPanel flow = page as System.Windows.Forms.FlowLayoutPanel ?? new System.Windows.Forms.FlowLayoutPanel();
+            flow.AutoScroll = true;
+            if (flow != page)
+            {
+                flow.Dock = System.Windows.Forms.DockStyle.Fill;
+                page.Controls.Add(flow);
+            }
+            foreach (System.Windows.Forms.Control[] row in rows)
+            {
+                foreach (System.Windows.Forms.Control c in row)
+                {
+                    c.Size = c is Titler ? new System.Drawing.Size(620, 22) : c is UltraGrid ? new System.Drawing.Size(620, 150)
+                        : c is UltraLabel ? new System.Drawing.Size(150, 22) : c is UltraButton ? new System.Drawing.Size(120, 26) : new System.Drawing.Size(200, 22);
+                    flow.Controls.Add(c);
+                }
+                flow.SetFlowBreak(row[row.Length - 1], true);
+            }
+        }
     }
 }
