@@ -1067,6 +1067,16 @@ namespace Jalrevio.Enterprise.Sockets
         }
 
         /// <summary>
+        /// A module-setting job. Tested by value: the job's other names (Command, MacSetting, ...) don't
+        /// end in "Down".
+        /// </summary>
+        private static bool IsInformationDown(SysConstant.SocketGubun job)
+        {
+            return job == SysConstant.SocketGubun.RIMInformationDown || job == SysConstant.SocketGubun.IMDCInformationDown || job == SysConstant.SocketGubun.MACInformationDown
+                || job == SysConstant.SocketGubun.IIM7100InformationDown || job == SysConstant.SocketGubun.ILANInformationDown;
+        }
+
+        /// <summary>
         /// The shared callback for all BeginConnect calls. It ignores connect errors, because UDP
         /// sending does not depend on the result.
         /// </summary>
@@ -1116,10 +1126,9 @@ namespace Jalrevio.Enterprise.Sockets
                             // the zeroed 256-byte buffer.
                             if (_temp[91] == 0x80 || _temp[91] == 0x81 || _temp[91] == 0x64 || _temp[91] == 0xC8 || _temp[91] == 0xC0)
                             {
-                                // A job name containing "Down" anywhere after its first character
-                                // is reported as InformationDown. Every other job name is reported
-                                // as Broadcasting.
-                                if (SysVariable.g_jobGubun.ToString().LastIndexOf("Down") > 0)
+                                // A module-setting job is reported as InformationDown, every other
+                                // job as Broadcasting.
+                                if (IsInformationDown(SysVariable.g_jobGubun))
                                 {
                                     h(DecodingReceivePacket.Decoder(recv, _temp, SysConstant.SocketGubun.RIMInformationDown), SysVariable.g_jobForm, SysConstant.SocketGubun.RIMInformationDown);
                                 }
@@ -1135,7 +1144,7 @@ namespace Jalrevio.Enterprise.Sockets
                         {
                             if (data[91] == 0x80 || data[91] == 0x81 || data[91] == 0x64 || data[91] == 0xC8 || data[91] == 0xC0)
                             {
-                                if (SysVariable.g_jobGubun.ToString().LastIndexOf("Down") > 0)
+                                if (IsInformationDown(SysVariable.g_jobGubun))
                                 {
                                     h(DecodingReceivePacket.Decoder(recv, data, SysConstant.SocketGubun.RIMInformationDown), SysVariable.g_jobForm, SysConstant.SocketGubun.RIMInformationDown);
                                 }
@@ -1181,7 +1190,7 @@ namespace Jalrevio.Enterprise.Sockets
                         if (recv > 132)
                         {
                             byte[] _temp = DecodingReceivePacket.ReceiveIncoder(data);
-                            if (SysVariable.g_jobGubun.ToString().LastIndexOf("Down") > 0)
+                            if (IsInformationDown(SysVariable.g_jobGubun))
                             {
                                 h(DecodingReceivePacket.Decoder(recv, _temp, SysConstant.SocketGubun.MACInformationDown), SysVariable.g_jobForm, SysConstant.SocketGubun.MACInformationDown);
                             }
@@ -1192,7 +1201,7 @@ namespace Jalrevio.Enterprise.Sockets
                         }
                         else
                         {
-                            if (SysVariable.g_jobGubun.ToString().LastIndexOf("Down") > 0)
+                            if (IsInformationDown(SysVariable.g_jobGubun))
                             {
                                 h(DecodingReceivePacket.Decoder(recv, data, SysConstant.SocketGubun.MACInformationDown), SysVariable.g_jobForm, SysConstant.SocketGubun.MACInformationDown);
                             }
