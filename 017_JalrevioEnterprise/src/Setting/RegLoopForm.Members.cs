@@ -625,6 +625,7 @@ namespace Jalrevio.Enterprise.Setting
                     if (ReceivePacket != null) _SettingSucceed++; else _SettingFailed++;
                     if (_SettingSucceed + _SettingFailed < _SettingCount) break;
                     settingActionResult = new ActionResult(_SettingFailed == 0 ? "Info_Doing_Succeed" : "Err_Doing_Failed");
+                    settingActionResult.Message.AddMessagePiece("@@ActionName", btnLoopSetting.Text);
                     _SettingCount = 0;
                     StarMessageBox.Show(settingActionResult.Message);
                     break;
