@@ -227,11 +227,9 @@ namespace Jalrevio.Enterprise.Setting
 			this.cmbDoorOpenAlarmTime.Value = objDoorOpenAlarmTimeValue;
 
 			object objVoiceModeValue = this.cmbVoiceMode.Value;
-			// Unlike the check above, this reads SelectedItem.DataValue with no null guard. It
-			// expects a device type to be selected whenever Localize runs. Types "C10" and "C11"
-			// fill the voice mode list with the "VoiceMode" argument, and all other types use the
-			// default fill.
-			if (this.cmbDeviceType.SelectedItem.DataValue.ToString() == "C10" || this.cmbDeviceType.SelectedItem.DataValue.ToString() == "C11")
+			// Types "C10" and "C11" fill the voice mode list with the "VoiceMode" argument, and all
+			// other types (or none yet, when the form first loads) use the default fill.
+			if (Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C10" || Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C11")
 			{
 				FillVoiceMode("VoiceMode");
 			}
