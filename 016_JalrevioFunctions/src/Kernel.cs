@@ -1,5 +1,5 @@
 using System;
-using System.Runtime.InteropServices;
+using System.Collections.Generic;
 using System.Text;
 namespace Jalrevio.Functions
 {
@@ -13,8 +13,24 @@ namespace Jalrevio.Functions
         /// <param name="lpString"></param>
         /// <param name="lpFileName"></param>
         /// <returns></returns>
-        [DllImport("kernel32")]
-        public static extern bool WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
+        public static bool WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName)
+        {
+            // kernel32's profile-string calls are not there under Mono: the same section/key lines, kept here.
+            List<string> lines = System.IO.File.Exists(lpFileName) ? new List<string>(System.IO.File.ReadAllLines(lpFileName, Encoding.Default)) : new List<string>();
+            int section = lines.FindIndex(l => l.Trim().Equals("[" + lpAppName + "]", StringComparison.OrdinalIgnoreCase));
+            if (section < 0) { lines.Add("[" + lpAppName + "]"); section = lines.Count - 1; }
+            int end = section + 1;
+            while (end < lines.Count && !lines[end].TrimStart().StartsWith("[")) end++;
+            int key = lines.FindIndex(section + 1, end - section - 1, l => IsKey(l, lpKeyName));
+            if (key >= 0) lines[key] = lpKeyName + "=" + lpString; else lines.Insert(end, lpKeyName + "=" + lpString);
+            System.IO.File.WriteAllLines(lpFileName, lines.ToArray(), Encoding.Default);
+            return true;
+        }
+
+        private static bool IsKey(string line, string key)
+        {
+            return line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim().Equals(key, StringComparison.OrdinalIgnoreCase);
+        }
         /// <summary>
         /// 讀取 Private ProfileString
         /// </summary>
@@ -25,8 +41,20 @@ namespace Jalrevio.Functions
         /// <param name="nSize"></param>
         /// <param name="lpFileName"></param>
         /// <returns></returns>
-        [DllImport("kernel32")]
-        public static extern int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+        public static int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+        {
+            string value = lpDefault;
+            bool inSection = false;
+            foreach (string line in System.IO.File.Exists(lpFileName) ? System.IO.File.ReadAllLines(lpFileName, Encoding.Default) : new string[0])
+            {
+                if (line.Trim().StartsWith("[")) inSection = line.Trim().Equals("[" + lpApplicationName + "]", StringComparison.OrdinalIgnoreCase);
+                else if (inSection && IsKey(line, lpKeyName)) { value = line.Substring(line.IndexOf('=') + 1).Trim(); break; }
+            }
+            if (value.Length >= nSize) value = value.Substring(0, nSize - 1);
+            lpReturnedString.Length = 0;
+            lpReturnedString.Append(value);
+            return value.Length;
+        }
     }
 
     /// <summary>

@@ -99,6 +99,9 @@ namespace Jalrevio.Enterprise.Management.SyncData {
             this.treeKind_C.Name = "treeKind_C";
             this.btnSearch_C.Name = "btnSearch_C";
             this.optDirection_C.Name = "optDirection_C";
+            this.optDirection_C.Items.Add("0", "Cmn_PCToDevice");
+            this.optDirection_C.Items.Add("1", "Cmn_DeviceToPC");
+            this.optDirection_C.CheckedIndex = 0;
             this.grdResult_C.Name = "grdResult_C";
             this.ttlResult_C.Name = "ttlResult_C";
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
@@ -109,6 +112,9 @@ namespace Jalrevio.Enterprise.Management.SyncData {
             this.treeKind_B.Name = "treeKind_B";
             this.btnSearch_B.Name = "btnSearch_B";
             this.optDirection_B.Name = "optDirection_B";
+            this.optDirection_B.Items.Add("0", "Cmn_PCToDevice");
+            this.optDirection_B.Items.Add("1", "Cmn_DeviceToPC");
+            this.optDirection_B.CheckedIndex = 0;
             this.grdResult_B.Name = "grdResult_B";
             this.ttlResult_B.Name = "ttlResult_B";
             this.ttlOption_C.Name = "ttlOption_C";

@@ -133,6 +133,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.lblSiteInfo.Name = "lblSiteInfo";
             this.tableLayoutCommType.Name = "tableLayoutCommType";
             this.optComm.Name = "optComm";
+            this.optComm.Items.Add("CMT1", "Cmn_Serial");
+            this.optComm.Items.Add("CMT2", "Cmn_Network");
+            this.optComm.CheckedIndex = 0;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             this.ultraTabPageControl1.Name = "ultraTabPageControl1";
             this.btnAddSite.Name = "btnAddSite";
