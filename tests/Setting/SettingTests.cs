@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Enterprise.Sockets;
+using Jalrevio.Functions;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Device setting: a site saved and read back through the site DAL the site form uses; the INI reads and
+    // writes of 016 that the configuration forms rest on; the loop's serial parity codes and a module's answer
+    // as the loop form reads it.
+    [Collection("config.xml")]
+    public class SettingTests : IClassFixture<EnterpriseFixture>
+    {
+        [Fact]
+        public void SiteIsSavedAndReadBack()
+        {
+            string name = "Site " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var site = new SiteDM { SiteId = 0, SiteName = name, IpAddress = "127.0.0.1", Port = "7001", Password = "pwA", Description = "first", Active = 1, Use = 1 };
+            var dal = new RegSiteDAL();
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+
+            Assert.True(dal.Save(site).IsSucceed);
+            int id = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT SITEID FROM T_SYS_SITE WHERE SITENAME = ?", p));
+            try
+            {
+                DataRow row = dal.GetSiteInfo(id).Rows[0];
+                Assert.Equal(new object[] { name, "127.0.0.1", "7001", "pwA" },
+                    new object[] { Func.ConvStr(row["SITENAME"]), Func.ConvStr(row["IPADDRESS"]), Func.ConvStr(row["IPPORT"]), Func.ConvStr(row["PASSWORD"]) });
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITENAME = ?", p);
+            }
+        }
+
+        [Fact]
+        public void IniValuesAreWrittenReplacedAndReadBySection()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "setting-" + Guid.NewGuid().ToString("N") + ".ini");
+            try
+            {
+                var ini = new IniConfig(file);
+                ini.Write("SYSTEM", "ID", "1");
+                ini.Write("NETWORK", "ID", "7");
+                ini.Write("SYSTEM", "ID", "2");
+
+                Assert.Equal(new[] { "2", "7", "" }, new[] { ini.Read("SYSTEM", "ID"), ini.Read("network", "id"), ini.Read("SYSTEM", "NONE") });
+                Assert.Equal(new[] { "[SYSTEM]", "ID=2", "[NETWORK]", "ID=7" }, System.IO.File.ReadAllLines(file));
+                Assert.Throws<ArgumentException>(() => ini.Write("SYSTEM", "ID", null));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SerialParityCodesGoBothWays()
+        {
+            Assert.Equal(new[] { "0", "1", "2", null }, new[] { "N", "O", "E", "None" }.Select(DecodingReceivePacket.DecodeParity));
+            Assert.Equal(new[] { "N", "O", "E", null }, new[] { "0", "1", "2", "N" }.Select(DecodingReceivePacket.EncodeParity));
+        }
+
+        [Fact]
+        public void ModuleAnswerIsReadAsTheLoopFormReadsIt()
+        {
+            byte[] answer = new byte[132];
+            Encoding.ASCII.GetBytes("00:08:DC:00:00:01").CopyTo(answer, 6);
+            Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(answer, 24);
+            BitConverter.GetBytes((short)5000).CopyTo(answer, 88);
+            answer[90] = 3;
+            answer[91] = 0x81;
+
+            SysConstant.RimRevicePacket p = DecodingReceivePacket.RIMBroadCastingRecvDecoder(DecodingReceivePacket.Decoder(answer.Length, answer, SysConstant.SocketGubun.RIMBroadcasting));
+
+            Assert.Equal(new object[] { "00:08:DC:00:00:01", "127.0.0.1", 5000, 3, 0x81, "RIM", "57600" },
+                new object[] { p.rim_mac, p.rim_ip, p.rim_port, p.rim_id, p.rim_type, p.kind_loop, p.com_speed });
+        }
+    }
+}
