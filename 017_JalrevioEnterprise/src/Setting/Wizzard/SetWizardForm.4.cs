@@ -263,7 +263,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         /// </summary>
         private DataTable InitializeSerialDataTable()
         {
-            return new DataTable { Columns = { { "DEVICEID", typeof(int) }, { "DEVICEIDX", typeof(int) }, { "MODELNAME", typeof(string) }, { "MODELVERSION", typeof(string) }, { "DEVICETYPE", typeof(string) } } };
+            return new DataTable { Columns = { { "DEVICEID", typeof(int) }, { "DEVICEIDX", typeof(int) }, { "MODELNAME", typeof(string) }, { "MODELVERSION", typeof(string) }, { "DEVICETYPE", typeof(string) }, { "COMMSTATUS", typeof(string) } } };
         }
 
         private void InitSerialGrid()
@@ -273,10 +273,10 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             {
                 grd.AllowDrop = true;
                 grd.DataSource = this.InitializeSerialDataTable();
-                // Header keys map to columns by position. Columns 1 and 4 (DEVICEIDX, DEVICETYPE)
-                // carry the hidden key and are hidden below.
-                grd.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_DeviceAddress", "Cmn_HiddenObject", "Cmn_ProductName", "Cmn_ProductVersion", "Cmn_HiddenObject" };
-                GridControl.HideColumns(grd, 0, new int[] { 1, 4 });
+                // Header keys map to columns by position. Columns 1, 4 and 5 (DEVICEIDX, DEVICETYPE,
+                // COMMSTATUS, whose list SetSerialIMDCGridComboList binds) carry the hidden key and are hidden below.
+                grd.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_DeviceAddress", "Cmn_HiddenObject", "Cmn_ProductName", "Cmn_ProductVersion", "Cmn_HiddenObject", "Cmn_HiddenObject" };
+                GridControl.HideColumns(grd, 0, new int[] { 1, 4, 5 });
                 GridControl.SetLayout(grd, GridControl.GridStyle.Bottom_SelectedRow);
                 grd.DisplayLayout.UseFixedHeaders = true;
                 grd.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
