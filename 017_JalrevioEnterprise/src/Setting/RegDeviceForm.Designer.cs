@@ -552,61 +552,111 @@ namespace Jalrevio.Enterprise.Setting
             Infragistics.Win.UltraWinTabControl.UltraTab tabDeviceTab9 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             tabDeviceTab9.TabPage = this.tabLiftSetting;
             tabDeviceTab9.Text = "tabLiftSetting";
-            this.tabDevice.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabDeviceTab1, tabDeviceTab2, tabDeviceTab3, tabDeviceTab4, tabDeviceTab5, tabDeviceTab6, tabDeviceTab7, tabDeviceTab8, tabDeviceTab9 });
-            this.tabDevice.Size = new System.Drawing.Size(900, 60);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            // Tabs in the order Localize names them (basic, operation mode, controller options, bio,
+            // event priority, event save, lift); the two pages no caption names stay hidden.
+            this.tabDevice.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabDeviceTab1, tabDeviceTab2, tabDeviceTab3, tabDeviceTab4, tabDeviceTab5, tabDeviceTab6, tabDeviceTab9, tabDeviceTab7, tabDeviceTab8 });
+            tabDeviceTab7.Visible = false;
+            tabDeviceTab8.Visible = false;
+            this.tabDevice.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The site and loop strip above the tabs; each tab page shows its controls a row each.
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlDesignerFlow.Height = 64;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.btnRight, this.btnleft, this.cbxActive, this.cmbAdaptiveMode,
-            this.cmbAdaptiveMode2, this.cmbAntipassback, this.cmbArmDisarm, this.cmbArmDisarmInput,
-            this.cmbAuthenticationStep, this.cmbDataByteType, this.cmbDeviceID, this.cmbDeviceSection,
-            this.cmbDeviceType, this.cmbDisplayBrightness, this.cmbDoorOpenAlarmTime, this.cmbDoorType,
-            this.cmbDuplicatedEventChecking, this.cmbDuressMode, this.cmbFingerprintOperationType, this.cmbFingerprintTemplateMode,
-            this.cmbHighSecurity, this.cmbIdentificationMode, this.cmbInputBoard, this.cmbKeyPadUse,
-            this.cmbKeypadInputMode, this.cmbKeypadInputUsage, this.cmbLCDDispaly, this.cmbLCDDisplayType,
-            this.cmbLanguageSet, this.cmbLiftByteType, this.cmbLiftCardType, this.cmbLiftFloorTimeSchedule,
-            this.cmbLiftKeyPadUse, this.cmbLiftReaderMode, this.cmbLiftReaderModeTimeSchedule, this.cmbLoopName,
-            this.cmbOutputBoard, this.cmbOutputExtension, this.cmbOutputExtentionMode, this.cmbOutputFormatType,
-            this.cmbOutputTime, this.cmbOutputTimescheduleMode, this.cmbReaderBoard, this.cmbReaderRegMode,
-            this.cmbSaveType, this.cmbSerialPrinter, this.cmbSiteName, this.cmbStandAlone,
-            this.cmbTCPIPDisplay, this.cmbTwoMenUse, this.cmbUserNameDisplay, this.cmbVoiceDescription,
-            this.cmbVoiceMode, this.cmbVoiceModeTimeSchedule, this.cmbWiegandOutput, this.gridEventSave,
-            this.lblActive, this.lblAdaptive, this.lblAntipassback, this.lblArmCode,
-            this.lblArmDisamInput, this.lblArmDisarmUsed, this.lblAuthenticationStep, this.lblCardMemory,
-            this.lblDataByteType, this.lblDescription, this.lblDeviceAddress, this.lblDeviceName,
-            this.lblDeviceSection, this.lblDeviceType, this.lblDisarmCode, this.lblDisplayBrightness,
-            this.lblDoorOpenAlamTime, this.lblDoorType, this.lblDuplicatedEventChecking, this.lblDuressMode,
-            this.lblDuressPassword, this.lblEvent, this.lblExposure, this.lblFingerModuleVersion,
-            this.lblFingerprintOnly, this.lblFingerprintOperationType, this.lblFingerprintRegMethod, this.lblFingerprintStatus,
-            this.lblHighSecurity, this.lblIdentifyLevel, this.lblKeyPadUse, this.lblKeypadInputMode,
-            this.lblKeypadInputUsage, this.lblKeypadInputUsageCode, this.lblLCDDisplay, this.lblLCDDisplayType,
-            this.lblLanguageSet, this.lblLiftByteType, this.lblLiftCardType, this.lblLiftFloorTimeSchedule,
-            this.lblLiftKeyPadUse, this.lblLiftReaderMode, this.lblLiftReaderModeTimeSchedule, this.lblLoopName,
-            this.lblOutputExtension, this.lblOutputFormat, this.lblOutputRunMode, this.lblOutputTime,
-            this.lblOutputTimescheduleMode, this.lblPriority, this.lblProductName, this.lblProductVersion,
-            this.lblRegOpMode, this.lblRegisterQuality, this.lblSerialPrinter, this.lblSiteName,
-            this.lblStandAlone, this.lblTCPIPDisplay, this.lblTransactionMemory, this.lblTwoMenUsed,
-            this.lblUserNameDisplay, this.lblVerifyLevel, this.lblVerifyQuality, this.lblVideoModuleVersion,
-            this.lblVoiceDescription, this.lblVoiceMode, this.lblVoiceModeTS, this.lblWiegandOutput,
-            this.lbxeventList, this.lbxpriorityList, this.tabDevice, this.tbxDescription,
-            this.tbxDeviceName, this.tbxFingerModuleVersion, this.tbxProductName, this.tbxProductVersion,
-            this.tbxVideoModuleVersion, this.titler1, this.titler2, this.tltEventSave,
-            this.tltPriority, this.ttArmDisarm, this.ttControllerCapaCity, this.ttOprationMode,
-            this.ttOptimunFingerPrintModule, this.ttTwoMenMode, this.ttlActiveSet, this.ttlBioBasicInfoSet,
-            this.ttlBioProductionInfo, this.ttlDeviceBasicSet, this.ttlDeviceProductionInfo, this.ttlSelectSiteLoop,
-            this.uNum_ArmCode, this.uNum_CardMemory, this.uNum_DisarmCode, this.uNum_DuressPassword,
-            this.uNum_ExposureValue, this.uNum_IdentifyLevel, this.uNum_KeypadInputUsageCode, this.uNum_RegisterQuality,
-            this.uNum_TranMemory, this.uNum_VerifyLevel, this.uNum_VerifyQuality
-            });
+            LayoutRows(this.pnlDesignerFlow, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlSelectSiteLoop },
+                new System.Windows.Forms.Control[] { this.lblSiteName, this.cmbSiteName, this.lblLoopName, this.cmbLoopName } });
+            LayoutRows(this.tabBasicSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDeviceBasicSet },
+                new System.Windows.Forms.Control[] { this.lblDeviceSection, this.cmbDeviceSection, this.lblDeviceType, this.cmbDeviceType },
+                new System.Windows.Forms.Control[] { this.lblDeviceAddress, this.cmbDeviceID, this.lblDoorType, this.cmbDoorType },
+                new System.Windows.Forms.Control[] { this.lblDeviceName, this.tbxDeviceName, this.lblDescription, this.tbxDescription },
+                new System.Windows.Forms.Control[] { this.ttlActiveSet },
+                new System.Windows.Forms.Control[] { this.lblActive, this.cbxActive },
+                new System.Windows.Forms.Control[] { this.ttlDeviceProductionInfo },
+                new System.Windows.Forms.Control[] { this.lblProductName, this.tbxProductName, this.lblProductVersion, this.tbxProductVersion },
+                new System.Windows.Forms.Control[] { this.lblCardMemory, this.uNum_CardMemory, this.lblTransactionMemory, this.uNum_TranMemory },
+                new System.Windows.Forms.Control[] { this.ttlBioProductionInfo },
+                new System.Windows.Forms.Control[] { this.lblFingerModuleVersion, this.tbxFingerModuleVersion, this.lblVideoModuleVersion, this.tbxVideoModuleVersion },
+                new System.Windows.Forms.Control[] { this.ttControllerCapaCity },
+                new System.Windows.Forms.Control[] { this.cmbInputBoard, this.cmbOutputBoard, this.cmbReaderBoard } });
+            LayoutRows(this.tabInOutSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttOprationMode },
+                new System.Windows.Forms.Control[] { this.lblAntipassback, this.cmbAntipassback, this.lblDoorOpenAlamTime, this.cmbDoorOpenAlarmTime },
+                new System.Windows.Forms.Control[] { this.lblVoiceMode, this.cmbVoiceMode, this.lblVoiceModeTS, this.cmbVoiceModeTimeSchedule },
+                new System.Windows.Forms.Control[] { this.lblVoiceDescription, this.cmbVoiceDescription },
+                new System.Windows.Forms.Control[] { this.lblDuressMode, this.cmbDuressMode, this.lblDuressPassword, this.uNum_DuressPassword },
+                new System.Windows.Forms.Control[] { this.ttArmDisarm },
+                new System.Windows.Forms.Control[] { this.lblArmDisarmUsed, this.cmbArmDisarm, this.lblArmDisamInput, this.cmbArmDisarmInput },
+                new System.Windows.Forms.Control[] { this.lblArmCode, this.uNum_ArmCode, this.lblDisarmCode, this.uNum_DisarmCode },
+                new System.Windows.Forms.Control[] { this.ttTwoMenMode },
+                new System.Windows.Forms.Control[] { this.lblTwoMenUsed, this.cmbTwoMenUse } });
+            LayoutRows(this.tabCommunicationSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.titler1 },
+                new System.Windows.Forms.Control[] { this.lblOutputExtension, this.cmbOutputExtension, this.lblStandAlone, this.cmbStandAlone },
+                new System.Windows.Forms.Control[] { this.lblLCDDisplay, this.cmbLCDDispaly, this.lblLCDDisplayType, this.cmbLCDDisplayType },
+                new System.Windows.Forms.Control[] { this.lblOutputTime, this.cmbOutputTime, this.lblOutputTimescheduleMode, this.cmbOutputTimescheduleMode },
+                new System.Windows.Forms.Control[] { this.lblKeypadInputUsage, this.cmbKeypadInputUsage, this.lblKeypadInputUsageCode, this.uNum_KeypadInputUsageCode },
+                new System.Windows.Forms.Control[] { this.lblKeypadInputMode, this.cmbKeypadInputMode, this.lblKeyPadUse, this.cmbKeyPadUse },
+                new System.Windows.Forms.Control[] { this.lblLanguageSet, this.cmbLanguageSet, this.lblWiegandOutput, this.cmbWiegandOutput },
+                new System.Windows.Forms.Control[] { this.lblDuplicatedEventChecking, this.cmbDuplicatedEventChecking, this.lblUserNameDisplay, this.cmbUserNameDisplay },
+                new System.Windows.Forms.Control[] { this.lblTCPIPDisplay, this.cmbTCPIPDisplay, this.lblSerialPrinter, this.cmbSerialPrinter },
+                new System.Windows.Forms.Control[] { this.lblDataByteType, this.cmbDataByteType, this.lblDisplayBrightness, this.cmbDisplayBrightness },
+                new System.Windows.Forms.Control[] { this.titler2 } });
+            LayoutRows(this.tabFormatSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlBioBasicInfoSet },
+                new System.Windows.Forms.Control[] { this.lblRegOpMode, this.cmbReaderRegMode, this.lblFingerprintRegMethod, this.cmbFingerprintTemplateMode },
+                new System.Windows.Forms.Control[] { this.lblAdaptive, this.cmbAdaptiveMode, this.cmbAdaptiveMode2 },
+                new System.Windows.Forms.Control[] { this.lblFingerprintOnly, this.cmbIdentificationMode, this.lblAuthenticationStep, this.cmbAuthenticationStep },
+                new System.Windows.Forms.Control[] { this.lblOutputFormat, this.cmbOutputFormatType, this.lblOutputRunMode, this.cmbOutputExtentionMode },
+                new System.Windows.Forms.Control[] { this.lblFingerprintOperationType, this.cmbFingerprintOperationType, this.lblHighSecurity, this.cmbHighSecurity },
+                new System.Windows.Forms.Control[] { this.ttOptimunFingerPrintModule },
+                new System.Windows.Forms.Control[] { this.lblIdentifyLevel, this.uNum_IdentifyLevel, this.lblVerifyLevel, this.uNum_VerifyLevel },
+                new System.Windows.Forms.Control[] { this.lblRegisterQuality, this.uNum_RegisterQuality, this.lblVerifyQuality, this.uNum_VerifyQuality },
+                new System.Windows.Forms.Control[] { this.lblExposure, this.uNum_ExposureValue, this.lblFingerprintStatus } });
+            LayoutRows(this.tabMemorySetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.tltPriority },
+                new System.Windows.Forms.Control[] { this.lblPriority, this.lblEvent },
+                new System.Windows.Forms.Control[] { this.lbxpriorityList, this.lbxeventList },
+                new System.Windows.Forms.Control[] { this.btnleft, this.btnRight } });
+            LayoutRows(this.tabLCDSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.tltEventSave },
+                new System.Windows.Forms.Control[] { this.cmbSaveType },
+                new System.Windows.Forms.Control[] { this.gridEventSave } });
+            LayoutRows(this.tabLiftSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.lblLiftByteType, this.cmbLiftByteType, this.lblLiftCardType, this.cmbLiftCardType },
+                new System.Windows.Forms.Control[] { this.lblLiftKeyPadUse, this.cmbLiftKeyPadUse, this.lblLiftReaderMode, this.cmbLiftReaderMode },
+                new System.Windows.Forms.Control[] { this.lblLiftFloorTimeSchedule, this.cmbLiftFloorTimeSchedule, this.lblLiftReaderModeTimeSchedule, this.cmbLiftReaderModeTimeSchedule } });
             // 
             // RegDeviceForm
             // 
+            this._pnlBase.Controls.Add(this.tabDevice);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "RegDeviceForm";
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
+
+        /// <summary>Puts the controls on the page a row each: titles across, labels 150 wide, grids 620 x 150, fields 200 wide.</summary>
+        private static void LayoutRows(System.Windows.Forms.Control page, System.Windows.Forms.Control[][] rows)
+        {
+            System.Windows.Forms.FlowLayoutPanel flow = page as System.Windows.Forms.FlowLayoutPanel ?? new System.Windows.Forms.FlowLayoutPanel();
+            flow.AutoScroll = true;
+            if (flow != page)
+            {
+                flow.Dock = System.Windows.Forms.DockStyle.Fill;
+                page.Controls.Add(flow);
+            }
+            foreach (System.Windows.Forms.Control[] row in rows)
+            {
+                foreach (System.Windows.Forms.Control c in row)
+                {
+                    c.Size = c is Jalrevio.Forms.StarControls.Titler ? new System.Drawing.Size(620, 22) : c is Infragistics.Win.UltraWinGrid.UltraGrid ? new System.Drawing.Size(620, 150)
+                        : c is Infragistics.Win.Misc.UltraLabel ? new System.Drawing.Size(150, 22) : c is System.Windows.Forms.ListBox ? new System.Drawing.Size(250, 160) : c is Infragistics.Win.Misc.UltraButton ? new System.Drawing.Size(120, 26) : new System.Drawing.Size(200, 22);
+                    flow.Controls.Add(c);
+                }
+                flow.SetFlowBreak(row[row.Length - 1], true);
+            }
+        }
     }
 }
