@@ -401,8 +401,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                // A value given as text ("1") names the row whose value is 1, as callers set it.
                 foreach (UltraGridRow row in Rows)
-                    if (Equals(ValueOf(row), value)) return row;
+                    if (Equals(ValueOf(row), value) || (value is string && Convert.ToString(ValueOf(row)) == (string)value)) return row;
                 return null;
             }
             set { Value = value != null ? ValueOf(value) : null; }

@@ -37,12 +37,73 @@ namespace Jalrevio.Enterprise.Setting
 
         private const string _selDeviceOption = " SELECT OPTIONCODE, OPTIONVALUE FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? ";
 
+        // The controller with its stored options (STD_SYS_DEVICE_OPTION rows, one per option code as
+        // _insRegDeviceOption writes them) as the columns FillDeviceDetail reads.
         private const string _selDeviceList = @"
             SELECT DEV.DEVICEIDX, DEV.SITEID, DEV.LOOPID, DEV.DEVICEID, DEV.DEVICESECTION, DEV.DEVICETYPE, DEV.DEVICENAME,
                    DEV.ACTIVE, DEV.DESCRIPTION,
-                   (SELECT MAX(OPTIONVALUE) FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = DEV.DEVICEIDX AND OPTIONCODE = 'Door Type') AS DOORTYPE
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Door Type' THEN OPT.OPTIONVALUE END) AS DOORTYPE,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Card Memory' THEN OPT.OPTIONVALUE END) AS CardMemory,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Transaction Memory' THEN OPT.OPTIONVALUE END) AS TransactionMemory,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Product Name' THEN OPT.OPTIONVALUE END) AS ProductName,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Product Version' THEN OPT.OPTIONVALUE END) AS ProductVersion,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Finger Module Version' THEN OPT.OPTIONVALUE END) AS FingerModuleVersion,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Video Module Version' THEN OPT.OPTIONVALUE END) AS VideoModuleVersion,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Antipassback' THEN OPT.OPTIONVALUE END) AS Antipassback,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Door Open Alarm Time' THEN OPT.OPTIONVALUE END) AS DoorOpenAlarmTime,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Voice Mode' THEN OPT.OPTIONVALUE END) AS VoiceMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Voice ModeTS' THEN OPT.OPTIONVALUE END) AS VoiceModeTS,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Duress Mode' THEN OPT.OPTIONVALUE END) AS DuressMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Duress Password' THEN OPT.OPTIONVALUE END) AS DuressPassword,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Arm Disarm Used' THEN OPT.OPTIONVALUE END) AS ArmDisarmUsed,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Arm Disarm Input' THEN OPT.OPTIONVALUE END) AS ArmDisarmInput,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Arm Code' THEN OPT.OPTIONVALUE END) AS ArmCode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Disarm Code' THEN OPT.OPTIONVALUE END) AS DisarmCode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Two Men Use' THEN OPT.OPTIONVALUE END) AS TwoMenUse,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Output Extension' THEN OPT.OPTIONVALUE END) AS OutputExtension,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Stand Alone' THEN OPT.OPTIONVALUE END) AS StandAlone,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'LCD Display' THEN OPT.OPTIONVALUE END) AS LCDDisplay,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Output Time' THEN OPT.OPTIONVALUE END) AS OutputTime,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Keypad Input Usage' THEN OPT.OPTIONVALUE END) AS KeypadInputUsage,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Language Set' THEN OPT.OPTIONVALUE END) AS LanguageSet,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Keypad Input Usage Code' THEN OPT.OPTIONVALUE END) AS KeypadInputUsageCode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Keypad Input Mode' THEN OPT.OPTIONVALUE END) AS KeypadInputMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Wiegand Output' THEN OPT.OPTIONVALUE END) AS WiegandOutput,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Duplicated EventChecking' THEN OPT.OPTIONVALUE END) AS DuplicatedEventChecking,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'User Name Display' THEN OPT.OPTIONVALUE END) AS UserNameDisplay,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Tcpip Display' THEN OPT.OPTIONVALUE END) AS TcpipDisplay,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Output Timeschedule Mode' THEN OPT.OPTIONVALUE END) AS OutputTimescheduleMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Serial Printer' THEN OPT.OPTIONVALUE END) AS SerialPrinter,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Data ByteType' THEN OPT.OPTIONVALUE END) AS DataByteType,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Display Brightness' THEN OPT.OPTIONVALUE END) AS DisplayBrightness,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Voice Description' THEN OPT.OPTIONVALUE END) AS VoiceDescription,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Reg Op Mode' THEN OPT.OPTIONVALUE END) AS RegOpMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Fingerprint RegMethod' THEN OPT.OPTIONVALUE END) AS FingerprintRegMethod,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Adaptive' THEN OPT.OPTIONVALUE END) AS Adaptive,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Auth Fingerprint' THEN OPT.OPTIONVALUE END) AS AuthFingerprint,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Output Format' THEN OPT.OPTIONVALUE END) AS OutputFormat,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Output Run Mode' THEN OPT.OPTIONVALUE END) AS OutputRunMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'LCD Message Display Type' THEN OPT.OPTIONVALUE END) AS LCDMessageDisplayType,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Key Pad Use' THEN OPT.OPTIONVALUE END) AS KeyPadUse,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Authentication Setp' THEN OPT.OPTIONVALUE END) AS AuthenticationSetp,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'FingerprintOperationType' THEN OPT.OPTIONVALUE END) AS FingerprintOperationType,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Exposure' THEN OPT.OPTIONVALUE END) AS Exposure,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Register Quality' THEN OPT.OPTIONVALUE END) AS RegisterQuality,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Verify Quality' THEN OPT.OPTIONVALUE END) AS VerifyQuality,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Identify Level' THEN OPT.OPTIONVALUE END) AS IdentifyLevel,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Verify Level' THEN OPT.OPTIONVALUE END) AS VerifyLevel,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Fingerprint Status' THEN OPT.OPTIONVALUE END) AS FingerprintStatus,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'High Security' THEN OPT.OPTIONVALUE END) AS HighSecurity,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Keypad Usage' THEN OPT.OPTIONVALUE END) AS LiftKeyPadUse,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Card Type' THEN OPT.OPTIONVALUE END) AS LiftCardType,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Byte Type' THEN OPT.OPTIONVALUE END) AS LiftByteType,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Floor TS' THEN OPT.OPTIONVALUE END) AS LiftFloorTimeSchedule,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Reader Mode' THEN OPT.OPTIONVALUE END) AS LiftReaderMode,
+                   MAX(CASE OPT.OPTIONCODE WHEN 'Lift Reader Mode TS' THEN OPT.OPTIONVALUE END) AS LiftReaderModeTimeSchedule
             FROM   T_SYS_DEVICE DEV
-            WHERE  DEV.DEVICEIDX = ? ";
+            LEFT JOIN STD_SYS_DEVICE_OPTION OPT ON OPT.DEVICEIDX = DEV.DEVICEIDX
+            WHERE  DEV.DEVICEIDX = ?
+            GROUP BY DEV.DEVICEIDX, DEV.SITEID, DEV.LOOPID, DEV.DEVICEID, DEV.DEVICESECTION, DEV.DEVICETYPE, DEV.DEVICENAME, DEV.ACTIVE, DEV.DESCRIPTION ";
 
         private const string _selDeviceAddress = " SELECT DEVICEID FROM T_SYS_DEVICE WHERE DEVICEIDX = ? ";
         private const string _selDoorCount = " SELECT COUNT(*) FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = ? ";

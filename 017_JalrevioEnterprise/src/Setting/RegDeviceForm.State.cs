@@ -47,8 +47,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tabDevice.Tabs[1].Enabled = section == "C";
             this.tabDevice.Tabs[2].Enabled = section == "C";
             this.tabDevice.Tabs[3].Enabled = section == "B";
-            if (m_deviceIDX == 0)
-                Jalrevio.Functions.Form.Data.ListControl.SetControlData(this.cmbDeviceType, new RegDeviceDAL().SelectDeviceType(section), false);
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(this.cmbDeviceType, new RegDeviceDAL().SelectDeviceType(section), false);
         }
 
         /// <summary>The controller list of the form's device combo (DataViewGridCombo).</summary>
