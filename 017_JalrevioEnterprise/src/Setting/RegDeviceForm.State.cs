@@ -16,10 +16,12 @@ namespace Jalrevio.Enterprise.Setting
         private int _Active;
 
         /// <summary>Empties the entry fields for a new controller: no device chosen, the selection combos
-        /// unlocked, the text fields cleared, the controller active.</summary>
+        /// unlocked (the section list filled again after the form's combo lists were cleared), the text
+        /// fields cleared, the controller active.</summary>
         private void InitializeControl()
         {
             m_deviceIDX = 0;
+            FillDeviceSection();
             _DeviceTypeCompare = string.Empty;
             this.cmbSiteName.Enabled = true;
             this.cmbLoopName.Enabled = true;
