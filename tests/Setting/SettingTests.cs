@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using UsClient;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Enterprise.Sockets;
@@ -40,6 +42,36 @@ namespace Jalrevio.Tests
             {
                 SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITENAME = ?", p);
             }
+        }
+
+        [Fact]
+        public void ControllerIsSavedLoadedWithItsOptionsAndItsAntipassbackSentAndReadBack()
+        {
+            var device = new DeviceDM();
+            foreach (var property in typeof(DeviceDM).GetProperties())
+                if (property.PropertyType == typeof(string) && property.CanWrite) property.SetValue(device, "0", null);
+            device.SiteId = 9;
+            device.LoopId = 9;
+            device.DeviceSection = "C";
+            device.DeviceType = "C34";
+            device.DoorType = "2";
+            device.DeviceAddress = new Random().Next(1, 255);
+            device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            device.Active = 1;
+            device.Antipassback = "1";
+            device.DoorOpenAlarmTime = "04";
+
+            Assert.True(new RegDeviceDAL().Save(device).IsSucceed);
+            DataRow row = new RegDeviceDAL().GetDeviceList(device.DeviceId).Rows[0];
+            Assert.Equal(new[] { device.DeviceName, "C34", "2", "1", "04" },
+                new[] { Func.ConvStr(row["DEVICENAME"]), Func.ConvStr(row["DEVICETYPE"]), Func.ConvStr(row["DOORTYPE"]), Func.ConvStr(row["Antipassback"]), Func.ConvStr(row["DoorOpenAlarmTime"]) });
+
+            var connection = new Connection(109, "Site109", "127.0.0.1", "7009", "pw", "test");
+            new ConnectionManager().Add(connection);
+            Assert.True(connection.Connect());
+            Assert.True(connection.SetAntipassback("C34", device.LoopId, device.DeviceAddress, Func.ConvStr(row["Antipassback"])).Succeed);
+            ResponseData read = connection.RecvAntipassback("C34", device.LoopId, device.DeviceAddress);
+            Assert.Contains(read.ReponsePacket.PacketResults.Cast<IPacketResult>(), r => r.Name == "Flag" && r.Value == "1");
         }
 
         [Fact]
