@@ -589,86 +589,133 @@ namespace Jalrevio.Enterprise.Setting
             uTabTab4.TabPage = this.ultraTabPageControl4;
             uTabTab4.Text = "ultraTabPageControl4";
             this.uTab.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { uTabTab1, uTabTab2, uTabTab3, uTabTab4 });
-            this.uTab.Size = new System.Drawing.Size(900, 60);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uTab.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The site, loop and controller strip above the door tabs; each door tab shows its door and readers a row each.
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlDesignerFlow.Height = 150;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.gbxSearch, this.btnSearch, this.lblSearchName, this.tbxSearchName,
-            this.dgridSearch, this.cmbDeviceName, this.cmbLoopName, this.cmbSiteName,
-            this.lblDeviceName, this.lblLoopName, this.lblSiteName, this.cmbIcon1,
-            this.lblReaderName_In_1, this.lblUseEnable_In_1, this.cmbBuildingFloor1, this.tbxDoorName1,
-            this.lblDoorName1, this.ulbl_Area_1, this.lblPlan1, this.lblIcon1,
-            this.lblDescription1, this.tbxDescription1, this.ttlSelectLoopDevice, this.ttlSelectSite,
-            this.ttlMapIconSet1, this.ttlInReaderSet1, this.lblUseEnable_Out_1, this.lblReaderType_Out_1,
-            this.cmbPlanUse1, this.uTab, this.ttlDoorNameSet1, this.lblReaderName_Out_1,
-            this.lblDeviceSection, this.lblDeviceType, this.lblTimeSchedule1, this.cmbTimeSchduleUse1,
-            this.cmbTimeSchedule1, this.lblAutoLockTimeSchedule1, this.cmbDoorOperationType1, this.cmbSeconds1,
-            this.lblReaderType_In_1, this.lblBioReader_In_1, this.lblOptMode_In_1, this.lblOptodeTSUsage_In_1,
-            this.lbl_OptModeTS_In_1, this.lblBioReader_Out_1, this.lblOptMode_Out_1, this.lblOptodeTSUsage_Out_1,
-            this.lbl_OptModeTS_Out_1, this.ttAutoLock1, this.ttlOutReaderSet1, this.ttTimeSchedule1,
-            this.utxt_ReaderName_Out_1, this.utxt_ReaderName_In_1, this.uCmb_ReaderUse_In_1, this.uCmb_ReaderType_In_1,
-            this.uCmb_BioReader_In_1, this.uCmb_OperationMode_In_1, this.uCmb_OperationModeTSUsage_In_1, this.uCmb_ReaderUse_Out_1,
-            this.uCmb_ReaderType_Out_1, this.uCmb_BioReader_Out_1, this.uCmb_OperationMode_Out_1, this.uCmb_OperationModeTSUsage_Out_1,
-            this.ucmb_DeviceSection, this.ucmb_DeviceType, this.unumReaderID_Out_1, this.unumReaderID_In_1,
-            this.unumDeviceIDX, this.unumDoorID_1, this.unumReaderID_Out_2, this.ttlDoorNameSet2,
-            this.lblDoorName2, this.tbxDoorName2, this.ulbl_Area_2, this.cmbBuildingFloor2,
-            this.cmbTimeSchduleUse2, this.cmbTimeSchedule2, this.utxt_ReaderName_In_2, this.lblUnlockOpen2,
-            this.lblUnlockClose2, this.lblLockOpen2, this.lblLockClose2, this.picLockClose2,
-            this.picUnlockClose2, this.picLockOpen2, this.picUnlockOpen2, this.uCmb_ReaderUse_In_2,
-            this.uCmb_ReaderType_In_2, this.uCmb_BioReader_In_2, this.unumReaderID_In_2, this.unumDoorID_2,
-            this.cmbDoorOperationType2, this.cmbSeconds2, this.uCmb_OperationModeTSUsage_In_2, this.uCmb_OperationMode_In_2,
-            this.ttAutoLock2, this.lblAutoLockTimeSchedule2, this.ttTimeSchedule2, this.lblTimeSchedule2,
-            this.lblUseEnable_Out_2, this.lblReaderName_Out_2, this.lblReaderType_Out_2, this.lblBioReader_Out_2,
-            this.lblOptMode_Out_2, this.lblOptodeTSUsage_Out_2, this.lbl_OptModeTS_Out_2, this.lbl_OptModeTS_In_2,
-            this.lblOptodeTSUsage_In_2, this.lblOptMode_In_2, this.lblBioReader_In_2, this.lblReaderType_In_2,
-            this.lblReaderName_In_2, this.lblUseEnable_In_2, this.ttlInReaderSet2, this.uCmb_OperationModeTSUsage_Out_2,
-            this.uCmb_OperationMode_Out_2, this.uCmb_BioReader_Out_2, this.uCmb_ReaderType_Out_2, this.utxt_ReaderName_Out_2,
-            this.uCmb_ReaderUse_Out_2, this.ttlOutReaderSet2, this.tbxDescription2, this.lblDescription2,
-            this.lblIcon2, this.cmbIcon2, this.lblPlan2, this.cmbPlanUse2,
-            this.ttlMapIconSet2, this.unumReaderID_Out_3, this.ttlDoorNameSet3, this.lblDoorName3,
-            this.tbxDoorName3, this.ulbl_Area_3, this.cmbBuildingFloor3, this.cmbTimeSchduleUse3,
-            this.cmbTimeSchedule3, this.utxt_ReaderName_In_3, this.lblUnlockOpen3, this.lblUnlockClose3,
-            this.lblLockOpen3, this.lblLockClose3, this.picLockClose3, this.picUnlockClose3,
-            this.picLockOpen3, this.picUnlockOpen3, this.uCmb_ReaderUse_In_3, this.uCmb_ReaderType_In_3,
-            this.uCmb_BioReader_In_3, this.unumReaderID_In_3, this.unumDoorID_3, this.cmbDoorOperationType3,
-            this.cmbSeconds3, this.uCmb_OperationModeTSUsage_In_3, this.uCmb_OperationMode_In_3, this.ttAutoLock3,
-            this.lblAutoLockTimeSchedule3, this.ttTimeSchedule3, this.lblTimeSchedule3, this.lblUseEnable_Out_3,
-            this.lblReaderName_Out_3, this.lblReaderType_Out_3, this.lblBioReader_Out_3, this.lblOptMode_Out_3,
-            this.lblOptodeTSUsage_Out_3, this.lbl_OptModeTS_Out_3, this.lbl_OptModeTS_In_3, this.lblOptodeTSUsage_In_3,
-            this.lblOptMode_In_3, this.lblBioReader_In_3, this.lblReaderType_In_3, this.lblReaderName_In_3,
-            this.lblUseEnable_In_3, this.ttlInReaderSet3, this.uCmb_OperationModeTSUsage_Out_3, this.uCmb_OperationMode_Out_3,
-            this.uCmb_BioReader_Out_3, this.uCmb_ReaderType_Out_3, this.utxt_ReaderName_Out_3, this.uCmb_ReaderUse_Out_3,
-            this.ttlOutReaderSet3, this.tbxDescription3, this.lblDescription3, this.lblIcon3,
-            this.cmbIcon3, this.lblPlan3, this.cmbPlanUse3, this.ttlMapIconSet3,
-            this.unumReaderID_Out_4, this.ttlDoorNameSet4, this.lblDoorName4, this.tbxDoorName4,
-            this.ulbl_Area_4, this.cmbBuildingFloor4, this.cmbTimeSchduleUse4, this.cmbTimeSchedule4,
-            this.utxt_ReaderName_In_4, this.lblUnlockOpen4, this.lblUnlockClose4, this.lblLockOpen4,
-            this.lblLockClose4, this.picLockClose4, this.picUnlockClose4, this.picLockOpen4,
-            this.picUnlockOpen4, this.uCmb_ReaderUse_In_4, this.uCmb_ReaderType_In_4, this.uCmb_BioReader_In_4,
-            this.unumReaderID_In_4, this.unumDoorID_4, this.cmbDoorOperationType4, this.cmbSeconds4,
-            this.uCmb_OperationModeTSUsage_In_4, this.uCmb_OperationMode_In_4, this.ttAutoLock4, this.lblAutoLockTimeSchedule4,
-            this.ttTimeSchedule4, this.lblTimeSchedule4, this.lblUseEnable_Out_4, this.lblReaderName_Out_4,
-            this.lblReaderType_Out_4, this.lblBioReader_Out_4, this.lblOptMode_Out_4, this.lblOptodeTSUsage_Out_4,
-            this.lbl_OptModeTS_Out_4, this.lbl_OptModeTS_In_4, this.lblOptodeTSUsage_In_4, this.lblOptMode_In_4,
-            this.lblBioReader_In_4, this.lblReaderType_In_4, this.lblReaderName_In_4, this.lblUseEnable_In_4,
-            this.ttlInReaderSet4, this.uCmb_OperationModeTSUsage_Out_4, this.uCmb_OperationMode_Out_4, this.uCmb_BioReader_Out_4,
-            this.uCmb_ReaderType_Out_4, this.utxt_ReaderName_Out_4, this.uCmb_ReaderUse_Out_4, this.ttlOutReaderSet4,
-            this.tbxDescription4, this.lblDescription4, this.lblIcon4, this.cmbIcon4,
-            this.lblPlan4, this.cmbPlanUse4, this.ttlMapIconSet4, this.uCmb_OperationModeTS_In_1,
-            this.uCmb_OperationModeTS_Out_1, this.uCmb_OperationModeTS_In_2, this.uCmb_OperationModeTS_Out_2, this.uCmb_OperationModeTS_In_3,
-            this.uCmb_OperationModeTS_Out_3, this.uCmb_OperationModeTS_In_4, this.uCmb_OperationModeTS_Out_4, this.unumDoorType,
-            this.lblUnlockOpen1, this.lblUnlockClose1, this.lblLockOpen1, this.lblLockClose1,
-            this.picLockClose1, this.picUnlockClose1, this.picLockOpen1, this.picUnlockOpen1
-            });
+            LayoutRows(this.pnlDesignerFlow, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlSelectSite },
+                new System.Windows.Forms.Control[] { this.lblSiteName, this.cmbSiteName },
+                new System.Windows.Forms.Control[] { this.ttlSelectLoopDevice },
+                new System.Windows.Forms.Control[] { this.lblLoopName, this.cmbLoopName, this.lblDeviceName, this.cmbDeviceName },
+                new System.Windows.Forms.Control[] { this.lblDeviceSection, this.ucmb_DeviceSection, this.lblDeviceType, this.ucmb_DeviceType },
+                new System.Windows.Forms.Control[] { this.unumDeviceIDX, this.unumDoorType } });
+            LayoutRows(this.ultraTabPageControl1, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDoorNameSet1 },
+                new System.Windows.Forms.Control[] { this.unumDoorID_1, this.lblDoorName1, this.tbxDoorName1 },
+                new System.Windows.Forms.Control[] { this.lblDescription1, this.tbxDescription1, this.ulbl_Area_1, this.cmbBuildingFloor1 },
+                new System.Windows.Forms.Control[] { this.ttlMapIconSet1 },
+                new System.Windows.Forms.Control[] { this.lblPlan1, this.cmbPlanUse1, this.lblIcon1, this.cmbIcon1 },
+                new System.Windows.Forms.Control[] { this.lblUnlockOpen1, this.picUnlockOpen1, this.lblUnlockClose1, this.picUnlockClose1, this.lblLockOpen1, this.picLockOpen1, this.lblLockClose1, this.picLockClose1 },
+                new System.Windows.Forms.Control[] { this.ttTimeSchedule1 },
+                new System.Windows.Forms.Control[] { this.lblTimeSchedule1, this.cmbTimeSchduleUse1, this.cmbTimeSchedule1 },
+                new System.Windows.Forms.Control[] { this.ttAutoLock1 },
+                new System.Windows.Forms.Control[] { this.lblAutoLockTimeSchedule1, this.cmbDoorOperationType1, this.cmbSeconds1 },
+                new System.Windows.Forms.Control[] { this.ttlInReaderSet1 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_In_1, this.lblUseEnable_In_1, this.uCmb_ReaderUse_In_1 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_In_1, this.utxt_ReaderName_In_1, this.lblReaderType_In_1, this.uCmb_ReaderType_In_1 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_In_1, this.uCmb_BioReader_In_1, this.lblOptMode_In_1, this.uCmb_OperationMode_In_1 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_In_1, this.uCmb_OperationModeTSUsage_In_1, this.lbl_OptModeTS_In_1, this.uCmb_OperationModeTS_In_1 },
+                new System.Windows.Forms.Control[] { this.ttlOutReaderSet1 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_Out_1, this.lblUseEnable_Out_1, this.uCmb_ReaderUse_Out_1 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_Out_1, this.utxt_ReaderName_Out_1, this.lblReaderType_Out_1, this.uCmb_ReaderType_Out_1 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_Out_1, this.uCmb_BioReader_Out_1, this.lblOptMode_Out_1, this.uCmb_OperationMode_Out_1 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_Out_1, this.uCmb_OperationModeTSUsage_Out_1, this.lbl_OptModeTS_Out_1, this.uCmb_OperationModeTS_Out_1 } });
+            LayoutRows(this.ultraTabPageControl2, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDoorNameSet2 },
+                new System.Windows.Forms.Control[] { this.unumDoorID_2, this.lblDoorName2, this.tbxDoorName2 },
+                new System.Windows.Forms.Control[] { this.lblDescription2, this.tbxDescription2, this.ulbl_Area_2, this.cmbBuildingFloor2 },
+                new System.Windows.Forms.Control[] { this.ttlMapIconSet2 },
+                new System.Windows.Forms.Control[] { this.lblPlan2, this.cmbPlanUse2, this.lblIcon2, this.cmbIcon2 },
+                new System.Windows.Forms.Control[] { this.lblUnlockOpen2, this.picUnlockOpen2, this.lblUnlockClose2, this.picUnlockClose2, this.lblLockOpen2, this.picLockOpen2, this.lblLockClose2, this.picLockClose2 },
+                new System.Windows.Forms.Control[] { this.ttTimeSchedule2 },
+                new System.Windows.Forms.Control[] { this.lblTimeSchedule2, this.cmbTimeSchduleUse2, this.cmbTimeSchedule2 },
+                new System.Windows.Forms.Control[] { this.ttAutoLock2 },
+                new System.Windows.Forms.Control[] { this.lblAutoLockTimeSchedule2, this.cmbDoorOperationType2, this.cmbSeconds2 },
+                new System.Windows.Forms.Control[] { this.ttlInReaderSet2 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_In_2, this.lblUseEnable_In_2, this.uCmb_ReaderUse_In_2 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_In_2, this.utxt_ReaderName_In_2, this.lblReaderType_In_2, this.uCmb_ReaderType_In_2 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_In_2, this.uCmb_BioReader_In_2, this.lblOptMode_In_2, this.uCmb_OperationMode_In_2 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_In_2, this.uCmb_OperationModeTSUsage_In_2, this.lbl_OptModeTS_In_2, this.uCmb_OperationModeTS_In_2 },
+                new System.Windows.Forms.Control[] { this.ttlOutReaderSet2 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_Out_2, this.lblUseEnable_Out_2, this.uCmb_ReaderUse_Out_2 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_Out_2, this.utxt_ReaderName_Out_2, this.lblReaderType_Out_2, this.uCmb_ReaderType_Out_2 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_Out_2, this.uCmb_BioReader_Out_2, this.lblOptMode_Out_2, this.uCmb_OperationMode_Out_2 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_Out_2, this.uCmb_OperationModeTSUsage_Out_2, this.lbl_OptModeTS_Out_2, this.uCmb_OperationModeTS_Out_2 } });
+            LayoutRows(this.ultraTabPageControl3, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDoorNameSet3 },
+                new System.Windows.Forms.Control[] { this.unumDoorID_3, this.lblDoorName3, this.tbxDoorName3 },
+                new System.Windows.Forms.Control[] { this.lblDescription3, this.tbxDescription3, this.ulbl_Area_3, this.cmbBuildingFloor3 },
+                new System.Windows.Forms.Control[] { this.ttlMapIconSet3 },
+                new System.Windows.Forms.Control[] { this.lblPlan3, this.cmbPlanUse3, this.lblIcon3, this.cmbIcon3 },
+                new System.Windows.Forms.Control[] { this.lblUnlockOpen3, this.picUnlockOpen3, this.lblUnlockClose3, this.picUnlockClose3, this.lblLockOpen3, this.picLockOpen3, this.lblLockClose3, this.picLockClose3 },
+                new System.Windows.Forms.Control[] { this.ttTimeSchedule3 },
+                new System.Windows.Forms.Control[] { this.lblTimeSchedule3, this.cmbTimeSchduleUse3, this.cmbTimeSchedule3 },
+                new System.Windows.Forms.Control[] { this.ttAutoLock3 },
+                new System.Windows.Forms.Control[] { this.lblAutoLockTimeSchedule3, this.cmbDoorOperationType3, this.cmbSeconds3 },
+                new System.Windows.Forms.Control[] { this.ttlInReaderSet3 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_In_3, this.lblUseEnable_In_3, this.uCmb_ReaderUse_In_3 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_In_3, this.utxt_ReaderName_In_3, this.lblReaderType_In_3, this.uCmb_ReaderType_In_3 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_In_3, this.uCmb_BioReader_In_3, this.lblOptMode_In_3, this.uCmb_OperationMode_In_3 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_In_3, this.uCmb_OperationModeTSUsage_In_3, this.lbl_OptModeTS_In_3, this.uCmb_OperationModeTS_In_3 },
+                new System.Windows.Forms.Control[] { this.ttlOutReaderSet3 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_Out_3, this.lblUseEnable_Out_3, this.uCmb_ReaderUse_Out_3 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_Out_3, this.utxt_ReaderName_Out_3, this.lblReaderType_Out_3, this.uCmb_ReaderType_Out_3 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_Out_3, this.uCmb_BioReader_Out_3, this.lblOptMode_Out_3, this.uCmb_OperationMode_Out_3 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_Out_3, this.uCmb_OperationModeTSUsage_Out_3, this.lbl_OptModeTS_Out_3, this.uCmb_OperationModeTS_Out_3 } });
+            LayoutRows(this.ultraTabPageControl4, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDoorNameSet4 },
+                new System.Windows.Forms.Control[] { this.unumDoorID_4, this.lblDoorName4, this.tbxDoorName4 },
+                new System.Windows.Forms.Control[] { this.lblDescription4, this.tbxDescription4, this.ulbl_Area_4, this.cmbBuildingFloor4 },
+                new System.Windows.Forms.Control[] { this.ttlMapIconSet4 },
+                new System.Windows.Forms.Control[] { this.lblPlan4, this.cmbPlanUse4, this.lblIcon4, this.cmbIcon4 },
+                new System.Windows.Forms.Control[] { this.lblUnlockOpen4, this.picUnlockOpen4, this.lblUnlockClose4, this.picUnlockClose4, this.lblLockOpen4, this.picLockOpen4, this.lblLockClose4, this.picLockClose4 },
+                new System.Windows.Forms.Control[] { this.ttTimeSchedule4 },
+                new System.Windows.Forms.Control[] { this.lblTimeSchedule4, this.cmbTimeSchduleUse4, this.cmbTimeSchedule4 },
+                new System.Windows.Forms.Control[] { this.ttAutoLock4 },
+                new System.Windows.Forms.Control[] { this.lblAutoLockTimeSchedule4, this.cmbDoorOperationType4, this.cmbSeconds4 },
+                new System.Windows.Forms.Control[] { this.ttlInReaderSet4 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_In_4, this.lblUseEnable_In_4, this.uCmb_ReaderUse_In_4 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_In_4, this.utxt_ReaderName_In_4, this.lblReaderType_In_4, this.uCmb_ReaderType_In_4 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_In_4, this.uCmb_BioReader_In_4, this.lblOptMode_In_4, this.uCmb_OperationMode_In_4 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_In_4, this.uCmb_OperationModeTSUsage_In_4, this.lbl_OptModeTS_In_4, this.uCmb_OperationModeTS_In_4 },
+                new System.Windows.Forms.Control[] { this.ttlOutReaderSet4 },
+                new System.Windows.Forms.Control[] { this.unumReaderID_Out_4, this.lblUseEnable_Out_4, this.uCmb_ReaderUse_Out_4 },
+                new System.Windows.Forms.Control[] { this.lblReaderName_Out_4, this.utxt_ReaderName_Out_4, this.lblReaderType_Out_4, this.uCmb_ReaderType_Out_4 },
+                new System.Windows.Forms.Control[] { this.lblBioReader_Out_4, this.uCmb_BioReader_Out_4, this.lblOptMode_Out_4, this.uCmb_OperationMode_Out_4 },
+                new System.Windows.Forms.Control[] { this.lblOptodeTSUsage_Out_4, this.uCmb_OperationModeTSUsage_Out_4, this.lbl_OptModeTS_Out_4, this.uCmb_OperationModeTS_Out_4 } });
             // 
             // RegDoorForm
             // 
+            this._pnlBase.Controls.Add(this.uTab);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "RegDoorForm";
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
+
+        /// <summary>Puts the controls on the page a row each: titles across, labels 150 wide, grids 620 x 150, fields 200 wide.</summary>
+        private static void LayoutRows(System.Windows.Forms.Control page, System.Windows.Forms.Control[][] rows)
+        {
+            System.Windows.Forms.FlowLayoutPanel flow = page as System.Windows.Forms.FlowLayoutPanel ?? new System.Windows.Forms.FlowLayoutPanel();
+            flow.AutoScroll = true;
+            if (flow != page)
+            {
+                flow.Dock = System.Windows.Forms.DockStyle.Fill;
+                page.Controls.Add(flow);
+            }
+            foreach (System.Windows.Forms.Control[] row in rows)
+            {
+                foreach (System.Windows.Forms.Control c in row)
+                {
+                    c.Size = c is Jalrevio.Forms.StarControls.Titler ? new System.Drawing.Size(620, 22) : c is Infragistics.Win.UltraWinGrid.UltraGrid ? new System.Drawing.Size(620, 150)
+                        : c is Infragistics.Win.Misc.UltraLabel ? new System.Drawing.Size(150, 22) : c is System.Windows.Forms.PictureBox ? new System.Drawing.Size(32, 32) : c is Infragistics.Win.Misc.UltraButton ? new System.Drawing.Size(120, 26) : new System.Drawing.Size(200, 22);
+                    flow.Controls.Add(c);
+                }
+                flow.SetFlowBreak(row[row.Length - 1], true);
+            }
+        }
     }
 }
