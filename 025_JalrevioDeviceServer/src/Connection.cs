@@ -472,16 +472,39 @@ namespace Jalrevio.Device.Server
 		/******************************************
 		 * CR CMD
 		 * ***************************************/
-		#region [ 사용되지 않음 ]
+		#region [ IMDC 설정 파일 ]
+		/// <summary>
+		/// Sends a configuration file (Config\*.db) to an IMDC controller through the UsClient file transfer
+		/// of the IMDC packet family; the file is sent in blocks of IMDCFileBlockSize bytes.
+		/// </summary>
 		public ResponseData IMDCFileSend(int loopId, int deviceId, int communicationType, string filename)
 		{
-			return new ResponseData(null);
+			try
+			{
+				_requestPacket.PacketIMDC.MakeInit(System.Convert.ToInt16(loopId), System.Convert.ToInt16(deviceId), enumDeviceType.IMDC);
+				return new ResponseData(_usClient.IMDCFileSend(_requestPacket, System.Convert.ToInt16(communicationType), System.Convert.ToInt16(loopId), System.Convert.ToInt16(deviceId), IMDCFileBlockSize, filename));
+			}
+			catch
+			{
+				return new ResponseData(null);
+			}
 		}
 
+		/// <summary>Reads a configuration file of an IMDC controller into filename.</summary>
 		public ResponseData IMDCFileReceive(int loopId, int deviceId, int communicationType, string filename)
 		{
-			return new ResponseData(null);
+			try
+			{
+				_requestPacket.PacketIMDC.MakeInit(System.Convert.ToInt16(loopId), System.Convert.ToInt16(deviceId), enumDeviceType.IMDC);
+				return new ResponseData(_usClient.IMDCFileReceive(_requestPacket, System.Convert.ToInt16(communicationType), System.Convert.ToInt16(loopId), System.Convert.ToInt16(deviceId), filename));
+			}
+			catch
+			{
+				return new ResponseData(null);
+			}
 		}
+
+		private const int IMDCFileBlockSize = 1024;
 		#endregion
 
 

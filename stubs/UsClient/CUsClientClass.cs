@@ -100,11 +100,38 @@ namespace UsClient
             if (handlers != null) handlers.DynamicInvoke(args);
         }
 
-        // Members of the interface that no caller uses: the simulated server has no file transfer,
+        /// <summary>An IMDC configuration file is kept by the controller under its name (SimDevice.Files).</summary>
+        public CUsPacket IMDCFileSend(CUsPacket p, short nCommType, short nLoop, short nDevice, int nBlockSize, string sFileName)
+        {
+            CUsPacketClass request = (CUsPacketClass)p;
+            if (_site == null) return request.Reply(enumError.etNotConnected, enumProtocolError.eR, null);
+            if (!System.IO.File.Exists(sFileName)) return request.Reply(enumError.etSucceeded, enumProtocolError.eR, null);
+            SimDevice device = _site.Device(nLoop, nDevice);
+            lock (device.Files) device.Files[FileName(sFileName)] = System.IO.File.ReadAllBytes(sFileName);
+            return request.Reply(enumError.etSucceeded, enumProtocolError.eZ, null);
+        }
+
+        /// <summary>The controller's file of that name is written to sFileName; a file it doesn't hold is refused.</summary>
+        public CUsPacket IMDCFileReceive(CUsPacket p, short nCommType, short nLoop, short nDevice, string sFileName)
+        {
+            CUsPacketClass request = (CUsPacketClass)p;
+            if (_site == null) return request.Reply(enumError.etNotConnected, enumProtocolError.eR, null);
+            SimDevice device = _site.Device(nLoop, nDevice);
+            byte[] data;
+            lock (device.Files)
+                if (!device.Files.TryGetValue(FileName(sFileName), out data)) return request.Reply(enumError.etSucceeded, enumProtocolError.eR, null);
+            System.IO.File.WriteAllBytes(sFileName, data);
+            return request.Reply(enumError.etSucceeded, enumProtocolError.eZ, null);
+        }
+
+        private static string FileName(string path)
+        {
+            return path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+        }
+
+        // Members of the interface that no caller uses: the simulated server has no other file transfer,
         // auto-detect or firmware download.
         public void ParsingDispatchEvent(PacketStruct pVal) { throw new NotSupportedException(); }
-        public CUsPacket IMDCFileSend(CUsPacket p, short nCommType, short nLoop, short nDevice, int nBlockSize, string sFileName) { throw new NotSupportedException(); }
-        public CUsPacket IMDCFileReceive(CUsPacket p, short nCommType, short nLoop, short nDevice, string sFileName) { throw new NotSupportedException(); }
         public CUsPacket LanAutoDetect(CUsPacket p, string IPAddress, int nPortNo) { throw new NotSupportedException(); }
         public CUsPacket ControllerIPSetting(CUsPacket p, string MacAddress, string IPAddress, int nPortNo, string SubnetMask, string GateWay, string DNS) { throw new NotSupportedException(); }
         public bool MACFileSend(short nLoop, short nDevice, byte byCmd, string IPAddress, int nPortNo, string sFileName, out string sResultMessage) { throw new NotSupportedException(); }

@@ -3,7 +3,8 @@
 // What a command writes to a controller (cards, schedules, holidays, settings) is kept per device,
 // and the matching read returns it under the names the write took; a test or a try makes a device
 // raise card, input/door and IO status events through SimDevice.Raise*. A file announced by FileWrite
-// is taken on a local port the reply names and kept in SimDevice.Files.
+// is taken on a local port the reply names and kept in SimDevice.Files, as is an IMDC configuration
+// file sent with IMDCFileSend (and read back with IMDCFileReceive).
 namespace UsClient
 {
     using System;

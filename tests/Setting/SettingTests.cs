@@ -75,6 +75,29 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ImdcConfigurationFileIsSentAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ip_list-" + Guid.NewGuid().ToString("N") + ".db");
+            var connection = new Connection(110, "Site110", "127.0.0.1", "7010", "pw", "test");
+            new ConnectionManager().Add(connection);
+            Assert.True(connection.Connect());
+            try
+            {
+                System.IO.File.WriteAllText(file, "!IP_LIST 1 127.0.0.1 5000\r\n");
+                Assert.True(connection.IMDCFileSend(2, 1, 2, file).Succeed);
+                System.IO.File.Delete(file);
+
+                Assert.True(connection.IMDCFileReceive(2, 1, 2, file).Succeed);
+                Assert.Equal("!IP_LIST 1 127.0.0.1 5000\r\n", System.IO.File.ReadAllText(file));
+                Assert.False(connection.IMDCFileReceive(2, 1, 2, file + ".none").Succeed);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void IniValuesAreWrittenReplacedAndReadBySection()
         {
             string file = Path.Combine(Path.GetTempPath(), "setting-" + Guid.NewGuid().ToString("N") + ".ini");
