@@ -165,6 +165,8 @@ namespace Jalrevio.Enterprise.Setting
 			// With an empty device list both counters stay at zero and no branch sets a result, so
 			// the log messages are dropped and null is returned.
 			if (actionResult != null)
+				actionResult.Message.AddMessagePiece("@@ActionName", Localizer.GetLocalizedForm(e.ActionId));
+			if (actionResult != null)
 				actionResult.CopyLogMessage(localMessageList);
 
 			this.Cursor = Cursors.Default;
