@@ -4,7 +4,8 @@
 // and the matching read returns it under the names the write took; a test or a try makes a device
 // raise card, input/door and IO status events through SimDevice.Raise* (stored by EventLog, under the
 // event family of the controller's registered model). A file announced by FileWrite
-// is taken on a local port the reply names and kept in SimDevice.Files.
+// is taken on a local port the reply names and kept in SimDevice.Files, as is an IMDC configuration
+// file sent with IMDCFileSend (and read back with IMDCFileReceive).
 namespace UsClient
 {
     using System;

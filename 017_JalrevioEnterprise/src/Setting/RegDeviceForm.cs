@@ -22,6 +22,7 @@ namespace Jalrevio.Enterprise.Setting
 
 			DataNew += new ActionHandler(Form_DataInitialize);
 			SendToDevice += new ActionHandlerHavingResult(RegDeviceForm_SendToDevice);
+			InitializeRegister();
 		}
 
 		#region Locallize + public voiid Localize(ILocalizer localizer)
@@ -228,7 +229,7 @@ namespace Jalrevio.Enterprise.Setting
 
 			object objVoiceModeValue = this.cmbVoiceMode.Value;
 			// Types "C10" and "C11" fill the voice mode list with the "VoiceMode" argument, and all
-			// other types (none chosen yet included) use the default fill.
+			// other types (or none yet, when the form first loads) use the default fill.
 			if (Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C10" || Jalrevio.Functions.Func.ConvStr(this.cmbDeviceType.Value) == "C11")
 			{
 				FillVoiceMode("VoiceMode");

@@ -1,0 +1,144 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using UsClient;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Enterprise.Sockets;
+using Jalrevio.Functions;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Device setting: a site saved and read back through the site DAL the site form uses; the INI reads and
+    // writes of 016 that the configuration forms rest on; the loop's serial parity codes and a module's answer
+    // as the loop form reads it.
+    [Collection("config.xml")]
+    public class SettingTests : IClassFixture<EnterpriseFixture>
+    {
+        [Fact]
+        public void SiteIsSavedAndReadBack()
+        {
+            string name = "Site " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var site = new SiteDM { SiteId = 0, SiteName = name, IpAddress = "127.0.0.1", Port = "7001", Password = "pwA", Description = "first", Active = 1, Use = 1 };
+            var dal = new RegSiteDAL();
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+
+            Assert.True(dal.Save(site).IsSucceed);
+            int id = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT SITEID FROM T_SYS_SITE WHERE SITENAME = ?", p));
+            try
+            {
+                DataRow row = dal.GetSiteInfo(id).Rows[0];
+                Assert.Equal(new object[] { name, "127.0.0.1", "7001", "pwA" },
+                    new object[] { Func.ConvStr(row["SITENAME"]), Func.ConvStr(row["IPADDRESS"]), Func.ConvStr(row["IPPORT"]), Func.ConvStr(row["PASSWORD"]) });
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITENAME = ?", p);
+            }
+        }
+
+        [Fact]
+        public void ControllerIsSavedLoadedWithItsOptionsAndItsAntipassbackSentAndReadBack()
+        {
+            var device = new DeviceDM();
+            foreach (var property in typeof(DeviceDM).GetProperties())
+                if (property.PropertyType == typeof(string) && property.CanWrite) property.SetValue(device, "0", null);
+            device.SiteId = 9;
+            device.LoopId = 9;
+            device.DeviceSection = "C";
+            device.DeviceType = "C34";
+            device.DoorType = "2";
+            device.DeviceAddress = new Random().Next(1, 255);
+            device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            device.Active = 1;
+            device.Antipassback = "1";
+            device.DoorOpenAlarmTime = "04";
+
+            Assert.True(new RegDeviceDAL().Save(device).IsSucceed);
+            DataRow row = new RegDeviceDAL().GetDeviceList(device.DeviceId).Rows[0];
+            Assert.Equal(new[] { device.DeviceName, "C34", "2", "1", "04" },
+                new[] { Func.ConvStr(row["DEVICENAME"]), Func.ConvStr(row["DEVICETYPE"]), Func.ConvStr(row["DOORTYPE"]), Func.ConvStr(row["Antipassback"]), Func.ConvStr(row["DoorOpenAlarmTime"]) });
+
+            var connection = new Connection(109, "Site109", "127.0.0.1", "7009", "pw", "test");
+            new ConnectionManager().Add(connection);
+            Assert.True(connection.Connect());
+            Assert.True(connection.SetAntipassback("C34", device.LoopId, device.DeviceAddress, Func.ConvStr(row["Antipassback"])).Succeed);
+            ResponseData read = connection.RecvAntipassback("C34", device.LoopId, device.DeviceAddress);
+            Assert.Contains(read.ReponsePacket.PacketResults.Cast<IPacketResult>(), r => r.Name == "Flag" && r.Value == "1");
+        }
+
+        [Fact]
+        public void ImdcConfigurationFileIsSentAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ip_list-" + Guid.NewGuid().ToString("N") + ".db");
+            var connection = new Connection(110, "Site110", "127.0.0.1", "7010", "pw", "test");
+            new ConnectionManager().Add(connection);
+            Assert.True(connection.Connect());
+            try
+            {
+                System.IO.File.WriteAllText(file, "!IP_LIST 1 127.0.0.1 5000\r\n");
+                Assert.True(connection.IMDCFileSend(2, 1, 2, file).Succeed);
+                System.IO.File.Delete(file);
+
+                Assert.True(connection.IMDCFileReceive(2, 1, 2, file).Succeed);
+                Assert.Equal("!IP_LIST 1 127.0.0.1 5000\r\n", System.IO.File.ReadAllText(file));
+                Assert.False(connection.IMDCFileReceive(2, 1, 2, file + ".none").Succeed);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void IniValuesAreWrittenReplacedAndReadBySection()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "setting-" + Guid.NewGuid().ToString("N") + ".ini");
+            try
+            {
+                var ini = new IniConfig(file);
+                ini.Write("SYSTEM", "ID", "1");
+                ini.Write("NETWORK", "ID", "7");
+                ini.Write("SYSTEM", "ID", "2");
+
+                Assert.Equal(new[] { "2", "7", "" }, new[] { ini.Read("SYSTEM", "ID"), ini.Read("network", "id"), ini.Read("SYSTEM", "NONE") });
+                Assert.Equal(new[] { "[SYSTEM]", "ID=2", "[NETWORK]", "ID=7" }, System.IO.File.ReadAllLines(file));
+                Assert.Throws<ArgumentException>(() => ini.Write("SYSTEM", "ID", null));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SerialParityCodesGoBothWays()
+        {
+            Assert.Equal(new[] { "0", "1", "2", null }, new[] { "N", "O", "E", "None" }.Select(DecodingReceivePacket.DecodeParity));
+            Assert.Equal(new[] { "N", "O", "E", null }, new[] { "0", "1", "2", "N" }.Select(DecodingReceivePacket.EncodeParity));
+        }
+
+        [Fact]
+        public void ModuleAnswerIsReadAsTheLoopFormReadsIt()
+        {
+            byte[] answer = new byte[132];
+            Encoding.ASCII.GetBytes("00:08:DC:00:00:01").CopyTo(answer, 6);
+            Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(answer, 24);
+            BitConverter.GetBytes((short)5000).CopyTo(answer, 88);
+            answer[90] = 3;
+            answer[91] = 0x81;
+
+            SysConstant.RimRevicePacket p = DecodingReceivePacket.RIMBroadCastingRecvDecoder(DecodingReceivePacket.Decoder(answer.Length, answer, SysConstant.SocketGubun.RIMBroadcasting));
+
+            Assert.Equal(new object[] { "00:08:DC:00:00:01", "127.0.0.1", 5000, 3, 0x81, "RIM", "57600" },
+                new object[] { p.rim_mac, p.rim_ip, p.rim_port, p.rim_id, p.rim_type, p.kind_loop, p.com_speed });
+        }
+    }
+}
