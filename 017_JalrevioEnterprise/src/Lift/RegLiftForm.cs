@@ -25,6 +25,7 @@ namespace Jalrevio.Enterprise.Lift
         public RegLiftForm()
         {
             InitializeComponent();
+            WireDataActions();
         }
 
         // The lift being edited (0 for a new one) and its saved name, read by the validation.
