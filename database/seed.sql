@@ -3687,6 +3687,7 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Wrn_UseIMDCbyLoop', 1, 'Use imdcby loop.', 'Use imdcby loop.'),
 (1, 'Wrn_UsingFuncKey_NotSave', 1, 'Using func key not save.', 'Using func key not save.'),
 (1, 'Wrn_WorkSchedule_Non', 1, 'Work schedule non.', 'Work schedule non.'),
+(1, 'info_CheckIn', 0, 'Checked in.', 'Checked in.'),
 (1, 'info_CheckOut', 0, 'Check out.', 'Check out.'),
 (1, 'info_DeleteVisit_Delete', 0, 'Delete visit delete.', 'Delete visit delete.'),
 (1, 'info_NoFingerPrint', 0, 'No finger print.', 'No finger print.'),

@@ -27,6 +27,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			DataNew += new ActionHandler(RegVisitorsForm_DataNew);
 			DataSave += new ActionHandlerHavingResult(RegVisitorsForm_DataSave);
 			DataDelete += new ActionHandlerHavingResult(RegVisitorsForm_DataDelete);
+			btnCheckIn.Click += new EventHandler(btnCheckIn_Click);
+			btnCheckOut.Click += new EventHandler(btnCheckOut_Click);
 			cmbVisitorKind.Items.Clear();
 			cmbVisitorKind.Items.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_InnerVisitor"));
 			cmbVisitorKind.Items.Add("2", SysVariable.Localizer.GetLocalizedForm("Cmn_OuterVisitor"));
@@ -136,6 +138,41 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			if (result.IsSucceed)
 				RegVisitorsForm_DataNew(e);
 			return result;
+		}
+	
+		/// <summary>The saved visit with its card is checked in, unless the visitor is on the refused list.</summary>
+		private void btnCheckIn_Click(object sender, EventArgs e)
+		{
+			VisitorsDM visitorsDM = DataToVisitorDM();
+			if (!ValidateTransfer() || !ValidateCheckIn(visitorsDM))
+				return;
+			visitorsDM.CheckCardStatus = 1;
+			visitorsDM.CheckInDT = DateTime.Now;
+			ActionResult result = new RegVisitorsDAL().UpdateCheckIn(visitorsDM);
+			if (result.IsSucceed)
+			{
+				SetVisitHistoryInfo();
+				FillGridVisitHistoryList();
+			}
+			StarMessageBox.Show(result.IsSucceed ? SysVariable.Localizer.GetLocalizedMessage("info_CheckIn") : result.Message);
+		}
+
+		/// <summary>The checked-in visit is checked out and its card removed from the devices it was sent to.</summary>
+		private void btnCheckOut_Click(object sender, EventArgs e)
+		{
+			if (m_visitID <= 0 || StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Qst_CheckOut")) != DialogResult.Yes)
+				return;
+			deleteALLDataVisitorInfoInDevice(m_visitID);
+			VisitorsDM visitorsDM = DataToVisitorDM();
+			visitorsDM.CheckCardStatus = 2;
+			visitorsDM.CheckOutDT = DateTime.Now;
+			ActionResult result = new RegVisitorsDAL().UpdateCheckOutStatus(visitorsDM);
+			if (result.IsSucceed)
+			{
+				SetVisitHistoryInfo();
+				FillGridVisitHistoryList();
+				StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("info_CheckOut"));
+			}
 		}
 	}
 }
