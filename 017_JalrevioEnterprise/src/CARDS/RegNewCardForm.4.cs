@@ -82,7 +82,7 @@ namespace Jalrevio.Enterprise.CARDS
                     Total_B_index = 10000;
                     Total_F_index_Back = 20000;
                     Total_B_index_Back = 10000;
-                    cmbCompanyName.Value = Func.ConvStr(ntcHeaderdt.Rows[0]["CMPNAME"]);
+                    cmbCompanyName.Value = Func.ConvInt(ntcHeaderdt.Rows[0]["CMPNAME"]);
                     tbxDesignName.Text = Func.ConvStr(ntcHeaderdt.Rows[0]["DESIGNNAME"]);
                     Designdt = new DataTable();
                     Designdt.Columns.Add("CMPID", typeof(int));

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Visitor.Setting;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // Check-in on the visitor registration form: refused while the visitor is on the refused list (V_VISIT_BAD, not cleared).
+    [Collection("config.xml")]
+    public class VisitorCheckInTests : IClassFixture<EnterpriseFixture>
+    {
+        private static OleDbParamList Params(params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values)
+                p.Add(new OleDbParameter("p", value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            return p;
+        }
+
+        private static int CheckState(int visitorId)
+        {
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(CHECKCARDSTATE) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId)));
+        }
+
+        private static void CheckIn(int visitorId)
+        {
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                DataTable row = new DataTable();
+                row.Columns.Add("VSTID", typeof(int));
+                row.Rows.Add(visitorId);
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new RegVisitorsForm(row) { MenuId = "Menu_RegVisitorMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                }
+                return 0;
+            });
+        }
+
+        [Fact]
+        public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                    form.Controls.Find("tbxCardNumber", true).Single().Text = "7" + Environment.TickCount % 10000000;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            int visitorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO V_VISIT_BAD (VSTID, ISCLEAR, REGREASON) VALUES (?, 0, ?)", Params(visitorId, "test"));
+
+            CheckIn(visitorId);
+            int refused = CheckState(visitorId);
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE V_VISIT_BAD SET ISCLEAR = 1 WHERE VSTID = ?", Params(visitorId));
+            CheckIn(visitorId);
+
+            Assert.Equal(0, refused);
+            Assert.Equal(1, CheckState(visitorId));
+        }
+    }
+}
