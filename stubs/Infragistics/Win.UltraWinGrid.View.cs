@@ -390,9 +390,10 @@ namespace Infragistics.Win.UltraWinGrid
             get { return value; }
             set
             {
+                bool changed = !Equals(this.value, value);
                 this.value = value;
                 SelectByValue();
-                ValueChanged?.Invoke(this, EventArgs.Empty);
+                if (changed) ValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
