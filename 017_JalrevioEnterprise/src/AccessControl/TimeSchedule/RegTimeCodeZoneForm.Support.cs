@@ -56,19 +56,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				if (GetuNumEditor(zone, 4) != null)
 					GetuNumEditor(zone, 4).Leave += new EventHandler(TimeZoneEndTime_Leave);
 
+			InitializeDataJobs();
 			if (timeCode != null)
-				foreach (DataRow row in timeCode.Rows)
-				{
-					int start = Jalrevio.Functions.Func.ConvInt(row["SHOUR"]) * 3600 + Jalrevio.Functions.Func.ConvInt(row["SMIN"]) * 60;
-					int end = Jalrevio.Functions.Func.ConvInt(row["EHOUR"]) * 3600 + Jalrevio.Functions.Func.ConvInt(row["EMIN"]) * 60;
-					int zone = GaugeCollection.Count;
-					if (zone > MaxZones)
-						break;
-					AddTimeZone(start, Color.FromArgb(255, 192, 192));
-					SetEndZone_FromMarkValue(zone, end);
-					GetuNumEditor(zone, 3).Value = end / 3600;
-					GetuNumEditor(zone, 4).Value = end % 3600 / 60;
-				}
+				LoadZones(timeCode);
 		}
 
 		/// <summary>Hour (part 1) / minute (2) of zone n's start, hour (3) / minute (4) of its end.</summary>
