@@ -39,6 +39,19 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			SearchVisitorList();
 		}
 
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, this.gridSearch);
+			lblTitleSelectCompany.Text = localizer.GetLocalizedForm("Cmn_Company");
+			lblVSTCMPName.Text = localizer.GetLocalizedForm("Cmd_VisitorCompany");
+			lblVisitorName.Text = localizer.GetLocalizedForm("Cmn_VisitorName");
+			lblVisitorDivision.Text = localizer.GetLocalizedForm("Cmn_VisitorType");
+			lblEmail.Text = localizer.GetLocalizedForm("Cmn_Email");
+			lblPhoneMobile.Text = localizer.GetLocalizedForm("Cmn_PhoneMobile");
+			btnSearch.Text = localizer.GetLocalizedForm("Cmn_Search");
+		}
+
 		private void btnSearch_Click(object sender, EventArgs e)
 		{
 			SearchVisitorList();
