@@ -307,6 +307,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // An empty picture cell shows no picture (Mono's image cell would cast DBNull to Image).
+            if (e.RowIndex >= 0 && e.Value is DBNull && view.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+                return;
+            }
             UltraGridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null || e.RowIndex < 0 || !(col.EditorControl is TextBox)) return;
             e.Value = col.FormatValue(e.Value);

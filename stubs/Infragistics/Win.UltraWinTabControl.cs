@@ -379,6 +379,13 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public void BeginInit() { }
         public void EndInit() { ShowPages(); PlaceSharedControls(); }
+
+        /// <summary>Pages placed while the designer held the layout fill the control once it is shown.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
     }
 
     public partial class UltraTabControl : UltraTabControlBase

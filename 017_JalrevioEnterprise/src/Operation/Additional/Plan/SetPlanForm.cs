@@ -78,6 +78,9 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
                                                      PlanItemsCollection items, System.Drawing.Bitmap planImage)
         {
             InitializeComponent();
+            // The designer puts the device pane's docking area on top of the z-order; the canvas
+            // panel is laid out after it, so it fills what the pane leaves.
+            this._pnlBase.BringToFront();
             // Tab indexes follow the order the tabs are added in InitializeComponent: 0 Door, 1
             // Reader, 2 Input, 3 Output, 4 Zone, 5 Camera. Reader and Zone are always hidden here.
             this.tabctrlDevice.Tabs[1].Visible = false;
@@ -1214,7 +1217,9 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
                     e.Cancel = true;
                 }
             }
-            (this.Owner as RegPlanForm).SizeOfSetPlanForm = this.Size;
+            // Under Mono a dialog shown over an MDI child is owned by the main window instead.
+            RegPlanForm owner = this.Owner as RegPlanForm;
+            if (owner != null) owner.SizeOfSetPlanForm = this.Size;
         }
         #endregion
 
@@ -1230,9 +1235,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
             switch (e.ActionId)
             {
                 case TOOLKEY_SAVE:
-                    // The flag is set before Close so that OnClosing skips the exit question.
-                    this.DialogResult = DialogResult.OK;
+                    // The flag is set before the dialog result (which closes the dialog under Mono)
+                    // and Close, so that OnClosing skips the exit question.
                     isSave_Exit = true;
+                    this.DialogResult = DialogResult.OK;
                     this.Close();
                     break;
             }
