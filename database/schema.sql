@@ -2235,46 +2235,46 @@ CREATE TABLE SA_OPR_PLAN_BLF_DOOR (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_BLF_READER (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_BLF_INPUT (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_BLF_OUTPUT (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_BLF_CAMERA (
   PLANID integer,
   DVRID integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer,
+  LOCATIONX real,
+  LOCATIONY real,
   ROTATION integer
 );
 CREATE TABLE SA_OPR_PLAN_BLF_DRAWING (
   PLANID integer,
   ITEMTYPE integer,
   ITEMNAME varchar,
-  LOCATIONX integer,
-  LOCATIONY integer,
-  WIDTH integer,
-  HEIGHT integer,
+  LOCATIONX real,
+  LOCATIONY real,
+  WIDTH real,
+  HEIGHT real,
   BORDERCOLOR integer,
   FORECOLOR integer,
   IMAGE bytea,
@@ -2293,46 +2293,46 @@ CREATE TABLE SA_OPR_PLAN_ZONE_DOOR (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_ZONE_READER (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_ZONE_INPUT (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_ZONE_OUTPUT (
   PLANID integer,
   DEVICEIDX integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer
+  LOCATIONX real,
+  LOCATIONY real
 );
 CREATE TABLE SA_OPR_PLAN_ZONE_CAMERA (
   PLANID integer,
   DVRID integer,
   ITEMIDX integer,
-  LOCATIONX integer,
-  LOCATIONY integer,
+  LOCATIONX real,
+  LOCATIONY real,
   ROTATION integer
 );
 CREATE TABLE SA_OPR_PLAN_ZONE_DRAWING (
   PLANID integer,
   ITEMTYPE integer,
   ITEMNAME varchar,
-  LOCATIONX integer,
-  LOCATIONY integer,
-  WIDTH integer,
-  HEIGHT integer,
+  LOCATIONX real,
+  LOCATIONY real,
+  WIDTH real,
+  HEIGHT real,
   BORDERCOLOR integer,
   FORECOLOR integer,
   IMAGE bytea,
