@@ -188,7 +188,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Task_RegRoom_3', 'Task_RegRoom', 3, 1, 'Jalrevio.Enterprise.Operation.Additional.Room.SearchRoomForm', 'mn_regroom.png', NULL, '0'),
 (1, 'Menu_RegPlan', 'Task_SetPlan', 0, 1, 'Jalrevio.Enterprise.Operation.Additional.Plan.RegPlanForm', 'mn_setplan.png', NULL, '0'),
 (1, 'Menu_SetOutArea', 'Task_SetOutArea', 0, 1, 'Jalrevio.Enterprise.Operation.Area.SetOutAreaForm', 'mn_setoutarea.png', NULL, '0'),
-(1, 'Menu_RegArea', 'Task_RegArea', 0, 1, 'Jalrevio.Enterprise.Operation.Area.SetOutForm', 'mn_regarea.png', NULL, '0'),
+(1, 'Menu_RegArea', 'Task_RegArea', 0, 1, 'Jalrevio.Enterprise.Operation.Area.SetOutAreaForm', 'mn_regarea.png', NULL, '0'),
 (1, 'Menu_RegCompanyReaderInOut', 'Task_RegCompanyReaderInOut', 0, 1, 'Jalrevio.Enterprise.Operation.InfoGroup.SearchCompanyDeviceForm', 'mn_regcompanyreaderinout.png', NULL, '0'),
 (1, 'Task_RegCompanyReaderInOut_3', 'Task_RegCompanyReaderInOut', 3, 1, 'Jalrevio.Enterprise.Operation.InfoGroup.SearchCompanyDeviceForm', 'mn_regcompanyreaderinout.png', NULL, '0'),
 (1, 'Menu_RegOutputGroup', 'Task_RegOutputGroup', 0, 1, 'Jalrevio.Enterprise.Operation.InfoGroup.SearchOutputGroupForm', 'mn_regoutputgroup.png', NULL, '0'),
