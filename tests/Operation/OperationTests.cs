@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Operation.Additional.FireGroup;
+using Jalrevio.Enterprise.Operation.Additional.Plan;
+using Jalrevio.Enterprise.Operation.Area;
+using Jalrevio.Enterprise.Operation.Basic;
+using Jalrevio.Forms.Plan;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // The Operation jobs: departments, positions, fire groups, floor plans and area check-out, through their forms
+    // and DALs against the database.
+    [Collection("config.xml")]
+    public class OperationTests : IClassFixture<EnterpriseFixture>
+    {
+        private static string Unique(string name)
+        {
+            return name + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static void Sql(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values) p.Add(new OleDbParameter("p" + p.Count, value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            SysVariable.QueryHelper.ExecuteNonQuery(sql, p);
+        }
+
+        private static int Count(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values) p.Add(new OleDbParameter("p" + p.Count, value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(sql, p));
+        }
+
+        // Answers the program's message boxes in turn with the given buttons ("Yes", "No", "OK"); the texts shown are kept.
+        private sealed class Answers : IDisposable
+        {
+            private readonly Timer _timer = new Timer { Interval = 100 };
+            public readonly List<string> Shown = new List<string>();
+
+            public Answers(params string[] buttons)
+            {
+                var queue = new Queue<string>(buttons);
+                _timer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    Shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                    string answer = queue.Count > 0 ? queue.Dequeue() : "OK";
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+                    if (button != null) button.PerformClick(); else box.Close();
+                };
+                _timer.Start();
+            }
+
+            public void Dispose() { _timer.Dispose(); }
+        }
+
+        // Clicks a tool of the register form's own toolbar, as the user does.
+        private static void ClickTool(Form form, string toolKey)
+        {
+            Control dockArea = form.Controls.Find("_BaseForm_Toolbars_Dock_Area_Top", true).Single();
+            dockArea.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .Single(i => i.Text == SysVariable.Localizer.GetLocalizedForm(toolKey)).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void PositionsAreSavedFromTheirFormAndAnEmptyNameIsRefused()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Position");
+            try
+            {
+                List<string> shown = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegPositionForm { MenuId = "Menu_RegPosition" })
+                    using (var answers = new Answers("OK", "OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        ClickTool(form, "Tool_Save");
+                        Find<Control>(form, "tbxPosName").Text = name;
+                        ClickTool(form, "Tool_Save");
+                        return answers.Shown;
+                    }
+                });
+
+                Assert.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_PositionName"), shown[0]);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE POSNAME = ?", name));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE ISNULL(POSNAME, '') = ''"));
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+            }
+        }
+
+        [Fact]
+        public void ADepartmentACompanyUsesIsDeletedOnlyWhenTheUserAgreesToDeleteItsLinks()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var dal = new RegDepartmentDAL();
+            string name = Unique("Department");
+            var saved = dal.Save(new DeptDM { DepId = -1, DepName = name, DepDesript = "" });
+            Assert.True(saved.IsSucceed, saved.Message.ToString());
+            int depId = dal.GetDEPId(name);
+            try
+            {
+                Assert.False(dal.IsExistRef(depId));
+                Sql("INSERT INTO C_PSN_COMPANY_DEPT (CMPID, DEPID, PARENTDEPID) VALUES (1, ?, 0)", depId);
+                Assert.True(dal.IsExistRef(depId));
+
+                Func<string[], int> delete = buttons => EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegDepartmentForm { MenuId = "Menu_RegDepartment" })
+                    using (var answers = new Answers(buttons))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        GetCombo(form).Value = depId;
+                        ClickTool(form, "Tool_Delete");
+                        return answers.Shown.Count;
+                    }
+                });
+
+                // Yes to the delete, No to deleting the company links: the department stays.
+                Assert.Equal(2, delete(new[] { "Yes", "No" }));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId));
+
+                Assert.Equal(3, delete(new[] { "Yes", "Yes", "OK" }));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId));
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_COMPANY_DEPT WHERE DEPID = ?", depId);
+                Sql("DELETE FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId);
+            }
+        }
+
+        private static Infragistics.Win.UltraWinGrid.UltraCombo GetCombo(Form form)
+        {
+            return ((Jalrevio.Enterprise.BaseForms.BaseChildForm)form).DataViewGridCombo;
+        }
+
+        // A site, loop and controller with two doors and a fire input (input type 4), their ids from 9200 on.
+        private static void AddController(int idx)
+        {
+            Sql("INSERT INTO T_SYS_SITE (SITEID, SITENAME) VALUES (?, 'Test site')", idx);
+            Sql("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, SITEID) VALUES (?, 'Test loop', ?)", idx, idx);
+            Sql("INSERT INTO T_SYS_DEVICE (DEVICEIDX, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (?, 'Test controller', ?, ?, 1, 1)", idx, idx, idx);
+            Sql("INSERT INTO T_SYS_DEVICE_DR (DOORID, DOORNAME, DEVICEIDX, DOORNO, ICNGROUPID) VALUES (?, 'Test door A', ?, 1, ?), (?, 'Test door B', ?, 2, ?)", idx, idx, idx, idx + 1, idx, idx);
+            Sql("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTNAME, INPUTTYPE, ICNGROUPID) VALUES (?, 1, 'Test fire input', 4, ?)", idx, idx);
+            Sql("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTNAME, ICNGROUPID) VALUES (?, 1, 'Test output', ?)", idx, idx);
+        }
+
+        private static void RemoveController(int idx)
+        {
+            foreach (string table in new[] { "T_SYS_DEVICE_OUT", "T_SYS_DEVICE_IN", "T_SYS_DEVICE_DR", "T_SYS_DEVICE" })
+                Sql("DELETE FROM " + table + " WHERE DEVICEIDX = ?", idx);
+            Sql("DELETE FROM T_SYS_LOOP WHERE LOOPID = ?", idx);
+            Sql("DELETE FROM T_SYS_SITE WHERE SITEID = ?", idx);
+        }
+
+        [Fact]
+        public void AFireGroupSavesItsInputAndTheDoorsTickedInItsForm()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9200;
+            string name = Unique("Fire group");
+            string firId = string.Format("{0}-{0}-{0}-1", idx);
+            AddController(idx);
+            try
+            {
+                Func<int, int> save = doorId => EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegFireGroupForm { MenuId = "Menu_RegFireGroup" })
+                    using (var answers = new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        if (Count("SELECT COUNT(*) FROM AC_ACC_FIREGROUP WHERE FIRID = ?", firId) > 0) GetCombo(form).Value = firId;
+                        else Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbFireInput").Value = firId;
+                        Find<Control>(form, "tbxFireGroupName").Text = name;
+                        foreach (DataRow row in ((DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDoor").DataSource).Rows)
+                            row["SELECT"] = Convert.ToInt32(row["DOORID"]) == doorId;
+                        ClickTool(form, "Tool_Save");
+                        return answers.Shown.Count;
+                    }
+                });
+
+                Assert.Equal(1, save(idx));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM AC_ACC_FIREGROUP WHERE FIRID = ? AND DEVICEIDX = ? AND INPUTNO = 1 AND FIRNAME = ?", firId, idx, name));
+                Assert.Equal(idx, Count("SELECT MAX(DOORID) FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = ?", firId));
+
+                // Edited: the other door ticked instead; the first one's link is removed.
+                Assert.Equal(1, save(idx + 1));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = ?", firId));
+                Assert.Equal(idx + 1, Count("SELECT MAX(DOORID) FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = ?", firId));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = ?", firId);
+                Sql("DELETE FROM AC_ACC_FIREGROUP WHERE FIRID = ?", firId);
+                RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void PlanItemsAreReadBackWhereTheyWerePlaced()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9300;
+            AddController(idx);
+            byte[] icon = Jalrevio.Enterprise.Functions.Data.Convert.BitmapToBytes(new Bitmap(16, 16));
+            Sql("INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGEID, ICNFILELENGTH) VALUES (?, ?)", idx, icon.Length);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Image", OleDbType.Binary)).Value = icon;
+            p.Add(new OleDbParameter("p_Id", OleDbType.Integer)).Value = idx;
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE SA_OPT_ICON_IMAGE SET ICNIMAGE = ? WHERE ICNIMAGEID = ?", p);
+            Sql("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (?, ?, 1)", idx, idx);
+            int planId = 0;
+            try
+            {
+                var items = new PlanItemsCollection();
+                items.Add(new DoorItem(idx, idx, 1, idx, idx, "Test door A", null, new PointF(158.44f, 220.25f)));
+                items.Add(new DoorItem(idx, idx, 1, idx, idx + 1, "Test door B", null, new PointF(555.5f, 20f)));
+                items.Add(new OutputItem(idx, idx, 1, idx, 1, "Test output", null, new PointF(611.7f, 424.75f)));
+                var plan = new SetPlanDM(PlanRegionType.BuildingFloor, PlanRegionType.BuildingFloor, idx, 0, Unique("Plan"), new Bitmap(80, 60), "", items);
+                plan.ItemIsChanged = true;
+
+                var result = new RegPlanDAL().Save(plan);
+                Assert.True(result.IsSucceed);
+                planId = Convert.ToInt32(result.ResultValue);
+
+                Dictionary<string, PointF> placed = new SetPlanDAL().GetPlanItemData(PlanRegionType.BuildingFloor, planId).Values
+                    .Cast<ItemBase>().ToDictionary(i => ((DeviceItemBase)i).DeviceTypeCode + "" + ((DeviceItemBase)i).ItemIndex, i => i.Location);
+                Assert.Equal(new Dictionary<string, PointF>
+                {
+                    { "D" + idx, new PointF(158.44f, 220.25f) }, { "D" + (idx + 1), new PointF(555.5f, 20f) },
+                    { "O1", new PointF(611.7f, 424.75f) },
+                }, placed);
+            }
+            finally
+            {
+                foreach (string table in new[] { "SA_OPR_PLAN_BLF_DOOR", "SA_OPR_PLAN_BLF_OUTPUT", "SA_OPR_PLAN_BLF" })
+                    Sql("DELETE FROM " + table + " WHERE PLANID = ?", planId);
+                Sql("DELETE FROM SA_OPT_ICON WHERE ICNGROUPID = ?", idx);
+                Sql("DELETE FROM SA_OPT_ICON_IMAGE WHERE ICNIMAGEID = ?", idx);
+                RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void PeopleInsideAnAreaAreListedAndForcedOut()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int area = 9400;
+            AddController(area);
+            Sql("INSERT INTO T_SYS_DEVICE_DR_RD (READERIDX, DEVICEIDX, DOORID, READERID, READERNAME) VALUES (?, ?, ?, 1, 'Test reader')", area, area, area);
+            Sql("INSERT INTO SA_ACC_AREA (AREAID, AREANAME) VALUES (?, 'Test area')", area);
+            Sql("INSERT INTO C_PSN_CARDHOLDER (PSNID, PSNNO, PSNNAME, CMPID) VALUES (?, 'T9401', 'Test person one', 1), (?, 'T9402', 'Test person two', 1)", area + 1, area + 2);
+            Sql("INSERT INTO TR_EVT_AREA (AREAID, PSNID, CARDNO, EVENTTIME, DEVICEIDX, DOORID, READERNO, SORTEVENTTIME) VALUES "
+                + "(?, ?, '94001', GETDATE(), ?, ?, 1, GETDATE()), (?, ?, '94002', GETDATE(), ?, ?, 1, GETDATE())", area, area + 1, area, area, area, area + 2, area, area);
+            try
+            {
+                var dal = new SetOutAreaDAL();
+                DataTable inside = dal.SelectOut(new SetAreaDM { AREAID = area.ToString(), CARDNO = "" }).Tables[1];
+                Assert.Equal(new[] { "94001", "94002" }, inside.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["CARDNO"])).OrderBy(c => c).ToArray());
+
+                DataTable leave = new DataTable();
+                foreach (string column in new[] { "PSNID", "AREAID", "DEVICEIDX", "READERNO", "CARDNO", "DOORID" }) leave.Columns.Add(column, column == "CARDNO" ? typeof(string) : typeof(int));
+                foreach (DataRow row in inside.Rows)
+                    leave.Rows.Add(row["PSNID"], row["AREAID"], row["DEVICEIDX"], row["READERID"], row["CARDNO"], row["DOORID"]);
+
+                Assert.True(dal.Delete(leave).IsSucceed);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM TR_EVT_AREA WHERE AREAID = ?", area));
+            }
+            finally
+            {
+                Sql("DELETE FROM TR_EVT_AREA WHERE AREAID = ?", area);
+                Sql("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID IN (?, ?)", area + 1, area + 2);
+                Sql("DELETE FROM SA_ACC_AREA WHERE AREAID = ?", area);
+                Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", area);
+                RemoveController(area);
+            }
+        }
+    }
+}
