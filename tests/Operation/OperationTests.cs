@@ -232,7 +232,7 @@ namespace Jalrevio.Tests
             p.Add(new OleDbParameter("p_Image", OleDbType.Binary)).Value = icon;
             p.Add(new OleDbParameter("p_Id", OleDbType.Integer)).Value = idx;
             SysVariable.QueryHelper.ExecuteNonQuery("UPDATE SA_OPT_ICON_IMAGE SET ICNIMAGE = ? WHERE ICNIMAGEID = ?", p);
-            Sql("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (?, ?, 1)", idx, idx);
+            Sql("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (?, ?, 1), (?, ?, 2)", idx, idx, idx, idx);
             int planId = 0;
             try
             {
