@@ -249,8 +249,15 @@ namespace Jalrevio.Tests
             var shift = new ShiftDM { CmpId = _f.CmpId, ShfName = "Nights " + _f.CmpId, ShfDescription = "", ShfMember = new[] { shin } };
             Assert.True(new ShiftDAL().Save(shift).IsSucceed);
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT WRSTYPE FROM AC_PSN_CARDHOLDER WHERE PSNID = ? AND WRSID = ?", shin, shift.ShfId)));
-            // the shift's dated schedule (as ShiftScheduleDAL writes it): the night code on Monday the 6th
-            Scalar("INSERT INTO A_OM_SCHEDULE_SHIFT (CMPID, SHFID, WRSTYPE, SCHDATE, WRCID, WRCSEQ) VALUES (?, ?, 1, '2025-01-06', ?, 0)", _f.CmpId, shift.ShfId, _f.NightCode);
+            // the shift's dated schedule: the night code on Monday the 6th
+            var day = new DataTable();
+            foreach (string c in new[] { "CMPID", "SHFID", "SCHDATE", "WRCID", "WRCSEQ" }) day.Columns.Add(c);
+            day.Rows.Add(_f.CmpId, shift.ShfId, "2025-01-06", _f.NightCode, 0);
+            var schedule = new ShiftScheduleDM { CmpId = _f.CmpId, ScheStartDate = new DateTime(2025, 1, 6), ScheEndDate = new DateTime(2025, 1, 7),
+                                                 DtDelShiftSchedule = new[] { day }, DtInsShiftSchedule = new[] { new[] { day } } };
+            Assert.True(new ShiftScheduleDAL().Save(schedule).IsSucceed);
+            DataRow planned = new ShiftScheduleDAL().GetMonthlySchedule(schedule).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["SHFID"]) == shift.ShfId);
+            Assert.Equal(new[] { "4600", "5400" }, Values(planned, "WRCSTARTTIME", "WRCENDTIME"));
             Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES ('2025-01-06 22:30', ?, 1, ?, 'S')", 9000 + _f.CmpId, shin);
             Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES ('2025-01-07 06:00', ?, 1, ?, 'S')", 9000 + _f.CmpId, shin);
 
