@@ -52,7 +52,7 @@ BEGIN
     ['t_sys_device', 'RDR'], ['t_sys_device_dr', 'RDR'], ['t_sys_device_dr_rd', 'RDR'], ['sa_sys_building_floor', 'RDR'],
     ['t_sys_device_in', 'INP'], ['t_sys_device_out', 'OUT'],
     ['sa_opr_plan_blf', 'PLAN'], ['sa_opr_plan_blf_door', 'PLAN'], ['sa_opr_plan_blf_reader', 'PLAN'], ['sa_opr_plan_blf_input', 'PLAN'],
-    ['sa_opr_plan_blf_output', 'PLAN'], ['sa_opr_plan_blf_camera', 'PLAN']]
+    ['sa_opr_plan_blf_output', 'PLAN'], ['sa_opr_plan_blf_camera', 'PLAN'], ['sa_opt_icon', 'PLAN'], ['sa_opt_icon_image', 'PLAN']]
   LOOP
     EXECUTE format('CREATE TRIGGER %I AFTER INSERT OR UPDATE OR DELETE ON dbo.%I FOR EACH STATEMENT EXECUTE FUNCTION dbo.syncmeta_touch(%L)',
                    t[1] || '_syncmeta', t[1], t[2]);
