@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.ViewPro.Setting;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Milestone servers registered on their form (behind the video licence): saved to SA_VIDEO_DVR and config.xml,
+    // listed in the form's combo, deleted with the Delete tool.
+    [Collection("config.xml")]
+    public class VideoSettingTests : IClassFixture<EnterpriseFixture>
+    {
+        private static readonly BindingFlags Member = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Member | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+                PropertyInfo p = t.GetProperty(name, Member | BindingFlags.DeclaredOnly);
+                if (p != null) return (T)p.GetValue(owner, null);
+            }
+            return default(T);
+        }
+
+        // Message boxes are answered Yes where they ask, else closed.
+        private static Timer AnswerMessageBoxes()
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Button yes = AllControls(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                    if (yes != null) yes.PerformClick(); else box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Tool(Form form, string key)
+        {
+            string text = SysVariable.Localizer.GetLocalizedForm(key);
+            AllControls(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .First(i => i.Text == text || i.Name == key).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in AllControls(x)) yield return y;
+            }
+        }
+
+        private static void Enter(Form form, string name, string ip, string port)
+        {
+            Field<Control>(form, "tbxMileStoneServerName").Text = name;
+            Field<Control>(form, "mskIPAddress").Text = ip;
+            Field<Control>(form, "tbxIPPort").Text = port;
+            Field<Control>(form, "tbxLoginId").Text = "mon";
+            Field<Control>(form, "tbxPassword").Text = "monpw";
+            Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "cbxIsUse").Checked = true;
+            // The form saves a server only after its connection has been tested (here: no bridge answers).
+            Field<Infragistics.Win.Misc.UltraButton>(form, "btnConnectTest").PerformClick();
+        }
+
+        private static int Servers(string name)
+        {
+            return MonitoringRig.Count("SELECT COUNT(*) FROM SA_VIDEO_DVR WHERE MODELNAME = 'Milestone' AND DVRNAME = ?", name);
+        }
+
+        [Fact]
+        public void TwoMilestoneServersAreSavedListedAndDeleted()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string original = File.ReadAllText(SysConstant.Path.ConfigFile);
+            try
+            {
+                int[] listed = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegMileStoneServerForm { MenuId = "Menu_RegMileStoneServerSetting" })
+                    using (AnswerMessageBoxes())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Enter(form, "mon-ms-1", "127.000.000.001", "8081");
+                        Tool(form, "Tool_Save");
+                        Tool(form, "Tool_New");
+                        Enter(form, "mon-ms-2", "127.000.001.001", "8082");
+                        Tool(form, "Tool_Save");
+                        int afterSave = Field<UltraCombo>(form, "DataViewGridCombo").Rows.Count;
+                        Tool(form, "Tool_Delete");
+                        int afterDelete = Field<UltraCombo>(form, "DataViewGridCombo").Rows.Count;
+                        form.Close();
+                        return new[] { afterSave, afterDelete };
+                    }
+                });
+
+                Assert.Equal(new[] { 2, 1 }, listed);
+                Assert.Equal(1, Servers("mon-ms-1") + Servers("mon-ms-2"));
+                Assert.Equal(1, new XmlFileManager().GetChildElementList(SysConstant.Path.ConfigFile, "milestones").Count);
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ConfigFile, original);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR WHERE DVRNAME LIKE 'mon-ms-%'");
+            }
+        }
+    }
+}
