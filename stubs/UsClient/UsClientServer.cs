@@ -77,6 +77,9 @@ namespace UsClient
 
         public short Id { get; private set; }
 
+        /// <summary>Whether a client has suspended the polling of every loop.</summary>
+        public bool PollingSuspended { get { lock (this) return _suspended; } }
+
         public SimDevice Device(short loop, short device)
         {
             lock (_devices)

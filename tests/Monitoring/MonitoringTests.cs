@@ -151,8 +151,11 @@ namespace Jalrevio.Tests
                         grid.Selected.Rows.Add(door);
                         // What a right-click on the row records before its menu opens.
                         form.GetType().GetField("_gridActivated", Member).SetValue(form, true);
-                        Field<ContextMenuStrip>(form, "ctmDoorAction").Items[1].PerformClick();
+                        ContextMenuStrip menu = Field<ContextMenuStrip>(form, "ctmDoorAction");
+                        menu.Items[1].PerformClick();
                         WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        // The command runs on a worker that gives the menu back when it is done.
+                        WaitFor(() => menu.Items[0].Enabled);
                         form.Close();
                         return grid.Rows.Count;
                     }
@@ -177,6 +180,8 @@ namespace Jalrevio.Tests
                     {
                         form.Show();
                         WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        // The doors are opened by a worker that resumes the site's polling when it is done.
+                        WaitFor(() => !UsClientServer.Site(MonitoringRig.Site).PollingSuspended);
                         form.Close();
                         return true;
                     }
