@@ -8,6 +8,7 @@ using Jalrevio.Enterprise.Report;
 using Jalrevio.Enterprise.Report.AccessInfo;
 using Jalrevio.Enterprise.Report.Rest;
 using Jalrevio.Enterprise.Report.Setting;
+using Jalrevio.Enterprise.Report.Visitor;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
 using OleDbType = System.Data.OleDb.OleDbType;
@@ -154,6 +155,35 @@ namespace Jalrevio.Tests
             finally
             {
                 Execute("DELETE FROM AC_AUTH_LOGINOUT_LOG WHERE HOSTNAME = ?", host);
+            }
+        }
+
+        [Fact]
+        public void VisitorReportsListTheVisitsAndReservationsOfThePeriodWithTheirHost()
+        {
+            string name = "Vis" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            int vstId = NewId("SELECT COALESCE(MAX(VSTID), 0) + 1000 FROM V_VISIT_DETAIL");
+            int rsvId = NewId("SELECT COALESCE(MAX(RSVID), 0) + 1000 FROM V_VISIT_RESERVE");
+            Execute("INSERT INTO V_VISIT_DETAIL (VSTID, VSTNAME, VSTCMPNAME) VALUES (?, ?, 'Vendor Inc')", vstId, name);
+            Execute("INSERT INTO V_VISIT_HISTORY (VSTID, VSID, CHECKINDT, VSPURPOSE) VALUES (?, ?, ?, 'meeting')", vstId, vstId, new DateTime(2026, 12, 14, 9, 10, 0));
+            Execute("INSERT INTO V_VISIT_HISTORY (VSTID, VSID, CHECKINDT, VSPURPOSE) VALUES (?, ?, ?, 'later')", vstId, vstId + 1, new DateTime(2026, 12, 20, 9, 10, 0));
+            Execute("INSERT INTO V_VISIT_RESERVE (VSTID, RSVID, RSVNAME, RSVSTARTDT, VSPURPOSE) VALUES (?, ?, 'Visit', ?, 'audit')", vstId, rsvId, new DateTime(2026, 12, 14, 10, 0, 0));
+            try
+            {
+                string[] visits = Run<ReportVisitForm>("Menu_VisitReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
+                Assert.True(Shows(visits, name, "Vendor Inc", "meeting"));
+                Assert.False(Shows(visits, "later"));
+
+                // A reservation's rows are its visitor's (the document adds the visitor to the detail query).
+                string[] reserves = Run<ReportVisitForm>("Menu_ReserveReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
+                Assert.True(Shows(reserves, name, "Vendor Inc"));
+                Assert.True(Shows(reserves, "Visit", "audit"));
+            }
+            finally
+            {
+                Execute("DELETE FROM V_VISIT_RESERVE WHERE RSVID = ?", rsvId);
+                Execute("DELETE FROM V_VISIT_HISTORY WHERE VSTID = ?", vstId);
+                Execute("DELETE FROM V_VISIT_DETAIL WHERE VSTID = ?", vstId);
             }
         }
     }

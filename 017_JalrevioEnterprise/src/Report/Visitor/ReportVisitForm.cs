@@ -1,0 +1,167 @@
+namespace Jalrevio.Enterprise.Report.Visitor
+{
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+	using Jalrevio.Enterprise.Action;
+	using Jalrevio.Localization;
+
+	/// <summary>
+	/// Condition form of the visitor reports, which take a period and a visitor name: visits,
+	/// bad visitors and reservations. The menu the form is opened from (MenuId) names the report.
+	/// </summary>
+	public class ReportVisitForm : ReportViewer
+	{
+		private System.Windows.Forms.TableLayoutPanel tlpCondition;
+		private Jalrevio.Forms.StarControls.Titler titCondition;
+		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
+		private Infragistics.Win.Misc.UltraLabel lblStartDate;
+		private Infragistics.Win.Misc.UltraLabel lblEndDate;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteStartDate;
+		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteEndDate;
+		private Infragistics.Win.Misc.UltraLabel lblVisitorName;
+		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxVisitorName;
+
+		/// <summary>
+		/// Visits of the period (check-in) with the visitor, the type and the host. {0}: start,
+		/// {1}: end (yyyy-MM-dd HH:mm:ss), {2}: visitor name (LIKE, quotes doubled).
+		/// </summary>
+		private readonly string _selVisit =
+			"\r\nSELECT T.VSTTYPENAME, D.VSTNAME, D.VSTPHONEMOBILE, D.VSTEMAIL, D.VSTCMPNAME, H.VSSTARTDT, H.VSENDDT, H.CHECKINDT, H.CHECKOUTDT,\r\n       (SELECT MAX(CH.PSNNAME) FROM V_VISIT_CARDHOLDER VC, C_PSN_CARDHOLDER CH WHERE VC.PSNID = CH.PSNID AND VC.VSID = H.VSID) AS PSNNAME,\r\n       H.VSPURPOSE\r\nFROM V_VISIT_HISTORY H\r\n       INNER JOIN V_VISIT_DETAIL D ON H.VSTID = D.VSTID\r\n       LEFT OUTER JOIN V_VISIT_HEADER VH ON H.VSTID = VH.VSTID\r\n       LEFT OUTER JOIN V_VISIT_TYPE T ON VH.VSTTYPEID = T.VSTTYPEID\r\nWHERE H.CHECKINDT BETWEEN '{0}' AND '{1}'\r\nAND D.VSTNAME LIKE N'%{2}%'\r\nORDER BY H.CHECKINDT\r\n";
+
+		/// <summary>
+		/// Visitors registered as bad in the period.
+		/// </summary>
+		private readonly string _selBadVisitor =
+			"\r\nSELECT D.VSTNAME, D.VSTPHONEMOBILE, D.VSTEMAIL, D.VSTCMPNAME, D.VSTDEPNAME, D.VSTTITLENAME, D.VSTPOSNAME, D.VSTID, B.REGDT, B.UPDATEDT, B.REGREASON\r\nFROM V_VISIT_BAD B INNER JOIN V_VISIT_DETAIL D ON B.VSTID = D.VSTID\r\nWHERE B.REGDT BETWEEN '{0}' AND '{1}'\r\nAND D.VSTNAME LIKE N'%{2}%'\r\nORDER BY B.REGDT\r\n";
+
+		/// <summary>
+		/// Visitors with a reservation starting in the period, one row each (grouped by VSTID).
+		/// </summary>
+		private readonly string _selReserve =
+			"\r\nSELECT T.VSTTYPENAME, D.VSTNAME, D.VSTPHONEMOBILE, D.VSTEMAIL, D.VSTCMPNAME, D.VSTID, D.DESCRIPTION\r\nFROM V_VISIT_DETAIL D\r\n       LEFT OUTER JOIN V_VISIT_HEADER VH ON D.VSTID = VH.VSTID\r\n       LEFT OUTER JOIN V_VISIT_TYPE T ON VH.VSTTYPEID = T.VSTTYPEID\r\nWHERE D.VSTID IN (SELECT VSTID FROM V_VISIT_RESERVE WHERE RSVSTARTDT BETWEEN '{0}' AND '{1}')\r\nAND D.VSTNAME LIKE N'%{2}%'\r\nORDER BY D.VSTID\r\n";
+
+		/// <summary>
+		/// Reservations of the period: ReportReserve appends " AND VSTID = ..." per visitor, so no other
+		/// table of the FROM has a VSTID.
+		/// </summary>
+		private readonly string _selReserveDetail =
+			"\r\nSELECT R.RSVNAME, R.RSVSTARTDT, R.RSVENDDT,\r\n       (SELECT MIN(H.CHECKINDT) FROM V_VISIT_HISTORY H WHERE H.RSVID = R.RSVID) AS CHECKINDT,\r\n       (SELECT MAX(H.CHECKOUTDT) FROM V_VISIT_HISTORY H WHERE H.RSVID = R.RSVID) AS CHECKOUTDT,\r\n       (SELECT MAX(CH.PSNNAME) FROM V_RESERVE_CARDHOLDER RC, C_PSN_CARDHOLDER CH WHERE RC.PSNID = CH.PSNID AND RC.RSVID = R.RSVID) AS PSNNAME,\r\n       R.VSPURPOSE\r\nFROM V_VISIT_RESERVE R\r\nWHERE R.RSVSTARTDT BETWEEN '{0}' AND '{1}'\r\n";
+
+		public ReportVisitForm()
+		{
+			InitializeComponent();
+			dteStartDate.Value = DateTime.Today.AddDays(-7);
+			dteEndDate.Value = DateTime.Today;
+			this.ReportView += new ActionHandler(this.ReportVisitForm_ReportView);
+		}
+
+		private void ReportVisitForm_ReportView(ActionArgs e)
+		{
+			string start = Convert.ToDateTime(dteStartDate.Value).Date.ToString("yyyy-MM-dd HH:mm:ss");
+			string end = Convert.ToDateTime(dteEndDate.Value).Date.AddDays(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+			string name = tbxVisitorName.Text.Replace("'", "''");
+
+			BaseReportDocument brd;
+			switch (this.MenuId)
+			{
+				case "Menu_BadVisitorReport":
+					brd = new ReportBadVisitor(string.Format(_selBadVisitor, start, end, name));
+					break;
+				case "Menu_ReserveReport":
+					brd = new ReportReserve(string.Format(_selReserve, start, end, name), string.Format(_selReserveDetail, start, end));
+					break;
+				default:
+					brd = new ReportVisitDocument(string.Format(_selVisit, start, end, name));
+					break;
+			}
+
+			string menuId = this.MenuId;
+			View(brd);
+			this.MenuId = menuId;
+		}
+
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
+			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
+			this.lblStartDate.Text = localizer.GetLocalizedForm("Cmn_StartDate");
+			this.lblEndDate.Text = localizer.GetLocalizedForm("Cmn_EndDate");
+			this.lblVisitorName.Text = localizer.GetLocalizedForm("Cmn_VisitorName");
+		}
+
+		private void InitializeComponent()
+		{
+			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
+			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
+			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
+			this.lblStartDate = new Infragistics.Win.Misc.UltraLabel();
+			this.lblEndDate = new Infragistics.Win.Misc.UltraLabel();
+			this.dteStartDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+			this.dteEndDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+			this.lblVisitorName = new Infragistics.Win.Misc.UltraLabel();
+			this.tbxVisitorName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+			this._spltCtrl.Panel1.SuspendLayout();
+			this.tlpCondition.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// tlpCondition
+			// 
+			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
+			this.tlpCondition.ColumnCount = 5;
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
+			this.tlpCondition.Controls.Add(this.lblStartDate, 0, 1);
+			this.tlpCondition.Controls.Add(this.dteStartDate, 1, 1);
+			this.tlpCondition.Controls.Add(this.lblEndDate, 3, 1);
+			this.tlpCondition.Controls.Add(this.dteEndDate, 4, 1);
+			this.tlpCondition.Controls.Add(this.lblVisitorName, 0, 2);
+			this.tlpCondition.Controls.Add(this.tbxVisitorName, 1, 2);
+			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 3);
+			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
+			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
+			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tlpCondition.Name = "tlpCondition";
+			this.tlpCondition.RowCount = 4;
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
+			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.titCondition.Name = "titCondition";
+			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ttlReportPreview.Name = "ttlReportPreview";
+			this.lblStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblStartDate.Name = "lblStartDate";
+			this.lblEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblEndDate.Name = "lblEndDate";
+			this.dteStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dteStartDate.Name = "dteStartDate";
+			this.dteEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dteEndDate.Name = "dteEndDate";
+			this.lblVisitorName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblVisitorName.Name = "lblVisitorName";
+			this.tbxVisitorName.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tbxVisitorName.Name = "tbxVisitorName";
+			// 
+			// _spltCtrl
+			// 
+			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
+			this._spltCtrl.SplitterDistance = 118;
+			// 
+			// ReportVisitForm
+			// 
+			this.ClientSize = new System.Drawing.Size(1010, 700);
+			this.Name = "ReportVisitForm";
+			this.Text = "ReportVisitForm";
+			this._spltCtrl.Panel1.ResumeLayout(false);
+			this.tlpCondition.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+	}
+}
