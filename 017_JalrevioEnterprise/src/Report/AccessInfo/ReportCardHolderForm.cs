@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 	/// <summary>
 	/// Condition form of the cardholder reports, which take an employee number and a name:
-	/// access information, retired and suspended cardholders. The menu the form is opened from
+	/// access information, lifts by cardholder, retired and suspended cardholders. The menu the form is opened from
 	/// (MenuId) names the report.
 	/// </summary>
 	public class ReportCardHolderForm : ReportViewer
@@ -45,6 +45,18 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 		/// </summary>
 		private readonly string _joinRetire = "       INNER JOIN A_OM_RETIRE R ON A.PSNID = R.PSNID AND R.RETTYPE = {0}";
 
+		private readonly string _colLiftAccess = "PSNNO, B.PSCCARDNO, PSNNAME, CMPNAME, DEPNAME, G.LIFTGROUPNAME, AC.LIFTGROUPID, A.PSNID";
+
+		private readonly string _joinLiftAccess =
+			"       INNER JOIN C_PSN_CARDHOLDER_CARD B ON A.PSNID = B.PSNID\r\n       INNER JOIN AC_PSN_CARDHOLDER_CARD AC ON B.PSCID = AC.PSCID\r\n       INNER JOIN SA_LIFT_GROUP G ON AC.LIFTGROUPID = G.LIFTGROUPID";
+
+		/// <summary>
+		/// Floors of one lift group: ReportLiftAccessCardHolderDocument appends
+		/// " WHERE A.LIFTGROUPID = ...".
+		/// </summary>
+		private readonly string _selLiftAccessFloor =
+			"\r\nSELECT BD.BLDNAME, L.LIFTNAME, F.FLRNAME, T.TSCNAME\r\nFROM SA_LIFT_GROUP_OUTPUT A\r\n       INNER JOIN SA_LIFT L ON A.LIFTID = L.LIFTID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BF ON A.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\n       LEFT OUTER JOIN SA_LIFT_GROUP G ON A.LIFTGROUPID = G.LIFTGROUPID\r\n       LEFT OUTER JOIN SA_ACC_TIMESCHEDULEHEADER T ON G.TSCID = T.TSCID\r\n";
+
 		public ReportCardHolderForm()
 		{
 			InitializeComponent();
@@ -66,6 +78,10 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 				case "Menu_SuspendReport":
 					brd = new Jalrevio.Enterprise.Report.TimeAttendance.ReportSuspendDocument(
 						string.Format(_selCardHolder, no, name, string.Format(_joinRetire, 1), _colSuspend) + "ORDER BY PSNNO");
+					break;
+				case "Menu_LiftAccessCardHolderReport":
+					brd = new Jalrevio.Enterprise.Report.Lift.ReportLiftAccessCardHolderDocument(
+						string.Format(_selCardHolder, no, name, _joinLiftAccess, _colLiftAccess) + "ORDER BY A.PSNID, AC.LIFTGROUPID", _selLiftAccessFloor);
 					break;
 				default:
 					brd = new CardHolderReportDocument(

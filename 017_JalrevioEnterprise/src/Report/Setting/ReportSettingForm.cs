@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.Setting
 
 	/// <summary>
 	/// Condition form of the setting reports, which take only a name: holidays, time schedules,
-	/// DVR/cameras, break and meal times. The menu the form is opened from (MenuId) names the
+	/// DVR/cameras, lifts, break and meal times. The menu the form is opened from (MenuId) names the
 	/// report.
 	/// </summary>
 	public class ReportSettingForm : ReportViewer
@@ -44,6 +44,19 @@ namespace Jalrevio.Enterprise.Report.Setting
 		private readonly string _selMealTime =
 			"\r\nSELECT MELNAME, CMPNAME, MELTIMEMINWORK, MELTIMEMINCOMPULSORY, MELDESCRIPTION, MELID\r\nFROM A_BS_MEALTIME M LEFT OUTER JOIN C_PSN_COMPANY C ON M.CMPID = C.CMPID\r\nWHERE MELNAME LIKE N'%{0}%'\r\nORDER BY MELID\r\n";
 
+		/// <summary>
+		/// Floors of the lifts: ID is the building floor (the document's sub query takes it as BLFID).
+		/// </summary>
+		private readonly string _selLift =
+			"\r\nSELECT LF.BLFID AS ID, L.LIFTID, BD.BLDID, BD.BLDNAME, L.LIFTNAME, F.FLRID, F.FLRNAME, L.DESCRIPTION\r\nFROM SA_LIFT L\r\n       INNER JOIN SA_LIFT_FLOOR LF ON L.LIFTID = LF.LIFTID\r\n       INNER JOIN SA_SYS_BUILDING_FLOOR BF ON LF.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\nWHERE L.LIFTNAME LIKE N'%{0}%'\r\nORDER BY LF.BLFID, L.LIFTID\r\n";
+
+		/// <summary>
+		/// Cardholders of a lift floor: ReportCardHolderAccessLiftDocument appends
+		/// " WHERE AC.LIFTGROUPID IN (...)".
+		/// </summary>
+		private readonly string _selLiftCardHolder =
+			"\r\nSELECT A.PSNNO, B.PSCCARDNO, A.PSNNAME, C.CMPNAME, D.DEPNAME, T.TSCNAME\r\nFROM AC_PSN_CARDHOLDER_CARD AC\r\n       INNER JOIN C_PSN_CARDHOLDER_CARD B ON AC.PSCID = B.PSCID\r\n       INNER JOIN C_PSN_CARDHOLDER A ON B.PSNID = A.PSNID\r\n       LEFT OUTER JOIN C_PSN_COMPANY C ON A.CMPID = C.CMPID\r\n       LEFT OUTER JOIN C_PSN_DEPARTMENT D ON A.DEPID = D.DEPID\r\n       LEFT OUTER JOIN SA_LIFT_GROUP G ON AC.LIFTGROUPID = G.LIFTGROUPID\r\n       LEFT OUTER JOIN SA_ACC_TIMESCHEDULEHEADER T ON G.TSCID = T.TSCID\r\n";
+
 		public ReportSettingForm()
 		{
 			InitializeComponent();
@@ -68,6 +81,9 @@ namespace Jalrevio.Enterprise.Report.Setting
 					break;
 				case "Menu_MealTimeReport":
 					brd = new Jalrevio.Enterprise.Report.TimeAttendance.MealTimeReportDocument(string.Format(_selMealTime, name));
+					break;
+				case "Menu_CardHolderAccessLiftReport":
+					brd = new Jalrevio.Enterprise.Report.Lift.ReportCardHolderAccessLiftDocument(string.Format(_selLift, name), _selLiftCardHolder);
 					break;
 				default:
 					brd = new HolidayReportFormDocument(string.Format(_selHoliday, name));
