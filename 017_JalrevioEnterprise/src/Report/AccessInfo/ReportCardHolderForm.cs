@@ -8,7 +8,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 	/// <summary>
 	/// Condition form of the cardholder reports, which take an employee number and a name:
-	/// access information, lifts by cardholder, retired and suspended cardholders. The menu the form is opened from
+	/// access information, lifts by cardholder, card prints, retired and suspended
+	/// cardholders. The menu the form is opened from
 	/// (MenuId) names the report.
 	/// </summary>
 	public class ReportCardHolderForm : ReportViewer
@@ -57,6 +58,16 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 		private readonly string _selLiftAccessFloor =
 			"\r\nSELECT BD.BLDNAME, L.LIFTNAME, F.FLRNAME, T.TSCNAME\r\nFROM SA_LIFT_GROUP_OUTPUT A\r\n       INNER JOIN SA_LIFT L ON A.LIFTID = L.LIFTID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BF ON A.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\n       LEFT OUTER JOIN SA_LIFT_GROUP G ON A.LIFTGROUPID = G.LIFTGROUPID\r\n       LEFT OUTER JOIN SA_ACC_TIMESCHEDULEHEADER T ON G.TSCID = T.TSCID\r\n";
 
+		private readonly string _colCardPrint = "A.PSNID, PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME,\r\n       COALESCE((SELECT SUM(PRTPUBLISHSEQ) FROM B_PSN_PRT WHERE PSNID = A.PSNID AND ADDYN = 'Y'), 0) AS PRINTSEQ,\r\n       COALESCE((SELECT MAXPRINT FROM B_PRT_MAXCOUNT WHERE CMPID = A.CMPID), 0) AS MAXCOUNT";
+
+		private readonly string _joinCardPrint = "       INNER JOIN (SELECT DISTINCT PSNID FROM B_PSN_PRT) PRT ON A.PSNID = PRT.PSNID";
+
+		/// <summary>
+		/// Card prints of one cardholder: ReportCardDocument appends " AND A.PSNID = ... ORDER BY".
+		/// </summary>
+		private readonly string _selCardPrintDetail =
+			"\r\nSELECT H.DESIGNNAME, A.PRTPUBLISHSEQ, A.PRTDATE, CASE WHEN A.RESETDATE IS NULL THEN 'N' ELSE 'Y' END AS RESETYN, A.RESETDATE\r\nFROM B_PSN_PRT A LEFT OUTER JOIN B_CARD_DESIGN_HEADER H ON A.DESIGNID = H.DESIGNID\r\nWHERE 1 = 1\r\n";
+
 		public ReportCardHolderForm()
 		{
 			InitializeComponent();
@@ -82,6 +93,10 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 				case "Menu_LiftAccessCardHolderReport":
 					brd = new Jalrevio.Enterprise.Report.Lift.ReportLiftAccessCardHolderDocument(
 						string.Format(_selCardHolder, no, name, _joinLiftAccess, _colLiftAccess) + "ORDER BY A.PSNID, AC.LIFTGROUPID", _selLiftAccessFloor);
+					break;
+				case "Menu_ReportCardPublishSolo":
+					brd = new Jalrevio.Enterprise.Report.CARDS.ReportCardDocument(
+						string.Format(_selCardHolder, no, name, _joinCardPrint, _colCardPrint) + "ORDER BY A.PSNID", _selCardPrintDetail);
 					break;
 				default:
 					brd = new CardHolderReportDocument(
