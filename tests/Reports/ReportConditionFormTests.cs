@@ -8,6 +8,7 @@ using Jalrevio.Enterprise.Report;
 using Jalrevio.Enterprise.Report.AccessInfo;
 using Jalrevio.Enterprise.Report.Rest;
 using Jalrevio.Enterprise.Report.Setting;
+using Jalrevio.Enterprise.Report.TimeAttendance;
 using Jalrevio.Enterprise.Report.Visitor;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -184,6 +185,28 @@ namespace Jalrevio.Tests
                 Execute("DELETE FROM V_VISIT_RESERVE WHERE RSVID = ?", rsvId);
                 Execute("DELETE FROM V_VISIT_HISTORY WHERE VSTID = ?", vstId);
                 Execute("DELETE FROM V_VISIT_DETAIL WHERE VSTID = ?", vstId);
+            }
+        }
+
+        [Fact]
+        public void AttendanceReportListsTheDailyClosingResultsOfThePeriodPerPerson()
+        {
+            string name = "Att" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            Execute("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME) VALUES (?, ?)", name, name);
+            int psnId = NewId("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER");
+            Execute("INSERT INTO A_CC_DAILY (PSNID, CCDDATE, PCDIDSEQ, CCDTIMESTART, CCDTIMEEND, CCDREGULAR) VALUES (?, ?, 1, '0855', '1805', '0800')", psnId, new DateTime(2026, 12, 14));
+            Execute("INSERT INTO A_CC_DAILY (PSNID, CCDDATE, PCDIDSEQ, CCDTIMESTART, CCDTIMEEND, CCDREGULAR) VALUES (?, ?, 1, '0930', '1700', '0730')", psnId, new DateTime(2026, 12, 20));
+            try
+            {
+                string[] lines = Run<ReportAttendanceForm>("Menu_AttReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxEmpName", name);
+                Assert.True(Shows(lines, name, name));
+                Assert.True(Shows(lines, "0855", "1805", "0800"));
+                Assert.False(Shows(lines, "0930"));
+            }
+            finally
+            {
+                Execute("DELETE FROM A_CC_DAILY WHERE PSNID = ?", psnId);
+                Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = ?", psnId);
             }
         }
     }
