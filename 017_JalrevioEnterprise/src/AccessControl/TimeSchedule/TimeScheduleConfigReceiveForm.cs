@@ -1,7 +1,8 @@
 // The time schedules read back from a controller. Two uses:
 // - SetTimeScheduleForm's receive: a dialog listing the schedules the controller answered
 //   (RecvTimescheduleData: IndexNo and TS per schedule); OK files them as the schedules of those
-//   indexes (the TS text holds one two-digit time code per weekday, Sunday first).
+//   indexes. The TS text is what the send writes: the time zones (5 x HHMMHHMM) of the holiday
+//   code, then of Sunday .. Saturday; a day takes the time code whose zones are the same.
 // - the sync screen (SyncInfoDeviceForm): the received files ts_day.db, ts.db and ts_holiday.db
 //   of a controller read into tables shaped like DataSyncDAL's time code / time schedule /
 //   holiday queries, with the names taken from the database.
@@ -64,24 +65,33 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			table.Columns.Add("INDEXNO", typeof(int));
 			table.Columns.Add("DOW", typeof(string));
 			table.Columns.Add("TCDID", typeof(int));
+			const int Block = 40;
+			Dictionary<string, int> codeOfZones = new Dictionary<string, int>();
+			foreach (DataRow zones in new TimeScheduleDAL().GetTimezoneData().Rows)
+				if (!codeOfZones.ContainsKey(Func.ConvStr(zones["TIMEZONE"])))
+					codeOfZones.Add(Func.ConvStr(zones["TIMEZONE"]), Func.ConvInt(zones["TCDID"]));
 			for (int i = 0; i < _received.TSData.Count && i < _received.TscIdArr.Count && i < _count; i++)
 			{
 				string ts = Func.ConvStr(_received.TSData[i]);
 				int index = Func.ConvInt(_received.TscIdArr[i]);
-				for (int day = 0; day < 7 && ts.Length >= day * 2 + 2; day++)
-					table.Rows.Add(index, (day + 1).ToString("00"), Func.ConvInt(ts.Substring(day * 2, 2)));
+				for (int day = 0; day < 7 && ts.Length >= (day + 2) * Block; day++)
+				{
+					int tcdid;
+					codeOfZones.TryGetValue(ts.Substring((day + 1) * Block, Block), out tcdid);
+					table.Rows.Add(index, (day + 1).ToString("00"), tcdid);
+				}
 			}
 			return table;
 		}
 
-		/// <summary>Files each received schedule under its index (a new schedule is named after its index).</summary>
+		/// <summary>Files each received schedule under its index (a schedule not yet known is named after its index).</summary>
 		private void Ok_Click(object sender, EventArgs e)
 		{
 			TimeScheduleDAL dal = new TimeScheduleDAL();
 			DataTable rows = (DataTable)_grid.DataSource;
-			List<int> known = new List<int>();
-			foreach (object id in dal.GetTimeScheduleId())
-				known.Add(Convert.ToInt32(id));
+			Dictionary<int, string> known = new Dictionary<int, string>();
+			foreach (DataRow schedule in dal.GetTimeSchedule().Rows)
+				known[Func.ConvInt(schedule["TSCID"])] = Func.ConvStr(schedule["TSCNAME"]);
 
 			Dictionary<int, DataTable> schedules = new Dictionary<int, DataTable>();
 			foreach (DataRow row in rows.Rows)
@@ -101,7 +111,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			{
 				TimeScheduleDM dm = new TimeScheduleDM();
 				dm.TscId = schedule.Key;
-				dm.TscName = "TS" + schedule.Key.ToString("00");
+				dm.TscName = known.ContainsKey(schedule.Key) ? known[schedule.Key] : "TS" + schedule.Key.ToString("00");
 				dm.Description = string.Empty;
 				dm.TscInfo = schedule.Value;
 				DataTable holidays = new DataTable();
@@ -109,7 +119,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				holidays.Columns.Add("TCDID", typeof(int));
 				holidays.Columns.Add("HOLGRPID", typeof(int));
 				dm.HolMInfo = holidays;
-				dm.UpdateSaveKey(known.Contains(schedule.Key) ? schedule.Key : 0);
+				dm.UpdateSaveKey(known.ContainsKey(schedule.Key) ? schedule.Key : 0);
 				Jalrevio.Enterprise.Action.ActionResult result = dal.Save(dm);
 				if (!result.IsSucceed)
 				{
