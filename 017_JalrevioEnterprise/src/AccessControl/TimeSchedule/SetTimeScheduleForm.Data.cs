@@ -169,8 +169,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			_errCnt = 0;
 			List<LocalizableStarMessage> messages = SendTimeSchedule(new List<LocalizableStarMessage>());
 			ActionResult result = new ActionResult(_errCnt == 0 && _sucCnt > 0 ? "Info_ConfigSend_Succeed" : "Err_ConfigSend_Failed");
+			result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
 			result.Message.AddMessagePiece("@@Value1", deviceCommDM.DeviceNm);
 			result.Message.AddMessagePiece("@@Value2", Func.ConvStr(_tscId));
+			result.Message.AddMessagePiece("@@Value3", SysVariable.Localizer.GetLocalizedForm("Cmn_TimeSchedule"));
 			result.CopyLogMessage(messages);
 			return result;
 		}
