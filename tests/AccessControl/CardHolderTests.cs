@@ -99,6 +99,7 @@ namespace Jalrevio.Tests
             {
                 using (var form = new RegCardHolderForm())
                 {
+                    form.Localize(SysVariable.Localizer);
                     EnterPerson(form, number, "Alice Kim");
                     EnterCard(form, first);
                     EnterCard(form, second);
