@@ -36,14 +36,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			btnCardAdd.Click += new EventHandler(btnCardAdd_Click);
 			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
 
-			// The door and floor lists' columns (building, floor, time schedule) that Localize names.
-			lvAcgAvailibleDoorList.SubItemColumns.Add("BLDNAME");
-			lvAcgAvailibleDoorList.SubItemColumns.Add("FLRNAME");
-			lvDoorList.SubItemColumns.Add("BLDNAME");
-			lvDoorList.SubItemColumns.Add("FLRNAME");
-			lvDoorList.SubItemColumns.Add("TSCNAME");
-			elvColumn0 = lvElevatorList.SubItemColumns.Add("FLOOR");
-			elvColumn = lvElevatorList.SubItemColumns.Add("TSCNAME");
 			dgridCardInfo.DataSource = NewCardTable();
 			FillCmbAccessGroupList(_cmpid);
 		}
