@@ -37,6 +37,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
 
 			dgridCardInfo.DataSource = NewCardTable();
+			// A card being entered is issued today; its validity, when used, starts from today.
+			datePscIssueDate.Value = DateTime.Today;
+			dateStartDate.Value = DateTime.Today;
+			dateEndDate.Value = DateTime.Today;
 			FillCmbAccessGroupList(_cmpid);
 		}
 
