@@ -156,9 +156,12 @@ namespace Jalrevio.Tests
                     EnterCard(form, NewCardNo());
                     Assert.Equal(0, CardRows(form));
 
-                    Field<UltraDateTimeEditor>(form, "dateEndDate").Value = DateTime.Today.AddDays(30);
+                    Field<UltraDateTimeEditor>(form, "dateStartDate").Value = DateTime.Today;
                     EnterCard(form, "4294967295");
                     Assert.Equal(1, CardRows(form));
+                    // A one-day validity with no times lasts the whole day.
+                    DataRow card = ((DataTable)Field<UltraGrid>(form, "dgridCardInfo").DataSource).Rows[0];
+                    Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddMinutes(23 * 60 + 59) }, new[] { (DateTime)card["PSCSTARTDATE"], (DateTime)card["PSCENDDATE"] });
                     Assert.Equal(5, messages.Count);
                     return 0;
                 }

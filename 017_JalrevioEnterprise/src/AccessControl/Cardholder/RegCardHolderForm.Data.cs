@@ -180,8 +180,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			card["PSCAVAILABLE"] = cbxAvailable.Checked;
 			if (cbxAvailable.Checked)
 			{
-				card["PSCSTARTDATE"] = Convert.ToDateTime(dateStartDate.Value).Date;
-				card["PSCENDDATE"] = Convert.ToDateTime(dateEndDate.Value).Date;
+				// A validity without times runs from the start of its first day to the end of its last.
+				card["PSCSTARTDATE"] = Convert.ToDateTime(dateStartDate.Value).Date + TimeOf(tbxStartTime.Text, TimeSpan.Zero);
+				card["PSCENDDATE"] = Convert.ToDateTime(dateEndDate.Value).Date + TimeOf(tbxEndTime.Text, new TimeSpan(23, 59, 0));
+				card["PSCSTARTTIME"] = ((DateTime)card["PSCSTARTDATE"]).ToString("HH:mm");
+				card["PSCENDTIME"] = ((DateTime)card["PSCENDDATE"]).ToString("HH:mm");
 			}
 			card["PSCLOSS"] = cbxLoss.Checked;
 			if (cbxLoss.Checked && dateLossDate.Value != null)
@@ -195,6 +198,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(_psnid);
 			tbxCardNo.Text = string.Empty;
+		}
+
+		/// <summary>The "HH:mm" of a time editor, or the default when it is left blank.</summary>
+		private static TimeSpan TimeOf(string text, TimeSpan blank)
+		{
+			TimeSpan time;
+			return TimeSpan.TryParse(Func.ConvStr(text).Replace("_", "").Trim(), out time) && text.IndexOf('_') < 0 ? time : blank;
 		}
 
 		/// <summary>The selected card leaves the grid; a stored card is deleted from the database.</summary>
