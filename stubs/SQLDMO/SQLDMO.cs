@@ -4,11 +4,12 @@
 // list per server name: jobs added through one connection are seen, read back and removed through any
 // later connection to the same server. Collections are 1-based as in SQL-DMO and take an index or a name.
 // The agent is a timer of this process: while the program runs, it runs the T-SQL steps of the jobs applied to a
-// target server at their daily start time, on the step's database through System.Data.OleDb.
+// target server at their start time (daily, weekly, monthly), on the step's database through System.Data.OleDb.
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace SQLDMO
@@ -99,11 +100,28 @@ namespace SQLDMO
                 {
                     Schedule s = job.JobSchedules.Item(k).Schedule;
                     int today = int.Parse(now.ToString("yyyyMMdd"));
-                    if (s.FrequencyType != SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Daily || today < s.ActiveStartDate || today > s.ActiveEndDate) continue;
+                    if (today < s.ActiveStartDate || today > s.ActiveEndDate || !RunsOn(s, now.Date)) continue;
                     DateTime at = now.Date.AddHours(s.ActiveStartTimeOfDay / 10000).AddMinutes(s.ActiveStartTimeOfDay / 100 % 100).AddSeconds(s.ActiveStartTimeOfDay % 100);
                     if (at > from && at <= now) RunSteps(job);
                 }
             }
+        }
+
+        // Daily: every FrequencyInterval days from the start date; weekly: the days of the FrequencyInterval bits
+        // (1 Sunday .. 64 Saturday); monthly: the FrequencyInterval-th day of the month.
+        private static bool RunsOn(Schedule s, DateTime day)
+        {
+            switch (s.FrequencyType)
+            {
+                case SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Daily:
+                    DateTime start = DateTime.ParseExact(s.ActiveStartDate.ToString(), "yyyyMMdd", null);
+                    return (day - start).Days % Math.Max(1, s.FrequencyInterval) == 0;
+                case SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Weekly:
+                    return (s.FrequencyInterval & (1 << (int)day.DayOfWeek)) != 0;
+                case SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Monthly:
+                    return day.Day == s.FrequencyInterval;
+            }
+            return false;
         }
 
         private void RunSteps(Job job)
@@ -116,11 +134,18 @@ namespace SQLDMO
                 {
                     string cs = string.Format("Provider=SQLOLEDB;Data Source={0};Initial Catalog={1};User Id={2};Password={3}", _server, step.DatabaseName, _login, _password);
                     using (var con = new OleDbConnection(cs))
-                    using (var cmd = new OleDbCommand(step.Command, con))
                     {
                         con.Open();
-                        cmd.CommandTimeout = 0;
-                        cmd.ExecuteNonQuery();
+                        // The agent sends the step batch by batch, split at its GO lines.
+                        foreach (string batch in Regex.Split(step.Command, @"^\s*GO\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline))
+                        {
+                            if (batch.Trim().Length == 0) continue;
+                            using (var cmd = new OleDbCommand(batch, con))
+                            {
+                                cmd.CommandTimeout = 0;
+                                cmd.ExecuteNonQuery();
+                            }
+                        }
                     }
                 }
                 catch (Exception)

@@ -13,6 +13,7 @@ namespace System.Data.OleDb
         private const RegexOptions Opt = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         private static readonly Regex Backup = new Regex(@"^\s*BACKUP\s+DATABASE\s+\[?(?<db>(?:[^\]]|\]\])+?)\]?\s+TO\s+DISK\s*=\s*N?'(?<file>(?:[^']|'')*)'", Opt);
         private static readonly Regex Restore = new Regex(@"RESTORE\s+DATABASE\s+\[?(?<db>(?:[^\]]|\]\])+?)\]?\s+FROM\s+DISK\s*=\s*N?'(?<file>(?:[^']|'')*)'", Opt);
+        private static readonly Regex DeclaredFile = new Regex(@"^\s*DECLARE\s+@(?<v>\w+)\s+\w+(\s*\(\s*\d+\s*\))?\s+SET\s+@\k<v>\s*=\s*(?<set>[^\r\n]+?)\s*[\r\n]+\s*(?<rest>(BACKUP|RESTORE)\s.+)$", Opt);
         private static readonly Regex FixedDrives = new Regex(@"^\s*EXEC(UTE)?\s+(master\.\.)?xp_fixeddrives\s*$", Opt);
         private static readonly Regex DirTree = new Regex(@"^\s*(?<temp>CREATE\s+TABLE\s+#\w+.*?INSERT\s+#\w+\s+)?EXEC(UTE)?\s+(master\.\.)?xp_dirtree\s+N?'(?<path>(?:[^']|'')*)'(\s*,\s*(?<depth>\d+))?(\s*,\s*(?<files>\d+))?", Opt);
         private static readonly Regex FileExist = new Regex(@"^\s*EXEC(UTE)?\s+(master\.\.)?xp_fileexist\s+N?'(?<path>(?:[^']|'')*)'\s*$", Opt);
@@ -24,6 +25,14 @@ namespace System.Data.OleDb
                 && text.IndexOf("RESTORE", StringComparison.OrdinalIgnoreCase) < 0)
                 return null;
             Match m;
+            // DECLARE @dir ... SET @dir = expr BACKUP DATABASE .. TO DISK = @dir (the scheduled backup's step): the file named by expr.
+            if ((m = DeclaredFile.Match(text)).Success)
+            {
+                string file;
+                using (var c = new OleDbCommand("SELECT " + m.Groups["set"].Value, cmd.Connection))
+                    file = Convert.ToString(c.ExecuteScalar());
+                text = Regex.Replace(m.Groups["rest"].Value, "@" + m.Groups["v"].Value + @"\b", "N'" + file.Replace("'", "''").Replace("$", "$$") + "'", RegexOptions.IgnoreCase);
+            }
             if ((m = Backup.Match(text)).Success)
                 return RunTool(cmd, "pg_dump", "-Fc -f " + Quote(LocalPath(Unescape(m, "file"))), Unescape(m, "db"));
             if ((m = Restore.Match(text)).Success)
@@ -36,7 +45,18 @@ namespace System.Data.OleDb
                     c.ExecuteScalar();
                 }
                 NpgsqlConnection.ClearAllPools();
-                return RunTool(cmd, "pg_restore", "--clean --if-exists --no-owner -d " + Quote(db) + " " + Quote(LocalPath(Unescape(m, "file"))), null);
+                // The program's login owns no table (it is granted their use), so the tables are emptied and the
+                // backup's rows loaded into them.
+                NpgsqlConnectionStringBuilder cs = OleDbConnection.MapConnectionString(cmd.Connection.ConnectionString);
+                cs.Database = db;
+                using (var target = new NpgsqlConnection(cs.ConnectionString))
+                using (var c = new NpgsqlCommand("DO $$ DECLARE t text; BEGIN SELECT string_agg(format('%I.%I', schemaname, tablename), ', ') INTO t FROM pg_tables "
+                                                 + "WHERE schemaname NOT IN ('pg_catalog', 'information_schema'); IF t IS NOT NULL THEN EXECUTE 'TRUNCATE ' || t || ' CASCADE'; END IF; END $$", target))
+                {
+                    target.Open();
+                    c.ExecuteNonQuery();
+                }
+                return RunTool(cmd, "pg_restore", "--data-only --no-owner -d " + Quote(db) + " " + Quote(LocalPath(Unescape(m, "file"))), null);
             }
             if (FixedDrives.IsMatch(text))
             {
