@@ -631,14 +631,6 @@ namespace Jalrevio.Enterprise.Tool.Notification
 
         #region [ Methods ]
 
-        [DllImport("kernel32")]
-        private static extern bool WritePrivateProfileString(string appName, string keyName, string value, string PATH_FILE);
-
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string appName, string keyName,
-                                                    string lpDefault,
-                                                    StringBuilder returnedString, int size, string PATH_FILE);
-
         /// <summary>
         /// Marks the fields that ValidateForSave requires when their section is on. The passwords
         /// are left unmarked because they are not checked.

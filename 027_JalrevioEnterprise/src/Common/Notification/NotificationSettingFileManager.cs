@@ -3,6 +3,7 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using static Jalrevio.Functions.Kernel;
 
 namespace Jalrevio.Enterprise.Common.Notification
 {
@@ -17,14 +18,6 @@ namespace Jalrevio.Enterprise.Common.Notification
 		/// for saves to persist.
 		/// </summary>
 		readonly string PATH_FILE = string.Format(@"{0}\{1}", System.Windows.Forms.Application.StartupPath, "smscli.ini");
-		#region 윈도우 API
-		[DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-		static extern bool WritePrivateProfileString(string appName, string keyName, string value, string PATH_FILE);
-
-		[DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-		static extern int GetPrivateProfileString(string appName, string keyName, string lpDefault,
-							StringBuilder returnedString, int size, string PATH_FILE);
-		#endregion
 		/// <summary>
 		/// EmailSms 셋팅을 읽어옵니다.
 		/// </summary>
