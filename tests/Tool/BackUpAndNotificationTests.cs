@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Common.Notification;
+using Jalrevio.Enterprise.Tool.Database.BackUp;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    [Collection("config.xml")]
+    public class BackUpAndNotificationTests : IClassFixture<EnterpriseFixture>
+    {
+        // What the backup form's Backup and Restore buttons run: a row added after the backup is gone once it is restored.
+        [Fact]
+        public void ARestoreBringsTheDatabaseBackToItsBackup()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jv-tool-test.bak");
+            File.Delete(file);
+            var dal = new BackUpDAL();
+            try
+            {
+                Assert.True(dal.BackUp(SysEnv.Database.DBName, file));
+                Assert.True(dal.IsExist_File(file));
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG, DESCRIPTION) VALUES (1, 'after_backup', 0, 1, '')");
+
+                Assert.True(dal.Restore(SysEnv.Database.DBName, file));
+
+                Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_AUTH_ROLE WHERE ROLEID = 'after_backup'")));
+                Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_AUTH_ROLE WHERE ROLEID = 'admin'")));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // The notification sender's settings, written to smscli.ini beside the program, read back (passwords encrypted).
+        [Fact]
+        public void NotificationSettingsAreSavedAndReadBack()
+        {
+            // The file the program ships beside itself (the build's copy).
+            string file = Path.Combine(Application.StartupPath, "smscli.ini");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "smscli.ini"), file, true);
+            var manager = new NotificationSettingFileManager();
+            var setting = new NotificationSettingDM();
+            setting.SetMailSetting(true, "127.0.0.1", 2525, "ops@example.org", "secret1");
+            setting.SetSmsSetting(false, true, "01011112222", "127.0.0.1", 7000, "sms", "secret2", true, false, true);
+            try
+            {
+                Assert.True(manager.WriteEmailSmsSetting(setting));
+                Assert.DoesNotContain("secret1", File.ReadAllText(file));
+
+                NotificationSettingDM read = manager.ReadEmailSmsSetting().Value;
+
+                Assert.True(read.UseMail);
+                Assert.Equal("127.0.0.1", read.SmtpHost);
+                Assert.Equal(2525, read.SmtpPort);
+                Assert.Equal("ops@example.org", read.MailAddress);
+                Assert.Equal("secret1", read.MailPassword);
+                Assert.Equal("01011112222", read.PhoneNumber);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
