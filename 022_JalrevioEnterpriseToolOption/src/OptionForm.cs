@@ -51,7 +51,9 @@ namespace Jalrevio.Enterprise.Tool.Option
                 page.Dock = DockStyle.Fill;
                 page.Visible = false;
                 _pnlPage.Controls.Add(page);
-                _lstPages.Items.Add(page.Text.Length > 0 ? page.Text : page.Name);
+                // A page's localized title (its ttlTitle) names it in the list.
+                Control[] title = page.Controls.Find("ttlTitle", true);
+                _lstPages.Items.Add(title.Length > 0 && title[0].Text.Length > 0 ? title[0].Text : page.Text.Length > 0 ? page.Text : page.Name);
             }
             _lstPages.SelectedIndexChanged += delegate { ShowPage(_lstPages.SelectedIndex); };
             _pnlPage.Dock = DockStyle.Fill;
