@@ -4186,9 +4186,9 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('DoorOption', 'MapUse', '1', 2, 'Used', 'Used'),
 ('DoorOption', 'TimeScheduleUse', '0', 1, 'Not used', 'Not used'),
 ('DoorOption', 'TimeScheduleUse', '1', 2, 'Used', 'Used'),
-('DoorOption', 'DoorOperationType', '1', 1, 'Normal', 'Normal'),
-('DoorOption', 'DoorOperationType', '2', 2, 'Always open', 'Always open'),
-('DoorOption', 'DoorOperationType', '3', 3, 'Always locked', 'Always locked'),
+('DoorOption', 'DoorOperationType', '0', 1, 'Normal', 'Normal'),
+('DoorOption', 'DoorOperationType', '1', 2, 'Always open', 'Always open'),
+('DoorOption', 'DoorOperationType', '2', 3, 'Always locked', 'Always locked'),
 ('InputOption', 'TimeScheduleUse', '0', 1, 'Not used', 'Not used'),
 ('InputOption', 'TimeScheduleUse', '1', 2, 'Used', 'Used'),
 ('InputOption', 'SignalType', '0', 1, 'Normally open', 'Normally open'),
@@ -4277,6 +4277,19 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('WSDayOption', 'DayCode', '5', 5, 'Thursday', 'Thursday'),
 ('WSDayOption', 'DayCode', '6', 6, 'Friday', 'Friday'),
 ('WSDayOption', 'DayCode', '7', 7, 'Saturday', 'Saturday');
+-- Door open times in seconds (RegDoorForm's seconds lists, DeviceProtocol.GetProtocolList)
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('OutputOperationTime', '0', 0, '0', '0'),
+('OutputOperationTime', '1', 1, '1', '1'),
+('OutputOperationTime', '2', 2, '2', '2'),
+('OutputOperationTime', '3', 3, '3', '3'),
+('OutputOperationTime', '4', 4, '4', '4'),
+('OutputOperationTime', '5', 5, '5', '5'),
+('OutputOperationTime', '6', 6, '6', '6'),
+('OutputOperationTime', '7', 7, '7', '7'),
+('OutputOperationTime', '8', 8, '8', '8'),
+('OutputOperationTime', '9', 9, '9', '9'),
+('OutputOperationTime', '10', 10, '10', '10');
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, '_Qst_Area_Delete_Relation', 3, 'The area is in use. Delete it with its related data?', 'The area is in use. Delete it with its related data?'),
 (1, '_Qst_Department_Delete_Relation', 3, 'The department is in use. Delete it with its related data?', 'The department is in use. Delete it with its related data?'),

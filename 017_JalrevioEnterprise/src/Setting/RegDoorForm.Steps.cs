@@ -101,9 +101,18 @@ namespace Jalrevio.Enterprise.Setting
             InitializeControl();
         }
 
-        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded.</summary>
+        /// <summary>Prepares the doors of the controller's model and door count (DeviceSelection_Default), then shows
+        /// the doors and readers stored for it: the first door found is loaded.</summary>
         private void FillDeviceDoorReader(int deviceIDX)
         {
+            DataTable device = new RegDeviceDAL().GetDeviceList(deviceIDX);
+            if (device.Rows.Count > 0)
+            {
+                ucmb_DeviceSection.Value = Func.ConvStr(device.Rows[0]["DEVICESECTION"]);
+                ucmb_DeviceType.Value = Func.ConvStr(device.Rows[0]["DEVICETYPE"]);
+                unumDoorType.Value = Func.ConvInt(device.Rows[0]["DOORTYPE"]);
+                if (ucmb_DeviceType.SelectedItem != null) DeviceSelection_Default(deviceIDX);
+            }
             DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
             if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
                 FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
