@@ -1817,7 +1817,7 @@ CREATE TABLE T_SYS_DEVICE_DR (
   ICNGROUPID integer,
   DOORNO integer,
   REFINPUTNO integer,
-  REFOUTPUTNO citext,
+  REFOUTPUTNO integer,
   INREADER integer,
   OUTREADER integer,
   DESCRIPTION citext,

@@ -612,6 +612,7 @@ namespace Jalrevio.Enterprise.Setting
             ControlData.MakeSiteCombo(this.cmbSiteName);
             ControlData.MakeLoopCombo(this.cmbLoopName, "%");
             ControlData.MakeDeviceCombo(this.cmbDeviceName, "%", "%");
+            ControlData.MakeDeviceDataCombo(DataViewGridCombo, new Jalrevio.Enterprise.Functions.Control.GridComboDAL().GetDeviceCombo());
 
 
             ControlData.MakeBuildingFloorCombo(this.cmbBuildingFloor1);

@@ -115,7 +115,10 @@ namespace Jalrevio.Enterprise.Setting
             }
             DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
             if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
+            {
+                DataViewGridCombo.Value = deviceIDX;
                 FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
+            }
         }
 
         /// <summary>Doors 2 to 4 take part once they are named: the entrance reader is then switched on.</summary>
