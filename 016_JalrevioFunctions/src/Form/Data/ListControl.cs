@@ -23,7 +23,7 @@ namespace Jalrevio.Functions.Form.Data
             //將欄位(TEXT) 的值，都指定為 Empty
             newRow["TEXT"] = string.Empty;
             //將欄位(VALUE) 的值，指定為 nullItemValue
-            newRow["VALUE"] = nullItemValue;
+            newRow["VALUE"] = nullItemValue ?? DBNull.Value;
 
             // The KEY column is optional in the table; it is filled only when a key is given and
             // the column exists, so tables without it still work.
