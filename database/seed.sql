@@ -4277,6 +4277,13 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('WSDayOption', 'DayCode', '5', 5, 'Thursday', 'Thursday'),
 ('WSDayOption', 'DayCode', '6', 6, 'Friday', 'Friday'),
 ('WSDayOption', 'DayCode', '7', 7, 'Saturday', 'Saturday');
+
+-- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES
+('OUTPUTOPERATIONTIME', 1, 1, '1 sec', '1 sec'),
+('OUTPUTOPERATIONTIME', 3, 2, '3 sec', '3 sec'),
+('OUTPUTOPERATIONTIME', 5, 3, '5 sec', '5 sec'),
+('OUTPUTOPERATIONTIME', 10, 4, '10 sec', '10 sec');
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, '_Qst_Area_Delete_Relation', 3, 'The area is in use. Delete it with its related data?', 'The area is in use. Delete it with its related data?'),
 (1, '_Qst_Department_Delete_Relation', 3, 'The department is in use. Delete it with its related data?', 'The department is in use. Delete it with its related data?'),

@@ -70,11 +70,13 @@ namespace Infragistics.Win.UltraWinGrid
             try { view.DataSource = List; }
             finally { syncing = false; }
             ApplyColumns();
+            BindChildView();
         }
 
         internal virtual void RefreshView()
         {
             ApplyColumns();
+            ApplyChildColumns();
             ShowSelection();
             view.Invalidate();
         }
@@ -169,6 +171,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal virtual void ShowActiveRow()
         {
+            ShowChildRows();
             if (syncing || view.DataSource == null) return;
             syncing = true;
             try

@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Lift;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // Lift output: the relays of the lift's controller, listed under it, mapped to the lift's floors and saved.
+    [Collection("config.xml")]
+    public class LiftOutputTests : IClassFixture<EnterpriseFixture>
+    {
+        private static object Scalar(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values)
+                p.Add(new OleDbParameter("p", value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            return SysVariable.QueryHelper.ExecuteScalar(sql, p);
+        }
+
+        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+
+        private static string FloorOf(int deviceIdx, int relay)
+        {
+            return Convert.ToString(Scalar("SELECT F.FLRNAME FROM SA_LIFT_OUTPUT O JOIN SA_SYS_BUILDING_FLOOR BF ON BF.BLFID = O.BLFID JOIN SA_SYS_FLOOR F ON F.FLRID = BF.FLRID WHERE O.DEVICEIDX = ? AND O.OUTPUTNO = ?", deviceIdx, relay));
+        }
+
+        private static void Choose(RegLiftOutputForm form, int relay, object blfId)
+        {
+            DataGridView relays = form.Controls.Find("ultraGrid1", true).Single().Controls.OfType<DataGridView>().Last();
+            relays.Rows[relay - 1].Cells["BLFID"].Value = blfId;
+            relays.Rows[relay - 1].Cells["OUTPUTTIMENO"].Value = 3;
+            VisitorRegistrationTests.Press(form, "Tool_Save");
+        }
+
+        [Fact]
+        public void RelaysAreMappedToTheLiftsFloorsWithAnOutputTimeAndAFloorIsNotMappedTwice()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int deviceIdx = Int("SELECT COALESCE(MAX(DEVICEIDX), 0) + 1 FROM T_SYS_DEVICE");
+            Scalar("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, DEVICEIDX) VALUES ('C33', ?, 1, 1, ?, ?)", "Ctl " + tag, deviceIdx, deviceIdx);
+            foreach (int relay in new[] { 1, 2 })
+                Scalar("INSERT INTO SA_LIFT_DEVICE_OUT (DEVICEIDX, OUTPUTNO) VALUES (?, ?)", deviceIdx, relay);
+            Scalar("INSERT INTO SA_SYS_BUILDING (BLDNAME) VALUES (?)", "Bld " + tag);
+            int bldId = Int("SELECT BLDID FROM SA_SYS_BUILDING WHERE BLDNAME = ?", "Bld " + tag);
+            Scalar("INSERT INTO SA_LIFT (LIFTNAME, BLDID) VALUES (?, ?)", "Lift " + tag, bldId);
+            int liftId = Int("SELECT LIFTID FROM SA_LIFT WHERE LIFTNAME = ?", "Lift " + tag);
+            Scalar("INSERT INTO SA_LIFT_DEVICE (LIFTID, DEVICEIDX) VALUES (?, ?)", liftId, deviceIdx);
+            int flrId = Int("SELECT COALESCE(MAX(FLRID), 0) + 1 FROM SA_SYS_FLOOR");
+            int[] blfIds = new int[2];
+            foreach (int i in new[] { 0, 1 })
+            {
+                Scalar("INSERT INTO SA_SYS_FLOOR (FLRID, FLRNAME) VALUES (?, ?)", flrId + i, "F" + i + tag);
+                Scalar("INSERT INTO SA_SYS_BUILDING_FLOOR (BLDID, FLRID) VALUES (?, ?)", bldId, flrId + i);
+                blfIds[i] = Int("SELECT BLFID FROM SA_SYS_BUILDING_FLOOR WHERE FLRID = ?", flrId + i);
+                Scalar("INSERT INTO SA_LIFT_FLOOR (BLFID, LIFTID) VALUES (?, ?)", blfIds[i], liftId);
+            }
+
+            string[] first = null;
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
+                    var grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
+                    grid.ActiveRow = grid.Rows[0];
+                    Choose(form, 1, blfIds[0]);
+                    Choose(form, 2, blfIds[1]);
+                    first = new[] { FloorOf(deviceIdx, 1), FloorOf(deviceIdx, 2) };
+
+                    // The second floor is already relay 2's: the save is refused.
+                    grid.ActiveRow = grid.Rows[0];
+                    Choose(form, 1, blfIds[1]);
+                }
+                return 0;
+            });
+
+            Assert.Equal(new[] { "F0" + tag, "F1" + tag }, first);
+            Assert.Equal("F0" + tag, FloorOf(deviceIdx, 1));
+            Assert.Equal(3, Int("SELECT OUTPUTTIME FROM SA_LIFT_OUTPUT WHERE DEVICEIDX = ? AND OUTPUTNO = 2", deviceIdx));
+        }
+    }
+}
