@@ -1,17 +1,21 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
+using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Lift;
+using UsClient;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
 using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // Lift output: the relays of the lift's controller, listed under it, mapped to the lift's floors and saved.
+    // Lift output: the relays of the lift's controller, listed under it, mapped to the lift's floors, saved and sent.
     [Collection("config.xml")]
     public class LiftOutputTests : IClassFixture<EnterpriseFixture>
     {
@@ -39,12 +43,16 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void RelaysAreMappedToTheLiftsFloorsWithAnOutputTimeAndAFloorIsNotMappedTwice()
+        public void RelaysAreMappedToTheLiftsFloorsSavedAndSentAndAFloorIsNotMappedTwice()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 132;
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             int deviceIdx = Int("SELECT COALESCE(MAX(DEVICEIDX), 0) + 1 FROM T_SYS_DEVICE");
-            Scalar("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, DEVICEIDX) VALUES ('C33', ?, 1, 1, ?, ?)", "Ctl " + tag, deviceIdx, deviceIdx);
+            Scalar("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, DEVICEIDX) VALUES ('C33', ?, ?, 1, 7, ?)", "Ctl " + tag, (int)site, deviceIdx);
             foreach (int relay in new[] { 1, 2 })
                 Scalar("INSERT INTO SA_LIFT_DEVICE_OUT (DEVICEIDX, OUTPUTNO) VALUES (?, ?)", deviceIdx, relay);
             Scalar("INSERT INTO SA_SYS_BUILDING (BLDNAME) VALUES (?)", "Bld " + tag);
@@ -63,9 +71,9 @@ namespace Jalrevio.Tests
             }
 
             string[] first = null;
-            EnterpriseFixture.OnOwnThread(() =>
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
             {
-                using (VisitorRegistrationTests.CloseMessageBoxes())
                 using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
                 {
                     form.Show();
@@ -76,6 +84,7 @@ namespace Jalrevio.Tests
                     Choose(form, 1, blfIds[0]);
                     Choose(form, 2, blfIds[1]);
                     first = new[] { FloorOf(deviceIdx, 1), FloorOf(deviceIdx, 2) };
+                    messages.Clear();
 
                     // The second floor is already relay 2's: the save is refused.
                     grid.ActiveRow = grid.Rows[0];
@@ -83,9 +92,15 @@ namespace Jalrevio.Tests
                 }
                 return 0;
             });
+            SysVariable.ServerConnectionManager.Remove(site);
 
             Assert.Equal(new[] { "F0" + tag, "F1" + tag }, first);
             Assert.Equal("F0" + tag, FloorOf(deviceIdx, 1));
+            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedMessage("Wrn_DuplicateFloor").Message }, messages);
+            // The controller holds the output times of relays 1 and 2 (index 23), two digits a relay.
+            var times = ((IDictionary)typeof(SimDevice).GetField("_tables", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .GetValue(UsClientServer.Device(site, 1, 7)))["InoutTable"] as List<List<KeyValuePair<string, string>>>;
+            Assert.Contains(times, r => r.Exists(p => p.Value == "23") && r.Exists(p => p.Value.StartsWith("0303")));
             Assert.Equal(3, Int("SELECT OUTPUTTIME FROM SA_LIFT_OUTPUT WHERE DEVICEIDX = ? AND OUTPUTNO = 2", deviceIdx));
         }
     }
