@@ -72,6 +72,30 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
+            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
+            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            int rows = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                {
+                    form.Show();
+                    WaitFor(() => false, 1000);
+                    Jalrevio.Enterprise.Action.Logger.WriteLog(new Jalrevio.Enterprise.Action.ActionResult("Info_Save_Succeed") { MenuId = "Menu_RegTitle", ActionCode = "Tool_Save" });
+                    UltraGrid grid = Field<UltraGrid>(form, "gridApplicationEvent");
+                    WaitFor(() => grid.Rows.Count > 0);
+                    form.Close();
+                    return grid.Rows.Count;
+                }
+            });
+
+            Assert.Equal(1, rows);
+        }
+
+        [Fact]
         public void UnlockFromOutputMonitoringsContextMenuReachesTheController()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
@@ -91,8 +115,11 @@ namespace Jalrevio.Tests
                         grid.Selected.Rows.Add(door);
                         // What a right-click on the row records before its menu opens.
                         form.GetType().GetField("_gridActivated", Member).SetValue(form, true);
-                        Field<ContextMenuStrip>(form, "ctmDoorAction").Items[1].PerformClick();
+                        ContextMenuStrip menu = Field<ContextMenuStrip>(form, "ctmDoorAction");
+                        menu.Items[1].PerformClick();
                         WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        // The command runs on a worker that gives the menu back when it is done.
+                        WaitFor(() => menu.Items[0].Enabled);
                         form.Close();
                         return grid.Rows.Count;
                     }
@@ -117,6 +144,8 @@ namespace Jalrevio.Tests
                     {
                         form.Show();
                         WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000");
+                        // The doors are opened by a worker that resumes the site's polling when it is done.
+                        WaitFor(() => !UsClientServer.Site(MonitoringRig.Site).PollingSuspended);
                         form.Close();
                         return true;
                     }
