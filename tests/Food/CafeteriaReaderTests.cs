@@ -28,9 +28,8 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            int idx = Convert.ToInt32(Scalar("SELECT COALESCE(MAX(READERIDX), 0) + 1 FROM T_SYS_DEVICE_DR_RD"));
             foreach (int i in new[] { 0, 1, 2 })
-                Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, READERIDX, READERNAME, FOODUSE) VALUES (1, ?, ?, 0)", idx + i, "R" + i + tag);
+                Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, READERNAME, FOODUSE) VALUES (1, ?, 0)", "R" + i + tag);
 
             EnterpriseFixture.OnOwnThread(() =>
             {

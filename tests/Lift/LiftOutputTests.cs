@@ -51,8 +51,7 @@ namespace Jalrevio.Tests
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            int deviceIdx = Int("SELECT COALESCE(MAX(DEVICEIDX), 0) + 1 FROM T_SYS_DEVICE");
-            Scalar("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, DEVICEIDX) VALUES ('C33', ?, ?, 1, 7, ?)", "Ctl " + tag, (int)site, deviceIdx);
+            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID) VALUES ('C33', ?, ?, 1, 7) RETURNING DEVICEIDX", "Ctl " + tag, (int)site);
             foreach (int relay in new[] { 1, 2 })
                 Scalar("INSERT INTO SA_LIFT_DEVICE_OUT (DEVICEIDX, OUTPUTNO) VALUES (?, ?)", deviceIdx, relay);
             Scalar("INSERT INTO SA_SYS_BUILDING (BLDNAME) VALUES (?)", "Bld " + tag);
