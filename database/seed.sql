@@ -4344,6 +4344,20 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '8', 8, '8', '8'),
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
+
+-- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES
+('OUTPUTOPERATIONTIME', 1, 1, '1 sec', '1 sec'),
+('OUTPUTOPERATIONTIME', 3, 2, '3 sec', '3 sec'),
+('OUTPUTOPERATIONTIME', 5, 3, '5 sec', '5 sec'),
+('OUTPUTOPERATIONTIME', 10, 4, '10 sec', '10 sec');
+
+-- The reader icon (ICNTYPE R) the reader lists show beside each reader (GridComboDAL.ReaderIconList).
+INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGE, ICNFILELENGTH, ICNFILENAME) VALUES
+(decode('89504e470d0a1a0a0000000d4948445200000010000000100403000000eddde25200000012504c54450000004a6fa54a6fa54a6fa5d0e4ff2ecc40aa6f0ba30000000374524e53000895b2ca291d000000314944415408d7636080034665636323012083c9180814800c661317176703020c90625c0cd3607406540a6e05dc522800001b890e7bae2cff840000000049454e44ae426082', 'hex'), 151, 'reader.png');
+INSERT INTO SA_OPT_ICON_GROUP (ICNDEFAULT, ICNTYPE, ICNGROUPNAME) VALUES ('1', 'R', 'Reader');
+INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE)
+SELECT G.ICNGROUPID, I.ICNIMAGEID, 1 FROM SA_OPT_ICON_GROUP G, SA_OPT_ICON_IMAGE I WHERE G.ICNTYPE = 'R' AND I.ICNFILENAME = 'reader.png';
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, '_Qst_Area_Delete_Relation', 3, 'The area is in use. Delete it with its related data?', 'The area is in use. Delete it with its related data?'),
 (1, '_Qst_Department_Delete_Relation', 3, 'The department is in use. Delete it with its related data?', 'The department is in use. Delete it with its related data?'),
