@@ -1486,6 +1486,8 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_AbsenceCode', 0, 'Absence code', 'Absence code'),
 (1, 'Cmn_StartDate', 0, 'From', 'From'),
 (1, 'Cmn_EndDate', 0, 'To', 'To'),
+(1, 'Cmn_StartTime', 0, 'Start time', 'Start time'),
+(1, 'Cmn_EndTime', 0, 'End time', 'End time'),
 (1, 'Cmn_Apply', 0, 'Apply', 'Apply'),
 (1, 'Cmn_DayOff', 0, 'Day off', 'Day off'),
 (1, 'Cmn_Password', 0, 'Password', 'Password'),
