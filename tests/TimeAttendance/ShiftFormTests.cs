@@ -13,9 +13,9 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Shift work codes (rotations) made on SetShiftWorkCodeForm: a nameless one refused, steps of a shift and a work code
-    // saved in their order, and reopened from the search with a step removed.
+    // saved in their order, and reopened from the search with a step removed. Shift work-offs made on SetShiftWorkOffForm.
     [Collection("config.xml")]
-    public class ShiftWorkCodeTests : IClassFixture<EnterpriseFixture>
+    public class ShiftFormTests : IClassFixture<EnterpriseFixture>
     {
         private static object Scalar(string sql, params object[] values)
         {
@@ -39,11 +39,11 @@ namespace Jalrevio.Tests
             combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString() == text);
         }
 
-        [Fact]
-        public void ARotationIsSavedWithItsStepsInOrderAndANamelessOneIsRefused()
+        // A company with shift "A<tag>" and work codes "Day<tag>" and "Night<tag>".
+        private static CompanyDM Company(out string tag)
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             var company = new CompanyDM { CMPName = "Rot " + tag, CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
             Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
             Scalar("INSERT INTO A_OM_SHIFT (CMPID, SHFNAME, SHFDESCRIPTION) VALUES (?, ?, '')", company.CMPId, "A" + tag);
@@ -53,6 +53,14 @@ namespace Jalrevio.Tests
                                             ShiftClosingTime = "0300", ShiftClosingPcn = 2, WrcDescription = "" };
                 Assert.True(new WorkCodeDAL().Save(code).IsSucceed);
             }
+            return company;
+        }
+
+        [Fact]
+        public void ARotationIsSavedWithItsStepsInOrderAndANamelessOneIsRefused()
+        {
+            string tag;
+            var company = Company(out tag);
             string rotName = "Rot" + tag;
 
             EnterpriseFixture.OnOwnThread(() =>
@@ -96,6 +104,50 @@ namespace Jalrevio.Tests
                 return 0;
             });
             Assert.Equal("1:A" + tag + "/Night" + tag, Steps(rotName));
+        }
+
+        private static string OffRows(int cmpId)
+        {
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p", OleDbType.Integer)).Value = cmpId;
+            return string.Join(",", SysVariable.QueryHelper.FillDataTable(
+                "SELECT W.WRCNAME, O.ISHOLIDAY FROM A_BS_WORKSCHEDULE_WRCOFF O JOIN A_BS_WORKCODE W ON W.WRCID = O.WRCID WHERE O.CMPID = ? ORDER BY W.WRCNAME", p)
+                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+        }
+
+        [Fact]
+        public void AWorkOffPutsItsRowsOnTheShiftsScheduleAndAChangeReplacesThem()
+        {
+            string tag;
+            var company = Company(out tag);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new SetShiftWorkOffForm { MenuId = "Menu_ShiftWorkOff" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true).Single()).Value = company.CMPId;
+                    var workCode = (ComboBox)form.Controls.Find("cmbWorkCode", true).Single();
+                    var add = (Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnAdd", true).Single();
+                    Pick((ComboBox)form.Controls.Find("cmbShift", true).Single(), "A" + tag);
+                    Pick(workCode, "Day" + tag); add.PerformClick();
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkHoliday", true).Single()).Checked = true;
+                    Pick(workCode, "Night" + tag); add.PerformClick();
+                    VisitorRegistrationTests.Press(form, "Tool_Save");   // no name: refused
+                    Assert.Equal("", OffRows(company.CMPId));
+                    form.Controls.Find("tbxShwOffName", true).Single().Text = "Off" + tag;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    Assert.Equal("Day" + tag + ":0,Night" + tag + ":1", OffRows(company.CMPId));
+
+                    var rows = (ListBox)form.Controls.Find("lbxStep", true).Single();
+                    rows.SelectedIndex = 0;
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnRemove", true).Single()).PerformClick();
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            Assert.Equal("Night" + tag + ":1", OffRows(company.CMPId));
         }
     }
 }
