@@ -12,7 +12,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Retires and leaves of absence made on SetRetireForm: a retire saved with the person's retire date, a second retire
-    // of the same person and a leave ending before it starts refused, a leave saved with its end.
+    // of the same person and a leave ending before it starts refused, a leave saved with its end. Retire schedules made
+    // on SetRetireScheduleForm.
     [Collection("config.xml")]
     public class RetireFormTests : IClassFixture<EnterpriseFixture>
     {
@@ -29,21 +30,32 @@ namespace Jalrevio.Tests
             combo.SelectedItem = combo.Items.Cast<object>().Single(i => i.ToString().EndsWith(text));
         }
 
+        // A company with people "Kim<tag>" and "Lee<tag>".
+        private static CompanyDM Company(out string tag, out int kim, out int lee)
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var company = new CompanyDM { CMPName = "Ret " + tag, CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
+            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
+            var ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                string name = (i == 0 ? "Kim" : "Lee") + tag;
+                Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, ?, ?, '2024-01-01')", company.CMPId, name, name);
+                ids[i] = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", company.CMPId));
+                Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, PSNISAPPLY) VALUES (?, 1)", ids[i]);
+            }
+            kim = ids[0];
+            lee = ids[1];
+            return company;
+        }
+
         [Fact]
         public void ARetireIsSavedOnceAPersonAndALeaveNeedsItsEndAfterItsStart()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var company = new CompanyDM { CMPName = "Ret " + tag, CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
-            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
-            int kim = 0;
-            foreach (string name in new[] { "Kim", "Lee" })
-            {
-                Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, ?, ?, '2024-01-01')", company.CMPId, name + tag, name + tag);
-                int id = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", company.CMPId));
-                Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, PSNISAPPLY) VALUES (?, 1)", id);
-                if (name == "Kim") kim = id;
-            }
+            string tag;
+            int kim, lee;
+            var company = Company(out tag, out kim, out lee);
 
             EnterpriseFixture.OnOwnThread(() =>
             {
@@ -67,14 +79,51 @@ namespace Jalrevio.Tests
                     VisitorRegistrationTests.Press(form, "Tool_Save");   // ends before it starts: refused
                     end.Value = new DateTime(2025, 2, 14);
                     VisitorRegistrationTests.Press(form, "Tool_Save");
+                    // Kim's retire reopened (Kim, retired, is no longer in the list of people) and its date changed
+                    form.DataViewGridCombo.Value = Convert.ToInt32(Scalar("SELECT RETID FROM A_OM_RETIRE WHERE PSNID = ?", kim));
+                    start.Value = new DateTime(2025, 4, 30);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 return 0;
             });
 
             var rows = SysVariable.QueryHelper.FillDataTable("SELECT B.PSNNAME, A.RETTYPE, A.RETDATESTART, A.RETDATEEND FROM A_OM_RETIRE A JOIN C_PSN_CARDHOLDER B ON A.PSNID = B.PSNID WHERE A.CMPID = " + company.CMPId + " ORDER BY B.PSNNAME")
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToDateTime(r[2]).ToString("MMdd") + ":" + (r[3] is DBNull ? "" : Convert.ToDateTime(r[3]).ToString("MMdd"))).ToArray();
-            Assert.Equal(new[] { "Kim" + tag + ":2:0331:", "Lee" + tag + ":1:0210:0214" }, rows);
-            Assert.Equal(new DateTime(2025, 3, 31), Convert.ToDateTime(Scalar("SELECT PSNRETIREDATE FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", kim)));
+            Assert.Equal(new[] { "Kim" + tag + ":2:0430:", "Lee" + tag + ":1:0210:0214" }, rows);
+            Assert.Equal(new DateTime(2025, 4, 30), Convert.ToDateTime(Scalar("SELECT PSNRETIREDATE FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", kim)));
+        }
+
+        [Fact]
+        public void ARetireScheduleIsKeptOnceAPersonAndNotOfferedForOneRetired()
+        {
+            string tag;
+            int kim, lee;
+            var company = Company(out tag, out kim, out lee);
+            Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (?, ?, 2, '2025-01-31')", company.CMPId, kim);
+
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new SetRetireScheduleForm { MenuId = "Menu_RetireSchedule" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true).Single()).Value = company.CMPId;
+                    var person = (ComboBox)form.Controls.Find("cmbPerson", true).Single();
+                    var date = (DateTimePicker)form.Controls.Find("dtpRetDate", true).Single();
+                    Assert.DoesNotContain(person.Items.Cast<object>(), i => i.ToString().EndsWith("Kim" + tag));   // retired: not offered
+                    VisitorRegistrationTests.Press(form, "Tool_Save");   // no person: refused
+                    Pick(person, "Lee" + tag); date.Value = new DateTime(2025, 6, 30);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    date.Value = new DateTime(2025, 7, 31);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+
+            var rows = SysVariable.QueryHelper.FillDataTable("SELECT PSNID, RETDATE, ISRETIRE FROM A_OM_RETIRE_SCHEDULE WHERE CMPID = " + company.CMPId)
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + Convert.ToDateTime(r[1]).ToString("MMdd") + ":" + r[2]).ToArray();
+            Assert.Equal(new[] { lee + ":0731:1" }, rows);
         }
     }
 }

@@ -251,7 +251,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
             string description = StarFunc.ConvStr(cells["RETDESCRIPTION"].Value);
             this.ClearRetire();
             this._retId = retId;
+            // a retired person or one on leave today is not in the list of people: the record's person is added
             Select(this.cmbPerson, psnId);
+            if (this.cmbPerson.SelectedIndex < 0)
+                this.cmbPerson.SelectedIndex = this.cmbPerson.Items.Add(new Item(psnId, StarFunc.ConvStr(cells["PSNNO"].Value) + "  " + StarFunc.ConvStr(cells["PSNNAME"].Value)));
             this.cmbPerson.Enabled = false;
             Select(this.cmbRetType, retType);
             if (start != null && start != DBNull.Value) this.dtpStart.Value = Convert.ToDateTime(start);
