@@ -13,7 +13,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Shift work codes (rotations) made on SetShiftWorkCodeForm: a nameless one refused, steps of a shift and a work code
-    // saved in their order, and reopened from the search with a step removed. Shift work-offs made on SetShiftWorkOffForm.
+    // saved in their order, and reopened from the search with a step removed. Shift work-offs made on SetShiftWorkOffForm,
+    // shift rotations on SetShiftRotationForm.
     [Collection("config.xml")]
     public class ShiftFormTests : IClassFixture<EnterpriseFixture>
     {
@@ -148,6 +149,39 @@ namespace Jalrevio.Tests
                 return 0;
             });
             Assert.Equal("Night" + tag + ":1", OffRows(company.CMPId));
+        }
+
+        [Fact]
+        public void AShiftRotationRunsThroughItsShiftWorkCodesInOrder()
+        {
+            string tag;
+            var company = Company(out tag);
+            foreach (string name in new[] { "R1" + tag, "R2" + tag })
+                Assert.True(new ShiftWorkCodeDAL().Save(new ShiftWorkCodeDM { CmpId = company.CMPId, RotName = name, DtShiftRotInfo = new DataTable() }).IsSucceed);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new SetShiftRotationForm { MenuId = "Menu_ShiftRotation" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true).Single()).Value = company.CMPId;
+                    var rotation = (ComboBox)form.Controls.Find("cmbRotation", true).Single();
+                    var add = (Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnAdd", true).Single();
+                    Pick(rotation, "R2" + tag); add.PerformClick();
+                    Pick(rotation, "R1" + tag); add.PerformClick();
+                    VisitorRegistrationTests.Press(form, "Tool_Save");   // no name: refused
+                    form.Controls.Find("tbxRosName", true).Single().Text = "Ros" + tag;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p", OleDbType.Integer)).Value = company.CMPId;
+            var steps = SysVariable.QueryHelper.FillDataTable(
+                "SELECT S.ROSNAME, T.ROSSEQ, R.ROTNAME FROM A_OM_ROTATION_SCHEDULE S JOIN A_OM_ROTATION_SCHEDULE_SET T ON T.ROSID = S.ROSID JOIN A_OM_ROTATION R ON R.ROTID = T.ROTID WHERE S.CMPID = ? ORDER BY T.ROSSEQ", p)
+                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray();
+            Assert.Equal(new[] { "Ros" + tag + ":1:R2" + tag, "Ros" + tag + ":2:R1" + tag }, steps);
         }
     }
 }
