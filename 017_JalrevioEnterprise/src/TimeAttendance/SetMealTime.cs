@@ -173,12 +173,8 @@ namespace Jalrevio.Enterprise.TimeAttendance {
             bool m_isFunckeyUse = false;
         #endregion
         
-        public SetMealTime() {
-            InitializeComponent();
-            InitializeAddToolBar();
-
-            SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
-            Application_CompanyChanged(this, EventArgs.Empty);
+        public SetMealTime()
+            : this(null) {
         }
 
         #region override 

@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Operation.Basic;
+using Jalrevio.Enterprise.TimeAttendance;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // A meal time made on SetMealTime (a company without function keys: minimum work and deduction time); a nameless
+    // one refused.
+    [Collection("config.xml")]
+    public class MealTimeFormTests : IClassFixture<EnterpriseFixture>
+    {
+        [Fact]
+        public void AMealTimeIsSavedWithItsMinimumWorkAndDeductionAndANamelessOneIsRefused()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var company = new CompanyDM { CMPName = "Meal " + tag, CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
+            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
+
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new SetMealTime { MenuId = "Menu_SetMealTime" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true).Single()).Value = company.CMPId.ToString();
+                    form.Controls.Find("mktMinimumWorkTime", true).Single().Text = "0400";
+                    form.Controls.Find("mktDeductionTime", true).Single().Text = "0100";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");   // no name: refused
+                    form.Controls.Find("tbxMealTimeName", true).Single().Text = "Lunch" + tag;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p", OleDbType.Integer)).Value = company.CMPId;
+            var rows = SysVariable.QueryHelper.FillDataTable("SELECT MELNAME, MELTYPE, MELTIMEMINWORK, MELTIMEMINCOMPULSORY FROM A_BS_MEALTIME WHERE CMPID = ?", p)
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray();
+            Assert.Equal(new[] { "Lunch" + tag + ":0:0400:0100" }, rows);
+        }
+    }
+}
