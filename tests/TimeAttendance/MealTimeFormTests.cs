@@ -11,13 +11,13 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // A meal time made on SetMealTime (a company without function keys: minimum work and deduction time); a nameless
-    // one refused.
+    // A meal time made on SetMealTime (a company without function keys: minimum work and deduction time) and changed;
+    // a nameless one refused.
     [Collection("config.xml")]
     public class MealTimeFormTests : IClassFixture<EnterpriseFixture>
     {
         [Fact]
-        public void AMealTimeIsSavedWithItsMinimumWorkAndDeductionAndANamelessOneIsRefused()
+        public void AMealTimeIsSavedAndChangedWithItsMinimumWorkAndDeductionAndANamelessOneIsRefused()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -37,6 +37,8 @@ namespace Jalrevio.Tests
                     VisitorRegistrationTests.Press(form, "Tool_Save");   // no name: refused
                     form.Controls.Find("tbxMealTimeName", true).Single().Text = "Lunch" + tag;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
+                    form.Controls.Find("mktMinimumWorkTime", true).Single().Text = "0500";   // changed and saved again
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 return 0;
             });
@@ -45,7 +47,7 @@ namespace Jalrevio.Tests
             p.Add(new OleDbParameter("p", OleDbType.Integer)).Value = company.CMPId;
             var rows = SysVariable.QueryHelper.FillDataTable("SELECT MELNAME, MELTYPE, MELTIMEMINWORK, MELTIMEMINCOMPULSORY FROM A_BS_MEALTIME WHERE CMPID = ?", p)
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray();
-            Assert.Equal(new[] { "Lunch" + tag + ":0:0400:0100" }, rows);
+            Assert.Equal(new[] { "Lunch" + tag + ":0:0500:0100" }, rows);
         }
     }
 }

@@ -159,7 +159,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Resets the form to a new, unsaved break: no id, empty name and description, and all slot
+        /// Resets the form to a new, unsaved meal: no id, empty name and description, and all slot
         /// fields cleared. It also picks the function-key tab for the fixed company. Company 0
         /// always uses the function-key tab.
         /// </summary>

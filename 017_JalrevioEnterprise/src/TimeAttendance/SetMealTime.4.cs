@@ -43,7 +43,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     CommonDAL dalCommon = new CommonDAL();
                     Dictionary<string, OleDbType> parameters = new Dictionary<string, OleDbType>();
                     parameters.Add("MELID", OleDbType.Integer);
-                    bool useCheck = dalCommon.IsDataCount("A_BS_BREAKTIME", parameters, new string[] { this.m_melID.ToString() });
+                    bool useCheck = dalCommon.IsDataCount("A_BS_MEALTIME", parameters, new string[] { this.m_melID.ToString() });
 
                     if (!useCheck)
                     {
@@ -418,7 +418,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 CommonDAL dalCommon = new CommonDAL();
                 Dictionary<string, OleDbType> parameters = new Dictionary<string, OleDbType>();
                 parameters.Add("MELID", OleDbType.Integer);
-                bool useCheck = dalCommon.IsDataCount("A_BS_BREAKTIME", parameters, new string[] { this.m_melID.ToString() });
+                bool useCheck = dalCommon.IsDataCount("A_BS_MEALTIME", parameters, new string[] { this.m_melID.ToString() });
 
                 if (!useCheck)
                 {
