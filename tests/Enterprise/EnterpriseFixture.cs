@@ -25,6 +25,10 @@ namespace Jalrevio.Tests
 
         public EnterpriseFixture()
         {
+            // The program writes its log lines to the console; under the test host nobody reads them, and a full pipe
+            // would stop the program's thread.
+            Console.SetOut(TextWriter.Null);
+            Console.SetError(TextWriter.Null);
             foreach (string name in new[] { "config.xml", "client.xml" })
             {
                 // The test host's folder is shared by every checkout on the machine: this build's copy is put there.

@@ -84,16 +84,23 @@ namespace Jalrevio.Tests
             {
                 EnterpriseFixture.OnOwnThread(() =>
                 {
+                    // The log-in connects the connections other tests left; this one has none of its own.
+                    var connections = SysVariable.ServerConnectionManager;
+                    SysVariable.ServerConnectionManager = new Jalrevio.Device.Server.ConnectionManager();
                     FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
                     using (var frame = new MainFrame())
                     {
                         launched.SetValue(null, frame);
                         frame.WindowState = FormWindowState.Normal;
+                        // Tall enough that the task tree needs no scrolling: scrolling under Mono waits for an X event that another
+                        // test thread's message loop can take.
+                        frame.Size = new System.Drawing.Size(1280, 4000);
                         frame.Show();
                         Application.DoEvents();
                         frame.Close();
                     }
                     launched.SetValue(null, null);
+                    SysVariable.ServerConnectionManager = connections;
                     return true;
                 });
 

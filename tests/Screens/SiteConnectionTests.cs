@@ -43,6 +43,9 @@ namespace Jalrevio.Tests
                     {
                         launched.SetValue(null, frame);
                         frame.WindowState = FormWindowState.Normal;
+                        // Tall enough that the task tree needs no scrolling: scrolling under Mono waits for an X event that another
+                        // test thread's message loop can take.
+                        frame.Size = new System.Drawing.Size(1280, 4000);
                         frame.Show();
                         System.Windows.Forms.Application.DoEvents();
                         frame.Close();
