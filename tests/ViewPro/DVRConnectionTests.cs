@@ -14,19 +14,32 @@ namespace Jalrevio.Tests
     /// DVR connections (004) over the XNS SDK wrappers (001, 010, 015); the recorders are TCP listeners on
     /// this machine.
     /// </summary>
-    public class DVRConnectionTests
+    public class DVRConnectionTests : IClassFixture<DVRConnectionTests.DeviceThread>
     {
         private static int lastId = 100;
 
         // The program creates the shared device control on its UI thread, whose message loop delivers the
-        // control's events; a thread running Application.Run stands for it.
-        static DVRConnectionTests()
+        // control's events; a thread running Application.Run stands for it while these tests run. Its loop ends
+        // with them: under Mono a running loop takes X events that other tests' windows wait for.
+        public sealed class DeviceThread : IDisposable
         {
-            var ready = new ManualResetEvent(false);
-            var ui = new Thread(() => { DVRConnection.InitXnsDevice(); ready.Set(); Application.Run(); }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+            private readonly Control _loop;
+
+            public DeviceThread()
+            {
+                var ready = new ManualResetEvent(false);
+                Control loop = null;
+                var ui = new Thread(() => { DVRConnection.InitXnsDevice(); loop = new Control(); loop.CreateControl(); ready.Set(); Application.Run(); }) { IsBackground = true };
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                ready.WaitOne();
+                _loop = loop;
+            }
+
+            public void Dispose()
+            {
+                _loop.BeginInvoke((MethodInvoker)Application.ExitThread);
+            }
         }
 
         private static bool WaitFor(Func<bool> done)
