@@ -15,7 +15,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void ARestoreBringsTheDatabaseBackToItsBackup()
         {
-            string file = Path.Combine(Path.GetTempPath(), "jv-tool-test.bak");
+            string file = Path.Combine(Path.GetTempPath(), "jv-tool-test-" + SysEnv.Database.DBName + ".bak");
             File.Delete(file);
             var dal = new BackUpDAL();
             try
