@@ -346,6 +346,7 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_RegDevice', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Send', '1'),
+(1, 'admin', 'Menu_RegDevice', 'Tool_Receive', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_View', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_New', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_Save', '1'),
@@ -800,6 +801,7 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_RegDevice', 'Tool_Save'),
 (1, 'Menu_RegDevice', 'Tool_Delete'),
 (1, 'Menu_RegDevice', 'Tool_Send'),
+(1, 'Menu_RegDevice', 'Tool_Receive'),
 (1, 'Menu_RegDevice', 'Tool_View'),
 (1, 'Menu_RegDoor', 'Tool_New'),
 (1, 'Menu_RegDoor', 'Tool_Save'),
@@ -4361,6 +4363,41 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '8', 8, '8', '8'),
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
+
+-- Input items and input types of the input and reader-point forms (FillInputItem, FillInputType); the door lists
+-- take LOCAL inputs of type 1 (door contact) and 2 (exit button), the fire group those of type 4; type 0 is
+-- refused as none chosen.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('INPUTITEM', 'LOCAL', 1, 'Local', 'Local'),
+('INPUTITEM', 'SERIAL', 2, 'Serial', 'Serial'),
+('INPUTITEM', 'NETWORK', 3, 'Network', 'Network'),
+('INPUTTYPE', '1', 1, 'Door contact', 'Door contact'),
+('INPUTTYPE', '2', 2, 'Exit button', 'Exit button'),
+('INPUTTYPE', '3', 3, 'General', 'General'),
+('INPUTTYPE', '4', 4, 'Fire', 'Fire');
+
+-- The inputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door type): the
+-- ITDC family (C34 with two doors, C51 with four) has 15 local inputs, door contact and exit button per door, and
+-- 4 reader points (16-19); each links to its 15 outputs with output time 0 (RegInDAL.getInputPoint_ITDC).
+INSERT INTO STD_SYS_DEVICE_IN_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Input ' || lpad(N::text, 2, '0'), 'LOCAL',
+       CASE WHEN N <= T.DOORS * 2 THEN 2 - N % 2 ELSE 3 END, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2', 2), ('C51', '4', 4)) AS T (DEVICETYPE, DOORTYPE, DOORS), generate_series(1, 15) AS N;
+INSERT INTO STD_SYS_DEVICE_IN_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(1, 15) AS I, generate_series(1, 15) AS O;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Reader point ' || (N - 15), 'LOCAL', 3, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS N;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS I, generate_series(1, 15) AS O;
+
+-- The building floor an input, reader point or door is placed on (required by their forms; no form in the tree
+-- registers buildings and floors).
+INSERT INTO SA_SYS_BUILDING (BLDNAME, BLDDESCRIPTION) VALUES ('Main building', 'Main building');
+INSERT INTO SA_SYS_FLOOR (FLRID, FLRNAME, FLRSEQ) VALUES (1, '1F', 1);
+INSERT INTO SA_SYS_BUILDING_FLOOR (BLDID, FLRID) SELECT BLDID, 1 FROM SA_SYS_BUILDING WHERE BLDNAME = 'Main building';
 
 -- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES

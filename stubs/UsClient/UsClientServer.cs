@@ -305,7 +305,9 @@ namespace UsClient
             foreach (string suffix in new[] { "Write", "Download" })
                 if (cmd.EndsWith(suffix))
                 {
+                    // The device answers a write with the values it stored.
                     Store(cmd.Substring(0, cmd.Length - suffix.Length), args);
+                    results.AddRange(args);
                     return enumProtocolError.eZ;
                 }
             foreach (string suffix in new[] { "Read", "Upload" })

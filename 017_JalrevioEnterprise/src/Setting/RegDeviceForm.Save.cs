@@ -1,7 +1,7 @@
 // The register side of the controller setting form (RegDeviceForm) that its pieces leave out: the site and loop
 // lists (as its twin RegDeviceReceiveForm fills them), the controller chosen in the form's device combo loaded
 // through FillDeviceDetail, and the Save action, which gathers the screen into a DeviceDM (the properties
-// RegDeviceDAL's insert and update read) and stores it.
+// RegDeviceDAL's insert and update read) and stores it; Receive opens the controller's read-back form.
 using System;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
@@ -138,6 +138,28 @@ namespace Jalrevio.Enterprise.Setting
                 SetDeviceGridComboList(DataViewGridCombo);
             }
             return result;
+        }
+
+        /// <summary>Opens the chosen controller's settings as read from the device (RegDeviceReceiveForm), as the door
+        /// form opens its receive form.</summary>
+        private ActionResult RegDeviceForm_Receive(ActionArgs e)
+        {
+            if (m_deviceIDX == 0)
+            {
+                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_Device_NoChoice"));
+                return null;
+            }
+            StarMessage question = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+            question.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+            if (StarMessageBox.Show(question) == System.Windows.Forms.DialogResult.No) return null;
+
+            DeviceDM device = new DeviceDM();
+            device.SiteId = Func.ConvInt(cmbSiteName.Value);
+            device.LoopId = Func.ConvInt(cmbLoopName.Value);
+            device.DeviceIdx = m_deviceIDX;
+            device.DeviceName = tbxDeviceName.Text;
+            new RegDeviceReceiveForm(device).Show(this);
+            return null;
         }
     }
 }

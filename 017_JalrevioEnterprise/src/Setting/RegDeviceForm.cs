@@ -22,6 +22,7 @@ namespace Jalrevio.Enterprise.Setting
 
 			DataNew += new ActionHandler(Form_DataInitialize);
 			SendToDevice += new ActionHandlerHavingResult(RegDeviceForm_SendToDevice);
+			Receive += new ActionHandlerHavingResult(RegDeviceForm_Receive);
 			InitializeRegister();
 		}
 

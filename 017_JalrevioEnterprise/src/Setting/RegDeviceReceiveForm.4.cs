@@ -575,7 +575,8 @@ namespace Jalrevio.Enterprise.Setting
                         tbxVideoModuleVersion.Text = strModelName; 
                     }
 
-                    ar = new ActionResult("Info_Rsv_Succeed");
+                    // The controller's settings are then read and shown, each step logged.
+                    ar = FillDeviceDetail_Receive(deviceType, Func.ConvInt(m_siteID), Func.ConvInt(m_loopID), Func.ConvInt(cmbDeviceID.Value), m_deviceIDX);
                 }
                 else
                 {   //SITE_DISCONNECTED

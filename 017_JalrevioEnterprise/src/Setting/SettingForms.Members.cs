@@ -1,7 +1,7 @@
 // Members of the device setting forms that none of their pieces declares: the working fields their steps read
 // and write (sizes and steps of the memory editors, the selected device, counters of the send logs, the
-// combo texts), ConvertLength, the send-log builders of RegDeviceForm, and the constructor
-// RegReaderPointForm calls to open RegReaderPointReceiveForm.
+// combo texts), ConvertLength, the send-log builders of RegDeviceForm, and the constructors RegReaderPointForm
+// and RegDeviceForm call to open RegReaderPointReceiveForm and RegDeviceReceiveForm.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Jalrevio.Device.Server;
@@ -55,6 +55,19 @@ namespace Jalrevio.Enterprise.Setting
         private string m_siteID = 0.ToString();
         private string m_loopID = 0.ToString();
         private string m_deviceName = string.Empty;
+
+        /// <summary>Opened from RegDeviceForm's Receive for the controller it shows (as RegDoorReceiveForm from the door
+        /// form): its stored settings are shown, and Receive reads them from the controller.</summary>
+        public RegDeviceReceiveForm(DeviceDM dm) : this()
+        {
+            base.MenuId = "Menu_RegDeviceReceive";
+            Jalrevio.Functions.Form.Data.GridControl.SetControlData(this.cmbSiteName, new RegInDAL().getSite(), "SITEID", "SITENAME");
+            m_siteID = Func.ConvStr(dm.SiteId);
+            m_loopID = Func.ConvStr(dm.LoopId);
+            m_deviceIDX = dm.DeviceIdx;
+            m_deviceName = dm.DeviceName;
+            FillDeviceDetail(m_deviceIDX);
+        }
 
         private string _Disable = "Disable";
         private string _Enable = "Enable";
