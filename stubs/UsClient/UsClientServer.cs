@@ -252,8 +252,9 @@ namespace UsClient
                 case "ControllerInfomationRead":
                     results.Add(SimSite.Pair("ModelName", DeviceType.ToString()));
                     results.Add(SimSite.Pair("SerialNumber", Loop.ToString("D3") + Device.ToString("D3")));
-                    results.Add(SimSite.Pair("Version", "1.00"));
-                    results.Add(SimSite.Pair("APPVersion", "1.00"));
+                    // Versions are reported as digits ("100" is shown as 1.00).
+                    results.Add(SimSite.Pair("Version", "100"));
+                    results.Add(SimSite.Pair("APPVersion", "100"));
                     return enumProtocolError.eZ;
                 case "InOutStatusRead":
                     results.Add(SimSite.Pair("Input", Input));
