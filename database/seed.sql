@@ -4364,13 +4364,9 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
 
--- Input items and input types of the input and reader-point forms (FillInputItem, FillInputType); the door lists
--- take LOCAL inputs of type 1 (door contact) and 2 (exit button), the fire group those of type 4; type 0 is
--- refused as none chosen.
+-- Input types of the input and reader-point forms (FillInputType); the door lists take inputs of type 1 (door
+-- contact) and 2 (exit button), the fire group those of type 4; type 0 is refused as none chosen.
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
-('INPUTITEM', 'LOCAL', 1, 'Local', 'Local'),
-('INPUTITEM', 'SERIAL', 2, 'Serial', 'Serial'),
-('INPUTITEM', 'NETWORK', 3, 'Network', 'Network'),
 ('INPUTTYPE', '1', 1, 'Door contact', 'Door contact'),
 ('INPUTTYPE', '2', 2, 'Exit button', 'Exit button'),
 ('INPUTTYPE', '3', 3, 'General', 'General'),

@@ -249,5 +249,7 @@ namespace UsClient
         void CardIdSearch(string CardID);
         void CardIdUnregister(string CardID);
         void DeviceStatusRead();
+        void Restart();
+        void AntiPassbackInit();
     }
 }

@@ -202,28 +202,44 @@ namespace Jalrevio.Device.Server
             catch
             {
                 // Every exception, whether from conversion, packet setup or execution, becomes a
-                // null reply. Callers cannot tell that apart from the empty reply that
-                // RestartController and InitialzeAPB always give.
+                // null reply.
                 return new ResponseData(null);
             }
         }
 
         /// <summary>
-        /// This always returns an empty reply and ignores every argument. No packet is built or
-        /// sent.
+        /// Restarts the controller (the IMDC restart command), so that settings written to its
+        /// configuration files take effect.
         /// </summary>
         public ResponseData RestartController(string controllerTypeCode, int loopId, int deviceId)
         {
-            return new ResponseData(null);
+            try
+            {
+                _requestPacket.PacketIMDC.MakeInit(Convert.ToInt16(loopId), Convert.ToInt16(deviceId), enumDeviceType.IMDC);
+                _requestPacket.PacketIMDC.Restart();
+                return new ResponseData(ExecutePacket());
+            }
+            catch
+            {
+                return new ResponseData(null);
+            }
         }
 
         /// <summary>
-        /// Like RestartController, this always returns an empty reply and sends nothing to the
-        /// device.
+        /// Clears the controller's anti-passback state (the IMDC anti-passback initialize command).
         /// </summary>
         public ResponseData InitialzeAPB(string controllerTypeCode, int loopId, int deviceId)
         {
-            return new ResponseData(null);
+            try
+            {
+                _requestPacket.PacketIMDC.MakeInit(Convert.ToInt16(loopId), Convert.ToInt16(deviceId), enumDeviceType.IMDC);
+                _requestPacket.PacketIMDC.AntiPassbackInit();
+                return new ResponseData(ExecutePacket());
+            }
+            catch
+            {
+                return new ResponseData(null);
+            }
         }
 
         /// <summary>

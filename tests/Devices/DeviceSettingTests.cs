@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Management.InitDevice;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Functions;
+using UsClient;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Device setting jobs on a controller registered as the controller form saves it (RegDeviceDAL), on a site whose
+    // communication server is the UsClient stand-in: inputs and reader points saved and sent from their forms, the
+    // controller's settings read back from the controller form's Receive, the settings Send Data offers, and the
+    // restart and anti-passback commands of the sync form.
+    [Collection("config.xml")]
+    public class DeviceSettingTests : IClassFixture<EnterpriseFixture>
+    {
+        private static int Scalar(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object v in values) p.Add(new OleDbParameter("p", v is int ? OleDbType.Integer : OleDbType.VarWChar)).Value = v;
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(sql, p));
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(form);
+                PropertyInfo p = t.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (p != null) return (T)p.GetValue(form, null);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length && (args.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0])))
+                .Invoke(form, args);
+        }
+
+        // A site and loop of their own, a C34 controller on them saved as the controller form saves it, and the site's
+        // connection to the stand-in.
+        private static DeviceDM Controller(short site)
+        {
+            Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)site);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
+            Scalar("DELETE FROM T_SYS_LOOP WHERE LOOPID = ?", (int)site);
+            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE) VALUES (?, ?, 1, ?, 'CMT1')", (int)site, "Loop " + site, (int)site);
+            var device = new DeviceDM();
+            foreach (var property in typeof(DeviceDM).GetProperties())
+                if (property.PropertyType == typeof(string) && property.CanWrite) property.SetValue(device, "0", null);
+            device.SiteId = site;
+            device.LoopId = site;
+            device.DeviceSection = "C";
+            device.DeviceType = "C34";
+            device.DoorType = "2";
+            device.DeviceAddress = 1;
+            device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            device.Active = 1;
+            Assert.True(new RegDeviceDAL().Save(device).IsSucceed);
+            device.DeviceIdx = device.DeviceId;
+
+            SysVariable.ServerConnectionManager.Remove(site);
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            return device;
+        }
+
+        private static List<List<KeyValuePair<string, string>>> Kept(short site, string table)
+        {
+            var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(site, site, 1));
+            return tables.Contains(table) ? (List<List<KeyValuePair<string, string>>>)tables[table] : new List<List<KeyValuePair<string, string>>>();
+        }
+
+        private static void Choose(Form form, DeviceDM device)
+        {
+            Field<UltraCombo>(form, "cmbSite").Value = device.SiteId;
+            Field<UltraCombo>(form, "cmbLoop").Value = device.LoopId;
+            Field<UltraCombo>(form, "cmbDevice").Value = device.DeviceIdx;
+        }
+
+        [Fact]
+        public void AnInputIsRenamedSavedAndSentAndOneWithoutItsFloorIsRefused()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 141;
+            DeviceDM device = Controller(site);
+            int blfId = Scalar("SELECT MIN(BLFID) FROM SA_SYS_BUILDING_FLOOR");
+            var messages = new List<string>();
+
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegInputForm { MenuId = "Menu_RegIn" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    Call(form, "GetDeviceInData", (object)5);
+                    Field<UltraTextEditor>(form, "txbInpName").Text = "Lobby sensor";
+                    Field<UltraCombo>(form, "cmbBldFld").Value = null;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    Field<UltraCombo>(form, "cmbBldFld").Value = blfId;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                }
+                return 0;
+            });
+            SysVariable.ServerConnectionManager.Remove(site);
+
+            Assert.Contains(messages, m => m.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor")));
+            Assert.Contains(messages, m => m.Contains("Lobby sensor"));
+            Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Send_Succeed").Message, messages.Last());
+            Assert.Equal(15, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ?", device.DeviceIdx));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ? AND INPUTNO = 5 AND INPUTNAME = 'Lobby sensor' AND BLFID = ?", device.DeviceIdx, blfId));
+            // The controller holds each input's output times (index 01-15) and the inputs' time schedules (21).
+            Assert.All(new[] { "01", "05", "15", "21" }, i => Assert.Contains(Kept(site, "InoutTable"), r => r.Exists(p => p.Key == "IndexNo" && p.Value == i)));
+        }
+
+        [Fact]
+        public void AReaderPointsOutputTimeIsSavedAndSent()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 142;
+            DeviceDM device = Controller(site);
+            var messages = new List<string>();
+
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegReaderPointForm { MenuId = "Menu_RegReader" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    Call(form, "GetDeviceInData", (object)16);
+                    Field<UltraComboEditor>(form, "uCmbOutput01").Value = "05";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            SysVariable.ServerConnectionManager.Remove(site);
+
+            Assert.Contains(messages, m => m.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_InputNo")));
+            Assert.Equal(new[] { 16, 17, 18, 19 }, SysVariable.QueryHelper.FillDataTable("SELECT INPUTNO FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = " + device.DeviceIdx + " ORDER BY INPUTNO").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+            Assert.Equal(5, Scalar("SELECT OUTPUTTIME FROM STD_SYS_DEVICE_READERPOINT_OUT WHERE DEVICEIDX = ? AND INPUTNO = 16 AND OUTPUTNO = 1", device.DeviceIdx));
+            Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Send_Succeed").Message, messages.Last());
+            Assert.Contains(Kept(site, "InoutTable"), r => r.Exists(p => p.Value == "16") && r.Exists(p => p.Value.StartsWith("0500")));
+        }
+
+        [Fact]
+        public void TheControllerFormsReceiveReadsTheControllerAndKeepsWhatItRead()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 143;
+            DeviceDM device = Controller(site);
+            var messages = new List<string>();
+            Assert.True(SysVariable.ServerConnectionManager.GetConnection(site).SetAntipassback("C34", site, 1, "2").Succeed);
+
+            string antipassback = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegDeviceForm { MenuId = "Menu_RegDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Field<UltraCombo>(form, "DataViewGridCombo").Value = device.DeviceIdx;
+                    VisitorRegistrationTests.Press(form, "Tool_Receive");
+                    using (Form received = Application.OpenForms.OfType<RegDeviceReceiveForm>().Single())
+                    {
+                        VisitorRegistrationTests.Press(received, "Tool_Receive");
+                        return Func.ConvStr(Field<UltraComboEditor>(received, "cmbAntipassback").Value);
+                    }
+                }
+            });
+            SysVariable.ServerConnectionManager.Remove(site);
+
+            Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Rsv_Succeed").Message, messages.Last());
+            // The ITDC family counts its anti-passback modes from 1, the form from 0.
+            Assert.Equal("1", antipassback);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? AND OPTIONCONFIG = 'ControllerVersion' AND OPTIONVALUE = '1.00'", device.DeviceIdx));
+        }
+
+        [Fact]
+        public void SendDataOffersTheSettingsOfTheControllersModels()
+        {
+            DataTable items = new DeviceCommDAL().GetAllConfigList(new[] { "C34", "C51" });
+
+            Assert.Equal(new[] { "1", "3", "4", "6", "28", "32", "35", "29" }, items.Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["POLISTCD"])));
+            Assert.Empty(new DeviceCommDAL().GetAllConfigList(new string[0]).Rows);
+        }
+
+        [Fact]
+        public void ARestartAndAnAntipassbackResetReachTheController()
+        {
+            const short site = 144;
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
+            new ConnectionManager().Add(connection);
+            Assert.True(connection.Connect());
+
+            Assert.True(connection.RestartController("C34", 1, 1).Succeed);
+            Assert.True(connection.InitialzeAPB("C34", 1, 1).Succeed);
+        }
+    }
+}
