@@ -1552,9 +1552,9 @@ namespace Jalrevio.Enterprise.Management.SyncData
         #region "Data Sync & Data Diff 관련 Function"
 
         /// <summary>
-        /// This mirrors CompDataB for controllers, but the checked-node branch only merges an empty
-        /// clone, so dtRtn gains no rows here. When the grid is empty, it is rebound to dtRtn each
-        /// time this method returns, including on recursive calls.
+        /// This mirrors CompDataB for controllers: each checked controller's users are read and
+        /// compared with the database. When the grid is empty, it is rebound to dtRtn each time this
+        /// method returns, including on recursive calls.
         /// </summary>
         private DataTable CompDataC(TreeNodesCollection trCol, DataTable dtRtn)
         {
@@ -1583,6 +1583,9 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     {
                         dtTmp2 = dtRtn.Clone();
                     }
+
+                    // The users held in the controller are read and compared, as CompDataB does for the bio readers.
+                    dtTmp2 = CreateDataTableB(deviceCommDM, dtTmp2);
 
                     dtRtn.Merge(dtTmp2);
                 }
