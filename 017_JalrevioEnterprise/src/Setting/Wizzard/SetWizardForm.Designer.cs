@@ -262,37 +262,53 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.exgrpSummary.Controls.Add(this.ultraExpandableGroupBoxPanel7);
             this.exgrpTcpIpLoop.Controls.Add(this.ultraExpandableGroupBoxPanel5);
             this.exgrpNetworkIMDC.Controls.Add(this.ultraExpandableGroupBoxPanel6);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            // Each step's controls on its own tab page; the title above, the step buttons below.
+            Place(this.tabPageSelectionSite, this.lblSiteInfo, this.gridSite, this.btnAddSite, this.btnConnCheck, this.tbxSiteComment);
+            Place(this.tabPageCommType, this.optComm, this.tbxCommComment);
+            Place(this.tabPageSerialSetting, this.lblSerialLoopInfo, this.gridSerialLoop, this.btnAddLoop, this.tbxSerialLoopComment);
+            Place(this.tabPageTcpIpSetting, this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.btnNetworkLoopAdd, this.btnNetworkLoopRemove,
+                this.lblSearchPort, this.txtSearchPort, this.btnLoopBroadcasting, this.grdLoopBroadcasting, this.btnLoopSetting, this.btnILANSetting, this.tbxTcpIpLoopComment);
+            Place(this.tabPageSerialIMDC, this.lblSearchRange, this.cmbStartDeviceID, this.ultraLabel2, this.cmbEndDeviceID, this.btnAutoDetect, this.btnStopDetect,
+                this.lblSerialDetectIMDCList, this.gridSerialDetectIMDC, this.btnAddSerialIMDC, this.btnRemoveSerialIMDC, this.lblSerialIMDCList, this.gridSerialIMDC, this.tbxSerialIMDCComment);
+            Place(this.tabPageTcpIpIMDC, this.lblSearchRangeNW, this.cmbStartDeviceIDNW, this.ultraLabel1, this.cmbEndDeviceIDNW, this.btnAutoDetectNW, this.btnStopDetectNW,
+                this.lblNetworkDetectIMDCList, this.gridNetworkDetectIMDC, this.btnAddNetworkIMDC, this.btnRemoveNetworkIMDC, this.lblNetworkIMDCList, this.gridNetworkIMDC, this.tbxNetworkIMDCComment);
+            Place(this.tabPageSummary, this.lblSiteName, this.tbxSiteName, this.lblCommType, this.tbxCommType, this.lblDeviceList, this.tvDeviceSummary, this.tbxSummaryComment);
+            this.tabWizzard.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblTitle.Height = 30;
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlDesignerFlow.Height = 40;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabWizzard, this.btnPrevious, this.btnNext, this.btnCancel,
-            this.btnSave, this.label2, this.btnConnCheck, this.lblSiteInfo,
-            this.optComm, this.btnAddSite, this.lblTitle, this.picTitleImage,
-            this.btnAddLoop, this.gridSerialLoop, this.tvWizMenu, this.label1,
-            this.gridSite, this.lblSerialLoopInfo, this.exgrpSite, this.exgrpComm,
-            this.exgrpSerialLoop, this.gridSerialDetectIMDC, this.btnAutoDetect, this.cmbEndDeviceID,
-            this.gridSerialIMDC, this.ultraLabel2, this.cmbStartDeviceID, this.lblSearchRange,
-            this.lblSerialDetectIMDCList, this.btnAddSerialIMDC, this.btnRemoveSerialIMDC, this.lblSerialIMDCList,
-            this.exgrpSerialIMDC, this.lblSiteName, this.tvDeviceSummary, this.tbxSiteName,
-            this.lblCommType, this.lblDeviceList, this.tbxCommType, this.exgrpSummary,
-            this.gridTcpIpLoop, this.btnLoopBroadcasting, this.lblTcpIpLoopInfo, this.exgrpTcpIpLoop,
-            this.grdLoopBroadcasting, this.btnLoopSetting, this.btnNetworkLoopRemove, this.btnNetworkLoopAdd,
-            this.gridNetworkDetectIMDC, this.btnAutoDetectNW, this.cmbEndDeviceIDNW, this.gridNetworkIMDC,
-            this.ultraLabel1, this.cmbStartDeviceIDNW, this.lblSearchRangeNW, this.lblNetworkDetectIMDCList,
-            this.btnAddNetworkIMDC, this.btnRemoveNetworkIMDC, this.lblNetworkIMDCList, this.exgrpNetworkIMDC,
-            this.txtSearchPort, this.lblSearchPort, this.btnStopDetect, this.btnStopDetectNW,
-            this.tbxCommComment, this.tbxSiteComment, this.tbxSerialLoopComment, this.tbxSerialIMDCComment,
-            this.tbxSummaryComment, this.tbxTcpIpLoopComment, this.tbxNetworkIMDCComment, this.btnILANSetting
-            });
+            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnPrevious, this.btnNext, this.btnCancel, this.btnSave });
             // 
             // SetWizardForm
             // 
+            this._pnlBase.Controls.Add(this.tabWizzard);
+            this._pnlBase.Controls.Add(this.lblTitle);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "SetWizardForm";
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
+
+        /// <summary>Lays a step's controls out on its page, left to right and wrapping; lists and grids get a usable size.</summary>
+        private static void Place(System.Windows.Forms.Control page, params System.Windows.Forms.Control[] controls)
+        {
+            System.Windows.Forms.FlowLayoutPanel flow = new System.Windows.Forms.FlowLayoutPanel();
+            flow.Dock = System.Windows.Forms.DockStyle.Fill;
+            flow.AutoScroll = true;
+            foreach (System.Windows.Forms.Control c in controls)
+            {
+                if (c is Infragistics.Win.UltraWinGrid.UltraGrid || c is Infragistics.Win.UltraWinTree.UltraTree) c.Size = new System.Drawing.Size(860, 170);
+                else if (c.Name.EndsWith("Comment")) c.Size = new System.Drawing.Size(860, 40);
+                else if (c is Infragistics.Win.UltraWinEditors.UltraOptionSet) c.Size = new System.Drawing.Size(300, 50);
+                else if (c is Infragistics.Win.Misc.UltraButton) c.Size = new System.Drawing.Size(120, 26);
+                else c.Size = new System.Drawing.Size(200, 24);
+                flow.Controls.Add(c);
+                if (c is Infragistics.Win.UltraWinGrid.UltraGrid || c is Infragistics.Win.UltraWinTree.UltraTree || c.Name.EndsWith("Comment")) flow.SetFlowBreak(c, true);
+            }
+            page.Controls.Add(flow);
+        }
     }
 }
