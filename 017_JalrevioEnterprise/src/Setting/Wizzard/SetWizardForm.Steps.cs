@@ -103,6 +103,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.Cursor = Cursors.WaitCursor;
             ActionResult result = _setupWizardDAL.Save(_wizardData);
             this.Cursor = Cursors.Default;
+            result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm("Tool_Save"));
             StarMessageBox.Show(result.Message);
             if (result.IsSucceed)
             {
