@@ -272,7 +272,7 @@ namespace Jalrevio.Enterprise.Management.DataSync
 				string columnIdx = CheckRow(dt.Rows[i],dt.Rows[i+1], iIdxArr);
 				// A pair that includes a "*" placeholder is kept as two rows even when no compared
 				// column differs, since a key on one side only is never in sync.
-				if(columnIdx == "" && Func.ConvStr(dt.Rows[i]["GUBUN"]).IndexOf("*") < 0)
+				if(columnIdx == "" && Func.ConvStr(dt.Rows[i]["GUBUN"]).IndexOf("*") < 0 && Func.ConvStr(dt.Rows[i+1]["GUBUN"]).IndexOf("*") < 0)
 				{
 					mergeTable = AddRow(mergeTable, dt.Rows[i]);
 					mergeTable.Rows[mergeTable.Rows.Count-1]["GUBUN"] = "0"; //gubun Sync

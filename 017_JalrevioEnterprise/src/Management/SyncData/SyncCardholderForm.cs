@@ -1210,10 +1210,28 @@ namespace Jalrevio.Enterprise.Management.SyncData
             return msgList;
         }
 
+        /// <summary>
+        /// Applies the compare of one controller (its table in dsSync, built by Search): with the device as the basis
+        /// the users it holds are saved to the database; with the database as the basis the users only the device
+        /// holds are deleted from it. Device rows are marked "2", database rows "1", a missing side "*".
+        /// </summary>
         private List<LocalizableStarMessage> SendExecuteC(DeviceCommDM deviceCommDM, List<LocalizableStarMessage> msgList, string strGubun)
         {
-            DataSyncComm comm = new DataSyncComm();
+            string tableName = "DT_" + Func.ConvStr(deviceCommDM.DeviceIDX);
+            if (dsSync.Tables.IndexOf(tableName) < 0) return msgList;
 
+            List<string> notInDataBase = new List<string>();
+            foreach (DataRow dr in dsSync.Tables[tableName].Rows)
+                if (Func.ConvStr(dr["GUBUN"]) == "1*") notInDataBase.Add(Func.ConvStr(dr["CARDNO"]));
+
+            foreach (DataRow dr in dsSync.Tables[tableName].Rows)
+            {
+                if (Func.ConvStr(dr["GUBUN"]) != "2") continue;
+                if (optDirection_C.CheckedIndex == 1)
+                    msgList = SaveToDataBase(GetCardHolderData(new CardHolderDM(), dr), msgList);
+                else if (notInDataBase.Contains(Func.ConvStr(dr["CARDNO"])))
+                    msgList = DeleteToBio(deviceCommDM, GetCardHolderData(new CardHolderDM(), dr), msgList);
+            }
             return msgList;
         }
 
