@@ -21,8 +21,8 @@ namespace Jalrevio.Tests
 {
     // Device setting jobs on a controller registered as the controller form saves it (RegDeviceDAL), on a site whose
     // communication server is the UsClient stand-in: inputs and reader points saved and sent from their forms, the
-    // controller's settings read back from the controller form's Receive, the settings Send Data offers, and the
-    // restart and anti-passback commands of the sync form.
+    // controller's settings read back from the controller form's Receive, the cardholders a controller holds imported by
+    // the cardholder sync, the settings Send Data offers, and the restart and anti-passback commands of the sync form.
     [Collection("config.xml")]
     public class DeviceSettingTests : IClassFixture<EnterpriseFixture>
     {
@@ -48,7 +48,7 @@ namespace Jalrevio.Tests
         private static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length && (args.Length == 0 || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0])))
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length && (args.Length == 0 || args[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(args[0])))
                 .Invoke(form, args);
         }
 
@@ -192,6 +192,40 @@ namespace Jalrevio.Tests
             // The ITDC family counts its anti-passback modes from 1, the form from 0.
             Assert.Equal("1", antipassback);
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_OPTION WHERE DEVICEIDX = ? AND OPTIONCONFIG = 'ControllerVersion' AND OPTIONVALUE = '1.00'", device.DeviceIdx));
+        }
+
+        [Fact]
+        public void CardholdersHeldInAControllerAreImported()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 145;
+            DeviceDM device = Controller(site);
+            string card = new Random().Next(10000000, 99999999).ToString();
+            Assert.True(SysVariable.ServerConnectionManager.GetConnection(site).RegisterCardToiTDC(site, 1, "C34", card, "1234", "01", "01", "00", "00", "1", "1", "0", "0", "0").Succeed);
+            var messages = new List<string>();
+
+            int compared = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new Jalrevio.Enterprise.Management.SyncData.SyncCardholderForm { MenuId = "Menu_SyncCardHolder" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var tree = Field<Infragistics.Win.UltraWinTree.UltraTree>(form, "treeKind_C");
+                    Func<Infragistics.Win.UltraWinTree.TreeNodesCollection, Infragistics.Win.UltraWinTree.UltraTreeNode> find = null;
+                    find = nodes => nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+                    find(tree.Nodes).CheckedState = CheckState.Checked;
+                    Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(form, "optDirection_C").CheckedIndex = 1;
+                    Call(form, "btnSearch_C_Click", null, EventArgs.Empty);
+                    int rows = Field<UltraGrid>(form, "grdSync_C").Rows.Count;
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                    return rows;
+                }
+            });
+            SysVariable.ServerConnectionManager.Remove(site);
+
+            // The card held in the controller and its missing database side, then the cardholder saved under it.
+            Assert.Equal(2, compared);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER P JOIN C_PSN_CARDHOLDER_CARD C ON C.PSNID = P.PSNID WHERE C.PSCCARDNO = ? AND P.PSNNO = ?", card, card));
         }
 
         [Fact]
