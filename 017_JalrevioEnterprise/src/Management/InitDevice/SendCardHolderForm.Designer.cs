@@ -160,29 +160,20 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             tabDeviceTab2.Text = "ultraTabPageControl2";
             this.tabDevice.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabDeviceTab1, tabDeviceTab2 });
             this.tabDevice.Size = new System.Drawing.Size(900, 60);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The send page (devices, search, cardholders, result) and the page that makes the send data from a card range.
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.ultraTabPageControl1, this.lblKind_H, this.treeKind_H, this.btnAllChk_H, this.btnAllNoChk_H,
+                this.rdoChoice1, this.rdoChoice2, this.lblCompany, this.cmbCompany, this.lblDepartment, this.cmbDept, this.lblEmpNo, this.txtEmpNo,
+                this.lblName, this.txtEmpNm, this.lblCardNo, this.txtCardNo, this.btnSearch, this.lblCardHolderList, this.grdCardHolder,
+                this.btnAllChkGrid, this.btnAllNoChkGrid, this.ttlResult_H, this.lstStatus_H);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.ultraTabPageControl2, this.lblKind_C, this.treeKind_C, this.btnAllChk_C, this.btnAllNoChk_C,
+                this.lblComp, this.cmbCompany1, this.lblDept, this.cmbDept1, this.lblCardNoRange, this.txtFromNo, this.txtToNo, this.rdoChoice3,
+                this.lblInOutGroup, this.cmbInOutGroup, this.lblLiftGroup, this.cmbLiftGroup, this.ultraListView1);
+            this.tabDevice.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabDevice, this.lblKind_H, this.ttlChoice_H, this.ttlCardHolder_H,
-            this.lblDesc_H, this.ultraTabStripControl2, this.rdoChoice2, this.rdoChoice1,
-            this.txtEmpNm, this.txtCardNo, this.btnSearch, this.lblTitle,
-            this.lblCompany, this.lblName, this.txtEmpNo, this.lblEmpNo,
-            this.lblCardNo, this.treeKind_H, this.btnAllNoChk_H, this.btnAllChk_H,
-            this.ttlResult_H, this.ttlSearchResult, this.lstStatus_H, this.grdCardHolder,
-            this.lblCardHolderList, this.lblKind_C, this.ttlChoice_C, this.ttlCardHolder_C,
-            this.lblDesc_C, this.ultraTabStripControl1, this.lblComp, this.lblCardNoRange,
-            this.txtFromNo, this.lblInOutGroup, this.ultraLabel1, this.lblDept,
-            this.txtToNo, this.rdoChoice3, this.ultraLabel2, this.treeKind_C,
-            this.btnAllNoChk_C, this.btnAllChk_C, this.titler3, this.ultraListView1,
-            this.ultraLabel3, this.ultraComboEditor1, this.cmbCompany, this.lblDepartment,
-            this.cmbDept, this.cmbCompany1, this.cmbDept1, this.cmbInOutGroup,
-            this.lblLiftGroup, this.cmbLiftGroup, this.btnAllChkGrid, this.btnAllNoChkGrid
-            });
             // 
             // SendCardHolderForm
             // 
-            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this._pnlBase.Controls.Add(this.tabDevice);
             this.Name = "SendCardHolderForm";
             this.ResumeLayout(false);
         }

@@ -349,7 +349,8 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             DataTable dtDevice = dal.GetAllDeviceItems(strType,Func.ConvStr(Jalrevio.Enterprise.SysEnv.Application.CompanyId));
             DataSyncComm dsc = new DataSyncComm();
           
-            dsc.SetDeviceTree(tree, strType, dtDevice, false);
+            // The devices get their checkboxes: the send goes to the ticked ones.
+            dsc.SetDeviceTree(tree, strType, dtDevice, true);
 
             // The whole tree is expanded so every device checkbox is visible without opening
             // nodes.

@@ -263,16 +263,16 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.exgrpTcpIpLoop.Controls.Add(this.ultraExpandableGroupBoxPanel5);
             this.exgrpNetworkIMDC.Controls.Add(this.ultraExpandableGroupBoxPanel6);
             // Each step's controls on its own tab page; the title above, the step buttons below.
-            Place(this.tabPageSelectionSite, this.lblSiteInfo, this.gridSite, this.btnAddSite, this.btnConnCheck, this.tbxSiteComment);
-            Place(this.tabPageCommType, this.optComm, this.tbxCommComment);
-            Place(this.tabPageSerialSetting, this.lblSerialLoopInfo, this.gridSerialLoop, this.btnAddLoop, this.tbxSerialLoopComment);
-            Place(this.tabPageTcpIpSetting, this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.btnNetworkLoopAdd, this.btnNetworkLoopRemove,
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSelectionSite, this.lblSiteInfo, this.gridSite, this.btnAddSite, this.btnConnCheck, this.tbxSiteComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageCommType, this.optComm, this.tbxCommComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSerialSetting, this.lblSerialLoopInfo, this.gridSerialLoop, this.btnAddLoop, this.tbxSerialLoopComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageTcpIpSetting, this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.btnNetworkLoopAdd, this.btnNetworkLoopRemove,
                 this.lblSearchPort, this.txtSearchPort, this.btnLoopBroadcasting, this.grdLoopBroadcasting, this.btnLoopSetting, this.btnILANSetting, this.tbxTcpIpLoopComment);
-            Place(this.tabPageSerialIMDC, this.lblSearchRange, this.cmbStartDeviceID, this.ultraLabel2, this.cmbEndDeviceID, this.btnAutoDetect, this.btnStopDetect,
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSerialIMDC, this.lblSearchRange, this.cmbStartDeviceID, this.ultraLabel2, this.cmbEndDeviceID, this.btnAutoDetect, this.btnStopDetect,
                 this.lblSerialDetectIMDCList, this.gridSerialDetectIMDC, this.btnAddSerialIMDC, this.btnRemoveSerialIMDC, this.lblSerialIMDCList, this.gridSerialIMDC, this.tbxSerialIMDCComment);
-            Place(this.tabPageTcpIpIMDC, this.lblSearchRangeNW, this.cmbStartDeviceIDNW, this.ultraLabel1, this.cmbEndDeviceIDNW, this.btnAutoDetectNW, this.btnStopDetectNW,
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageTcpIpIMDC, this.lblSearchRangeNW, this.cmbStartDeviceIDNW, this.ultraLabel1, this.cmbEndDeviceIDNW, this.btnAutoDetectNW, this.btnStopDetectNW,
                 this.lblNetworkDetectIMDCList, this.gridNetworkDetectIMDC, this.btnAddNetworkIMDC, this.btnRemoveNetworkIMDC, this.lblNetworkIMDCList, this.gridNetworkIMDC, this.tbxNetworkIMDCComment);
-            Place(this.tabPageSummary, this.lblSiteName, this.tbxSiteName, this.lblCommType, this.tbxCommType, this.lblDeviceList, this.tvDeviceSummary, this.tbxSummaryComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSummary, this.lblSiteName, this.tbxSiteName, this.lblCommType, this.tbxCommType, this.lblDeviceList, this.tvDeviceSummary, this.tbxSummaryComment);
             this.tabWizzard.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.lblTitle.Height = 30;
@@ -291,24 +291,5 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
-
-        /// <summary>Lays a step's controls out on its page, left to right and wrapping; lists and grids get a usable size.</summary>
-        private static void Place(System.Windows.Forms.Control page, params System.Windows.Forms.Control[] controls)
-        {
-            System.Windows.Forms.FlowLayoutPanel flow = new System.Windows.Forms.FlowLayoutPanel();
-            flow.Dock = System.Windows.Forms.DockStyle.Fill;
-            flow.AutoScroll = true;
-            foreach (System.Windows.Forms.Control c in controls)
-            {
-                if (c is Infragistics.Win.UltraWinGrid.UltraGrid || c is Infragistics.Win.UltraWinTree.UltraTree) c.Size = new System.Drawing.Size(860, 170);
-                else if (c.Name.EndsWith("Comment")) c.Size = new System.Drawing.Size(860, 40);
-                else if (c is Infragistics.Win.UltraWinEditors.UltraOptionSet) c.Size = new System.Drawing.Size(300, 50);
-                else if (c is Infragistics.Win.Misc.UltraButton) c.Size = new System.Drawing.Size(120, 26);
-                else c.Size = new System.Drawing.Size(200, 24);
-                flow.Controls.Add(c);
-                if (c is Infragistics.Win.UltraWinGrid.UltraGrid || c is Infragistics.Win.UltraWinTree.UltraTree || c.Name.EndsWith("Comment")) flow.SetFlowBreak(c, true);
-            }
-            page.Controls.Add(flow);
-        }
     }
 }
