@@ -81,6 +81,14 @@ namespace Jalrevio.Tests
             return device;
         }
 
+        // The site's connection closed and its site and loop rows removed (a site saved later takes the highest id).
+        private static void Release(short site)
+        {
+            SysVariable.ServerConnectionManager.Remove(site);
+            Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)site);
+            Scalar("DELETE FROM T_SYS_LOOP WHERE LOOPID = ?", (int)site);
+        }
+
         private static List<List<KeyValuePair<string, string>>> Kept(short site, string table)
         {
             var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(site, site, 1));
@@ -120,7 +128,7 @@ namespace Jalrevio.Tests
                 }
                 return 0;
             });
-            SysVariable.ServerConnectionManager.Remove(site);
+            Release(site);
 
             Assert.Contains(messages, m => m.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor")));
             Assert.Contains(messages, m => m.Contains("Lobby sensor"));
@@ -153,7 +161,7 @@ namespace Jalrevio.Tests
                 }
                 return 0;
             });
-            SysVariable.ServerConnectionManager.Remove(site);
+            Release(site);
 
             Assert.Contains(messages, m => m.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_InputNo")));
             Assert.Equal(new[] { 16, 17, 18, 19 }, SysVariable.QueryHelper.FillDataTable("SELECT INPUTNO FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = " + device.DeviceIdx + " ORDER BY INPUTNO").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
@@ -186,7 +194,7 @@ namespace Jalrevio.Tests
                     }
                 }
             });
-            SysVariable.ServerConnectionManager.Remove(site);
+            Release(site);
 
             Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Rsv_Succeed").Message, messages.Last());
             // The ITDC family counts its anti-passback modes from 1, the form from 0.
@@ -221,7 +229,7 @@ namespace Jalrevio.Tests
                     return rows;
                 }
             });
-            SysVariable.ServerConnectionManager.Remove(site);
+            Release(site);
 
             // The card held in the controller and its missing database side, then the cardholder saved under it.
             Assert.Equal(2, compared);

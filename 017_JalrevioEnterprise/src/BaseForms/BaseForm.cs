@@ -48,6 +48,15 @@ namespace Jalrevio.Enterprise.BaseForms
             tabctrlBase.Name = "tabctrlBase";
             tabctrlBase.Visible = false;
             this.Controls.Add(tabctrlBase);
+            // A form shown as a page of another (the set-up wizard's steps) hands its tab control to the host
+            // panel: the form's content goes with it.
+            tabctrlBase.ParentChanged += delegate
+            {
+                if (tabctrlBase.Parent == null || tabctrlBase.Parent == this) return;
+                tabctrlBase.Controls.Add(_pnlBase);
+                tabctrlBase.Dock = DockStyle.Fill;
+                tabctrlBase.Visible = true;
+            };
 
             _tooltipMgr = new UltraToolTipManager(components);
             _tooltipMgr.ContainingControl = this;
