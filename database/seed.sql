@@ -174,7 +174,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_Group_Tool', 'Task_Group_Tool', 2, 0, NULL, 'mn_tool.png', NULL, '0'),
 (1, 'Menu_Group_Help', 'Task_Group_Help', 2, 0, NULL, 'mn_help.png', NULL, '0'),
 (1, 'Menu_SetWizard', 'Task_SetWizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetWizardForm', 'mn_setwizard.png', NULL, '1'),
-(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetupWizardForm', 'mn_wizard.png', NULL, '0'),
+(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.WizardForm', 'mn_wizard.png', NULL, '0'),
 (1, 'Menu_RegLoop', 'Task_RegLoop', 0, 1, 'Jalrevio.Enterprise.Setting.RegLoopForm', 'mn_regloop.png', NULL, '0'),
 (1, 'Menu_RegDevice', 'Task_RegDevice', 0, 1, 'Jalrevio.Enterprise.Setting.RegDeviceForm', 'mn_regdevice.png', NULL, '0'),
 (1, 'Menu_RegDoor', 'Task_RegDoor', 0, 1, 'Jalrevio.Enterprise.Setting.RegDoorForm', 'mn_regdoor.png', NULL, '0'),

@@ -102,9 +102,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                 // nodes, must carry a DeviceCommDM (or null) in its Tag. Any other type throws
                 // InvalidCastException even when the node is not selected.
                 DeviceCommDM dmTD = (DeviceCommDM)curNode.Tag;
-                // Only selected leaf nodes send anything. A selected parent node does not send to
-                // its children unless those children are selected themselves.
-                if (curNode.Selected && curNode.Nodes.Count == 0)
+                // Only ticked leaf nodes send anything. A ticked parent node does not send to
+                // its children unless those children are ticked themselves.
+                if (curNode.CheckedState == System.Windows.Forms.CheckState.Checked && curNode.Nodes.Count == 0)
                 {
                     #region ○ 체크된 건수
                     // Counts the checked rows first so the progress bar maximum matches the number
