@@ -142,19 +142,16 @@ namespace Jalrevio.Enterprise.Management.SyncData {
             this.pnlDesignerFlow.AutoScroll = true;
             this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabDevice, this.grdSync_C, this.ttlDevice_C, this.ttlSync_C,
-            this.treeKind_C, this.btnSearch_C, this.optDirection_C, this.grdResult_C,
-            this.ttlResult_C, this.grdSync_B, this.ttlDevice_B, this.ttlSync_B,
-            this.treeKind_B, this.btnSearch_B, this.optDirection_B, this.grdResult_B,
-            this.ttlResult_B, this.ttlOption_C, this.ttlOption_B, this.lstDesc_C,
-            this.lstDesc_B, this.btnNext_C, this.btnPrev_C, this.lblTitle_C,
-            this.btnPrev_B, this.btnNext_B, this.lblTitle_B
-            });
+            // Each tab's devices, settings to compare, direction, compare grid and result on its page.
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.ultraTabPageControl1, this.ttlDevice_C, this.treeKind_C, this.ttlOption_C, this.lstDesc_C,
+                this.ttlSync_C, this.optDirection_C, this.btnSearch_C, this.btnPrev_C, this.btnNext_C, this.lblTitle_C, this.grdSync_C, this.ttlResult_C, this.grdResult_C);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.ultraTabPageControl2, this.ttlDevice_B, this.treeKind_B, this.ttlOption_B, this.lstDesc_B,
+                this.ttlSync_B, this.optDirection_B, this.btnSearch_B, this.btnPrev_B, this.btnNext_B, this.lblTitle_B, this.grdSync_B, this.ttlResult_B, this.grdResult_B);
+            this.tabDevice.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // SyncInfoDeviceForm
             // 
-            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this._pnlBase.Controls.Add(this.tabDevice);
             this.Name = "SyncInfoDeviceForm";
             this.ResumeLayout(false);
         }
