@@ -262,32 +262,29 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.exgrpSummary.Controls.Add(this.ultraExpandableGroupBoxPanel7);
             this.exgrpTcpIpLoop.Controls.Add(this.ultraExpandableGroupBoxPanel5);
             this.exgrpNetworkIMDC.Controls.Add(this.ultraExpandableGroupBoxPanel6);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            // Each step's controls on its own tab page; the title above, the step buttons below.
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSelectionSite, this.lblSiteInfo, this.gridSite, this.btnAddSite, this.btnConnCheck, this.tbxSiteComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageCommType, this.optComm, this.tbxCommComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSerialSetting, this.lblSerialLoopInfo, this.gridSerialLoop, this.btnAddLoop, this.tbxSerialLoopComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageTcpIpSetting, this.lblTcpIpLoopInfo, this.gridTcpIpLoop, this.btnNetworkLoopAdd, this.btnNetworkLoopRemove,
+                this.lblSearchPort, this.txtSearchPort, this.btnLoopBroadcasting, this.grdLoopBroadcasting, this.btnLoopSetting, this.btnILANSetting, this.tbxTcpIpLoopComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSerialIMDC, this.lblSearchRange, this.cmbStartDeviceID, this.ultraLabel2, this.cmbEndDeviceID, this.btnAutoDetect, this.btnStopDetect,
+                this.lblSerialDetectIMDCList, this.gridSerialDetectIMDC, this.btnAddSerialIMDC, this.btnRemoveSerialIMDC, this.lblSerialIMDCList, this.gridSerialIMDC, this.tbxSerialIMDCComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageTcpIpIMDC, this.lblSearchRangeNW, this.cmbStartDeviceIDNW, this.ultraLabel1, this.cmbEndDeviceIDNW, this.btnAutoDetectNW, this.btnStopDetectNW,
+                this.lblNetworkDetectIMDCList, this.gridNetworkDetectIMDC, this.btnAddNetworkIMDC, this.btnRemoveNetworkIMDC, this.lblNetworkIMDCList, this.gridNetworkIMDC, this.tbxNetworkIMDCComment);
+            Jalrevio.Enterprise.BaseForms.PageLayout.Place(this.tabPageSummary, this.lblSiteName, this.tbxSiteName, this.lblCommType, this.tbxCommType, this.lblDeviceList, this.tvDeviceSummary, this.tbxSummaryComment);
+            this.tabWizzard.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblTitle.Height = 30;
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlDesignerFlow.Height = 40;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabWizzard, this.btnPrevious, this.btnNext, this.btnCancel,
-            this.btnSave, this.label2, this.btnConnCheck, this.lblSiteInfo,
-            this.optComm, this.btnAddSite, this.lblTitle, this.picTitleImage,
-            this.btnAddLoop, this.gridSerialLoop, this.tvWizMenu, this.label1,
-            this.gridSite, this.lblSerialLoopInfo, this.exgrpSite, this.exgrpComm,
-            this.exgrpSerialLoop, this.gridSerialDetectIMDC, this.btnAutoDetect, this.cmbEndDeviceID,
-            this.gridSerialIMDC, this.ultraLabel2, this.cmbStartDeviceID, this.lblSearchRange,
-            this.lblSerialDetectIMDCList, this.btnAddSerialIMDC, this.btnRemoveSerialIMDC, this.lblSerialIMDCList,
-            this.exgrpSerialIMDC, this.lblSiteName, this.tvDeviceSummary, this.tbxSiteName,
-            this.lblCommType, this.lblDeviceList, this.tbxCommType, this.exgrpSummary,
-            this.gridTcpIpLoop, this.btnLoopBroadcasting, this.lblTcpIpLoopInfo, this.exgrpTcpIpLoop,
-            this.grdLoopBroadcasting, this.btnLoopSetting, this.btnNetworkLoopRemove, this.btnNetworkLoopAdd,
-            this.gridNetworkDetectIMDC, this.btnAutoDetectNW, this.cmbEndDeviceIDNW, this.gridNetworkIMDC,
-            this.ultraLabel1, this.cmbStartDeviceIDNW, this.lblSearchRangeNW, this.lblNetworkDetectIMDCList,
-            this.btnAddNetworkIMDC, this.btnRemoveNetworkIMDC, this.lblNetworkIMDCList, this.exgrpNetworkIMDC,
-            this.txtSearchPort, this.lblSearchPort, this.btnStopDetect, this.btnStopDetectNW,
-            this.tbxCommComment, this.tbxSiteComment, this.tbxSerialLoopComment, this.tbxSerialIMDCComment,
-            this.tbxSummaryComment, this.tbxTcpIpLoopComment, this.tbxNetworkIMDCComment, this.btnILANSetting
-            });
+            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnPrevious, this.btnNext, this.btnCancel, this.btnSave });
             // 
             // SetWizardForm
             // 
+            this._pnlBase.Controls.Add(this.tabWizzard);
+            this._pnlBase.Controls.Add(this.lblTitle);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "SetWizardForm";
             this.ResumeLayout(false);
