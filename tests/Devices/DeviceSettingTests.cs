@@ -24,7 +24,7 @@ namespace Jalrevio.Tests
     // controller's settings read back from the controller form's Receive, the cardholders a controller holds imported by
     // the cardholder sync, the settings Send Data offers, and the restart and anti-passback commands of the sync form.
     [Collection("config.xml")]
-    public class DeviceSettingTests : IClassFixture<EnterpriseFixture>
+    public partial class DeviceSettingTests : IClassFixture<EnterpriseFixture>
     {
         private static int Scalar(string sql, params object[] values)
         {
