@@ -4411,6 +4411,33 @@ INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C34
 INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('CONFLIST', 'CONF', 'C34', 1, 1), ('CONFLIST', 'CONF', 'C51', 1, 1);
 INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
 SELECT L.POLISTCD::text, D.DEVICECODE, 'CONFLIST' FROM P_PTC_PROTOCOLOPTION_LIST L, (VALUES ('C34'), ('C51')) AS D (DEVICECODE) WHERE L.POCODE = 'CONFLIST';
+-- The settings the configuration sync form compares and re-sends for the IMDC models (SyncInfoDeviceForm.FillConfigList:
+-- GetAllConfigList of C35 for controllers and B45 for biometric readers, by the codes of its GetLangCodeC/GetLangCodeB).
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('IMDCCONFLIST', 0, 1, 'System information configuration', 'System information configuration'),
+('IMDCCONFLIST', 1, 2, 'Device priority event configuration', 'Device priority event configuration'),
+('IMDCCONFLIST', 2, 3, 'Event output time setting', 'Event output time setting'),
+('IMDCCONFLIST', 3, 4, 'Input output time setting', 'Input output time setting'),
+('IMDCCONFLIST', 4, 5, 'Reader configuration', 'Reader configuration'),
+('IMDCCONFLIST', 5, 6, 'Time schedule setting', 'Time schedule setting'),
+('IMDCCONFLIST', 6, 7, 'Input configuration', 'Input configuration'),
+('IMDCCONFLIST', 7, 8, 'Output configuration', 'Output configuration'),
+('IMDCCONFLIST', 8, 9, 'In/out time schedule configuration', 'In/out time schedule configuration'),
+('IMDCCONFLIST', 10, 10, 'Force door configuration', 'Force door configuration'),
+('FGRCONFLIST', 1, 1, 'Authentication step', 'Authentication step'),
+('FGRCONFLIST', 2, 2, 'Fingerprint registration method', 'Fingerprint registration method'),
+('FGRCONFLIST', 3, 3, 'Adaptive mode', 'Adaptive mode'),
+('FGRCONFLIST', 4, 4, 'Fingerprint only', 'Fingerprint only'),
+('FGRCONFLIST', 5, 5, 'Output type', 'Output type'),
+('FGRCONFLIST', 6, 6, 'Output format', 'Output format'),
+('FGRCONFLIST', 7, 7, 'Registration operation mode', 'Registration operation mode'),
+('FGRCONFLIST', 8, 8, 'LCD display type', 'LCD display type'),
+('FGRCONFLIST', 9, 9, 'Keypad use', 'Keypad use'),
+('FGRCONFLIST', 10, 10, 'Input point setting', 'Input point setting');
+INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C35', 'CONF', 'Configuration'), ('B45', 'CONF', 'Configuration');
+INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('IMDCCONFLIST', 'CONF', 'C35', 1, 1), ('FGRCONFLIST', 'CONF', 'B45', 1, 1);
+INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
+SELECT POLISTCD::text, CASE POCODE WHEN 'IMDCCONFLIST' THEN 'C35' ELSE 'B45' END, POCODE FROM P_PTC_PROTOCOLOPTION_LIST WHERE POCODE IN ('IMDCCONFLIST', 'FGRCONFLIST');
 
 -- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES

@@ -78,7 +78,10 @@ namespace Jalrevio.Enterprise.Setting
 
         public DataTable initialPriorityEventTableSchema()
         {
-            return ConfigRecieveFile.NewTable("TABLE_EVENT", "ARMID", "PRIORITY");
+            // The priority is a number, as the database keeps it and the sync form's compare grid shows it.
+            DataTable table = ConfigRecieveFile.NewTable("TABLE_EVENT", "ARMID", "PRIORITY");
+            table.Columns["PRIORITY"].DataType = typeof(int);
+            return table;
         }
 
         public DataTable FillPriorityEvent(DataTable dt)

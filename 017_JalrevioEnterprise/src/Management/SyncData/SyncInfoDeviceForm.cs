@@ -312,7 +312,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 else
                 {
                     node.Override.NodeAppearance.FontData.Bold = DefaultableBoolean.False;
-                    node.Override.NodeStyle = NodeStyle.Standard;
+                    // A device gets its checkbox: the compare and the send go to the ticked devices.
+                    node.Override.NodeStyle = NodeStyle.CheckBox;
                     node.LeftImages.Add(SysResource.GetBitmapByName(data.Icon));
                     // Leaf nodes are selected on click and get an orange highlight when active, to
                     // mark the chosen device.
