@@ -16,10 +16,12 @@ namespace Jalrevio.Tests
     // Device jobs of the send and sync forms on a controller of DeviceSettingTests' making.
     public partial class DeviceSettingTests
     {
-        // A cardholder with a card in use, written as the cardholder form writes it (its flags as bits).
+        // A cardholder with a card in use, written as the cardholder form writes it (its flags as bits); an eight-digit
+        // number's last five digits are at most 65535, or the send skips it.
         private static string CardInUse()
         {
-            string card = new Random().Next(10000000, 99999999).ToString();
+            var random = new Random();
+            string card = random.Next(100, 999).ToString() + random.Next(1, 65535).ToString("00000");
             int psnid = Scalar("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME, CMPID, DEPID) VALUES (?, ?, 0, 0) RETURNING PSNID", "E" + card, "Holder " + card);
             int pscid = Scalar("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO) VALUES (?, ?) RETURNING PSCID", psnid, card);
             var p = new OleDbParamList();
@@ -59,8 +61,45 @@ namespace Jalrevio.Tests
                 return 0;
             });
             Release(site);
+            Scalar("DELETE FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "E" + card);
 
             Assert.True(Kept(site, "CardID").Any(r => r.Exists(p => p.Key == "CardID" && p.Value == card.PadLeft(10, 'a'))), string.Join(" | ", messages));
+        }
+
+        [Fact]
+        public void AnEventPriorityIsResentToAnImdcControllerAndThenComparesEqual()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 147;
+            DeviceDM device = Controller(site);
+            Scalar("UPDATE T_SYS_DEVICE SET DEVICETYPE = 'C35' WHERE DEVICEIDX = ?", device.DeviceIdx);
+            Scalar("INSERT INTO T_SYS_DEVICE_EVENT (DEVICEIDX, ARMID, PRIORITY) VALUES (?, '1', 3), (?, '2', 5)", device.DeviceIdx, device.DeviceIdx);
+            var messages = new List<string>();
+
+            string[] kinds = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new Jalrevio.Enterprise.Management.SyncData.SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Func<TreeNodesCollection, UltraTreeNode> find = null;
+                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => n.Nodes.Count == 0 && ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+                    find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
+                    var list = Field<Infragistics.Win.UltraWinListView.UltraListView>(form, "lstDesc_C");
+                    var priority = list.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Single(i => i.Key == "1");
+                    priority.CheckState = CheckState.Checked;
+                    list.ActiveItem = priority;
+                    list.SelectedItems.Add(priority);
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                    Call(form, "btnSearch_C_Click", null, EventArgs.Empty);
+                    return ((System.Data.DataTable)Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "grdSync_C").DataSource).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["GUBUN"])).ToArray();
+                }
+            });
+            var files = (System.Collections.IDictionary)typeof(UsClient.SimDevice).GetField("Files").GetValue(UsClient.UsClientServer.Device(site, site, 1));
+            Release(site);
+
+            Assert.True(files.Contains("event.db"), string.Join(" | ", messages));
+            Assert.Equal("0 0", string.Join(" ", kinds));
         }
     }
 }
