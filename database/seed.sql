@@ -4371,6 +4371,12 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('INPUTTYPE', '2', 2, 'Exit button', 'Exit button'),
 ('INPUTTYPE', '3', 3, 'General', 'General'),
 ('INPUTTYPE', '4', 4, 'Fire', 'Fire');
+-- Where an input is wired (the input form's item list, FillInputItem; the form shows a stored input by setting the
+-- list's text to its code); the door lists take LOCAL inputs.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('INPUTITEM', 'LOCAL', 1, 'LOCAL', 'LOCAL'),
+('INPUTITEM', 'SERIAL', 2, 'SERIAL', 'SERIAL'),
+('INPUTITEM', 'NETWORK', 3, 'NETWORK', 'NETWORK');
 
 -- The inputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door type): the
 -- ITDC family (C34 with two doors, C51 with four) has 15 local inputs, door contact and exit button per door, and

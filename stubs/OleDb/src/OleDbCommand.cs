@@ -123,9 +123,9 @@ namespace System.Data.OleDb
                 if (tx != null && ex is PostgresException && _connection.Inner.FullState == ConnectionState.Open)
                     using (var undo = new NpgsqlCommand("ROLLBACK TO SAVEPOINT oledb_stmt; RELEASE SAVEPOINT oledb_stmt", _connection.Inner, tx))
                         undo.ExecuteNonQuery();
-                // A UNION refused for its column types runs once more with SQL Server's conversions to numbers.
+                // A UNION or CASE refused for its value types runs once more with SQL Server's conversions to numbers.
                 var pg = ex as PostgresException;
-                if (!again && pg != null && ((pg.SqlState == "42804" && pg.MessageText.StartsWith("UNION types", StringComparison.Ordinal))
+                if (!again && pg != null && ((pg.SqlState == "42804" && (pg.MessageText.StartsWith("UNION types", StringComparison.Ordinal) || pg.MessageText.StartsWith("CASE types", StringComparison.Ordinal)))
                                              || (pg.SqlState == "22P02" && pg.MessageText.EndsWith("\"\"", StringComparison.Ordinal))))
                 {
                     TSqlTranslation retry = TSqlTranslator.TranslateUnionTypes(text);

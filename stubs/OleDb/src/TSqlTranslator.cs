@@ -46,7 +46,8 @@ namespace System.Data.OleDb
             return Cache.GetOrAdd(tsql ?? string.Empty, t => DoTranslate(t, false));
         }
 
-        // The translation again for a UNION that PostgreSQL refused for its column types (see RewriteUnionTypes).
+        // The translation again for a UNION or CASE that PostgreSQL refused for its value types (see RewriteUnionTypes,
+        // RewriteCaseTypes).
         public static TSqlTranslation TranslateUnionTypes(string tsql)
         {
             return DoTranslate(tsql ?? string.Empty, true);
@@ -89,7 +90,7 @@ namespace System.Data.OleDb
             list = RewriteTop(list);
             list = RewriteFunctions(list);
             list = RewriteUnionNesting(list);
-            if (unionTypes) list = RewriteUnionTypes(list);
+            if (unionTypes) list = RewriteCaseTypes(RewriteUnionTypes(list));
             var sb = new StringBuilder();
             foreach (Tok t in list) sb.Append(t.Text);
             return new TSqlTranslation { Sql = sb.ToString(), ParamCount = paramCount, Names = names };
@@ -259,6 +260,41 @@ namespace System.Data.OleDb
                 if (e.Value.Length == 0) l[e.Key] = new Tok(K.Number, "0");
                 else l.Insert(e.Key, new Tok(K.Punct, e.Value));
             }
+            return l;
+        }
+
+        // A CASE where a result is a number: SQL Server turns the other results into numbers, PostgreSQL refuses the mix
+        // ("CASE types integer and text cannot be matched"). Those results go through ms_unionnum, as a UNION's do.
+        private static List<Tok> RewriteCaseTypes(List<Tok> l)
+        {
+            var edits = new List<KeyValuePair<int, string>>();
+            for (int c = 0; c < l.Count; c++)
+            {
+                if (!l[c].Is("CASE")) continue;
+                var results = new List<int[]>();
+                int depth = 0, from = -1;
+                for (int i = c + 1; i < l.Count; i++)
+                {
+                    if (l[i].Is("(") || l[i].Is("CASE")) depth++;
+                    else if (l[i].Is(")") || (l[i].Is("END") && depth > 0)) depth--;
+                    else if (depth == 0 && (l[i].Is("WHEN") || l[i].Is("ELSE") || l[i].Is("END")))
+                    {
+                        if (from >= 0) { int a = NextSignificant(l, from), b = PrevSignificant(l, i); if (a >= 0 && a <= b) results.Add(new[] { a, b }); }
+                        from = l[i].Is("ELSE") ? i : -1;
+                        if (l[i].Is("END")) break;
+                    }
+                    else if (depth == 0 && l[i].Is("THEN")) from = i;
+                }
+                if (!results.Exists(r => IsNumberItem(l, r))) continue;
+                foreach (int[] r in results)
+                {
+                    if (IsNumberItem(l, r) || (r[0] == r[1] && l[r[0]].Is("NULL"))) continue;
+                    edits.Add(new KeyValuePair<int, string>(r[0], "ms_unionnum("));
+                    edits.Add(new KeyValuePair<int, string>(r[1] + 1, ")"));
+                }
+            }
+            edits.Sort((a, b) => b.Key.CompareTo(a.Key));
+            foreach (var e in edits) l.Insert(e.Key, new Tok(K.Punct, e.Value));
             return l;
         }
 
