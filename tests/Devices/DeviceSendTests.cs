@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
@@ -100,6 +101,34 @@ namespace Jalrevio.Tests
 
             Assert.True(files.Contains("event.db"), string.Join(" | ", messages));
             Assert.Equal("0 0", string.Join(" ", kinds));
+        }
+
+        [Fact]
+        public void AnInputSavedFromItsFormKeepsItsItem()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 148;
+            DeviceDM device = Controller(site);
+            int blfId = Scalar("SELECT MIN(BLFID) FROM SA_SYS_BUILDING_FLOOR");
+            var messages = new List<string>();
+
+            string item = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegInputForm { MenuId = "Menu_RegIn" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    Call(form, "GetDeviceInData", (object)3);
+                    Field<UltraCombo>(form, "cmbBldFld").Value = blfId;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    return Convert.ToString(Field<UltraComboEditor>(form, "cmbItem").Value);
+                }
+            });
+            Release(site);
+
+            Assert.Equal("LOCAL", item);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ? AND INPUTNO = 3 AND INPUTITEM = 'LOCAL'", device.DeviceIdx));
         }
     }
 }
