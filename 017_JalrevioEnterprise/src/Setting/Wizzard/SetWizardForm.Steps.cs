@@ -75,6 +75,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 case tabWizard.tabTcpIp:
                     if (!ValidationNetworkIMDC()) return;
                     setNetworkLoop();
+                    if (!SaveNewNetworkLoops()) return;
                     FillNetworkIMDCGrid();
                     next = tabWizard.tabTcpIpIMDC;
                     break;
@@ -168,6 +169,27 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 _wizardNetworkLoopList.Add(loop);
             }
             _wizardData.wizardNetworkLoopList = _wizardNetworkLoopList;
+        }
+
+        /// <summary>
+        /// Loops of modules found on the network get their LOOPID when saved (SetupWizardDAL.Save with no
+        /// controllers yet, which hands each new loop its id): the controllers are searched on saved loops.
+        /// </summary>
+        private bool SaveNewNetworkLoops()
+        {
+            if (!_wizardNetworkLoopList.Exists(l => l.LoopID == 0)) return true;
+            _wizardData.wizardNetworkIMDCList = new List<WizardNetworkIMDCDM>();
+            ActionResult result = _setupWizardDAL.Save(_wizardData);
+            if (!result.IsSucceed)
+            {
+                result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm("Tool_Save"));
+                StarMessageBox.Show(result.Message);
+                return false;
+            }
+            for (int i = 0; i < _wizardNetworkLoopList.Count; i++)
+                gridTcpIpLoop.Rows[i].Cells["LOOPID"].Value = _wizardNetworkLoopList[i].LoopID;
+            gridTcpIpLoop.UpdateData();
+            return true;
         }
 
         /// <summary>
