@@ -5,12 +5,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
 {
     public partial class SetMealTime
     {
-        /// <summary>The company list follows the company the application works for.</summary>
-        private void Application_CompanyChanged(object sender, EventArgs e)
-        {
-            BindCompanies(cmbCompany, new SetGeneralDAL().GetCompany(SysEnv.Application.CompanyId));
-        }
-
         /// <summary>
         /// Binds the companies (CMPID, CMPNAME); a user tied to one company gets it chosen and
         /// locked, as in the other time-attendance settings.

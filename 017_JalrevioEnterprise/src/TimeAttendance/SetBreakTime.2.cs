@@ -15,7 +15,7 @@ using System.ComponentModel;
 namespace Jalrevio.Enterprise.TimeAttendance
 {
 	//휴게시간 셋팅 화면
-	public partial class SetBreakTime : BaseChildAuthActionExplorableForm
+	public partial class SetBreakTime : SetRestTimeForm
 	{
 		/// <summary>
 		/// Lays out the break-period grid and the minimum-work-time tab; the unit column is zero

@@ -2,12 +2,12 @@ namespace Jalrevio.Enterprise.TimeAttendance {
     /// <summary>
     /// 휴게시간등록
     /// </summary>
-    public partial class SetBreakTime : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm {
+    public partial class SetBreakTime : SetRestTimeForm {
 
         /// <summary>
         /// 종료 시간 Mask Focus 함수
         /// </summary>
-        private void mktEndTimeFocus(int num) {
+        protected override void mktEndTimeFocus(int num) {
             // The index is zero-based, and the controls are numbered from one: 0 focuses
             // mktEndTime1 and 7 focuses mktEndTime8. Any other value, including a negative one,
             // matches no case and leaves focus where it is.
@@ -42,7 +42,7 @@ namespace Jalrevio.Enterprise.TimeAttendance {
         /// <summary>
         /// 강제 공제 시간 Mask Focus 함수
         /// </summary>
-        private void mktCompDeductionTimeFocus(int num) {
+        protected override void mktCompDeductionTimeFocus(int num) {
             // Same zero-based mapping as the end time version: 0 focuses mktCDTime1 and 7 focuses
             // mktCDTime8. Only these eight are reachable here, although mktCDTime9 and mktCDTime10
             // exist on the form. Any index outside 0 to 7 does nothing.

@@ -11,14 +11,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
     using Jalrevio.Forms.StarControls;
     using Jalrevio.Localization;
 
-    public partial class SetMealTime : BaseChildAuthActionExplorableForm
+    public partial class SetMealTime : SetRestTimeForm
     {
         /// <summary>
         /// Moves focus to the end-time box of the given period, with num as a zero-based index, so
         /// 0 focuses mktEndTime1 and 7 focuses mktEndTime8. Any value outside 0 to 7, including
         /// negatives, matches no branch and leaves focus where it is, without an exception.
         /// </summary>
-        private void mktEndTimeFocus(int num)
+        protected override void mktEndTimeFocus(int num)
         {
             // The branch order follows the eight periods on screen. Adding a ninth period needs
             // both a new control and a new branch here, or its index is silently ignored.
@@ -62,7 +62,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// Localize also sets tooltips on mktCDTime9 and mktCDTime10. Indexes 8 and above, and
         /// negatives, do nothing.
         /// </summary>
-        private void mktCompDeductionTimeFocus(int num)
+        protected override void mktCompDeductionTimeFocus(int num)
         {
             // Callers pass the same zero-based index scheme used by mktEndTimeFocus, so one loop
             // counter can drive either method.

@@ -1,6 +1,6 @@
 namespace Jalrevio.Enterprise.TimeAttendance
 {
-    public partial class SetMealTime : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm
+    public partial class SetMealTime : SetRestTimeForm
     {
         #region Windows Form Designer generated code
 
