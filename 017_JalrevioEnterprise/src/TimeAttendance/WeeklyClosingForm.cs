@@ -1,11 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
-
-using Jalrevio.Data;
-using Jalrevio.Forms;
-using Jalrevio.Enterprise.BaseForms;
-using StarFunc = Jalrevio.Functions.Func;
 
 namespace Jalrevio.Enterprise.TimeAttendance
 {
@@ -13,193 +7,48 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// Weekly closing: closes and cancels a period of a weekly pay rule (WeeklyCCDAL), which sums the daily closing of
     /// the rule's people, and shows the closed periods.
     /// </summary>
-    public class WeeklyClosingForm : BaseChildAuthActionForm
+    public class WeeklyClosingForm : PeriodClosingForm
     {
-        private FlowLayoutPanel pnlCondition;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbCompany;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPayRule;
-        private Infragistics.Win.Misc.UltraLabel lblPeriod;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtpFrom;
-        private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dtpTo;
-        private Infragistics.Win.Misc.UltraButton btnClosing;
-        private Infragistics.Win.Misc.UltraButton btnCancel;
-        private Infragistics.Win.Misc.UltraButton btnSearch;
-        private Infragistics.Win.UltraWinGrid.UltraGrid grdResult;
-
-        private int _cmpId = SysEnv.Application.CompanyId;
-
         public WeeklyClosingForm()
+            : base("WeeklyClosingForm")
         {
-            this.InitializeComponent();
-
-            this.btnClosing.Click += new EventHandler(btnClosing_Click);
-            this.btnCancel.Click += new EventHandler(btnCancel_Click);
-            this.btnSearch.Click += new EventHandler(btnSearch_Click);
-            this.cmbCompany.ValueChanged += new EventHandler(cmbCompany_ValueChanged);
-            SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
-            this.FillCmbCompany();
-
-            // the week of today: Monday to Sunday
-            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
-            this.dtpFrom.DateTime = monday;
-            this.dtpTo.DateTime = monday.AddDays(6);
         }
 
-        protected override void Dispose(bool disposing)
+        /// <summary>The week of today: Monday to Sunday.</summary>
+        protected override DateTime PeriodStart(DateTime today)
         {
-            SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
-            base.Dispose(disposing);
+            return today.AddDays(-(((int)today.DayOfWeek + 6) % 7));
         }
 
-        private void InitializeComponent()
+        protected override DateTime PeriodEnd(DateTime start)
         {
-            this.pnlCondition = new FlowLayoutPanel();
-            this.cmbCompany = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.cmbPayRule = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.lblPeriod = new Infragistics.Win.Misc.UltraLabel();
-            this.dtpFrom = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.dtpTo = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-            this.btnClosing = new Infragistics.Win.Misc.UltraButton();
-            this.btnCancel = new Infragistics.Win.Misc.UltraButton();
-            this.btnSearch = new Infragistics.Win.Misc.UltraButton();
-            this.grdResult = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this._pnlBase.SuspendLayout();
-            this.SuspendLayout();
-
-            this.cmbCompany.Name = "cmbCompany";
-            this.cmbCompany.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            this.cmbCompany.Size = new System.Drawing.Size(150, 22);
-            this.cmbPayRule.Name = "cmbPayRule";
-            this.cmbPayRule.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            this.cmbPayRule.Size = new System.Drawing.Size(150, 22);
-            this.lblPeriod.Size = new System.Drawing.Size(80, 22);
-            this.dtpFrom.Name = "dtpFrom";
-            this.dtpFrom.Size = new System.Drawing.Size(110, 22);
-            this.dtpTo.Name = "dtpTo";
-            this.dtpTo.Size = new System.Drawing.Size(110, 22);
-            foreach (Infragistics.Win.Misc.UltraButton b in new[] { btnClosing, btnCancel, btnSearch })
-                b.Size = new System.Drawing.Size(90, 24);
-            this.btnClosing.Name = "btnClosing";
-            this.btnCancel.Name = "btnCancel";
-            this.btnSearch.Name = "btnSearch";
-            this.pnlCondition.Dock = DockStyle.Top;
-            this.pnlCondition.Height = 32;
-            this.pnlCondition.Controls.AddRange(new Control[] { cmbCompany, cmbPayRule, lblPeriod, dtpFrom, dtpTo, btnClosing, btnCancel, btnSearch });
-            this.grdResult.Name = "grdResult";
-            this.grdResult.Dock = DockStyle.Fill;
-
-            this._pnlBase.Controls.Add(this.grdResult);
-            this._pnlBase.Controls.Add(this.pnlCondition);
-            this._pnlBase.Size = new System.Drawing.Size(900, 560);
-            this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Name = "WeeklyClosingForm";
-            this._pnlBase.ResumeLayout(false);
-            this.ResumeLayout(false);
+            return start.AddDays(6);
         }
 
-        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
+        protected override int ExistClosing(string dateF, string dateT, int parId)
         {
-            base.Localize(localizer);
-            this.lblPeriod.Text = localizer.GetLocalizedForm("Cmn_Period");
-            this.btnClosing.Text = localizer.GetLocalizedForm("Cmn_Closing");
-            this.btnCancel.Text = localizer.GetLocalizedForm("Cmn_ClosingCancel");
-            this.btnSearch.Text = localizer.GetLocalizedForm("Cmn_Search");
+            return new WeeklyCCDAL().ExistWeeklyClosing(this._cmpId, dateF, dateT, parId);
         }
 
-        private string DateF { get { return this.dtpFrom.DateTime.ToString("yyyy-MM-dd"); } }
-        private string DateT { get { return this.dtpTo.DateTime.ToString("yyyy-MM-dd"); } }
-        private int ParId { get { return StarFunc.ConvInt(this.cmbPayRule.Value); } }
-
-        /// <summary>A pay rule and a forward period are needed; a period closed already is cancelled first.</summary>
-        private bool IsValidPeriod(bool closing)
+        protected override DataTable ResultClosingData(string dateF, string dateT)
         {
-            if (this.ParId == 0)
-            {
-                StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Incorrect_Insert");
-                msg.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_PayRule"));
-                StarMessageBox.Show(msg);
-                this.cmbPayRule.Focus();
-                return false;
-            }
-            if (this.dtpFrom.DateTime.Date > this.dtpTo.DateTime.Date)
-            {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_Date_Great"));
-                this.dtpFrom.Focus();
-                return false;
-            }
-            if (closing && new WeeklyCCDAL().ExistWeeklyClosing(this._cmpId, this.DateF, this.DateT, this.ParId) != 0)
-            {
-                StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Redundancy_Exist");
-                msg.AddMessagePiece("@@Value", this.DateF + " ~ " + this.DateT);
-                StarMessageBox.Show(msg);
-                return false;
-            }
-            return true;
+            return new WeeklyCCDAL().ResultWeeklyClosingData(this._cmpId, dateF, dateT);
         }
 
-        private void ShowResult(bool succeeded, string action)
+        /// <summary>The period's month and its week of that month, as the weekly closing keeps them.</summary>
+        protected override bool Closing(DateTime from, string dateF, string dateT, int parId)
         {
-            StarMessage msg = SysVariable.Localizer.GetLocalizableMessage(succeeded ? "Info_Action_Succeed" : "Err_Action_Failed");
-            msg.AddMessagePiece("@@Value", action);
-            StarMessageBox.Show(msg);
-            this.FillResult();
+            return new WeeklyCCDAL().WeeklyClosing(this._cmpId, from.ToString("yyyy-MM"), (from.Day - 1) / 7 + 1, parId, dateF, dateT);
         }
 
-        private void FillResult()
+        protected override bool Cancel(string dateF, string dateT, int parId)
         {
-            this.grdResult.DataSource = new WeeklyCCDAL().ResultWeeklyClosingData(this._cmpId, this.DateF, this.DateT);
-            // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n), ids hidden
-            Infragistics.Win.UltraWinGrid.ColumnsCollection columns = this.grdResult.DisplayLayout.Bands[0].Columns;
-            foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
-                if (columns.Exists(StarFunc.ConvStr(code["KEY"]))) columns[StarFunc.ConvStr(code["KEY"])].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
-            foreach (string key in new[] { "PSNID", "DEPID", "POSID", "TTLID", "PARID" })
-                if (columns.Exists(key)) columns[key].Hidden = true;
+            return new WeeklyCCDAL().WeeklyCancel(this._cmpId, dateF, dateT, parId);
         }
 
-        private void btnClosing_Click(object sender, EventArgs e)
+        protected override DataTable GetPayRule()
         {
-            if (!this.IsValidPeriod(true)) return;
-            DateTime from = this.dtpFrom.DateTime.Date;
-            this.ShowResult(new WeeklyCCDAL().WeeklyClosing(this._cmpId, from.ToString("yyyy-MM"), (from.Day - 1) / 7 + 1, this.ParId, this.DateF, this.DateT), this.btnClosing.Text);
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if (!this.IsValidPeriod(false)) return;
-            this.ShowResult(new WeeklyCCDAL().WeeklyCancel(this._cmpId, this.DateF, this.DateT, this.ParId), this.btnCancel.Text);
-        }
-
-        private void btnSearch_Click(object sender, EventArgs e)
-        {
-            this.FillResult();
-        }
-
-        /// <summary>The session's company, locked; all companies to choose from when the session has none.</summary>
-        private void FillCmbCompany()
-        {
-            DataTable tblData = new DailyCCDAL().GetCompany(SysEnv.Application.CompanyId);
-            this.cmbCompany.DataSource = tblData;
-            this.cmbCompany.ValueMember = "CMPID";
-            this.cmbCompany.DisplayMember = "CMPNAME";
-            this.cmbCompany.DataBind();
-            this.cmbCompany.Enabled = SysEnv.Application.CompanyId == 0;
-            if (tblData.Rows.Count > 0) this.cmbCompany.Value = tblData.Rows[0]["CMPID"];
-        }
-
-        private void cmbCompany_ValueChanged(object sender, EventArgs e)
-        {
-            if (this.cmbCompany.Value == null) return;
-            this._cmpId = StarFunc.ConvInt(this.cmbCompany.Value);
-            this.cmbPayRule.DataSource = new WeeklyCCDAL().GetPayRule(this._cmpId);
-            this.cmbPayRule.ValueMember = "PARID";
-            this.cmbPayRule.DisplayMember = "PARNAME";
-            this.cmbPayRule.DataBind();
-            this.grdResult.DataSource = null;
-        }
-
-        private void Application_CompanyChanged(object sender, EventArgs e)
-        {
-            this.FillCmbCompany();
+            return new WeeklyCCDAL().GetPayRule(this._cmpId);
         }
     }
 }
