@@ -17,15 +17,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public class SetRetireForm : TARecordForm
     {
-        private Infragistics.Win.Misc.UltraLabel lblPerson;
         private ComboBox cmbPerson;
-        private Infragistics.Win.Misc.UltraLabel lblRetType;
         private ComboBox cmbRetType;
-        private Infragistics.Win.Misc.UltraLabel lblStartDate;
         private DateTimePicker dtpStart;
-        private Infragistics.Win.Misc.UltraLabel lblEndDate;
         private DateTimePicker dtpEnd;
-        private Infragistics.Win.Misc.UltraLabel lblDescription;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription;
 
         /// <summary>The record being edited; 0 for a new one.</summary>
@@ -47,38 +42,22 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         private void InitializeComponent()
         {
-            this.lblPerson = new Infragistics.Win.Misc.UltraLabel();
             this.cmbPerson = new ComboBox();
-            this.lblRetType = new Infragistics.Win.Misc.UltraLabel();
             this.cmbRetType = new ComboBox();
-            this.lblStartDate = new Infragistics.Win.Misc.UltraLabel();
             this.dtpStart = new DateTimePicker();
-            this.lblEndDate = new Infragistics.Win.Misc.UltraLabel();
             this.dtpEnd = new DateTimePicker();
-            this.lblDescription = new Infragistics.Win.Misc.UltraLabel();
             this.tbxDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.dtpStart.Format = DateTimePickerFormat.Short;
             this.dtpEnd.Format = DateTimePickerFormat.Short;
             this.tbxDescription.MaxLength = 200;
 
             this.BeginRows();
-            this.AddRow(this.lblPerson, this.cmbPerson, "cmbPerson", 22);
-            this.AddRow(this.lblRetType, this.cmbRetType, "cmbRetType", 22);
-            this.AddRow(this.lblStartDate, this.dtpStart, "dtpStart", 22);
-            this.AddRow(this.lblEndDate, this.dtpEnd, "dtpEnd", 22);
-            this.AddRow(this.lblDescription, this.tbxDescription, "tbxDescription", 22);
+            this.AddRow("Cmn_EmployeeName", this.cmbPerson, "cmbPerson", 22);
+            this.AddRow("Cmn_Kind", this.cmbRetType, "cmbRetType", 22);
+            this.AddRow("Cmn_StartDate", this.dtpStart, "dtpStart", 22);
+            this.AddRow("Cmn_EndDate", this.dtpEnd, "dtpEnd", 22);
+            this.AddRow("Cmn_Description", this.tbxDescription, "tbxDescription", 22);
             this.EndRows("SetRetireForm");
-        }
-
-        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
-        {
-            base.Localize(localizer);
-            Jalrevio.Functions.Form.Localize.LocalizeGridCombo(SysVariable.Localizer, this.DataViewGridCombo);
-            this.lblPerson.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
-            this.lblRetType.Text = localizer.GetLocalizedForm("Cmn_Kind");
-            this.lblStartDate.Text = localizer.GetLocalizedForm("Cmn_StartDate");
-            this.lblEndDate.Text = localizer.GetLocalizedForm("Cmn_EndDate");
-            this.lblDescription.Text = localizer.GetLocalizedForm("Cmn_Description");
         }
 
         /// <summary>The record picker's columns, as GetRetireInfo reads them.</summary>

@@ -17,11 +17,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public class SetRetireScheduleForm : TARecordForm
     {
-        private Infragistics.Win.Misc.UltraLabel lblPerson;
         private ComboBox cmbPerson;
-        private Infragistics.Win.Misc.UltraLabel lblRetDate;
         private DateTimePicker dtpRetDate;
-        private Infragistics.Win.Misc.UltraLabel lblDescription;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription;
 
         public SetRetireScheduleForm()
@@ -37,29 +34,17 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         private void InitializeComponent()
         {
-            this.lblPerson = new Infragistics.Win.Misc.UltraLabel();
             this.cmbPerson = new ComboBox();
-            this.lblRetDate = new Infragistics.Win.Misc.UltraLabel();
             this.dtpRetDate = new DateTimePicker();
-            this.lblDescription = new Infragistics.Win.Misc.UltraLabel();
             this.tbxDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.dtpRetDate.Format = DateTimePickerFormat.Short;
             this.tbxDescription.MaxLength = 200;
 
             this.BeginRows();
-            this.AddRow(this.lblPerson, this.cmbPerson, "cmbPerson", 22);
-            this.AddRow(this.lblRetDate, this.dtpRetDate, "dtpRetDate", 22);
-            this.AddRow(this.lblDescription, this.tbxDescription, "tbxDescription", 22);
+            this.AddRow("Cmn_EmployeeName", this.cmbPerson, "cmbPerson", 22);
+            this.AddRow("Cmn_Date", this.dtpRetDate, "dtpRetDate", 22);
+            this.AddRow("Cmn_Description", this.tbxDescription, "tbxDescription", 22);
             this.EndRows("SetRetireScheduleForm");
-        }
-
-        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
-        {
-            base.Localize(localizer);
-            Jalrevio.Functions.Form.Localize.LocalizeGridCombo(SysVariable.Localizer, this.DataViewGridCombo);
-            this.lblPerson.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
-            this.lblRetDate.Text = localizer.GetLocalizedForm("Cmn_Date");
-            this.lblDescription.Text = localizer.GetLocalizedForm("Cmn_Description");
         }
 
         /// <summary>The record picker's columns, as GetDataViewGridInfo reads them.</summary>

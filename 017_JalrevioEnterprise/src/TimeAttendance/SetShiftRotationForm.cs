@@ -18,7 +18,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public class SetShiftRotationForm : SetShiftStepForm
     {
-        private Infragistics.Win.Misc.UltraLabel lblRotation;
         private ComboBox cmbRotation;
 
         public SetShiftRotationForm()
@@ -28,19 +27,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public SetShiftRotationForm(object selectedData)
         {
-            this.lblRotation = new Infragistics.Win.Misc.UltraLabel();
             this.cmbRotation = new ComboBox();
             this.InitializeStepForm(selectedData, "ROSID", "ROSNAME", "SetShiftRotationForm", "tbxRosName",
-                this.lblRotation, this.cmbRotation, "cmbRotation");
+                "Cmn_ShiftWorkCodeName", this.cmbRotation, "cmbRotation");
         }
 
         protected override string NameKey { get { return "Cmn_ShiftRotationName"; } }
-
-        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
-        {
-            base.Localize(localizer);
-            this.lblRotation.Text = localizer.GetLocalizedForm("Cmn_ShiftWorkCodeName");
-        }
 
         protected override DataTable GetRecords()
         {

@@ -13,9 +13,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public abstract class SetShiftStepForm : TARecordForm
     {
-        protected Infragistics.Win.Misc.UltraLabel lblName;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxName;
-        protected Infragistics.Win.Misc.UltraLabel lblDescription;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription;
         protected Infragistics.Win.Misc.UltraButton btnAdd;
         protected Infragistics.Win.Misc.UltraButton btnRemove;
@@ -39,16 +37,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
         protected abstract DataTable GetRecords();
 
         /// <summary>
-        /// Lays out the company, name and description, then the form's own rows (label, control and its name, by
-        /// threes), then Add/Remove and the step list, and starts the form.
+        /// Lays out the company, name and description, then the form's own rows (caption key, control and its name,
+        /// by threes), then Add/Remove and the step list, and starts the form.
         /// </summary>
         protected void InitializeStepForm(object selectedData, string idColumn, string nameColumn, string formName, string nameBoxName, params object[] rows)
         {
             this._idColumn = idColumn;
             this._nameColumn = nameColumn;
-            this.lblName = new Infragistics.Win.Misc.UltraLabel();
             this.tbxName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.lblDescription = new Infragistics.Win.Misc.UltraLabel();
             this.tbxDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.btnAdd = new Infragistics.Win.Misc.UltraButton();
             this.btnRemove = new Infragistics.Win.Misc.UltraButton();
@@ -57,10 +53,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this.tbxDescription.MaxLength = 200;
 
             this.BeginRows();
-            this.AddRow(this.lblName, this.tbxName, nameBoxName, 22);
-            this.AddRow(this.lblDescription, this.tbxDescription, "tbxDescription", 22);
+            this.AddRow(this.NameKey, this.tbxName, nameBoxName, 22);
+            this.AddRow("Cmn_Description", this.tbxDescription, "tbxDescription", 22);
             for (int i = 0; i < rows.Length; i += 3)
-                this.AddRow((Control)rows[i], (Control)rows[i + 1], (string)rows[i + 2], 22);
+                this.AddRow((string)rows[i], (Control)rows[i + 1], (string)rows[i + 2], 22);
             this.AddButtonRow(this.btnAdd, "btnAdd", this.btnRemove, "btnRemove");
             this.AddRow(null, this.lbxStep, "lbxStep", 160);
             this.EndRows(formName);
@@ -75,9 +71,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
         public override void Localize(Jalrevio.Localization.ILocalizer localizer)
         {
             base.Localize(localizer);
-            Jalrevio.Functions.Form.Localize.LocalizeGridCombo(SysVariable.Localizer, this.DataViewGridCombo);
-            this.lblName.Text = localizer.GetLocalizedForm(this.NameKey);
-            this.lblDescription.Text = localizer.GetLocalizedForm("Cmn_Description");
             this.btnAdd.Text = localizer.GetLocalizedForm("Cmn_Add");
             this.btnRemove.Text = localizer.GetLocalizedForm("Cmn_Remove");
         }
@@ -139,7 +132,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         protected override ActionResult SaveRecord()
         {
             string name = this.tbxName.Text.Trim();
-            if (name.Length == 0) return Refuse("Wrn_Incorrect_Insert", this.lblName.Text, this.tbxName);
+            if (name.Length == 0) return Refuse("Wrn_Incorrect_Insert", SysVariable.Localizer.GetLocalizedForm(this.NameKey), this.tbxName);
             if (!string.IsNullOrEmpty(this.ExistName(name))) return Refuse("Wrn_Redundancy_Exist", name, this.tbxName);
 
             int recId;

@@ -18,9 +18,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public class SetShiftWorkCodeForm : SetShiftStepForm
     {
-        private Infragistics.Win.Misc.UltraLabel lblShift;
         private ComboBox cmbShift;
-        private Infragistics.Win.Misc.UltraLabel lblWorkCode;
         private ComboBox cmbWorkCode;
 
         public SetShiftWorkCodeForm()
@@ -30,22 +28,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public SetShiftWorkCodeForm(object selectedData)
         {
-            this.lblShift = new Infragistics.Win.Misc.UltraLabel();
             this.cmbShift = new ComboBox();
-            this.lblWorkCode = new Infragistics.Win.Misc.UltraLabel();
             this.cmbWorkCode = new ComboBox();
             this.InitializeStepForm(selectedData, "ROTID", "ROTNAME", "SetShiftWorkCodeForm", "tbxRotName",
-                this.lblShift, this.cmbShift, "cmbShift", this.lblWorkCode, this.cmbWorkCode, "cmbWorkCode");
+                "Cmn_Shift", this.cmbShift, "cmbShift", "Cmn_WorkCodeName", this.cmbWorkCode, "cmbWorkCode");
         }
 
         protected override string NameKey { get { return "Cmn_ShiftWorkCodeName"; } }
-
-        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
-        {
-            base.Localize(localizer);
-            this.lblShift.Text = localizer.GetLocalizedForm("Cmn_Shift");
-            this.lblWorkCode.Text = localizer.GetLocalizedForm("Cmn_WorkCodeName");
-        }
 
         protected override DataTable GetRecords()
         {
@@ -55,12 +44,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <summary>The company's shifts and work codes in the step combos.</summary>
         protected override void FillChoices()
         {
-            this.cmbShift.Items.Clear();
-            foreach (DataRow row in new ShiftDAL().GetShiftInfo(this._cmpId).Rows)
-                this.cmbShift.Items.Add(new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), 0, string.Empty, 0));
-            this.cmbWorkCode.Items.Clear();
-            foreach (DataRow row in new ShiftWorkCodeDAL().GetWorkCodeList(this._cmpId).Rows)
-                this.cmbWorkCode.Items.Add(new ShiftStep(0, string.Empty, StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), 0));
+            ShiftStep.FillChoices(this.cmbShift, this.cmbWorkCode, this._cmpId);
         }
 
         protected override void LoadSteps(int recId)
@@ -68,7 +52,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             foreach (DataRow row in new ShiftWorkCodeDAL().GetShiftRotDetailInfo(this._cmpId, recId).Rows)
             {
                 if (row["ROESEQ"] == DBNull.Value) continue;
-                this.lbxStep.Items.Add(new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), 0));
+                this.lbxStep.Items.Add(ShiftStep.FromRow(row, 0));
             }
         }
 
@@ -136,6 +120,23 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this.WrcId = wrcId;
             this.WrcName = wrcName;
             this.IsHoliday = isHoliday;
+        }
+
+        /// <summary>The company's shifts and work codes in the step combos.</summary>
+        public static void FillChoices(ComboBox shifts, ComboBox workCodes, int cmpId)
+        {
+            shifts.Items.Clear();
+            foreach (DataRow row in new ShiftDAL().GetShiftInfo(cmpId).Rows)
+                shifts.Items.Add(new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), 0, string.Empty, 0));
+            workCodes.Items.Clear();
+            foreach (DataRow row in new ShiftWorkCodeDAL().GetWorkCodeList(cmpId).Rows)
+                workCodes.Items.Add(new ShiftStep(0, string.Empty, StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), 0));
+        }
+
+        /// <summary>A stored step (SHFID, SHFNAME, WRCID, WRCNAME).</summary>
+        public static ShiftStep FromRow(DataRow row, int isHoliday)
+        {
+            return new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), isHoliday);
         }
 
         /// <summary>The chosen shift working the chosen work code (null when one is missing).</summary>

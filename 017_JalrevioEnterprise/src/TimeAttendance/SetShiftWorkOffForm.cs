@@ -18,9 +18,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
     /// </summary>
     public class SetShiftWorkOffForm : SetShiftStepForm
     {
-        private Infragistics.Win.Misc.UltraLabel lblShift;
         private ComboBox cmbShift;
-        private Infragistics.Win.Misc.UltraLabel lblWorkCode;
         private ComboBox cmbWorkCode;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkHoliday;
 
@@ -34,13 +32,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         public SetShiftWorkOffForm(object selectedData)
         {
-            this.lblShift = new Infragistics.Win.Misc.UltraLabel();
             this.cmbShift = new ComboBox();
-            this.lblWorkCode = new Infragistics.Win.Misc.UltraLabel();
             this.cmbWorkCode = new ComboBox();
             this.chkHoliday = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.InitializeStepForm(selectedData, "SHWOFFID", "SHWOFFNAME", "SetShiftWorkOffForm", "tbxShwOffName",
-                this.lblShift, this.cmbShift, "cmbShift", this.lblWorkCode, this.cmbWorkCode, "cmbWorkCode", null, this.chkHoliday, "chkHoliday");
+                "Cmn_Shift", this.cmbShift, "cmbShift", "Cmn_WorkCodeName", this.cmbWorkCode, "cmbWorkCode", null, this.chkHoliday, "chkHoliday");
         }
 
         protected override string NameKey { get { return "Cmn_ShiftHolidayWorkName"; } }
@@ -48,8 +44,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
         public override void Localize(Jalrevio.Localization.ILocalizer localizer)
         {
             base.Localize(localizer);
-            this.lblShift.Text = localizer.GetLocalizedForm("Cmn_Shift");
-            this.lblWorkCode.Text = localizer.GetLocalizedForm("Cmn_WorkCodeName");
             this.chkHoliday.Text = localizer.GetLocalizedForm("Cmn_WorkOffOnHoliday");
         }
 
@@ -61,12 +55,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <summary>The company's shifts and work codes in the step combos.</summary>
         protected override void FillChoices()
         {
-            this.cmbShift.Items.Clear();
-            foreach (DataRow row in new ShiftDAL().GetShiftInfo(this._cmpId).Rows)
-                this.cmbShift.Items.Add(new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), 0, string.Empty, 0));
-            this.cmbWorkCode.Items.Clear();
-            foreach (DataRow row in new ShiftWorkCodeDAL().GetWorkCodeList(this._cmpId).Rows)
-                this.cmbWorkCode.Items.Add(new ShiftStep(0, string.Empty, StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), 0));
+            ShiftStep.FillChoices(this.cmbShift, this.cmbWorkCode, this._cmpId);
         }
 
         protected override void ClearRecord()
@@ -80,7 +69,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             foreach (DataRow row in new ShiftScheduleWorkOffDAL().GetShiftWrcOffDetailInfo(this._cmpId, recId).Rows)
             {
                 if (row["SHWOFFSEQ"] == DBNull.Value) continue;
-                ShiftStep step = new ShiftStep(StarFunc.ConvInt(row["SHFID"]), StarFunc.ConvStr(row["SHFNAME"]), StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), StarFunc.ConvInt(row["ISHOLIDAY"]));
+                ShiftStep step = ShiftStep.FromRow(row, StarFunc.ConvInt(row["ISHOLIDAY"]));
                 this.lbxStep.Items.Add(step);
                 this._oldSteps.Add(step);
             }

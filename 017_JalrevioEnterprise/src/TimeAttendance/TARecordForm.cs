@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -21,6 +22,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbCompany;
         protected int _cmpId = SysEnv.Application.CompanyId;
         private int _nextRowY;
+        /// <summary>The rows' labels with their caption keys.</summary>
+        private readonly List<KeyValuePair<Infragistics.Win.Misc.UltraLabel, string>> _rowLabels = new List<KeyValuePair<Infragistics.Win.Misc.UltraLabel, string>>();
 
         /// <summary>The picker's columns (as its DAL reads them), with their caption keys.</summary>
         protected abstract void InitPicker();
@@ -62,6 +65,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
             base.Dispose(disposing);
+        }
+
+        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
+        {
+            base.Localize(localizer);
+            Jalrevio.Functions.Form.Localize.LocalizeGridCombo(SysVariable.Localizer, this.DataViewGridCombo);
+            foreach (KeyValuePair<Infragistics.Win.Misc.UltraLabel, string> row in this._rowLabels)
+                row.Key.Text = localizer.GetLocalizedForm(row.Value);
         }
 
         /// <summary>The picker's data table with the given columns and caption keys; the first column is hidden.</summary>
@@ -173,11 +184,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this._nextRowY = 36;
         }
 
-        /// <summary>The next row: the label (if any) on the left, the control (named) beside it, 300 wide.</summary>
-        protected void AddRow(Control label, Control control, string name, int height)
+        /// <summary>The next row: the caption (if any) on the left, the control (named) beside it, 300 wide.</summary>
+        protected void AddRow(string captionKey, Control control, string name, int height)
         {
-            if (label != null)
+            if (captionKey != null)
             {
+                Infragistics.Win.Misc.UltraLabel label = new Infragistics.Win.Misc.UltraLabel();
+                this._rowLabels.Add(new KeyValuePair<Infragistics.Win.Misc.UltraLabel, string>(label, captionKey));
                 label.Location = new System.Drawing.Point(8, this._nextRowY);
                 label.Size = new System.Drawing.Size(120, 24);
                 this._pnlBase.Controls.Add(label);
