@@ -148,6 +148,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             Jalrevio.Enterprise.SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
             Application_CompanyChanged(this, EventArgs.Empty);
+            InitializeFunctionKeys();
         }
 
         protected override void Dispose(bool disposing)

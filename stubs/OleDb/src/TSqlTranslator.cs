@@ -207,51 +207,27 @@ namespace System.Data.OleDb
         private static List<Tok> RewriteUnionTypes(List<Tok> l)
         {
             var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
-            int depth = 0, start = 0;
-            var unions = new List<int>();
+            // One frame a level of parentheses (a UNION may stand in a subquery): where its statement starts, its UNIONs,
+            // and whether an ORDER BY has ended it.
+            var starts = new List<int> { 0 };
+            var unions = new List<List<int>> { new List<int>() };
+            var done = new List<bool> { false };
             for (int i = 0; i <= l.Count; i++)
             {
-                bool end = i == l.Count || (depth == 0 && (l[i].Is(";") || (l[i].Is("ORDER") && unions.Count > 0)));
+                int top = starts.Count - 1;
+                bool close = i < l.Count && l[i].Is(")") && top > 0;
+                bool end = i == l.Count || close || l[i].Is(";") || (l[i].Is("ORDER") && unions[top].Count > 0);
                 if (!end)
                 {
-                    if (l[i].Is("(")) depth++;
-                    else if (l[i].Is(")")) depth--;
-                    else if (depth == 0 && l[i].Is("UNION")) unions.Add(i);
+                    if (l[i].Is("(")) { starts.Add(i + 1); unions.Add(new List<int>()); done.Add(false); }
+                    else if (l[i].Is("UNION") && !done[top]) unions[top].Add(i);
                     continue;
                 }
-                if (unions.Count > 0)
-                {
-                    var branches = new List<List<int[]>>();
-                    int from = start;
-                    for (int u = 0; u <= unions.Count; u++)
-                    {
-                        branches.Add(SelectItems(l, from, u < unions.Count ? unions[u] : i));
-                        if (u < unions.Count) { int nx = NextSignificant(l, unions[u]); from = nx >= 0 && l[nx].Is("ALL") ? nx + 1 : unions[u] + 1; }
-                    }
-                    bool same = true;
-                    foreach (var b in branches) if (b == null || b.Count != branches[0].Count) same = false;
-                    for (int c = 0; same && c < branches[0].Count; c++)
-                    {
-                        bool number = false, text = false;
-                        foreach (var b in branches)
-                        {
-                            if (IsNumberItem(l, b[c])) number = true;
-                            else if (!IsEmptyStrItem(l, b[c])) for (int k = b[c][0]; k <= b[c][1]; k++) if (l[k].Kind == K.Str) text = true;
-                        }
-                        foreach (var b in branches)
-                        {
-                            if (number && !IsNumberItem(l, b[c]))
-                            {
-                                edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
-                                edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
-                            }
-                            else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
-                        }
-                    }
-                }
-                unions.Clear();
-                while (i < l.Count && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
-                start = i + 1;
+                if (!done[top] && unions[top].Count > 0) RewriteUnionColumns(l, starts[top], unions[top], i, edits);
+                unions[top].Clear();
+                if (close) { starts.RemoveAt(top); unions.RemoveAt(top); done.RemoveAt(top); }
+                else if (i < l.Count && l[i].Is(";")) { starts[top] = i + 1; done[top] = false; }
+                else done[top] = true;
             }
             edits.Sort((a, b) => b.Key.CompareTo(a.Key));
             foreach (var e in edits)
@@ -260,6 +236,39 @@ namespace System.Data.OleDb
                 else l.Insert(e.Key, new Tok(K.Punct, e.Value));
             }
             return l;
+        }
+
+        // The edits for one UNION (its branches from start to end): a column where a branch gives a number takes the
+        // other branches' values through ms_unionnum.
+        private static void RewriteUnionColumns(List<Tok> l, int start, List<int> unions, int end, List<KeyValuePair<int, string>> edits)
+        {
+            var branches = new List<List<int[]>>();
+            int from = start;
+            for (int u = 0; u <= unions.Count; u++)
+            {
+                branches.Add(SelectItems(l, from, u < unions.Count ? unions[u] : end));
+                if (u < unions.Count) { int nx = NextSignificant(l, unions[u]); from = nx >= 0 && l[nx].Is("ALL") ? nx + 1 : unions[u] + 1; }
+            }
+            bool same = true;
+            foreach (var b in branches) if (b == null || b.Count != branches[0].Count) same = false;
+            for (int c = 0; same && c < branches[0].Count; c++)
+            {
+                bool number = false, text = false;
+                foreach (var b in branches)
+                {
+                    if (IsNumberItem(l, b[c])) number = true;
+                    else if (!IsEmptyStrItem(l, b[c])) for (int k = b[c][0]; k <= b[c][1]; k++) if (l[k].Kind == K.Str) text = true;
+                }
+                foreach (var b in branches)
+                {
+                    if (number && !IsNumberItem(l, b[c]))
+                    {
+                        edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
+                        edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
+                    }
+                    else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
+                }
+            }
         }
 
         // The value part (first and last token, alias left out) of each item of a branch's select list; null when unread.
