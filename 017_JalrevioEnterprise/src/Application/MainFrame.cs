@@ -40,8 +40,10 @@ namespace Jalrevio.Enterprise.Application
         private readonly Splitter _taskSplitter = new Splitter();
         private readonly System.Windows.Forms.Timer _lockTimer = new System.Windows.Forms.Timer();
         private readonly System.Windows.Forms.Timer _serverLiveTimer = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer _retireTimer = new System.Windows.Forms.Timer();
 
         private DateTime _lastInputTime = DateTime.Now;
+        private DateTime _retireLastRun = DateTime.MinValue;
         private Process _milestoneProcess;
 
         public MainFrame()
@@ -73,6 +75,8 @@ namespace Jalrevio.Enterprise.Application
             _lockTimer.Tick += new EventHandler(lockTimer_Tick);
             _serverLiveTimer.Interval = SERVERLIVE_INTERVAL;
             _serverLiveTimer.Tick += new EventHandler(serverLiveTimer_Tick);
+            _retireTimer.Interval = LOCKCHECK_INTERVAL;
+            _retireTimer.Tick += new EventHandler(retireTimer_Tick);
         }
 
         #region 호출 메서드
@@ -132,6 +136,7 @@ namespace Jalrevio.Enterprise.Application
             _lastInputTime = DateTime.Now;
             _lockTimer.Start();
             _serverLiveTimer.Start();
+            _retireTimer.Start();
             StartMilestonCommServerModule();
         }
 
@@ -614,6 +619,12 @@ namespace Jalrevio.Enterprise.Application
             new MainFrameDAL().SetServerLive();
         }
 
+        private void retireTimer_Tick(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            if (RetireScheduleManager.RunDue(now, _retireLastRun)) _retireLastRun = now;
+        }
+
         public bool PreFilterMessage(ref Message m)
         {
             // WM_KEYDOWN, WM_MOUSEMOVE and the mouse button messages count as use.
@@ -637,6 +648,7 @@ namespace Jalrevio.Enterprise.Application
             System.Windows.Forms.Application.RemoveMessageFilter(this);
             _lockTimer.Stop();
             _serverLiveTimer.Stop();
+            _retireTimer.Stop();
             StopMilestonCommServerModule();
             SysVariable.ServerConnectionManager.ConnectionStatusChanged -= new Jalrevio.Device.Server.ConnectionStatusChangeEventHandler(ServerConnectionManager_ConnectionStatusChanged);
 
