@@ -116,13 +116,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         private void FillCmbCompany()
         {
-            DataTable tblData = new DailyCCDAL().GetCompany(SysEnv.Application.CompanyId);
-            this.cmbCompany.DataSource = tblData;
-            this.cmbCompany.ValueMember = "CMPID";
-            this.cmbCompany.DisplayMember = "CMPNAME";
-            this.cmbCompany.DataBind();
-            this.cmbCompany.Enabled = SysEnv.Application.CompanyId == 0;
-            if (tblData.Rows.Count > 0) this.cmbCompany.Value = tblData.Rows[0]["CMPID"];
+            TARecordForm.FillCompanies(this.cmbCompany, ref this._cmpId);
         }
 
         private void cmbCompany_ValueChanged(object sender, EventArgs e)

@@ -87,19 +87,28 @@ namespace Jalrevio.Enterprise.TimeAttendance
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(this.DataViewGridCombo);
         }
 
-        private void FillCmbCompany()
+        /// <summary>
+        /// The session's company in the combo, locked; all companies to choose from when the session has none. The
+        /// first is chosen (cmpId takes it).
+        /// </summary>
+        internal static void FillCompanies(Infragistics.Win.UltraWinEditors.UltraComboEditor combo, ref int cmpId)
         {
             DataTable tblData = new DailyCCDAL().GetCompany(SysEnv.Application.CompanyId);
-            this.cmbCompany.DataSource = tblData;
-            this.cmbCompany.ValueMember = "CMPID";
-            this.cmbCompany.DisplayMember = "CMPNAME";
-            this.cmbCompany.DataBind();
-            this.cmbCompany.Enabled = SysEnv.Application.CompanyId == 0;
+            combo.DataSource = tblData;
+            combo.ValueMember = "CMPID";
+            combo.DisplayMember = "CMPNAME";
+            combo.DataBind();
+            combo.Enabled = SysEnv.Application.CompanyId == 0;
             if (tblData.Rows.Count > 0)
             {
-                this._cmpId = StarFunc.ConvInt(tblData.Rows[0]["CMPID"]);
-                this.cmbCompany.Value = tblData.Rows[0]["CMPID"];
+                cmpId = StarFunc.ConvInt(tblData.Rows[0]["CMPID"]);
+                combo.Value = tblData.Rows[0]["CMPID"];
             }
+        }
+
+        private void FillCmbCompany()
+        {
+            FillCompanies(this.cmbCompany, ref this._cmpId);
         }
 
         private void cmbCompany_ValueChanged(object sender, EventArgs e)

@@ -66,6 +66,7 @@ namespace System.Data.OleDb
         {
             if (_inner != null) throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
             if (_connectionString.Length == 0) throw new InvalidOperationException("The ConnectionString property has not been initialized.");
+            OleDbDataReader.CloseDropped();
             var conn = new NpgsqlConnection(MapConnectionString(_connectionString).ToString());
             try { conn.Open(); }
             catch (Exception ex)

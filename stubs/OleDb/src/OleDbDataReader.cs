@@ -1,6 +1,9 @@
 // Stand-in for System.Data.OleDb (SQL Server through OLE DB), handing on to Npgsql: the data reader. Column
-// names come back as the SQL wrote them (PostgreSQL folds unquoted names to lower case).
+// names come back as the SQL wrote them (PostgreSQL folds unquoted names to lower case). A reader that owns its
+// connection and is dropped unclosed gives the connection back once it is collected, as the OLE DB provider's
+// session is released with it (Npgsql keeps a connection that is never closed out of its pool for good).
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.Common;
 
 namespace System.Data.OleDb
@@ -16,6 +19,25 @@ namespace System.Data.OleDb
             _inner = inner;
             _names = names;
             _closeConnection = closeConnection;
+            if (closeConnection != null)
+                lock (Owned) Owned.Add(new KeyValuePair<WeakReference, OleDbConnection>(new WeakReference(this), closeConnection));
+        }
+
+        // The connections of readers that own them, with the reader (weakly).
+        private static readonly List<KeyValuePair<WeakReference, OleDbConnection>> Owned = new List<KeyValuePair<WeakReference, OleDbConnection>>();
+
+        // Before a connection opens: the connections of readers collected unclosed are closed.
+        internal static void CloseDropped()
+        {
+            List<OleDbConnection> dropped = new List<OleDbConnection>();
+            lock (Owned)
+            {
+                Owned.RemoveAll(o => o.Value.State == ConnectionState.Closed);
+                foreach (KeyValuePair<WeakReference, OleDbConnection> o in Owned)
+                    if (!o.Key.IsAlive) dropped.Add(o.Value);
+                Owned.RemoveAll(o => !o.Key.IsAlive);
+            }
+            foreach (OleDbConnection connection in dropped) connection.Close();
         }
 
         public override object this[int ordinal] { get { return GetValue(ordinal); } }
