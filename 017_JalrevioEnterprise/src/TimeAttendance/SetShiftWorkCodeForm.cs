@@ -87,20 +87,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <summary>The rotation with its listed steps numbered from 1.</summary>
         private ShiftWorkCodeDM MakeDM()
         {
-            DataTable steps = new DataTable("ShiftRotInfo");
-            steps.Columns.Add("ROESEQ", typeof(int));
-            steps.Columns.Add("SHFID", typeof(int));
-            steps.Columns.Add("WRCID", typeof(int));
-            steps.Columns.Add("WRCSEQ", typeof(int));
-            for (int i = 0; i < this.lbxStep.Items.Count; i++)
-            {
-                ShiftStep step = (ShiftStep)this.lbxStep.Items[i];
-                steps.Rows.Add(i + 1, step.ShfId, step.WrcId, 1);
-            }
             ShiftWorkCodeDM dm = new ShiftWorkCodeDM();
             dm.CmpId = this._cmpId;
             dm.RotId = this._recId;
-            dm.DtShiftRotInfo = steps;
+            dm.DtShiftRotInfo = ShiftStep.Table("ShiftRotInfo", "ROESEQ", this.lbxStep, false);
             return dm;
         }
     }
@@ -131,6 +121,27 @@ namespace Jalrevio.Enterprise.TimeAttendance
             workCodes.Items.Clear();
             foreach (DataRow row in new ShiftWorkCodeDAL().GetWorkCodeList(cmpId).Rows)
                 workCodes.Items.Add(new ShiftStep(0, string.Empty, StarFunc.ConvInt(row["WRCID"]), StarFunc.ConvStr(row["WRCNAME"]), 0));
+        }
+
+        /// <summary>
+        /// The listed steps numbered from 1 (seqColumn), each a shift working a work code (its first sequence), and
+        /// whether on a holiday when asked.
+        /// </summary>
+        public static DataTable Table(string tableName, string seqColumn, ListBox list, bool holiday)
+        {
+            DataTable steps = new DataTable(tableName);
+            steps.Columns.Add(seqColumn, typeof(int));
+            steps.Columns.Add("SHFID", typeof(int));
+            steps.Columns.Add("WRCID", typeof(int));
+            steps.Columns.Add("WRCSEQ", typeof(int));
+            if (holiday) steps.Columns.Add("ISHOLIDAY", typeof(int));
+            for (int i = 0; i < list.Items.Count; i++)
+            {
+                ShiftStep step = (ShiftStep)list.Items[i];
+                if (holiday) steps.Rows.Add(i + 1, step.ShfId, step.WrcId, 1, step.IsHoliday);
+                else steps.Rows.Add(i + 1, step.ShfId, step.WrcId, 1);
+            }
+            return steps;
         }
 
         /// <summary>A stored step (SHFID, SHFNAME, WRCID, WRCNAME).</summary>

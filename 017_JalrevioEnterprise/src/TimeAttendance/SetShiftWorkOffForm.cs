@@ -106,17 +106,6 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <summary>The work-off with its listed rows numbered from 1, and the rows it had when loaded.</summary>
         private ShiftScheduleWorkOffDM MakeDM()
         {
-            DataTable steps = new DataTable("ShwOffSetInfo");
-            steps.Columns.Add("SHWOFFSEQ", typeof(int));
-            steps.Columns.Add("SHFID", typeof(int));
-            steps.Columns.Add("WRCID", typeof(int));
-            steps.Columns.Add("WRCSEQ", typeof(int));
-            steps.Columns.Add("ISHOLIDAY", typeof(int));
-            for (int i = 0; i < this.lbxStep.Items.Count; i++)
-            {
-                ShiftStep step = (ShiftStep)this.lbxStep.Items[i];
-                steps.Rows.Add(i + 1, step.ShfId, step.WrcId, 1, step.IsHoliday);
-            }
             ShiftScheduleWorkOffDM dm = new ShiftScheduleWorkOffDM(this._oldSteps.Count);
             for (int i = 0; i < this._oldSteps.Count; i++)
             {
@@ -127,7 +116,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             dm.CmpId = this._cmpId;
             dm.ShwOffId = this._recId;
-            dm.DtShwOffSetInfo = steps;
+            dm.DtShwOffSetInfo = ShiftStep.Table("ShwOffSetInfo", "SHWOFFSEQ", this.lbxStep, true);
             return dm;
         }
     }
