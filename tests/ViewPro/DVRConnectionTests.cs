@@ -19,26 +19,33 @@ namespace Jalrevio.Tests
         private static int lastId = 100;
 
         // The program creates the shared device control on its UI thread, whose message loop delivers the
-        // control's events; a thread running Application.Run stands for it while these tests run. Its loop ends
-        // with them: under Mono a running loop takes X events that other tests' windows wait for.
+        // control's events; a thread pumping its messages stands for it while these tests run. Its loop ends
+        // with them (and is waited for): under Mono a running loop takes X events that other tests' windows wait
+        // for, and Application.ExitThread's quit message goes to the thread that first opened the display.
         public sealed class DeviceThread : IDisposable
         {
-            private readonly Control _loop;
+            private readonly Thread _ui;
+            private volatile bool _stop;
 
             public DeviceThread()
             {
                 var ready = new ManualResetEvent(false);
-                Control loop = null;
-                var ui = new Thread(() => { DVRConnection.InitXnsDevice(); loop = new Control(); loop.CreateControl(); ready.Set(); Application.Run(); }) { IsBackground = true };
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.Start();
+                _ui = new Thread(() =>
+                {
+                    DVRConnection.InitXnsDevice();
+                    new Control().CreateControl();
+                    ready.Set();
+                    while (!_stop) { Application.DoEvents(); Thread.Sleep(10); }
+                }) { IsBackground = true };
+                _ui.SetApartmentState(ApartmentState.STA);
+                _ui.Start();
                 ready.WaitOne();
-                _loop = loop;
             }
 
             public void Dispose()
             {
-                _loop.BeginInvoke((MethodInvoker)Application.ExitThread);
+                _stop = true;
+                _ui.Join();
             }
         }
 
