@@ -395,13 +395,15 @@ namespace UsClient
             return int.TryParse(x, NumberStyles.HexNumber, null, out a) && int.TryParse(y, NumberStyles.HexNumber, null, out b) && a == b;
         }
 
-        /// <summary>One card per request: the first (start flags), the next, the same or the one before.</summary>
+        /// <summary>One card per request: the first (start flags: BatchStart, GlubPosition), the next (BatchRequestNext,
+        /// FirstPacket: the packet after the one taken), the same or the one before.</summary>
         private enumProtocolError BatchRead(enumBatchFlag flag, List<KeyValuePair<string, string>> results)
         {
             List<List<KeyValuePair<string, string>>> cards = Table("CardID");
             switch (flag)
             {
-                case enumBatchFlag.BatchRequestNext: _batch++; break;
+                case enumBatchFlag.BatchRequestNext:
+                case enumBatchFlag.FirstPacket: _batch++; break;
                 case enumBatchFlag.BatchRequestSame: break;
                 case enumBatchFlag.GoBackward: _batch--; break;
                 default: _batch = 0; break;

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
+using Jalrevio.Enterprise.Action;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Batch send and batch receive of SearchCardHolderForm against a controller of the communication server
+    // (UsClient stand-in) on this machine.
+    [Collection("config.xml")]
+    public class CardBatchTests : IClassFixture<AccessControlFixture>, IDisposable
+    {
+        private const short Site = 141;
+        private readonly AccessControlFixture _ac;
+        private readonly Connection _connection = new Connection(Site, "Site" + Site, "127.0.0.1", "5000", "", "test");
+        private readonly short _loop;
+
+        // The fixture's controller is moved to a site and loop of its own, as the device tree lists them.
+        public CardBatchTests(AccessControlFixture ac)
+        {
+            _ac = ac;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT " + Site + ", 'Site" + Site + "', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = " + Site + ")");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) SELECT 'Loop', " + Site + ", 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE SITEID = " + Site + ")");
+            _loop = Convert.ToInt16(SysVariable.QueryHelper.ExecuteScalar("SELECT LOOPID FROM T_SYS_LOOP WHERE SITEID = " + Site));
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE T_SYS_DEVICE SET SITEID = " + Site + ", LOOPID = " + _loop + ", ACTIVE = 1 WHERE DEVICEIDX = " + _ac.DeviceIdx);
+            SysVariable.ServerConnectionManager.Add(_connection);
+            Assert.True(_connection.Connect());
+        }
+
+        public void Dispose()
+        {
+            SysVariable.ServerConnectionManager.Remove(Site);
+        }
+
+        private static void PickDevice(SearchCardHolderForm form, int deviceIdx)
+        {
+            UltraTree tree = CardHolderTests.Field<UltraTree>(form, "treeDevice");
+            tree.ActiveNode = tree.GetNodeByKey(deviceIdx.ToString());
+            CardHolderTests.Call(form, "treeDevice_Enter", tree, EventArgs.Empty);
+        }
+
+        private static string NewCardNo()
+        {
+            return "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535);
+        }
+
+        private static int CardRows(string card)
+        {
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
+        }
+
+        [Fact]
+        public void CardsHeldByAControllerComeBackAsCardholders()
+        {
+            string[] cards = { NewCardNo(), NewCardNo() };
+            foreach (string card in cards)
+                Assert.True(_connection.RegisterCardToSTAR(_loop, 1, "C04", card.PadLeft(8, 'a'), "1234", "01", "1", "0").Succeed);
+
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbCompany").Value = _ac.CmpId;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbAccessGroup").Value = _ac.AcgId;
+                    PickDevice(form, _ac.DeviceIdx);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchReceive", new ActionArgs("Tool_BatchReceive", null));
+                    return 0;
+                }
+            });
+            Assert.Equal(new[] { 1, 1 }, new[] { CardRows(cards[0]), CardRows(cards[1]) });
+            Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_ACCESSDOOR WHERE PSCID = (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = ?::text)", int.Parse(cards[1])));
+        }
+    }
+}
