@@ -56,6 +56,33 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void BatchSendPutsTheSearchedCardsOnTheController()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "B" + card;
+            var people = new CardHolderTests(_ac);
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, number, "Batch Sent");
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                }
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
+                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
+                    return 0;
+                }
+            });
+            ResponseData read = _connection.ReceiveCardData(_loop, 1, "C04", "", card.PadLeft(8, 'a'));
+            Assert.True(read.Succeed, string.Join(" | ", messages));
+            Assert.Equal("1234", read.ReponsePacket.PacketResults["Password"].Value);
+        }
+
+        [Fact]
         public void CardsHeldByAControllerComeBackAsCardholders()
         {
             string[] cards = { NewCardNo(), NewCardNo() };
