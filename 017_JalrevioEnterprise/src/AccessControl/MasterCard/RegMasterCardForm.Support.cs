@@ -34,7 +34,10 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
         private void Application_CompanyChanged(object sender, EventArgs e)
         {
             int cmpid = SysEnv.Application.CompanyId;
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCMP, new RegMasterCardDAL().GetCmbCompany(cmpid), false);
+            // The DAL's company list keeps its own column names (CMPID, CMPNAME).
+            cmbCMP.DataSource = new RegMasterCardDAL().GetCmbCompany(cmpid);
+            cmbCMP.ValueMember = "CMPID";
+            cmbCMP.DisplayMember = "CMPNAME";
             if (cmpid != 0)
                 cmbCMP.Value = cmpid;
             cmbCMP.Enabled = cmpid == 0;
