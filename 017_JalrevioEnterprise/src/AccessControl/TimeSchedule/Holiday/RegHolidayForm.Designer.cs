@@ -77,6 +77,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
             this.tbxDescription.Name = "tbxDescription";
             this.tbxDescription.Size = new System.Drawing.Size(496, 23);
             this.tbxDescription.TabIndex = 3;
+            // Under Mono the calendar draws its days only in a font large enough for its day cells (none at 8.25pt).
+            this.calHoliday.Font = new System.Drawing.Font("Tahoma", 11F);
             this.calHoliday.Location = new System.Drawing.Point(8, 68);
             this.calHoliday.MaxSelectionCount = 1;
             this.calHoliday.Name = "calHoliday";
