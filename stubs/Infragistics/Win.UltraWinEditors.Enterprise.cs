@@ -73,8 +73,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         public new object Value
         {
-            get { return (int)base.Value; }
-            set { base.Value = Math.Min(Maximum, Math.Max(Minimum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value))); }
+            // A number typed in and not yet taken (Mono's spin box keeps it only as its text) is taken first.
+            get
+            {
+                decimal typed;
+                if (decimal.TryParse(Text, out typed) && typed != base.Value && typed >= Minimum && typed <= Maximum) base.Value = typed;
+                return (int)base.Value;
+            }
+            set
+            {
+                base.Value = Math.Min(Maximum, Math.Max(Minimum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value)));
+                UpdateEditText();
+            }
         }
 
         public object MinValue

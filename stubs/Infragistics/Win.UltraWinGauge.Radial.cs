@@ -223,6 +223,18 @@ namespace Infragistics.UltraGauge.Resources
             return new PointF((float)(c.X + radius * Math.Cos(r)), (float)(c.Y + radius * Math.Sin(r)));
         }
 
+        protected internal override void DrawFace(Graphics g, Rectangle bounds)
+        {
+            RectangleF sq = Square(bounds);
+            if (sq.Width <= 0) return;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            float radius = sq.Width / 2;
+            using (Brush b = BrushElements.CreateBrush(sq)) if (b != null) g.FillRectangle(b, bounds);
+            RectangleF dial = RectangleF.Inflate(sq, -radius * (float)(Math.Max(0, 100 - Dial.Expansion - 83) / 100.0), -radius * (float)(Math.Max(0, 100 - Dial.Expansion - 83) / 100.0));
+            using (Brush b = Dial.BrushElements.CreateBrush(dial)) if (b != null) g.FillEllipse(b, dial);
+            using (Pen p = Dial.StrokeElement.CreatePen()) if (p != null) g.DrawEllipse(p, dial);
+        }
+
         protected internal override void Draw(Graphics g, Rectangle bounds)
         {
             RectangleF sq = Square(bounds);
@@ -230,15 +242,20 @@ namespace Infragistics.UltraGauge.Resources
             g.SmoothingMode = SmoothingMode.AntiAlias;
             PointF c = new PointF(sq.X + sq.Width / 2, sq.Y + sq.Height / 2);
             float radius = sq.Width / 2;
-            using (Brush b = BrushElements.CreateBrush(sq)) if (b != null) g.FillRectangle(b, bounds);
-            RectangleF dial = RectangleF.Inflate(sq, -radius * (float)(Math.Max(0, 100 - Dial.Expansion - 83) / 100.0), -radius * (float)(Math.Max(0, 100 - Dial.Expansion - 83) / 100.0));
-            using (Brush b = Dial.BrushElements.CreateBrush(dial)) if (b != null) g.FillEllipse(b, dial);
-            using (Pen p = Dial.StrokeElement.CreatePen()) if (p != null) g.DrawEllipse(p, dial);
             foreach (RadialGaugeScale scale in Scales) DrawScale(g, scale, c, radius);
         }
 
         private static void DrawScale(Graphics g, RadialGaugeScale scale, PointF c, float radius)
         {
+            // The scale's own brush fills its sweep, from the centre to the tick ring (80 % of the radius).
+            double sweep = scale.EndAngle - scale.StartAngle;
+            if (sweep != 0)
+            {
+                float r = radius * 0.8f;
+                RectangleF band = new RectangleF(c.X - r, c.Y - r, 2 * r, 2 * r);
+                using (Brush b = scale.BrushElements.CreateBrush(band))
+                    if (b != null) g.FillPie(b, band.X, band.Y, band.Width, band.Height, (float)scale.StartAngle, (float)Math.Max(-360, Math.Min(360, sweep)));
+            }
             NumericAxis axis = scale.Axis;
             double interval = axis.TickmarkInterval > 0 ? axis.TickmarkInterval : (axis.EndValue - axis.StartValue) / 24;
             if (interval > 0)

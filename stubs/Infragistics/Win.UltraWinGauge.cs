@@ -18,6 +18,9 @@ namespace Infragistics.UltraGauge.Resources
     {
         public string Key { get; set; }
 
+        /// <summary>Draws the gauge's background and dial, beneath the scales of every gauge.</summary>
+        protected internal virtual void DrawFace(Graphics g, Rectangle bounds) { }
+
         /// <summary>Draws the gauge into the given bounds.</summary>
         protected internal abstract void Draw(Graphics g, Rectangle bounds);
     }
@@ -67,7 +70,7 @@ namespace Infragistics.Win.UltraWinGauge
     public enum GaugeImageType { Bitmap = 0, Png, Jpeg, Gif }
     public enum PresetType { All = 0 }
 
-    /// <summary>A control that draws its gauges, one over the other, on its background.</summary>
+    /// <summary>A control that draws its gauges, one over the other, on its background (the faces of all gauges first).</summary>
     public partial class UltraGauge : Control
     {
         public UltraGauge()
@@ -86,6 +89,7 @@ namespace Infragistics.Win.UltraWinGauge
 
         private void DrawGauges(Graphics g, Rectangle bounds)
         {
+            foreach (Gauge gauge in Gauges) gauge.DrawFace(g, bounds);
             foreach (Gauge gauge in Gauges) gauge.Draw(g, bounds);
         }
 

@@ -63,7 +63,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				int zone = GaugeCollection.Count;
 				if (zone > MaxZones)
 					break;
-				AddTimeZone(start, Color.FromArgb(255, 192, 192));
+				// Each zone in the colour shown beside its row.
+				Control[] swatch = this.Controls.Find("Color_Zone" + zone, true);
+				AddTimeZone(start, swatch.Length == 0 ? Color.FromArgb(255, 192, 192) : ((Infragistics.Win.Misc.UltraLabel)swatch[0]).Appearance.BackColor);
 				SetEndZone_FromMarkValue(zone, end);
 				GetuNumEditor(zone, 3).Value = end / 3600;
 				GetuNumEditor(zone, 4).Value = end % 3600 / 60;

@@ -38,6 +38,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 		public RegTimeCodeZoneForm(DataTable timeCode)
 		{
 			InitializeComponent();
+			uGauge.MouseDown += new MouseEventHandler(uGauge_MouseDown);
 			uGauge.MouseUp += new MouseEventHandler(uGauge_MouseUp);
 			cbxTime1.CheckedChanged += new EventHandler(cbxTime1_CheckedChanged);
 			cbxTime2.CheckedChanged += new EventHandler(cbxTime2_CheckedChanged);
@@ -125,19 +126,38 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			return 270 + seconds / 240.0;
 		}
 
+		/// <summary>A press on the dial takes the needle to the pointer; the release (uGauge_MouseUp) places a zone's start or end there.</summary>
+		private void uGauge_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left)
+				return;
+			TmpTime = Convert_Tick2Time(MarkValue);
+			MarkClickFlag = true;
+		}
+
+		/// <summary>Moves the start of zone n on the dial; its start editors show the same time.</summary>
 		private void SetStartZone_FromMarkValue(int zone, int seconds)
 		{
 			RadialGauge gauge = Zone(zone.ToString());
 			if (gauge != null)
+			{
 				gauge.Scales[0].StartAngle = Angle(seconds);
+				GetuNumEditor(zone, 1).Value = seconds / 3600;
+				GetuNumEditor(zone, 2).Value = seconds % 3600 / 60;
+			}
 			uGauge.Invalidate();
 		}
 
+		/// <summary>Moves the end of zone n on the dial; its end editors show the same time.</summary>
 		private void SetEndZone_FromMarkValue(int zone, int seconds)
 		{
 			RadialGauge gauge = Zone(zone.ToString());
 			if (gauge != null)
+			{
 				gauge.Scales[0].EndAngle = Angle(seconds);
+				GetuNumEditor(zone, 3).Value = seconds / 3600;
+				GetuNumEditor(zone, 4).Value = seconds % 3600 / 60;
+			}
 			uGauge.Invalidate();
 		}
 
