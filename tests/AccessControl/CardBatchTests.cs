@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
@@ -80,6 +81,46 @@ namespace Jalrevio.Tests
             ResponseData read = _connection.ReceiveCardData(_loop, 1, "C04", "", card.PadLeft(8, 'a'));
             Assert.True(read.Succeed, string.Join(" | ", messages));
             Assert.Equal("1234", read.ReponsePacket.PacketResults["Password"].Value);
+        }
+
+        [Fact]
+        public void FingersGoWithTheCardToTheBioReaderOfTheDoor()
+        {
+            // Reader 2 of the first door is a fingerprint reader (a B30 on the same loop).
+            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 2, 'Bio', 'B30', 1) RETURNING DEVICEIDX"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 1), (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2)");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO STD_SYS_DR_RD_OPTION (DEVICEIDX, DOORID, READERID, OPTIONCODE, OPTIONVALUE) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2, 'BioReader', '" + bio + "')");
+            byte[] fingers = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE * 2];
+            new Random().NextBytes(fingers);
+            string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(fingers);
+
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "F" + card;
+            var people = new CardHolderTests(_ac);
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, number, "Finger Sent");
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    // As a finger read at a reader leaves them on the form.
+                    typeof(RegCardHolderForm).GetField("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Jalrevio.Enterprise.Common.FDATemplate.Divide(block));
+                    typeof(RegCardHolderForm).GetField("_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, block);
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                }
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
+                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
+                    return 0;
+                }
+            });
+            ResponseData held = _connection.BatchReceiveUserData(_loop, 2, "B30", UsClient.enumBatchFlag.First);
+            Assert.True(held.Succeed, string.Join(" | ", messages));
+            Assert.Equal(card.PadLeft(8, '0'), held.ReponsePacket.PacketResults["CardID"].Value);
+            Assert.Equal(block, held.ReponsePacket.PacketResults["Finger"].Value);
         }
 
         [Fact]

@@ -135,6 +135,8 @@ namespace Jalrevio.Enterprise.Setting
             DataTable dt = QueryHelper.FillDataTable(_selDeviceTrans, Params(deviceIdx));
             DataTable options = QueryHelper.FillDataTable(_selDeviceOption, Params(deviceIdx));
 
+            // The sends read the door type also of a device that stores none (a fingerprint reader).
+            SetOption(dt, "DoorType", null);
             foreach (DataRow option in options.Rows)
             {
                 string column = Func.ConvStr(option["OPTIONCODE"]).Replace(" ", "");
