@@ -124,6 +124,42 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AFaceReceivedFromAFaceTerminalIsSentBackWithTheCard()
+        {
+            // A C11 face terminal on the loop, with a door in the access group.
+            int face = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 3, 'Face', 'C11', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + face + ", 1, 'Face door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + face + ", " + door + ", " + _ac.TscId + ")");
+
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "M" + card;
+            var people = new CardHolderTests(_ac);
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, number, "Face Sent");
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                }
+                // The face as the terminal's face receive keeps it for the card on that terminal.
+                int pscid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_PSN_CARDHOLDER_FACE (PSCID, DEVICEIDX, CODE, CODEVALUE) VALUES (" + pscid + ", " + face + ", 'ISUSE', '1'), (" + pscid + ", " + face + ", 'FACE', 'FACE-OF-" + card + "')");
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
+                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
+                    return 0;
+                }
+            });
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
+            ResponseData held = _connection.FaceDataRead("C11", _loop, 3, card.Length.ToString(), card.PadLeft(16, '0'), "0");
+            Assert.True(held.Succeed, string.Join(" | ", messages));
+            Assert.Equal("FACE-OF-" + card, held.ReponsePacket.PacketResults["FaceData"].Value);
+        }
+
+        [Fact]
         public void CardsHeldByAControllerComeBackAsCardholders()
         {
             string[] cards = { NewCardNo(), NewCardNo() };
