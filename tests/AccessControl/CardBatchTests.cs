@@ -34,9 +34,11 @@ namespace Jalrevio.Tests
             Assert.True(_connection.Connect());
         }
 
+        // The site row goes again: the site form takes the highest SITEID as the id of the site it adds.
         public void Dispose()
         {
             SysVariable.ServerConnectionManager.Remove(Site);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITEID = " + Site);
         }
 
         private static void PickDevice(SearchCardHolderForm form, int deviceIdx)
