@@ -58,20 +58,22 @@ namespace Jalrevio.Tests
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
         }
 
-        [Fact]
-        public void BatchSendPutsTheSearchedCardsOnTheController()
+        // A person with the card saved through the cardholder form (with what fill adds), then Batch Send from the search
+        // of his number; the messages shown.
+        private List<string> SaveAndBatchSend(string number, string card, Action<RegCardHolderForm> fill, Action<int> saved)
         {
             var messages = new List<string>();
-            string card = NewCardNo(), number = "B" + card;
             var people = new CardHolderTests(_ac);
             CardHolderTests.WithMessages(messages, () =>
             {
                 using (var form = new RegCardHolderForm())
                 {
-                    CardHolderTests.Call(people, "EnterPerson", form, number, "Batch Sent");
+                    CardHolderTests.Call(people, "EnterPerson", form, number, "Sent " + number);
                     CardHolderTests.Call(people, "EnterCard", form, card);
+                    fill(form);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                 }
+                saved(Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'")));
                 using (var form = new SearchCardHolderForm())
                 {
                     CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
@@ -80,6 +82,14 @@ namespace Jalrevio.Tests
                     return 0;
                 }
             });
+            return messages;
+        }
+
+        [Fact]
+        public void BatchSendPutsTheSearchedCardsOnTheController()
+        {
+            string card = NewCardNo();
+            List<string> messages = SaveAndBatchSend("B" + card, card, form => { }, pscid => { });
             ResponseData read = _connection.ReceiveCardData(_loop, 1, "C04", "", card.PadLeft(8, 'a'));
             Assert.True(read.Succeed, string.Join(" | ", messages));
             Assert.Equal("1234", read.ReponsePacket.PacketResults["Password"].Value);
@@ -96,29 +106,14 @@ namespace Jalrevio.Tests
             new Random().NextBytes(fingers);
             string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(fingers);
 
-            var messages = new List<string>();
-            string card = NewCardNo(), number = "F" + card;
-            var people = new CardHolderTests(_ac);
-            CardHolderTests.WithMessages(messages, () =>
+            string card = NewCardNo();
+            List<string> messages = SaveAndBatchSend("F" + card, card, form =>
             {
-                using (var form = new RegCardHolderForm())
-                {
-                    CardHolderTests.Call(people, "EnterPerson", form, number, "Finger Sent");
-                    CardHolderTests.Call(people, "EnterCard", form, card);
-                    // As a finger read at a reader leaves them on the form.
-                    typeof(RegCardHolderForm).GetField("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Jalrevio.Enterprise.Common.FDATemplate.Divide(block));
-                    typeof(RegCardHolderForm).GetField("_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, block);
-                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
-                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
-                }
-                using (var form = new SearchCardHolderForm())
-                {
-                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
-                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
-                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
-                    return 0;
-                }
-            });
+                // As a finger read at a reader leaves them on the form.
+                typeof(RegCardHolderForm).GetField("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Jalrevio.Enterprise.Common.FDATemplate.Divide(block));
+                typeof(RegCardHolderForm).GetField("_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, block);
+                CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+            }, pscid => { });
             ResponseData held = _connection.BatchReceiveUserData(_loop, 2, "B30", UsClient.enumBatchFlag.First);
             Assert.True(held.Succeed, string.Join(" | ", messages));
             Assert.Equal(card.PadLeft(8, '0'), held.ReponsePacket.PacketResults["CardID"].Value);
@@ -133,28 +128,10 @@ namespace Jalrevio.Tests
             int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + face + ", 1, 'Face door') RETURNING DOORID"));
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + face + ", " + door + ", " + _ac.TscId + ")");
 
-            var messages = new List<string>();
-            string card = NewCardNo(), number = "M" + card;
-            var people = new CardHolderTests(_ac);
-            CardHolderTests.WithMessages(messages, () =>
-            {
-                using (var form = new RegCardHolderForm())
-                {
-                    CardHolderTests.Call(people, "EnterPerson", form, number, "Face Sent");
-                    CardHolderTests.Call(people, "EnterCard", form, card);
-                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
-                }
-                // The face as the terminal's face receive keeps it for the card on that terminal.
-                int pscid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
-                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_PSN_CARDHOLDER_FACE (PSCID, DEVICEIDX, CODE, CODEVALUE) VALUES (" + pscid + ", " + face + ", 'ISUSE', '1'), (" + pscid + ", " + face + ", 'FACE', 'FACE-OF-" + card + "')");
-                using (var form = new SearchCardHolderForm())
-                {
-                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
-                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
-                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
-                    return 0;
-                }
-            });
+            string card = NewCardNo();
+            // The face as the terminal's face receive keeps it for the card on that terminal.
+            List<string> messages = SaveAndBatchSend("M" + card, card, form => { }, pscid => SysVariable.QueryHelper.ExecuteNonQuery(
+                "INSERT INTO C_PSN_CARDHOLDER_FACE (PSCID, DEVICEIDX, CODE, CODEVALUE) VALUES (" + pscid + ", " + face + ", 'ISUSE', '1'), (" + pscid + ", " + face + ", 'FACE', 'FACE-OF-" + card + "')"));
             SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
             ResponseData held = _connection.FaceDataRead("C11", _loop, 3, card.Length.ToString(), card.PadLeft(16, '0'), "0");
             Assert.True(held.Succeed, string.Join(" | ", messages));
