@@ -13,6 +13,11 @@ INSERT INTO C_AUTH_LICENSE (LASTTIME) VALUES (now());
 
 INSERT INTO AC_AUTH_LOGINMODE (LOGINMODE) VALUES (1);
 
+INSERT INTO AC_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE, FIELDVALUE) VALUES
+(1, 1, 'Field 1', 0, ''), (2, 1, 'Field 2', 0, ''), (3, 1, 'Field 3', 0, ''), (4, 1, 'Field 4', 0, ''), (5, 1, 'Field 5', 0, '');
+INSERT INTO V_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE, FIELDVALUE) VALUES
+(1, 1, 'Field 1', 0, ''), (2, 1, 'Field 2', 0, ''), (3, 1, 'Field 3', 0, ''), (4, 1, 'Field 4', 0, ''), (5, 1, 'Field 5', 0, '');
+
 INSERT INTO A_BS_GENERAL (CMPID, GENISFUNCTION, GENISAUTOCONCLUDE, GENAUTOTIME1) VALUES
 (0, FALSE, FALSE, '0000');
 
@@ -3983,6 +3988,10 @@ INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG, CODELO
 ('RET', '2', 'RET2', 2, 'Retired', 'Retired', 0, NULL),
 ('STA', '1', 'START', 1, 'Start', 'Start', 0, NULL),
 ('STA', '2', 'END', 2, 'End', 'End', 0, NULL),
+('UDF', '1', 'UDF1', 1, 'Text', 'Text', 0, NULL),
+('UDF', '2', 'UDF2', 2, 'Check box', 'Check box', 0, NULL),
+('UDF', '3', 'UDF3', 3, 'Multi-line text', 'Multi-line text', 0, NULL),
+('UDF', '4', 'UDF4', 4, 'Date', 'Date', 0, NULL),
 ('USE', '0', 'USE0', 1, 'Not used', 'Not used', 0, NULL),
 ('USE', '1', 'USE1', 2, 'Used', 'Used', 0, NULL),
 ('DIS', '0', 'DIS0', 1, 'Enabled', 'Enabled', 0, NULL),

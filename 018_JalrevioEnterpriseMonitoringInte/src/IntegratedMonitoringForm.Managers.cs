@@ -100,7 +100,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             }
         }
 
-        /// <summary>Plays the sound file set for an event ("alm" = 1, file "almfile" in the Sound folder).</summary>
+        /// <summary>Plays the sound set for an event ("alm" = 1, a file "almfile" chosen, kept as CODE.wav in the Sound folder).</summary>
         private sealed class AlarmSoundManager : IDisposable
         {
             private readonly Dictionary<string, XmlFileManager.StarXmlAttributeList> _settings = ReadEventSettings();
@@ -110,8 +110,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             {
                 if (EventSetting(_settings, statusCode, SysConstant.ClientFileKeys.UseAlarm) != "1")
                     return;
+                // The alarm sound page copies the chosen file into the Sound folder under the event's code.
                 string file = EventSetting(_settings, statusCode, SysConstant.ClientFileKeys.AlarmFile);
-                string path = SysConstant.Path.SoundFolder + file;
+                string path = SysConstant.Path.SoundFolder + statusCode + ".wav";
                 if (file.Length == 0 || !System.IO.File.Exists(path))
                     return;
 

@@ -146,9 +146,9 @@ public class EventMapMonitoringUseForm : BaseSettingForm
             this.lvMapMornitoringAlarm.Items.Clear();
             for(int i = 0; dt.Rows.Count > i; i++) 
             {
-                // Column 0 becomes the item key, which is the id that is saved and matched. Column
-                // 1 is the text the operator sees.
-                this.lvMapMornitoringAlarm.Items.Add(dt.Rows[i][0].ToString(),dt.Rows[i][1].ToString());
+                // The ID column becomes the item key, which is the id that is saved and matched. The
+                // TEXT column is what the operator sees.
+                this.lvMapMornitoringAlarm.Items.Add(dt.Rows[i]["ID"].ToString(),dt.Rows[i]["TEXT"].ToString());
             }
             CheckMonitoringAlarm();
         }

@@ -50,9 +50,9 @@ namespace Jalrevio.Enterprise.Tool.Option
             _tooltipMgr = new UltraToolTipManager(this.components);
             _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
-            cmbLoginMode.ValueChanged += new EventHandler(cmbLoginMode_ValueChanged);
 
             InitializeForFirst();
+            cmbLoginMode.ValueChanged += new EventHandler(cmbLoginMode_ValueChanged);
         }
 
         private void InitializeForFirst()

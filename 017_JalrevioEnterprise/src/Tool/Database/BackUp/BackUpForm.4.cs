@@ -47,6 +47,41 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             get { return SysEnv.Database.DBName; }
         }
 
+        /// <summary>
+        /// The schedule lists (days 1-31 for the daily and monthly jobs, the week days of the
+        /// common code WEK, 1-12 months of data kept, the backup file extensions) and the SQL
+        /// Server agent as the time-and-attendance jobs reach it (SQLJob); then each tab shows
+        /// its job if there is one.
+        /// </summary>
+        private void InitializeSchedule()
+        {
+            foreach (Infragistics.Win.UltraWinEditors.UltraComboEditor day in new[] { ultraComboEditor1, ultraComboEditor3, ultraComboEditor4, ultraComboEditor8 })
+            {
+                for (int i = 1; i <= 31; i++)
+                    day.Items.Add(i, i.ToString());
+                day.SelectedIndex = 0;
+            }
+            for (int i = 1; i <= 12; i++)
+                ultraComboEditor7.Items.Add(i, i.ToString());
+            ultraComboEditor7.SelectedIndex = 0;
+            foreach (Infragistics.Win.UltraWinEditors.UltraComboEditor week in new[] { ultraComboEditor2, ultraComboEditor9 })
+            {
+                Jalrevio.Functions.Form.Data.ListControl.SetControlData(week, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetCommonList("WEK", 0), false);
+                week.SelectedIndex = 0;
+            }
+            foreach (string extension in new[] { ".bak", ".dat", ".db" })
+                cmbExtention.Items.Add(extension, extension);
+            cmbExtention.SelectedIndex = 0;
+            radioButton1.Checked = true;
+            radioButton8.Checked = true;
+
+            sqlServer = new SQLDMO.SQLServer2Class();
+            sqlServer.LoginSecure = false;
+            sqlServer.Connect(SysEnv.Database.HostName, SysEnv.Database.UserName, SysEnv.Database.Password);
+            Select_Schedule(Job_Name1, true);
+            Select_Schedule(Job_Name2, false);
+        }
+
         /// <summary>Backup needs a folder and a file name; restore needs a backup file.</summary>
         private void Backup_Restore_Button()
         {

@@ -263,11 +263,17 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.BN_Delete1, this.scheduleTime1, this.ultraLabel12, this.radioButton3,
             this.radioButton1, this.radioButton2, this.titler3, this.ultraCheckEditor2,
             this.ultraCheckEditor3, this.ultraCheckEditor4, this.ultraCheckEditor5, this.titler2,
-            this.ultraCheckEditor1, this.T_EVT_Event, this.T_EVT_IO, this.T_EVT_Alarm,
-            this.ttlBackOption, this.SA_EVT_APPLICATION, this.ultraButton1, this.ultraButton2,
+            this.ultraCheckEditor1, this.tableLayoutPanel3,
+            this.ttlBackOption, this.ultraButton1, this.ultraButton2,
             this.ttlDatabaseRestore, this.lblSelectBackupFile, this.txtRestoreFilePath, this.cmdSelectBackupFile,
             this.lblNotice, this.btnDelete, this.cmbExtention, this.lblNotice1
             });
+            // The delete job's tables: tableLayoutPanel3 holds one check box a table, its Tag the table's name.
+            this.tableLayoutPanel3.AutoSize = true;
+            this.tableLayoutPanel3.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.T_EVT_Event, this.T_EVT_IO, this.T_EVT_Alarm, this.SA_EVT_APPLICATION });
+            foreach (System.Windows.Forms.Control table in this.tableLayoutPanel3.Controls)
+                table.Tag = table.Text = table.Name;
             // 
             // BackUpForm
             // 
@@ -280,6 +286,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.btnDelete.Click += this.btnDelete_Click;
             this.BN_Delete1.Click += this.BN_Delete1_Click;
             this.ultraButton1.Click += this.ultraButton1_Click;
+            this.ultraButton2.Click += this.ultraButton2_Click;
             this.cmdSelectBackupFile.Click += this.cmdSelectBackupFile_Click;
             this.BN_Restore.Click += this.BN_Restore_Click;
             this.TE_File_Name.KeyPress += this.TE_File_Name_KeyPress;

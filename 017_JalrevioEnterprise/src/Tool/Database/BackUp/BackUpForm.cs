@@ -135,6 +135,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
         public BackUpForm()
         {
             InitializeComponent();
+            InitializeSchedule();
             GetServerProperty();
         }
 
