@@ -49,7 +49,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 
         /// <summary>
         /// The schedule lists (days 1-31 for the daily and monthly jobs, the week days of the
-        /// common code WEK, 1-12 months of data kept, the backup file extensions) and the SQL
+        /// common code WKD, 1-12 months of data kept, the backup file extensions) and the SQL
         /// Server agent as the time-and-attendance jobs reach it (SQLJob); then each tab shows
         /// its job if there is one.
         /// </summary>
@@ -66,7 +66,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             ultraComboEditor7.SelectedIndex = 0;
             foreach (Infragistics.Win.UltraWinEditors.UltraComboEditor week in new[] { ultraComboEditor2, ultraComboEditor9 })
             {
-                Jalrevio.Functions.Form.Data.ListControl.SetControlData(week, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetCommonList("WEK", 0), false);
+                Jalrevio.Functions.Form.Data.ListControl.SetControlData(week, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetCommonList("WKD", 0), false);
                 week.SelectedIndex = 0;
             }
             foreach (string extension in new[] { ".bak", ".dat", ".db" })

@@ -245,12 +245,12 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
             this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.ultraTabControl1, this.ultraButton3, this.ultraTextEditor1, this.ttlDelSchedule,
-            this.radioButton6, this.radioButton4, this.radioButton5, this.ultraGroupBox8,
+            this.TPL2_3_1, this.ultraGroupBox8,
             this.ultraLabel13, this.scheduleTime2, this.BN_Create2, this.BN_Delete2,
             this.ultraLabel14, this.ultraComboEditor6, this.ultraComboEditor5, this.ultraLabel19,
             this.ultraLabel15, this.ultraLabel16, this.ultraLabel18, this.ultraLabel17,
             this.ttlDelData, this.ultraLabel21, this.ultraComboEditor7, this.ultraLabel20,
-            this.titler1, this.radioButton7, this.radioButton8, this.radioButton9,
+            this.titler1, this.tableLayoutPanel15,
             this.ultraLabel22, this.ultraMaskedEdit1, this.ultraLabel23, this.ultraComboEditor8,
             this.ultraComboEditor9, this.ultraLabel24, this.ultraLabel25, this.ultraComboEditor4,
             this.ultraLabel26, this.ultraLabel27, this.ultraLabel28, this.ttlSchedule,
@@ -260,14 +260,20 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.ultraLabel5, this.TE_File_Name, this.ultraLabel10, this.ultraComboEditor3,
             this.ultraComboEditor2, this.ultraLabel6, this.ultraLabel11, this.ultraComboEditor1,
             this.ultraLabel8, this.ultraLabel7, this.ultraLabel9, this.BN_Create1,
-            this.BN_Delete1, this.scheduleTime1, this.ultraLabel12, this.radioButton3,
-            this.radioButton1, this.radioButton2, this.titler3, this.ultraCheckEditor2,
+            this.BN_Delete1, this.scheduleTime1, this.ultraLabel12, this.tableLayoutPanel6,
+            this.titler3, this.ultraCheckEditor2,
             this.ultraCheckEditor3, this.ultraCheckEditor4, this.ultraCheckEditor5, this.titler2,
             this.ultraCheckEditor1, this.tableLayoutPanel3,
             this.ttlBackOption, this.ultraButton1, this.ultraButton2,
             this.ttlDatabaseRestore, this.lblSelectBackupFile, this.txtRestoreFilePath, this.cmdSelectBackupFile,
             this.lblNotice, this.btnDelete, this.cmbExtention, this.lblNotice1
             });
+            // Each schedule's kinds (daily, weekly, monthly) in a panel of their own, so that one of each is chosen.
+            foreach (System.Windows.Forms.TableLayoutPanel kinds in new[] { this.TPL2_3_1, this.tableLayoutPanel6, this.tableLayoutPanel15 })
+                kinds.AutoSize = true;
+            this.TPL2_3_1.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton6, this.radioButton4, this.radioButton5 });
+            this.tableLayoutPanel6.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton1, this.radioButton2, this.radioButton3 });
+            this.tableLayoutPanel15.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton8, this.radioButton9, this.radioButton7 });
             // The delete job's tables: tableLayoutPanel3 holds one check box a table, its Tag the table's name.
             this.tableLayoutPanel3.AutoSize = true;
             this.tableLayoutPanel3.Controls.AddRange(new System.Windows.Forms.Control[] {
