@@ -149,13 +149,14 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
         private int _port;
 
         /// <summary>
-        /// The port comes from DBsetting.xml under the user's roaming AppData. It is 4477 when the
+        /// The port comes from SocketSetting.xml (written by the configuration program beside
+        /// DBsetting.xml) under the user's roaming AppData. It is 4477 when the
         /// file or the ListenPort element is missing or empty. A non-numeric value makes
         /// Int32.Parse throw out of the constructor.
         /// </summary>
         public MgmtClient()
         {
-            string SettingFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\GALRIVEX_Setting\\DBsetting.xml";
+            string SettingFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\GALRIVEX_Setting\\SocketSetting.xml";
             if (!System.IO.File.Exists(SettingFile))
             {
                 _port = 4477;
