@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinListView;
+using Jalrevio.Data;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Tool.Option;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    [Collection("config.xml")]
+    public class OptionTests : IClassFixture<EnterpriseFixture>
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // Options as the menu opens them: the login-mode page left untouched, the system task page and the map
+        // monitoring page changed, then OK: config.xml and client.xml hold the changes, and nothing is refused.
+        [Fact]
+        public void OkSavesTheChangedPagesAndRefusesNothingUntouched()
+        {
+            string config = File.ReadAllText(SysConstant.Path.ConfigFile), client = File.ReadAllText(SysConstant.Path.ClientFile);
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new OptionForm(new SetLoginModeForm(), new SetSystemTaskViewForm(), new EventMapMonitoringUseForm()))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<UltraCheckEditor>(form, "chkIsNotViewNext").Checked = true;
+                        UltraListView alarms = Find<UltraListView>(form, "lvMapMornitoringAlarm");
+                        alarms.Items[1].CheckState = CheckState.Checked;
+                        ((Button)form.AcceptButton).PerformClick();
+                    }
+                    return 0;
+                });
+
+                var xml = new XmlFileManager();
+                Assert.Empty(messages);
+                Assert.Equal("true", xml.GetAttribute(SysConstant.Path.ConfigFile, "systemtask", "isnotview"));
+                XmlFileManager.StarXmlElementList map = xml.GetChildElementList(SysConstant.Path.ClientFile, "map");
+                Assert.Equal(new[] { "AAND" }, Enumerable.Range(0, map.Count).Select(i => map[i].AttributeList["id"]));
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ConfigFile, config);
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
+        // The login mode is refused when none is chosen, and a fingerprint mode while no administrator has
+        // fingerprint data; the stored mode stays.
+        [Theory]
+        [InlineData(null, "Wrn_Incorrect_Insert")]
+        [InlineData(2, "Wrn_Admin_NoFinger")]
+        public void ALoginModeThatCannotBeUsedIsRefused(object mode, string warning)
+        {
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var page = new SetLoginModeForm())
+                {
+                    Assert.False(page.IsChanged);
+                    Find<UltraComboEditor>(page, "cmbLoginMode").Value = mode;
+                    page.Apply();
+                }
+                return 0;
+            });
+
+            StarMessage expected = SysVariable.Localizer.GetLocalizedMessage(warning);
+            Assert.Single(messages);
+            Assert.StartsWith(expected.Message.Split('@')[0], messages[0]);
+            Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT LOGINMODE FROM AC_AUTH_LOGINMODE")));
+        }
+    }
+}

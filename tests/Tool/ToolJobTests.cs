@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinMaskedEdit;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Common.AccessControlClient;
+using Jalrevio.Enterprise.Tool.Database.BackUp;
+using Jalrevio.Enterprise.Tool.DelRetCardId;
+using UsClient;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    [Collection("config.xml")]
+    public class ToolJobTests : IClassFixture<EnterpriseFixture>
+    {
+        private static object Scalar(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values)
+                p.Add(new OleDbParameter("p", value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            return SysVariable.QueryHelper.ExecuteScalar(sql, p);
+        }
+
+        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // The backup form's Create buttons: a daily backup job at the time set, and a daily delete job of the ticked
+        // event table, kept by the SQL Server agent as a later connection sees them.
+        [Fact]
+        public void BackUpFormCreatesTheScheduledBackupAndDeleteJobs()
+        {
+            var messages = new List<string>();
+            var agent = new SQLDMO.SQLServer2Class();
+            agent.Connect(SysEnv.Database.HostName, SysEnv.Database.UserName, SysEnv.Database.Password);
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new BackUpForm())
+                    {
+                        form.Show();
+                        Find<UltraMaskedEdit>(form, "scheduleTime1").Text = "02:30";
+                        Find<UltraComboEditor>(form, "ultraComboEditor1").SelectedIndex = 1;
+                        Find<UltraButton>(form, "BN_Create1").PerformClick();
+                        Find<UltraCheckEditor>(form, "T_EVT_Event").Checked = true;
+                        Find<UltraMaskedEdit>(form, "ultraMaskedEdit1").Text = "03:45";
+                        Find<UltraButton>(form, "ultraButton2").PerformClick();
+                    }
+                    return 0;
+                });
+
+                string created = SysVariable.Localizer.GetLocalizedMessage("Info_Schedule_Created").Message;
+                Assert.Equal(new[] { created, created }, messages);
+                SQLDMO.Schedule backup = agent.JobServer.Jobs.Item("Access_Daily_Full_").JobSchedules.Item(1).Schedule;
+                Assert.Equal(SQLDMO.SQLDMO_FREQUENCY_TYPE.SQLDMOFreq_Daily, backup.FrequencyType);
+                Assert.Equal(2, backup.FrequencyInterval);
+                Assert.Equal(23000, backup.ActiveStartTimeOfDay);
+                SQLDMO.Job delete = agent.JobServer.Jobs.Item("Access_Daily");
+                Assert.Equal("T_EVT_Event|", delete.Description);
+                Assert.Equal(34500, delete.JobSchedules.Item(1).Schedule.ActiveStartTimeOfDay);
+                Assert.Contains("DELETE T_EVT_Event WHERE EventTime < (select getdate()-30)", delete.JobSteps.Item(1).Command);
+            }
+            finally
+            {
+                foreach (string job in new[] { "Access_Daily_Full_", "Access_Daily" })
+                    if (Enumerable.Range(1, agent.JobServer.Jobs.Count).Any(i => agent.JobServer.Jobs.Item(i).Name == job))
+                        agent.JobServer.Jobs.Remove(job);
+            }
+        }
+
+        // A retired cardholder's card is deleted from the controller (the other cardholder's stays) and marked
+        // unused in the database, his retirement marked done.
+        [Fact]
+        public void RetiredCardIdsAreDeletedFromTheControllersAndTheDatabase()
+        {
+            const short site = 133;
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME) VALUES (?, ?)", (int)site, "Site " + tag);
+            int loopId = Int("INSERT INTO T_SYS_LOOP (LOOPNAME, ACTIVE, SITEID) VALUES (?, 1, ?) RETURNING LOOPID", "Loop " + tag, (int)site);
+            Scalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (?, ?, 4, ?, 'C04', 1)", (int)site, loopId, "Ctl " + tag);
+            int psnId = Int("SELECT COALESCE(MAX(PSNID), 0) + 1 FROM C_PSN_CARDHOLDER");
+            string[] cards = { "7" + psnId.ToString("D7"), "8" + psnId.ToString("D7") };
+            for (int i = 0; i < 2; i++)
+            {
+                Scalar("INSERT INTO C_PSN_CARDHOLDER (PSNID, CMPID, PSNNO, PSNNAME) VALUES (?, 0, ?, ?)", psnId + i, "E" + tag + i, "Holder " + tag + i);
+                Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID) VALUES (?)", psnId + i);
+                int pscId = Int("INSERT INTO C_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDNO) SELECT COALESCE(MAX(PSCID), 0) + 1, ?, ? FROM C_PSN_CARDHOLDER_CARD RETURNING PSCID", psnId + i, cards[i]);
+                Scalar("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCUSE) VALUES (?, ?, 1)", pscId, psnId + i);
+                Assert.True(connection.RegisterCardToSTAR(loopId, 4, "C04", cards[i], "0000", "1", "3", "0").Succeed);
+            }
+            // The retirement job has run for the first: scheduled yesterday, retired (type 2).
+            Scalar("INSERT INTO A_OM_RETIRE_SCHEDULE (CMPID, PSNID, RETDATE, ISRETIRE) VALUES (0, ?, CURRENT_DATE - 1, 2)", psnId);
+            Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (0, ?, 2, CURRENT_DATE - 1)", psnId);
+
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new DeleteRetireCardIdForm { MenuId = "Menu_DeleteRetireCardId" })
+                    {
+                        form.Show();
+                        Find<UltraButton>(form, "btnRetireDelete").PerformClick();
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+            }
+
+            Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Retirement_Succeed").Message, messages.Last());
+            var stored = ((IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(UsClientServer.Device(site, (short)loopId, 4)))["CardID"] as List<List<KeyValuePair<string, string>>>;
+            Assert.Equal(new[] { cards[1] }, stored.Select(r => r.Single(p => p.Key == "CardID").Value));
+            Assert.Equal("S", Convert.ToString(Scalar("SELECT ISDELETE FROM A_OM_RETIRE WHERE PSNID = ?", psnId)));
+            Assert.Equal(new[] { 0, 1 }, new[] { psnId, psnId + 1 }.Select(p => Int("SELECT PSCUSE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", p)));
+        }
+
+        // The video bridge client takes its port from SocketSetting.xml, the file the configuration program writes
+        // it into (not from DBsetting.xml beside it).
+        [Fact]
+        public void TheVideoBridgeClientReadsTheListenPortOfSocketSetting()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string xdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            try
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
+                Directory.CreateDirectory(Path.Combine(appData, "GALRIVEX_Setting"));
+                File.WriteAllText(Path.Combine(appData, "GALRIVEX_Setting", "DBsetting.xml"), "<Setting><DBName>jalrevio</DBName></Setting>");
+                File.WriteAllText(Path.Combine(appData, "GALRIVEX_Setting", "SocketSetting.xml"), "<Setting><ListenPort>4599</ListenPort><EventPort>4600</EventPort></Setting>");
+
+                Assert.Equal(4599, typeof(MgmtClient).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(new MgmtClient()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+                Directory.Delete(appData, true);
+            }
+        }
+    }
+}
