@@ -42,6 +42,7 @@ namespace Jalrevio.Enterprise.Application
         private readonly System.Windows.Forms.Timer _serverLiveTimer = new System.Windows.Forms.Timer();
 
         private DateTime _lastInputTime = DateTime.Now;
+        private string _retireRunOn, _deleteIdRunOn;
         private Process _milestoneProcess;
 
         public MainFrame()
@@ -591,6 +592,7 @@ namespace Jalrevio.Enterprise.Application
         /// </summary>
         private void lockTimer_Tick(object sender, EventArgs e)
         {
+            RunScheduledJobs();
             if (!SysVariable.LockUse || Launcher.IsHook || (DateTime.Now - _lastInputTime).TotalMinutes < SysVariable.LockTime)
             {
                 return;
@@ -607,6 +609,34 @@ namespace Jalrevio.Enterprise.Application
                 }
             }
             _lastInputTime = DateTime.Now;
+        }
+
+        /// <summary>
+        /// The daily jobs of the Options retire page (config retire and delid), once a day each in
+        /// the minute of their time: the due retirements are made (RetireScheduleDAL), then the
+        /// retired cardholders' card IDs are deleted from the controllers and marked in the database
+        /// (DeleteRetireCardIdForm in its automatic mode).
+        /// </summary>
+        private void RunScheduledJobs()
+        {
+            DateTime now = DateTime.Now;
+            string today = now.ToString("yyyy-MM-dd");
+            string minute = now.ToString("HH:mm");
+            if (SysEnv.Application.RetireUse && _retireRunOn != today && minute == SysEnv.Application.RetireTime)
+            {
+                _retireRunOn = today;
+                new Jalrevio.Enterprise.TimeAttendance.RetireScheduleDAL().JobRetireSchedule(now.ToString("yyyy-MM-dd HH:mm:ss"));
+            }
+            if (SysEnv.Application.DeleteIDUse && _deleteIdRunOn != today && minute == SysEnv.Application.DeleteIDTime)
+            {
+                _deleteIdRunOn = today;
+                Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm form = new Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm();
+                form.MenuId = "Menu_DeleteRetireCardId";
+                form.IsAutoDelete = true;
+                form.MdiParent = this;
+                form.Show();
+                form.excuteDeviceDelete();
+            }
         }
 
         private void serverLiveTimer_Tick(object sender, EventArgs e)
