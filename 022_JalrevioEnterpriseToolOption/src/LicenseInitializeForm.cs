@@ -261,6 +261,7 @@ namespace Jalrevio.Enterprise.Tool.Option
                 if (!new LicenseDAL().IsExist_File(this.initializeDbFile))
                 {
                     message = SysVariable.Localizer.GetLocalizedMessage("Err_File_Not_Found");
+                    message.AddMessagePiece("@@Value", this.initializeDbFile);
                 }
                 else
                 {

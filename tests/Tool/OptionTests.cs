@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Jalrevio.Data;
 using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Jalrevio.Enterprise.Tool.Option;
 using Xunit;
 
@@ -53,6 +54,26 @@ namespace Jalrevio.Tests
             {
                 File.WriteAllText(SysConstant.Path.ConfigFile, config);
                 File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
+        // The licence page's initialize restores the database from its initial backup and reports it done.
+        [Fact]
+        public void LicenseInitializeRestoresTheInitialBackup()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jv-licence-test.bak");
+            try
+            {
+                Assert.True(new BackUpDAL().BackUp(SysEnv.Database.DBName, file));
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG, DESCRIPTION) VALUES (1, 'after_licence', 0, 1, '')");
+
+                Assert.True(new LicenseInitializeForm.LicenseDAL().InitializeLicense(SysEnv.Database.DBName, file));
+
+                Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_AUTH_ROLE WHERE ROLEID = 'after_licence'")));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

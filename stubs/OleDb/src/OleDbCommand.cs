@@ -94,7 +94,7 @@ namespace System.Data.OleDb
 
             DataTable answer = SqlServerCalls.TryAnswer(this, text);
             if (answer != null)
-                return new OleDbDataReader(answer.CreateDataReader(), n => n, closeAfter);
+                return new OleDbDataReader(answer.CreateDataReader(), n => n, closeAfter) { NoRowsAffected = answer.Columns.Count == 0 };
 
             TSqlTranslation tr = TSqlTranslator.Translate(text);
             if (_parameters.Count < tr.ParamCount)

@@ -24,7 +24,10 @@ namespace System.Data.OleDb
         public override int FieldCount { get { return _inner.FieldCount; } }
         public override bool HasRows { get { return _inner.HasRows; } }
         public override bool IsClosed { get { return _inner.IsClosed; } }
-        public override int RecordsAffected { get { return _inner.RecordsAffected; } }
+        // A statement that affects no rows (BACKUP, RESTORE) counts -1, as SQL Server reports it.
+        internal bool NoRowsAffected;
+
+        public override int RecordsAffected { get { return NoRowsAffected ? -1 : _inner.RecordsAffected; } }
         public override int VisibleFieldCount { get { return _inner.VisibleFieldCount; } }
 
         public override bool GetBoolean(int ordinal) { return Wrap(() => _inner.GetBoolean(ordinal)); }
