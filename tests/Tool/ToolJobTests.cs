@@ -14,6 +14,7 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Common.AccessControlClient;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Jalrevio.Enterprise.Tool.DelRetCardId;
+using Jalrevio.Enterprise.Tool.Icon;
 using UsClient;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -134,6 +135,54 @@ namespace Jalrevio.Tests
             Assert.Equal(new[] { cards[1] }, stored.Select(r => r.Single(p => p.Key == "CardID").Value));
             Assert.Equal("S", Convert.ToString(Scalar("SELECT ISDELETE FROM A_OM_RETIRE WHERE PSNID = ?", psnId)));
             Assert.Equal(new[] { 0, 1 }, new[] { psnId, psnId + 1 }.Select(p => Int("SELECT PSCUSE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", p)));
+        }
+
+        // Icon registration: an empty name is refused; an input icon with a picture for each state is saved, found
+        // again in the list and deleted.
+        [Fact]
+        public void AnIconGroupIsSavedWithAPictureForEachStateAndDeleted()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Icon " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var messages = new List<string>();
+            int[] saved = null, deleted = null;
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegIconForm { MenuId = "Menu_Icon" })
+                {
+                    form.Show();
+                    Find<UltraComboEditor>(form, "cmbIconType").Value = "I";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    Find<UltraTextEditor>(form, "tbxIconName").Text = name;
+                    // What the picture button puts on each state's row.
+                    foreach (System.Data.DataRow state in ((System.Data.DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridIconState").DataSource).Rows)
+                    {
+                        state["ICNFILENAME"] = "input" + state["ICNSTATE"] + ".png";
+                        state["ICNFILELENGTH"] = 3;
+                        state["ICNIMAGE"] = new byte[] { 1, 2, Convert.ToByte(state["ICNSTATE"]) };
+                    }
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    saved = States(name);
+                    var groups = Find<Infragistics.Win.UltraWinGrid.UltraCombo>(form, "DataViewGridCombo");
+                    groups.Value = Int("SELECT ICNGROUPID FROM SA_OPT_ICON_GROUP WHERE ICNGROUPNAME = ?", name);
+                    VisitorRegistrationTests.Press(form, "Tool_Delete");
+                    deleted = States(name);
+                }
+                return 0;
+            });
+
+            Assert.StartsWith(SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert").Message.Split('@')[0], messages[0]);
+            Assert.Equal(new[] { 1, 2 }, saved);
+            Assert.Empty(deleted);
+        }
+
+        private static int[] States(string iconName)
+        {
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_name", OleDbType.VarWChar)).Value = iconName;
+            return SysVariable.QueryHelper.FillDataTable("SELECT I.ICNSTATE FROM SA_OPT_ICON_GROUP G JOIN SA_OPT_ICON I ON I.ICNGROUPID = G.ICNGROUPID "
+                + "JOIN SA_OPT_ICON_IMAGE M ON M.ICNIMAGEID = I.ICNIMAGEID WHERE G.ICNGROUPNAME = ? ORDER BY I.ICNSTATE", p)
+                .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
         }
 
         // The video bridge client takes its port from SocketSetting.xml, the file the configuration program writes
