@@ -19,7 +19,7 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class LiftOutputTests : IClassFixture<EnterpriseFixture>
     {
-        private static object Scalar(string sql, params object[] values)
+        internal static object Scalar(string sql, params object[] values)
         {
             var p = new OleDbParamList();
             foreach (object value in values)
@@ -27,7 +27,7 @@ namespace Jalrevio.Tests
             return SysVariable.QueryHelper.ExecuteScalar(sql, p);
         }
 
-        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+        internal static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
 
         private static string FloorOf(int deviceIdx, int relay)
         {

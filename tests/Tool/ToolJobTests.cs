@@ -25,15 +25,9 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class ToolJobTests : IClassFixture<EnterpriseFixture>
     {
-        private static object Scalar(string sql, params object[] values)
-        {
-            var p = new OleDbParamList();
-            foreach (object value in values)
-                p.Add(new OleDbParameter("p", value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
-            return SysVariable.QueryHelper.ExecuteScalar(sql, p);
-        }
+        private static object Scalar(string sql, params object[] values) { return LiftOutputTests.Scalar(sql, values); }
 
-        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+        private static int Int(string sql, params object[] values) { return LiftOutputTests.Int(sql, values); }
 
         private static T Find<T>(Control form, string name) where T : Control
         {
