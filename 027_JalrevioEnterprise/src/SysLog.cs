@@ -7,12 +7,13 @@ namespace Jalrevio.Enterprise
     public class SysLog
     {
         /// <summary>
-        /// Creates the file, or empties it if it already exists.
+        /// Creates the file (and the folder it is in), or empties it if it already exists.
         /// </summary>
         public static void LogWriteStart(string path)
         {
             try
             {
+                Directory.CreateDirectory(path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' })));
                 FileStream fs = new FileStream(path, FileMode.Create);
                 fs.Close();
             }
