@@ -12,6 +12,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Common.AccessControlClient;
+using Jalrevio.Enterprise.Tool.Database;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Jalrevio.Enterprise.Tool.DelRetCardId;
 using Jalrevio.Enterprise.Tool.Icon;
@@ -91,16 +92,18 @@ namespace Jalrevio.Tests
             Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME) VALUES (?, ?)", (int)site, "Site " + tag);
             int loopId = Int("INSERT INTO T_SYS_LOOP (LOOPNAME, ACTIVE, SITEID) VALUES (?, 1, ?) RETURNING LOOPID", "Loop " + tag, (int)site);
             Scalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (?, ?, 4, ?, 'C04', 1)", (int)site, loopId, "Ctl " + tag);
-            int psnId = Int("SELECT COALESCE(MAX(PSNID), 0) + 1 FROM C_PSN_CARDHOLDER");
-            string[] cards = { "7" + psnId.ToString("D7"), "8" + psnId.ToString("D7") };
+            var psnIds = new int[2];
+            string[] cards = new string[2];
             for (int i = 0; i < 2; i++)
             {
-                Scalar("INSERT INTO C_PSN_CARDHOLDER (PSNID, CMPID, PSNNO, PSNNAME) VALUES (?, 0, ?, ?)", psnId + i, "E" + tag + i, "Holder " + tag + i);
-                Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID) VALUES (?)", psnId + i);
-                int pscId = Int("INSERT INTO C_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDNO) SELECT COALESCE(MAX(PSCID), 0) + 1, ?, ? FROM C_PSN_CARDHOLDER_CARD RETURNING PSCID", psnId + i, cards[i]);
-                Scalar("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCUSE) VALUES (?, ?, 1)", pscId, psnId + i);
+                psnIds[i] = Int("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME) VALUES (0, ?, ?) RETURNING PSNID", "E" + tag + i, "Holder " + tag + i);
+                cards[i] = (7 + i) + psnIds[i].ToString("D7");
+                Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID) VALUES (?)", psnIds[i]);
+                int pscId = Int("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO) VALUES (?, ?) RETURNING PSCID", psnIds[i], cards[i]);
+                Scalar("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCUSE) VALUES (?, ?, 1)", pscId, psnIds[i]);
                 Assert.True(connection.RegisterCardToSTAR(loopId, 4, "C04", cards[i], "0000", "1", "3", "0").Succeed);
             }
+            int psnId = psnIds[0];
             // The retirement job has run for the first: scheduled yesterday, retired (type 2).
             Scalar("INSERT INTO A_OM_RETIRE_SCHEDULE (CMPID, PSNID, RETDATE, ISRETIRE) VALUES (0, ?, CURRENT_DATE - 1, 2)", psnId);
             Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (0, ?, 2, CURRENT_DATE - 1)", psnId);
@@ -128,7 +131,7 @@ namespace Jalrevio.Tests
                 .GetValue(UsClientServer.Device(site, (short)loopId, 4)))["CardID"] as List<List<KeyValuePair<string, string>>>;
             Assert.Equal(new[] { cards[1] }, stored.Select(r => r.Single(p => p.Key == "CardID").Value));
             Assert.Equal("S", Convert.ToString(Scalar("SELECT ISDELETE FROM A_OM_RETIRE WHERE PSNID = ?", psnId)));
-            Assert.Equal(new[] { 0, 1 }, new[] { psnId, psnId + 1 }.Select(p => Int("SELECT PSCUSE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", p)));
+            Assert.Equal(new[] { 0, 1 }, psnIds.Select(p => Int("SELECT PSCUSE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", p)));
         }
 
         // Icon registration: an empty name is refused; an input icon with a picture for each state is saved, found
@@ -177,6 +180,40 @@ namespace Jalrevio.Tests
             return SysVariable.QueryHelper.FillDataTable("SELECT I.ICNSTATE FROM SA_OPT_ICON_GROUP G JOIN SA_OPT_ICON I ON I.ICNGROUPID = G.ICNGROUPID "
                 + "JOIN SA_OPT_ICON_IMAGE M ON M.ICNIMAGEID = I.ICNIMAGEID WHERE G.ICNGROUPNAME = ? ORDER BY I.ICNSTATE", p)
                 .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        // Cardholder import: the cardholders of a comma-separated file (after its heading line) are put in with their
+        // cards in the access group chosen.
+        [Fact]
+        public void CardholdersAreImportedFromAFileWithTheAccessGroupChosen()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, 0) RETURNING ACGID", "Doors " + tag);
+            string file = Path.Combine(Path.GetTempPath(), "jv-import-" + tag + ".csv");
+            File.WriteAllText(file, "Company,Number,Name,Department,Card\nALL,I" + tag + "a,Grace,,9" + new Random().Next(1000000, 9999999)
+                + "\nALL,I" + tag + "b,Alan,,\n");
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new ExportImportForm { MenuId = "Menu_Db" })
+                    {
+                        form.Show();
+                        Find<UltraTextEditor>(form, "tbxFile").Text = file;
+                        Find<UltraComboEditor>(form, "cmbAccessGroup").Value = acgId.ToString();
+                        Find<UltraButton>(form, "btnImport").PerformClick();
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            Assert.Equal(new[] { "Grace", "Alan" }, new[] { "a", "b" }.Select(n => Convert.ToString(Scalar("SELECT PSNNAME FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "I" + tag + n))));
+            Assert.Equal(acgId, Int("SELECT C.ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD C JOIN C_PSN_CARDHOLDER H ON H.PSNID = C.PSNID WHERE H.PSNNO = ?", "I" + tag + "a"));
         }
 
         // The video bridge client takes its port from SocketSetting.xml, the file the configuration program writes
