@@ -7,7 +7,7 @@ namespace Jalrevio.Enterprise.Tool.Database
         private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxFile;
         private Infragistics.Win.Misc.UltraButton btnFile;
         private System.Windows.Forms.Label lblAccessGroup;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbAccessGroup;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbAccessGroup;
         private Infragistics.Win.UltraWinGrid.UltraGrid gridImport;
         private Infragistics.Win.Misc.UltraButton btnImport;
 
