@@ -16,6 +16,7 @@ using Jalrevio.Enterprise.Tool.Database;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Jalrevio.Enterprise.Tool.DelRetCardId;
 using Jalrevio.Enterprise.Tool.Icon;
+using Jalrevio.Enterprise.Tool.Visitor;
 using UsClient;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -214,6 +215,36 @@ namespace Jalrevio.Tests
 
             Assert.Equal(new[] { "Grace", "Alan" }, new[] { "a", "b" }.Select(n => Convert.ToString(Scalar("SELECT PSNNAME FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "I" + tag + n))));
             Assert.Equal(acgId, Int("SELECT C.ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD C JOIN C_PSN_CARDHOLDER H ON H.PSNID = C.PSNID WHERE H.PSNNO = ?", "I" + tag + "a"));
+        }
+
+        // Visitor import (behind the visitor licence): the file's visitors are put in as visitors of the type chosen.
+        [Fact]
+        public void VisitorsAreImportedFromAFileAsVisitorsOfTheTypeChosen()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int typeId = Int("INSERT INTO V_VISIT_TYPE (VSTTYPECODE, CMPID, VSTTYPENAME) VALUES ('VTP1', 0, ?) RETURNING VSTTYPEID", "Guests " + tag);
+            string file = Path.Combine(Path.GetTempPath(), "jv-visitors-" + tag + ".csv");
+            File.WriteAllText(file, "Name,ID,Email\nAda " + tag + ",,ada@example.org\n");
+            try
+            {
+                CardHolderTests.WithMessages(new List<string>(), () =>
+                {
+                    using (var form = new VisitorExportImportForm { MenuId = "Menu_VisitorDb" })
+                    {
+                        form.Show();
+                        Find<UltraTextEditor>(form, "tbxFile").Text = file;
+                        Find<UltraComboEditor>(form, "cmbAccessGroup").Value = typeId;
+                        Find<UltraButton>(form, "btnImport").PerformClick();
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            Assert.Equal(typeId, Int("SELECT C.VSTTYPEID FROM V_VISIT_DETAIL D JOIN V_VISIT_COMPANY C ON C.VSTID = D.VSTID WHERE D.VSTNAME = ? AND D.VSTEMAIL = 'ada@example.org'", "Ada " + tag));
         }
 
         // The video bridge client takes its port from SocketSetting.xml, the file the configuration program writes
