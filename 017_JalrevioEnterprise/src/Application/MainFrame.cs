@@ -40,10 +40,10 @@ namespace Jalrevio.Enterprise.Application
         private readonly Splitter _taskSplitter = new Splitter();
         private readonly System.Windows.Forms.Timer _lockTimer = new System.Windows.Forms.Timer();
         private readonly System.Windows.Forms.Timer _serverLiveTimer = new System.Windows.Forms.Timer();
-        private readonly System.Windows.Forms.Timer _retireTimer = new System.Windows.Forms.Timer();
 
         private DateTime _lastInputTime = DateTime.Now;
         private DateTime _retireLastRun = DateTime.MinValue;
+        private string _deleteIdRunOn;
         private Process _milestoneProcess;
 
         public MainFrame()
@@ -75,8 +75,6 @@ namespace Jalrevio.Enterprise.Application
             _lockTimer.Tick += new EventHandler(lockTimer_Tick);
             _serverLiveTimer.Interval = SERVERLIVE_INTERVAL;
             _serverLiveTimer.Tick += new EventHandler(serverLiveTimer_Tick);
-            _retireTimer.Interval = LOCKCHECK_INTERVAL;
-            _retireTimer.Tick += new EventHandler(retireTimer_Tick);
         }
 
         #region 호출 메서드
@@ -136,7 +134,6 @@ namespace Jalrevio.Enterprise.Application
             _lastInputTime = DateTime.Now;
             _lockTimer.Start();
             _serverLiveTimer.Start();
-            _retireTimer.Start();
             StartMilestonCommServerModule();
         }
 
@@ -596,6 +593,7 @@ namespace Jalrevio.Enterprise.Application
         /// </summary>
         private void lockTimer_Tick(object sender, EventArgs e)
         {
+            RunScheduledJobs();
             if (!SysVariable.LockUse || Launcher.IsHook || (DateTime.Now - _lastInputTime).TotalMinutes < SysVariable.LockTime)
             {
                 return;
@@ -614,15 +612,33 @@ namespace Jalrevio.Enterprise.Application
             _lastInputTime = DateTime.Now;
         }
 
+        /// <summary>
+        /// The daily jobs of the Options retire page (config retire and delid), once a day each in
+        /// their time: the due retirements are made (RetireScheduleManager), then the
+        /// retired cardholders' card IDs are deleted from the controllers and marked in the database
+        /// (DeleteRetireCardIdForm in its automatic mode).
+        /// </summary>
+        private void RunScheduledJobs()
+        {
+            DateTime now = DateTime.Now;
+            string today = now.ToString("yyyy-MM-dd");
+            string minute = now.ToString("HH:mm");
+            if (RetireScheduleManager.RunDue(now, _retireLastRun)) _retireLastRun = now;
+            if (SysEnv.Application.DeleteIDUse && _deleteIdRunOn != today && minute == SysEnv.Application.DeleteIDTime)
+            {
+                _deleteIdRunOn = today;
+                Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm form = new Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm();
+                form.MenuId = "Menu_DeleteRetireCardId";
+                form.IsAutoDelete = true;
+                form.MdiParent = this;
+                form.Show();
+                form.excuteDeviceDelete();
+            }
+        }
+
         private void serverLiveTimer_Tick(object sender, EventArgs e)
         {
             new MainFrameDAL().SetServerLive();
-        }
-
-        private void retireTimer_Tick(object sender, EventArgs e)
-        {
-            DateTime now = DateTime.Now;
-            if (RetireScheduleManager.RunDue(now, _retireLastRun)) _retireLastRun = now;
         }
 
         public bool PreFilterMessage(ref Message m)
@@ -648,7 +664,6 @@ namespace Jalrevio.Enterprise.Application
             System.Windows.Forms.Application.RemoveMessageFilter(this);
             _lockTimer.Stop();
             _serverLiveTimer.Stop();
-            _retireTimer.Stop();
             StopMilestonCommServerModule();
             SysVariable.ServerConnectionManager.ConnectionStatusChanged -= new Jalrevio.Device.Server.ConnectionStatusChangeEventHandler(ServerConnectionManager_ConnectionStatusChanged);
 
