@@ -130,6 +130,52 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The time a controller keeps for its output port 1 (the last OutputPortWrite's OutputTime).
+        private static string OutputTime(SimDevice device)
+        {
+            var tables = (System.Collections.IDictionary)typeof(SimDevice).GetField("_tables", Member).GetValue(device);
+            var ports = tables["OutputPort"] as System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>>;
+            return ports == null || ports.Count == 0 ? null : ports[ports.Count - 1].Find(p => p.Key == "OutputTime").Value;
+        }
+
+        [Fact]
+        public void TimedOpensFromOutputMonitoringsRowMenuAndToolbarReachTheController()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var rig = new MonitoringRig())
+            {
+                Assert.True(rig.Connect().IsConnect);
+                SimDevice device = UsClientServer.Device(MonitoringRig.Site, 1, 1);
+                device.RaiseIOStatus("00000000", "00000000");
+                string[] kept = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        UltraGrid grid = Field<UltraGrid>(form, "gridDoor");
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Door"));
+                        form.GetType().GetField("_gridActivated", Member).SetValue(form, true);
+                        ContextMenuStrip menu = Field<ContextMenuStrip>(form, "ctmDoorAction");
+                        // The row menu's "Open 1 hour", then the toolbar's "Open 4 hours".
+                        menu.Items[2].PerformClick();
+                        WaitFor(() => OutputTime(device) != null);
+                        WaitFor(() => menu.Items[0].Enabled);
+                        string fromMenu = OutputTime(device);
+                        VideoSettingTests.Tool(form, "Active_Time3");
+                        WaitFor(() => OutputTime(device) != fromMenu);
+                        WaitFor(() => menu.Items[0].Enabled);
+                        form.Close();
+                        return new[] { menu.Items[2].Text, fromMenu, OutputTime(device) };
+                    }
+                });
+
+                Assert.Equal(new[] { "Open 1 hour", "60", "240" }, kept);
+                Assert.Equal("10000000", device.Output);
+            }
+        }
+
         [Fact]
         public void AFireInputOpensTheDoorsOfItsFireGroup()
         {

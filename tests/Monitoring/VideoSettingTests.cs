@@ -46,7 +46,7 @@ namespace Jalrevio.Tests
             return timer;
         }
 
-        private static void Tool(Form form, string key)
+        internal static void Tool(Form form, string key)
         {
             string text = SysVariable.Localizer.GetLocalizedForm(key);
             AllControls(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())

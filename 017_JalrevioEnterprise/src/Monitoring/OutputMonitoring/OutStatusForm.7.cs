@@ -318,7 +318,8 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
 
         private ActionResult OutStatusForm_CustomToolAction(ActionArgs e) {
             #region Activate/Inactivate
-            if (e.ActionId == TOOL_INACTIVATE || e.ActionId == TOOL_ACTIVATE) {
+            if (e.ActionId == TOOL_INACTIVATE || e.ActionId == TOOL_ACTIVATE
+                || e.ActionId == TOOL_ACTIVATE_TIME1_CONTEXT || e.ActionId == TOOL_ACTIVATE_TIME2_CONTEXT || e.ActionId == TOOL_ACTIVATE_TIME3_CONTEXT) {
                 int lockStatus = 0;
                 ArrayList siteList = new ArrayList();
                 PollingDM result = new PollingDM();

@@ -160,6 +160,10 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             // buttons.
             AddToolInToolBar(TOOL_INACTIVATE, ToolType.Button, (Image)_inactiveImage);
             AddToolInToolBar(TOOL_ACTIVATE, ToolType.Button, (Image)_activeImage);
+            // The timed opens (1, 2 and 4 hours) follow activate, as in the row's menu.
+            AddToolInToolBar(TOOL_ACTIVATE_TIME1_CONTEXT, ToolType.ButtonTool, (Image)_activeImage);
+            AddToolInToolBar(TOOL_ACTIVATE_TIME2_CONTEXT, ToolType.ButtonTool, (Image)_activeImage);
+            AddToolInToolBar(TOOL_ACTIVATE_TIME3_CONTEXT, ToolType.ButtonTool, (Image)_activeImage);
             
             _imlIcon = dal.GetIconImageList();
 
@@ -227,6 +231,8 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 this._tbrManager.Tools[TOOL_ACTIVATE].SharedProps.Enabled = true;
                 this._tbrManager.Tools[TOOL_INACTIVATE].SharedProps.Enabled = true;
             }
+            foreach (string key in new string[] { TOOL_ACTIVATE_TIME1_CONTEXT, TOOL_ACTIVATE_TIME2_CONTEXT, TOOL_ACTIVATE_TIME3_CONTEXT })
+                this._tbrManager.Tools[key].SharedProps.Enabled = tabctrlStatus.ActiveTab.Index != 2;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -509,12 +515,18 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 
             ctmDoorAction.Items.Add(miInactDoor);
             ctmDoorAction.Items.Add(miActDoor);
+            ctmDoorAction.Items.Add(miActTime1Door);
+            ctmDoorAction.Items.Add(miActTime2Door);
+            ctmDoorAction.Items.Add(miActTime3Door);
 
             // The Tag holds resource keys that match the menu items in the order they were added:
-            // inactivate first, then activate.
+            // inactivate first, then activate and the timed opens.
             ctmDoorAction.Tag = new string[]{
                                                  "Cmn_Lock"
                                                 , "Cmn_Unlock"
+                                                , TOOL_ACTIVATE_TIME1_CONTEXT
+                                                , TOOL_ACTIVATE_TIME2_CONTEXT
+                                                , TOOL_ACTIVATE_TIME3_CONTEXT
                                             };
 
 
@@ -546,12 +558,18 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 
             ctmRelayAction.Items.Add(miInactRelay);
             ctmRelayAction.Items.Add(miActRelay);
+            ctmRelayAction.Items.Add(miActTime1Relay);
+            ctmRelayAction.Items.Add(miActTime2Relay);
+            ctmRelayAction.Items.Add(miActTime3Relay);
 
             // Relays use activation wording, where doors use lock and unlock, but the item order
             // is the same.
             ctmRelayAction.Tag = new string[]{
                                                  "Cmn_InActivation"
                                                 , "Cmn_Activation"
+                                                , TOOL_ACTIVATE_TIME1_CONTEXT
+                                                , TOOL_ACTIVATE_TIME2_CONTEXT
+                                                , TOOL_ACTIVATE_TIME3_CONTEXT
                                             };
         }
 
