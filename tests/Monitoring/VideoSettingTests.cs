@@ -80,6 +80,82 @@ namespace Jalrevio.Tests
             return MonitoringRig.Count("SELECT COUNT(*) FROM SA_VIDEO_DVR WHERE MODELNAME = 'Milestone' AND DVRNAME = ?", name);
         }
 
+        // The video bridge stand-in (stubs/AccessControlManagement) with the servers and cameras of its own file and
+        // the servers registered in the program's config.xml; stopped when disposed.
+        private static System.Diagnostics.Process StartVideoBridge()
+        {
+            string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/AccessControlManagement/bin/Debug"));
+            var start = new System.Diagnostics.ProcessStartInfo("mono", string.Format("AccessControlManagement.exe videoservers.xml \"{0}\"", Path.Combine(Application.StartupPath, "config.xml")))
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            System.Diagnostics.Process bridge = System.Diagnostics.Process.Start(start);
+            bridge.StandardOutput.ReadLine();
+            return bridge;
+        }
+
+        [Fact]
+        public void TwoCamerasOfAMilestoneServerAreSavedListedAndDeleted()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string original = File.ReadAllText(SysConstant.Path.ConfigFile);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR (DVRNAME, MODELNAME, ISUSE, IPADDRESS, IPPORT, USERID, PASSWORD) VALUES ('mon-ms-cam', 'Milestone', 1, '127.000.000.001', '8081', 'mon', 'monpw')");
+            int dvrId = MonitoringRig.Count("SELECT DVRID FROM SA_VIDEO_DVR WHERE DVRNAME = ?", "mon-ms-cam");
+            // The server's entry in config.xml, as its form writes it.
+            var attributes = new XmlFileManager.StarXmlAttributeList();
+            attributes.Add("id", dvrId.ToString());
+            attributes.Add("user", "mon");
+            attributes.Add("ip", "127.000.000.001");
+            new XmlFileManager().SetElement(SysConstant.Path.ConfigFile, "milestones", new XmlFileManager.StarXmlElement("milestone", attributes));
+            System.Diagnostics.Process bridge = StartVideoBridge();
+            try
+            {
+                int[] listed = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegMileStoneCameraForm { MenuId = "Menu_RegMileStoneCameraSetting" })
+                    using (AnswerMessageBoxes())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Field<UltraCombo>(form, "DataViewGridCombo").Value = dvrId;
+                        Field<Infragistics.Win.Misc.UltraButton>(form, "btnIPCameraSearch").PerformClick();
+                        UltraGrid search = Field<UltraGrid>(form, "dgridIPCameraSearch");
+                        UltraGrid set = Field<UltraGrid>(form, "dgridIpCameraSet");
+                        int found = search.Rows.Count;
+                        // Each camera found is moved down into the registered list and ticked.
+                        foreach (UltraGridRow row in search.Rows.Cast<UltraGridRow>().ToList())
+                        {
+                            search.ActiveRow = row;
+                            Field<Infragistics.Win.Misc.UltraButton>(form, "btnDown").PerformClick();
+                        }
+                        foreach (UltraGridRow row in set.Rows) row.Cells["SELECT"].Value = true;
+                        Tool(form, "Tool_Save");
+                        int afterSave = set.Rows.Count;
+                        // Saved cameras come back ticked: the second is unticked and the first deleted.
+                        set.Rows[1].Cells["SELECT"].Value = false;
+                        Tool(form, "Tool_Delete");
+                        int afterDelete = set.Rows.Count;
+                        form.Close();
+                        return new[] { found, afterSave, afterDelete };
+                    }
+                });
+
+                Assert.Equal(new[] { 2, 2, 1 }, listed);
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM SA_VIDEO_DVR_CAMERA WHERE DVRID = ?", dvrId));
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM SA_VIDEO_DVR_CAMERA WHERE CAMERANAME = ?", "Gate"));
+            }
+            finally
+            {
+                bridge.Kill();
+                bridge.WaitForExit();
+                File.WriteAllText(SysConstant.Path.ConfigFile, original);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR_CAMERA WHERE DVRID IN (SELECT DVRID FROM SA_VIDEO_DVR WHERE DVRNAME = 'mon-ms-cam')");
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR WHERE DVRNAME = 'mon-ms-cam'");
+            }
+        }
+
         [Fact]
         public void TwoMilestoneServersAreSavedListedAndDeleted()
         {
