@@ -42,6 +42,8 @@ namespace Jalrevio.Tests
             "DELETE FROM T_EVT_EVENT WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_ALARM WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_IO WHERE DEVICEIDX = 901",
             "DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = 901", "DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = 901",
             "DELETE FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = '901'", "DELETE FROM AC_ACC_FIREGROUP WHERE FIRID = '901'",
+            "DELETE FROM SA_OPR_PLAN_BLF_DOOR WHERE PLANID = 901", "DELETE FROM SA_OPR_PLAN_BLF WHERE PLANID = 901",
+            "DELETE FROM SA_OPT_ICON WHERE ICNGROUPID = 901", "DELETE FROM SA_OPT_ICON_IMAGE WHERE ICNIMAGEID = 901",
             "DELETE FROM T_SYS_DEVICE_OUT WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = 901",
             "DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = 901",
             "DELETE FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX = 901", "DELETE FROM T_SYS_DEVICE WHERE DEVICEIDX = 901",
@@ -53,6 +55,26 @@ namespace Jalrevio.Tests
         {
             foreach (string sql in Teardown) SysVariable.QueryHelper.ExecuteNonQuery(sql);
             foreach (string sql in Setup) SysVariable.QueryHelper.ExecuteNonQuery(sql);
+        }
+
+        // The door on a plan of its floor, shown with an icon of its icon group (the plan and icon settings' rows).
+        public void PlaceDoorOnPlan()
+        {
+            byte[] png;
+            using (var image = new System.Drawing.Bitmap(200, 200))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Image", OleDbType.VarBinary)).Value = png;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGEID, ICNIMAGE, ICNFILENAME) VALUES (901, ?, 'mon.png')", p);
+            p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Image", OleDbType.VarBinary)).Value = png;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPR_PLAN_BLF (PLANID, SYSID, CMPID, BLFID, PLANNAME, PLANIMAGE) VALUES (901, 1, 0, 901, 'Mon Plan', ?)", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (901, 901, 1)");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPR_PLAN_BLF_DOOR (PLANID, DEVICEIDX, ITEMIDX, LOCATIONX, LOCATIONY) VALUES (901, 901, 901, 50, 50)");
         }
 
         public Connection Connect()

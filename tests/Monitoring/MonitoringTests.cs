@@ -72,6 +72,43 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void UnlockFromADoorOnThePlanReachesTheController()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
+            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
+            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            using (var rig = new MonitoringRig())
+            {
+                rig.PlaceDoorOnPlan();
+                rig.Connect();
+                UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseIOStatus("00000000", "00000000");
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        // What a double-click on the plan's row in the plan list does.
+                        form.ShowPlan("0_BLF_901", 901);
+                        var canvas = Field<Jalrevio.Forms.Plan.PlanCanvas>(form, "_planCanvas");
+                        var door = canvas.Items.Values.Cast<Jalrevio.Forms.Plan.ItemBase>().Single(i => i.Text == "Mon Door");
+                        canvas.SelectedItems.Add(door);
+                        object planData = Field<object>(form, "_planAppData");
+                        var menu = (ContextMenuStrip)planData.GetType().GetProperty("DoorContextMenuStriup").GetValue(planData, null);
+                        // A click on its Unlock item (a menu that is not shown has no parent to hand PerformClick on).
+                        typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[1]) });
+                        WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000", 5000);
+                        form.Close();
+                        return true;
+                    }
+                });
+
+                Assert.Equal("10000000", UsClientServer.Device(MonitoringRig.Site, 1, 1).Output);
+            }
+        }
+
+        [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
