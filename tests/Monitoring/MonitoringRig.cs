@@ -40,6 +40,7 @@ namespace Jalrevio.Tests
         private static readonly string[] Teardown =
         {
             "DELETE FROM T_EVT_EVENT WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_ALARM WHERE DEVICEIDX = 901", "DELETE FROM T_EVT_IO WHERE DEVICEIDX = 901",
+            "DELETE FROM C_PSN_CARDHOLDER_PHOTO WHERE PSNID = 901", "DELETE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = 901",
             "DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = 901", "DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = 901",
             "DELETE FROM AC_ACC_FIREGROUP_DOOR WHERE FIRID = '901'", "DELETE FROM AC_ACC_FIREGROUP WHERE FIRID = '901'",
             "DELETE FROM SA_OPR_PLAN_BLF_DOOR WHERE PLANID = 901", "DELETE FROM SA_OPR_PLAN_BLF WHERE PLANID = 901",
@@ -60,13 +61,7 @@ namespace Jalrevio.Tests
         // The door on a plan of its floor, shown with an icon of its icon group (the plan and icon settings' rows).
         public void PlaceDoorOnPlan()
         {
-            byte[] png;
-            using (var image = new System.Drawing.Bitmap(200, 200))
-            using (var stream = new System.IO.MemoryStream())
-            {
-                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                png = stream.ToArray();
-            }
+            byte[] png = Png();
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p_Image", OleDbType.VarBinary)).Value = png;
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGEID, ICNIMAGE, ICNFILENAME) VALUES (901, ?, 'mon.png')", p);
@@ -75,6 +70,25 @@ namespace Jalrevio.Tests
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPR_PLAN_BLF (PLANID, SYSID, CMPID, BLFID, PLANNAME, PLANIMAGE) VALUES (901, 1, 0, 901, 'Mon Plan', ?)", p);
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (901, 901, 1)");
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPR_PLAN_BLF_DOOR (PLANID, DEVICEIDX, ITEMIDX, LOCATIONX, LOCATIONY) VALUES (901, 901, 901, 50, 50)");
+        }
+
+        // The cardholder's picture and the card in use (as the cardholder form stores them).
+        public void GivePhoto()
+        {
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Image", OleDbType.VarBinary)).Value = Png();
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_PSN_CARDHOLDER_PHOTO (PSNID, PHOTOTYPE, PSPPHOTO) VALUES (901, 'PICPSN', ?)", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCUSE) SELECT PSCID, PSNID, 1 FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = 901");
+        }
+
+        private static byte[] Png()
+        {
+            using (var image = new System.Drawing.Bitmap(200, 200))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
         }
 
         public Connection Connect()

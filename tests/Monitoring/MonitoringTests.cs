@@ -109,6 +109,45 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AlarmsShowInTheAlarmListWithTheCardholdersPhotoAndOnThePlanOfTheirFloor()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
+            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
+            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            using (var rig = new MonitoringRig())
+            {
+                rig.PlaceDoorOnPlan();
+                rig.GivePhoto();
+                rig.Connect();
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        // A card refused at the door's reader, then the door forced open.
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "1");
+                        WaitFor(() => alarms.Rows.Count > 0);
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseInputEvent("ForcedDoorOpenEvent", "1", "7", "0");
+                        WaitFor(() => alarms.Rows.Count > 1);
+                        var canvas = Field<Jalrevio.Forms.Plan.PlanCanvas>(form, "_planCanvas");
+                        WaitFor(() => canvas.SelectedItems.Count > 0);
+                        var marked = canvas.SelectedItems.Cast<Jalrevio.Forms.Plan.DeviceItemBase>().SingleOrDefault();
+                        // The newest alarm is on top.
+                        object[] result = { alarms.Rows[1].Cells["PSNNAME"].Value, alarms.Rows[1].Cells["PSNPHOTO"].Value is System.Drawing.Image,
+                                            alarms.Rows[0].Cells["DORNAME"].Value, marked == null ? null : marked.Text, marked != null && marked.isAlarm };
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true }, seen);
+            }
+        }
+
+        [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
