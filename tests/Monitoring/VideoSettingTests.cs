@@ -157,6 +157,45 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void CameraMappingsAreListedUnderTheirFloorAndDevice()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (new MonitoringRig())
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR (DVRID, DVRNAME, MODELNAME, ISUSE) VALUES (901, 'mon-ms-map', 'Milestone', 1)");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR_CAMERA (DVRID, CAMERAID, CAMERANAME, ISUSE, ISPTZ) VALUES (901, 901, 'Lobby', 1, true), (901, 902, 'Gate', 1, false)");
+                // A reader and an input mapped to a camera each (no form in the tree writes these mappings).
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_CAMERAREADER (DVRID, CAMERAID, READERIDX) VALUES (901, 901, 901)");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_CAMERAIN (DVRID, CAMERAID, DEVICEIDX, INPUTNO) VALUES (901, 902, 901, 2)");
+                try
+                {
+                    string[] listed = EnterpriseFixture.OnOwnThread(() =>
+                    {
+                        // The search lists every mapping when it is built (shown, it needs the main window's toolbar).
+                        using (var form = new SearchCameraMappingForm())
+                        {
+                            // Floor, device, camera: the input is on the rig's floor, the reader on none.
+                            string[] shown = Field<UltraGrid>(form, "gridSearch").Rows.Cast<UltraGridRow>()
+                                .SelectMany(f => f.ChildBands[0].Rows.Cast<UltraGridRow>().Select(d => f.Cells["FLOOR"].Value + " " + d.Cells["DEVICENAME"].Value + ": "
+                                    + d.ChildBands[0].Rows[0].Cells["DVRNAME"].Value + "/" + d.ChildBands[0].Rows[0].Cells["CAMERANAME"].Value))
+                                .Where(m => m.Contains("mon-ms-map")).ToArray();
+                            return shown;
+                        }
+                    });
+
+                    Assert.Equal(new[] { " Mon Reader: mon-ms-map/Lobby", "Mon 1F Mon Fire: mon-ms-map/Gate" }, listed);
+                }
+                finally
+                {
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_CAMERAREADER WHERE DVRID = 901");
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_CAMERAIN WHERE DVRID = 901");
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR_CAMERA WHERE DVRID = 901");
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR WHERE DVRID = 901");
+                }
+            }
+        }
+
+        [Fact]
         public void TwoMilestoneServersAreSavedListedAndDeleted()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
