@@ -28,6 +28,13 @@ namespace AccessControlManagement
 
         public static void Main(string[] args)
         {
+            // Started by the program through a path written with backslashes, Mono takes the folder above for its base:
+            // the assemblies beside it are found in the folder it runs in.
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string dll = Path.Combine(Directory.GetCurrentDirectory(), new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(dll) ? System.Reflection.Assembly.LoadFrom(dll) : null;
+            };
             string file = args.Length > 0 ? args[0] : "videoservers.xml";
             _programConfig = args.Length > 1 ? args[1] : Path.Combine("..", "config.xml");
             _servers = XDocument.Load(file).Root;
