@@ -38,13 +38,19 @@ namespace Jalrevio.Tests
             }
         }
 
-        [Fact]
-        public void ACardEventOfAControllerShowsInIntegratedMonitoringAndIsStored()
+        // Logged in, with the shared objects Integrated Monitoring reads (as the main window sets them up).
+        private static void LogInForIntegratedMonitoring()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
             if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
             if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+        }
+
+        [Fact]
+        public void ACardEventOfAControllerShowsInIntegratedMonitoringAndIsStored()
+        {
+            LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
             {
                 Assert.True(rig.Connect().IsConnect);
@@ -74,10 +80,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void UnlockFromADoorOnThePlanReachesTheController()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
-            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
-            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
             {
                 rig.PlaceDoorOnPlan();
@@ -111,10 +114,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void AlarmsShowInTheAlarmListWithTheCardholdersPhotoAndOnThePlanOfTheirFloor()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
-            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
-            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
             {
                 rig.PlaceDoorOnPlan();
@@ -150,10 +150,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
-            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
-            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            LogInForIntegratedMonitoring();
             int rows = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })

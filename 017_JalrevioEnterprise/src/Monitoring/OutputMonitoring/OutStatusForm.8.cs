@@ -343,8 +343,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 		private void OutStatusForm_FormClosed(object sender, EventArgs e)
 		{
 			// Clearing the flag first tells the status thread to stop before the queue is emptied
-			// and the thread aborted.
+			// and the thread aborted; the server's events are no longer handed to the closed form.
 			m_nIOStatusThreadStopFlag = 0;
+			SysVariable.ServerConnectionManager.IOStatusChanged -= new IOStatusEventHandler(ServerConnectionManager_IOStatusChanged);
+			SysVariable.ServerConnectionManager.DoorForceOpened -= new InputEventHandler(ServerConnectionManager_DoorForceOpened);
+			SysVariable.ServerConnectionManager.ReplyToIOStatusRequest -= new ServerEventHandler(ServerConnectionManager_ReplyToIOStatusRequest);
 
 			if (m_objIOStatusQueue != null)
 				m_objIOStatusQueue.Clear();
