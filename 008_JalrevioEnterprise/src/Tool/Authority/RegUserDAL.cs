@@ -443,6 +443,8 @@ namespace Jalrevio.Enterprise.Tool.Authority {
                 result.CMPName = dr.GetString(6);
                 result.IsSupervisor = Convert.ToBoolean(dr[7]);
             }
+            // The reader holds its connection until it is closed.
+            dr.Close();
             return result;
         }
 
