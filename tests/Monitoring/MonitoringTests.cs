@@ -38,13 +38,19 @@ namespace Jalrevio.Tests
             }
         }
 
-        [Fact]
-        public void ACardEventOfAControllerShowsInIntegratedMonitoringAndIsStored()
+        // Logged in, with the shared objects Integrated Monitoring reads (as the main window sets them up).
+        private static void LogInForIntegratedMonitoring()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
             if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
             if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+        }
+
+        [Fact]
+        public void ACardEventOfAControllerShowsInIntegratedMonitoringAndIsStored()
+        {
+            LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
             {
                 Assert.True(rig.Connect().IsConnect);
@@ -72,12 +78,79 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void UnlockFromADoorOnThePlanReachesTheController()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.PlaceDoorOnPlan();
+                rig.Connect();
+                UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseIOStatus("00000000", "00000000");
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        // What a double-click on the plan's row in the plan list does.
+                        form.ShowPlan("0_BLF_901", 901);
+                        var canvas = Field<Jalrevio.Forms.Plan.PlanCanvas>(form, "_planCanvas");
+                        var door = canvas.Items.Values.Cast<Jalrevio.Forms.Plan.ItemBase>().Single(i => i.Text == "Mon Door");
+                        canvas.SelectedItems.Add(door);
+                        object planData = Field<object>(form, "_planAppData");
+                        var menu = (ContextMenuStrip)planData.GetType().GetProperty("DoorContextMenuStriup").GetValue(planData, null);
+                        // A click on its Unlock item (a menu that is not shown has no parent to hand PerformClick on).
+                        typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[1]) });
+                        WaitFor(() => UsClientServer.Device(MonitoringRig.Site, 1, 1).Output != "00000000", 5000);
+                        form.Close();
+                        return true;
+                    }
+                });
+
+                Assert.Equal("10000000", UsClientServer.Device(MonitoringRig.Site, 1, 1).Output);
+            }
+        }
+
+        [Fact]
+        public void AlarmsShowInTheAlarmListWithTheCardholdersPhotoAndOnThePlanOfTheirFloor()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.PlaceDoorOnPlan();
+                rig.GivePhoto();
+                rig.Connect();
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        // A card refused at the door's reader, then the door forced open.
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "1");
+                        WaitFor(() => alarms.Rows.Count > 0);
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseInputEvent("ForcedDoorOpenEvent", "1", "7", "0");
+                        WaitFor(() => alarms.Rows.Count > 1);
+                        var canvas = Field<Jalrevio.Forms.Plan.PlanCanvas>(form, "_planCanvas");
+                        WaitFor(() => canvas.SelectedItems.Count > 0);
+                        var marked = canvas.SelectedItems.Cast<Jalrevio.Forms.Plan.DeviceItemBase>().SingleOrDefault();
+                        // The newest alarm is on top.
+                        object[] result = { alarms.Rows[1].Cells["PSNNAME"].Value, alarms.Rows[1].Cells["PSNPHOTO"].Value is System.Drawing.Image,
+                                            alarms.Rows[0].Cells["DORNAME"].Value, marked == null ? null : marked.Text, marked != null && marked.isAlarm };
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true }, seen);
+            }
+        }
+
+        [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();
-            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
-            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            LogInForIntegratedMonitoring();
             int rows = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
@@ -127,6 +200,52 @@ namespace Jalrevio.Tests
 
                 Assert.True(rows > 0);
                 Assert.Equal("10000000", UsClientServer.Device(MonitoringRig.Site, 1, 1).Output);
+            }
+        }
+
+        // The time a controller keeps for its output port 1 (the last OutputPortWrite's OutputTime).
+        private static string OutputTime(SimDevice device)
+        {
+            var tables = (System.Collections.IDictionary)typeof(SimDevice).GetField("_tables", Member).GetValue(device);
+            var ports = tables["OutputPort"] as System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>>;
+            return ports == null || ports.Count == 0 ? null : ports[ports.Count - 1].Find(p => p.Key == "OutputTime").Value;
+        }
+
+        [Fact]
+        public void TimedOpensFromOutputMonitoringsRowMenuAndToolbarReachTheController()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var rig = new MonitoringRig())
+            {
+                Assert.True(rig.Connect().IsConnect);
+                SimDevice device = UsClientServer.Device(MonitoringRig.Site, 1, 1);
+                device.RaiseIOStatus("00000000", "00000000");
+                string[] kept = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        UltraGrid grid = Field<UltraGrid>(form, "gridDoor");
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Door"));
+                        form.GetType().GetField("_gridActivated", Member).SetValue(form, true);
+                        ContextMenuStrip menu = Field<ContextMenuStrip>(form, "ctmDoorAction");
+                        // The row menu's "Open 1 hour", then the toolbar's "Open 4 hours".
+                        menu.Items[2].PerformClick();
+                        WaitFor(() => OutputTime(device) != null);
+                        WaitFor(() => menu.Items[0].Enabled);
+                        string fromMenu = OutputTime(device);
+                        VideoSettingTests.Tool(form, "Active_Time3");
+                        WaitFor(() => OutputTime(device) != fromMenu);
+                        WaitFor(() => menu.Items[0].Enabled);
+                        form.Close();
+                        return new[] { menu.Items[2].Text, fromMenu, OutputTime(device) };
+                    }
+                });
+
+                Assert.Equal(new[] { "Open 1 hour", "60", "240" }, kept);
+                Assert.Equal("10000000", device.Output);
             }
         }
 
