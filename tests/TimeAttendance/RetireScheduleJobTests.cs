@@ -74,6 +74,9 @@ namespace Jalrevio.Tests
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + Convert.ToDateTime(r[1]).ToString("MMdd"))));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT ISRETIRE FROM A_OM_RETIRE_SCHEDULE WHERE PSNID = ?", kim)));
             Assert.Equal(new DateTime(2020, 1, 15), Convert.ToDateTime(Scalar("SELECT PSNRETIREDATE FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", kim)));
+            // A retired person left behind would be taken up by the delete-ID job of other tests.
+            Scalar("DELETE FROM A_OM_RETIRE WHERE PSNID = ?", kim);
+            Scalar("DELETE FROM A_OM_RETIRE_SCHEDULE WHERE PSNID = ?", kim);
         }
     }
 }

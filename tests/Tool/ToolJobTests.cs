@@ -86,6 +86,8 @@ namespace Jalrevio.Tests
         public void RetiredCardIdsAreDeletedFromTheControllersAndTheDatabase()
         {
             const short site = 133;
+            // Controllers other tests left on sites that are not connected would each count as a failed delete.
+            Scalar("DELETE FROM T_SYS_DEVICE WHERE SITEID <> ?", (int)site);
             var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
