@@ -14,7 +14,7 @@ namespace Jalrevio.Enterprise.BaseForms
 	/// <summary>
 	/// BaseChildAuthActionExplorableForm에 대한 요약 설명입니다.
 	/// </summary>
-	public class BaseChildAuthActionExplorableForm : BaseChildAuthActionForm
+	public partial class BaseChildAuthActionExplorableForm : BaseChildAuthActionForm
 	{
 		#region ----- Visual Generated -----------------------------------------
 
