@@ -20,7 +20,7 @@ namespace Jalrevio.Tests
     // The Operation jobs: departments, positions, fire groups, floor plans and area check-out, through their forms
     // and DALs against the database.
     [Collection("config.xml")]
-    public class OperationTests : IClassFixture<EnterpriseFixture>
+    public partial class OperationTests : IClassFixture<EnterpriseFixture>
     {
         private static string Unique(string name)
         {
