@@ -1,11 +1,14 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Application;
+using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Operation.Additional.AntipassBack;
 using Jalrevio.Enterprise.Operation.Basic;
 using UsClient;
@@ -88,6 +91,90 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM T_SYS_DEVICE_DR_RD_CONFIG WHERE DOORID IN (?, ?)", idx, idx + 1);
                 Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
                 RemoveController(idx);
+            }
+        }
+
+        // Opens a task the menu query hides, as its menu row would (its search screen embedded, in a main window of its
+        // own), runs the action on the search, and hands back what the action showed.
+        private static T WithSearch<T>(string taskId, string menuId, string searchMenuId, string className, Func<MainFrame, BaseSearchForm, T> action)
+        {
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
+                using (var frame = new MainFrame())
+                {
+                    launched.SetValue(null, frame);
+                    try
+                    {
+                        frame.WindowState = FormWindowState.Normal;
+                        frame.Size = new System.Drawing.Size(1280, 4000);
+                        frame.Show();
+                        Application.DoEvents();
+                        var menu = new MenuExecutionData(taskId, menuId, className, FormDisplayType.Default);
+                        menu.Tag = new MenuExecutionData(taskId, searchMenuId, className, FormDisplayType.Embedded);
+                        frame.CreateForm(menu);
+                        Application.DoEvents();
+                        Form host = frame.MdiChildren.Single(f => f.Controls.OfType<BaseSearchForm>().Any());
+                        host.Activate();
+                        Application.DoEvents();
+                        T result = action(frame, host.Controls.OfType<BaseSearchForm>().Single());
+                        host.Close();
+                        frame.Close();
+                        return result;
+                    }
+                    finally
+                    {
+                        launched.SetValue(null, null);
+                    }
+                }
+            });
+        }
+
+        private static void PressMainTool(MainFrame frame, string toolKey)
+        {
+            var toolBar = (ToolStrip)typeof(MainFrame).GetField("_toolBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frame);
+            Assert.True(toolBar.Items[toolKey].Enabled, toolKey + " is disabled");
+            // A mouse click on the item raises the strip's ItemClicked, which the main window hands to the search.
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(toolBar, new object[] { new ToolStripItemClickedEventArgs(toolBar.Items[toolKey]) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void WithAllCompaniesChosenTheInRoomListsOfEveryCompanyAreListedAndDeleted()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.Equal(0, SysEnv.Application.CompanyId);
+            const int cmp = 9600;
+            string tag = Unique("In-room");
+            Sql("INSERT INTO C_PSN_COMPANY (CMPID, CMPNAME) VALUES (?, 'Test company A'), (?, 'Test company B')", cmp, cmp + 1);
+            Sql("INSERT INTO AC_ACC_INROOM (INROMID, INROMNAME, CMPID) VALUES (?, ?, ?), (?, ?, ?)", cmp, tag, cmp, cmp + 1, tag, cmp + 1);
+            Sql("INSERT INTO AC_ACC_INROOM_LIST (INROMID, ROMID, CMPID) VALUES (?, 1, ?), (?, 1, ?)", cmp, cmp, cmp + 1, cmp + 1);
+            try
+            {
+                var shown = WithSearch("Task_SetInRoom", "Menu_SetInRoom", "Task_SetInRoom_3",
+                    "Jalrevio.Enterprise.Operation.Additional.InRoomManagement.SearchInRoom", (frame, search) =>
+                    {
+                        using (var answers = new Answers("OK"))
+                        {
+                            int listed = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(search, "gridSearch").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Count(r => Convert.ToString(r.Cells["INROMNM"].Value) == tag);
+                            Find<Infragistics.Win.Misc.UltraButton>(search, "btnAllSelect").PerformClick();
+                            Application.DoEvents();
+                            PressMainTool(frame, "Tool_Delete");
+                            answers.Shown.Insert(0, listed.ToString());
+                            return answers.Shown;
+                        }
+                    });
+
+                Assert.Equal("2", shown[0]);
+                Assert.True(0 == Count("SELECT COUNT(*) FROM AC_ACC_INROOM WHERE INROMNAME = ?", tag), string.Join(" | ", shown));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM AC_ACC_INROOM_LIST WHERE CMPID IN (?, ?)", cmp, cmp + 1));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_INROOM_LIST WHERE CMPID IN (?, ?)", cmp, cmp + 1);
+                Sql("DELETE FROM AC_ACC_INROOM WHERE INROMNAME = ?", tag);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID IN (?, ?)", cmp, cmp + 1);
             }
         }
     }

@@ -363,6 +363,15 @@ FROM C_PSN_COMPANY
             string SQL = string.Format(_Del_InRoomCombo_LIST, cmpid, inRomID);
             SysVariable.QueryHelper.ExecuteNonQuery(transaction, SQL);
         }
+        /// <summary>
+        /// The company an in-room group was saved under.
+        /// </summary>
+        private int GetInRoomCompany(OleDbTransaction transaction, int inRomID)
+        {
+            OleDbParamList param = new OleDbParamList();
+            param.Add(new OleDbParameter("p_InRomID", OleDbType.Integer)).Value = inRomID;
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(transaction, "SELECT CMPID FROM AC_ACC_INROOM WHERE INROMID = ?", param));
+        }
         #endregion
 
         #region Search
@@ -535,9 +544,11 @@ FROM C_PSN_COMPANY
                 {
                     // Room list rows are removed before the group row for each id, so no list row
                     // is left pointing at a deleted group. All ids share one transaction, so one
-                    // failure undoes every delete.
-                    DeleteRoomList(transaction, m_CmpID, RomId);
-                    DeleteRoom(transaction, m_CmpID, RomId);
+                    // failure undoes every delete. With all companies chosen (0), as the search
+                    // lists them, each group is deleted under its own company.
+                    int cmpId = m_CmpID != 0 ? m_CmpID : GetInRoomCompany(transaction, RomId);
+                    DeleteRoomList(transaction, cmpId, RomId);
+                    DeleteRoom(transaction, cmpId, RomId);
                    
                 }
 
