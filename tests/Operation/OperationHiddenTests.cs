@@ -177,5 +177,38 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID IN (?, ?)", cmp, cmp + 1);
             }
         }
+
+        [Fact]
+        public void TheCompanyDeviceListShowsEachCompanysDoorsReadersInputsAndOutputsAlsoAReaderTwoCompaniesShare()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9700;
+            AddController(idx);
+            int readerIdx = Count("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID, READERNAME) VALUES (?, ?, 1, 'Test reader') RETURNING READERIDX", idx, idx + 1);
+            Sql("INSERT INTO C_PSN_COMPANY (CMPID, CMPNAME) VALUES (?, 'Test company A'), (?, 'Test company B')", idx, idx + 1);
+            Sql("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DEVICEIDX, DOORID) VALUES (?, ?, ?)", idx, idx, idx);
+            Sql("INSERT INTO SA_ACC_COMPANYIN (CMPID, DEVICEIDX, INPUTNO) VALUES (?, ?, 1)", idx, idx);
+            Sql("INSERT INTO SA_ACC_COMPANYREADER (CMPID, DEVICEIDX, READERIDX) VALUES (?, ?, ?), (?, ?, ?)", idx + 1, idx, readerIdx, idx, idx, readerIdx);
+            Sql("INSERT INTO SA_ACC_COMPANYOUT (CMPID, DEVICEIDX, OUTPUTNO) VALUES (?, ?, 1)", idx + 1, idx);
+            try
+            {
+                string listed = WithSearch("Task_RegCompanyReaderInOut", "Menu_RegCompanyReaderInOut", "Task_RegCompanyReaderInOut_3",
+                    "Jalrevio.Enterprise.Operation.InfoGroup.SearchCompanyDeviceForm", (frame, search) =>
+                        string.Join("; ", Find<Infragistics.Win.UltraWinGrid.UltraGrid>(search, "gridSearch").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                            .Where(company => Convert.ToInt32(company.Cells["CMPID"].Value) >= idx).OrderBy(company => company.Cells["CMPID"].Value)
+                            .Select(company => company.Cells["CMPNAME"].Value + ": " + string.Join(", ", company.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                                .Select(device => device.Cells["ID"].Value + " " + device.Cells["NAME"].Value)))));
+
+                // The reader is given to both companies and stands under each.
+                Assert.Equal("Test company A: D Test door A, E Test reader, I Test fire input; Test company B: E Test reader, O Test output", listed);
+            }
+            finally
+            {
+                foreach (string table in new[] { "SA_ACC_COMPANYDOOR", "SA_ACC_COMPANYIN", "SA_ACC_COMPANYREADER", "SA_ACC_COMPANYOUT", "T_SYS_DEVICE_DR_RD" })
+                    Sql("DELETE FROM " + table + " WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID IN (?, ?)", idx, idx + 1);
+                RemoveController(idx);
+            }
+        }
     }
 }

@@ -334,10 +334,12 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                 dsInfo.Tables.Add(dtDoorInfo);
 
                 // Adding a relation enforces constraints by default, so any device CMPID with no
-                // matching company row, or a sub-row PID with no device parent, makes this throw
-                // and the method return null.
+                // matching company row makes this throw and the method return null. The device
+                // PIDs are not unique (a reader's PID is its READERIDX alone, so a reader given to
+                // two companies stands twice), so the door sub-rows are related without
+                // constraints.
                 dsInfo.Relations.Add("dsCompanyDevice", dsInfo.Tables[0].Columns["CMPID"], dsInfo.Tables[1].Columns["CMPID"]);
-                dsInfo.Relations.Add("dsGroup", dsInfo.Tables[1].Columns["PID"], dsInfo.Tables[2].Columns["PID"]);
+                dsInfo.Relations.Add("dsGroup", dsInfo.Tables[1].Columns["PID"], dsInfo.Tables[2].Columns["PID"], false);
 
                 return dsInfo;
             }
