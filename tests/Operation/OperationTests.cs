@@ -111,6 +111,45 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ATitleHandedOverByItsSearchIsEditedUnderItsOwnId()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Title");
+            Assert.True(new RegTitleDAL().Save(new TitleData { TiId = -1, TiName = name, TiDesript = "" }).IsSucceed);
+            int titleId = Count("SELECT TTLID FROM C_PSN_TITLE WHERE TTLNAME = ?", name);
+            int titles = Count("SELECT COUNT(*) FROM C_PSN_TITLE");
+            try
+            {
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    // The search hands over its ticked row (SendDataToTaskForm: the grid's columns without SELECT).
+                    var handed = new DataTable();
+                    handed.Columns.Add("TTLID", typeof(int));
+                    handed.Columns.Add("TTLNAME", typeof(string));
+                    handed.Columns.Add("TTLDESCRIPTION", typeof(string));
+                    handed.Rows.Add(titleId, name, "");
+                    using (var form = new RegTitleForm(handed) { MenuId = "Menu_RegTitle" })
+                    using (var answers = new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<Control>(form, "tbxTitName").Text = name + " edited";
+                        Find<Control>(form, "tbxTitDescription").Text = "edited";
+                        ClickTool(form, "Tool_Save");
+                        return answers.Shown.Count;
+                    }
+                });
+
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM C_PSN_TITLE WHERE TTLID = ? AND TTLNAME = ? AND TTLDESCRIPTION = 'edited'", titleId, name + " edited"));
+                Assert.Equal(titles, Count("SELECT COUNT(*) FROM C_PSN_TITLE"));
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_TITLE WHERE TTLID = ?", titleId);
+            }
+        }
+
+        [Fact]
         public void ADepartmentACompanyUsesIsDeletedOnlyWhenTheUserAgreesToDeleteItsLinks()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
