@@ -4348,7 +4348,8 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('WSDayOption', 'DayCode', '5', 5, 'Thursday', 'Thursday'),
 ('WSDayOption', 'DayCode', '6', 6, 'Friday', 'Friday'),
 ('WSDayOption', 'DayCode', '7', 7, 'Saturday', 'Saturday');
--- Door open times in seconds (RegDoorForm's seconds lists, DeviceProtocol.GetProtocolList)
+-- Door open and relay output times in seconds (RegDoorForm's seconds lists, DeviceProtocol.GetProtocolList; the lift
+-- outputs' times, RegLiftOutputDAL, sent as two digits)
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
 ('OutputOperationTime', '0', 0, '0', '0'),
 ('OutputOperationTime', '1', 1, '1', '1'),
@@ -4361,13 +4362,6 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '8', 8, '8', '8'),
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
-
--- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
-INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES
-('OUTPUTOPERATIONTIME', 1, 1, '1 sec', '1 sec'),
-('OUTPUTOPERATIONTIME', 3, 2, '3 sec', '3 sec'),
-('OUTPUTOPERATIONTIME', 5, 3, '5 sec', '5 sec'),
-('OUTPUTOPERATIONTIME', 10, 4, '10 sec', '10 sec');
 
 -- The reader icon (ICNTYPE R) the reader lists show beside each reader (GridComboDAL.ReaderIconList).
 INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGE, ICNFILELENGTH, ICNFILENAME) VALUES

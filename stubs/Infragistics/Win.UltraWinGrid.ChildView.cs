@@ -35,9 +35,16 @@ namespace Infragistics.Win.UltraWinGrid
                 };
                 childView.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
                 // A choice made in a drop-down list is put into the row at once.
-                childView.CurrentCellDirtyStateChanged += delegate
+                childView.EditingControlShowing += delegate (object s, DataGridViewEditingControlShowingEventArgs e)
                 {
-                    if (childView.IsCurrentCellDirty && childView.CurrentCell is DataGridViewComboBoxCell) childView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    ComboBox list = e.Control as ComboBox;
+                    if (list == null) return;
+                    // The list opens on the cell's own item.
+                    list.SelectedIndex = -1;
+                    for (int k = 0; k < list.Items.Count; k++)
+                        if (Equals(((ValueListItem)list.Items[k]).DataValue, childView.CurrentCell.Value)) list.SelectedIndex = k;
+                    list.SelectionChangeCommitted -= ChildList_Picked;
+                    list.SelectionChangeCommitted += ChildList_Picked;
                 };
                 childView.CellFormatting += ChildView_CellFormatting;
                 Controls.Add(childView);
@@ -78,6 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
                         Name = dc.Name,
                         ValueMember = "DataValue",
                         DisplayMember = "DisplayText",
+                        CellTemplate = new ValueListCell(),
                     };
                     List<ValueListItem> items = new List<ValueListItem>();
                     foreach (ValueListItem item in col.ValueList.ValueListItems)
@@ -94,6 +102,24 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>An item picked in a child row's list is the cell's value: the row's edit ends, so the rows of band 1
+        /// read it, and CellChange is raised with the item selected in the column's value list.</summary>
+        private void ChildList_Picked(object sender, EventArgs e)
+        {
+            ValueListItem picked = ((ComboBox)sender).SelectedItem as ValueListItem;
+            DataGridViewCell shown = childView.CurrentCell;
+            UltraGridBand band = Band1;
+            int i = shown != null && band != null ? band.Columns.IndexOf(shown.OwningColumn.DataPropertyName) : -1;
+            if (picked == null || i < 0 || childView.EditingControl != sender) return;
+            shown.Value = picked.DataValue;
+            object item = shown.OwningRow.DataBoundItem;
+            IEditableObject editable = item as IEditableObject;
+            if (editable != null) editable.EndEdit();
+            UltraGridColumn col = band.Columns[i];
+            col.ValueList.SelectedItemIndex = ((ComboBox)sender).SelectedIndex;
+            OnCellChange(new UltraGridRow(band, item) { ParentRow = ActiveRow }.Cells[i]);
+        }
+
         /// <summary>A value-list cell shows its item's text.</summary>
         private void ChildView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -103,6 +129,17 @@ namespace Infragistics.Win.UltraWinGrid
             if (i < 0 || band.Columns[i].ValueList == null) return;
             e.Value = band.Columns[i].DisplayText(e.Value);
             e.FormattingApplied = true;
+        }
+
+        /// <summary>A child table's value-list cell: the text of the item picked in it is stored as the item's value.</summary>
+        private class ValueListCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                foreach (ValueListItem item in (IEnumerable<ValueListItem>)((DataGridViewComboBoxColumn)OwningColumn).DataSource)
+                    if (item.DisplayText == Convert.ToString(formattedValue)) return item.DataValue;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         private static IEnumerable<DataGridViewColumn> GetColumns(DataGridView v)

@@ -342,6 +342,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The grid layout the column belongs to.</summary>
         public UltraGridLayout Layout { get { return Band.Layout; } }
 
+        /// <summary>A column reads as its key.</summary>
+        public override string ToString() { return Key; }
+
         /// <summary>The choices the column's cells show their values as.</summary>
         public ValueList ValueList { get { return valueList; } set { valueList = value; Changed(); } }
         public EmbeddableEditorBase Editor { get { return editor; } set { editor = value; Changed(); } }

@@ -267,6 +267,11 @@ namespace UsClient
                     Store("OutputPort", args);
                     eventType = enumEventType.etIOStatusWrite;
                     return enumProtocolError.eZ;
+                case "InoutTableWrite":
+                    // The device acknowledges the table written with its record.
+                    Store("InoutTable", args);
+                    results.AddRange(args);
+                    return enumProtocolError.eZ;
                 case "InoutTableRead":
                     // The table was written as one string of two-digit values, outputs 1 to 15
                     // (or 1 to 5); the device answers them as Out1..Out7 and EOut1..EOut8.

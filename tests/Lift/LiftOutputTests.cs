@@ -34,11 +34,15 @@ namespace Jalrevio.Tests
             return Convert.ToString(Scalar("SELECT F.FLRNAME FROM SA_LIFT_OUTPUT O JOIN SA_SYS_BUILDING_FLOOR BF ON BF.BLFID = O.BLFID JOIN SA_SYS_FLOOR F ON F.FLRID = BF.FLRID WHERE O.DEVICEIDX = ? AND O.OUTPUTNO = ?", deviceIdx, relay));
         }
 
-        private static void Choose(RegLiftOutputForm form, int relay, object blfId)
+        // The floor is picked in the relay's drop-down list, as a click on the list does; the form gives it output time 3.
+        private static void Choose(RegLiftOutputForm form, int relay, int blfId)
         {
             DataGridView relays = form.Controls.Find("ultraGrid1", true).Single().Controls.OfType<DataGridView>().Last();
-            relays.Rows[relay - 1].Cells["BLFID"].Value = blfId;
-            relays.Rows[relay - 1].Cells["OUTPUTTIMENO"].Value = 3;
+            relays.CurrentCell = relays.Rows[relay - 1].Cells["BLFID"];
+            relays.BeginEdit(false);
+            var list = (ComboBox)relays.EditingControl;
+            list.SelectedIndex = list.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => Equals(i.DataValue, blfId));
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
             VisitorRegistrationTests.Press(form, "Tool_Save");
         }
 
