@@ -2088,7 +2088,7 @@ CREATE TABLE V_VISIT_CARD (
   CARDMODE citext,
   CARDNUM citext,
   CARDPASSWORD citext,
-  VALIDCHECK citext,
+  VALIDCHECK integer,
   ACCESSGROUPID integer,
   REGDT timestamp,
   BIOUSE citext,

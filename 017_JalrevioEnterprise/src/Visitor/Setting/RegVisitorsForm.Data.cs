@@ -52,6 +52,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				return;
 			DataRow dr = dt.Rows[0];
 			m_visitorID = visitorId;
+			// The visitor list the send reads the shown visitor's name and company from.
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(DataViewGridCombo, new RegVisitorsDAL().FastGridComboVisitorSearch(), "VSTID", "VSTNAME");
+			DataViewGridCombo.Value = visitorId;
 			tbxVisitorName.Text = Func.ConvStr(dr["VSTNAME"]);
 			tbxJuminNo.Text = Func.ConvStr(dr["VSTJUMIN"]);
 			tbxEmail.Text = Func.ConvStr(dr["VSTEMAIL"]);

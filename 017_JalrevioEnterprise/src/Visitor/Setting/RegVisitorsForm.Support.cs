@@ -7,6 +7,7 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Jalrevio.Device.Server;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
@@ -44,14 +45,14 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			LocalizableStarMessage msg;
 			if (response.Succeed || response.ErrCode == "C")
 			{
-				iScsCnt++;
+				_sucCnt++;
 				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
 				msg.AddMessagePiece("@@Value1", deviceName);
 				msg.AddMessagePiece("@@Value2", cardNo, true);
 			}
 			else
 			{
-				iErrCnt++;
+				_errCnt++;
 				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
 				msg.AddMessagePiece("@@Value1", deviceName);
 				msg.AddMessagePiece("@@Value2", cardNo, true);
@@ -81,7 +82,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		{
 			if (!result)
 			{
-				iErrCnt++;
+				_errCnt++;
 				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
 				msg.AddMessagePiece("@@Value1", SITE_ID);
 				msg.AddMessagePiece("@@Value2", strLangCode, true);
@@ -360,15 +361,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			return true;
 		}
 
-		/// <summary>Removes the card of a checked-in visit from every device it was sent to.</summary>
+		/// <summary>Removes the card of a checked-in visit from every controller, as the check-in desk's check-out does.</summary>
 		private ActionResult deleteALLDataVisitorInfoInDevice(int visitId)
 		{
 			List<LocalizableStarMessage> messages = new List<LocalizableStarMessage>();
 			DataTable cards = new RegVisitorsDAL().GetSendVisitData(visitId);
-			DataTable devices = new RegVisitorsDAL().GetAllDeviceConfigiMDC(visitId);
+			DataTable devices = new CardHolderDAL().selDeviceList();
 			DataTable readers = new RegVisitorsDAL().GetAllBioReaderIniMDC(visitId);
-			iErrCnt = 0;
-			iScsCnt = 0;
+			_errCnt = 0;
+			_sucCnt = 0;
 			foreach (DataRow card in cards.Rows)
 			{
 				string cardId = Func.ConvStr(card["CARDID"]);
@@ -386,7 +387,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 						messages = LogMessageSetting(response, messages, deviceName, cardId, "0");
 					}
 			}
-			ActionResult result = new ActionResult(iErrCnt > 0 ? "Err_Action_Failed" : "Info_Action_Succeed");
+			ActionResult result = new ActionResult(_errCnt > 0 ? "Err_Action_Failed" : "Info_Action_Succeed");
 			result.Message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Tool_Delete"));
 			result.MenuId = MenuId;
 			result.ActionCode = "Tool_Delete";
