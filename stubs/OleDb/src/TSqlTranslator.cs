@@ -207,11 +207,32 @@ namespace System.Data.OleDb
         private static List<Tok> RewriteUnionTypes(List<Tok> l)
         {
             var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
-            int depth = 0, start = 0;
-            var unions = new List<int>();
-            for (int i = 0; i <= l.Count; i++)
+            UnionTypeEdits(l, 0, l.Count, false, edits);
+            // The same for each UNION inside parentheses (a derived table or subquery), where PostgreSQL types an ''
+            // of a DISTINCT branch as text: there an '' becomes 0 only against an id column (…ID) of another branch.
+            for (int i = 0; i < l.Count; i++)
             {
-                bool end = i == l.Count || (depth == 0 && (l[i].Is(";") || (l[i].Is("ORDER") && unions.Count > 0)));
+                int s = NextSignificant(l, i);
+                if (!l[i].Is("(") || s < 0 || !l[s].Is("SELECT")) continue;
+                UnionTypeEdits(l, i + 1, MatchParen(l, i), true, edits);
+            }
+            edits.Sort((a, b) => b.Key.CompareTo(a.Key));
+            foreach (var e in edits)
+            {
+                if (e.Value.Length == 0) l[e.Key] = new Tok(K.Number, "0");
+                else l.Insert(e.Key, new Tok(K.Punct, e.Value));
+            }
+            return l;
+        }
+
+        // The edits for the UNIONs of the tokens from..to-1 at their own level.
+        private static void UnionTypeEdits(List<Tok> l, int from0, int to, bool nested, List<KeyValuePair<int, string>> edits)
+        {
+            int depth = 0, start = from0;
+            var unions = new List<int>();
+            for (int i = from0; i <= to; i++)
+            {
+                bool end = i == to || (depth == 0 && (l[i].Is(";") || (l[i].Is("ORDER") && unions.Count > 0)));
                 if (!end)
                 {
                     if (l[i].Is("(")) depth++;
@@ -245,21 +266,15 @@ namespace System.Data.OleDb
                                 edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
                                 edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
                             }
-                            else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
+                            else if (!number && !text && IsEmptyStrItem(l, b[c]) && (!nested || branches.Exists(o => IsIdColumnItem(l, o[c]))))
+                                edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
                         }
                     }
                 }
                 unions.Clear();
-                while (i < l.Count && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
+                while (i < to && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
                 start = i + 1;
             }
-            edits.Sort((a, b) => b.Key.CompareTo(a.Key));
-            foreach (var e in edits)
-            {
-                if (e.Value.Length == 0) l[e.Key] = new Tok(K.Number, "0");
-                else l.Insert(e.Key, new Tok(K.Punct, e.Value));
-            }
-            return l;
         }
 
         // The value part (first and last token, alias left out) of each item of a branch's select list; null when unread.
@@ -304,6 +319,11 @@ namespace System.Data.OleDb
             int a = item[0];
             if (l[a].Is("-")) a = NextSignificant(l, a);
             return a == item[1] && l[a].Kind == K.Number;
+        }
+
+        private static bool IsIdColumnItem(List<Tok> l, int[] item)
+        {
+            return (l[item[1]].Kind == K.Ident || l[item[1]].Kind == K.QIdent) && l[item[1]].Text.Trim('[', ']', '"').EndsWith("ID", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsEmptyStrItem(List<Tok> l, int[] item)
