@@ -48,16 +48,7 @@ namespace Jalrevio.Enterprise.Lift
             // One row a field: the label at the left, its editor beside it; the floors fill the rest.
             System.Windows.Forms.Control[] row = { this.lblCompany, this.cmbCompany, this.lblLiftGroupName, this.tbxLiftGroupName,
                 this.lblTimeSchedule, this.cmbTimeSchedule, this.lblDescription, this.tbxDescription, this.lblFloor, this.gridFloor };
-            for (int i = 0; i < row.Length; i += 2)
-            {
-                row[i].Location = new System.Drawing.Point(8, 8 + i * 14);
-                row[i].Size = new System.Drawing.Size(120, 24);
-                ((System.Windows.Forms.Label)row[i]).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-                row[i + 1].Location = new System.Drawing.Point(136, 8 + i * 14);
-                row[i + 1].Size = new System.Drawing.Size(422, 23);
-                row[i + 1].Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-                row[i + 1].TabIndex = i / 2;
-            }
+            Jalrevio.Enterprise.BaseForms.FieldRows.Place(row);
             this.cmbCompany.Name = "cmbCompany";
             this.cmbCompany.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.tbxLiftGroupName.Name = "tbxLiftGroupName";
