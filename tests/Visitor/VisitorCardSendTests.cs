@@ -1,0 +1,94 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Visitor.Setting;
+using UsClient;
+using Xunit;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
+using OleDbType = System.Data.OleDb.OleDbType;
+
+namespace Jalrevio.Tests
+{
+    // A checked-in visitor's card sent from RegVisitorsForm reaches the controllers of the visitor's access group
+    // (UsClient stand-in), and check-out removes it.
+    [Collection("config.xml")]
+    public class VisitorCardSendTests : IClassFixture<EnterpriseFixture>
+    {
+        private static object Scalar(string sql, params object[] values)
+        {
+            var p = new OleDbParamList();
+            foreach (object value in values)
+                p.Add(new OleDbParameter("p", value is string ? OleDbType.VarWChar : OleDbType.Integer)).Value = value;
+            return SysVariable.QueryHelper.ExecuteScalar(sql, p);
+        }
+
+        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+
+        private static bool OnController(short site, string card)
+        {
+            var tables = (IDictionary)typeof(SimDevice).GetField("_tables", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(UsClientServer.Device(site, 1, 3));
+            var cards = tables["CardID"] as List<List<KeyValuePair<string, string>>>;
+            return cards != null && cards.Exists(r => r.Exists(p => p.Key == "CardID" && p.Value == card));
+        }
+
+        [Fact]
+        public void TheCardOfACheckedInVisitorIsSentAndCheckOutRemovesIt()
+        {
+            const short site = 133;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string card = "5" + (Environment.TickCount % 10000000).ToString("D7");
+            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
+            Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
+            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C04', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Door ctl " + tag, (int)site);
+            int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
+            Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
+            Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
+            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
+            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, ?, ?, 1)", acgId, deviceIdx, doorId);
+            // A desk user of the host company: its access groups are the ones the visitor form offers.
+            string user = "desk" + tag;
+            Scalar("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG) VALUES (1, ?, false, 0)", user);
+            Scalar("INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) SELECT SYSID, ?, MENUID, TOOLID, ISUSED FROM C_AUTH_ROLE_MENU WHERE ROLEID = 'admin'", user);
+            Scalar("INSERT INTO C_AUTH_LOGIN (ROLEID, SYSID, CMPID, LOGINID, LOGINNAME, LOGINPASSWORD, BIOUSE) VALUES (?, 1, ?, ?, ?, 'pw', 0)", user, cmpId, user, user);
+            Assert.True(EnterpriseFixture.LogIn(user, "pw"));
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+
+            bool sent = false;
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = "Guest " + tag;
+                        form.Controls.Find("tbxCardNumber", true).Single().Text = card;
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                        VisitorRegistrationTests.Press(form, "Tool_Send");
+                        sent = OnController(site, card);
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckOut", true).Single()).PerformClick();
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+                EnterpriseFixture.LogIn("admin", "admin");
+            }
+
+            Assert.True(sent, string.Join(" | ", messages));
+            Assert.False(OnController(site, card));
+        }
+    }
+}
