@@ -176,7 +176,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_Group_Tool', 'Task_Group_Tool', 2, 0, NULL, 'mn_tool.png', NULL, '0'),
 (1, 'Menu_Group_Help', 'Task_Group_Help', 2, 0, NULL, 'mn_help.png', NULL, '0'),
 (1, 'Menu_SetWizard', 'Task_SetWizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetWizardForm', 'mn_setwizard.png', NULL, '1'),
-(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetupWizardForm', 'mn_wizard.png', NULL, '0'),
+(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.WizardForm', 'mn_wizard.png', NULL, '0'),
 (1, 'Menu_RegLoop', 'Task_RegLoop', 0, 1, 'Jalrevio.Enterprise.Setting.RegLoopForm', 'mn_regloop.png', NULL, '0'),
 (1, 'Menu_RegDevice', 'Task_RegDevice', 0, 1, 'Jalrevio.Enterprise.Setting.RegDeviceForm', 'mn_regdevice.png', NULL, '0'),
 (1, 'Menu_RegDoor', 'Task_RegDoor', 0, 1, 'Jalrevio.Enterprise.Setting.RegDoorForm', 'mn_regdoor.png', NULL, '0'),
@@ -350,6 +350,7 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_RegDevice', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Send', '1'),
+(1, 'admin', 'Menu_RegDevice', 'Tool_Receive', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_View', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_New', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_Save', '1'),
@@ -812,6 +813,7 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_RegDevice', 'Tool_Save'),
 (1, 'Menu_RegDevice', 'Tool_Delete'),
 (1, 'Menu_RegDevice', 'Tool_Send'),
+(1, 'Menu_RegDevice', 'Tool_Receive'),
 (1, 'Menu_RegDevice', 'Tool_View'),
 (1, 'Menu_RegDoor', 'Tool_New'),
 (1, 'Menu_RegDoor', 'Tool_Save'),
@@ -4389,6 +4391,61 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '8', 8, '8', '8'),
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
+
+-- Input types of the input and reader-point forms (FillInputType); the door lists take inputs of type 1 (door
+-- contact) and 2 (exit button), the fire group those of type 4; type 0 is refused as none chosen.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('INPUTTYPE', '1', 1, 'Door contact', 'Door contact'),
+('INPUTTYPE', '2', 2, 'Exit button', 'Exit button'),
+('INPUTTYPE', '3', 3, 'General', 'General'),
+('INPUTTYPE', '4', 4, 'Fire', 'Fire');
+
+-- The inputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door type): the
+-- ITDC family (C34 with two doors, C51 with four) has 15 local inputs, door contact and exit button per door, and
+-- 4 reader points (16-19); each links to its 15 outputs with output time 0 (RegInDAL.getInputPoint_ITDC).
+INSERT INTO STD_SYS_DEVICE_IN_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Input ' || lpad(N::text, 2, '0'), 'LOCAL',
+       CASE WHEN N <= T.DOORS * 2 THEN 2 - N % 2 ELSE 3 END, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2', 2), ('C51', '4', 4)) AS T (DEVICETYPE, DOORTYPE, DOORS), generate_series(1, 15) AS N;
+INSERT INTO STD_SYS_DEVICE_IN_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(1, 15) AS I, generate_series(1, 15) AS O;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Reader point ' || (N - 15), 'LOCAL', 3, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS N;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS I, generate_series(1, 15) AS O;
+
+-- The building floor an input, reader point or door is placed on (required by their forms; no form in the tree
+-- registers buildings and floors).
+INSERT INTO SA_SYS_BUILDING (BLDNAME, BLDDESCRIPTION) VALUES ('Main building', 'Main building');
+INSERT INTO SA_SYS_FLOOR (FLRID, FLRNAME, FLRSEQ) VALUES (1, '1F', 1);
+INSERT INTO SA_SYS_BUILDING_FLOOR (BLDID, FLRID) SELECT BLDID, 1 FROM SA_SYS_BUILDING WHERE BLDNAME = 'Main building';
+
+-- The settings Send Data offers for a controller (DeviceCommDAL.GetAllConfigList: protocol CONF of the model, its
+-- option list, the names by code); the codes are those SendInfoForm sends by (1 door type, 3 anti-passback, 4 door
+-- open alarm time, 6 duress mode, 28 door operation mode, 29 input/output table, 32 time schedules, 35 date/time).
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('CONFLIST', 35, 1, 'DATE/TIME SETTING', 'DATE/TIME SETTING'),
+('CONFLIST', 1, 2, 'DOOR TYPE SETTING', 'DOOR TYPE SETTING'),
+('CONFLIST', 3, 3, 'ANTI_PASS BACK SETTING', 'ANTI_PASS BACK SETTING'),
+('CONFLIST', 4, 4, 'DOOR OPEN ALARM TIME SETTING', 'DOOR OPEN ALARM TIME SETTING'),
+('CONFLIST', 6, 5, 'DURESS MODE SETTING', 'DURESS MODE SETTING'),
+('CONFLIST', 28, 6, 'MODE CHANGE SETTING', 'MODE CHANGE SETTING'),
+('CONFLIST', 32, 7, 'TIME SCHEDULE SETTING', 'TIME SCHEDULE SETTING'),
+('CONFLIST', 29, 8, 'INPUT/OUTPUT TABLE SETTING', 'INPUT/OUTPUT TABLE SETTING');
+INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C34', 'CONF', 'Configuration'), ('C51', 'CONF', 'Configuration');
+INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('CONFLIST', 'CONF', 'C34', 1, 1), ('CONFLIST', 'CONF', 'C51', 1, 1);
+INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
+SELECT L.POLISTCD::text, D.DEVICECODE, 'CONFLIST' FROM P_PTC_PROTOCOLOPTION_LIST L, (VALUES ('C34'), ('C51')) AS D (DEVICECODE) WHERE L.POCODE = 'CONFLIST';
+
+-- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES
+('OUTPUTOPERATIONTIME', 1, 1, '1 sec', '1 sec'),
+('OUTPUTOPERATIONTIME', 3, 2, '3 sec', '3 sec'),
+('OUTPUTOPERATIONTIME', 5, 3, '5 sec', '5 sec'),
+('OUTPUTOPERATIONTIME', 10, 4, '10 sec', '10 sec');
 
 -- The reader icon (ICNTYPE R) the reader lists show beside each reader (GridComboDAL.ReaderIconList).
 INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGE, ICNFILELENGTH, ICNFILENAME) VALUES

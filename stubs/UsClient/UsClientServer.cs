@@ -252,8 +252,9 @@ namespace UsClient
                 case "ControllerInfomationRead":
                     results.Add(SimSite.Pair("ModelName", DeviceType.ToString()));
                     results.Add(SimSite.Pair("SerialNumber", Loop.ToString("D3") + Device.ToString("D3")));
-                    results.Add(SimSite.Pair("Version", "1.00"));
-                    results.Add(SimSite.Pair("APPVersion", "1.00"));
+                    // Versions are reported as digits ("100" is shown as 1.00).
+                    results.Add(SimSite.Pair("Version", "100"));
+                    results.Add(SimSite.Pair("APPVersion", "100"));
                     return enumProtocolError.eZ;
                 case "InOutStatusRead":
                     results.Add(SimSite.Pair("Input", Input));
@@ -310,7 +311,9 @@ namespace UsClient
             foreach (string suffix in new[] { "Write", "Download" })
                 if (cmd.EndsWith(suffix))
                 {
+                    // The device answers a write with the values it stored.
                     Store(cmd.Substring(0, cmd.Length - suffix.Length), args);
+                    results.AddRange(args);
                     return enumProtocolError.eZ;
                 }
             foreach (string suffix in new[] { "Read", "Upload" })
@@ -400,13 +403,15 @@ namespace UsClient
             return int.TryParse(x, NumberStyles.HexNumber, null, out a) && int.TryParse(y, NumberStyles.HexNumber, null, out b) && a == b;
         }
 
-        /// <summary>One card per request: the first (start flags), the next, the same or the one before.</summary>
+        /// <summary>One card per request: the first (start flags: BatchStart, GlubPosition), the next (BatchRequestNext,
+        /// FirstPacket: the packet after the one taken), the same or the one before.</summary>
         private enumProtocolError BatchRead(enumBatchFlag flag, List<KeyValuePair<string, string>> results)
         {
             List<List<KeyValuePair<string, string>>> cards = Table("CardID");
             switch (flag)
             {
-                case enumBatchFlag.BatchRequestNext: _batch++; break;
+                case enumBatchFlag.BatchRequestNext:
+                case enumBatchFlag.FirstPacket: _batch++; break;
                 case enumBatchFlag.BatchRequestSame: break;
                 case enumBatchFlag.GoBackward: _batch--; break;
                 default: _batch = 0; break;

@@ -207,14 +207,27 @@ namespace System.Data.OleDb
         private static List<Tok> RewriteUnionTypes(List<Tok> l)
         {
             var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
-            UnionTypeEdits(l, 0, l.Count, false, edits);
-            // The same for each UNION inside parentheses (a derived table or subquery), where PostgreSQL types an ''
-            // of a DISTINCT branch as text: there an '' becomes 0 only against an id column (…ID) of another branch.
-            for (int i = 0; i < l.Count; i++)
+            // One frame a level of parentheses (a UNION may stand in a subquery): where its statement starts, its UNIONs,
+            // and whether an ORDER BY has ended it.
+            var starts = new List<int> { 0 };
+            var unions = new List<List<int>> { new List<int>() };
+            var done = new List<bool> { false };
+            for (int i = 0; i <= l.Count; i++)
             {
-                int s = NextSignificant(l, i);
-                if (!l[i].Is("(") || s < 0 || !l[s].Is("SELECT")) continue;
-                UnionTypeEdits(l, i + 1, MatchParen(l, i), true, edits);
+                int top = starts.Count - 1;
+                bool close = i < l.Count && l[i].Is(")") && top > 0;
+                bool end = i == l.Count || close || l[i].Is(";") || (l[i].Is("ORDER") && unions[top].Count > 0);
+                if (!end)
+                {
+                    if (l[i].Is("(")) { starts.Add(i + 1); unions.Add(new List<int>()); done.Add(false); }
+                    else if (l[i].Is("UNION") && !done[top]) unions[top].Add(i);
+                    continue;
+                }
+                if (!done[top] && unions[top].Count > 0) RewriteUnionColumns(l, starts[top], unions[top], i, edits);
+                unions[top].Clear();
+                if (close) { starts.RemoveAt(top); unions.RemoveAt(top); done.RemoveAt(top); }
+                else if (i < l.Count && l[i].Is(";")) { starts[top] = i + 1; done[top] = false; }
+                else done[top] = true;
             }
             edits.Sort((a, b) => b.Key.CompareTo(a.Key));
             foreach (var e in edits)
@@ -225,55 +238,36 @@ namespace System.Data.OleDb
             return l;
         }
 
-        // The edits for the UNIONs of the tokens from..to-1 at their own level.
-        private static void UnionTypeEdits(List<Tok> l, int from0, int to, bool nested, List<KeyValuePair<int, string>> edits)
+        // The edits for one UNION (its branches from start to end): a column where a branch gives a number takes the
+        // other branches' values through ms_unionnum.
+        private static void RewriteUnionColumns(List<Tok> l, int start, List<int> unions, int end, List<KeyValuePair<int, string>> edits)
         {
-            int depth = 0, start = from0;
-            var unions = new List<int>();
-            for (int i = from0; i <= to; i++)
+            var branches = new List<List<int[]>>();
+            int from = start;
+            for (int u = 0; u <= unions.Count; u++)
             {
-                bool end = i == to || (depth == 0 && (l[i].Is(";") || (l[i].Is("ORDER") && unions.Count > 0)));
-                if (!end)
+                branches.Add(SelectItems(l, from, u < unions.Count ? unions[u] : end));
+                if (u < unions.Count) { int nx = NextSignificant(l, unions[u]); from = nx >= 0 && l[nx].Is("ALL") ? nx + 1 : unions[u] + 1; }
+            }
+            bool same = true;
+            foreach (var b in branches) if (b == null || b.Count != branches[0].Count) same = false;
+            for (int c = 0; same && c < branches[0].Count; c++)
+            {
+                bool number = false, text = false;
+                foreach (var b in branches)
                 {
-                    if (l[i].Is("(")) depth++;
-                    else if (l[i].Is(")")) depth--;
-                    else if (depth == 0 && l[i].Is("UNION")) unions.Add(i);
-                    continue;
+                    if (IsNumberItem(l, b[c])) number = true;
+                    else if (!IsEmptyStrItem(l, b[c])) for (int k = b[c][0]; k <= b[c][1]; k++) if (l[k].Kind == K.Str) text = true;
                 }
-                if (unions.Count > 0)
+                foreach (var b in branches)
                 {
-                    var branches = new List<List<int[]>>();
-                    int from = start;
-                    for (int u = 0; u <= unions.Count; u++)
+                    if (number && !IsNumberItem(l, b[c]))
                     {
-                        branches.Add(SelectItems(l, from, u < unions.Count ? unions[u] : i));
-                        if (u < unions.Count) { int nx = NextSignificant(l, unions[u]); from = nx >= 0 && l[nx].Is("ALL") ? nx + 1 : unions[u] + 1; }
+                        edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
+                        edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
                     }
-                    bool same = true;
-                    foreach (var b in branches) if (b == null || b.Count != branches[0].Count) same = false;
-                    for (int c = 0; same && c < branches[0].Count; c++)
-                    {
-                        bool number = false, text = false;
-                        foreach (var b in branches)
-                        {
-                            if (IsNumberItem(l, b[c])) number = true;
-                            else if (!IsEmptyStrItem(l, b[c])) for (int k = b[c][0]; k <= b[c][1]; k++) if (l[k].Kind == K.Str) text = true;
-                        }
-                        foreach (var b in branches)
-                        {
-                            if (number && !IsNumberItem(l, b[c]))
-                            {
-                                edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
-                                edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
-                            }
-                            else if (!number && !text && IsEmptyStrItem(l, b[c]) && (!nested || branches.Exists(o => IsIdColumnItem(l, o[c]))))
-                                edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
-                        }
-                    }
+                    else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
                 }
-                unions.Clear();
-                while (i < to && !(depth == 0 && l[i].Is(";"))) { if (l[i].Is("(")) depth++; else if (l[i].Is(")")) depth--; i++; }
-                start = i + 1;
             }
         }
 
@@ -319,11 +313,6 @@ namespace System.Data.OleDb
             int a = item[0];
             if (l[a].Is("-")) a = NextSignificant(l, a);
             return a == item[1] && l[a].Kind == K.Number;
-        }
-
-        private static bool IsIdColumnItem(List<Tok> l, int[] item)
-        {
-            return (l[item[1]].Kind == K.Ident || l[item[1]].Kind == K.QIdent) && l[item[1]].Text.Trim('[', ']', '"').EndsWith("ID", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsEmptyStrItem(List<Tok> l, int[] item)
