@@ -203,7 +203,8 @@ namespace System.Data.OleDb
 
         // A UNION column where a branch gives a number: SQL Server turns the other branches' values into numbers
         // ('' into 0), PostgreSQL refuses the mix ("UNION types integer and text cannot be matched", or '' read as an
-        // integer). Those values go through ms_unionnum; an '' in a column where no branch gives text becomes 0.
+        // integer). Those values go through ms_unionnum; an '' in a column where no branch gives text
+        // becomes 0, unless a branch gives a named (non-id) column.
         private static List<Tok> RewriteUnionTypes(List<Tok> l)
         {
             var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
@@ -266,7 +267,8 @@ namespace System.Data.OleDb
                         edits.Add(new KeyValuePair<int, string>(b[c][0], "ms_unionnum("));
                         edits.Add(new KeyValuePair<int, string>(b[c][1] + 1, ")"));
                     }
-                    else if (!number && !text && IsEmptyStrItem(l, b[c])) edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
+                    else if (!number && !text && IsEmptyStrItem(l, b[c]) && !branches.Exists(o => IsNamedColumnItem(l, o[c])))
+                        edits.Add(new KeyValuePair<int, string>(b[c][0], ""));
                 }
             }
         }
@@ -313,6 +315,14 @@ namespace System.Data.OleDb
             int a = item[0];
             if (l[a].Is("-")) a = NextSignificant(l, a);
             return a == item[1] && l[a].Kind == K.Number;
+        }
+
+        // A bare column (a.b) that is not an id (…ID): an '' against it stays text, as a name column is.
+        private static bool IsNamedColumnItem(List<Tok> l, int[] item)
+        {
+            for (int k = item[0]; k <= item[1]; k++)
+                if (l[k].Kind != K.Ident && l[k].Kind != K.QIdent && !l[k].Is(".") && l[k].Kind != K.Space) return false;
+            return !l[item[1]].Text.Trim('[', ']', '"').EndsWith("ID", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsEmptyStrItem(List<Tok> l, int[] item)
