@@ -204,7 +204,7 @@ namespace System.Data.OleDb
         // A UNION column where a branch gives a number: SQL Server turns the other branches' values into numbers
         // ('' into 0), PostgreSQL refuses the mix ("UNION types integer and text cannot be matched", or '' read as an
         // integer). Those values go through ms_unionnum; an '' in a column where no branch gives text
-        // becomes 0, unless a branch gives a named (non-id) column.
+        // becomes 0, unless a branch gives a name column (…NAME).
         private static List<Tok> RewriteUnionTypes(List<Tok> l)
         {
             var edits = new List<KeyValuePair<int, string>>();   // token index -> text put before it ("" = token becomes 0)
@@ -317,12 +317,12 @@ namespace System.Data.OleDb
             return a == item[1] && l[a].Kind == K.Number;
         }
 
-        // A bare column (a.b) that is not an id (…ID): an '' against it stays text, as a name column is.
+        // A bare name column (a.…NAME): an '' against it stays text.
         private static bool IsNamedColumnItem(List<Tok> l, int[] item)
         {
             for (int k = item[0]; k <= item[1]; k++)
                 if (l[k].Kind != K.Ident && l[k].Kind != K.QIdent && !l[k].Is(".") && l[k].Kind != K.Space) return false;
-            return !l[item[1]].Text.Trim('[', ']', '"').EndsWith("ID", StringComparison.OrdinalIgnoreCase);
+            return l[item[1]].Text.Trim('[', ']', '"').EndsWith("NAME", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool IsEmptyStrItem(List<Tok> l, int[] item)
