@@ -224,7 +224,7 @@ namespace Jalrevio.Tests
         public void VisitorsAreImportedFromAFileAsVisitorsOfTheTypeChosen()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            int typeId = Int("INSERT INTO V_VISIT_TYPE (VSTTYPECODE, CMPID, VSTTYPENAME) VALUES ('VTP1', 0, ?) RETURNING VSTTYPEID", "Guests " + tag);
+            int typeId = Int("INSERT INTO V_VISIT_TYPE (VSTTYPECODE, CMPID, VSTTYPENAME) VALUES ('1', 0, ?) RETURNING VSTTYPEID", "Guests " + tag);
             string file = Path.Combine(Path.GetTempPath(), "jv-visitors-" + tag + ".csv");
             File.WriteAllText(file, "Name,ID,Email\nAda " + tag + ",,ada@example.org\n");
             try
