@@ -27,15 +27,17 @@ namespace Jalrevio.Enterprise.Report
         /// result is shown under its own name.
         /// </summary>
         public ListReportDocument(string titleKey, string sql, Jalrevio.Data.QueryHelper.OleDbParamList paramList, string[] captionKeys)
+            : this(titleKey, paramList == null ? SysVariable.QueryHelper.FillDataTable(sql) : SysVariable.QueryHelper.FillDataTable(sql, paramList), captionKeys)
         {
-            if (paramList == null)
-                GetDataSource(sql);
-            else
-                GetDataSource(sql, paramList);
+        }
+
+        /// <summary>The rows of a table a DAL gives.</summary>
+        public ListReportDocument(string titleKey, System.Data.DataTable table, string[] captionKeys)
+        {
+            GetDataSource(table);
 
             if (captionKeys.Length == 0)
             {
-                System.Data.DataTable table = (System.Data.DataTable)DataSource;
                 captionKeys = new string[table.Columns.Count];
                 for (int i = 0; i < captionKeys.Length; i++)
                     captionKeys[i] = table.Columns[i].ColumnName;
@@ -86,6 +88,20 @@ namespace Jalrevio.Enterprise.Report
             LabelCollection = labels.ToArray();
             TextBoxCollection = _boxes;
             PrintNewWidth(PrintWidth);
+        }
+
+        /// <summary>
+        /// Below each row, the sub-report made for that row (from the texts bound to its columns).
+        /// </summary>
+        protected void AddRowSubReport(System.Func<ActiveReport3> makeReport)
+        {
+            SubReport sub = new SubReport();
+            sub.Name = "subRowReport";
+            sub.Location = new PointF(0f, ROW_HEIGHT);
+            sub.Size = new SizeF(PrintWidth, ROW_HEIGHT);
+            listDetail.Controls.Add(sub);
+            listDetail.Height = 2 * ROW_HEIGHT;
+            listDetail.Format += delegate { sub.Report = makeReport(); };
         }
 
         /// <summary>The text bound to column i in the row being formatted.</summary>

@@ -14,6 +14,19 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
     }
 
     /// <summary>
+    /// The doors found (door id, building, floor, door name), each with the cardholders who may pass it
+    /// (subReportDoorAceessCardHolder of the door).
+    /// </summary>
+    public class ReportDoorAccessCardHolder : ListReportDocument
+    {
+        public ReportDoorAccessCardHolder(string sql)
+            : base("Menu_DoorAccessCardHolderReport", sql, null, "Cmn_Building", "Cmn_Floor", "Cmn_DoorName")
+        {
+            AddRowSubReport(delegate { return new subReportDoorAceessCardHolder(ColumnText(0)); });
+        }
+    }
+
+    /// <summary>
     /// The visitors found (the query of ReportVisitorInfoForm: name, resident number, company,
     /// phone, fingerprint use, photo) without the photo.
     /// </summary>

@@ -13,7 +13,9 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 	{
 		/// <summary>
 		/// Sub-report of one cardholder's user fields, over the query the detail report builds for
-		/// that holder; set up like CHDetailCardReportDocument (no page or report header).
+		/// that holder; set up like CHDetailCardReportDocument (no page or report header). The
+		/// query gives the 99 places in order: their captions (lblNo1..99), values (tbxCV1..99)
+		/// and field numbers (Seq1..99).
 		/// </summary>
 		public CHDetailUserFieldReportDocument(string sql)
 		{
@@ -23,8 +25,29 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 			GetDataSource(sql);
 
+			lblUserFieldInfo.Tag = "Cmn_UserField";
+			LabelCollection = new DataDynamics.ActiveReports.Label[] { lblTitle, lblUserFieldInfo };
+
+			System.Collections.Generic.Dictionary<string, DataDynamics.ActiveReports.TextBox> boxes = new System.Collections.Generic.Dictionary<string, DataDynamics.ActiveReports.TextBox>();
+			foreach (DataDynamics.ActiveReports.ARControl control in detail.Controls)
+			{
+				if (control is DataDynamics.ActiveReports.TextBox)
+					boxes[control.Name] = (DataDynamics.ActiveReports.TextBox)control;
+			}
+			DataDynamics.ActiveReports.TextBox[] bound = new DataDynamics.ActiveReports.TextBox[PLACES * 3];
+			for (int i = 0; i < PLACES; i++)
+			{
+				bound[i] = boxes["lblNo" + (i + 1)];
+				bound[PLACES + i] = boxes["tbxCV" + (i + 1)];
+				bound[2 * PLACES + i] = boxes["Seq" + (i + 1)];
+			}
+			TextBoxCollection = bound;
+
 			HeaderVisible = false;
 		}
+
+		/// <summary>The places of the layout, one per user field.</summary>
+		public const int PLACES = 99;
 
 		/// <summary>
 		/// Captions sit nine per row, 1.1875 apart (lblNo3 at Left 2.375);

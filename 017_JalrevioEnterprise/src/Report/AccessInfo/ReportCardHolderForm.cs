@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 	/// <summary>
 	/// Condition form of the cardholder reports, which take an employee number and a name:
-	/// access information, lifts by cardholder, card prints, retired and suspended
+	/// access information, cardholder detail, lifts by cardholder, card prints, retired and suspended
 	/// cardholders. The menu the form is opened from
 	/// (MenuId) names the report.
 	/// </summary>
@@ -32,10 +32,46 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 		private readonly string _colAccessInfo = "A.PSNID, PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME";
 
 		/// <summary>
-		/// Cards of one cardholder: CardHolderReportDocument appends " AND CH.PSNID = ...".
+		/// Cards of one cardholder: CardHolderReportDocument and CardHolderDetailReportDocument append
+		/// " AND CH.PSNID = ...". {0}: the columns after the validity.
 		/// </summary>
 		private readonly string _selAccessInfoCard =
-			"\r\nSELECT CH.PSCCARDNO, CH.PSCCARDTYPE, AC.PSCCARDMODE, G.ACGNAME, CH.PSCISSUEDATE, CH.PSCRETURNDATE, AC.PSCUSE, AC.PSCAVAILABLE, AC.PSCSTARTDATE, AC.PSCENDDATE\r\nFROM C_PSN_CARDHOLDER_CARD CH\r\n       LEFT OUTER JOIN AC_PSN_CARDHOLDER_CARD AC ON CH.PSCID = AC.PSCID\r\n       LEFT OUTER JOIN SA_ACC_ACCESSGROUP G ON CH.ACCESSGROUPID = G.ACGID\r\nWHERE 1 = 1\r\n";
+			"\r\nSELECT CH.PSCCARDNO, CH.PSCCARDTYPE, AC.PSCCARDMODE, G.ACGNAME, CH.PSCISSUEDATE, CH.PSCRETURNDATE, AC.PSCUSE, AC.PSCAVAILABLE, AC.PSCSTARTDATE, AC.PSCENDDATE{0}\r\nFROM C_PSN_CARDHOLDER_CARD CH\r\n       LEFT OUTER JOIN AC_PSN_CARDHOLDER_CARD AC ON CH.PSCID = AC.PSCID\r\n       LEFT OUTER JOIN SA_ACC_ACCESSGROUP G ON CH.ACCESSGROUPID = G.ACGID\r\nWHERE 1 = 1\r\n";
+
+		/// <summary>
+		/// The detail of the cardholders: personal data, phones and the photo. {0}: the language column.
+		/// </summary>
+		private readonly string _colDetail =
+			"A.PSNID, PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME,\r\n       (SELECT MAX({0}) FROM C_LANG_FORM WHERE LANG_CODE = CASE WHEN A.PSNGENDER = 1 THEN 'Cmn_FeMale' ELSE 'Cmn_Male' END) AS PSNGENDER,\r\n       E.PSNJUMIN, E.PSNNATIONALITY, E.PSNPLATENUMBER, E.PSNDRIVERLICENSE, E.PSNVEHICLETYPE, A.PSNPHONEHOME, E.PSNPHONEOFFICE, A.PSNPHONEMOBILE, A.PSNEMAIL,\r\n       (SELECT PSPPHOTO FROM C_PSN_CARDHOLDER_PHOTO WHERE PHOTOTYPE = 'PICPSN' AND PSNID = A.PSNID) AS PSPPHOTO";
+
+		private readonly string _joinDetail = "       LEFT OUTER JOIN AC_PSN_CARDHOLDER E ON A.PSNID = E.PSNID";
+
+		/// <summary>
+		/// User fields of one cardholder in the places of CHDetailUserFieldReportDocument: the caption,
+		/// value and number of each field in use (AC_OPT_USERFIELD), in field order. The derived table is
+		/// left open: CardHolderDetailReportDocument appends the holder, " GROUP BY B.PSNID ) AS TBL".
+		/// </summary>
+		private static string UserFieldSql()
+		{
+			System.Data.DataTable fields = SysVariable.QueryHelper.FillDataTable(
+				"SELECT FIELDNO, FIELDLABEL FROM AC_OPT_USERFIELD WHERE ISUSE = 1 ORDER BY FIELDNO");
+			string[] captions = new string[CHDetailUserFieldReportDocument.PLACES];
+			string[] values = new string[captions.Length];
+			string[] numbers = new string[captions.Length];
+			string[] inner = new string[captions.Length];
+			for (int i = 0; i < captions.Length; i++)
+			{
+				captions[i] = "L" + i;
+				values[i] = "V" + i;
+				numbers[i] = "S" + i;
+				inner[i] = i < fields.Rows.Count
+					? string.Format("N'{0}' AS L{1}, MAX(CASE WHEN B.FIELDNO = {2} THEN B.FIELDVALUE END) AS V{1}, {2} AS S{1}",
+						Convert.ToString(fields.Rows[i]["FIELDLABEL"]).Replace("'", "''"), i, Convert.ToInt32(fields.Rows[i]["FIELDNO"]))
+					: string.Format("'' AS L{0}, '' AS V{0}, '' AS S{0}", i);
+			}
+			return "SELECT " + string.Join(", ", captions) + ", " + string.Join(", ", values) + ", " + string.Join(", ", numbers)
+				+ " FROM (SELECT B.PSNID, " + string.Join(", ", inner) + " FROM AC_PSN_CARDHOLDER_USERFIELD B WHERE 1 = 1";
+		}
 
 		private readonly string _colRetire = "PSNNO, PSNNAME, CMPNAME, DEPNAME, POSNAME, TTLNAME, R.RETDATESTART, R.RETDESCRIPTION";
 
@@ -98,9 +134,14 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 					brd = new Jalrevio.Enterprise.Report.CARDS.ReportCardDocument(
 						string.Format(_selCardHolder, no, name, _joinCardPrint, _colCardPrint) + "ORDER BY A.PSNID", _selCardPrintDetail);
 					break;
+				case "Menu_CardHolderDetailReport":
+					brd = new CardHolderDetailReportDocument(
+						string.Format(_selCardHolder, no, name, _joinDetail, string.Format(_colDetail, SysEnv.Application.LanguageType)) + "ORDER BY A.PSNID",
+						string.Format(_selAccessInfoCard, ", AC.PSCLOSS, AC.PSCLOSSDATE"), null, UserFieldSql());
+					break;
 				default:
 					brd = new CardHolderReportDocument(
-						string.Format(_selCardHolder, no, name, string.Empty, _colAccessInfo) + "ORDER BY A.PSNID", _selAccessInfoCard);
+						string.Format(_selCardHolder, no, name, string.Empty, _colAccessInfo) + "ORDER BY A.PSNID", string.Format(_selAccessInfoCard, string.Empty));
 					break;
 			}
 

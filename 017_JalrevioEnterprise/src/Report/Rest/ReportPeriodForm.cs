@@ -7,8 +7,8 @@ namespace Jalrevio.Enterprise.Report.Rest
 	using Jalrevio.Localization;
 
 	/// <summary>
-	/// Condition form of the reports that take only a period: operator actions, notifications and
-	/// log-in/out. The menu the form is opened from (MenuId) names the report.
+	/// Condition form of the reports that take only a period: operator actions, notifications,
+	/// log-in/out and card prints per company and department. The menu the form is opened from (MenuId) names the report.
 	/// </summary>
 	public class ReportPeriodForm : ReportViewer
 	{
@@ -26,6 +26,20 @@ namespace Jalrevio.Enterprise.Report.Rest
 		/// </summary>
 		private readonly string _selLoginOut =
 			"\r\nSELECT LOGINID, EVENTTIME, LOGINNAME, ALLCOMPFG, LOCALIP, HOSTNAME, INOUTFG, '' AS REASON\r\nFROM AC_AUTH_LOGINOUT_LOG\r\nWHERE EVENTTIME BETWEEN '{0}' AND '{1}'\r\nORDER BY LOGINID, EVENTTIME\r\n";
+
+		/// <summary>
+		/// Card prints of the period per company and department (ReportCardAllDocument, condition type
+		/// "01"), one group each. {0}: start, {1}: end (yyyy-MM-dd HH:mm:ss), {2}: the period as shown.
+		/// </summary>
+		private readonly string _selCardPrintAll =
+			"\r\nSELECT C.CMPID, C.CMPNAME, B.DEPID, DP.DEPNAME, CONCAT(C.CMPID, '_', B.DEPID) AS DATAFIELD,\r\n       SUM(A.PRTPUBLISHSEQ) AS PRINTSEQ, SUM(CASE WHEN A.RESETDATE IS NULL THEN 0 ELSE 1 END) AS RESETSEQ, '{2}' AS PRINTDATE\r\nFROM B_PSN_PRT A\r\n       INNER JOIN C_PSN_CARDHOLDER B ON A.PSNID = B.PSNID\r\n       INNER JOIN C_PSN_COMPANY C ON B.CMPID = C.CMPID\r\n       INNER JOIN C_PSN_DEPARTMENT DP ON B.DEPID = DP.DEPID\r\nWHERE A.PRTDATE BETWEEN '{0}' AND '{1}'\r\nGROUP BY C.CMPID, C.CMPNAME, B.DEPID, DP.DEPNAME\r\nORDER BY C.CMPID, B.DEPID\r\n";
+
+		/// <summary>
+		/// Card prints of the period per design: SubReportCardAllDocument's master appends the company,
+		/// the department and " GROUP BY G.DESIGNNAME".
+		/// </summary>
+		private readonly string _selCardPrintAllDesign =
+			"\r\nSELECT G.DESIGNNAME, SUM(A.PRTPUBLISHSEQ) AS PRTPUBLISHSEQ, SUM(CASE WHEN A.RESETDATE IS NULL THEN 0 ELSE 1 END) AS RESETSEQ\r\nFROM B_PSN_PRT A\r\n       INNER JOIN C_PSN_CARDHOLDER B ON A.PSNID = B.PSNID\r\n       INNER JOIN C_PSN_COMPANY C ON B.CMPID = C.CMPID\r\n       LEFT OUTER JOIN B_CARD_DESIGN_HEADER G ON A.DESIGNID = G.DESIGNID\r\nWHERE A.PRTDATE BETWEEN '{0}' AND '{1}'\r\n";
 
 		public ReportPeriodForm()
 		{
@@ -48,6 +62,13 @@ namespace Jalrevio.Enterprise.Report.Rest
 					break;
 				case "Menu_NotificationReport":
 					brd = new NotificationReportDocument(new NotificationReportDM(start, end));
+					break;
+				case "Menu_ReportCardPublishAll":
+					string from = start.ToString("yyyy-MM-dd HH:mm:ss");
+					string to = end.ToString("yyyy-MM-dd HH:mm:ss");
+					string period = start.ToString("yyyy-MM-dd") + " ~ " + end.ToString("yyyy-MM-dd");
+					brd = new Jalrevio.Enterprise.Report.CARDS.ReportCardAllDocument(string.Format(_selCardPrintAll, from, to, period),
+						string.Format(_selCardPrintAllDesign, from, to), "01", period);
 					break;
 				default:
 					brd = new LoginOutReportDocument(string.Format(_selLoginOut,

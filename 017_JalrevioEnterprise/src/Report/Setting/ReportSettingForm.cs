@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.Setting
 
 	/// <summary>
 	/// Condition form of the setting reports, which take only a name: holidays, time schedules,
-	/// DVR/cameras, lifts, break and meal times. The menu the form is opened from (MenuId) names the
+	/// DVR/cameras, lifts, break and meal times, doors with their cardholders, mustering areas. The menu the form is opened from (MenuId) names the
 	/// report.
 	/// </summary>
 	public class ReportSettingForm : ReportViewer
@@ -57,6 +57,12 @@ namespace Jalrevio.Enterprise.Report.Setting
 		private readonly string _selLiftCardHolder =
 			"\r\nSELECT A.PSNNO, B.PSCCARDNO, A.PSNNAME, C.CMPNAME, D.DEPNAME, T.TSCNAME\r\nFROM AC_PSN_CARDHOLDER_CARD AC\r\n       INNER JOIN C_PSN_CARDHOLDER_CARD B ON AC.PSCID = B.PSCID\r\n       INNER JOIN C_PSN_CARDHOLDER A ON B.PSNID = A.PSNID\r\n       LEFT OUTER JOIN C_PSN_COMPANY C ON A.CMPID = C.CMPID\r\n       LEFT OUTER JOIN C_PSN_DEPARTMENT D ON A.DEPID = D.DEPID\r\n       LEFT OUTER JOIN SA_LIFT_GROUP G ON AC.LIFTGROUPID = G.LIFTGROUPID\r\n       LEFT OUTER JOIN SA_ACC_TIMESCHEDULEHEADER T ON G.TSCID = T.TSCID\r\n";
 
+		/// <summary>
+		/// Doors with their building and floor: ReportDoorAccessCardHolder adds each door's cardholders.
+		/// </summary>
+		private readonly string _selDoor =
+			"\r\nSELECT DR.DOORID, BD.BLDNAME, F.FLRNAME, DR.DOORNAME\r\nFROM T_SYS_DEVICE_DR DR\r\n       LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BF ON DR.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\nWHERE DR.DOORNAME LIKE N'%{0}%'\r\nORDER BY DR.DOORID\r\n";
+
 		public ReportSettingForm()
 		{
 			InitializeComponent();
@@ -84,6 +90,12 @@ namespace Jalrevio.Enterprise.Report.Setting
 					break;
 				case "Menu_CardHolderAccessLiftReport":
 					brd = new Jalrevio.Enterprise.Report.Lift.ReportCardHolderAccessLiftDocument(string.Format(_selLift, name), _selLiftCardHolder);
+					break;
+				case "Menu_DoorAccessCardHolderReport":
+					brd = new Jalrevio.Enterprise.Report.AccessInfo.ReportDoorAccessCardHolder(string.Format(_selDoor, name));
+					break;
+				case "Menu_MusteringReport":
+					brd = new Jalrevio.Enterprise.Report.Mustering.MusteringReport(tbxName.Text);
 					break;
 				default:
 					brd = new HolidayReportFormDocument(string.Format(_selHoliday, name));

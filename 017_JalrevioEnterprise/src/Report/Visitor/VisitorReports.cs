@@ -19,19 +19,19 @@ namespace Jalrevio.Enterprise.Report.Visitor
     }
 
     /// <summary>
-    /// The visit cards of one visitor (sub-report of ReportVisitList); with a date, only the
-    /// cards valid on that day.
+    /// The cards of one visitor's visits (sub-report of ReportVisitList, which passes the visitor's
+    /// VSTID); with a date, only the cards valid on that day.
     /// </summary>
     public class SubReportVisitList : ListReportDocument
     {
         private const string _selVisitCard = @"
-            SELECT CARDNUM, CARDMODE, VALIDSTARTDT, VALIDENDDT, REGDT
-            FROM   V_VISIT_CARD
-            WHERE  VSID = ?";
+            SELECT C.CARDNUM, C.CARDMODE, C.VALIDSTARTDT, C.VALIDENDDT, C.REGDT
+            FROM   V_VISIT_CARD C INNER JOIN V_VISIT_HISTORY H ON C.VSID = H.VSID
+            WHERE  H.VSTID = ?";
 
         private const string _andValidOn = @"
-            AND    VALIDSTARTDT < ?
-            AND    VALIDENDDT >= ?";
+            AND    C.VALIDSTARTDT < ?
+            AND    C.VALIDENDDT >= ?";
 
         public SubReportVisitList(string visitorId, string date)
             : base("Cmn_VisitList", Sql(date), Params(visitorId, date),
@@ -42,13 +42,13 @@ namespace Jalrevio.Enterprise.Report.Visitor
         private static string Sql(string date)
         {
             DateTime day;
-            return (DateTime.TryParse(date, out day) ? _selVisitCard + _andValidOn : _selVisitCard) + " ORDER BY VALIDSTARTDT";
+            return (DateTime.TryParse(date, out day) ? _selVisitCard + _andValidOn : _selVisitCard) + " ORDER BY C.VALIDSTARTDT";
         }
 
         private static OleDbParamList Params(string visitorId, string date)
         {
             OleDbParamList param = new OleDbParamList();
-            param.Add(new OleDbParameter("p_vsid", OleDbType.Integer)).Value = Func.ConvInt(visitorId);
+            param.Add(new OleDbParameter("p_vstid", OleDbType.Integer)).Value = Func.ConvInt(visitorId);
             DateTime day;
             if (DateTime.TryParse(date, out day))
             {
