@@ -21,7 +21,7 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class ReportConditionFormTests : IClassFixture<EnterpriseFixture>
     {
-        private static void Execute(string sql, params object[] values)
+        internal static void Execute(string sql, params object[] values)
         {
             var p = new OleDbParamList();
             for (int i = 0; i < values.Length; i++)
@@ -31,14 +31,14 @@ namespace Jalrevio.Tests
             SysVariable.QueryHelper.ExecuteNonQuery(sql, p);
         }
 
-        private static int NewId(string sql)
+        internal static int NewId(string sql)
         {
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(sql));
         }
 
         // Opens the form for the menu, types the conditions into the named boxes, presses its Report tool and
         // gives back the lines of the shown document (the texts of a line separated by tabs).
-        private static string[] Run<T>(string menuId, params string[] conditions) where T : ReportViewer, new()
+        internal static string[] Run<T>(string menuId, params string[] conditions) where T : ReportViewer, new()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             return EnterpriseFixture.OnOwnThread(() =>
@@ -74,7 +74,7 @@ namespace Jalrevio.Tests
             });
         }
 
-        private static bool Shows(string[] lines, params string[] texts)
+        internal static bool Shows(string[] lines, params string[] texts)
         {
             return lines.Any(l => texts.All(t => l.Split('\t').Contains(t)));
         }

@@ -702,7 +702,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			this.tbxPhoneOffice.Name = "tbxPhoneOffice";
 			this.tbxPhoneOffice.Style = "ddo-char-set: 0; font-size: 9pt; vertical-align: middle; ";
 			this.tbxPhoneOffice.Text = "tbxPhoneOffice";
-			this.tbxPhoneOffice.Top = 0.375F;
+			this.tbxPhoneOffice.Top = 0.875F;
 			this.tbxPhoneOffice.Width = 1.5F;
 			// 
 			// tbxPhoneMobile
@@ -720,7 +720,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			this.tbxPhoneMobile.Name = "tbxPhoneMobile";
 			this.tbxPhoneMobile.Style = "ddo-char-set: 0; font-size: 9pt; vertical-align: middle; ";
 			this.tbxPhoneMobile.Text = "tbxPhoneMobile";
-			this.tbxPhoneMobile.Top = 0.875F;
+			this.tbxPhoneMobile.Top = 0.375F;
 			this.tbxPhoneMobile.Width = 1.5F;
 			// 
 			// tbxEmail

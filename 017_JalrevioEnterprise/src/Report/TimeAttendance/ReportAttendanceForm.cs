@@ -91,16 +91,19 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 		/// <summary>
 		/// The closing report of the menu: the results of the period, with the company's first six pay and
-		/// exception codes (the closing form's columns) under their names.
+		/// exception codes (the closing form's columns) under their names; a company that has set no codes
+		/// gets the first three of each as the closing fills them (CCDNO01-03: pay codes 1-3, CCDEX01-03:
+		/// exception codes 1-3).
 		/// </summary>
 		private BaseReportDocument ClosingReport()
 		{
 			DateTime start = Convert.ToDateTime(dteStartDate.Value).Date;
 			DateTime end = Convert.ToDateTime(dteEndDate.Value).Date;
+			DailyCCDAL dal = new DailyCCDAL();
 			string[] captions = new string[6];
 			string[] columns = new string[6];
 			int n = 0;
-			foreach (DataRow code in new DailyCCDAL().GetAttExpCode(SysEnv.Application.CompanyId).Rows)
+			foreach (DataRow code in dal.GetAttExpCode(SysEnv.Application.CompanyId).Rows)
 			{
 				if (n < columns.Length && Convert.ToString(code["KEY"]) != "-1")
 				{
@@ -108,10 +111,15 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 					columns[n++] = "A." + Convert.ToString(code["KEY"]);
 				}
 			}
-			for (; n < columns.Length; n++)
+			for (int i = 0; n == 0 && i < columns.Length; i++)
 			{
-				captions[n] = string.Empty;
-				columns[n] = "'' AS CODE" + n;
+				captions[i] = dal.GetConvertLangCode(i < 3 ? "PCO" : "ECO", Convert.ToString(i % 3 + 1));
+				columns[i] = (i < 3 ? "A.CCDNO0" : "A.CCDEX0") + (i % 3 + 1);
+			}
+			for (int i = n; n > 0 && i < columns.Length; i++)
+			{
+				captions[i] = string.Empty;
+				columns[i] = "'' AS CODE" + i;
 			}
 			string codes = string.Join(", ", columns);
 
