@@ -136,6 +136,9 @@ namespace Jalrevio.Tests
             Execute("INSERT INTO V_VISIT_CARD (VSID, CARDNUM, CARDMODE, VALIDSTARTDT, VALIDENDDT) VALUES (?, ?, '1', ?, ?)", vsId, name + "C", new DateTime(2026, 12, 14), new DateTime(2026, 12, 15));
             Execute("INSERT INTO T_EVT_EVENT (EVENTTIME, EVENTTYPE, EVENTSTATUS, CARDNO, DEVICEIDX, READERNO) VALUES (?, 'E', 'AGR', ?, 1, 1)", new DateTime(2026, 12, 14, 9, 5, 0), name + "C");
             Execute("INSERT INTO T_EVT_ALARM (EVENTTIME, EVENTTYPE, EVENTSTATUS, CARDNO, DEVICEIDX, READERNO) VALUES (?, 'A', 'AND', ?, 1, 1)", new DateTime(2026, 12, 14, 9, 6, 0), name + "C");
+            int fieldNo = NewId("SELECT COALESCE(MAX(FIELDNO), 0) + 1 FROM V_OPT_USERFIELD");
+            Execute("INSERT INTO V_OPT_USERFIELD (FIELDNO, ISUSE, FIELDTYPE, FIELDLABEL) VALUES (?, 1, 1, ?)", fieldNo, "Car " + name);
+            Execute("INSERT INTO V_VISIT_USERFIELD (VSTID, FIELDNO, FIELDTYPE, FIELDVALUE) VALUES (?, ?, 1, '12-AB')", vstId, fieldNo);
             try
             {
                 string[] events = Run<ReportVisitForm>("Menu_VisitorEventReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
@@ -155,9 +158,12 @@ namespace Jalrevio.Tests
                 string[] visitors = Run<ReportVisitForm>("Menu_VisitorReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
                 Assert.True(Shows(visitors, name));
                 Assert.True(Shows(visitors, "Vendor Inc"));
+                Assert.True(Shows(visitors, "12-AB"));
             }
             finally
             {
+                Execute("DELETE FROM V_VISIT_USERFIELD WHERE VSTID = ?", vstId);
+                Execute("DELETE FROM V_OPT_USERFIELD WHERE FIELDNO = ?", fieldNo);
                 Execute("DELETE FROM T_EVT_ALARM WHERE CARDNO = ?", name + "C");
                 Execute("DELETE FROM T_EVT_EVENT WHERE CARDNO = ?", name + "C");
                 Execute("DELETE FROM V_VISIT_CARD WHERE VSID = ?", vsId);

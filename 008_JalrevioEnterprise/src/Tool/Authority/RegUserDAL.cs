@@ -443,6 +443,7 @@ namespace Jalrevio.Enterprise.Tool.Authority {
                 result.CMPName = dr.GetString(6);
                 result.IsSupervisor = Convert.ToBoolean(dr[7]);
             }
+            dr.Close();
             return result;
         }
 
