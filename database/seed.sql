@@ -13,6 +13,11 @@ INSERT INTO C_AUTH_LICENSE (LASTTIME) VALUES (now());
 
 INSERT INTO AC_AUTH_LOGINMODE (LOGINMODE) VALUES (1);
 
+INSERT INTO AC_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE, FIELDVALUE) VALUES
+(1, 1, 'Field 1', 0, ''), (2, 1, 'Field 2', 0, ''), (3, 1, 'Field 3', 0, ''), (4, 1, 'Field 4', 0, ''), (5, 1, 'Field 5', 0, '');
+INSERT INTO V_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE, FIELDVALUE) VALUES
+(1, 1, 'Field 1', 0, ''), (2, 1, 'Field 2', 0, ''), (3, 1, 'Field 3', 0, ''), (4, 1, 'Field 4', 0, ''), (5, 1, 'Field 5', 0, '');
+
 INSERT INTO A_BS_GENERAL (CMPID, GENISFUNCTION, GENISAUTOCONCLUDE, GENAUTOTIME1) VALUES
 (0, FALSE, FALSE, '0000');
 
@@ -115,6 +120,7 @@ INSERT INTO C_AUTH_TASK (SYSID, TASKID, PARENTTASKID, SORTCODE) VALUES
 (1, 'Task_AccountVisitor', 'Task_Group_Visitor', '0604'),
 (1, 'Task_AccountStaff', 'Task_Group_Visitor', '0605'),
 (1, 'Task_RegVisitorsCode', 'Task_Group_Visitor', '0606'),
+(1, 'Task_VisitorDb', 'Task_Group_Visitor', '0607'),
 (1, 'Task_NewRegCardDesign', 'Task_Group_Card', '0701'),
 (1, 'Task_RegLift', 'Task_Group_Lift', '0801'),
 (1, 'Task_RegLiftOutput', 'Task_Group_Lift', '0802'),
@@ -165,10 +171,12 @@ INSERT INTO C_AUTH_TASK (SYSID, TASKID, PARENTTASKID, SORTCODE) VALUES
 (1, 'Task_SetAuthority', 'Task_Group_Tool', '1203'),
 (1, 'Task_ConvertLang', 'Task_Group_Tool', '1204'),
 (1, 'Task_BackReDb', 'Task_Group_Tool', '1205'),
+(1, 'Task_Db', 'Task_Group_Tool', '1205'),
 (1, 'Task_DeleteRetireCardId', 'Task_Group_Tool', '1206'),
 (1, 'Task_NotificationSend', 'Task_Group_Tool', '1207'),
 (1, 'Task_NotificationReceive', 'Task_Group_Tool', '1208'),
 (1, 'Task_Option', 'Task_Group_Tool', '1209'),
+(1, 'Task_Icon', 'Task_Group_Tool', '1210'),
 (1, 'Task_AboutSW', 'Task_Group_Help', '1301'),
 (1, 'Task_TechnicalHelp', 'Task_Group_Help', '1302');
 
@@ -187,7 +195,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_Group_Tool', 'Task_Group_Tool', 2, 0, NULL, 'mn_tool.png', NULL, '0'),
 (1, 'Menu_Group_Help', 'Task_Group_Help', 2, 0, NULL, 'mn_help.png', NULL, '0'),
 (1, 'Menu_SetWizard', 'Task_SetWizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetWizardForm', 'mn_setwizard.png', NULL, '1'),
-(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.SetupWizardForm', 'mn_wizard.png', NULL, '0'),
+(1, 'Menu_Wizard', 'Task_Wizard', 0, 1, 'Jalrevio.Enterprise.Setting.Wizzard.WizardForm', 'mn_wizard.png', NULL, '0'),
 (1, 'Menu_RegLoop', 'Task_RegLoop', 0, 1, 'Jalrevio.Enterprise.Setting.RegLoopForm', 'mn_regloop.png', NULL, '0'),
 (1, 'Menu_RegDevice', 'Task_RegDevice', 0, 1, 'Jalrevio.Enterprise.Setting.RegDeviceForm', 'mn_regdevice.png', NULL, '0'),
 (1, 'Menu_RegDoor', 'Task_RegDoor', 0, 1, 'Jalrevio.Enterprise.Setting.RegDoorForm', 'mn_regdoor.png', NULL, '0'),
@@ -273,6 +281,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_AccountStaff', 'Task_AccountStaff', 0, 1, 'Jalrevio.Enterprise.Visitor.Setting.SearchStaffAccountForm', 'mn_accountstaff.png', NULL, '0'),
 (1, 'Task_AccountStaff_3', 'Task_AccountStaff', 3, 1, 'Jalrevio.Enterprise.Visitor.Setting.SearchStaffAccountForm', 'mn_accountstaff.png', NULL, '0'),
 (1, 'Menu_RegVisitorsCode', 'Task_RegVisitorsCode', 0, 1, 'Jalrevio.Enterprise.Visitor.Setting.SearchVisitorsTypeForm', 'mn_regvisitorscode.png', NULL, '0'),
+(1, 'Menu_VisitorDb', 'Task_VisitorDb', 0, 1, 'Jalrevio.Enterprise.Tool.Visitor.VisitorExportImportForm', 'mn_visitordb.png', NULL, '0'),
 (1, 'Task_RegVisitorsCode_3', 'Task_RegVisitorsCode', 3, 1, 'Jalrevio.Enterprise.Visitor.Setting.SearchVisitorsTypeForm', 'mn_regvisitorscode.png', NULL, '0'),
 (1, 'Menu_NewRegCardDesign', 'Task_NewRegCardDesign', 0, 1, 'Jalrevio.Enterprise.CARDS.RegNewCardForm', 'mn_newregcarddesign.png', NULL, '1'),
 (1, 'Task_NewRegCardDesign_3', 'Task_NewRegCardDesign', 3, 1, 'Jalrevio.Enterprise.CARDS.SerchCardForm', 'mn_newregcarddesign.png', NULL, '0'),
@@ -326,10 +335,12 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_SetAuthority', 'Task_SetAuthority', 0, 1, 'Jalrevio.Enterprise.Tool.Authority.SetAuthorityForm', 'mn_setauthority.png', NULL, '0'),
 (1, 'Menu_ConvertLang', 'Task_ConvertLang', 0, 1, 'Jalrevio.Enterprise.Tool.Language.ConvertLangForm', 'mn_convertlang.png', NULL, '0'),
 (1, 'Menu_BackReDb', 'Task_BackReDb', 0, 1, 'Jalrevio.Enterprise.Tool.Database.BackUp.BackUpForm', 'mn_backredb.png', NULL, '0'),
+(1, 'Menu_Db', 'Task_Db', 0, 1, 'Jalrevio.Enterprise.Tool.Database.ExportImportForm', 'mn_db.png', NULL, '0'),
 (1, 'Menu_DeleteRetireCardId', 'Task_DeleteRetireCardId', 0, 1, 'Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm', 'mn_deleteretirecardid.png', NULL, '0'),
 (1, 'Menu_NotificationSend', 'Task_NotificationSend', 0, 1, 'Jalrevio.Enterprise.Tool.Notification.SetNotificationSendForm', 'mn_notificationsend.png', NULL, '0'),
 (1, 'Menu_NotificationReceive', 'Task_NotificationReceive', 0, 1, 'Jalrevio.Enterprise.Tool.Notification.SetNotificationReceiveForm', 'mn_notificationreceive.png', NULL, '0'),
 (1, 'Menu_Option', 'Task_Option', 0, 1, 'Jalrevio.Enterprise.Tool.Option.OptionForm', 'mn_option.png', NULL, '0'),
+(1, 'Menu_Icon', 'Task_Icon', 0, 1, 'Jalrevio.Enterprise.Tool.Icon.RegIconForm', 'mn_icon.png', NULL, '0'),
 (1, 'Menu_AboutSW', 'Task_AboutSW', 0, 1, 'Jalrevio.Enterprise.Application.ApplicationInfoForm', 'mn_aboutsw.png', NULL, '1'),
 (1, 'Menu_TechnicalHelp', 'Task_TechnicalHelp', 0, 1, 'Jalrevio.Enterprise.Help.TechnicalSupportForm', 'mn_technicalhelp.png', NULL, '0'),
 (1, 'Menu_RegDoorReceive', 'Task_RegDoor', 4, 11, 'Jalrevio.Enterprise.Setting.RegDoorReceiveForm', NULL, NULL, '0'),
@@ -372,6 +383,7 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_RegDevice', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_Send', '1'),
+(1, 'admin', 'Menu_RegDevice', 'Tool_Receive', '1'),
 (1, 'admin', 'Menu_RegDevice', 'Tool_View', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_New', '1'),
 (1, 'admin', 'Menu_RegDoor', 'Tool_Save', '1'),
@@ -677,6 +689,7 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_RegVisitorsCode', 'Tool_New', '1'),
 (1, 'admin', 'Menu_RegVisitorsCode', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_RegVisitorsCode', 'Tool_View', '1'),
+(1, 'admin', 'Menu_VisitorDb', 'Tool_View', '1'),
 (1, 'admin', 'Task_NewRegCardDesign_3', 'Tool_New', '1'),
 (1, 'admin', 'Task_NewRegCardDesign_3', 'Tool_Save', '1'),
 (1, 'admin', 'Task_NewRegCardDesign_3', 'Tool_Delete', '1'),
@@ -799,6 +812,7 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_ConvertLang', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_ConvertLang', 'Tool_View', '1'),
 (1, 'admin', 'Menu_BackReDb', 'Tool_View', '1'),
+(1, 'admin', 'Menu_Db', 'Tool_View', '1'),
 (1, 'admin', 'Menu_DeleteRetireCardId', 'Tool_View', '1'),
 (1, 'admin', 'Menu_NotificationSend', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_NotificationSend', 'Tool_View', '1'),
@@ -807,6 +821,10 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_NotificationReceive', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_NotificationReceive', 'Tool_View', '1'),
 (1, 'admin', 'Menu_Option', 'Tool_View', '1'),
+(1, 'admin', 'Menu_Icon', 'Tool_New', '1'),
+(1, 'admin', 'Menu_Icon', 'Tool_Save', '1'),
+(1, 'admin', 'Menu_Icon', 'Tool_Delete', '1'),
+(1, 'admin', 'Menu_Icon', 'Tool_View', '1'),
 (1, 'admin', 'Menu_AboutSW', 'Tool_View', '1'),
 (1, 'admin', 'Menu_TechnicalHelp', 'Tool_View', '1'),
 (1, 'admin', 'Menu_RegDoorReceive', 'Tool_View', '1'),
@@ -852,6 +870,7 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_RegDevice', 'Tool_Save'),
 (1, 'Menu_RegDevice', 'Tool_Delete'),
 (1, 'Menu_RegDevice', 'Tool_Send'),
+(1, 'Menu_RegDevice', 'Tool_Receive'),
 (1, 'Menu_RegDevice', 'Tool_View'),
 (1, 'Menu_RegDoor', 'Tool_New'),
 (1, 'Menu_RegDoor', 'Tool_Save'),
@@ -1157,6 +1176,7 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_RegVisitorsCode', 'Tool_New'),
 (1, 'Menu_RegVisitorsCode', 'Tool_Delete'),
 (1, 'Menu_RegVisitorsCode', 'Tool_View'),
+(1, 'Menu_VisitorDb', 'Tool_View'),
 (1, 'Task_NewRegCardDesign_3', 'Tool_New'),
 (1, 'Task_NewRegCardDesign_3', 'Tool_Save'),
 (1, 'Task_NewRegCardDesign_3', 'Tool_Delete'),
@@ -1279,6 +1299,7 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_ConvertLang', 'Tool_Save'),
 (1, 'Menu_ConvertLang', 'Tool_View'),
 (1, 'Menu_BackReDb', 'Tool_View'),
+(1, 'Menu_Db', 'Tool_View'),
 (1, 'Menu_DeleteRetireCardId', 'Tool_View'),
 (1, 'Menu_NotificationSend', 'Tool_Save'),
 (1, 'Menu_NotificationSend', 'Tool_View'),
@@ -1287,6 +1308,10 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_NotificationReceive', 'Tool_Delete'),
 (1, 'Menu_NotificationReceive', 'Tool_View'),
 (1, 'Menu_Option', 'Tool_View'),
+(1, 'Menu_Icon', 'Tool_New'),
+(1, 'Menu_Icon', 'Tool_Save'),
+(1, 'Menu_Icon', 'Tool_Delete'),
+(1, 'Menu_Icon', 'Tool_View'),
 (1, 'Menu_AboutSW', 'Tool_View'),
 (1, 'Menu_TechnicalHelp', 'Tool_View'),
 (1, 'Menu_RegDoorReceive', 'Tool_View'),
@@ -1517,6 +1542,8 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Task_AccountStaff_3', 1, 'Staff Account Search', 'Staff Account Search'),
 (1, 'Menu_RegVisitorsCode', 1, 'Visitor Type', 'Visitor Type'),
 (1, 'Task_RegVisitorsCode', 1, 'Visitor Type', 'Visitor Type'),
+(1, 'Menu_VisitorDb', 1, 'Visitor Import', 'Visitor Import'),
+(1, 'Task_VisitorDb', 1, 'Visitor Import', 'Visitor Import'),
 (1, 'Task_RegVisitorsCode_3', 1, 'Visitor Type Search', 'Visitor Type Search'),
 (1, 'Menu_NewRegCardDesign', 1, 'Card Design', 'Card Design'),
 (1, 'Task_NewRegCardDesign', 1, 'Card Design', 'Card Design'),
@@ -1608,6 +1635,8 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Task_ConvertLang', 1, 'Language', 'Language'),
 (1, 'Menu_BackReDb', 1, 'Database Backup/Restore', 'Database Backup/Restore'),
 (1, 'Task_BackReDb', 1, 'Database Backup/Restore', 'Database Backup/Restore'),
+(1, 'Menu_Db', 1, 'Cardholder Import', 'Cardholder Import'),
+(1, 'Task_Db', 1, 'Cardholder Import', 'Cardholder Import'),
 (1, 'Menu_DeleteRetireCardId', 1, 'Delete Retired Card IDs', 'Delete Retired Card IDs'),
 (1, 'Task_DeleteRetireCardId', 1, 'Delete Retired Card IDs', 'Delete Retired Card IDs'),
 (1, 'Menu_NotificationSend', 1, 'Notification Sender', 'Notification Sender'),
@@ -1616,6 +1645,8 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Task_NotificationReceive', 1, 'Notification Receiver', 'Notification Receiver'),
 (1, 'Menu_Option', 1, 'Options', 'Options'),
 (1, 'Task_Option', 1, 'Options', 'Options'),
+(1, 'Menu_Icon', 1, 'Icon Registration', 'Icon Registration'),
+(1, 'Task_Icon', 1, 'Icon Registration', 'Icon Registration'),
 (1, 'Menu_AboutSW', 1, 'About', 'About'),
 (1, 'Task_AboutSW', 1, 'About', 'About'),
 (1, 'Menu_TechnicalHelp', 1, 'Technical Support', 'Technical Support'),
@@ -2132,6 +2163,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_IconGroupName', 0, 'Icon group name', 'Icon group name'),
 (1, 'Cmn_IconImage', 0, 'Icon image', 'Icon image'),
 (1, 'Cmn_IconName', 0, 'Icon name', 'Icon name'),
+(1, 'Cmn_Import', 0, 'Import', 'Import'),
 (1, 'Cmn_IdentifyLevel', 0, 'Identify level', 'Identify level'),
 (1, 'Cmn_InActivation', 0, 'Inactivation', 'Inactivation'),
 (1, 'Cmn_InActive', 0, 'Inactive', 'Inactive'),
@@ -2898,6 +2930,9 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Tool_Next', 0, 'Next', 'Next'),
 (1, 'Tool_OutStatus_Activate', 0, 'Activate', 'Activate'),
 (1, 'Tool_OutStatus_Inactivate', 0, 'Inactivate', 'Inactivate'),
+(1, 'Active_Time1', 0, 'Open 1 hour', 'Open 1 hour'),
+(1, 'Active_Time2', 0, 'Open 2 hours', 'Open 2 hours'),
+(1, 'Active_Time3', 0, 'Open 4 hours', 'Open 4 hours'),
 (1, 'Tool_Prev', 0, 'Previous', 'Previous'),
 (1, 'Tool_Print', 0, 'Print', 'Print'),
 (1, 'cmn_SearchOption', 0, 'Search option', 'Search option');
@@ -3698,6 +3733,9 @@ INSERT INTO C_LANG_TOOLTIP (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Tool_Next', 0, 'Next', 'Next'),
 (1, 'Tool_OutStatus_Activate', 0, 'Activate', 'Activate'),
 (1, 'Tool_OutStatus_Inactivate', 0, 'Inactivate', 'Inactivate'),
+(1, 'Active_Time1', 0, 'Open (activate) the selected points for one hour.', 'Open (activate) the selected points for one hour.'),
+(1, 'Active_Time2', 0, 'Open (activate) the selected points for two hours.', 'Open (activate) the selected points for two hours.'),
+(1, 'Active_Time3', 0, 'Open (activate) the selected points for four hours.', 'Open (activate) the selected points for four hours.'),
 (1, 'Tool_Prev', 0, 'Previous', 'Previous'),
 (1, 'Tool_Receive', 0, 'Receive', 'Receive'),
 (1, 'Tool_Refresh', 0, 'Refresh', 'Refresh'),
@@ -4085,6 +4123,10 @@ INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG, CODELO
 ('RET', '2', 'RET2', 2, 'Retired', 'Retired', 0, NULL),
 ('STA', '1', 'START', 1, 'Start', 'Start', 0, NULL),
 ('STA', '2', 'END', 2, 'End', 'End', 0, NULL),
+('UDF', '1', 'UDF1', 1, 'Text', 'Text', 0, NULL),
+('UDF', '2', 'UDF2', 2, 'Check box', 'Check box', 0, NULL),
+('UDF', '3', 'UDF3', 3, 'Multi-line text', 'Multi-line text', 0, NULL),
+('UDF', '4', 'UDF4', 4, 'Date', 'Date', 0, NULL),
 ('USE', '0', 'USE0', 1, 'Not used', 'Not used', 0, NULL),
 ('USE', '1', 'USE1', 2, 'Used', 'Used', 0, NULL),
 ('DIS', '0', 'DIS0', 1, 'Enabled', 'Enabled', 0, NULL),
@@ -4463,6 +4505,54 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('OutputOperationTime', '8', 8, '8', '8'),
 ('OutputOperationTime', '9', 9, '9', '9'),
 ('OutputOperationTime', '10', 10, '10', '10');
+
+-- Input types of the input and reader-point forms (FillInputType); the door lists take inputs of type 1 (door
+-- contact) and 2 (exit button), the fire group those of type 4; type 0 is refused as none chosen.
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('INPUTTYPE', '1', 1, 'Door contact', 'Door contact'),
+('INPUTTYPE', '2', 2, 'Exit button', 'Exit button'),
+('INPUTTYPE', '3', 3, 'General', 'General'),
+('INPUTTYPE', '4', 4, 'Fire', 'Fire');
+
+-- The inputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door type): the
+-- ITDC family (C34 with two doors, C51 with four) has 15 local inputs, door contact and exit button per door, and
+-- 4 reader points (16-19); each links to its 15 outputs with output time 0 (RegInDAL.getInputPoint_ITDC).
+INSERT INTO STD_SYS_DEVICE_IN_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Input ' || lpad(N::text, 2, '0'), 'LOCAL',
+       CASE WHEN N <= T.DOORS * 2 THEN 2 - N % 2 ELSE 3 END, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2', 2), ('C51', '4', 4)) AS T (DEVICETYPE, DOORTYPE, DOORS), generate_series(1, 15) AS N;
+INSERT INTO STD_SYS_DEVICE_IN_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(1, 15) AS I, generate_series(1, 15) AS O;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Reader point ' || (N - 15), 'LOCAL', 3, '0', 1, '0', 0, 0, 0, 0, 0, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS N;
+INSERT INTO STD_SYS_DEVICE_READERPOINT_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
+SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
+FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_series(16, 19) AS I, generate_series(1, 15) AS O;
+
+-- The building floor an input, reader point or door is placed on (required by their forms; no form in the tree
+-- registers buildings and floors).
+INSERT INTO SA_SYS_BUILDING (BLDNAME, BLDDESCRIPTION) VALUES ('Main building', 'Main building');
+INSERT INTO SA_SYS_FLOOR (FLRID, FLRNAME, FLRSEQ) VALUES (1, '1F', 1);
+INSERT INTO SA_SYS_BUILDING_FLOOR (BLDID, FLRID) SELECT BLDID, 1 FROM SA_SYS_BUILDING WHERE BLDNAME = 'Main building';
+
+-- The settings Send Data offers for a controller (DeviceCommDAL.GetAllConfigList: protocol CONF of the model, its
+-- option list, the names by code); the codes are those SendInfoForm sends by (1 door type, 3 anti-passback, 4 door
+-- open alarm time, 6 duress mode, 28 door operation mode, 29 input/output table, 32 time schedules, 35 date/time).
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES
+('CONFLIST', 35, 1, 'DATE/TIME SETTING', 'DATE/TIME SETTING'),
+('CONFLIST', 1, 2, 'DOOR TYPE SETTING', 'DOOR TYPE SETTING'),
+('CONFLIST', 3, 3, 'ANTI_PASS BACK SETTING', 'ANTI_PASS BACK SETTING'),
+('CONFLIST', 4, 4, 'DOOR OPEN ALARM TIME SETTING', 'DOOR OPEN ALARM TIME SETTING'),
+('CONFLIST', 6, 5, 'DURESS MODE SETTING', 'DURESS MODE SETTING'),
+('CONFLIST', 28, 6, 'MODE CHANGE SETTING', 'MODE CHANGE SETTING'),
+('CONFLIST', 32, 7, 'TIME SCHEDULE SETTING', 'TIME SCHEDULE SETTING'),
+('CONFLIST', 29, 8, 'INPUT/OUTPUT TABLE SETTING', 'INPUT/OUTPUT TABLE SETTING');
+INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C34', 'CONF', 'Configuration'), ('C51', 'CONF', 'Configuration');
+INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('CONFLIST', 'CONF', 'C34', 1, 1), ('CONFLIST', 'CONF', 'C51', 1, 1);
+INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
+SELECT L.POLISTCD::text, D.DEVICECODE, 'CONFLIST' FROM P_PTC_PROTOCOLOPTION_LIST L, (VALUES ('C34'), ('C51')) AS D (DEVICECODE) WHERE L.POCODE = 'CONFLIST';
 
 -- The relay output times a lift output chooses (RegLiftOutputDAL: POCODE OUTPUTOPERATIONTIME), sent as two digits.
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, KOR_LANG, ENG_LANG) VALUES
