@@ -158,6 +158,7 @@ namespace Jalrevio.Tests
                 string[] visitors = Run<ReportVisitForm>("Menu_VisitorReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
                 Assert.True(Shows(visitors, name));
                 Assert.True(Shows(visitors, "Vendor Inc"));
+                Assert.True(Shows(visitors, "Car " + name));
                 Assert.True(Shows(visitors, "12-AB"));
             }
             finally

@@ -91,6 +91,24 @@ namespace Jalrevio.Enterprise.Report
         }
 
         /// <summary>
+        /// For a sub-report, whose page header is not drawn: the column captions stand once above the rows.
+        /// </summary>
+        protected void CaptionsAboveRows()
+        {
+            GroupHeader captions = new GroupHeader();
+            captions.Name = "captionHeader";
+            captions.Height = ROW_HEIGHT;
+            foreach (Label caption in LabelCollection)
+            {
+                if (caption == lblTitle) continue;
+                pageHeader.Controls.Remove(caption);
+                caption.Location = new PointF(caption.Location.X, 0f);
+                captions.Controls.Add(caption);
+            }
+            Sections.Add(captions);
+        }
+
+        /// <summary>
         /// Below each row, the sub-report made for that row (from the texts bound to its columns).
         /// </summary>
         protected void AddRowSubReport(System.Func<ActiveReport3> makeReport)

@@ -15,6 +15,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
         public SubReportVisitorsUserFieldDocument(string sql)
             : base("Cmn_UserField", sql)
         {
+            CaptionsAboveRows();
         }
     }
 
@@ -37,6 +38,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
             : base("Cmn_VisitList", Sql(date), Params(visitorId, date),
                    new[] { "Cmn_CardNo", "Cmn_CardMode", "Cmn_ValidStartDate", "Cmn_ValidEndDate", "Cmn_RegisterDate" })
         {
+            CaptionsAboveRows();
         }
 
         private static string Sql(string date)
