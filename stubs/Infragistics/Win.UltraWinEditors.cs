@@ -98,6 +98,18 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>A text that is no item's display text but an item's value (a code set as text) picks that item.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                for (int i = 0; !string.IsNullOrEmpty(value) && FindStringExact(value) < 0 && i < items.Count; i++)
+                    if (Convert.ToString(items[i].DataValue) == value) { Value = items[i].DataValue; return; }
+                base.Text = value;
+            }
+        }
+
         /// <summary>An index past the items (none loaded yet) leaves the selection as it is.</summary>
         public override int SelectedIndex
         {
