@@ -69,6 +69,18 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbAccessGroupList.ValueMember = "ACGID";
 		}
 
+		/// <summary>The pay rules and work schedules of the company (Pay rule work schedule tab).</summary>
+		private void FillCmbPayRuleWorkSchedule(int cmpid)
+		{
+			CardHolderDAL dal = new CardHolderDAL();
+			cmbPayRule.DataSource = dal.GetPayRuleList(cmpid);
+			cmbPayRule.DisplayMember = "PARNAME";
+			cmbPayRule.ValueMember = "PARID";
+			cmbWorkSchedule.DataSource = dal.GetWorkScheduleList(cmpid);
+			cmbWorkSchedule.DisplayMember = "WRSNAME";
+			cmbWorkSchedule.ValueMember = "WRSID";
+		}
+
 		private void cmbCompanyGrd_ValueChanged(object sender, EventArgs e)
 		{
 			int cmpid = Func.ConvInt(cmbCompanyGrd.Value);
@@ -76,6 +88,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				return;
 			_psnCmpid = cmpid;
 			FillCmbAccessGroupList(cmpid);
+			FillCmbPayRuleWorkSchedule(cmpid);
 		}
 
 		/// <summary>The doors of the chosen access group in the door list.</summary>
