@@ -85,7 +85,7 @@ namespace Jalrevio.Enterprise.Setting
             
         }
 
-        private void FillLoop(string sSiteID)
+        protected void FillLoop(string sSiteID)
         {
             DataTable dtLoop = new GridComboDAL().getLoop(sSiteID);
 
@@ -94,7 +94,7 @@ namespace Jalrevio.Enterprise.Setting
 
         }
 
-        private void FillDevice(string sSiteID, string sLoopID)
+        protected void FillDevice(string sSiteID, string sLoopID)
         {
 
             // The device list depends on both site and loop.
@@ -105,7 +105,7 @@ namespace Jalrevio.Enterprise.Setting
         }
 
 
-        private void Application_CompanyChanged(object sender, EventArgs e)
+        protected void Application_CompanyChanged(object sender, EventArgs e)
         {
             // The door ID is saved before the combo is rebuilt, because rebuilding its data for
             // the new company can change or clear the current value.
@@ -159,7 +159,7 @@ namespace Jalrevio.Enterprise.Setting
             ReaderUseCond_DisplaySet();
         }
 
-        private void FillDoorInfo(int DoorID)
+        protected void FillDoorInfo(int DoorID)
         {
             // With a door selected in the combo, the site, loop and device come from its selected
             // row. Otherwise every ID falls back to 0 and the combos are set to 0, so the fields
@@ -300,7 +300,7 @@ namespace Jalrevio.Enterprise.Setting
         /// any other type resets the seconds to 3 and disables the field, so a stale value never
         /// stays visible.
         /// </summary>
-        private void cmbDoorOperationType1_ValueChanged(object sender, EventArgs e)
+        protected void cmbDoorOperationType1_ValueChanged(object sender, EventArgs e)
         {
             if (cmbDoorOperationType1.Value == null)
             {
@@ -323,7 +323,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbDoorOperationType2_ValueChanged(object sender, EventArgs e)
+        protected void cmbDoorOperationType2_ValueChanged(object sender, EventArgs e)
         {
             if (cmbDoorOperationType2.Value == null)
             {
@@ -346,7 +346,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbDoorOperationType3_ValueChanged(object sender, EventArgs e)
+        protected void cmbDoorOperationType3_ValueChanged(object sender, EventArgs e)
         {
             if (cmbDoorOperationType3.Value == null)
             {
@@ -369,7 +369,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbDoorOperationType4_ValueChanged(object sender, EventArgs e)
+        protected void cmbDoorOperationType4_ValueChanged(object sender, EventArgs e)
         {
             if (cmbDoorOperationType4.Value == null)
             {
@@ -397,7 +397,7 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         //운영모드
-        private void uCmb_OperationModeTSUsage_In_1_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_In_1_ValueChanged(object sender, EventArgs e)
         {
             // A null or 0 usage clears the schedule, disables it and drops the required-field
             // colour. Any other usage enables the schedule and marks it as required.
@@ -436,7 +436,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_In_2_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_In_2_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_In_2.Value == null || uCmb_OperationModeTSUsage_In_2.Value.ToString().Equals("0"))
             {
@@ -451,7 +451,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_In_3_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_In_3_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_In_3.Value == null || uCmb_OperationModeTSUsage_In_3.Value.ToString().Equals("0"))
             {
@@ -466,7 +466,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_In_4_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_In_4_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_In_4.Value == null || uCmb_OperationModeTSUsage_In_4.Value.ToString().Equals("0"))
             {
@@ -481,7 +481,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_Out_1_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_Out_1_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_Out_1.Value == null || uCmb_OperationModeTSUsage_Out_1.Value.ToString().Equals("0"))
             {
@@ -516,7 +516,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_Out_2_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_Out_2_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_Out_2.Value == null || uCmb_OperationModeTSUsage_Out_2.Value.ToString().Equals("0"))
             {
@@ -531,7 +531,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_Out_3_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_Out_3_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_Out_3.Value == null || uCmb_OperationModeTSUsage_Out_3.Value.ToString().Equals("0"))
             {
@@ -546,7 +546,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_OperationModeTSUsage_Out_4_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_OperationModeTSUsage_Out_4_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_OperationModeTSUsage_Out_4.Value == null || uCmb_OperationModeTSUsage_Out_4.Value.ToString().Equals("0"))
             {
@@ -565,7 +565,7 @@ namespace Jalrevio.Enterprise.Setting
         /// The time schedule is cleared and disabled when usage is null or 0, so no schedule index
         /// is kept for a door that does not use one; otherwise it is shown as a required field.
         /// </summary>
-        private void cmbTimeSchduleUse1_ValueChanged(object sender, EventArgs e)
+        protected void cmbTimeSchduleUse1_ValueChanged(object sender, EventArgs e)
         {
             if (cmbTimeSchduleUse1.Value == null || cmbTimeSchduleUse1.Value.ToString().Equals("0"))
             {
@@ -580,7 +580,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbTimeSchduleUse2_ValueChanged(object sender, EventArgs e)
+        protected void cmbTimeSchduleUse2_ValueChanged(object sender, EventArgs e)
         {
             if (cmbTimeSchduleUse2.Value == null || cmbTimeSchduleUse2.Value.ToString().Equals("0"))
             {
@@ -595,7 +595,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbTimeSchduleUse3_ValueChanged(object sender, EventArgs e)
+        protected void cmbTimeSchduleUse3_ValueChanged(object sender, EventArgs e)
         {
             if (cmbTimeSchduleUse3.Value == null || cmbTimeSchduleUse3.Value.ToString().Equals("0"))
             {
@@ -610,7 +610,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbTimeSchduleUse4_ValueChanged(object sender, EventArgs e)
+        protected void cmbTimeSchduleUse4_ValueChanged(object sender, EventArgs e)
         {
             if (cmbTimeSchduleUse4.Value == null || cmbTimeSchduleUse4.Value.ToString().Equals("0"))
             {

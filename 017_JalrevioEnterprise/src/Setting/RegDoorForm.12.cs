@@ -216,7 +216,7 @@ namespace Jalrevio.Enterprise.Setting
         /// own preview set. The field always holds the value of the combo changed last, whichever
         /// set that was.
         /// </summary>
-        private void cmbIcon1_ValueChanged(object sender, EventArgs e)
+        protected void cmbIcon1_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinGrid.UltraCombo cmb = (Infragistics.Win.UltraWinGrid.UltraCombo)sender;
             // ConvInt turns an empty or non-numeric combo value into an id with no matching row,
@@ -224,19 +224,19 @@ namespace Jalrevio.Enterprise.Setting
             m_iconGroupID = Func.ConvInt(cmb.Value);
             SetImage1(m_iconGroupID);
         }
-        private void cmbIcon2_ValueChanged(object sender, EventArgs e)
+        protected void cmbIcon2_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinGrid.UltraCombo cmb = (Infragistics.Win.UltraWinGrid.UltraCombo)sender;
             m_iconGroupID = Func.ConvInt(cmb.Value);
             SetImage2(m_iconGroupID);
         }
-        private void cmbIcon3_ValueChanged(object sender, EventArgs e)
+        protected void cmbIcon3_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinGrid.UltraCombo cmb = (Infragistics.Win.UltraWinGrid.UltraCombo)sender;
             m_iconGroupID = Func.ConvInt(cmb.Value);
             SetImage3(m_iconGroupID);
         }
-        private void cmbIcon4_ValueChanged(object sender, EventArgs e)
+        protected void cmbIcon4_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinGrid.UltraCombo cmb = (Infragistics.Win.UltraWinGrid.UltraCombo)sender;
             m_iconGroupID = Func.ConvInt(cmb.Value);

@@ -23,18 +23,18 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Site and loop IDs start as the string "0" until a site or loop is selected.
         /// </summary>
-        private string m_siteID = Convert.ToInt32(0).ToString();
-        private string m_loopID = Convert.ToInt32(0).ToString();
+        protected string m_siteID = Convert.ToInt32(0).ToString();
+        protected string m_loopID = Convert.ToInt32(0).ToString();
          /// <summary>
          /// Starts true, so the first device combo change is treated as a real change.
          /// </summary>
-         private Boolean DataViewComboChanged = true;
+         protected Boolean DataViewComboChanged = true;
 
         // [상수 정의부]
         #region Constant Definition
         // 사용여부
-        private string _Disable = "Disable";
-        private string _Enable = "Enable";
+        protected string _Disable = "Disable";
+        protected string _Enable = "Enable";
         #endregion
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <param name="e">The Argument of Action.</param>
         /// <returns>The result of Action.</returns>
         [Action.ActionDescription("Cmn_Toolbar_Send", "Tool_Send", Action.Menu.DoorSend)]
-        private Action.ActionResult DoorForm_SendToDevice(Action.ActionArgs e)
+        protected Action.ActionResult DoorForm_SendToDevice(Action.ActionArgs e)
         {
             Action.ActionResult actionResult = null;
             DataTable dtReader, dtOut;

@@ -136,7 +136,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 기타장비사용 MessageList
         /// </summary>
-        private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+        protected List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
         {
             if (!result)
             {

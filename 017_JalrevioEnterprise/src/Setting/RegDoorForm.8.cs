@@ -25,7 +25,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// </summary>
 		/// <param name="dao"></param>
 		/// <returns></returns>
-		private bool ValidateDataAction(DoorDM doorData)
+		protected bool ValidateDataAction(DoorDM doorData)
 		{
 			// The licence state is queried here, before its message is read on line 40, so the
 			// message reflects this call.

@@ -39,6 +39,12 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDoorForm
     {
+        /// <summary>The start of RegDoorReceiveForm, which has the same controls and steps for one controller:
+        /// it builds its own controls and actions.</summary>
+        protected RegDoorForm(DeviceDM dm)
+        {
+        }
+
         /// <summary>Fills a reader operation-mode combo with the modes of the device model (P_PTC lists of
         /// protocol type ptcType, "RM" for reader modes).</summary>
         private void SetReaderModeByType(UltraComboEditor combo, string deviceType, string ptcType)
@@ -48,7 +54,7 @@ namespace Jalrevio.Enterprise.Setting
 
         /// <summary>Gives the eight reader operation-mode combos the modes of the controller model
         /// (Create empties them until a controller is chosen).</summary>
-        private void SetComboList(ComboType comboType)
+        internal void SetComboList(ComboType comboType)
         {
             UltraComboEditor[] modes = { uCmb_OperationMode_In_1, uCmb_OperationMode_In_2, uCmb_OperationMode_In_3, uCmb_OperationMode_In_4,
                                          uCmb_OperationMode_Out_1, uCmb_OperationMode_Out_2, uCmb_OperationMode_Out_3, uCmb_OperationMode_Out_4 };
@@ -73,17 +79,17 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_ReaderType_In_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationModeTSUsage_In_1); }
-        private void uCmb_ReaderType_In_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationModeTSUsage_In_2); }
-        private void uCmb_ReaderType_In_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_3, uCmb_BioReader_In_3, uCmb_OperationModeTSUsage_In_3); }
-        private void uCmb_ReaderType_In_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_4, uCmb_BioReader_In_4, uCmb_OperationModeTSUsage_In_4); }
-        private void uCmb_ReaderType_Out_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationModeTSUsage_Out_1); }
-        private void uCmb_ReaderType_Out_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationModeTSUsage_Out_2); }
-        private void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
-        private void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
+        protected void uCmb_ReaderType_In_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationModeTSUsage_In_1); }
+        protected void uCmb_ReaderType_In_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationModeTSUsage_In_2); }
+        protected void uCmb_ReaderType_In_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_3, uCmb_BioReader_In_3, uCmb_OperationModeTSUsage_In_3); }
+        protected void uCmb_ReaderType_In_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_4, uCmb_BioReader_In_4, uCmb_OperationModeTSUsage_In_4); }
+        protected void uCmb_ReaderType_Out_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationModeTSUsage_Out_1); }
+        protected void uCmb_ReaderType_Out_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationModeTSUsage_Out_2); }
+        protected void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
+        protected void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
 
         /// <summary>The entrance reader of door 1 is always shown while it is in use (number 1).</summary>
-        private void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
         {
             bool used = uCmb_ReaderUse_In_1.SelectedIndex > 0;
             if (used && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
@@ -96,7 +102,7 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         /// <summary>The DataNew action: an empty screen for a new entry, the lists kept.</summary>
-        private void Form_DataInitialize(ActionArgs e)
+        protected void Form_DataInitialize(ActionArgs e)
         {
             InitializeControl();
         }
@@ -146,68 +152,6 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDoorReceiveForm
     {
-        /// <summary>Fills a reader operation-mode combo with the modes of the device model (P_PTC lists of
-        /// protocol type ptcType, "RM" for reader modes).</summary>
-        private void SetReaderModeByType(UltraComboEditor combo, string deviceType, string ptcType)
-        {
-            ListControl.SetControlData(combo, new DeviceProtocol().GetProtocolTypeList(deviceType, ptcType), false);
-        }
-
-        /// <summary>Gives the eight reader operation-mode combos the modes of the controller model
-        /// (Create empties them until a controller is chosen).</summary>
-        private void SetComboList(ComboType comboType)
-        {
-            UltraComboEditor[] modes = { uCmb_OperationMode_In_1, uCmb_OperationMode_In_2, uCmb_OperationMode_In_3, uCmb_OperationMode_In_4,
-                                         uCmb_OperationMode_Out_1, uCmb_OperationMode_Out_2, uCmb_OperationMode_Out_3, uCmb_OperationMode_Out_4 };
-            string deviceType = DoorModelCode.Of(comboType);
-            foreach (UltraComboEditor combo in modes)
-            {
-                if (deviceType == null) combo.Items.Clear();
-                else SetReaderModeByType(combo, deviceType, SysConstant.ReaderMode.ReaderMode_TYPE);
-            }
-        }
-
-        /// <summary>A bio reader type unlocks the bio reader choice of that reader; any other type clears it.</summary>
-        private void ReaderTypeChanged(UltraComboEditor readerType, UltraComboEditor bioReader, UltraComboEditor operationModeTSUsage)
-        {
-            bool bio = Func.ConvStr(readerType.Value) == "BIO";
-            bioReader.Enabled = bio;
-            if (!bio) bioReader.Value = null;
-            if (bio && operationModeTSUsage.Items.Count > 0)
-            {
-                operationModeTSUsage.SelectedIndex = 0;
-                operationModeTSUsage.Enabled = false;
-            }
-        }
-
-        private void uCmb_ReaderType_In_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationModeTSUsage_In_1); }
-        private void uCmb_ReaderType_In_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationModeTSUsage_In_2); }
-        private void uCmb_ReaderType_In_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_3, uCmb_BioReader_In_3, uCmb_OperationModeTSUsage_In_3); }
-        private void uCmb_ReaderType_In_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_In_4, uCmb_BioReader_In_4, uCmb_OperationModeTSUsage_In_4); }
-        private void uCmb_ReaderType_Out_1_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationModeTSUsage_Out_1); }
-        private void uCmb_ReaderType_Out_2_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationModeTSUsage_Out_2); }
-        private void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
-        private void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
-
-        /// <summary>The entrance reader of door 1 is always shown while it is in use (number 1).</summary>
-        private void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
-        {
-            bool used = uCmb_ReaderUse_In_1.SelectedIndex > 0;
-            if (used && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
-            utxt_ReaderName_In_1.Visible = used;
-            uCmb_ReaderType_In_1.Visible = used;
-            uCmb_BioReader_In_1.Visible = used;
-            uCmb_OperationMode_In_1.Visible = used;
-            uCmb_OperationModeTSUsage_In_1.Visible = used;
-            uCmb_OperationModeTS_In_1.Visible = used;
-        }
-
-        /// <summary>The DataNew action: an empty screen for a new entry, the lists kept.</summary>
-        private void Form_DataInitialize(ActionArgs e)
-        {
-            InitializeControl();
-        }
-
         /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded.</summary>
         private void FillDeviceDoorReader(int deviceIDX)
         {
@@ -216,7 +160,11 @@ namespace Jalrevio.Enterprise.Setting
                 FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
         }
 
-        /// <summary>Set while a save runs its send, so that the send asks no second confirmation.</summary>
-        private bool m_flagSaveSend;
+        /// <summary>The Receive action of the receive form reads the doors of its controller from the device again.</summary>
+        private ActionResult DoorForm_Receive(ActionArgs e)
+        {
+            FillDeviceDoorReader_Receive(m_deviceType, Func.ConvInt(m_siteID), Func.ConvInt(m_loopID), m_deviceID, m_deviceIDX);
+            return null;
+        }
     }
 }

@@ -37,23 +37,23 @@ namespace Jalrevio.Enterprise.Setting
         #endregion
 
         #region [VARIABLE DECLARE]
-        private System.ComponentModel.IContainer components;
+        protected System.ComponentModel.IContainer components;
 
         /// <summary>
         /// These search controls hold the site, loop and device selection. The door pages below
         /// depend on that selection.
         /// </summary>
-        private Infragistics.Win.Misc.UltraGroupBox gbxSearch;
-        private Infragistics.Win.Misc.UltraButton btnSearch;
-        private Infragistics.Win.Misc.UltraLabel lblSearchName;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSearchName;
-        private Infragistics.Win.UltraWinGrid.UltraGrid dgridSearch;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDeviceName;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoopName;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbSiteName;
-        private Infragistics.Win.Misc.UltraLabel lblDeviceName;
-        private Infragistics.Win.Misc.UltraLabel lblLoopName;
-        private Infragistics.Win.Misc.UltraLabel lblSiteName;
+        protected Infragistics.Win.Misc.UltraGroupBox gbxSearch;
+        protected Infragistics.Win.Misc.UltraButton btnSearch;
+        protected Infragistics.Win.Misc.UltraLabel lblSearchName;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSearchName;
+        protected Infragistics.Win.UltraWinGrid.UltraGrid dgridSearch;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbDeviceName;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbLoopName;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbSiteName;
+        protected Infragistics.Win.Misc.UltraLabel lblDeviceName;
+        protected Infragistics.Win.Misc.UltraLabel lblLoopName;
+        protected Infragistics.Win.Misc.UltraLabel lblSiteName;
 
         /// <summary>
         /// Each of the four door pages repeats the same set of controls, with the suffix 1 to 4
@@ -61,341 +61,341 @@ namespace Jalrevio.Enterprise.Setting
         /// control on the other three, or code that handles all doors alike will find a missing
         /// field.
         /// </summary>
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon1;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_In_1;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_In_1;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor1;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName1;
-        private Infragistics.Win.Misc.UltraLabel lblDoorName1;
-        private Infragistics.Win.Misc.UltraLabel ulbl_Area_1;
-        private Infragistics.Win.Misc.UltraLabel lblPlan1;
-        private Infragistics.Win.Misc.UltraLabel lblIcon1;
-        private Infragistics.Win.Misc.UltraLabel lblDescription1;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription1;
-        private Titler ttlSelectLoopDevice;
-        private Titler ttlSelectSite;
-        private Titler ttlMapIconSet1;
-        private Titler ttlInReaderSet1;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_1;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon1;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_In_1;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor1;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName1;
+        protected Infragistics.Win.Misc.UltraLabel lblDoorName1;
+        protected Infragistics.Win.Misc.UltraLabel ulbl_Area_1;
+        protected Infragistics.Win.Misc.UltraLabel lblPlan1;
+        protected Infragistics.Win.Misc.UltraLabel lblIcon1;
+        protected Infragistics.Win.Misc.UltraLabel lblDescription1;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription1;
+        protected Titler ttlSelectLoopDevice;
+        protected Titler ttlSelectSite;
+        protected Titler ttlMapIconSet1;
+        protected Titler ttlInReaderSet1;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_1;
 
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse1;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse1;
         
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         /// <summary>
         /// Each tab page of this control holds one door's layout table. tableLayoutPanel1 and
         /// tableLayoutPanel4 are declared with the first tab pages, and tableLayoutPanel2, 3 and 5
         /// go with doors 2 to 4.
         /// </summary>
-        private UltraTabControl uTab;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage3;
-        private UltraTabPageControl ultraTabPageControl1;
-        private UltraTabPageControl ultraTabPageControl2;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+        protected UltraTabControl uTab;
+        protected UltraTabSharedControlsPage ultraTabSharedControlsPage3;
+        protected UltraTabPageControl ultraTabPageControl1;
+        protected UltraTabPageControl ultraTabPageControl2;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
 
-        private Titler ttlDoorNameSet1;
+        protected Titler ttlDoorNameSet1;
 
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_Out_1;
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private Infragistics.Win.Misc.UltraLabel lblDeviceSection;
-        private Infragistics.Win.Misc.UltraLabel lblDeviceType;
-        private UltraTabPageControl ultraTabPageControl3;
-        private UltraTabPageControl ultraTabPageControl4;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_Out_1;
+        protected System.Windows.Forms.SplitContainer splitContainer1;
+        protected Infragistics.Win.Misc.UltraLabel lblDeviceSection;
+        protected Infragistics.Win.Misc.UltraLabel lblDeviceType;
+        protected UltraTabPageControl ultraTabPageControl3;
+        protected UltraTabPageControl ultraTabPageControl4;
 
-        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse1;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule1;
+        protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse1;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule1;
 
-        private Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule1;
+        protected Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule1;
 
         /// <summary>
         /// This combo selects how the door operates. Its values correspond to the OPERATION_TYPE
         /// constants above.
         /// </summary>
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType1;
         /// <summary>
         /// This combo holds the auto-lock time in seconds for door 1. Doors 2 to 4 each have a
         /// matching cmbSeconds control.
         /// </summary>
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds1;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_In_1;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_In_1;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_In_1;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_1;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_1;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_Out_1;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_Out_1;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_1;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_1;
-        private Titler ttAutoLock1;
-        private Titler ttlOutReaderSet1;
-        private Titler ttTimeSchedule1;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor ucmb_DeviceSection;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor ucmb_DeviceType;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds1;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_1;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_Out_1;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_Out_1;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_1;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_1;
+        protected Titler ttAutoLock1;
+        protected Titler ttlOutReaderSet1;
+        protected Titler ttTimeSchedule1;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor ucmb_DeviceSection;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor ucmb_DeviceType;
         /// <summary>
         /// These numeric editors carry reader and door IDs for door 1. The matching unumReaderID
         /// and unumDoorID fields for doors 2 to 4 play the same role on their own pages.
         /// </summary>
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_1;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_1;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDeviceIDX;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_1;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_2;
-        private Titler ttlDoorNameSet2;
-        private Infragistics.Win.Misc.UltraLabel lblDoorName2;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName2;
-        private Infragistics.Win.Misc.UltraLabel ulbl_Area_2;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse2;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule2;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_1;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_1;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDeviceIDX;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_1;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_2;
+        protected Titler ttlDoorNameSet2;
+        protected Infragistics.Win.Misc.UltraLabel lblDoorName2;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName2;
+        protected Infragistics.Win.Misc.UltraLabel ulbl_Area_2;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse2;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule2;
 
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_2;
 
         /// <summary>
         /// This panel holds door 2's four state icon previews. panel2 and panel3 hold the previews
         /// for doors 3 and 4, and pnlDoor holds door 1's.
         /// </summary>
-        private System.Windows.Forms.Panel panel1;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockOpen2;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockClose2;
-        private Infragistics.Win.Misc.UltraLabel lblLockOpen2;
-        private Infragistics.Win.Misc.UltraLabel lblLockClose2;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose2;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose2;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen2;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_2;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_2;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_2;
-        private Titler ttAutoLock2;
-        private Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule2;
-        private Titler ttTimeSchedule2;
-        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule2;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_2;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_In_2;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_In_2;
-        private Titler ttlInReaderSet2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_2;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_2;
-        private Titler ttlOutReaderSet2;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription2;
-        private Infragistics.Win.Misc.UltraLabel lblDescription2;
-        private Infragistics.Win.Misc.UltraLabel lblIcon2;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon2;
-        private Infragistics.Win.Misc.UltraLabel lblPlan2;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse2;
-        private Titler ttlMapIconSet2;
-        private TableLayoutPanel tableLayoutPanel3;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_3;
-        private Titler ttlDoorNameSet3;
-        private Infragistics.Win.Misc.UltraLabel lblDoorName3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName3;
-        private Infragistics.Win.Misc.UltraLabel ulbl_Area_3;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse3;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_3;
-        private Panel panel2;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockOpen3;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockClose3;
-        private Infragistics.Win.Misc.UltraLabel lblLockOpen3;
-        private Infragistics.Win.Misc.UltraLabel lblLockClose3;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose3;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose3;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen3;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_3;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_3;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_3;
-        private Titler ttAutoLock3;
-        private Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule3;
-        private Titler ttTimeSchedule3;
-        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule3;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_3;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_In_3;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_In_3;
-        private Titler ttlInReaderSet3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_3;
-        private Titler ttlOutReaderSet3;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription3;
-        private Infragistics.Win.Misc.UltraLabel lblDescription3;
-        private Infragistics.Win.Misc.UltraLabel lblIcon3;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon3;
-        private Infragistics.Win.Misc.UltraLabel lblPlan3;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse3;
-        private Titler ttlMapIconSet3;
-        private TableLayoutPanel tableLayoutPanel5;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_4;
-        private Titler ttlDoorNameSet4;
-        private Infragistics.Win.Misc.UltraLabel lblDoorName4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName4;
-        private Infragistics.Win.Misc.UltraLabel ulbl_Area_4;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse4;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_4;
-        private Panel panel3;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockOpen4;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockClose4;
-        private Infragistics.Win.Misc.UltraLabel lblLockOpen4;
-        private Infragistics.Win.Misc.UltraLabel lblLockClose4;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose4;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose4;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen4;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_4;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_4;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_4;
-        private Titler ttAutoLock4;
-        private Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule4;
-        private Titler ttTimeSchedule4;
-        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule4;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_4;
-        private Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblOptMode_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblBioReader_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblReaderType_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblReaderName_In_4;
-        private Infragistics.Win.Misc.UltraLabel lblUseEnable_In_4;
-        private Titler ttlInReaderSet4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_4;
-        private Titler ttlOutReaderSet4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription4;
-        private Infragistics.Win.Misc.UltraLabel lblDescription4;
-        private Infragistics.Win.Misc.UltraLabel lblIcon4;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon4;
-        private Infragistics.Win.Misc.UltraLabel lblPlan4;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse4;
-        private Titler ttlMapIconSet4;
+        protected System.Windows.Forms.Panel panel1;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockOpen2;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockClose2;
+        protected Infragistics.Win.Misc.UltraLabel lblLockOpen2;
+        protected Infragistics.Win.Misc.UltraLabel lblLockClose2;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose2;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose2;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen2;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_2;
+        protected Titler ttAutoLock2;
+        protected Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule2;
+        protected Titler ttTimeSchedule2;
+        protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule2;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_2;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_In_2;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_In_2;
+        protected Titler ttlInReaderSet2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_2;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_2;
+        protected Titler ttlOutReaderSet2;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription2;
+        protected Infragistics.Win.Misc.UltraLabel lblDescription2;
+        protected Infragistics.Win.Misc.UltraLabel lblIcon2;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon2;
+        protected Infragistics.Win.Misc.UltraLabel lblPlan2;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse2;
+        protected Titler ttlMapIconSet2;
+        protected TableLayoutPanel tableLayoutPanel3;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_3;
+        protected Titler ttlDoorNameSet3;
+        protected Infragistics.Win.Misc.UltraLabel lblDoorName3;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName3;
+        protected Infragistics.Win.Misc.UltraLabel ulbl_Area_3;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse3;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule3;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_3;
+        protected Panel panel2;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockOpen3;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockClose3;
+        protected Infragistics.Win.Misc.UltraLabel lblLockOpen3;
+        protected Infragistics.Win.Misc.UltraLabel lblLockClose3;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose3;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose3;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen3;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_3;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_3;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_3;
+        protected Titler ttAutoLock3;
+        protected Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule3;
+        protected Titler ttTimeSchedule3;
+        protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule3;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_3;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_In_3;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_In_3;
+        protected Titler ttlInReaderSet3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_3;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_3;
+        protected Titler ttlOutReaderSet3;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription3;
+        protected Infragistics.Win.Misc.UltraLabel lblDescription3;
+        protected Infragistics.Win.Misc.UltraLabel lblIcon3;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon3;
+        protected Infragistics.Win.Misc.UltraLabel lblPlan3;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse3;
+        protected Titler ttlMapIconSet3;
+        protected TableLayoutPanel tableLayoutPanel5;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_Out_4;
+        protected Titler ttlDoorNameSet4;
+        protected Infragistics.Win.Misc.UltraLabel lblDoorName4;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDoorName4;
+        protected Infragistics.Win.Misc.UltraLabel ulbl_Area_4;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBuildingFloor4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeSchduleUse4;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule4;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_In_4;
+        protected Panel panel3;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockOpen4;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockClose4;
+        protected Infragistics.Win.Misc.UltraLabel lblLockOpen4;
+        protected Infragistics.Win.Misc.UltraLabel lblLockClose4;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose4;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose4;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen4;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_In_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_In_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_In_4;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumReaderID_In_4;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorID_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOperationType4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSeconds4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_In_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_In_4;
+        protected Titler ttAutoLock4;
+        protected Infragistics.Win.Misc.UltraLabel lblAutoLockTimeSchedule4;
+        protected Titler ttTimeSchedule4;
+        protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule4;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_Out_4;
+        protected Infragistics.Win.Misc.UltraLabel lbl_OptModeTS_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblOptodeTSUsage_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblOptMode_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblBioReader_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderType_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblReaderName_In_4;
+        protected Infragistics.Win.Misc.UltraLabel lblUseEnable_In_4;
+        protected Titler ttlInReaderSet4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationModeTSUsage_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_OperationMode_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_BioReader_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderType_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor utxt_ReaderName_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmb_ReaderUse_Out_4;
+        protected Titler ttlOutReaderSet4;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxDescription4;
+        protected Infragistics.Win.Misc.UltraLabel lblDescription4;
+        protected Infragistics.Win.Misc.UltraLabel lblIcon4;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbIcon4;
+        protected Infragistics.Win.Misc.UltraLabel lblPlan4;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse4;
+        protected Titler ttlMapIconSet4;
         /// <summary>
         /// The operation mode time schedule pickers for all four doors are declared together here
         /// rather than with their own door. They still follow the same suffix rule, with In and Out
         /// for the entry and exit reader of each door.
         /// </summary>
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_1;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_1;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_2;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_2;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_3;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_3;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_4;
-        private Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_4;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorType;
-        private Panel pnlDoor;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_1;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_1;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_2;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_2;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_3;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_3;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_In_4;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo uCmb_OperationModeTS_Out_4;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor unumDoorType;
+        protected Panel pnlDoor;
         /// <summary>
         /// These are the lock and unlock, open and close icon previews for door 1. They are
         /// declared apart from the door 1 group but match the pic and lbl sets for doors 2 to 4.
         /// </summary>
-        private Infragistics.Win.Misc.UltraLabel lblUnlockOpen1;
-        private Infragistics.Win.Misc.UltraLabel lblUnlockClose1;
-        private Infragistics.Win.Misc.UltraLabel lblLockOpen1;
-        private Infragistics.Win.Misc.UltraLabel lblLockClose1;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose1;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose1;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen1;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen1;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockOpen1;
+        protected Infragistics.Win.Misc.UltraLabel lblUnlockClose1;
+        protected Infragistics.Win.Misc.UltraLabel lblLockOpen1;
+        protected Infragistics.Win.Misc.UltraLabel lblLockClose1;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockClose1;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockClose1;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picLockOpen1;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picUnlockOpen1;
         #endregion
 
         #region [DECLARE USER VARIABLES]
         /// <summary>
         /// This flag starts as false, so the form begins in the state where this flag is not set.
         /// </summary>
-        bool m_flagSaveSend;
+        protected bool m_flagSaveSend;
 
         /// <summary>
         /// These IDs start at 0 until the form assigns them. A check that relies on them must not
         /// treat 0 as a real selection unless 0 is a valid ID.
         /// </summary>
-        int m_deviceID;
-        int m_doorID;
-        int m_outputID;
-        int m_iconGroupID;
+        protected int m_deviceID;
+        protected int m_doorID;
+        protected int m_outputID;
+        protected int m_iconGroupID;
 
         /// <summary>
         /// This counter is static, so every open instance of this form shares it and it lasts as
         /// long as the process. Nothing in the form resets it per instance, so code that reads it
         /// must reset it before each run it counts.
         /// </summary>
-        static int iErrCnt;
+        protected static int iErrCnt;
         /// <summary>
         /// This is the success counterpart to iErrCnt. It is also static and shared across
         /// instances, so the same reset rule applies to it.
         /// </summary>
-        static int iScsCnt;
+        protected static int iScsCnt;
 
         /// <summary>
         /// This flag starts as false, as every bool field does. It stays false until code in the

@@ -15,7 +15,7 @@ using Jalrevio.Device.Server;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         /// <summary>
         /// 장치정보세팅

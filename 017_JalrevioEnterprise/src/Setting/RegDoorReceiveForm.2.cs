@@ -12,28 +12,23 @@ using ComboType = Jalrevio.Enterprise.Setting.RegDoorForm.ComboType;
 namespace Jalrevio.Enterprise.Setting
 {
     #region 구조체
-    public partial class RegDoorReceiveForm : BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         /// <summary>
         /// The site, loop, type and name fields start as the string "0" until the constructor
         /// overwrites them from the DeviceDM.
         /// </summary>
-        private string m_siteID = Convert.ToString(0);
-        private string m_loopID = Convert.ToString(0);
         private string m_deviceType = Convert.ToString(0);
         private string m_deviceName = Convert.ToString(0);
-        bool DataViewComboChanged = true;//콤보박스 체인지 이벤트 발생 flag
 
         // showdevicegrid 파일의 소스명 문자열 중 일부
-        private string _Disable = "Disable";
-        private string _Enable = "Enable";
         #region [ 생성자 ]
         /// <summary>
         /// Builds the screen for one controller. The device fields are copied from dm before
         /// InitializeComponent, because InitializeForFirst, called at the end, reads them to load
         /// that device's doors.
         /// </summary>
-        public RegDoorReceiveForm(DeviceDM dm)
+        public RegDoorReceiveForm(DeviceDM dm) : base(dm)
         {
             // 사이트, 루프, 장치 명칭 ID 받아옴.
             m_siteID = Func.ConvStr(dm.SiteId);

@@ -8,7 +8,7 @@ using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         #region BaseForm Member
 

@@ -13,7 +13,7 @@ using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         #region 컨트롤 객체를 InitializeComponent와 분리/아이콘콤보/
 

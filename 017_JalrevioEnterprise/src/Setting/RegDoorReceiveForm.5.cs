@@ -15,7 +15,7 @@ using Jalrevio.Enterprise.Functions;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         // Combo리스트를 생성
         private void SetDoorGridComboList(UltraGrid grid)

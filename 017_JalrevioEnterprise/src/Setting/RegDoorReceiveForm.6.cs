@@ -12,7 +12,7 @@ using Jalrevio.Enterprise.Functions.Control;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         #region Localize
 

@@ -37,7 +37,7 @@ using ListControl = Jalrevio.Functions.Form.Data.ListControl;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         #region 리더 활성화 ValueChanged
         /// <summary>

@@ -15,7 +15,7 @@ using ComboType = Jalrevio.Enterprise.Setting.RegDoorForm.ComboType;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
        
  

@@ -8,7 +8,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : BaseChildAuthActionForm
+    public partial class RegDoorReceiveForm : RegDoorForm
     {
         /// <summary>
         /// Locks every door, reader, schedule, floor, icon and description field for doors 1 to 4,
