@@ -7,7 +7,7 @@ namespace Jalrevio.Enterprise.Setting
         /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
         /// no code subscribes (named control_Event).
         /// </summary>
-        private void InitializeComponent()
+        protected void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.pnlDesignerFlow = new System.Windows.Forms.FlowLayoutPanel();
