@@ -365,7 +365,7 @@ namespace Jalrevio.Enterprise.Setting
             FillInputImageList();
         }
 
-        private void InitializeControl()
+        protected void InitializeControl()
         {
             // Clearing m_inputNo leaves no input selected. cmbItem is enabled again and both
             // connection panels stay disabled until an item type is chosen.

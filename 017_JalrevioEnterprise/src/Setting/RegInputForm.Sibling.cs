@@ -438,7 +438,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력유아이콘을 표시할 콤보를 초기화 한다.
         /// </summary>
-        private void InitializeIconCombo()
+        protected void InitializeIconCombo()
         {
             // The icon can only be picked from the list. Free text would not map to an ICNGROUPID.
             cmbAcitiveIcon.DropDownStyle = UltraComboStyle.DropDownList;
@@ -557,7 +557,7 @@ namespace Jalrevio.Enterprise.Setting
         /// 입력유형별 아이콘 리스트 가져오는 메소드
         /// </summary>
         /// <param name="InputType">입력유형</param>
-        private void FillComboIcon(string InputType)
+        protected void FillComboIcon(string InputType)
         {
             try
             {

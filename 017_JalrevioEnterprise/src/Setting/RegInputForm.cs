@@ -45,17 +45,17 @@ namespace Jalrevio.Enterprise.Setting
         private Infragistics.Win.UltraWinTabControl.UltraTabControl tabInput;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeScheduleUse;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeScheduleUse;
         private Jalrevio.Forms.StarControls.Titler ttlInputTypeSignalSet;
         private Jalrevio.Forms.StarControls.Titler ttlInputNameSet;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbIsUse;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbIsUse;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse;
 
         private System.Windows.Forms.Panel panel3;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picInActiveImage;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picInActiveImage;
         private Infragistics.Win.Misc.UltraLabel lblInActive;
         private Infragistics.Win.Misc.UltraLabel lblActive;
-        private Infragistics.Win.UltraWinEditors.UltraPictureBox picActiveImage;
+        protected Infragistics.Win.UltraWinEditors.UltraPictureBox picActiveImage;
         private Jalrevio.Forms.StarControls.Titler ttlTimeScheduleSet;
 
         private Infragistics.Win.Misc.UltraLabel lblIcon;
@@ -63,9 +63,9 @@ namespace Jalrevio.Enterprise.Setting
         /// The field name is spelled as it is here. Renaming it means changing the designer file as
         /// well.
         /// </summary>
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbAcitiveIcon;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbAcitiveIcon;
         private Jalrevio.Forms.StarControls.Titler ttlMapIconSet;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbBldFld;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBldFld;
         private Jalrevio.Forms.StarControls.Titler ttlBuildingFloorSet;
 
         private Jalrevio.Forms.StarControls.Titler ttlIsUseSet;
@@ -73,29 +73,29 @@ namespace Jalrevio.Enterprise.Setting
         /// pnlNetwork holds the IP and port editors, and pnlSerial holds the serial port editor.
         /// Each connection style has its own panel.
         /// </summary>
-        private System.Windows.Forms.Panel pnlNetwork;
+        protected System.Windows.Forms.Panel pnlNetwork;
         private Infragistics.Win.Misc.UltraLabel ultraLabel6;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxIP;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxIP;
         private Infragistics.Win.Misc.UltraLabel ultraLabel5;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxPort;
-        private System.Windows.Forms.Panel pnlSerial;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxPort;
+        protected System.Windows.Forms.Panel pnlSerial;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSerialPort;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSerialPort;
         
         private Infragistics.Win.Misc.UltraLabel lblMap;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSignalType;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSignalType;
         private Infragistics.Win.Misc.UltraLabel lblSignalType;
 
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule;
 
         private Infragistics.Win.Misc.UltraLabel lblBLF;
         private Infragistics.Win.Misc.UltraLabel lblTimeSchedule;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxInpDescription;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbItem;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxInpDescription;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbItem;
         private Infragistics.Win.Misc.UltraLabel lblDescription;
         private Infragistics.Win.Misc.UltraLabel lblInputItem;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbType;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txbInpName;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbType;
+        protected Infragistics.Win.UltraWinEditors.UltraTextEditor txbInpName;
         private Infragistics.Win.Misc.UltraLabel lblInputType;
         private Infragistics.Win.Misc.UltraLabel lblUse;
         private Infragistics.Win.Misc.UltraLabel lblInputName;
@@ -128,21 +128,21 @@ namespace Jalrevio.Enterprise.Setting
         /// grouped under the 01–07, 08–11 and 12–15 titlers. Adding or removing an output means
         /// changing the combo, the label and the group together.
         /// </summary>
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput01;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput02;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput03;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput04;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput05;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput06;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput07;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput08;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput09;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput10;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput11;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput12;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput13;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput14;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput15;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput01;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput02;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput03;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput04;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput05;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput06;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput07;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput08;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput09;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput10;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput11;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput12;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput13;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput14;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput15;
         private Jalrevio.Forms.StarControls.Titler ttlOutput_12_15;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtDeviceType;
 
@@ -163,7 +163,7 @@ namespace Jalrevio.Enterprise.Setting
         /// This is also zero until assigned, so it can't tell "nothing chosen" apart from a real
         /// zero value.
         /// </summary>
-        private int m_inputNo;
+        protected int m_inputNo;
 
         // 타입 있는 이미지 그룹
         private int m_IcnGroupID;

@@ -17,7 +17,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputReceiveForm : BaseChildAuthActionForm
+    public partial class RegInputReceiveForm : RegInputForm
     {
         #region "Designer Setting..."
 

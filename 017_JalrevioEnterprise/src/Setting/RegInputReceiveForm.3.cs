@@ -21,7 +21,7 @@ using UsClient;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputReceiveForm : BaseChildAuthActionForm
+	public partial class RegInputReceiveForm : RegInputForm
 	{
 		#region  2. Function GetDeviceInData / SetImage
 		private void SetImage( int iIcnGroupID )

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputReceiveForm : BaseChildAuthActionForm
+	public partial class RegInputReceiveForm : RegInputForm
 	{
 		/// <summary>
 		/// Checks fields in a fixed order and stops at the first failure, showing one message and

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegInputReceiveForm : RegInputForm
     {
         private System.ComponentModel.IContainer components;      
 
@@ -35,7 +35,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraTabControl tabInput;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private UltraTabPageControl ultraTabPageControl1;
-        private UltraComboEditor cmbTimeScheduleUse;
 
         #region Init
         /// <summary>
@@ -79,49 +78,24 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private int m_deviceIDX = 0;        
 
-        private UltraComboEditor cmbIsUse;
-        private UltraComboEditor cmbPlanUse;
 
         private Panel panel3;        
-        private UltraPictureBox picInActiveImage;
         private UltraLabel lblInActive;
         private UltraLabel lblActive;        
-        private UltraPictureBox picActiveImage;
         private Titler ttlTimeScheduleSet;
         private UltraLabel lblIcon;
-        private UltraCombo cmbAcitiveIcon;
         private Titler ttlMapIconSet;        
-        private UltraCombo cmbBldFld;
         private Titler ttlBuildingFloorSet;
-        /// <summary>
-        /// Number of the input being edited; zero until an input is picked from grdIn.
-        /// </summary>
-        private int m_inputNo = 0;         
         private Titler ttlIsUseSet;
-        /// <summary>
-        /// Only one of pnlNetwork (IP and port) and pnlSerial (serial port) is meant to apply to a
-        /// given device connection.
-        /// </summary>
-        private Panel pnlNetwork;
         private UltraLabel ultraLabel6;
-        private UltraTextEditor tbxIP;
         private UltraLabel ultraLabel5;
-        private UltraTextEditor tbxPort;
-        private Panel pnlSerial;
         private UltraLabel ultraLabel4;        
-        private UltraTextEditor tbxSerialPort;        
         private UltraLabel lblMap;   
-        private UltraComboEditor cmbSignalType;
         private UltraLabel lblSignalType;
-        private UltraCombo cmbTimeSchedule;
         private UltraLabel lblBLF;
         private UltraLabel lblTimeSchedule;
-        private UltraTextEditor tbxInpDescription;
-        private UltraComboEditor cmbItem;
         private UltraLabel lblDescription;
         private UltraLabel lblInputItem;
-        private UltraComboEditor cmbType;
-        private UltraTextEditor txbInpName;
         private UltraLabel lblInputType;
         private UltraLabel lblUse;
         private UltraLabel lblInputName;
@@ -162,21 +136,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraLabel lblOutputTime_14;
         private UltraLabel lblOutputTime_15;
 
-        private UltraComboEditor uCmbOutput01;
-        private UltraComboEditor uCmbOutput02;
-        private UltraComboEditor uCmbOutput03;
-        private UltraComboEditor uCmbOutput04;
-        private UltraComboEditor uCmbOutput05;
-        private UltraComboEditor uCmbOutput06;
-        private UltraComboEditor uCmbOutput07;
-        private UltraComboEditor uCmbOutput08;
-        private UltraComboEditor uCmbOutput09;
-        private UltraComboEditor uCmbOutput10;
-        private UltraComboEditor uCmbOutput11;
-        private UltraComboEditor uCmbOutput12;
-        private UltraComboEditor uCmbOutput13;
-        private UltraComboEditor uCmbOutput14;
-        private UltraComboEditor uCmbOutput15;
         private Titler ttlOutput_12_15;
         private System.Windows.Forms.ImageList InputImageList;
         private System.Windows.Forms.ImageList OutputImageList;

@@ -86,6 +86,12 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegInputForm
     {
+        /// <summary>The start of RegInputReceiveForm, which has the same controls and steps for one controller
+        /// (deviceIdx): it builds its own controls and actions.</summary>
+        protected RegInputForm(int deviceIdx)
+        {
+        }
+
         private static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
@@ -95,7 +101,7 @@ namespace Jalrevio.Enterprise.Setting
     partial class RegInputReceiveForm
     {
         /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
-        public RegInputReceiveForm(DeviceDM dm)
+        public RegInputReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
             m_siteID = dm.SiteId;
             m_loopID = dm.LoopId;
