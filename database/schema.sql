@@ -1544,7 +1544,7 @@ CREATE TABLE SA_VIDEO_DVR_CAMERA (
   ISPTZ boolean,
   USEICON boolean,
   CAMERAOBJECTID citext,
-  AVAILABLEPTZ citext
+  AVAILABLEPTZ boolean
 );
 CREATE TABLE SMSCLI_TBL (
   CALLBACK citext,
@@ -2088,7 +2088,7 @@ CREATE TABLE V_VISIT_CARD (
   CARDMODE citext,
   CARDNUM citext,
   CARDPASSWORD citext,
-  VALIDCHECK citext,
+  VALIDCHECK integer,
   ACCESSGROUPID integer,
   REGDT timestamp,
   BIOUSE citext,

@@ -19,7 +19,7 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class LiftOutputTests : IClassFixture<EnterpriseFixture>
     {
-        private static object Scalar(string sql, params object[] values)
+        internal static object Scalar(string sql, params object[] values)
         {
             var p = new OleDbParamList();
             foreach (object value in values)
@@ -27,18 +27,22 @@ namespace Jalrevio.Tests
             return SysVariable.QueryHelper.ExecuteScalar(sql, p);
         }
 
-        private static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
+        internal static int Int(string sql, params object[] values) { return Convert.ToInt32(Scalar(sql, values)); }
 
         private static string FloorOf(int deviceIdx, int relay)
         {
             return Convert.ToString(Scalar("SELECT F.FLRNAME FROM SA_LIFT_OUTPUT O JOIN SA_SYS_BUILDING_FLOOR BF ON BF.BLFID = O.BLFID JOIN SA_SYS_FLOOR F ON F.FLRID = BF.FLRID WHERE O.DEVICEIDX = ? AND O.OUTPUTNO = ?", deviceIdx, relay));
         }
 
-        private static void Choose(RegLiftOutputForm form, int relay, object blfId)
+        // The floor is picked in the relay's drop-down list, as a click on the list does; the form gives it output time 3.
+        private static void Choose(RegLiftOutputForm form, int relay, int blfId)
         {
             DataGridView relays = form.Controls.Find("ultraGrid1", true).Single().Controls.OfType<DataGridView>().Last();
-            relays.Rows[relay - 1].Cells["BLFID"].Value = blfId;
-            relays.Rows[relay - 1].Cells["OUTPUTTIMENO"].Value = 3;
+            relays.CurrentCell = relays.Rows[relay - 1].Cells["BLFID"];
+            relays.BeginEdit(false);
+            var list = (ComboBox)relays.EditingControl;
+            list.SelectedIndex = list.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => Equals(i.DataValue, blfId));
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
             VisitorRegistrationTests.Press(form, "Tool_Save");
         }
 

@@ -20,7 +20,8 @@ namespace Jalrevio.Tests
 
         // The program creates the shared device control on its UI thread, whose message loop delivers the
         // control's events; a thread pumping its messages stands for it while these tests run. Its loop ends
-        // with them: under Mono a running loop takes X events that other tests' windows wait for.
+        // with them (and is waited for): under Mono a running loop takes X events that other tests' windows wait
+        // for, and Application.ExitThread's quit message goes to the thread that first opened the display.
         public sealed class DeviceThread : IDisposable
         {
             private readonly Thread _ui;
@@ -32,8 +33,9 @@ namespace Jalrevio.Tests
                 _ui = new Thread(() =>
                 {
                     DVRConnection.InitXnsDevice();
+                    new Control().CreateControl();
                     ready.Set();
-                    while (!_stop) { Application.DoEvents(); Thread.Sleep(5); }
+                    while (!_stop) { Application.DoEvents(); Thread.Sleep(10); }
                 }) { IsBackground = true };
                 _ui.SetApartmentState(ApartmentState.STA);
                 _ui.Start();

@@ -42,6 +42,8 @@ namespace Jalrevio.Enterprise.Application
         private readonly System.Windows.Forms.Timer _serverLiveTimer = new System.Windows.Forms.Timer();
 
         private DateTime _lastInputTime = DateTime.Now;
+        private DateTime _retireLastRun = DateTime.MinValue;
+        private string _deleteIdRunOn;
         private Process _milestoneProcess;
 
         public MainFrame()
@@ -591,6 +593,7 @@ namespace Jalrevio.Enterprise.Application
         /// </summary>
         private void lockTimer_Tick(object sender, EventArgs e)
         {
+            RunScheduledJobs();
             if (!SysVariable.LockUse || Launcher.IsHook || (DateTime.Now - _lastInputTime).TotalMinutes < SysVariable.LockTime)
             {
                 return;
@@ -607,6 +610,30 @@ namespace Jalrevio.Enterprise.Application
                 }
             }
             _lastInputTime = DateTime.Now;
+        }
+
+        /// <summary>
+        /// The daily jobs of the Options retire page (config retire and delid), once a day each in
+        /// their time: the due retirements are made (RetireScheduleManager), then the
+        /// retired cardholders' card IDs are deleted from the controllers and marked in the database
+        /// (DeleteRetireCardIdForm in its automatic mode).
+        /// </summary>
+        private void RunScheduledJobs()
+        {
+            DateTime now = DateTime.Now;
+            string today = now.ToString("yyyy-MM-dd");
+            string minute = now.ToString("HH:mm");
+            if (RetireScheduleManager.RunDue(now, _retireLastRun)) _retireLastRun = now;
+            if (SysEnv.Application.DeleteIDUse && _deleteIdRunOn != today && minute == SysEnv.Application.DeleteIDTime)
+            {
+                _deleteIdRunOn = today;
+                Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm form = new Jalrevio.Enterprise.Tool.DelRetCardId.DeleteRetireCardIdForm();
+                form.MenuId = "Menu_DeleteRetireCardId";
+                form.IsAutoDelete = true;
+                form.MdiParent = this;
+                form.Show();
+                form.excuteDeviceDelete();
+            }
         }
 
         private void serverLiveTimer_Tick(object sender, EventArgs e)

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTree;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
+using Jalrevio.Enterprise.Action;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Batch send and batch receive of SearchCardHolderForm against a controller of the communication server
+    // (UsClient stand-in) on this machine.
+    [Collection("config.xml")]
+    public class CardBatchTests : IClassFixture<AccessControlFixture>, IDisposable
+    {
+        private const short Site = 141;
+        private readonly AccessControlFixture _ac;
+        private readonly Connection _connection = new Connection(Site, "Site" + Site, "127.0.0.1", "5000", "", "test");
+        private readonly short _loop;
+
+        // The fixture's controller is moved to a site and loop of its own, as the device tree lists them.
+        public CardBatchTests(AccessControlFixture ac)
+        {
+            _ac = ac;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT " + Site + ", 'Site" + Site + "', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = " + Site + ")");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) SELECT 'Loop', " + Site + ", 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE SITEID = " + Site + ")");
+            _loop = Convert.ToInt16(SysVariable.QueryHelper.ExecuteScalar("SELECT LOOPID FROM T_SYS_LOOP WHERE SITEID = " + Site));
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE T_SYS_DEVICE SET SITEID = " + Site + ", LOOPID = " + _loop + ", ACTIVE = 1 WHERE DEVICEIDX = " + _ac.DeviceIdx);
+            SysVariable.ServerConnectionManager.Add(_connection);
+            Assert.True(_connection.Connect());
+        }
+
+        // The site row goes again: the site form takes the highest SITEID as the id of the site it adds.
+        public void Dispose()
+        {
+            SysVariable.ServerConnectionManager.Remove(Site);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITEID = " + Site);
+        }
+
+        private static void PickDevice(SearchCardHolderForm form, int deviceIdx)
+        {
+            UltraTree tree = CardHolderTests.Field<UltraTree>(form, "treeDevice");
+            tree.ActiveNode = tree.GetNodeByKey(deviceIdx.ToString());
+            CardHolderTests.Call(form, "treeDevice_Enter", tree, EventArgs.Empty);
+        }
+
+        private static string NewCardNo()
+        {
+            return "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535);
+        }
+
+        private static int CardRows(string card)
+        {
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
+        }
+
+        // A person with the card saved through the cardholder form (with what fill adds), then Batch Send from the search
+        // of his number; the messages shown.
+        private List<string> SaveAndBatchSend(string number, string card, Action<RegCardHolderForm> fill, Action<int> saved)
+        {
+            var messages = new List<string>();
+            var people = new CardHolderTests(_ac);
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, number, "Sent " + number);
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    fill(form);
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                }
+                saved(Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'")));
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
+                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
+                    return 0;
+                }
+            });
+            return messages;
+        }
+
+        [Fact]
+        public void BatchSendPutsTheSearchedCardsOnTheController()
+        {
+            string card = NewCardNo();
+            List<string> messages = SaveAndBatchSend("B" + card, card, form => { }, pscid => { });
+            ResponseData read = _connection.ReceiveCardData(_loop, 1, "C04", "", card.PadLeft(8, 'a'));
+            Assert.True(read.Succeed, string.Join(" | ", messages));
+            Assert.Equal("1234", read.ReponsePacket.PacketResults["Password"].Value);
+        }
+
+        [Fact]
+        public void FingersGoWithTheCardToTheBioReaderOfTheDoor()
+        {
+            // Reader 2 of the first door is a fingerprint reader (a B30 on the same loop).
+            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 2, 'Bio', 'B30', 1) RETURNING DEVICEIDX"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 1), (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2)");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO STD_SYS_DR_RD_OPTION (DEVICEIDX, DOORID, READERID, OPTIONCODE, OPTIONVALUE) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2, 'BioReader', '" + bio + "')");
+            byte[] fingers = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE * 2];
+            new Random().NextBytes(fingers);
+            string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(fingers);
+
+            string card = NewCardNo();
+            List<string> messages = SaveAndBatchSend("F" + card, card, form =>
+            {
+                // As a finger read at a reader leaves them on the form.
+                typeof(RegCardHolderForm).GetField("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Jalrevio.Enterprise.Common.FDATemplate.Divide(block));
+                typeof(RegCardHolderForm).GetField("_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, block);
+                CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+            }, pscid => { });
+            ResponseData held = _connection.BatchReceiveUserData(_loop, 2, "B30", UsClient.enumBatchFlag.First);
+            Assert.True(held.Succeed, string.Join(" | ", messages));
+            Assert.Equal(card.PadLeft(8, '0'), held.ReponsePacket.PacketResults["CardID"].Value);
+            Assert.Equal(block, held.ReponsePacket.PacketResults["Finger"].Value);
+        }
+
+        [Fact]
+        public void AFaceReceivedFromAFaceTerminalIsSentBackWithTheCard()
+        {
+            // A C11 face terminal on the loop, with a door in the access group.
+            int face = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 3, 'Face', 'C11', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + face + ", 1, 'Face door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + face + ", " + door + ", " + _ac.TscId + ")");
+
+            string card = NewCardNo();
+            // The face as the terminal's face receive keeps it for the card on that terminal.
+            List<string> messages = SaveAndBatchSend("M" + card, card, form => { }, pscid => SysVariable.QueryHelper.ExecuteNonQuery(
+                "INSERT INTO C_PSN_CARDHOLDER_FACE (PSCID, DEVICEIDX, CODE, CODEVALUE) VALUES (" + pscid + ", " + face + ", 'ISUSE', '1'), (" + pscid + ", " + face + ", 'FACE', 'FACE-OF-" + card + "')"));
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
+            ResponseData held = _connection.FaceDataRead("C11", _loop, 3, card.Length.ToString(), card.PadLeft(16, '0'), "0");
+            Assert.True(held.Succeed, string.Join(" | ", messages));
+            Assert.Equal("FACE-OF-" + card, held.ReponsePacket.PacketResults["FaceData"].Value);
+        }
+
+        [Fact]
+        public void CardsHeldByAControllerComeBackAsCardholders()
+        {
+            string[] cards = { NewCardNo(), NewCardNo() };
+            foreach (string card in cards)
+                Assert.True(_connection.RegisterCardToSTAR(_loop, 1, "C04", card.PadLeft(8, 'a'), "1234", "01", "1", "0").Succeed);
+
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbCompany").Value = _ac.CmpId;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbAccessGroup").Value = _ac.AcgId;
+                    PickDevice(form, _ac.DeviceIdx);
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchReceive", new ActionArgs("Tool_BatchReceive", null));
+                    return 0;
+                }
+            });
+            Assert.Equal(new[] { 1, 1 }, new[] { CardRows(cards[0]), CardRows(cards[1]) });
+            Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_ACCESSDOOR WHERE PSCID = (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = ?::text)", int.Parse(cards[1])));
+        }
+    }
+}
