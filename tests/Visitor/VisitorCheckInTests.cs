@@ -28,7 +28,7 @@ namespace Jalrevio.Tests
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(CHECKCARDSTATE) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId)));
         }
 
-        private static void CheckIn(int visitorId)
+        internal static void CheckIn(int visitorId)
         {
             EnterpriseFixture.OnOwnThread(() =>
             {
