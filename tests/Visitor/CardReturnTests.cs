@@ -21,25 +21,10 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Late " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var p = new OleDbParamList();
-            p.Add(new OleDbParameter("p", OleDbType.VarWChar)).Value = name;
             string states = null;
-            EnterpriseFixture.OnOwnThread(() =>
-            {
-                using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                    form.Controls.Find("tbxCardNumber", true).Single().Text = "7" + Environment.TickCount % 10000000;
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                }
-                return 0;
-            });
-            int visitorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", p));
+            int visitorId = VisitorCheckInTests.RegisterWithCard(name);
             VisitorCheckInTests.CheckIn(visitorId);
-            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE V_VISIT_CARD SET VALIDENDDT = now() - interval '1 day' WHERE VSID IN (SELECT VSID FROM V_VISIT_HISTORY H JOIN V_VISIT_DETAIL D ON D.VSTID = H.VSTID WHERE D.VSTNAME = ?)", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE V_VISIT_CARD SET VALIDENDDT = now() - interval '1 day' WHERE VSID IN (SELECT VSID FROM V_VISIT_HISTORY WHERE VSTID = ?)", Params(visitorId));
 
             EnterpriseFixture.OnOwnThread(() =>
             {

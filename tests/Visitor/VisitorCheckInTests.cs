@@ -46,11 +46,9 @@ namespace Jalrevio.Tests
             });
         }
 
-        [Fact]
-        public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
+        // A visitor with a card, saved on the visitor registration form; returns its VSTID.
+        internal static int RegisterWithCard(string name)
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
             EnterpriseFixture.OnOwnThread(() =>
             {
                 using (VisitorRegistrationTests.CloseMessageBoxes())
@@ -64,7 +62,15 @@ namespace Jalrevio.Tests
                 }
                 return 0;
             });
-            int visitorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
+            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
+        }
+
+        [Fact]
+        public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int visitorId = RegisterWithCard(name);
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO V_VISIT_BAD (VSTID, ISCLEAR, REGREASON) VALUES (?, 0, ?)", Params(visitorId, "test"));
 
             CheckIn(visitorId);
