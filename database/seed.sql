@@ -2329,6 +2329,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_Next', 0, 'Next', 'Next'),
 (1, 'Cmn_No', 0, 'No.', 'No.'),
 (1, 'Cmn_NoMatch_Site', 0, 'No matching site', 'No matching site'),
+(1, 'CMN_NOISSUE', 0, 'Not issued', 'Not issued'),
 (1, 'Cmn_NoOfRetransmit', 0, 'No. of retransmissions', 'No. of retransmissions'),
 (1, 'Cmn_NonPTZOption', 0, 'Non PTZ option', 'Non PTZ option'),
 (1, 'Cmn_NormalEvent', 0, 'Normal event', 'Normal event'),
