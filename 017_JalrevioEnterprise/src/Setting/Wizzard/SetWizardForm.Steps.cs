@@ -474,9 +474,14 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             this.Cursor = Cursors.Default;
         }
 
+        /// <summary>
+        /// The loop answers once (device 0) with the addresses of the controllers on it, three digits each.
+        /// </summary>
         private void ServerConnectionManager_ExecutionReplyEvent(ExecutionReplyEventArgs e)
         {
-            AddDetectedDevice(e.Site, e.Loop, e.Device, e.DeviceStatus);
+            string status = Func.ConvStr(e.DeviceStatus);
+            for (int i = 0; i + 3 <= status.Length; i += 3)
+                AddDetectedDevice(e.Site, e.Loop, Func.ConvInt(status.Substring(i, 3)), string.Empty);
         }
 
         private void ServerConnectionManager_ReplyToIOStatusRequest(ServerEventArgs e)
