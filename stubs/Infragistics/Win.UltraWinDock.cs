@@ -64,6 +64,7 @@ namespace Infragistics.Win.UltraWinDock
                 closed = value;
                 Control shown = Shown;
                 if (shown != null) shown.Visible = !value;
+                if (!value) BringIn(shown);
                 if (value && Manager != null && Manager.ActivePane == this) Manager.ActivePane = null;
             }
         }
@@ -76,8 +77,17 @@ namespace Infragistics.Win.UltraWinDock
         {
             if (closed) Closed = false;
             Control shown = Shown;
-            if (shown != null) { shown.BringToFront(); Control.Focus(); }
+            if (shown != null) { BringIn(shown); Control.Focus(); }
             if (Manager != null) Manager.ActivePane = this;
+        }
+
+        /// <summary>Puts a shown pane's window in front of the other tabs of its area; a tab the designer
+        /// parked off the area (left of it) is moved into it.</summary>
+        private static void BringIn(Control shown)
+        {
+            if (shown == null) return;
+            if (shown.Left < 0) shown.Left = 0;
+            shown.BringToFront();
         }
 
         public void Close()
@@ -246,9 +256,11 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager Owner { get; set; }
     }
 
-    /// <summary>The window an unpinned pane slides out in (unused while panes stay pinned).</summary>
+    /// <summary>The window an unpinned pane slides out in (hidden: panes stay pinned).</summary>
     public partial class AutoHideControl : Panel
     {
+        public AutoHideControl() { Visible = false; }
+
         public UltraDockManager Owner { get; set; }
     }
 }
