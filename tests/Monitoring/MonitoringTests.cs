@@ -39,7 +39,7 @@ namespace Jalrevio.Tests
         }
 
         // Logged in, with the shared objects Integrated Monitoring reads (as the main window sets them up).
-        private static void LogInForIntegratedMonitoring()
+        internal static void LogInForIntegratedMonitoring()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new ApplicationDataContainer();

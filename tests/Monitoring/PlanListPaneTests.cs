@@ -2,7 +2,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Monitoring.IntegratedMonitoring;
 using Xunit;
 
@@ -17,10 +16,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void ThePlanListOpenedFromTheViewMenuShowsThePlansInTheLeftDockArea()
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            if (SysVariable.ApplicationDatas == null) SysVariable.ApplicationDatas = new Jalrevio.Enterprise.ApplicationData.ApplicationDataContainer();
-            if (SysVariable.NotificationSender == null) SysVariable.NotificationSender = new Jalrevio.Enterprise.Common.Notification.NotificationSender();
-            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new Jalrevio.ViewPro.Connect.DVRConnManager();
+            MonitoringTests.LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
             {
                 rig.PlaceDoorOnPlan();
