@@ -22,7 +22,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
     partial class SendInfoForm
     {
         /// <summary>
-        /// Walks the device tree and, for each selected leaf node, sends every checked cardholder
+        /// Walks the device tree and, for each ticked leaf node, sends every checked cardholder
         /// row in dtCard to that device. Returns the same message list with one entry appended per
         /// send result, retry outcome or disconnect. bSeqSend is passed down to the recursive calls
         /// but is not read anywhere else in this method.
@@ -101,9 +101,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                 // nodes, must carry a DeviceCommDM (or null) in its Tag. Any other type throws
                 // InvalidCastException even when the node is not selected.
                 DeviceCommDM dmTD = (DeviceCommDM)curNode.Tag;
-                // Only selected leaf nodes send anything. A selected parent node does not send to
-                // its children unless those children are selected themselves.
-                if (curNode.Selected && curNode.Nodes.Count == 0)
+                // Only ticked leaf nodes send anything. A ticked parent node does not send to
+                // its children unless those children are ticked themselves.
+                if (curNode.CheckedState == System.Windows.Forms.CheckState.Checked && curNode.Nodes.Count == 0)
                 {
                     #region ○ 체크된 건수
                     // Counts the checked rows first so the progress bar maximum matches the number
