@@ -1,6 +1,6 @@
 // Build tool of the System.Data.OleDb stand-in (inline MSBuild task, see UseOleDb.targets): writes a copy of the
-// reference System.Data.dll whose System.Data.OleDb types are non-public, so the compiler binds the OleDb names
-// to the stand-in while the signatures that mention them stay intact.
+// reference System.Data.dll whose System.Data.OleDb and System.Data.Odbc types are non-public, so the compiler binds
+// those names to the stand-ins (stubs/OleDb, stubs/Odbc) while the signatures that mention them stay intact.
 using System;
 using System.IO;
 using System.Reflection;
@@ -29,7 +29,7 @@ public class HideOleDbTypes : Task
         using (var asm = Mono.Cecil.AssemblyDefinition.ReadAssembly(Source))
         {
             foreach (Mono.Cecil.TypeDefinition type in asm.MainModule.Types)
-                if (type.Namespace == "System.Data.OleDb")
+                if (type.Namespace == "System.Data.OleDb" || type.Namespace == "System.Data.Odbc")
                     type.IsPublic = false;
             asm.Write(temp);
         }

@@ -112,7 +112,36 @@ namespace Jalrevio.Enterprise.Tool.Database
             WHERE  CODEM = 'ARM'
             ";
 
+        /// <summary>
+        /// The company's cardholders (every company's for 0) in the columns the import takes; the card is
+        /// the cardholder's first, the gender M or F as listGender shows it and the import reads it.
+        /// </summary>
+        private readonly string _getExportCardHolder = @"
+            SELECT H.CMPNAME, A.PSNNO, A.PSNNAME, B.DEPNAME,
+                   (SELECT MIN(I.PSCCARDNO) FROM C_PSN_CARDHOLDER_CARD I WHERE I.PSNID = A.PSNID) AS PSCCARDNO,
+                   C.POSNAME, D.TTLNAME, CASE A.PSNGENDER WHEN 0 THEN 'M' WHEN 1 THEN 'F' END AS PSNGENDER, A.PSNEMAIL, A.PSNPHONEHOME, A.PSNPHONEMOBILE, E.PSNPHONEOFFICE
+            FROM   C_PSN_CARDHOLDER A
+                   LEFT OUTER JOIN C_PSN_DEPARTMENT B ON A.DEPID = B.DEPID
+                   LEFT OUTER JOIN C_PSN_POSITION C ON A.POSID = C.POSID
+                   LEFT OUTER JOIN C_PSN_TITLE D ON A.TTLID = D.TTLID
+                   LEFT OUTER JOIN AC_PSN_CARDHOLDER E ON A.PSNID = E.PSNID
+                   LEFT OUTER JOIN C_PSN_COMPANY H ON A.CMPID = H.CMPID
+            WHERE  ? = 0 OR A.CMPID = ?
+            ORDER  BY A.PSNID
+            ";
+
         #endregion
+
+        /// <summary>
+        /// The cardholders to export: the current company's, or all for company 0.
+        /// </summary>
+        public DataTable ExportList()
+        {
+            OleDbParamList paramList = new OleDbParamList();
+            paramList.Add(new OleDbParameter("p_cmpId1", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
+            paramList.Add(new OleDbParameter("p_cmpId2", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
+            return SysVariable.QueryHelper.FillDataTable(_getExportCardHolder, paramList);
+        }
 
         /// <summary>
         /// Fills the company drop-down. Column 0 becomes the stored value and column 1 the display

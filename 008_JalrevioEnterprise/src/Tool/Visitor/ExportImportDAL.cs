@@ -149,8 +149,32 @@ namespace Jalrevio.Enterprise.Tool.Visitor
             WHERE  CODEM = 'ARM'
             ";
 
+        /// <summary>
+        /// 내보낼 방문자 (the company's visitors, or every company's for 0), in the columns the import takes
+        /// </summary>
+        private readonly string _getExportVisitor =
+            @"
+            SELECT VSTNAME, VSTJUMIN, VSTEMAIL, VSTPHONEMOBILE, VSTCMPNAME, VSTDEPNAME,
+                   VSTPOSNAME, CMPPHONE, CMPFAX, CMPHOMEPAGE, CMPADRESS, PLATENUMBER
+            FROM   V_VISIT_DETAIL D
+            WHERE  ? = 0
+            OR     EXISTS (SELECT 1 FROM V_VISIT_COMPANY C WHERE C.VSTID = D.VSTID AND C.CMPID = ?)
+            ORDER  BY VSTID
+            ";
+
         #endregion
         #endregion
+
+        /// <summary>
+        /// 내보낼 방문자 목록 (the current company's, or all for company 0)
+        /// </summary>
+        public DataTable ExportList()
+        {
+            OleDbParamList paramList = new OleDbParamList();
+            paramList.Add(new OleDbParameter("p_cmpId1", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
+            paramList.Add(new OleDbParameter("p_cmpId2", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
+            return SysVariable.QueryHelper.FillDataTable(_getExportVisitor, paramList);
+        }
 
         #region Method: Select(Combobox)
 

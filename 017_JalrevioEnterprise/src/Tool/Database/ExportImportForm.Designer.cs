@@ -10,6 +10,7 @@ namespace Jalrevio.Enterprise.Tool.Database
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbAccessGroup;
         private Infragistics.Win.UltraWinGrid.UltraGrid gridImport;
         private Infragistics.Win.Misc.UltraButton btnImport;
+        private Infragistics.Win.Misc.UltraButton btnExport;
 
         protected override void Dispose(bool disposing)
         {
@@ -30,11 +31,13 @@ namespace Jalrevio.Enterprise.Tool.Database
             this.cmbAccessGroup = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.gridImport = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.btnImport = new Infragistics.Win.Misc.UltraButton();
+            this.btnExport = new Infragistics.Win.Misc.UltraButton();
             this._pnlBase.SuspendLayout();
             this.SuspendLayout();
             // 
             // _pnlBase
             // 
+            this._pnlBase.Controls.Add(this.btnExport);
             this._pnlBase.Controls.Add(this.btnImport);
             this._pnlBase.Controls.Add(this.gridImport);
             this._pnlBase.Controls.Add(this.cmbAccessGroup);
@@ -101,6 +104,14 @@ namespace Jalrevio.Enterprise.Tool.Database
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new System.Drawing.Size(120, 26);
             this.btnImport.TabIndex = 5;
+            // 
+            // btnExport
+            // 
+            this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExport.Location = new System.Drawing.Point(384, 326);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(120, 26);
+            this.btnExport.TabIndex = 6;
             // 
             // ExportImportForm
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Odbc;
 using System.IO;
 using System.Windows.Forms;
 
@@ -10,10 +11,11 @@ using Jalrevio.Enterprise.Functions.Control;
 namespace Jalrevio.Enterprise.Tool.Database
 {
     /// <summary>
-    /// Cardholder import (Task_Db): the rows of a comma-separated file, one cardholder a line after
-    /// its heading line, in the order of ImportParams, put in through ExportImportDAL with the
-    /// access group chosen. The visitor import (VisitorExportImportForm) is the same with its own
-    /// columns and choice.
+    /// Cardholder import and export (Task_Db): the rows of a comma-separated file, one cardholder a
+    /// line after its heading line, in the order of ImportParams, put in through ExportImportDAL with
+    /// the access group chosen; Export writes the company's cardholders to such a file through the
+    /// DAL's ODBC export (text driver). The visitor form (VisitorExportImportForm) is the same with
+    /// its own columns and choice.
     /// </summary>
     public partial class ExportImportForm : BaseForms.BaseChildAuthActionForm
     {
@@ -42,6 +44,7 @@ namespace Jalrevio.Enterprise.Tool.Database
 
             this.btnFile.Click += new EventHandler(btnFile_Click);
             this.btnImport.Click += new EventHandler(btnImport_Click);
+            this.btnExport.Click += new EventHandler(btnExport_Click);
         }
 
         /// <summary>The access groups the cardholders' cards can be given.</summary>
@@ -58,6 +61,42 @@ namespace Jalrevio.Enterprise.Tool.Database
             return new ExportImportDAL().ImportDatabase(ImportParams, rows, choice);
         }
 
+        /// <summary>The company's cardholders, in the columns of ImportParams.</summary>
+        protected virtual DataTable ExportRows()
+        {
+            return new ExportImportDAL().ExportList();
+        }
+
+        /// <summary>Writes the rows through the text driver's connection.</summary>
+        protected virtual bool Export(OdbcConnection connection, DataTable rows)
+        {
+            return new ExportImportDAL().ExportDatabase(connection, rows);
+        }
+
+        /// <summary>
+        /// Writes the company's rows to the file (a new file: an old one is replaced), its heading
+        /// the import's parameters, and shows them.
+        /// </summary>
+        public bool ExportFile(string fileName)
+        {
+            DataTable rows = ExportRows();
+            string[] importParams = ImportParams;
+            for (int c = 0; c < importParams.Length; c++)
+                rows.Columns[c].ColumnName = importParams[c];
+            rows.TableName = Path.GetFileName(fileName);
+
+            if (File.Exists(fileName))
+                File.Delete(fileName);
+            using (OdbcConnection connection = new OdbcConnection(string.Format(
+                "Driver={{Microsoft Text Driver (*.txt; *.csv)}};Dbq={0};Extensions=csv,txt;", Path.GetDirectoryName(Path.GetFullPath(fileName)))))
+            {
+                connection.Open();
+                Export(connection, rows);
+            }
+            this.gridImport.DataSource = rows;
+            return true;
+        }
+
         /// <summary>The file's cardholders, one column a parameter.</summary>
         private void FillImportGrid(string fileName)
         {
@@ -71,13 +110,37 @@ namespace Jalrevio.Enterprise.Tool.Database
             {
                 if (lines[i].Trim().Length == 0)
                     continue;
-                string[] values = lines[i].Split(',');
+                string[] values = SplitLine(lines[i]);
                 DataRow row = rows.NewRow();
                 for (int c = 0; c < values.Length && c < importParams.Length; c++)
                     row[c] = values[c].Trim();
                 rows.Rows.Add(row);
             }
             this.gridImport.DataSource = rows;
+        }
+
+        /// <summary>A line's fields; a field in double quotes (as the export writes one with a comma) keeps its commas.</summary>
+        private static string[] SplitLine(string line)
+        {
+            System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
+            System.Text.StringBuilder field = new System.Text.StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                if (line[i] == '"' && quoted && i + 1 < line.Length && line[i + 1] == '"')
+                    field.Append(line[++i]);
+                else if (line[i] == '"')
+                    quoted = !quoted;
+                else if (line[i] == ',' && !quoted)
+                {
+                    fields.Add(field.ToString());
+                    field.Length = 0;
+                }
+                else
+                    field.Append(line[i]);
+            }
+            fields.Add(field.ToString());
+            return fields.ToArray();
         }
 
         private void btnFile_Click(object sender, EventArgs e)
@@ -90,6 +153,32 @@ namespace Jalrevio.Enterprise.Tool.Database
                 this.tbxFile.Text = dialog.FileName;
             }
             FillImportGrid(this.tbxFile.Text);
+        }
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "CSV (*.csv)|*.csv";
+                dialog.FileName = this.tbxFile.Text;
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                this.tbxFile.Text = dialog.FileName;
+            }
+
+            bool exported;
+            try
+            {
+                exported = ExportFile(this.tbxFile.Text);
+            }
+            catch (Exception ex)
+            {
+                SysLog.LogWrite(SysConstant.Path.LogImportFile, ex.Message);
+                exported = false;
+            }
+            StarMessage message = SysVariable.Localizer.GetLocalizedMessage(exported ? "Info_Action_Succeed" : "Err_Action_Failed");
+            message.AddMessagePiece("@@Value", Path.GetFileName(this.tbxFile.Text));
+            StarMessageBox.Show(message);
         }
 
         private void btnImport_Click(object sender, EventArgs e)
@@ -126,6 +215,7 @@ namespace Jalrevio.Enterprise.Tool.Database
             this.lblFile.Text = localizer.GetLocalizedForm("Cmn_File");
             this.lblAccessGroup.Text = localizer.GetLocalizedForm(ChoiceTextCode);
             this.btnImport.Text = localizer.GetLocalizedForm("Cmn_Import");
+            this.btnExport.Text = localizer.GetLocalizedForm("Cmd_Export");
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Odbc;
 
 using Jalrevio.Enterprise.Tool.Database;
 using Jalrevio.Enterprise.Visitor;
@@ -7,8 +8,9 @@ using Jalrevio.Enterprise.Visitor;
 namespace Jalrevio.Enterprise.Tool.Visitor
 {
     /// <summary>
-    /// Visitor import (Task_VisitorDb): the visitors of a comma-separated file put in through the
-    /// visitor ExportImportDAL as visitors of the visitor type chosen (and its company).
+    /// Visitor import and export (Task_VisitorDb): the visitors of a comma-separated file put in
+    /// through the visitor ExportImportDAL as visitors of the visitor type chosen (and its company);
+    /// Export writes the company's visitors to such a file.
     /// </summary>
     public class VisitorExportImportForm : ExportImportForm
     {
@@ -36,6 +38,16 @@ namespace Jalrevio.Enterprise.Tool.Visitor
             _visitorTypes = new RegVisitorTypeDAL().FastGridComboVisitorTypeSearch(0);
             foreach (DataRow type in _visitorTypes.Rows)
                 this.cmbAccessGroup.Items.Add(type["VSTTYPEID"], Convert.ToString(type["VSTTYPENAME"]));
+        }
+
+        protected override DataTable ExportRows()
+        {
+            return new ExportImportDAL().ExportList();
+        }
+
+        protected override bool Export(OdbcConnection connection, DataTable rows)
+        {
+            return new ExportImportDAL().ExportDatabase(connection, rows);
         }
 
         protected override bool Import(DataTable rows, int choice)
