@@ -8,6 +8,8 @@ namespace System.Data.Odbc
 {
     internal static class TextTable
     {
+        private static readonly Encoding NoMark = new UTF8Encoding(false);
+
         /// <summary>Adds a row; a new file gets the heading line first, an existing one must have these columns.</summary>
         internal static void Append(string file, string[] columns, string[] values)
         {
@@ -19,11 +21,11 @@ namespace System.Data.Odbc
                     existing = reader.ReadLine();
                 if (!string.Equals(existing, heading, StringComparison.OrdinalIgnoreCase))
                     throw new InvalidOperationException("The table " + Path.GetFileName(file) + " has other fields: " + existing);
-                File.AppendAllText(file, string.Join(",", values) + "\r\n", Encoding.UTF8);
+                File.AppendAllText(file, string.Join(",", values) + "\r\n", NoMark);
             }
             else
             {
-                File.WriteAllText(file, heading + "\r\n" + string.Join(",", values) + "\r\n", Encoding.UTF8);
+                File.WriteAllText(file, heading + "\r\n" + string.Join(",", values) + "\r\n", NoMark);
             }
         }
 
