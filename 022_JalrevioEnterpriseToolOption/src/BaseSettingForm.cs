@@ -100,9 +100,10 @@ namespace Jalrevio.Enterprise.Tool.Option
                 this._isChanged = value;
                 if (value)
                 {
-                    // TopLevelControl is null until the page sits in a form, so changes made
-                    // before then, such as during construction, do not enable Apply.
-                    OptionForm f = this.TopLevelControl as OptionForm;
+                    // The page's form (OptionForm, also when it is a child window of the main
+                    // window) is null until the page sits in it, so changes made before then,
+                    // such as during construction, do not enable Apply.
+                    OptionForm f = this.FindForm() as OptionForm;
                     if (f != null) f.SetApplyButtonActivate(true);
                 }
             }

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Jalrevio.Data;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Tool.Option;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    [Collection("config.xml")]
+    public class OptionApplyTests : IClassFixture<EnterpriseFixture>
+    {
+        // Options as the menu opens them, a child window of the main window: a changed page enables Apply, and Apply
+        // saves it.
+        [Fact]
+        public void AChangedPageEnablesApplyInTheMainWindowAndApplySavesIt()
+        {
+            string config = File.ReadAllText(SysConstant.Path.ConfigFile);
+            string before = new XmlFileManager().GetAttribute(SysConstant.Path.ConfigFile, "lockmode", "isuse");
+            try
+            {
+                CardHolderTests.WithMessages(new List<string>(), () =>
+                {
+                    using (var main = new Form { IsMdiContainer = true })
+                    using (var form = new OptionForm(new SetLockModeForm()) { MdiParent = main })
+                    {
+                        main.Show();
+                        form.Show();
+                        Application.DoEvents();
+                        var apply = (Button)typeof(OptionForm).GetField("_btnApply", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        Assert.False(apply.Enabled);
+                        var use = (UltraCheckEditor)form.Controls.Find("chkUse", true).Single();
+                        use.Checked = !use.Checked;
+                        Assert.True(apply.Enabled);
+                        apply.PerformClick();
+                    }
+                    return 0;
+                });
+
+                Assert.Equal(before == "true" ? "false" : "true", new XmlFileManager().GetAttribute(SysConstant.Path.ConfigFile, "lockmode", "isuse"));
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ConfigFile, config);
+            }
+        }
+    }
+}
