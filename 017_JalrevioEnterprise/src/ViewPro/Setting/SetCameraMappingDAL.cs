@@ -1,15 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Functions;
+using Jalrevio.Enterprise.Action;
 
 namespace Jalrevio.Enterprise.ViewPro.Setting
 {
     /// <summary>
     /// The camera mappings of readers (SA_ACC_CAMERAREADER) and inputs (SA_ACC_CAMERAIN) for the
     /// camera mapping search: building/floor rows, their mapped devices and the devices' cameras,
-    /// related as the search grid's bands (ID -> PID).
+    /// related as the search grid's bands (ID -> PID); and, for the mapping form, the readers and
+    /// inputs, the cameras, and the saving of a device's cameras.
     /// </summary>
     public class SetCameraMappingDAL
     {
@@ -63,6 +66,116 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             AND    (? = '' OR MAP.DEVICETYPE = ?)
             ORDER  BY MAP.BLFID, MAP.DEVICETYPE, MAP.DEVICENAME, MAP.DVRNAME, MAP.CAMERANAME
             ";
+
+        /// <summary>Readers (GUBUN R, DEVICEIDX = READERIDX) and inputs (GUBUN I, DEVICEIDX and INPUTNO as ITEMID).</summary>
+        private const string _selDevice = @"
+            SELECT 'R' + CAST(R.READERIDX AS VARCHAR) AS DEVICEKEY,
+                   'R' AS GUBUN,
+                   R.READERIDX AS DEVICEIDX,
+                   0 AS ITEMID,
+                   R.READERNAME AS DEVICENAME,
+                   BLD.BLDNAME,
+                   FLR.FLRNAME
+            FROM   T_SYS_DEVICE_DR_RD R
+                   LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BF ON R.BLFID = BF.BLFID
+                   LEFT OUTER JOIN SA_SYS_BUILDING BLD ON BF.BLDID = BLD.BLDID
+                   LEFT OUTER JOIN SA_SYS_FLOOR FLR ON BF.FLRID = FLR.FLRID
+            UNION ALL
+            SELECT 'I' + CAST(I.DEVICEIDX AS VARCHAR) + '_' + CAST(I.INPUTNO AS VARCHAR),
+                   'I',
+                   I.DEVICEIDX,
+                   I.INPUTNO,
+                   I.INPUTNAME,
+                   BLD.BLDNAME,
+                   FLR.FLRNAME
+            FROM   T_SYS_DEVICE_IN I
+                   LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BF ON I.BLFID = BF.BLFID
+                   LEFT OUTER JOIN SA_SYS_BUILDING BLD ON BF.BLDID = BLD.BLDID
+                   LEFT OUTER JOIN SA_SYS_FLOOR FLR ON BF.FLRID = FLR.FLRID
+            ORDER  BY 2 DESC, 5
+            ";
+
+        private const string _selCamera = @"
+            SELECT DVR.DVRNAME, CAM.CAMERANAME, CAM.DVRID, CAM.CAMERAID
+            FROM   SA_VIDEO_DVR_CAMERA CAM
+                   INNER JOIN SA_VIDEO_DVR DVR ON CAM.DVRID = DVR.DVRID
+            ORDER  BY DVR.DVRNAME, CAM.CAMERANAME
+            ";
+
+        private const string _selReaderCamera = " SELECT DVRID, CAMERAID FROM SA_ACC_CAMERAREADER WHERE READERIDX = ? ";
+        private const string _selInputCamera = " SELECT DVRID, CAMERAID FROM SA_ACC_CAMERAIN WHERE DEVICEIDX = ? AND INPUTNO = ? ";
+        private const string _delReaderCamera = " DELETE FROM SA_ACC_CAMERAREADER WHERE READERIDX = ? ";
+        private const string _delInputCamera = " DELETE FROM SA_ACC_CAMERAIN WHERE DEVICEIDX = ? AND INPUTNO = ? ";
+        private const string _insReaderCamera = " INSERT INTO SA_ACC_CAMERAREADER (DVRID, CAMERAID, READERIDX) VALUES (?, ?, ?) ";
+        private const string _insInputCamera = " INSERT INTO SA_ACC_CAMERAIN (DVRID, CAMERAID, DEVICEIDX, INPUTNO) VALUES (?, ?, ?, ?) ";
+
+        /// <summary>The readers and inputs a camera can be mapped to.</summary>
+        public DataTable SelectDevice()
+        {
+            return SysVariable.QueryHelper.FillDataTable(_selDevice);
+        }
+
+        /// <summary>Every camera of every video server.</summary>
+        public DataTable SelectCamera()
+        {
+            return SysVariable.QueryHelper.FillDataTable(_selCamera);
+        }
+
+        /// <summary>The cameras (DVRID, CAMERAID) mapped to the device (Gubun R or I, DeviceIdx, ItemId).</summary>
+        public DataTable SelectDeviceCamera(CameraMappingDM device)
+        {
+            return SysVariable.QueryHelper.FillDataTable(device.Gubun == DEVICE_READER ? _selReaderCamera : _selInputCamera, DeviceParams(device));
+        }
+
+        /// <summary>The device's mappings become the cameras given (none: the device is unmapped), in one transaction.</summary>
+        public ActionResult Save(CameraMappingDM device, List<CameraMappingDM> cameras)
+        {
+            using (OleDbConnection connection = new OleDbConnection(SysVariable.QueryHelper.DefaultConnectionString))
+            {
+                connection.Open();
+                using (OleDbTransaction transaction = connection.BeginTransaction())
+                {
+                    try
+                    {
+                        bool reader = device.Gubun == DEVICE_READER;
+                        SysVariable.QueryHelper.ExecuteNonQuery(transaction, reader ? _delReaderCamera : _delInputCamera, DeviceParams(device));
+                        foreach (CameraMappingDM camera in cameras)
+                        {
+                            OleDbParamList param = new OleDbParamList();
+                            param.Add(new OleDbParameter("p_dvrId", OleDbType.Integer)).Value = camera.DVRId;
+                            param.Add(new OleDbParameter("p_cameraId", OleDbType.Integer)).Value = camera.CameraId;
+                            foreach (OleDbParameter p in DeviceParams(device))
+                                param.Add(p);
+                            SysVariable.QueryHelper.ExecuteNonQuery(transaction, reader ? _insReaderCamera : _insInputCamera, param);
+                        }
+                        transaction.Commit();
+                    }
+                    catch
+                    {
+                        if (transaction.Connection != null)
+                        {
+                            transaction.Rollback();
+                        }
+                        ActionResult failed = new ActionResult("Err_Action_Failed");
+                        failed.Message.AddMessagePiece("@@Value", device.Name);
+                        return failed;
+                    }
+                }
+            }
+            ActionResult result = new ActionResult("Info_Action_Succeed");
+            result.Message.AddMessagePiece("@@Value", device.Name);
+            return result;
+        }
+
+        /// <summary>READERIDX of a reader; DEVICEIDX and INPUTNO of an input.</summary>
+        private static OleDbParamList DeviceParams(CameraMappingDM device)
+        {
+            OleDbParamList param = new OleDbParamList();
+            param.Add(new OleDbParameter("p_deviceIdx", OleDbType.Integer)).Value = Func.ConvInt(device.DeviceIdx);
+            if (device.Gubun != DEVICE_READER)
+                param.Add(new OleDbParameter("p_inputNo", OleDbType.Integer)).Value = Func.ConvInt(device.ItemId);
+            return param;
+        }
 
         /// <summary>The device kinds of the search combo: DEVICETYPE (text), SORTORDER (the value), CODE.</summary>
         public DataTable GetDeviceName()
