@@ -591,6 +591,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             string strOut = "", strOut_2 = "", strOut_3 = "", strOut_4 = "";
             if (Device_Type == "C34" || Device_Type == "C51")
             {
+                if (DoorType == "1")
+                {
+                    // Door type 1 has door 1 alone, at the bits door 1 has in the other types.
+                    strDoor = Func.GetSubstring(Input_data, 1, 1);
+                    strOut = Func.GetSubstring(Output_data, 0, 1);
+                }
                 if (DoorType == "2")
                 {
                     // For C34 and C51 controllers, each door's output bit sits one position before

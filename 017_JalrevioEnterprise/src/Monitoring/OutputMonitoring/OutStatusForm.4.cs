@@ -33,6 +33,12 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 			// type fills door 1 alone.
 			if(Device_Type== "C34" || Device_Type== "C51")
 			{
+				// DoorType "1" has door 1 alone, at the same bits as door 1 of the other types.
+				if(DoorType=="1")
+				{
+					Inbit1= Func.GetSubstring(Input_data,1,1);
+					Outbit1 = Func.GetSubstring(Output_data,0,1);
+				}
 				// DoorType "2" fills doors 1 and 2; in both strings door 2's bit sits two
 				// characters after door 1's.
 				if(DoorType=="2")
