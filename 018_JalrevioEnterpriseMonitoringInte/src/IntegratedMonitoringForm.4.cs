@@ -136,6 +136,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
         }
 
         /// <summary>
+        /// The plan item menus (door, output, input, camera) take their texts from their Tag keys.
+        /// </summary>
+        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
+        {
+            base.Localize(localizer);
+            _planAppData.Localize(localizer);
+        }
+
+        /// <summary>
         /// Each menu's Tag holds a string array read by position alongside its Items. Adding,
         /// removing or reordering an item without changing the Tag the same way breaks that
         /// pairing.
