@@ -18,7 +18,7 @@ namespace Jalrevio.Tests
     // Events a controller raises, shown in Integrated Monitoring and stored by the communication server; an output
     // command from Output Monitoring reaching the controller; the rules they rest on.
     [Collection("config.xml")]
-    public class MonitoringTests : IClassFixture<EnterpriseFixture>
+    public partial class MonitoringTests : IClassFixture<EnterpriseFixture>
     {
         private static readonly BindingFlags Member = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 

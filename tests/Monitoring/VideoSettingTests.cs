@@ -14,7 +14,7 @@ namespace Jalrevio.Tests
     // Milestone servers registered on their form (behind the video licence): saved to SA_VIDEO_DVR and config.xml,
     // listed in the form's combo, deleted with the Delete tool.
     [Collection("config.xml")]
-    public class VideoSettingTests : IClassFixture<EnterpriseFixture>
+    public partial class VideoSettingTests : IClassFixture<EnterpriseFixture>
     {
         private static readonly BindingFlags Member = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
