@@ -113,9 +113,11 @@ namespace Jalrevio.Enterprise
         /// <summary>
         /// Adds the site servers of config.xml marked connect="true" whose id and password
         /// T_SYS_SITE accepts (as LoginFormOneEdition does after another user logs in); the main
-        /// window connects them when it loads (MainFrame.OnloadFunc).
+        /// window connects them when it loads (MainFrame.OnloadFunc). MainFrame.ReloadStatus runs it
+        /// again for a site entered since (the set-up wizard's connection test); a site already there
+        /// is kept (ConnectionManager.Add refuses its id).
         /// </summary>
-        private static void ConnectSites()
+        internal static void ConnectSites()
         {
             XmlFileManager xmlFileManager = new XmlFileManager();
             UsalbleSite usableSite = new UsalbleSite();

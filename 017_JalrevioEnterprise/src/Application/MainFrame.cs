@@ -143,10 +143,12 @@ namespace Jalrevio.Enterprise.Application
         }
 
         /// <summary>
-        /// Shows the user, the company, the database and each site server's connection state.
+        /// Shows the user, the company, the database and each site server's connection state, with the
+        /// sites config.xml gained since (Launcher.ConnectSites).
         /// </summary>
         public void ReloadStatus()
         {
+            Launcher.ConnectSites();
             _statusBar.Items.Clear();
             _statusBar.Items.Add(new ToolStripStatusLabel(string.Format("{0} ({1})", SysEnv.Application.UserName, SysEnv.Application.UserId)));
             if (!string.IsNullOrEmpty(SysEnv.Application.CompanyName))
