@@ -476,12 +476,14 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
 
         /// <summary>
         /// The loop answers once (device 0) with the addresses of the controllers on it, three digits each.
+        /// They are controllers of the model the device server's auto-detect searches (Connection.SerialAutoDetect
+        /// takes C34 alone), which the search lists as their type.
         /// </summary>
         private void ServerConnectionManager_ExecutionReplyEvent(ExecutionReplyEventArgs e)
         {
             string status = Func.ConvStr(e.DeviceStatus);
             for (int i = 0; i + 3 <= status.Length; i += 3)
-                AddDetectedDevice(e.Site, e.Loop, Func.ConvInt(status.Substring(i, 3)), string.Empty);
+                AddDetectedDevice(e.Site, e.Loop, Func.ConvInt(status.Substring(i, 3)), "C34");
         }
 
         private void ServerConnectionManager_ReplyToIOStatusRequest(ServerEventArgs e)
@@ -515,6 +517,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             DataRow row = dt.NewRow();
             row["DEVICEID"] = device;
             row["MODELNAME"] = model;
+            row["DEVICETYPE"] = model;
             if (!serial) row["LOOPID"] = loop;
             dt.Rows.Add(row);
         }
