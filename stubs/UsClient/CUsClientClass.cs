@@ -120,7 +120,8 @@ namespace UsClient
             return request.Reply(enumError.etSucceeded, enumProtocolError.eZ, null);
         }
 
-        /// <summary>The controller's file of that name is written to sFileName; a file it doesn't hold is refused.</summary>
+        /// <summary>The controller's file of that name is written to sFileName (into a folder made if missing); a file
+        /// it doesn't hold is refused (its system.ini it always holds: SimDevice.SystemIni until one is sent).</summary>
         public CUsPacket IMDCFileReceive(CUsPacket p, short nCommType, short nLoop, short nDevice, string sFileName)
         {
             CUsPacketClass request = (CUsPacketClass)p;
@@ -128,7 +129,9 @@ namespace UsClient
             SimDevice device = _site.Device(nLoop, nDevice);
             byte[] data;
             lock (device.Files)
-                if (!device.Files.TryGetValue(FileName(sFileName), out data)) return request.Reply(enumError.etSucceeded, enumProtocolError.eR, null);
+                if (!device.Files.TryGetValue(FileName(sFileName), out data) && (data = device.SystemIni(FileName(sFileName))) == null)
+                    return request.Reply(enumError.etSucceeded, enumProtocolError.eR, null);
+            System.IO.Directory.CreateDirectory(sFileName.Substring(0, Math.Max(0, sFileName.LastIndexOfAny(new[] { '\\', '/' }))));
             System.IO.File.WriteAllBytes(sFileName, data);
             return request.Reply(enumError.etSucceeded, enumProtocolError.eZ, null);
         }

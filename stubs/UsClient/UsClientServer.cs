@@ -5,7 +5,7 @@
 // raise card, input/door and IO status events through SimDevice.Raise* (stored by EventLog, under the
 // event family of the controller's registered model). A file announced by FileWrite
 // is taken on a local port the reply names and kept in SimDevice.Files, as is an IMDC configuration
-// file sent with IMDCFileSend (and read back with IMDCFileReceive).
+// file sent with IMDCFileSend (and read back with IMDCFileReceive; a controller holds its system.ini from the start).
 namespace UsClient
 {
     using System;
@@ -252,9 +252,8 @@ namespace UsClient
                 case "ControllerInfomationRead":
                     results.Add(SimSite.Pair("ModelName", DeviceType.ToString()));
                     results.Add(SimSite.Pair("SerialNumber", Loop.ToString("D3") + Device.ToString("D3")));
-                    // Versions are reported as digits ("100" is shown as 1.00).
-                    results.Add(SimSite.Pair("Version", "100"));
-                    results.Add(SimSite.Pair("APPVersion", "100"));
+                    results.Add(SimSite.Pair("Version", Version));
+                    results.Add(SimSite.Pair("APPVersion", Version));
                     return enumProtocolError.eZ;
                 case "InOutStatusRead":
                     results.Add(SimSite.Pair("Input", Input));
@@ -328,6 +327,20 @@ namespace UsClient
 
         /// <summary>Files pushed to this device after a FileWrite, by file name.</summary>
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+        // Versions are reported as digits ("100" is shown as 1.00).
+        private const string Version = "100";
+
+        /// <summary>The system information file (system.ini) a controller holds before the program sends one: the
+        /// section the program reads it by (SYSTEM INFO), with the model the controller is registered as (else the type
+        /// last sent to it) and its version; null for any other file.</summary>
+        internal byte[] SystemIni(string fileName)
+        {
+            if (!string.Equals(fileName, "system.ini", StringComparison.OrdinalIgnoreCase)) return null;
+            object[] row = EventLog.Device(_site.Id, Loop, Device);
+            string model = row == null ? DeviceType.ToString() : Convert.ToString(row[1]);
+            return System.Text.Encoding.ASCII.GetBytes("[SYSTEM INFO]\r\nDEVICE NAME=" + model + "\r\nVERSION=" + Version + "\r\n");
+        }
 
         /// <summary>Listens on a free local port for one connection and keeps what it sends until it closes.</summary>
         private int ReceiveFile(string fileName)
