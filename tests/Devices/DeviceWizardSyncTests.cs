@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinTree;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Management.InitDevice;
+using Jalrevio.Enterprise.Management.SyncData;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Enterprise.Setting.Wizzard;
+using UsClient;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // The set-up wizard's network path from the loop step to its save, and the configuration sync's system
+    // information send with the controller's restart.
+    public partial class DeviceSettingTests
+    {
+        // A button's click handler (the wizard enables its step buttons only after a connection test).
+        private static void Click(Form form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheWizardsNetworkSearchListsTheLoopsControllersAndSaveWritesThem()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 150;
+            Release(site);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
+            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE, MACADDRESS, IPADDRESS, IPPORT) VALUES (?, ?, 1, ?, 'CMT2', '00:08:DC:00:01:50', '127.0.0.1', '5000')", (int)site, "Loop " + site, (int)site);
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            UsClientServer.Device(site, site, 1);
+            UsClientServer.Device(site, site, 2);
+            var messages = new List<string>();
+            if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
+
+            string[] found = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
+                    Click(form, "btnNext_Click");
+                    Field<UltraOptionSet>(form, "optComm").Value = "CMT2";
+                    Click(form, "btnNext_Click");
+                    Click(form, "btnNext_Click");
+                    Field<UltraComboEditor>(form, "cmbEndDeviceIDNW").Value = 5;
+                    Click(form, "btnAutoDetectNW_Click");
+                    UltraGrid detected = Field<UltraGrid>(form, "gridNetworkDetectIMDC"), registered = Field<UltraGrid>(form, "gridNetworkIMDC");
+                    string[] types = detected.Rows.Cast<UltraGridRow>().Select(r => r.Cells["DEVICEID"].Value + " " + r.Cells["DEVICETYPE"].Value).ToArray();
+                    foreach (UltraGridRow row in detected.Rows.Cast<UltraGridRow>().ToList())
+                    {
+                        detected.ActiveRow = row;
+                        registered.ActiveRow = registered.Rows[0];
+                        Click(form, "btnAddSerialIMDC_Click");
+                    }
+                    Click(form, "btnNext_Click");
+                    Click(form, "btnSave_Click");
+                    return types;
+                }
+            });
+            int written = Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE WHERE LOOPID = ? AND DEVICETYPE = 'C34' AND DEVICEID IN (1, 2)", (int)site);
+            int inputs = Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN I JOIN T_SYS_DEVICE D ON D.DEVICEIDX = I.DEVICEIDX WHERE D.LOOPID = ?", (int)site);
+            Scalar("DELETE FROM T_SYS_DEVICE WHERE LOOPID = ?", (int)site);
+            Release(site);
+
+            Assert.Equal(new[] { "1 C34", "2 C34" }, found);
+            Assert.Equal(2, written);
+            Assert.True(inputs > 0);
+        }
+
+        [Fact]
+        public void TheSyncSendsAControllersSystemInformationBackAndRestartsIt()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 149;
+            DeviceDM device = Controller(site);
+            var messages = new List<string>();
+
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Func<TreeNodesCollection, UltraTreeNode> find = null;
+                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+                    find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
+                    Field<UltraListView>(form, "lstDesc_C").Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "0").CheckState = CheckState.Checked;
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                    return 0;
+                }
+            });
+            Release(site);
+
+            Assert.Contains(SysVariable.Localizer.GetLocalizedMessage("Qst_Reload_System").Message, messages);
+            Assert.True(UsClientServer.Device(site, site, 1).Files.ContainsKey("system.ini"));
+            Assert.DoesNotContain(messages, m => m.Contains("failed"));
+        }
+    }
+}
