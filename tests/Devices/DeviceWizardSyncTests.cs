@@ -17,8 +17,8 @@ using Xunit;
 
 namespace Jalrevio.Tests
 {
-    // The set-up wizard's network path from the loop step to its save, and the configuration sync's system
-    // information send with the controller's restart.
+    // The set-up wizard's network path from the loop step to its save (and the row Send Data reads for what it
+    // saved), and the configuration sync's system information send with the controller's restart.
     public partial class DeviceSettingTests
     {
         // A button's click handler (the wizard enables its step buttons only after a connection test).
@@ -72,12 +72,15 @@ namespace Jalrevio.Tests
             });
             int written = Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE WHERE LOOPID = ? AND DEVICETYPE = 'C34' AND DEVICEID IN (1, 2)", (int)site);
             int inputs = Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN I JOIN T_SYS_DEVICE D ON D.DEVICEIDX = I.DEVICEIDX WHERE D.LOOPID = ?", (int)site);
+            // Send Data reads the lift options also of a controller whose model's option set has none.
+            System.Data.DataTable sent = new RegDeviceDAL().selDeviceTransData(Scalar("SELECT MIN(DEVICEIDX) FROM T_SYS_DEVICE WHERE LOOPID = ?", (int)site));
             Scalar("DELETE FROM T_SYS_DEVICE WHERE LOOPID = ?", (int)site);
             Release(site);
 
             Assert.Equal(new[] { "1 C34", "2 C34" }, found);
             Assert.Equal(2, written);
             Assert.True(inputs > 0);
+            Assert.True(sent.Columns.Contains("LiftKeyPadUse") && sent.Columns.Contains("LiftByteType"));
         }
 
         [Fact]

@@ -135,8 +135,10 @@ namespace Jalrevio.Enterprise.Setting
             DataTable dt = QueryHelper.FillDataTable(_selDeviceTrans, Params(deviceIdx));
             DataTable options = QueryHelper.FillDataTable(_selDeviceOption, Params(deviceIdx));
 
-            // The sends read the door type also of a device that stores none (a fingerprint reader).
-            SetOption(dt, "DoorType", null);
+            // The sends read the door type and the lift options also of a device that stores none (a fingerprint
+            // reader; a controller the set-up wizard registered, with the option set of its model).
+            foreach (string column in new[] { "DoorType", "LiftKeyPadUse", "LiftCardType", "LiftByteType", "LiftFloorTimeSchedule", "LiftReaderMode", "LiftReaderModeTimeSchedule" })
+                SetOption(dt, column, null);
             foreach (DataRow option in options.Rows)
             {
                 string column = Func.ConvStr(option["OPTIONCODE"]).Replace(" ", "");
