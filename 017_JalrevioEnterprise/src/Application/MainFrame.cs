@@ -187,6 +187,16 @@ namespace Jalrevio.Enterprise.Application
                     searchHost.Activate();
                     return;
                 }
+
+                // The search screens reload their list once the edit form they opened is done
+                // with (they reload after SendDataToTaskForm returns): here, when it closes.
+                OpenForm(menuData, null);
+                Form taskForm;
+                if (_menuForms.TryGetValue(menuData.MenuId, out taskForm))
+                {
+                    taskForm.FormClosed += delegate { if (!searchForm.IsDisposed) searchForm.OnDoAction("Tool_Refresh"); };
+                }
+                return;
             }
 
             OpenForm(menuData, null);
