@@ -57,7 +57,21 @@ namespace Infragistics.Win.UltraWinEditors
         public new object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; LoadItemsFromData(); }
+            set
+            {
+                IBindingList bound = ListBindingHelper.GetList(dataSource) as IBindingList;
+                if (bound != null) bound.ListChanged -= BoundListChanged;
+                dataSource = value;
+                bound = ListBindingHelper.GetList(dataSource) as IBindingList;
+                if (bound != null) bound.ListChanged += BoundListChanged;
+                LoadItemsFromData();
+            }
+        }
+
+        /// <summary>Rows of the bound list changed after binding (texts localized later): the items follow.</summary>
+        private void BoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            LoadItemsFromData();
         }
 
         public new string DisplayMember
