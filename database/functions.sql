@@ -112,6 +112,16 @@ END $$;
 DROP TRIGGER IF EXISTS sa_acc_accessgroup_delete ON dbo.SA_ACC_ACCESSGROUP;
 CREATE TRIGGER sa_acc_accessgroup_delete AFTER DELETE ON dbo.SA_ACC_ACCESSGROUP FOR EACH ROW EXECUTE FUNCTION dbo.sa_acc_accessgroup_delete();
 
+-- A fire group's doors go with the group (the search deletes the group row and lets its door rows ride on it).
+CREATE OR REPLACE FUNCTION dbo.ac_acc_firegroup_delete() RETURNS trigger
+LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM dbo.AC_ACC_FIREGROUP_DOOR WHERE FIRID = OLD.FIRID;
+  RETURN OLD;
+END $$;
+DROP TRIGGER IF EXISTS ac_acc_firegroup_delete ON dbo.AC_ACC_FIREGROUP;
+CREATE TRIGGER ac_acc_firegroup_delete AFTER DELETE ON dbo.AC_ACC_FIREGROUP FOR EACH ROW EXECUTE FUNCTION dbo.ac_acc_firegroup_delete();
+
 CREATE OR REPLACE FUNCTION dbo.isexistref(p_id text, p_stringid text, p_type text) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE
