@@ -122,6 +122,29 @@ END $$;
 DROP TRIGGER IF EXISTS ac_acc_firegroup_delete ON dbo.AC_ACC_FIREGROUP;
 CREATE TRIGGER ac_acc_firegroup_delete AFTER DELETE ON dbo.AC_ACC_FIREGROUP FOR EACH ROW EXECUTE FUNCTION dbo.ac_acc_firegroup_delete();
 
+-- A zone's doors, readers, inputs and outputs go with the zone (the search and the zone form delete the zone row only).
+CREATE OR REPLACE FUNCTION dbo.sa_acc_zone_delete() RETURNS trigger
+LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM dbo.SA_ACC_ZONEDOOR WHERE ZONEID = OLD.ZONEID;
+  DELETE FROM dbo.SA_ACC_ZONEREADER WHERE ZONEID = OLD.ZONEID;
+  DELETE FROM dbo.SA_ACC_ZONEIN WHERE ZONEID = OLD.ZONEID;
+  DELETE FROM dbo.SA_ACC_ZONEOUT WHERE ZONEID = OLD.ZONEID;
+  RETURN OLD;
+END $$;
+DROP TRIGGER IF EXISTS sa_acc_zone_delete ON dbo.SA_ACC_ZONE;
+CREATE TRIGGER sa_acc_zone_delete AFTER DELETE ON dbo.SA_ACC_ZONE FOR EACH ROW EXECUTE FUNCTION dbo.sa_acc_zone_delete();
+
+-- A room's doors go with the room (its DAL deletes the room's in-room lists and the room row only).
+CREATE OR REPLACE FUNCTION dbo.ac_acc_room_delete() RETURNS trigger
+LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM dbo.AC_ACC_ROOM_DOOR WHERE ROMID = OLD.ROMID;
+  RETURN OLD;
+END $$;
+DROP TRIGGER IF EXISTS ac_acc_room_delete ON dbo.AC_ACC_ROOM;
+CREATE TRIGGER ac_acc_room_delete AFTER DELETE ON dbo.AC_ACC_ROOM FOR EACH ROW EXECUTE FUNCTION dbo.ac_acc_room_delete();
+
 CREATE OR REPLACE FUNCTION dbo.isexistref(p_id text, p_stringid text, p_type text) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE
