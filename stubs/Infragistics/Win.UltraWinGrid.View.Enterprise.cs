@@ -98,12 +98,24 @@ namespace Infragistics.Win.UltraWinGrid
                 if (col.sortIndicator == SortIndicator.Ascending) dc.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                 else if (col.sortIndicator == SortIndicator.Descending) dc.HeaderCell.SortGlyphDirection = SortOrder.Descending;
             }
-            // Rows hidden in code; the current row cannot be hidden in a DataGridView and stays shown.
+            // Rows hidden in code. A DataGridView cannot hide the row at its binding position: the position
+            // moves to a row that stays shown first; with none left, the row stays shown.
             for (int r = 0; r < Rows.Count && r < view.Rows.Count; r++)
             {
                 if (view.Rows[r].Visible == !Rows[r].Hidden) continue;
                 try { view.Rows[r].Visible = !Rows[r].Hidden; }
-                catch (InvalidOperationException) { }
+                catch (InvalidOperationException)
+                {
+                    CurrencyManager position = view.DataSource == null ? null : view.BindingContext[view.DataSource, view.DataMember] as CurrencyManager;
+                    for (int other = 0; position != null && other < Rows.Count && other < view.Rows.Count; other++)
+                    {
+                        if (other == r || Rows[other].Hidden) continue;
+                        position.Position = other;
+                        try { view.Rows[r].Visible = false; }
+                        catch (InvalidOperationException) { }
+                        break;
+                    }
+                }
             }
         }
 
