@@ -172,6 +172,11 @@ VALUES(?,?,?) ";
             {
                 return null;
             }
+			// chkSave: the cardholder has no account yet, so its visitor header and web link are made.
+			if (chkSave)
+            {
+                return Insert(cardHolderData);
+            }
 			if (cardHolderData.PsnId > 0)
             {
                 return Update(cardHolderData);

@@ -383,6 +383,8 @@ namespace Jalrevio.Enterprise.Visitor
                
 
                 //방문 detail 삭제-------------------------------------------------
+                DeleteVisitDetail(tran, vsData);
+                DeleteWebCardHolder(tran, vsData);
                 DeleteVisitImageConfig(tran, vsData);
 
                 tran.Commit();

@@ -131,6 +131,13 @@ namespace Jalrevio.Enterprise.Application
                 CreateForm(new MenuExecutionData(null, MENU_SYSTEMTASK, CLASS_SYSTEMTASK, FormDisplayType.Embedded));
             }
 
+            // The running pop-up notices of the visitor module, until "don't show today" was ticked today.
+            if (SysEnv.Application.IsLicenseVisitor && SysVariable.NoticePopupDate != DateTime.Now.Date.ToShortDateString()
+                && new Visitor.SearchNoticeDAL().CntNotice(SysEnv.Application.CompanyId) > 0)
+            {
+                new Visitor.Setting.ViewNoticeForm().Show(this);
+            }
+
             _lastInputTime = DateTime.Now;
             _lockTimer.Start();
             _serverLiveTimer.Start();

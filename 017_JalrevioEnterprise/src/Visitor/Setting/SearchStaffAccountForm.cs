@@ -54,6 +54,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
             btnSearch.Click += new EventHandler(btnSearch_Click);
             btnEmpSearch.Click += new EventHandler(btnEmpSearch_Click);
+            DataDelete += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(SearchStaffAccountForm_DataDelete);
             // Pressing Enter runs the same validated search as clicking the button.
             this.AcceptButton = btnSearch;
             // Initialization fills the combos before the first search, because SearchVisitorList
@@ -252,6 +253,24 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // The last criteria are kept so SendDataToTaskForm can run the same search again after
             // handing rows back.
             _searchCardHolderAccountData = searchCardHolderAccountData;
+        }
+
+        /// <summary>
+        /// Deletes the accounts of the ticked cardholders (their V_WEB_CARDHOLDER visitor records); the cardholders stay.
+        /// </summary>
+        private Jalrevio.Enterprise.Action.ActionResult SearchStaffAccountForm_DataDelete(Jalrevio.Enterprise.Action.ActionArgs e)
+        {
+            List<VisitorsDM.stVisitor> accounts = new List<VisitorsDM.stVisitor>();
+            foreach (UltraGridRow row in SelectedRows)
+            {
+                int vstID = new RegVisitorsDAL().getVisitorIDByPsn(Func.ConvInt(row.Cells["PSNID"].Value));
+                if (vstID != 0)
+                    accounts.Add(new VisitorsDM.stVisitor { _VisitorId = vstID, _VisitorName = Func.ConvStr(row.Cells["PSNNAME"].Value) });
+            }
+            Jalrevio.Enterprise.Action.ActionResult rtn = AccountFields.RemoveVisitors(accounts);
+            if (rtn != null && rtn.IsSucceed)
+                this.FillGridSearch(this._searchCardHolderAccountData);
+            return rtn;
         }
 
         private bool ValidateCheck(SearchCardHolderAccountDM searchCardHolderAccountData)

@@ -33,6 +33,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
             this.btnSearch.Click += new EventHandler(btnSearch_Click);
             this.tbxPhoneMobile.KeyPress += new KeyPressEventHandler(tbxPhoneMobile_KeyPress);
+            this.DataDelete += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(SearchVisitorsAccountForm_DataDelete);
             // This subscription is removed in Dispose.
             SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
             // An empty context menu replaces the editor's default one, which takes Paste off the
@@ -236,6 +237,20 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             //함수 인수의 object를 다시 저장해 놓는다 (Control이 변하지 않으면 현재 데이터 유지가능하다)
             _searchVisitorsAccountData = searchVisitorsAccountData;
 
+        }
+
+        /// <summary>
+        /// Deletes the ticked visitors' accounts with their visitor records.
+        /// </summary>
+        private Jalrevio.Enterprise.Action.ActionResult SearchVisitorsAccountForm_DataDelete(Jalrevio.Enterprise.Action.ActionArgs e)
+        {
+            System.Collections.Generic.List<VisitorsDM.stVisitor> accounts = new System.Collections.Generic.List<VisitorsDM.stVisitor>();
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in SelectedRows)
+                accounts.Add(new VisitorsDM.stVisitor { _VisitorId = Jalrevio.Functions.Func.ConvInt(row.Cells["VSTID"].Value), _VisitorName = Jalrevio.Functions.Func.ConvStr(row.Cells["VSTNAME"].Value) });
+            Jalrevio.Enterprise.Action.ActionResult rtn = AccountFields.RemoveVisitors(accounts);
+            if (rtn != null && rtn.IsSucceed)
+                this.FillGridSearch(_searchVisitorsAccountData);
+            return rtn;
         }
 
         private bool ValidateCheck(SearchVisitorsAccountDM searchVisitorsAccountData)
