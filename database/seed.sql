@@ -125,6 +125,7 @@ INSERT INTO C_AUTH_TASK (SYSID, TASKID, PARENTTASKID, SORTCODE) VALUES
 (1, 'Task_VisitorDb', 'Task_Group_Visitor', '0607'),
 (1, 'Task_NewRegCardDesign', 'Task_Group_Card', '0701'),
 (1, 'Task_RegCardPublishCount', 'Task_Group_Card', '0702'),
+(1, 'Task_CardDesignWizard', 'Task_Group_Card', '0703'),
 (1, 'Task_RegLift', 'Task_Group_Lift', '0801'),
 (1, 'Task_RegLiftOutput', 'Task_Group_Lift', '0802'),
 (1, 'Task_LiftAccessGroup', 'Task_Group_Lift', '0803'),
@@ -292,6 +293,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_NewRegCardDesign', 'Task_NewRegCardDesign', 0, 1, 'Jalrevio.Enterprise.CARDS.RegNewCardForm', 'mn_newregcarddesign.png', NULL, '1'),
 (1, 'Task_NewRegCardDesign_3', 'Task_NewRegCardDesign', 3, 1, 'Jalrevio.Enterprise.CARDS.SerchCardForm', 'mn_newregcarddesign.png', NULL, '0'),
 (1, 'Menu_RegCardPublishCount', 'Task_RegCardPublishCount', 0, 1, 'Jalrevio.Enterprise.CARDS.RegCardPublishCountForm', 'mn_newregcarddesign.png', NULL, '0'),
+(1, 'Menu_CardDesignWizard', 'Task_CardDesignWizard', 0, 1, 'Jalrevio.Enterprise.CARDS.CardWizardForm', 'mn_newregcarddesign.png', NULL, '0'),
 (1, 'Menu_RegLift', 'Task_RegLift', 0, 1, 'Jalrevio.Enterprise.Lift.RegLiftForm', 'mn_reglift.png', NULL, '1'),
 (1, 'Menu_RegLiftOutput', 'Task_RegLiftOutput', 0, 1, 'Jalrevio.Enterprise.Lift.RegLiftOutputForm', 'mn_regliftoutput.png', NULL, '0'),
 (1, 'Menu_LiftAccessGroup', 'Task_LiftAccessGroup', 0, 1, 'Jalrevio.Enterprise.Lift.RegLiftAccessGroupForm', 'mn_regliftoutput.png', NULL, '0'),
@@ -717,6 +719,8 @@ INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) VALUES
 (1, 'admin', 'Menu_RegCardPublishCount', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_RegCardPublishCount', 'Tool_Delete', '1'),
 (1, 'admin', 'Menu_RegCardPublishCount', 'Tool_View', '1'),
+(1, 'admin', 'Menu_CardDesignWizard', 'Tool_Save', '1'),
+(1, 'admin', 'Menu_CardDesignWizard', 'Tool_View', '1'),
 (1, 'admin', 'Menu_RegLift', 'Tool_New', '1'),
 (1, 'admin', 'Menu_RegLift', 'Tool_Save', '1'),
 (1, 'admin', 'Menu_RegLift', 'Tool_Delete', '1'),
@@ -1219,6 +1223,8 @@ INSERT INTO C_AUTH_MENU_USE (SYSID, MENUID, TOOLID) VALUES
 (1, 'Menu_RegCardPublishCount', 'Tool_Save'),
 (1, 'Menu_RegCardPublishCount', 'Tool_Delete'),
 (1, 'Menu_RegCardPublishCount', 'Tool_View'),
+(1, 'Menu_CardDesignWizard', 'Tool_Save'),
+(1, 'Menu_CardDesignWizard', 'Tool_View'),
 (1, 'Menu_RegLift', 'Tool_New'),
 (1, 'Menu_RegLift', 'Tool_Save'),
 (1, 'Menu_RegLift', 'Tool_Delete'),
@@ -1597,6 +1603,8 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Task_LiftAccessGroup', 1, 'Lift Access Group', 'Lift Access Group'),
 (1, 'Menu_RegCardPublishCount', 1, 'Card Print Limit', 'Card Print Limit'),
 (1, 'Task_RegCardPublishCount', 1, 'Card Print Limit', 'Card Print Limit'),
+(1, 'Menu_CardDesignWizard', 1, 'Card Design Wizard', 'Card Design Wizard'),
+(1, 'Task_CardDesignWizard', 1, 'Card Design Wizard', 'Card Design Wizard'),
 (1, 'Menu_RegMileStoneServerSetting', 1, 'Milestone Server', 'Milestone Server'),
 (1, 'Task_RegMileStoneServerSetting', 1, 'Milestone Server', 'Milestone Server'),
 (1, 'Menu_RegMileStoneCameraSetting', 1, 'Milestone Camera', 'Milestone Camera'),
@@ -1822,6 +1830,11 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Card_TextAlign', 0, 'Text align', 'Text align'),
 (1, 'Card_Unit', 0, 'Unit', 'Unit'),
 (1, 'Card_UseEmployee', 0, 'Use employee', 'Use employee'),
+(1, 'Card_menuWizard', 0, 'Card design wizard', 'Card design wizard'),
+(1, 'Card_btnwizcardBasicset', 0, 'Basic settings', 'Basic settings'),
+(1, 'Card_btnwizcardSizeset', 0, 'Card size', 'Card size'),
+(1, 'Card_btnwizcardSideset', 0, 'Card sides', 'Card sides'),
+(1, 'Card_btnwizcardBackset', 0, 'Background', 'Background'),
 (1, 'Card_UseVisitor', 0, 'Use visitor', 'Use visitor'),
 (1, 'Card_Usetype', 0, 'Use type', 'Use type'),
 (1, 'Card_VisitData', 0, 'Visit data', 'Visit data'),
@@ -4590,6 +4603,8 @@ FROM (VALUES ('C34', '2'), ('C51', '4')) AS T (DEVICETYPE, DOORTYPE), generate_s
 -- The building floor an input, reader point or door is placed on (required by their forms; no form in the tree
 -- registers buildings and floors).
 INSERT INTO SA_SYS_BUILDING (BLDNAME, BLDDESCRIPTION) VALUES ('Main building', 'Main building');
+-- Standard card and label sizes (pixels at 96 dpi) offered by the card design editor and its wizard.
+INSERT INTO B_CVS_STD_INFO (CVSID, CVSTYPE, CVSSTDNAME, CVSSTDWIDTH, CVSSTDHEIGHT) VALUES (1, 'c', 'CR80 card 86x54 mm', '324', '204'), (2, 'l', 'Label 100x50 mm', '378', '189');
 INSERT INTO SA_SYS_FLOOR (FLRID, FLRNAME, FLRSEQ) VALUES (1, '1F', 1);
 INSERT INTO SA_SYS_BUILDING_FLOOR (BLDID, FLRID) SELECT BLDID, 1 FROM SA_SYS_BUILDING WHERE BLDNAME = 'Main building';
 
