@@ -1,3 +1,4 @@
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -23,5 +24,24 @@ namespace Jalrevio.Enterprise.BaseForms
                 row[i + 1].TabIndex = i / 2;
             }
         }
-    }
+    
+        /// <summary>
+        /// Keeps in the form's list only the rows a search form handed over (its ticked rows, matched on the key
+        /// column) and picks the first, as a register form opened for Modify does.
+        /// </summary>
+        public static void KeepSearchRows(Infragistics.Win.UltraWinGrid.UltraCombo list, object selectedData, string key)
+        {
+            if (selectedData == null)
+                return;
+            DataTable dt = (DataTable)list.DataSource;
+            foreach (DataRow row in dt.Rows)
+            {
+                if ((selectedData as DataTable).Select(string.Format("{0} = '{1}'", key, row[key])).Length == 0)
+                    row.Delete();
+            }
+            dt.AcceptChanges();
+            if (list.Rows.Count > 0)
+                list.Rows[0].Selected = true;
+        }
+}
 }

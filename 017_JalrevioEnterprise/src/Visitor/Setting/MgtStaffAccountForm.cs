@@ -51,19 +51,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
             this.DataViewGridCombo.ValueChanged += new EventHandler(DataViewGridCombo_ValueChanged);
 
-            if (SelectedData != null)
-            {
-                // The search form hands over its ticked rows; only those cardholders stay listed.
-                DataTable dt = (DataTable)this.DataViewGridCombo.DataSource;
-                foreach (DataRow row in dt.Rows)
-                {
-                    if ((SelectedData as DataTable).Select(string.Format("PSNID = '{0}'", row["PSNID"])).Length == 0)
-                        row.Delete();
-                }
-                dt.AcceptChanges();
-                if (this.DataViewGridCombo.Rows.Count > 0)
-                    this.DataViewGridCombo.Rows[0].Selected = true;
-            }
+            // The search form hands over its ticked rows; only those stay listed.
+            BaseForms.FieldRows.KeepSearchRows(this.DataViewGridCombo, SelectedData, "PSNID");
         }
 
         #endregion

@@ -52,19 +52,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
             this.DataViewGridCombo.ValueChanged += new EventHandler(DataViewGridCombo_ValueChanged);
 
-            if (SelectedData != null)
-            {
-                // The search form hands over its ticked rows; only those types stay listed.
-                DataTable dt = (DataTable)this.DataViewGridCombo.DataSource;
-                foreach (DataRow row in dt.Rows)
-                {
-                    if ((SelectedData as DataTable).Select(string.Format("VSTTYPEID = '{0}'", row["VSTTYPEID"])).Length == 0)
-                        row.Delete();
-                }
-                dt.AcceptChanges();
-                if (this.DataViewGridCombo.Rows.Count > 0)
-                    this.DataViewGridCombo.Rows[0].Selected = true;
-            }
+            // The search form hands over its ticked rows; only those stay listed.
+            BaseForms.FieldRows.KeepSearchRows(this.DataViewGridCombo, SelectedData, "VSTTYPEID");
         }
 
         #endregion
