@@ -56,17 +56,20 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				dt.Columns.Add(name, typeof(bool));
 			foreach (string name in new string[] { "PSCISSUEDATE", "PSCRETURNDATE", "PSCSTARTDATE", "PSCENDDATE", "PSCLOSSDATE" })
 				dt.Columns.Add(name, typeof(DateTime));
-			foreach (string name in new string[] { "ACCESSGROUPID", "LIFTGROUPID", "ELEVATORGROUPID", "PSCID", "SETACCESSDOOR" })
+			foreach (string name in new string[] { "ACCESSGROUPID", "LIFTGROUPID", "PSCID", "SETACCESSDOOR" })
 				dt.Columns.Add(name, typeof(int));
 			return dt;
 		}
 
-		/// <summary>The access groups of the company (0 = individual doors).</summary>
+		/// <summary>The access groups (0 = individual doors) and lift access groups of the company.</summary>
 		private void FillCmbAccessGroupList(int cmpid)
 		{
 			cmbAccessGroupList.DataSource = new CardHolderDAL().GetAccessGroupList(cmpid);
 			cmbAccessGroupList.DisplayMember = "ACGNAME";
 			cmbAccessGroupList.ValueMember = "ACGID";
+			cmbElevatorGroupList.DataSource = new CardHolderDAL().GetElevatorGroupList(cmpid);
+			cmbElevatorGroupList.DisplayMember = "LIFTGROUPNAME";
+			cmbElevatorGroupList.ValueMember = "LIFTGROUPID";
 		}
 
 		/// <summary>The pay rules and work schedules of the company (Pay rule work schedule tab).</summary>
@@ -203,6 +206,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			if (cbxLoss.Checked && dateLossDate.Value != null)
 				card["PSCLOSSDATE"] = Convert.ToDateTime(dateLossDate.Value).Date;
 			card["LIFTGROUPID"] = Func.ConvInt(cmbElevatorGroupList.Value);
+			card["LIFTGROUPNAME"] = cmbElevatorGroupList.Text;
 			card["PSCDESCRIPTION"] = tbxMemo.Text;
 			card["OLDPSCCARDNO"] = cardNo;
 			card["IUFLAG"] = "I";

@@ -366,7 +366,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
 		/// <summary>
 		/// The doors of the access groups and the floors of the elevator groups of the person's
-		/// cards (card grid: ACCESSGROUPID, ELEVATORGROUPID).
+		/// cards (card grid: ACCESSGROUPID, LIFTGROUPID).
 		/// </summary>
 		private void FillAccessGroupElevatorGroupGrid(int psnid)
 		{
@@ -380,7 +380,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 					int acgid = Func.ConvInt(card["ACCESSGROUPID"]);
 					if (acgid > 0)
 						doors = Merge(doors, dal.GetAccessGroupDoorList(_psnCmpid, acgid));
-					int liftGroupId = Func.ConvInt(card["ELEVATORGROUPID"]);
+					int liftGroupId = Func.ConvInt(card["LIFTGROUPID"]);
 					if (liftGroupId > 0)
 						floors = Merge(floors, dal.GetElevatorFloor(liftGroupId));
 				}
