@@ -178,8 +178,10 @@ namespace Jalrevio.Enterprise.CARDS
         private readonly DataGridView grid = new DataGridView();
         private readonly NumericUpDown numCopies = new NumericUpDown();
         private readonly Button btnPrint = new Button();
+        private readonly Button btnPreview = new Button();
         private readonly int cmpId;
-        private readonly Queue<Action<Graphics>> pages = new Queue<Action<Graphics>>();
+        private readonly List<Action<Graphics>> pages = new List<Action<Graphics>>();
+        private int page;
 
         protected PrintCardForm(DataTable designdt, bool employee)
         {
@@ -201,12 +203,15 @@ namespace Jalrevio.Enterprise.CARDS
             numCopies.Maximum = 99;
             btnPrint.Bounds = new Rectangle(570, 7, 80, 24);
             btnPrint.Text = SysVariable.Localizer.GetLocalizedForm("Tool_Print");
+            btnPreview.Bounds = new Rectangle(658, 7, 80, 24);
+            btnPreview.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_Preview");
             grid.Bounds = new Rectangle(8, 40, 768, 470);
             grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grid.AllowUserToAddRows = false;
             btnSearch.Click += (s, e) => Search();
-            btnPrint.Click += (s, e) => Print();
-            Controls.AddRange(new Control[] { cmbDesign, tbxSearch, btnSearch, numCopies, btnPrint, grid });
+            btnPrint.Click += (s, e) => Print(false);
+            btnPreview.Click += (s, e) => Print(true);
+            Controls.AddRange(new Control[] { cmbDesign, tbxSearch, btnSearch, numCopies, btnPrint, btnPreview, grid });
 
             DataTable designs = new PrintCardDesignDAL().getPrintCardDesign(cmpId, employee ? 1 : 2);
             cmbDesign.DisplayMember = "TEXT";
@@ -262,8 +267,8 @@ namespace Jalrevio.Enterprise.CARDS
             return bytes == null || bytes.Length == 0 ? null : new Bitmap(new MemoryStream(bytes));
         }
 
-        /// <summary>Prints the chosen design for every ticked person, numCopies times, front then back.</summary>
-        private void Print()
+        /// <summary>Prints (or previews) the chosen design for every ticked person, numCopies times, front then back.</summary>
+        private void Print(bool preview)
         {
             DataTable people = grid.DataSource as DataTable;
             if (cmbDesign.SelectedValue == null || people == null)
@@ -287,7 +292,7 @@ namespace Jalrevio.Enterprise.CARDS
                     for (int side = 0; side < (painter.DoubleSided ? 2 : 1); side++)
                     {
                         int s = side;
-                        pages.Enqueue(g => painter.Draw(g, s, value, photo));
+                        pages.Add(g => painter.Draw(g, s, value, photo));
                     }
                 printed.Add(id);
             }
@@ -297,14 +302,26 @@ namespace Jalrevio.Enterprise.CARDS
                 return;
             }
             using (PrintDocument doc = new PrintDocument())
-            using (PrintDialog dlg = new PrintDialog())
             {
                 doc.DocumentName = cmbDesign.Text;
+                doc.BeginPrint += (s, e) => page = 0;
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
-                dlg.Document = doc;
-                if (dlg.ShowDialog(this) != DialogResult.OK)
+                if (preview)
+                {
+                    using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+                    {
+                        dlg.Document = doc;
+                        dlg.ShowDialog(this);
+                    }
                     return;
-                doc.Print();
+                }
+                using (PrintDialog dlg = new PrintDialog())
+                {
+                    dlg.Document = doc;
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    doc.Print();
+                }
             }
             if (employee)
                 foreach (int id in printed)
@@ -317,8 +334,8 @@ namespace Jalrevio.Enterprise.CARDS
             e.Graphics.PageUnit = GraphicsUnit.Display;
             e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
             e.Graphics.ScaleTransform(100f / 96f, 100f / 96f);
-            pages.Dequeue()(e.Graphics);
-            e.HasMorePages = pages.Count > 0;
+            pages[page++](e.Graphics);
+            e.HasMorePages = page < pages.Count;
         }
     }
 

@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.CARDS;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
+    // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted.
+    // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
+    [Collection("config.xml")]
+    public class CardPrintTests : IClassFixture<EnterpriseFixture>
+    {
+        private static T Get<T>(object owner, Type type, string field)
+        {
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static int Count(int psnId)
+        {
+            return LiftOutputTests.Int("SELECT COALESCE(SUM(PRTPUBLISHSEQ), 0) FROM B_PSN_PRT WHERE PSNID = ? AND ADDYN = 'Y'", psnId);
+        }
+
+        [Fact]
+        public void TwoCardsArePreviewedAndPrintedToAFileAndOnlyThePrintIsCounted()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.True(new PrinterSettings().IsValid, "No printer is installed (CUPS).");
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int cmpId = LiftOutputTests.Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Print " + tag);
+            int[] psnIds = new[] { "Ann", "Ben" }.Select(name => LiftOutputTests.Int("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME, CMPID, DEPID) VALUES (?, ?, ?, 0) RETURNING PSNID", name + tag, name, cmpId)).ToArray();
+            // A one-sided staff design (USERTYPE 1) with a rectangle, as the card designer saves it.
+            int designId = LiftOutputTests.Int("INSERT INTO B_CARD_DESIGN_HEADER (CMPID, DESIGNNAME, USERTYPE, CVSTYPE, CVSWIDTH, CVSHEIGHT) VALUES (?, ?, '1', '1', 324, 204) RETURNING DESIGNID", cmpId, "Badge " + tag);
+            LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_CVS (DESIGNID, WORKSPACETYPE, CVSCOLOR) VALUES (?, 0, '255.255.255')", designId);
+            LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_DETAIL (DESIGNID, WORKSPACETYPE, OBJID, OBJTYPE, OBJSEQ, OBJDRAWSEQ, OBJSTARTX, OBJSTARTY, OBJWIDTH, OBJHEIGHT, OBJLINESIZE) VALUES (?, 0, 1, '02', 1, 1, 20, 20, 200, 100, 1)", designId);
+            var design = new DataTable();
+            design.Columns.Add("CMPID", typeof(int));
+            design.Columns.Add("DESIGNID", typeof(int));
+            design.Rows.Add(cmpId, designId);
+            string file = Path.Combine(Path.GetTempPath(), "cards-" + tag + ".ps");
+
+            int previewPages = 0, countsAfterPreview = -1;
+            Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var timer = new Timer { Interval = 100 })
+                using (var form = new PrintStaffCardForm(design))
+                {
+                    // What a user does in each dialog that comes up.
+                    timer.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            var preview = f as PrintPreviewDialog;
+                            var pages = preview == null ? null : Get<PreviewPageInfo[]>(Get<PrintPreviewControl>(preview, typeof(PrintPreviewDialog), "print_preview"), typeof(PrintPreviewControl), "page_infos");
+                            if (pages != null)
+                            {
+                                previewPages = pages.Length;
+                                preview.Close();
+                            }
+                            object owner = f.GetType() == dialogForm ? Get<object>(f, dialogForm, "owner") : null;
+                            if (owner is PrintDialog)
+                            {
+                                Get<CheckBox>(owner, typeof(PrintDialog), "chkbox_print").Checked = true;
+                                Get<Button>(owner, typeof(PrintDialog), "accept_button").PerformClick();
+                            }
+                            else if (owner is SaveFileDialog)
+                            {
+                                Get<ComboBox>(owner, typeof(FileDialog), "fileNameComboBox").Text = file;
+                                Get<Button>(owner, typeof(FileDialog), "openSaveButton").PerformClick();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    DataTable people = (DataTable)Get<DataGridView>(form, typeof(PrintCardForm), "grid").DataSource;
+                    foreach (DataRow row in people.Rows)
+                        row["SELECT"] = psnIds.Contains(Convert.ToInt32(row["PSNID"]));
+                    Get<Button>(form, typeof(PrintCardForm), "btnPreview").PerformClick();
+                    countsAfterPreview = Count(psnIds[0]) + Count(psnIds[1]);
+                    Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
+                }
+                return 0;
+            });
+
+            Assert.Equal(2, previewPages);
+            Assert.Equal(0, countsAfterPreview);
+            Assert.Contains("%%Pages: 2", File.ReadAllText(file));
+            File.Delete(file);
+            Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
+        }
+    }
+}
