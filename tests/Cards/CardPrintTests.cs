@@ -96,5 +96,31 @@ namespace Jalrevio.Tests
             File.Delete(file);
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
         }
+
+        [Fact]
+        public void TheVisitorCardFormListsTheVisitorsOfTheDesignsCompany()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int cmpId = LiftOutputTests.Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
+            foreach (string name in new[] { "Vera", "Victor" })
+            {
+                int vstId = LiftOutputTests.Int("INSERT INTO V_VISIT_HEADER (VSTTYPECODE) VALUES ('1') RETURNING VSTID");
+                LiftOutputTests.Scalar("INSERT INTO V_VISIT_DETAIL (VSTID, VSTNAME) VALUES (?, ?)", vstId, name + tag);
+                LiftOutputTests.Scalar("INSERT INTO V_VISIT_HISTORY (CMPID, VSTID) VALUES (?, ?)", cmpId, vstId);
+            }
+            var design = new DataTable();
+            design.Columns.Add("CMPID", typeof(int));
+            design.Columns.Add("DESIGNID", typeof(int));
+            design.Rows.Add(cmpId, 0);
+
+            string[] listed = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new PrintVisiterCardForm(design))
+                    return ((DataTable)Get<DataGridView>(form, typeof(PrintCardForm), "grid").DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["VSTNAME"])).OrderBy(n => n).ToArray();
+            });
+
+            Assert.Equal(new[] { "Vera" + tag, "Victor" + tag }, listed);
+        }
     }
 }
