@@ -74,6 +74,7 @@ namespace Jalrevio.Tests
             }
 
             string[] first = null;
+            int relays = 0;
             var messages = new List<string>();
             CardHolderTests.WithMessages(messages, () =>
             {
@@ -93,11 +94,22 @@ namespace Jalrevio.Tests
                     grid.ActiveRow = grid.Rows[0];
                     Choose(form, 1, blfIds[1]);
                 }
+                // Opened again, the lift lists its saved relays once each.
+                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
+                    var grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
+                    grid.ActiveRow = grid.Rows[0];
+                    relays = grid.Controls.OfType<DataGridView>().Last().Rows.Count;
+                }
                 return 0;
             });
             SysVariable.ServerConnectionManager.Remove(site);
 
             Assert.Equal(new[] { "F0" + tag, "F1" + tag }, first);
+            Assert.Equal(2, relays);
             Assert.Equal("F0" + tag, FloorOf(deviceIdx, 1));
             Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedMessage("Wrn_DuplicateFloor").Message }, messages);
             // The controller holds the output times of relays 1 and 2 (index 23), two digits a relay.
