@@ -41,8 +41,9 @@ namespace Jalrevio.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        // Runs on a thread of its own; every message box shown is closed and its text kept.
-        internal static T WithMessages<T>(List<string> messages, Func<T> action)
+        // Runs on a thread of its own; every message box shown is closed and its text kept (answered Yes, or No when it
+        // asks the question given).
+        internal static T WithMessages<T>(List<string> messages, Func<T> action, string answerNo = null)
         {
             return EnterpriseFixture.OnOwnThread(() =>
             {
@@ -53,7 +54,7 @@ namespace Jalrevio.Tests
                         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                         {
                             messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                            box.DialogResult = DialogResult.Yes;
+                            box.DialogResult = messages.Last() == answerNo ? DialogResult.No : DialogResult.Yes;
                             box.Close();
                         }
                         // A dialog that reviews what a device gave back is closed without taking it.

@@ -55,6 +55,7 @@ namespace Jalrevio.Tests
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
             string card = "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535);
+            // The new card is not first deleted from every controller (those of other sites are not connected).
             var messages = new List<string>();
             var people = new CardHolderTests(_ac);
             CardHolderTests.WithMessages(messages, () =>
@@ -70,8 +71,10 @@ namespace Jalrevio.Tests
                     CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
                 }
                 return 0;
-            });
+            }, SysVariable.Localizer.GetLocalizedMessage("Qst_DeviceCardId_Delete").Message);
             SysVariable.ServerConnectionManager.Remove(Site);
+            // The site row goes again: the site form takes the highest SITEID as the id of the site it adds.
+            LiftOutputTests.Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)Site);
 
             Assert.Equal(groupId, Int("SELECT A.LIFTGROUPID FROM AC_PSN_CARDHOLDER_CARD A JOIN C_PSN_CARDHOLDER_CARD C ON C.PSCID = A.PSCID WHERE C.PSCCARDNO = ?", card));
             var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(Site, (short)loop, 7));

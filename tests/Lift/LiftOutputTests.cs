@@ -46,6 +46,18 @@ namespace Jalrevio.Tests
             VisitorRegistrationTests.Press(form, "Tool_Save");
         }
 
+        // The form shown with the lift chosen and its controller's row active (its relays listed under it).
+        private static RegLiftOutputForm Open(int liftId, out UltraGrid grid)
+        {
+            var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" };
+            form.Show();
+            Application.DoEvents();
+            ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
+            grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
+            grid.ActiveRow = grid.Rows[0];
+            return form;
+        }
+
         [Fact]
         public void RelaysAreMappedToTheLiftsFloorsSavedAndSentAndAFloorIsNotMappedTwice()
         {
@@ -78,13 +90,9 @@ namespace Jalrevio.Tests
             var messages = new List<string>();
             CardHolderTests.WithMessages(messages, () =>
             {
-                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
+                UltraGrid grid;
+                using (var form = Open(liftId, out grid))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
-                    var grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
-                    grid.ActiveRow = grid.Rows[0];
                     Choose(form, 1, blfIds[0]);
                     Choose(form, 2, blfIds[1]);
                     first = new[] { FloorOf(deviceIdx, 1), FloorOf(deviceIdx, 2) };
@@ -95,15 +103,8 @@ namespace Jalrevio.Tests
                     Choose(form, 1, blfIds[1]);
                 }
                 // Opened again, the lift lists its saved relays once each.
-                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
-                    var grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
-                    grid.ActiveRow = grid.Rows[0];
+                using (Open(liftId, out grid))
                     relays = grid.Controls.OfType<DataGridView>().Last().Rows.Count;
-                }
                 return 0;
             });
             SysVariable.ServerConnectionManager.Remove(site);
