@@ -46,6 +46,18 @@ namespace Jalrevio.Tests
             VisitorRegistrationTests.Press(form, "Tool_Save");
         }
 
+        // The form shown with the lift chosen and its controller's row active (its relays listed under it).
+        private static RegLiftOutputForm Open(int liftId, out UltraGrid grid)
+        {
+            var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" };
+            form.Show();
+            Application.DoEvents();
+            ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
+            grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
+            grid.ActiveRow = grid.Rows[0];
+            return form;
+        }
+
         [Fact]
         public void RelaysAreMappedToTheLiftsFloorsSavedAndSentAndAFloorIsNotMappedTwice()
         {
@@ -74,16 +86,13 @@ namespace Jalrevio.Tests
             }
 
             string[] first = null;
+            int relays = 0;
             var messages = new List<string>();
             CardHolderTests.WithMessages(messages, () =>
             {
-                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
+                UltraGrid grid;
+                using (var form = Open(liftId, out grid))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    ((UltraCombo)form.Controls.Find("cmbLiftName", true).Single()).Value = liftId;
-                    var grid = (UltraGrid)form.Controls.Find("ultraGrid1", true).Single();
-                    grid.ActiveRow = grid.Rows[0];
                     Choose(form, 1, blfIds[0]);
                     Choose(form, 2, blfIds[1]);
                     first = new[] { FloorOf(deviceIdx, 1), FloorOf(deviceIdx, 2) };
@@ -93,11 +102,15 @@ namespace Jalrevio.Tests
                     grid.ActiveRow = grid.Rows[0];
                     Choose(form, 1, blfIds[1]);
                 }
+                // Opened again, the lift lists its saved relays once each.
+                using (Open(liftId, out grid))
+                    relays = grid.Controls.OfType<DataGridView>().Last().Rows.Count;
                 return 0;
             });
             SysVariable.ServerConnectionManager.Remove(site);
 
             Assert.Equal(new[] { "F0" + tag, "F1" + tag }, first);
+            Assert.Equal(2, relays);
             Assert.Equal("F0" + tag, FloorOf(deviceIdx, 1));
             Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedMessage("Wrn_DuplicateFloor").Message }, messages);
             // The controller holds the output times of relays 1 and 2 (index 23), two digits a relay.
