@@ -44,9 +44,9 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             btnCancel.DialogResult = DialogResult.Cancel;
             pnlBottom.Controls.AddRange(new Control[] { _tbxFileName, btnOk, btnCancel });
 
-            this.Controls.Add(_lstEntries);
-            this.Controls.Add(_tbxPath);
-            this.Controls.Add(pnlBottom);
+            _pnlBase.Controls.Add(_lstEntries);
+            _pnlBase.Controls.Add(_tbxPath);
+            _pnlBase.Controls.Add(pnlBottom);
             this.CancelButton = btnCancel;
 
             ShowFolder(SysConstant.Path.StartupFolder);
