@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
+using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
@@ -54,6 +55,8 @@ namespace Jalrevio.Tests
                         Find<UltraMaskedEdit>(form, "scheduleTime1").Text = "02:30";
                         Find<UltraComboEditor>(form, "ultraComboEditor1").SelectedIndex = 1;
                         Find<UltraButton>(form, "BN_Create1").PerformClick();
+                        UltraTabControl tabs = Find<UltraTabControl>(form, "ultraTabControl1");
+                        tabs.SelectedTab = tabs.Tabs[1];
                         Find<UltraCheckEditor>(form, "T_EVT_Event").Checked = true;
                         Find<UltraMaskedEdit>(form, "ultraMaskedEdit1").Text = "03:45";
                         Find<UltraButton>(form, "ultraButton2").PerformClick();

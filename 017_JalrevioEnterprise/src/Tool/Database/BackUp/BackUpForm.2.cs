@@ -60,11 +60,9 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 
 
 					// ActiveStartTimeOfDay is an HHMMSS integer, so times before 10:00 lose their
-					// leading zero. For example, 93000 is padded to "093000" and shown as "09:30".
-					string start_time = sch.Schedule.ActiveStartTimeOfDay.ToString();
-				
-					if(start_time.Length==5)
-						start_time = "0"+start_time;
+					// leading zeros. For example, 93000 is padded to "093000" and shown as "09:30",
+					// and 3000 to "003000", shown as "00:30".
+					string start_time = sch.Schedule.ActiveStartTimeOfDay.ToString().PadLeft(6, '0');
 
 					scheduleTime1.Text = start_time.Substring(0,2)+":"+start_time.Substring(2,2);
 				
@@ -123,10 +121,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 							break;
 					}
 
-					string start_time = sch1.Schedule.ActiveStartTimeOfDay.ToString();
-				
-					if(start_time.Length==5)
-						start_time = "0"+start_time;
+					string start_time = sch1.Schedule.ActiveStartTimeOfDay.ToString().PadLeft(6, '0');
 
 					ultraMaskedEdit1.Text = start_time.Substring(0,2)+":"+start_time.Substring(2,2);
 
