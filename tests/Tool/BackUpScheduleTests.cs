@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinMaskedEdit;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Xunit;
@@ -12,9 +13,15 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class BackUpScheduleTests : IClassFixture<EnterpriseFixture>
     {
-        // A backup job starting before 01:00 (its start time held as the number 3000) opens again with its time.
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // The backup and delete jobs show their schedules when the form opens again: days between backups, months
+        // of data kept, and start times before 01:00 (held by the agent as the numbers 3000 and 4500).
         [Fact]
-        public void ABackupJobBeforeOneOClockShowsItsStartTimeWhenTheFormOpensAgain()
+        public void TheScheduledJobsShowTheirSchedulesWhenTheFormOpensAgain()
         {
             var messages = new List<string>();
             var agent = new SQLDMO.SQLServer2Class();
@@ -26,18 +33,26 @@ namespace Jalrevio.Tests
                     using (var form = new BackUpForm())
                     {
                         form.Show();
-                        ((UltraMaskedEdit)form.Controls.Find("scheduleTime1", true).Single()).Text = "00:30";
-                        ((UltraButton)form.Controls.Find("BN_Create1", true).Single()).PerformClick();
+                        Find<Control>(form, "scheduleTime1").Text = "00:30";
+                        Find<UltraComboEditor>(form, "ultraComboEditor1").SelectedIndex = 1;
+                        Find<UltraButton>(form, "BN_Create1").PerformClick();
+                        UltraTabControl tabs = Find<UltraTabControl>(form, "ultraTabControl1");
+                        tabs.SelectedTab = tabs.Tabs[1];
+                        Find<UltraCheckEditor>(form, "T_EVT_Alarm").Checked = true;
+                        Find<UltraComboEditor>(form, "ultraComboEditor7").SelectedIndex = 2;
+                        Find<Control>(form, "ultraMaskedEdit1").Text = "00:45";
+                        Find<UltraButton>(form, "ultraButton2").PerformClick();
                     }
                     using (var form = new BackUpForm())
-                        return form.Controls.Find("scheduleTime1", true).Single().Text;
+                        return string.Join(" ", new[] { "scheduleTime1", "ultraComboEditor1", "ultraMaskedEdit1", "ultraComboEditor7" }.Select(name => Find<Control>(form, name).Text));
                 });
-                Assert.Equal("00:30", shown);
+                Assert.Equal("00:30 2 00:45 3", shown);
             }
             finally
             {
-                if (Enumerable.Range(1, agent.JobServer.Jobs.Count).Any(i => agent.JobServer.Jobs.Item(i).Name == "Access_Daily_Full_"))
-                    agent.JobServer.Jobs.Remove("Access_Daily_Full_");
+                foreach (string job in new[] { "Access_Daily_Full_", "Access_Daily" })
+                    if (Enumerable.Range(1, agent.JobServer.Jobs.Count).Any(i => agent.JobServer.Jobs.Item(i).Name == job))
+                        agent.JobServer.Jobs.Remove(job);
             }
         }
     }

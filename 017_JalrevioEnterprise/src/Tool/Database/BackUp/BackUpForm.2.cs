@@ -48,13 +48,13 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					switch(Job_Name1)
 					{
 						case "Access_Daily_Full_":
-							ultraComboEditor1.Value = freqinerval.ToString();
+							ultraComboEditor1.Value = freqinerval;
 							break;
 						case "Access_Week_Full_":
 							Week_Combo(freqinerval,tab1);
 							break;
 						case "Access_Month_Full_":
-							ultraComboEditor3.Value = freqinerval.ToString();
+							ultraComboEditor3.Value = freqinerval;
 							break;
 					}
 
@@ -104,20 +104,20 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					// is the retention in months. This holds only while the job name contains no
 					// '-'.
 					string[] split = sch1.Name.Split(new char[]{'-'});
-					ultraComboEditor7.Value = split[1];
+					ultraComboEditor7.Value = int.Parse(split[1]);
 
 					int freqinerval = sch1.Schedule.FrequencyInterval;
 				
 					switch(Job_Name2)
 					{
 						case "Access_Daily":
-							ultraComboEditor4.Value = freqinerval.ToString();
+							ultraComboEditor4.Value = freqinerval;
 							break;
 						case "Access_Week":
 							Week_Combo(freqinerval,tab1);
 							break;
 						case "Access_Month":
-							ultraComboEditor8.Value = freqinerval.ToString();
+							ultraComboEditor8.Value = freqinerval;
 							break;
 					}
 
