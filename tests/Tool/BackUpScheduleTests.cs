@@ -7,17 +7,13 @@ using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Xunit;
+using static Jalrevio.Tests.ToolJobTests;
 
 namespace Jalrevio.Tests
 {
     [Collection("config.xml")]
     public class BackUpScheduleTests : IClassFixture<EnterpriseFixture>
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         // The backup and delete jobs show their schedules when the form opens again: days between backups, months
         // of data kept, and start times before 01:00 (held by the agent as the numbers 3000 and 4500).
         [Fact]

@@ -32,7 +32,7 @@ namespace Jalrevio.Tests
 
         private static int Int(string sql, params object[] values) { return LiftOutputTests.Int(sql, values); }
 
-        private static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }

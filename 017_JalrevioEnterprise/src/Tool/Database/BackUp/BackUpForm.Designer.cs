@@ -636,7 +636,6 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.T_EVT_Event.Name = "T_EVT_Event";
             this.T_EVT_Event.Size = new System.Drawing.Size(144, 24);
             this.T_EVT_Event.TabIndex = 0;
-            this.T_EVT_Event.Tag = "T_EVT_Event";
             this.T_EVT_Event.Text = "Access events";
             // 
             // T_EVT_IO
@@ -646,7 +645,6 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.T_EVT_IO.Name = "T_EVT_IO";
             this.T_EVT_IO.Size = new System.Drawing.Size(164, 24);
             this.T_EVT_IO.TabIndex = 1;
-            this.T_EVT_IO.Tag = "T_EVT_IO";
             this.T_EVT_IO.Text = "Input/output events";
             // 
             // T_EVT_Alarm
@@ -656,7 +654,6 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.T_EVT_Alarm.Name = "T_EVT_Alarm";
             this.T_EVT_Alarm.Size = new System.Drawing.Size(104, 24);
             this.T_EVT_Alarm.TabIndex = 2;
-            this.T_EVT_Alarm.Tag = "T_EVT_Alarm";
             this.T_EVT_Alarm.Text = "Alarms";
             // 
             // SA_EVT_APPLICATION
@@ -666,8 +663,10 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.SA_EVT_APPLICATION.Name = "SA_EVT_APPLICATION";
             this.SA_EVT_APPLICATION.Size = new System.Drawing.Size(144, 24);
             this.SA_EVT_APPLICATION.TabIndex = 3;
-            this.SA_EVT_APPLICATION.Tag = "SA_EVT_APPLICATION";
             this.SA_EVT_APPLICATION.Text = "User action log";
+            // The delete job's tables: each check box of tableLayoutPanel3 holds its table's name (its own name) in Tag.
+            foreach (System.Windows.Forms.Control table in this.tableLayoutPanel3.Controls)
+                table.Tag = table.Name;
             // 
             // ultraLabel21
             // 
