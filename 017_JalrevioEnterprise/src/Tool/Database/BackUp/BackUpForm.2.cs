@@ -48,23 +48,21 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					switch(Job_Name1)
 					{
 						case "Access_Daily_Full_":
-							ultraComboEditor1.Value = freqinerval.ToString();
+							ultraComboEditor1.Value = freqinerval;
 							break;
 						case "Access_Week_Full_":
 							Week_Combo(freqinerval,tab1);
 							break;
 						case "Access_Month_Full_":
-							ultraComboEditor3.Value = freqinerval.ToString();
+							ultraComboEditor3.Value = freqinerval;
 							break;
 					}
 
 
 					// ActiveStartTimeOfDay is an HHMMSS integer, so times before 10:00 lose their
-					// leading zero. For example, 93000 is padded to "093000" and shown as "09:30".
-					string start_time = sch.Schedule.ActiveStartTimeOfDay.ToString();
-				
-					if(start_time.Length==5)
-						start_time = "0"+start_time;
+					// leading zeros. For example, 93000 is padded to "093000" and shown as "09:30",
+					// and 3000 to "003000", shown as "00:30".
+					string start_time = sch.Schedule.ActiveStartTimeOfDay.ToString().PadLeft(6, '0');
 
 					scheduleTime1.Text = start_time.Substring(0,2)+":"+start_time.Substring(2,2);
 				
@@ -106,27 +104,24 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					// is the retention in months. This holds only while the job name contains no
 					// '-'.
 					string[] split = sch1.Name.Split(new char[]{'-'});
-					ultraComboEditor7.Value = split[1];
+					ultraComboEditor7.Value = int.Parse(split[1]);
 
 					int freqinerval = sch1.Schedule.FrequencyInterval;
 				
 					switch(Job_Name2)
 					{
 						case "Access_Daily":
-							ultraComboEditor4.Value = freqinerval.ToString();
+							ultraComboEditor4.Value = freqinerval;
 							break;
 						case "Access_Week":
 							Week_Combo(freqinerval,tab1);
 							break;
 						case "Access_Month":
-							ultraComboEditor8.Value = freqinerval.ToString();
+							ultraComboEditor8.Value = freqinerval;
 							break;
 					}
 
-					string start_time = sch1.Schedule.ActiveStartTimeOfDay.ToString();
-				
-					if(start_time.Length==5)
-						start_time = "0"+start_time;
+					string start_time = sch1.Schedule.ActiveStartTimeOfDay.ToString().PadLeft(6, '0');
 
 					ultraMaskedEdit1.Text = start_time.Substring(0,2)+":"+start_time.Substring(2,2);
 

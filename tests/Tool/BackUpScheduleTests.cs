@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Tool.Database.BackUp;
+using Xunit;
+using static Jalrevio.Tests.ToolJobTests;
+
+namespace Jalrevio.Tests
+{
+    [Collection("config.xml")]
+    public class BackUpScheduleTests : IClassFixture<EnterpriseFixture>
+    {
+        // The backup and delete jobs show their schedules when the form opens again: days between backups, months
+        // of data kept, and start times before 01:00 (held by the agent as the numbers 3000 and 4500).
+        [Fact]
+        public void TheScheduledJobsShowTheirSchedulesWhenTheFormOpensAgain()
+        {
+            var messages = new List<string>();
+            var agent = new SQLDMO.SQLServer2Class();
+            agent.Connect(SysEnv.Database.HostName, SysEnv.Database.UserName, SysEnv.Database.Password);
+            try
+            {
+                string shown = CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new BackUpForm())
+                    {
+                        form.Show();
+                        Find<Control>(form, "scheduleTime1").Text = "00:30";
+                        Find<UltraComboEditor>(form, "ultraComboEditor1").SelectedIndex = 1;
+                        Find<UltraButton>(form, "BN_Create1").PerformClick();
+                        UltraTabControl tabs = Find<UltraTabControl>(form, "ultraTabControl1");
+                        tabs.SelectedTab = tabs.Tabs[1];
+                        Find<UltraCheckEditor>(form, "T_EVT_Alarm").Checked = true;
+                        Find<UltraComboEditor>(form, "ultraComboEditor7").SelectedIndex = 2;
+                        Find<Control>(form, "ultraMaskedEdit1").Text = "00:45";
+                        Find<UltraButton>(form, "ultraButton2").PerformClick();
+                    }
+                    using (var form = new BackUpForm())
+                        return string.Join(" ", new[] { "scheduleTime1", "ultraComboEditor1", "ultraMaskedEdit1", "ultraComboEditor7" }.Select(name => Find<Control>(form, name).Text));
+                });
+                Assert.Equal("00:30 2 00:45 3", shown);
+            }
+            finally
+            {
+                foreach (string job in new[] { "Access_Daily_Full_", "Access_Daily" })
+                    if (Enumerable.Range(1, agent.JobServer.Jobs.Count).Any(i => agent.JobServer.Jobs.Item(i).Name == job))
+                        agent.JobServer.Jobs.Remove(job);
+            }
+        }
+    }
+}
