@@ -83,6 +83,31 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Delete now on the backup form: the ticked event table loses the rows older than the months chosen (30 days a
+        // month), the newer stay, and the log shrink after it (no recovery model on PostgreSQL) lets the form say so.
+        [Fact]
+        public void DeleteNowRemovesTheOldEventsOfTheTickedTable()
+        {
+            string card = Guid.NewGuid().ToString("N").Substring(0, 8);
+            Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, CARDNO) VALUES (?, ?), (?, ?)", DateTime.Now.AddDays(-45), card, DateTime.Now.AddDays(-5), card);
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new BackUpForm())
+                {
+                    form.Show();
+                    UltraTabControl tabs = Find<UltraTabControl>(form, "ultraTabControl1");
+                    tabs.SelectedTab = tabs.Tabs[1];
+                    Find<UltraCheckEditor>(form, "T_EVT_Event").Checked = true;
+                    Find<UltraComboEditor>(form, "ultraComboEditor7").Value = 1;
+                    Find<UltraButton>(form, "btnDelete").PerformClick();
+                }
+                return 0;
+            });
+            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedMessage("Info_Delete_Succeed").Message }, messages);
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM T_EVT_EVENT WHERE CARDNO = ?", card));
+        }
+
         // A retired cardholder's card is deleted from the controller (the other cardholder's stays) and marked
         // unused in the database, his retirement marked done.
         [Fact]

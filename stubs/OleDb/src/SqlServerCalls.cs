@@ -1,5 +1,5 @@
 // Stand-in for System.Data.OleDb (SQL Server through OLE DB), handing on to Npgsql: the SQL Server system calls
-// the program makes that are no SQL (BACKUP/RESTORE DATABASE, xp_fixeddrives, xp_dirtree, xp_fileexist),
+// the program makes that are no SQL (BACKUP/RESTORE DATABASE, the log shrink, xp_fixeddrives, xp_dirtree, xp_fileexist),
 // answered from this machine's PostgreSQL (pg_dump / pg_restore) and file system in the shape SQL Server gives.
 using System.Diagnostics;
 using System.IO;
@@ -14,6 +14,7 @@ namespace System.Data.OleDb
         private static readonly Regex Backup = new Regex(@"^\s*BACKUP\s+DATABASE\s+\[?(?<db>(?:[^\]]|\]\])+?)\]?\s+TO\s+DISK\s*=\s*N?'(?<file>(?:[^']|'')*)'", Opt);
         private static readonly Regex Restore = new Regex(@"RESTORE\s+DATABASE\s+\[?(?<db>(?:[^\]]|\]\])+?)\]?\s+FROM\s+DISK\s*=\s*N?'(?<file>(?:[^']|'')*)'", Opt);
         private static readonly Regex DeclaredFile = new Regex(@"^\s*DECLARE\s+@(?<v>\w+)\s+\w+(\s*\(\s*\d+\s*\))?\s+SET\s+@\k<v>\s*=\s*(?<set>[^\r\n]+?)\s*[\r\n]+\s*(?<rest>(BACKUP|RESTORE)\s.+)$", Opt);
+        private static readonly Regex LogShrink = new Regex(@"^(\s*(ALTER\s+DATABASE\s+\S+\s+SET\s+RECOVERY\s+\w+|DBCC\s+shrinkfile\s*\([^)]*\)))+\s*$", Opt);
         private static readonly Regex FixedDrives = new Regex(@"^\s*EXEC(UTE)?\s+(master\.\.)?xp_fixeddrives\s*$", Opt);
         private static readonly Regex DirTree = new Regex(@"^\s*(?<temp>CREATE\s+TABLE\s+#\w+.*?INSERT\s+#\w+\s+)?EXEC(UTE)?\s+(master\.\.)?xp_dirtree\s+N?'(?<path>(?:[^']|'')*)'(\s*,\s*(?<depth>\d+))?(\s*,\s*(?<files>\d+))?", Opt);
         private static readonly Regex FileExist = new Regex(@"^\s*EXEC(UTE)?\s+(master\.\.)?xp_fileexist\s+N?'(?<path>(?:[^']|'')*)'\s*$", Opt);
@@ -22,7 +23,7 @@ namespace System.Data.OleDb
         public static DataTable TryAnswer(OleDbCommand cmd, string text)
         {
             if (text.IndexOf("xp_", StringComparison.OrdinalIgnoreCase) < 0 && text.IndexOf("BACKUP", StringComparison.OrdinalIgnoreCase) < 0
-                && text.IndexOf("RESTORE", StringComparison.OrdinalIgnoreCase) < 0)
+                && text.IndexOf("RESTORE", StringComparison.OrdinalIgnoreCase) < 0 && text.IndexOf("DBCC", StringComparison.OrdinalIgnoreCase) < 0)
                 return null;
             Match m;
             // DECLARE @dir ... SET @dir = expr BACKUP DATABASE .. TO DISK = @dir (the scheduled backup's step): the file named by expr.
@@ -57,6 +58,14 @@ namespace System.Data.OleDb
                     c.ExecuteNonQuery();
                 }
                 return RunTool(cmd, "pg_restore", "--data-only --no-owner -d " + Quote(db) + " " + Quote(LocalPath(Unescape(m, "file"))), null);
+            }
+            // A log shrink between recovery-model switches: PostgreSQL has no recovery model, and VACUUM gives back the
+            // room of the deleted rows.
+            if (LogShrink.IsMatch(text))
+            {
+                using (var c = new NpgsqlCommand("VACUUM", cmd.Connection.Inner))
+                    c.ExecuteNonQuery();
+                return new DataTable();
             }
             if (FixedDrives.IsMatch(text))
             {
