@@ -91,10 +91,12 @@ namespace Jalrevio.Enterprise.Report
         }
 
         /// <summary>
-        /// For a sub-report, whose page header is not drawn: the column captions stand once above the rows.
+        /// For a sub-report, whose page header is not drawn: the column captions stand once above the rows,
+        /// and the report header (title, date, logo) is left to the master, as MusteringSubReport does.
         /// </summary>
         protected void CaptionsAboveRows()
         {
+            HeaderVisible = false;
             GroupHeader captions = new GroupHeader();
             captions.Name = "captionHeader";
             captions.Height = ROW_HEIGHT;
