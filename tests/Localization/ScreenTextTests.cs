@@ -27,6 +27,7 @@ namespace Jalrevio.Tests
             var form = new SortedSet<string>(StringComparer.Ordinal);
             var tooltip = new SortedSet<string>(StringComparer.Ordinal);
             var message = new SortedSet<string>(StringComparer.Ordinal);
+            var sqlForm = new SortedSet<string>(StringComparer.OrdinalIgnoreCase);
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             var code = new Regex(@"^[A-Za-z][A-Za-z0-9]*_\w+$");
             List<string> sources = Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories)
@@ -58,6 +59,9 @@ namespace Jalrevio.Tests
                             foreach (ISet<string> table in tables) table.Add(value);
                     }
                 }
+                // SQL that reads a text of C_LANG_FORM itself, by its code (compared as the database compares it)
+                foreach (Match sql in Regex.Matches(text, @"C_LANG_FORM\s+WHERE\s+(?:SYSID\s*=\s*\d+\s+AND\s+)?LANG_CODE\s*=\s*'(\w+)'", RegexOptions.IgnoreCase))
+                    sqlForm.Add(sql.Groups[1].Value);
                 foreach (Match tag in Regex.Matches(text, @"\.Tag\s*=\s*(?:(" + Literal + @")(?:\s*\.Split\(\s*'(.)'\s*\))?|new\s+[Ss]tring\s*\[\s*\]\s*\{([^}]*)\})"))
                 {
                     IEnumerable<string> values = tag.Groups[1].Success
@@ -79,6 +83,7 @@ namespace Jalrevio.Tests
                     missing.AddRange(codes.Where((c, i) => texts[i] == c).Select(c => table.Name + c));
                 }
             }
+            missing.AddRange(sqlForm.Where(c => LiftOutputTests.Int("SELECT COUNT(*) FROM C_LANG_FORM WHERE LANG_CODE = ?", c) == 0).Select(c => "C_LANG_FORM (SQL) " + c));
             missing.AddRange(message.Where(c => string.IsNullOrEmpty(localizer.GetLocalizedMessage(c).RawMessage)).Select(c => "C_LANG_MESSAGE " + c));
 
             Assert.True(form.Count > 1000 && tooltip.Count > 800 && message.Count > 200, "the scan found too few codes");
