@@ -1828,7 +1828,6 @@ CREATE TABLE T_SYS_DEVICE_DR (
   DORNAME citext,
   DORID integer,
   ISUSE integer,
-  LOOPID integer,
   INREADERNAME citext,
   OUTREADERNAME citext,
   DEVID integer,
