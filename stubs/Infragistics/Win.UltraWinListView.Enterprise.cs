@@ -109,7 +109,14 @@ namespace Infragistics.Win.UltraWinListView
 
         public int Index { get; internal set; }
         public object Tag { get; set; }
-        public DefaultableBoolean VisibleInDetailsView { get; set; }
+        internal UltraListView Owner { get; set; }
+        private DefaultableBoolean visibleInDetailsView;
+        /// <summary>False: the column and its sub items are not shown.</summary>
+        public DefaultableBoolean VisibleInDetailsView
+        {
+            get { return visibleInDetailsView; }
+            set { visibleInDetailsView = value; if (Owner != null) { Owner.RebuildColumns(); Owner.RebuildItems(); } }
+        }
         public Type DataType { get; set; } = typeof(string);
     }
 
@@ -129,6 +136,7 @@ namespace Infragistics.Win.UltraWinListView
         public UltraListViewSubItemColumn Add(UltraListViewSubItemColumn column)
         {
             column.Index = columns.Count;
+            column.Owner = owner;
             columns.Add(column);
             owner.RebuildColumns();
             return column;
@@ -265,7 +273,8 @@ namespace Infragistics.Win.UltraWinListView
         {
             ViewItem = new ListViewItem(Text) { Tag = this, Checked = checkState == CheckState.Checked, Name = Key ?? string.Empty };
             ApplyLook();
-            foreach (UltraListViewSubItem s in SubItems) ViewItem.SubItems.Add(s.Text);
+            foreach (UltraListViewSubItem s in SubItems)
+                if (Shown(s)) ViewItem.SubItems.Add(s.Text);
             return ViewItem;
         }
 
@@ -276,11 +285,19 @@ namespace Infragistics.Win.UltraWinListView
             int i = 1;
             foreach (UltraListViewSubItem s in SubItems)
             {
+                if (!Shown(s)) continue;
                 if (i < ViewItem.SubItems.Count) ViewItem.SubItems[i].Text = s.Text;
                 else ViewItem.SubItems.Add(s.Text);
                 i++;
             }
             ApplyLook();
+        }
+
+        /// <summary>A sub item is shown under its column unless that column is hidden.</summary>
+        private bool Shown(UltraListViewSubItem s)
+        {
+            return Control == null || s.Index >= Control.SubItemColumns.Count
+                || Control.SubItemColumns[s.Index].VisibleInDetailsView != DefaultableBoolean.False;
         }
 
         private void ApplyLook()

@@ -146,17 +146,9 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                         }
                         else
                         {
-                            // When sequence is on, sub-item 13 holds a full date-time string and
-                            // only the six characters from position 13 are kept, a leading space
-                            // plus "HH:mm". A value shorter than 19 characters throws here.
-                            lvwSelectedCheckPoint.Items[i].SubItems[13].Value = lvwSelectedCheckPoint.Items[i].SubItems[13].Value.ToString().Substring(13, 6);
-                            // A colon at position 5 means the hour had one digit, for example "
-                            // 9:05:" after the cut. It is rebuilt as " 0" plus four characters,
-                            // giving " 09:05", so every time shows as " HH:mm".
-                            if (lvwSelectedCheckPoint.Items[i].SubItems[13].Value.ToString().Substring(5, 1) == ":")
-                            {
-                                lvwSelectedCheckPoint.Items[i].SubItems[13].Value = " 0" + lvwSelectedCheckPoint.Items[i].SubItems[13].Value.ToString().Substring(1, 4);
-                            }
+                            // When sequence is on, sub-item 13 shows the check time as " HH:mm",
+                            // the form the time box gives it in.
+                            lvwSelectedCheckPoint.Items[i].SubItems[13].Value = " " + Convert.ToDateTime(dt.Rows[i]["GTDCHECKTIME"]).ToString("HH:mm");
                         }
                     }
                 }
