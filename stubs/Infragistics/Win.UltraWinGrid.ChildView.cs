@@ -120,13 +120,13 @@ namespace Infragistics.Win.UltraWinGrid
             OnCellChange(new UltraGridRow(band, item) { ParentRow = ActiveRow }.Cells[i]);
         }
 
-        /// <summary>A value-list cell shows its item's text.</summary>
+        /// <summary>A value-list cell shows its item's text, a cell of a column with a Format its formatted value.</summary>
         private void ChildView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             UltraGridBand band = Band1;
             if (band == null || e.RowIndex < 0) return;
             int i = band.Columns.IndexOf(childView.Columns[e.ColumnIndex].DataPropertyName);
-            if (i < 0 || band.Columns[i].ValueList == null) return;
+            if (i < 0 || (band.Columns[i].ValueList == null && string.IsNullOrEmpty(band.Columns[i].Format))) return;
             e.Value = band.Columns[i].DisplayText(e.Value);
             e.FormattingApplied = true;
         }
