@@ -504,10 +504,11 @@ namespace Jalrevio.Enterprise.Application
                     if (string.IsNullOrEmpty(actable.MenuId)) actable.MenuId = menuData.MenuId;
                 }
 
+                // A search form that a menu row names as its task form is its own task form.
                 BaseSearchForm searchForm = control as BaseSearchForm;
                 if (searchForm != null)
                 {
-                    searchForm.TaskMenuExecutionData = taskData;
+                    searchForm.TaskMenuExecutionData = taskData ?? menuData;
                 }
 
                 form = control as Form;
