@@ -41,6 +41,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				cmbAccessGroupList.Items.Add(Func.ConvInt(row["ACGID"]), Func.ConvStr(row["ACGNAME"]));
 			if (cmbAccessGroupList.Items.Count > 0)
 				cmbAccessGroupList.SelectedIndex = 0;
+			// The visit card's mode codes, as the check-in desk and the send read V_VISIT_CARD.CARDMODE.
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCardMode, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("BVCardMode", "VCardMode"), false);
 			FillUserFieldGrid();
 		}
 
