@@ -531,7 +531,8 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
             visitorInfo.ConfigFingerDataCodeValue = tbxBioMetricData.Text.Trim();
             visitorInfo.UseBioCheck = cbxBioInfoUse.Checked ? true : false;
-            visitorInfo.PhotoFinger = m_PSPPhotoFinger;
+            // The visitor DAL writes two finger images; with none captured both are empty.
+            visitorInfo.PhotoFinger = m_PSPPhotoFinger ?? new byte[2][];
             // Two fingerprint images are counted only for the Hamster reader when its first image
             // is present; otherwise the count is 0.
             visitorInfo.PhotoFingerCount = rbtnHamsterFingerPrint.Checked && pbxFingerprint1.Image != null ? 2 : 0;

@@ -461,9 +461,9 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 		{
 			if (cmbAccessGroup.SelectedItem != null)
 			{
-				// The access group id is parsed from the combo value; the detail list is cleared
-				// only when no item is selected.
-				if (cmbAccessGroup.Value.Equals(null) == false)
+				// The access group id is parsed from the combo value; the blank item (DBNull) loads
+				// no detail, and the detail list is cleared only when no item is selected.
+				if (cmbAccessGroup.Value.Equals(DBNull.Value) == false)
 				{
 					DataTable dt = new RegVisitorDAL().SelectAccessGroupDetail(
                         Int32.Parse(cmbAccessGroup.Value.ToString()));
