@@ -101,49 +101,34 @@ END $$;
 DROP TRIGGER IF EXISTS c_psn_cardholder_delete ON dbo.C_PSN_CARDHOLDER;
 CREATE TRIGGER c_psn_cardholder_delete AFTER DELETE ON dbo.C_PSN_CARDHOLDER FOR EACH ROW EXECUTE FUNCTION dbo.c_psn_cardholder_delete();
 
--- An access group's doors and readers go with the group (as a cascade would).
-CREATE OR REPLACE FUNCTION dbo.sa_acc_accessgroup_delete() RETURNS trigger
+-- Rows that belong to a deleted row go with it (as a cascade would): the trigger's arguments name each child table
+-- and its column holding the deleted row's key, which has the same name in the parent.
+CREATE OR REPLACE FUNCTION dbo.delete_children() RETURNS trigger
 LANGUAGE plpgsql AS $$
 BEGIN
-  DELETE FROM dbo.SA_ACC_ACCESSGROUPDOOR WHERE ACGID = OLD.ACGID;
-  DELETE FROM dbo.SA_ACC_ACCESSGROUPREADER WHERE ACGID = OLD.ACGID;
+  FOR i IN 0 .. TG_NARGS / 2 - 1 LOOP
+    EXECUTE format('DELETE FROM dbo.%I WHERE %I::text = $1', lower(TG_ARGV[2 * i]), lower(TG_ARGV[2 * i + 1]))
+      USING to_jsonb(OLD) ->> lower(TG_ARGV[2 * i + 1]);
+  END LOOP;
   RETURN OLD;
 END $$;
+
+-- An access group's doors and readers.
 DROP TRIGGER IF EXISTS sa_acc_accessgroup_delete ON dbo.SA_ACC_ACCESSGROUP;
-CREATE TRIGGER sa_acc_accessgroup_delete AFTER DELETE ON dbo.SA_ACC_ACCESSGROUP FOR EACH ROW EXECUTE FUNCTION dbo.sa_acc_accessgroup_delete();
-
--- A fire group's doors go with the group (the search deletes the group row and lets its door rows ride on it).
-CREATE OR REPLACE FUNCTION dbo.ac_acc_firegroup_delete() RETURNS trigger
-LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM dbo.AC_ACC_FIREGROUP_DOOR WHERE FIRID = OLD.FIRID;
-  RETURN OLD;
-END $$;
+CREATE TRIGGER sa_acc_accessgroup_delete AFTER DELETE ON dbo.SA_ACC_ACCESSGROUP FOR EACH ROW
+  EXECUTE FUNCTION dbo.delete_children('SA_ACC_ACCESSGROUPDOOR', 'ACGID', 'SA_ACC_ACCESSGROUPREADER', 'ACGID');
+-- A fire group's doors (the search deletes the group row and lets its door rows ride on it).
 DROP TRIGGER IF EXISTS ac_acc_firegroup_delete ON dbo.AC_ACC_FIREGROUP;
-CREATE TRIGGER ac_acc_firegroup_delete AFTER DELETE ON dbo.AC_ACC_FIREGROUP FOR EACH ROW EXECUTE FUNCTION dbo.ac_acc_firegroup_delete();
-
--- A zone's doors, readers, inputs and outputs go with the zone (the search and the zone form delete the zone row only).
-CREATE OR REPLACE FUNCTION dbo.sa_acc_zone_delete() RETURNS trigger
-LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM dbo.SA_ACC_ZONEDOOR WHERE ZONEID = OLD.ZONEID;
-  DELETE FROM dbo.SA_ACC_ZONEREADER WHERE ZONEID = OLD.ZONEID;
-  DELETE FROM dbo.SA_ACC_ZONEIN WHERE ZONEID = OLD.ZONEID;
-  DELETE FROM dbo.SA_ACC_ZONEOUT WHERE ZONEID = OLD.ZONEID;
-  RETURN OLD;
-END $$;
+CREATE TRIGGER ac_acc_firegroup_delete AFTER DELETE ON dbo.AC_ACC_FIREGROUP FOR EACH ROW
+  EXECUTE FUNCTION dbo.delete_children('AC_ACC_FIREGROUP_DOOR', 'FIRID');
+-- A zone's doors, readers, inputs and outputs (the search and the zone form delete the zone row only).
 DROP TRIGGER IF EXISTS sa_acc_zone_delete ON dbo.SA_ACC_ZONE;
-CREATE TRIGGER sa_acc_zone_delete AFTER DELETE ON dbo.SA_ACC_ZONE FOR EACH ROW EXECUTE FUNCTION dbo.sa_acc_zone_delete();
-
--- A room's doors go with the room (its DAL deletes the room's in-room lists and the room row only).
-CREATE OR REPLACE FUNCTION dbo.ac_acc_room_delete() RETURNS trigger
-LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM dbo.AC_ACC_ROOM_DOOR WHERE ROMID = OLD.ROMID;
-  RETURN OLD;
-END $$;
+CREATE TRIGGER sa_acc_zone_delete AFTER DELETE ON dbo.SA_ACC_ZONE FOR EACH ROW
+  EXECUTE FUNCTION dbo.delete_children('SA_ACC_ZONEDOOR', 'ZONEID', 'SA_ACC_ZONEREADER', 'ZONEID', 'SA_ACC_ZONEIN', 'ZONEID', 'SA_ACC_ZONEOUT', 'ZONEID');
+-- A room's doors (its DAL deletes the room's in-room lists and the room row only).
 DROP TRIGGER IF EXISTS ac_acc_room_delete ON dbo.AC_ACC_ROOM;
-CREATE TRIGGER ac_acc_room_delete AFTER DELETE ON dbo.AC_ACC_ROOM FOR EACH ROW EXECUTE FUNCTION dbo.ac_acc_room_delete();
+CREATE TRIGGER ac_acc_room_delete AFTER DELETE ON dbo.AC_ACC_ROOM FOR EACH ROW
+  EXECUTE FUNCTION dbo.delete_children('AC_ACC_ROOM_DOOR', 'ROMID');
 
 CREATE OR REPLACE FUNCTION dbo.isexistref(p_id text, p_stringid text, p_type text) RETURNS integer
 LANGUAGE plpgsql AS $$
