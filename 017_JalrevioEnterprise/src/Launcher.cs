@@ -73,7 +73,6 @@ namespace Jalrevio.Enterprise
             loginForm.EnabledExit = true;
             if (loginForm.ShowDialog() != DialogResult.OK) return;
 
-            ConnectSites();
             AutoTimeManager.RunAutoTimeSync();
             SysVariable.Localizer.CacheAllLocalizedText();
 
@@ -112,9 +111,9 @@ namespace Jalrevio.Enterprise
 
         /// <summary>
         /// Adds the site servers of config.xml marked connect="true" whose id and password
-        /// T_SYS_SITE accepts (as LoginFormOneEdition does after another user logs in); the main
-        /// window connects them when it loads (MainFrame.OnloadFunc). MainFrame.ReloadStatus runs it
-        /// again for a site entered since (the set-up wizard's connection test); a site already there
+        /// T_SYS_SITE accepts (as LoginFormOneEdition does after another user logs in), from
+        /// MainFrame.ReloadStatus: when the main window loads, before it connects them (MainFrame.OnloadFunc),
+        /// and for a site entered since (the set-up wizard's connection test); a site already there
         /// is kept (ConnectionManager.Add refuses its id).
         /// </summary>
         internal static void ConnectSites()

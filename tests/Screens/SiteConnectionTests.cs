@@ -13,7 +13,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // A site saved and marked connect="true" in config.xml, then the program's log-in path: Launcher's ConnectSites
+    // A site saved and marked connect="true" in config.xml, then the program's log-in path: ConnectSites (the main window's status reload)
     // adds it, the main window connects it when it loads; a send then reaches the communication server.
     [Collection("config.xml")]
     public class SiteConnectionTests : IClassFixture<EnterpriseFixture>
