@@ -300,11 +300,12 @@ namespace Jalrevio.Enterprise
                         }
                     }
 
-                    // UI fallback used when the loaded style library has no Base/Normal role
-                    // style.
+                    // When the loaded style library has no Base/Normal role style, the main font
+                    // the font page saved (the client file's font element with id "main"), else 굴림.
                     if(_font == null)
                     {
-                        _font = new Font("굴림", 9F);
+                        var main = new XmlFileManager().GetElement(SysConstant.Path.ClientFile, "font", "id", "main");
+                        _font = new Font(main != null ? main.AttributeList["fontnm"] : "굴림", 9F);
                     }
                     
                     // The report font comes from the style library when possible. Otherwise it
