@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Report.Rest
 
 	/// <summary>
 	/// Condition form of the reports that take only a period: operator actions, notifications,
-	/// log-in/out and card prints per company and department. The menu the form is opened from (MenuId) names the report.
+	/// log-in/out, card prints per company and department, and meals at the cafeteria readers. The menu the form is opened from (MenuId) names the report.
 	/// </summary>
 	public class ReportPeriodForm : ReportViewer
 	{
@@ -41,6 +41,13 @@ namespace Jalrevio.Enterprise.Report.Rest
 		private readonly string _selCardPrintAllDesign =
 			"\r\nSELECT G.DESIGNNAME, SUM(A.PRTPUBLISHSEQ) AS PRTPUBLISHSEQ, SUM(CASE WHEN A.RESETDATE IS NULL THEN 0 ELSE 1 END) AS RESETSEQ\r\nFROM B_PSN_PRT A\r\n       INNER JOIN C_PSN_CARDHOLDER B ON A.PSNID = B.PSNID\r\n       INNER JOIN C_PSN_COMPANY C ON B.CMPID = C.CMPID\r\n       LEFT OUTER JOIN B_CARD_DESIGN_HEADER G ON A.DESIGNID = G.DESIGNID\r\nWHERE A.PRTDATE BETWEEN '{0}' AND '{1}'\r\n";
 
+		/// <summary>
+		/// Card events of the period at the readers set as cafeteria readers (FOODUSE 1), with their
+		/// cardholders. {0}: the columns, {1}: start, {2}: end (yyyy-MM-dd HH:mm:ss), {3}: the grouping and order.
+		/// </summary>
+		private readonly string _selFood =
+			"\r\nSELECT {0}\r\nFROM T_EVT_EVENT A\r\n       INNER JOIN T_SYS_DEVICE_DR_RD RD ON A.DEVICEIDX = RD.DEVICEIDX AND A.READERNO = RD.READERID\r\n       INNER JOIN C_PSN_CARDHOLDER CH ON A.PSNID = CH.PSNID\r\n       LEFT OUTER JOIN C_PSN_DEPARTMENT DP ON CH.DEPID = DP.DEPID\r\nWHERE RD.FOODUSE = 1 AND A.EVENTTIME BETWEEN '{1}' AND '{2}'\r\n{3}\r\n";
+
 		public ReportPeriodForm()
 		{
 			InitializeComponent();
@@ -54,6 +61,8 @@ namespace Jalrevio.Enterprise.Report.Rest
 			DateTime start = Convert.ToDateTime(dteStartDate.Value).Date;
 			DateTime end = Convert.ToDateTime(dteEndDate.Value).Date.AddDays(1).AddSeconds(-1);
 
+			string from = start.ToString("yyyy-MM-dd HH:mm:ss");
+			string to = end.ToString("yyyy-MM-dd HH:mm:ss");
 			BaseReportDocument brd;
 			switch (this.MenuId)
 			{
@@ -63,16 +72,23 @@ namespace Jalrevio.Enterprise.Report.Rest
 				case "Menu_NotificationReport":
 					brd = new NotificationReportDocument(new NotificationReportDM(start, end));
 					break;
+				case "Menu_FoodReport":
+					// Meals per cardholder, in the columns of ReportAccessFoodView.
+					brd = new Jalrevio.Enterprise.Food.ReportAccessFoodView(string.Format(_selFood, "DP.DEPNAME, CH.PSNNAME, CH.PSNNO, A.CARDNO, COUNT(*) AS MEALS", from, to,
+						"GROUP BY DP.DEPNAME, CH.PSNNAME, CH.PSNNO, A.CARDNO ORDER BY DP.DEPNAME, CH.PSNNAME"));
+					break;
+				case "Menu_FoodReportDetail":
+					// Each meal, in the columns of ReportAccessFoodDetailView.
+					brd = new Jalrevio.Enterprise.Food.ReportAccessFoodDetailView(string.Format(_selFood, "A.EVENTTIME, DP.DEPNAME, CH.PSNNAME, CH.PSNNO, A.CARDNO", from, to,
+						"ORDER BY A.EVENTTIME"));
+					break;
 				case "Menu_ReportCardPublishAll":
-					string from = start.ToString("yyyy-MM-dd HH:mm:ss");
-					string to = end.ToString("yyyy-MM-dd HH:mm:ss");
 					string period = start.ToString("yyyy-MM-dd") + " ~ " + end.ToString("yyyy-MM-dd");
 					brd = new Jalrevio.Enterprise.Report.CARDS.ReportCardAllDocument(string.Format(_selCardPrintAll, from, to, period),
 						string.Format(_selCardPrintAllDesign, from, to), "01", period);
 					break;
 				default:
-					brd = new LoginOutReportDocument(string.Format(_selLoginOut,
-						start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss")));
+					brd = new LoginOutReportDocument(string.Format(_selLoginOut, from, to));
 					break;
 			}
 
