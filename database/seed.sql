@@ -363,7 +363,7 @@ INSERT INTO C_AUTH_MENU (SYSID, MENUID, TASKID, TASKTYPE, MENUTYPE, CLASSNAME, I
 (1, 'Menu_AddSite', 'Task_SetWizard', 4, 11, NULL, NULL, NULL, '0'),
 (1, 'Menu_RegSite', 'Task_SetWizard', 0, 11, 'Jalrevio.Enterprise.Setting.Wizzard.wizSiteForm', 'mn_siteset.png', NULL, '0'),
 (1, 'Menu_AddLoop', 'Task_SetWizard', 4, 11, NULL, NULL, NULL, '0'),
-(1, 'Menu_ConfigTrans', 'Task_SetWizard', 4, 11, 'Jalrevio.Enterprise.Setting.ConfigTransForm', NULL, NULL, '0'),
+(1, 'Menu_ConfigTrans', 'Task_RegIn', 4, 11, 'Jalrevio.Enterprise.Setting.ConfigTransForm', NULL, NULL, '0'),
 (1, 'Menu_CountermeasureDialog', 'Task_IntegratedMonitoring', 4, 11, 'Jalrevio.Enterprise.Monitoring.IntegratedMonitoring.CountermeasureDialog', NULL, NULL, '0'),
 (1, 'Menu_AutoFireAlram', 'Task_OutputMonitoring', 4, 11, 'Jalrevio.Enterprise.Monitoring.OutputMonitoring.AutoFireAlramForm', NULL, NULL, '0');
 
@@ -4671,6 +4671,16 @@ INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C35
 INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('IMDCCONFLIST', 'CONF', 'C35', 1, 1), ('FGRCONFLIST', 'CONF', 'B45', 1, 1);
 INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
 SELECT POLISTCD::text, CASE POCODE WHEN 'IMDCCONFLIST' THEN 'C35' ELSE 'B45' END, POCODE FROM P_PTC_PROTOCOLOPTION_LIST WHERE POCODE IN ('IMDCCONFLIST', 'FGRCONFLIST');
+-- The columns of the input files the IMDC controller's file send form makes (ConfigTransForm: ConfigFileManager.MakeConfigFile
+-- selects, per model and protocol, these columns of the device's rows in SORTORDER), as the configuration sync writes and
+-- reads the same files: vdi_config.db (VDIC, T_SYS_DEVICE_IN; the door under DOOR, which MakeConfigFile turns into the
+-- door number) and inout_input_time.db (IOTM, T_SYS_DEVICE_IN_OUT).
+INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, POCODEALIAS, SORTORDER) VALUES
+('DOORID', 'VDIC', 'C35', 0, 'DOOR', 1), ('INPUTITEM', 'VDIC', 'C35', 0, NULL, 2), ('INPUTNO', 'VDIC', 'C35', 0, NULL, 3),
+('INPUTTYPE', 'VDIC', 'C35', 0, NULL, 4), ('ISUSE', 'VDIC', 'C35', 0, NULL, 5), ('SERIALPORT', 'VDIC', 'C35', 0, NULL, 6),
+('IP', 'VDIC', 'C35', 0, NULL, 7), ('PORT', 'VDIC', 'C35', 0, NULL, 8), ('INPUTREALNO', 'VDIC', 'C35', 0, NULL, 9),
+('INPUTSIGNALTYPE', 'VDIC', 'C35', 0, NULL, 10),
+('INPUTNO', 'IOTM', 'C35', 0, NULL, 1), ('OUTPUTNO', 'IOTM', 'C35', 0, NULL, 2), ('OUTPUTTIME', 'IOTM', 'C35', 0, NULL, 3);
 
 -- The reader icon (ICNTYPE R) the reader lists show beside each reader (GridComboDAL.ReaderIconList).
 INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGE, ICNFILELENGTH, ICNFILENAME) VALUES

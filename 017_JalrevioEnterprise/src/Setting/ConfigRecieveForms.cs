@@ -253,6 +253,8 @@ namespace Jalrevio.Enterprise.Setting
                 DataRow row = dt.NewRow();
                 ConfigRecieveFile.Copy(record, row);
                 row["DEVICEIDX"] = Func.ConvStr(m_deviceIDX);
+                // The file send form's vdi_config.db holds the door number under DOOR (its protocol layout).
+                if (record.ContainsKey("DOOR")) row["DOORID"] = record["DOOR"];
                 SetDoor(row, doors);
                 DataRow input = ConfigRecieveFile.Find(inputs, "INPUTNO", row["INPUTNO"]);
                 if (input != null)

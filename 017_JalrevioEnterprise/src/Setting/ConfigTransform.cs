@@ -176,19 +176,30 @@ namespace Jalrevio.Enterprise.Setting
 		/// </summary>
 		private void cmdSend_Click(object sender, EventArgs e)
 		{
-			if(cbxInputConfig.Checked)
+			try
 			{
-				TransVDIConfig();
-			}
+				if(cbxInputConfig.Checked)
+				{
+					TransVDIConfig();
+				}
 
-			if(cbxTSConfig.Checked)
-			{
-				TransVDIOTSConfig();
-			}
+				if(cbxTSConfig.Checked)
+				{
+					TransVDIOTSConfig();
+				}
 
-			if(cbxOutputTimeConfig.Checked)
+				if(cbxOutputTimeConfig.Checked)
+				{
+					TransOutTimeConfig();
+				}
+			}
+			catch
 			{
-				TransOutTimeConfig();
+				// As the configuration sync form reports it, a file not made or not sent fails the send.
+				Jalrevio.Data.StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Err_Doing_Failed");
+				message.AddMessagePiece("@@ActionName", cmdSend.Text);
+				Jalrevio.Forms.StarMessageBox.Show(message);
+				return;
 			}
 		
 			// Runs only after all the ticked sends have returned, so the message appears once per
@@ -201,7 +212,8 @@ namespace Jalrevio.Enterprise.Setting
 		private void TransVDIConfig() 
 		{
 			ConfigFileManager configFile = new ConfigFileManager();
-			configFile.MakeConfigFile(m_DevType, "VDIC", "T_SYS_DEVICE_IN", "!VDI", "vdi_config.db", m_devid, "INPNUM");
+			configFile.MakeConfigFile(m_DevType, "VDIC", "T_SYS_DEVICE_IN", "!VDI", "vdi_config.db", m_devid, "INPUTNO");
+			SendConfigFile(configFile, "vdi_config.db");
 		}
 
 		private void TransVDOConfig() 
@@ -218,13 +230,25 @@ namespace Jalrevio.Enterprise.Setting
 		{
 			ConfigFileManager configFile = new ConfigFileManager();
 			configFile.MakeConfigFile("!VDIO_TS", new DeviceProtocol().GetDataTableVDIOTS(m_devid), "vdio_ts.db");
+			SendConfigFile(configFile, "vdio_ts.db");
 		}
 
 		private void TransOutTimeConfig() 
 		{
 			ConfigFileManager configFile = new ConfigFileManager();
-			// Like the input config, this set is keyed by the "INPNUM" column.
-			configFile.MakeConfigFile(m_DevType, "IOTM", "T_SYS_DEVICE_IN_OUT","!INOUT_INPUT_TIME", "inout_input_time.db", m_devid, "INPNUM");
+			// Like the input config, this set is sorted by the "INPUTNO" column.
+			configFile.MakeConfigFile(m_DevType, "IOTM", "T_SYS_DEVICE_IN_OUT","!INOUT_INPUT_TIME", "inout_input_time.db", m_devid, "INPUTNO");
+			SendConfigFile(configFile, "inout_input_time.db");
+		}
+
+		/// <summary>
+		/// Sends a file just made to the controller, as the configuration sync form sends the same files.
+		/// </summary>
+		private void SendConfigFile(ConfigFileManager configFile, string fileName)
+		{
+			System.Data.DataRow device = new RegDeviceDAL().GetDeviceList(m_devid).Rows[0];
+			if(!configFile.SendConfigFile(Jalrevio.Functions.Func.ConvInt(device["SITEID"]), Jalrevio.Functions.Func.ConvInt(device["LOOPID"]), Jalrevio.Functions.Func.ConvInt(device["DEVICEID"]), fileName).Succeed)
+				throw new StarException(SysVariable.Localizer, "Err_Action_Failed");
 		}
 		#endregion
 

@@ -1,4 +1,4 @@
-// RegInputForm's save, delete and send actions, taken from its twin RegInputReceiveForm (same input controls and DAL calls) under the names RegInputForm registers, and its receive action, which opens RegInputReceiveForm as RegReaderPointForm opens its receive form.
+// RegInputForm's save, delete and send actions, taken from its twin RegInputReceiveForm (same input controls and DAL calls) under the names RegInputForm registers (the send of an IMDC controller opens its file send form, ConfigTransForm), and its receive action, which opens RegInputReceiveForm as RegReaderPointForm opens its receive form.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -147,6 +147,14 @@ namespace Jalrevio.Enterprise.Setting
 				message.AddMessagePiece("@@Value", Cmn_DeviceName);
 				StarMessageBox.Show(message);
 				cmbDevice.Focus();
+				return result;
+			}
+			// An IMDC controller takes its input settings as configuration files: the file send form
+			// (ConfigTransForm, for the inputs "I") makes and sends them.
+			string fileDeviceType = new RegDeviceDAL().GetDeviceType(m_deviceIDX);
+			if (fileDeviceType == SysConstant.Device.DEV_IMDC)
+			{
+				Launcher.MainFrame.CreateForm(new MenuExecutionData("Task_RegIn", "Menu_ConfigTrans", "Jalrevio.Enterprise.Setting.ConfigTransForm", FormDisplayType.Dialog, new object[] { m_deviceIDX, fileDeviceType, "I" }));
 				return result;
 			}
 			StarMessage message2 = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");

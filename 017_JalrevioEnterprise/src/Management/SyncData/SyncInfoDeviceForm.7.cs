@@ -220,12 +220,9 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 dt_Tmp = DSComm.RemoveRow(dt_Tmp, "GUBUN", new string[] { "2", "*" });
                                 dt_Tmp = DSComm.RemoveCol(dt_Tmp, new string[] { "GUBUN", "DEVICENM", "DIFF" });
                                 // The table is written under the section "!EVENT_LIST" into
-                                // event.db. The path on the next line must name the same file.
+                                // event.db, the file sent next.
                                 configFileMgr.MakeConfigFile("!EVENT_LIST", dt_Tmp, "event.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "event.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "event.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                             }
 							break;
@@ -242,10 +239,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 dt_Tmp = DSComm.RemoveCol(dt_Tmp, new string[] { "GUBUN", "DEVICENM", "DEVICEIDX", "READERIDX", "READERNAME", "ICNGROUPID", "OUTPUTNAME", "DIFF" });
 
                                 configFileMgr.MakeConfigFile("!INOUT_EVENT_TIME", dt_Tmp, "inout_event_time.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "inout_event_time.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "inout_event_time.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -274,10 +268,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 dt_Tmp = DSComm.RemoveCol(dt_Tmp, new string[] { "GUBUN", "DEVICENM", "DEVICEIDX", "INPUTNAME", "ICNGROUPID", "OUTPUTNAME", "DIFF" });
 
                                 configFileMgr.MakeConfigFile("!INOUT_INPUT_TIME", dt_Tmp, "inout_input_time.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "inout_input_time.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "inout_input_time.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -330,10 +321,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                     dt_Tmp.Rows[i]["DOORID"] = new Jalrevio.Enterprise.Management.DataSync.DataSyncDAL().GetDoorNo(Jalrevio.Functions.Func.ConvInt(dt_Tmp.Rows[i]["DOORID"]));
                                 }
                                 configFileMgr.MakeConfigFile("!READER", dt_Tmp, "reader.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "reader.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "reader.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -347,19 +335,15 @@ namespace Jalrevio.Enterprise.Management.SyncData
                             // changed before each send, so each file gets its own log entry. A
                             // failed send does not stop the next one.
                             configFileMgr.MakeConfigFile(deviceCommDM.DeviceType, "TCDC", "SA_ACC_TIMECODEDETAIL", "!TS_DAY_CONFIG", "ts_day.db", "TCDID,DIV,SHOUR,SMIN,SSEC");
-                            sFileName = string.Format("{0}\\{1}", sFilePath, "ts_day.db");
                             sLangCode = "Cmn_TimeZoneConfig";
-                            objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                            objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "ts_day.db");
                             msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
 
                             // The last argument is the comma-separated column list for the file,
                             // here TSCID, DOW and TCDID.
                             configFileMgr.MakeConfigFile(deviceCommDM.DeviceType, "TSCD", "SA_ACC_TIMESCHEDULEDETAIL", "!TS_CONFIG", "ts.db", "TSCID,DOW,TCDID");
-                            sFileName = string.Format("{0}\\{1}", sFilePath, "ts.db");
                             sLangCode = "Cmn_TimeScheduleConfig";
-                            objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                            objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "ts.db");
                             msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
 
                             //공휴일 정보
@@ -397,10 +381,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
                             // An empty holiday table is still written and sent.
                             configFileMgr.MakeConfigFile("!TS_HOLIDAY", dtTsHoliday, "ts_holiday.db");
-                            sFileName = string.Format("{0}\\{1}", sFilePath, "ts_holiday.db");
                             sLangCode = "Cmn_HolidayTimeScheduleConfig";
-                            objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                            objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "ts_holiday.db");
                             msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                             #endregion
                             break;
@@ -419,10 +401,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                     dt_Tmp.Rows[i]["DOORID"] = new Jalrevio.Enterprise.Management.DataSync.DataSyncDAL().GetDoorNo(Jalrevio.Functions.Func.ConvInt(dt_Tmp.Rows[i]["DOORID"]));
                                 }
                                 configFileMgr.MakeConfigFile("!VDI", dt_Tmp, "vdi_config.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "vdi_config.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "vdi_config.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -454,10 +433,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 dt_Tmp = DSComm.SortColumns(dt_Tmp, dt_Tmp.Columns.Count - 2, "OUTPUTTYPE");
 
                                 configFileMgr.MakeConfigFile("!VDO", dt_Tmp, "vdo_config.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "vdo_config.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "vdo_config.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -484,10 +460,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 // GetDataTableVDIOTS for this device. The grid tables loaded above
                                 // are not used in this branch.
                                 configFileMgr.MakeConfigFile("!VDIO_TS", new Enterprise.Functions.Data.DeviceProtocol().GetDataTableVDIOTS(deviceCommDM.DeviceIDX), "vdio_ts.db");
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "vdio_ts.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "vdio_ts.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }
@@ -537,10 +510,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 }
                                 configFileMgr.MakeConfigFile("!FORCE_DOOR_CONFIG", dt_Tmp, "force_door_config.db");
 
-                                sFileName = string.Format("{0}\\{1}", sFilePath, "force_door_config.db");
-
-                                objResponse = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).IMDCFileSend(
-                                    deviceCommDM.LoopID, deviceCommDM.DeviceID, new Enterprise.Functions.Data.DeviceProtocol().GetCommType(deviceCommDM.LoopID), sFileName);
+                                objResponse = configFileMgr.SendConfigFile(deviceCommDM.SiteID, deviceCommDM.LoopID, deviceCommDM.DeviceID, "force_door_config.db");
                                 msgList = LogMessageSetting(objResponse.Succeed, deviceCommDM, msgList, sLangCode, objResponse.Reason, strGubun);
                                 #endregion
                             }

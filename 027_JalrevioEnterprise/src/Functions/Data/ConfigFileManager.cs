@@ -394,5 +394,15 @@ namespace Jalrevio.Enterprise.Functions.Data
             }
         }
 
+        /// <summary>
+        /// Sends the named file of the Config folder to the controller through its site's connection
+        /// (the IMDC file transfer).
+        /// </summary>
+        public Jalrevio.Device.Server.ResponseData SendConfigFile(int iSiteID, int iLoopID, int iDeviceID, string sFileName)
+        {
+            return SysVariable.ServerConnectionManager.GetConnection(iSiteID).IMDCFileSend(
+                iLoopID, iDeviceID, new DeviceProtocol().GetCommType(iLoopID), _strPath + "\\" + sFileName);
+        }
+
     }
 }

@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Setting;
+using Jalrevio.Functions;
+using Xunit;
+
+namespace Jalrevio.Tests
+{
+    // The IMDC controller's file send form (ConfigTransForm, opened by the input form's Send): Send makes the input
+    // files from the controller's rows and sends them to the controller, where the configuration sync's reader finds
+    // the inputs, their door and their output times; a controller whose site has no connection fails with a message.
+    [Collection("config.xml")]
+    public class ConfigTransTests : IClassFixture<EnterpriseFixture>
+    {
+        [Fact]
+        public void InputFilesAreMadeSentAndReadBackAndAnUnconnectedSiteFails()
+        {
+            int deviceId = new Random().Next(1, 255);
+            int deviceIdx = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
+                "INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICESECTION, DEVICETYPE, DEVICENAME, ACTIVE) VALUES (?, 2, ?, 'C', 'C35', 'Imdc', 1) RETURNING DEVICEIDX",
+                Params(112, deviceId)));
+            int doorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
+                "INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 2, 'Back') RETURNING DOORID", Params(deviceIdx)));
+            SysVariable.QueryHelper.ExecuteNonQuery(
+                "INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, DOORID, INPUTTYPE, ISUSE, INPUTNAME) VALUES (?, 3, ?, 1, 1, 'Contact')", Params(deviceIdx, doorId));
+            SysVariable.QueryHelper.ExecuteNonQuery(
+                "INSERT INTO T_SYS_DEVICE_IN_OUT (DEVICEIDX, INPUTNO, OUTPUTNO, OUTPUTTIME) VALUES (?, 3, 1, 5)", Params(deviceIdx));
+            var connection = new Connection(112, "Site112", "127.0.0.1", "7012", "pw", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            string folder = Path.Combine(Path.GetTempPath(), "cfgtrans-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.Equal("전송이 완료되었습니다.!", Send(deviceIdx));
+                foreach (string file in new[] { "vdi_config.db", "inout_input_time.db", "vdio_ts.db" })
+                    Assert.True(connection.IMDCFileReceive(2, deviceId, 0, Path.Combine(folder, file)).Succeed, file);
+
+                var reader = new InputConfigRecieveForm("112", "2", deviceIdx, folder);
+                DataRow input = reader.FillVDIConfigData(reader.InitInputConfigDataTable()).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "3", Func.ConvStr(doorId), "Back", "Contact" },
+                    new[] { Func.ConvStr(input["INPUTNO"]), Func.ConvStr(input["DOORID"]), Func.ConvStr(input["DOORNAME"]), Func.ConvStr(input["INPUTNAME"]) });
+                DataRow time = reader.FillInputTimeData(reader.InitInputTimeConfigDataSet()).Tables[1].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "3", "1", "5" }, new[] { Func.ConvStr(time["INPUTNO"]), Func.ConvStr(time["OUTPUTNO"]), Func.ConvStr(time["OUTPUTTIME"]) });
+
+                SysVariable.QueryHelper.ExecuteNonQuery("UPDATE T_SYS_DEVICE SET SITEID = 113 WHERE DEVICEIDX = ?", Params(deviceIdx));
+                Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Err_Doing_Failed").Message.Replace("@@ActionName", "Send"), Send(deviceIdx));
+            }
+            finally
+            {
+                connection.Disconnect();
+                foreach (string table in new[] { "T_SYS_DEVICE_IN_OUT", "T_SYS_DEVICE_IN", "T_SYS_DEVICE_DR", "T_SYS_DEVICE" })
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM " + table + " WHERE DEVICEIDX = ?", Params(deviceIdx));
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Clicks Send with the three boxes ticked (as the form opens) and returns the message it shows.</summary>
+        private static string Send(int deviceIdx)
+        {
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                string text = null;
+                using (var timer = new Timer { Interval = 200 })
+                using (var form = new ConfigTransForm(deviceIdx, "C35", "I"))
+                {
+                    timer.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return;
+                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Close();
+                    };
+                    timer.Start();
+                    typeof(ConfigTransForm).GetMethod("cmdSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                return text;
+            });
+        }
+
+        private static OleDbParamList Params(params int[] values)
+        {
+            var list = new OleDbParamList();
+            foreach (int value in values) list.Add(new OleDbParameter("p", OleDbType.Integer)).Value = value;
+            return list;
+        }
+    }
+}
