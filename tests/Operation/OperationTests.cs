@@ -42,7 +42,7 @@ namespace Jalrevio.Tests
         }
 
         // Answers the program's message boxes in turn with the given buttons ("Yes", "No", "OK"); the texts shown are kept.
-        private sealed class Answers : IDisposable
+        internal sealed class Answers : IDisposable
         {
             private readonly Timer _timer = new Timer { Interval = 100 };
             public readonly List<string> Shown = new List<string>();

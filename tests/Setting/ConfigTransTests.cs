@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
@@ -67,21 +66,12 @@ namespace Jalrevio.Tests
         {
             return EnterpriseFixture.OnOwnThread(() =>
             {
-                string text = null;
-                using (var timer = new Timer { Interval = 200 })
+                using (var answers = new OperationTests.Answers())
                 using (var form = new ConfigTransForm(deviceIdx, "C35", "I"))
                 {
-                    timer.Tick += delegate
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                        if (box == null) return;
-                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                        box.Close();
-                    };
-                    timer.Start();
                     typeof(ConfigTransForm).GetMethod("cmdSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    return answers.Shown.Single();
                 }
-                return text;
             });
         }
 
