@@ -144,14 +144,14 @@ namespace Jalrevio.Tests
         public void PeriodReportsListTheEventsOfThePeriodOnly()
         {
             string host = "host" + Guid.NewGuid().ToString("N").Substring(0, 7);
-            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'I')", new DateTime(2026, 12, 14, 8, 0, 0), host);
-            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'O')", new DateTime(2026, 12, 20, 8, 0, 0), host);
+            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'S0')", new DateTime(2026, 12, 14, 8, 0, 0), host);
+            Execute("INSERT INTO AC_AUTH_LOGINOUT_LOG (EVENTTIME, LOCALIP, HOSTNAME, SYSID, LOGINID, LOGINNAME, INOUTFG) VALUES (?, '127.0.0.1', ?, 1, 'admin', 'Administrator', 'S1')", new DateTime(2026, 12, 20, 8, 0, 0), host);
             try
             {
-                // The end date counts whole: an event late on that day is in the period.
+                // The end date counts whole: an event late on that day is in the period. The event shows as its text.
                 string[] lines = Run<ReportPeriodForm>("Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14");
-                Assert.True(Shows(lines, host, "I"));
-                Assert.False(Shows(lines, host, "O"));
+                Assert.True(Shows(lines, host, "Log-in"));
+                Assert.False(Shows(lines, host, "Log-out"));
             }
             finally
             {

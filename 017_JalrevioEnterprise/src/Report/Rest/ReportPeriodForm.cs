@@ -22,10 +22,11 @@ namespace Jalrevio.Enterprise.Report.Rest
 
 		/// <summary>
 		/// Log-in/out rows of the period, in the columns of LoginOutReportDocument, grouped by
-		/// LOGINID. {0}: start, {1}: end (yyyy-MM-dd HH:mm:ss).
+		/// LOGINID; the event code (SysConstant.LogInOutMode) is shown as its text Cmn_LoginOut + code.
+		/// {0}: start, {1}: end (yyyy-MM-dd HH:mm:ss), {2}: the language column of C_LANG_FORM.
 		/// </summary>
 		private readonly string _selLoginOut =
-			"\r\nSELECT LOGINID, EVENTTIME, LOGINNAME, ALLCOMPFG, LOCALIP, HOSTNAME, INOUTFG, '' AS REASON\r\nFROM AC_AUTH_LOGINOUT_LOG\r\nWHERE EVENTTIME BETWEEN '{0}' AND '{1}'\r\nORDER BY LOGINID, EVENTTIME\r\n";
+			"\r\nSELECT LOGINID, EVENTTIME, LOGINNAME, ALLCOMPFG, LOCALIP, HOSTNAME,\r\n       (SELECT MAX({2}) FROM C_LANG_FORM WHERE LANG_CODE = CONCAT('Cmn_LoginOut', INOUTFG)) AS INOUTFG, '' AS REASON\r\nFROM AC_AUTH_LOGINOUT_LOG\r\nWHERE EVENTTIME BETWEEN '{0}' AND '{1}'\r\nORDER BY LOGINID, EVENTTIME\r\n";
 
 		/// <summary>
 		/// Card prints of the period per company and department (ReportCardAllDocument, condition type
@@ -72,7 +73,7 @@ namespace Jalrevio.Enterprise.Report.Rest
 					break;
 				default:
 					brd = new LoginOutReportDocument(string.Format(_selLoginOut,
-						start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss")));
+						start.ToString("yyyy-MM-dd HH:mm:ss"), end.ToString("yyyy-MM-dd HH:mm:ss"), SysEnv.Application.LanguageType));
 					break;
 			}
 
