@@ -1,7 +1,7 @@
 // The constructor and the search of SearchCardHolderForm, which none of its pieces has: the
 // toolbar actions and buttons its pieces handle are wired here, the search fills the grid with
 // the cardholders (and their cards below) of the conditions on the form, and the delete removes
-// the cardholders ticked in the grid.
+// the cardholders ticked in the grid; its Localize sets the captions of the conditions.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -51,6 +51,30 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				treeDevice.ActiveNode = node;
 				treeDevice_Enter(sender, me);
 			};
+		}
+
+		/// <summary>Captions of the search conditions and of the batch receive, and the condition kinds the search knows.</summary>
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			btnSearch.Text = localizer.GetLocalizedForm("Cmn_Search");
+			btnDeviceView.Text = localizer.GetLocalizedForm("Cmn_DeviceList");
+			lblEmployeeNum.Text = localizer.GetLocalizedForm("Cmn_EmployeeNumber");
+			lblEmployeeName.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
+			lblIssueDate.Text = localizer.GetLocalizedForm("Cmn_IssueDate");
+			lblAvailableDate.Text = localizer.GetLocalizedForm("Cmn_Available");
+			lblCardNo.Text = localizer.GetLocalizedForm("Cmn_CardNo");
+			lblAccessGroupSearch.Text = localizer.GetLocalizedForm("Cmn_AccessGroup");
+			lblCompany.Text = localizer.GetLocalizedForm("Cmn_Company");
+			lblDepartment.Text = localizer.GetLocalizedForm("Cmn_Department");
+			lblAccessGroup.Text = localizer.GetLocalizedForm("Cmn_AccessGroup");
+			lblLiftAccessGroup.Text = localizer.GetLocalizedForm("Cmn_ElevatorGroup");
+
+			// The kinds CardHolderDAL.SearchPsnInfo reads from ConditionType.
+			cmbConditionName.Items.Clear();
+			cmbConditionName.Items.Add("01", localizer.GetLocalizedForm("Cmn_Department"));
+			cmbConditionName.Items.Add("02", localizer.GetLocalizedForm("Cmn_Position"));
+			cmbConditionName.Items.Add("03", localizer.GetLocalizedForm("Cmn_Title"));
 		}
 
 		/// <summary>The access groups and lift groups of the company chosen for the batch receive.</summary>
