@@ -151,6 +151,21 @@ namespace Jalrevio.Enterprise.TimeAttendance
             InitializeFunctionKeys();
         }
 
+        public override void Localize(Jalrevio.Localization.ILocalizer localizer)
+        {
+            base.Localize(localizer);
+            titSetFunctionKey.Text = localizer.GetLocalizedForm("Cmn_SetFunctionKey");
+            lblCompany.Text = localizer.GetLocalizedForm("Cmn_Company");
+            titDeviceFunctionKey.Text = localizer.GetLocalizedForm("Cmn_DeviceFunctionKey");
+            lblAttType.Text = localizer.GetLocalizedForm("Cmn_AttType");
+            lblFuncKey.Text = localizer.GetLocalizedForm("Cmn_FunctionKey");
+            titDispCharImage.Text = localizer.GetLocalizedForm("Cmn_DispCharImage");
+            lblDispChar.Text = localizer.GetLocalizedForm("Cmn_DispChar");
+            lblDispImage.Text = localizer.GetLocalizedForm("Cmn_DispImage");
+            btnSelectAll.Text = localizer.GetLocalizedForm("Cmn_SelectAll");
+            btnCancelAll.Text = localizer.GetLocalizedForm("Cmn_RemoveAll");
+        }
+
         protected override void Dispose(bool disposing)
         {
             // The company-changed event lives on a static application object, so it keeps a

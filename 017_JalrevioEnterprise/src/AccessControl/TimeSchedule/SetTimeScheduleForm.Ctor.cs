@@ -1,5 +1,6 @@
 // The constructor of SetTimeScheduleForm, which none of its pieces has, and its receive action:
-// the controls' handlers its pieces define are wired here and the lists are filled.
+// the controls' handlers its pieces define are wired here and the lists are filled; its Localize
+// sets the captions.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -39,6 +40,24 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			InitializeControl();
 			FillDeviceTree();
 			InitializeDataJobs();
+		}
+
+		/// <summary>Captions of the schedule's fields and of the week days.</summary>
+		public override void Localize(ILocalizer localizer)
+		{
+			base.Localize(localizer);
+			titler1.Text = localizer.GetLocalizedForm("Cmn_TimeScheduleBasic");
+			lblTimeScheduleCode.Text = localizer.GetLocalizedForm("Cmn_TimeScheduleId");
+			lblTimeScheduleName.Text = localizer.GetLocalizedForm("Cmn_TimeScheduleName");
+			lblDescription.Text = localizer.GetLocalizedForm("Cmn_Description");
+			titler3.Text = localizer.GetLocalizedForm("Cmn_TimeScheduleDetail");
+			lblSun.Text = localizer.GetLocalizedForm("Cmn_Sunday");
+			lblMon.Text = localizer.GetLocalizedForm("Cmn_Monday");
+			lblTue.Text = localizer.GetLocalizedForm("Cmn_Tuesday");
+			lblWed.Text = localizer.GetLocalizedForm("Cmn_Wednesday");
+			lblThur.Text = localizer.GetLocalizedForm("Cmn_Thursday");
+			lblFri.Text = localizer.GetLocalizedForm("Cmn_Friday");
+			lblSat.Text = localizer.GetLocalizedForm("Cmn_Saturday");
 		}
 
 		/// <summary>Reads the time schedules of the device picked in the tree.</summary>
