@@ -2630,6 +2630,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_Thursday', 0, 'Thursday', 'Thursday'),
 (1, 'Cmn_TimeScheduleNotUse', 0, 'No time schedule', 'No time schedule'),
 (1, 'Cmn_TimeZoneNotUse', 0, 'No time code', 'No time code'),
+(1, 'Cmn_TitleSelectInput', 0, 'Select input', 'Select input'),
 (1, 'Cmn_Tuesday', 0, 'Tuesday', 'Tuesday'),
 (1, 'Cmn_WebSite', 0, 'Web site', 'Web site'),
 (1, 'Cmn_Wednesday', 0, 'Wednesday', 'Wednesday'),
