@@ -318,7 +318,7 @@ namespace Jalrevio.Enterprise.Setting
             // caption.
             grdIn.DisplayLayout.Bands[0].Tag =
                 new string[] { "Cmn_Input"           , "Cmn_HiddenObject"  , "Cmn_InOutNo"
-                               , "Cmn_ReaderPointNm" , "Cmn_Use"          , "Cmn_PointType"  , "Cmn_SignalType"
+                               , "Cmn_InputName"     , "Cmn_Use"          , "Cmn_PointType"  , "Cmn_SignalType"
                                , "Cmn_HiddenObject"  , "Cmn_HiddenObject" , "Cmn_HiddenObject", "Cmn_HiddenObject"
                                , "Cmn_TimeScheduleUse" , "Cmn_HiddenObject", "Cmn_TimeSchedule"
                                , "Cmn_HiddenObject"    , "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_BuildingFloor"
