@@ -42,6 +42,9 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			ultraLabel10.Text = localizer.GetLocalizedForm("Cmn_Description");
 			rbtnCardNo.Text = localizer.GetLocalizedForm("Cmn_CardNo");
 			rbtnPinNo.Text = localizer.GetLocalizedForm("Cmn_PinNo");
+			ultraTabPageControl1.Tab.Text = localizer.GetLocalizedForm("Cmn_Basic");
+			ultraTabPageControl2.Tab.Text = localizer.GetLocalizedForm("Cmn_BiometricManagement");
+			ultraTabPageControl3.Tab.Text = localizer.GetLocalizedForm("Cmn_SetAccessDoor");
 			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, dgridMasterCard);
 		}
 
