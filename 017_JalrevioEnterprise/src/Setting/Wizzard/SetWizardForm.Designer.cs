@@ -255,6 +255,8 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             tabWizzardTab8.Text = "ultraTabPageControl1";
             this.tabWizzard.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabWizzardTab1, tabWizzardTab2, tabWizzardTab3, tabWizzardTab4, tabWizzardTab5, tabWizzardTab6, tabWizzardTab7, tabWizzardTab8 });
             this.tabWizzard.Size = new System.Drawing.Size(900, 60);
+            // Its pages are the wizard's steps, which Previous and Next turn: no tab strip.
+            this.tabWizzard.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.Wizard;
             this.exgrpSite.Controls.Add(this.ultraExpandableGroupBoxPanel1);
             this.exgrpComm.Controls.Add(this.ultraExpandableGroupBoxPanel2);
             this.exgrpSerialLoop.Controls.Add(this.ultraExpandableGroupBoxPanel3);
