@@ -30,6 +30,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			ttlHistory.Text = localizer.GetLocalizedForm("Cmn_VisitorHistory");
 
 			// Visit
+			ttlDetailInfo.Text = localizer.GetLocalizedForm("Cmn_VisitInfo");
 			lblAccessCardNo.Text = localizer.GetLocalizedForm("Cmn_CardNo");
 			lblCardMode.Text = localizer.GetLocalizedForm("Cmn_CardMode");
 			lblPassword.Text = localizer.GetLocalizedForm("Cmn_Password");
@@ -67,7 +68,6 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
 			// Visitor detail
 			ttlVisitorDetailInfo.Text = localizer.GetLocalizedForm("Cmn_VisitorInfoDetail");
-			ttlDetailInfo.Text = localizer.GetLocalizedForm("Cmd_ContactInfo");
 			lblJuminNo.Text = localizer.GetLocalizedForm("Cmn_JuminNo");
 			lblEmail.Text = localizer.GetLocalizedForm("Cmn_Email");
 			lblPhoneNo.Text = localizer.GetLocalizedForm("Cmn_PhoneMobile");
