@@ -236,7 +236,8 @@ namespace Infragistics.Win.UltraWinEditors
         public override string Text
         {
             get { return isNull ? string.Empty : base.Text; }
-            set { base.Text = value; }
+            // A text set is read as a date (the picker itself reads only its display format); an empty one clears.
+            set { Value = string.IsNullOrEmpty(value) ? null : (object)Convert.ToDateTime(value); }
         }
 
         protected override void OnDropDown(EventArgs e)
