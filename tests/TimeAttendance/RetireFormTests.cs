@@ -17,7 +17,7 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class RetireFormTests : IClassFixture<EnterpriseFixture>
     {
-        private static object Scalar(string sql, params object[] values)
+        internal static object Scalar(string sql, params object[] values)
         {
             var p = new OleDbParamList();
             foreach (object value in values)
@@ -31,7 +31,7 @@ namespace Jalrevio.Tests
         }
 
         // A company with people "Kim<tag>" and "Lee<tag>".
-        private static CompanyDM Company(out string tag, out int kim, out int lee)
+        internal static CompanyDM Company(out string tag, out int kim, out int lee)
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             tag = Guid.NewGuid().ToString("N").Substring(0, 6);

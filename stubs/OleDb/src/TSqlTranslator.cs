@@ -89,6 +89,7 @@ namespace System.Data.OleDb
             list = RewriteSelectAliases(list);
             list = RewriteTop(list);
             list = RewriteFunctions(list);
+            list = RewriteUnionOrderBy(list);
             list = RewriteUnionNesting(list);
             if (unionTypes) list = RewriteCaseTypes(RewriteUnionTypes(list));
             var sb = new StringBuilder();
@@ -149,6 +150,48 @@ namespace System.Data.OleDb
             if (s.Length == 0 || char.IsDigit(s[0])) return false;
             foreach (char c in s) if (!(c == '_' || (c < 128 && char.IsLetterOrDigit(c)))) return false;
             return true;
+        }
+
+        // ORDER BY a.col after a UNION: SQL Server takes the item of the first branch's select list written so, PostgreSQL
+        // knows only the result's column names ("missing FROM-clause entry for table a"). The item becomes that
+        // column's name: its alias, else col.
+        private static List<Tok> RewriteUnionOrderBy(List<Tok> l)
+        {
+            // One frame a level of parentheses: where its statement starts, its first UNION, whether its ORDER BY began.
+            var starts = new List<int> { 0 };
+            var firstUnion = new List<int> { -1 };
+            var ordering = new List<bool> { false };
+            for (int i = 0; i < l.Count; i++)
+            {
+                int top = starts.Count - 1;
+                if (l[i].Is("(")) { starts.Add(i + 1); firstUnion.Add(-1); ordering.Add(false); }
+                else if (l[i].Is(")") && top > 0) { starts.RemoveAt(top); firstUnion.RemoveAt(top); ordering.RemoveAt(top); }
+                else if (l[i].Is(";")) { starts[top] = i + 1; firstUnion[top] = -1; ordering[top] = false; }
+                else if (l[i].Is("UNION") && firstUnion[top] < 0) firstUnion[top] = i;
+                else if (l[i].Is("ORDER") && firstUnion[top] >= 0) ordering[top] = true;
+                else if (ordering[top] && (l[i].Kind == K.Ident || l[i].Kind == K.QIdent))
+                {
+                    int dot = NextSignificant(l, i), col = dot < 0 ? -1 : NextSignificant(l, dot);
+                    if (col < 0 || !l[dot].Is(".") || (l[col].Kind != K.Ident && l[col].Kind != K.QIdent)) continue;
+                    List<int[]> items = SelectItems(l, starts[top], firstUnion[top]);
+                    int[] item = items == null ? null : items.Find(it => SameName(l[it[0]], l[i]) && l[NextSignificant(l, it[0])].Is(".")
+                        && it[1] == NextSignificant(l, NextSignificant(l, it[0])) && SameName(l[it[1]], l[col]));
+                    if (item == null) continue;
+                    int alias = NextSignificant(l, item[1]);
+                    if (alias >= 0 && l[alias].Is("AS")) alias = NextSignificant(l, alias);
+                    bool named = alias >= 0 && (l[alias].Kind == K.Ident || l[alias].Kind == K.QIdent) && !l[alias].Is("FROM") && !l[alias].Is("WHERE");
+                    l[i] = new Tok(K.Space, "");
+                    l[dot] = new Tok(K.Space, "");
+                    if (named) l[col] = l[alias];
+                    i = col;
+                }
+            }
+            return l;
+        }
+
+        private static bool SameName(Tok a, Tok b)
+        {
+            return string.Equals(a.Text.Trim('"'), b.Text.Trim('"'), StringComparison.OrdinalIgnoreCase);
         }
 
         // A UNION B UNION C: PostgreSQL types a column of two bare NULLs as text, which then fails against C's
