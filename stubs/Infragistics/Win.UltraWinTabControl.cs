@@ -251,7 +251,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         protected UltraTabControlBase()
         {
-            strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+            strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
             Controls.Add(strip);
             Tabs = new UltraTabsCollection(this);
             SharedControls = new SharedControlsCollection(this);
@@ -276,7 +276,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabControlStyle Style
         {
             get { return style; }
-            set { style = value; strip.Visible = value != UltraTabControlStyle.Wizard; }
+            set { style = value; ShowStrip(); }
         }
 
         /// <summary>The page that holds the shared controls (made on first use when not set).</summary>
@@ -324,6 +324,7 @@ namespace Infragistics.Win.UltraWinTabControl
         internal void OnTabAdded(UltraTab tab, int index)
         {
             strip.Items.Insert(Math.Min(index, strip.Items.Count), tab.Button);
+            ShowStrip();
             if (tab.TabPage == null && HasPages) tab.TabPage = new UltraTabPageControl();
             else PlacePage(tab);
             if (selectedTab == null && tab.Visible) SelectedTab = tab;
@@ -333,10 +334,14 @@ namespace Infragistics.Win.UltraWinTabControl
         internal void OnTabRemoved(UltraTab tab)
         {
             strip.Items.Remove(tab.Button);
+            ShowStrip();
             if (tab.TabPage != null) Controls.Remove(tab.TabPage);
             if (selectedTab == tab) SelectFirstVisible();
             tab.TabControl = null;
         }
+
+        /// <summary>The tab row shows while there are tabs (a search form's strip without tabs is all shared page).</summary>
+        private void ShowStrip() { strip.Visible = style != UltraTabControlStyle.Wizard && strip.Items.Count > 0; }
 
         /// <summary>Whether each tab has its own page (the tab control) or all show the shared page (the strip).</summary>
         internal abstract bool HasPages { get; }
