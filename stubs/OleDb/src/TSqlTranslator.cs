@@ -2,8 +2,8 @@
 // sends into PostgreSQL when a command runs. Only the forms the program's SQL uses: ? markers (bound by
 // position), [names] and "names", N'..', TOP n, CONVERT/CAST, DATEPART/DATEDIFF/DATEADD, CHAR(n), dbo., LIKE (which
 // SQL Server's default collation makes case-insensitive), COUNT (int),
-// DELETE without FROM, EXEC proc args and batches of several statements. Functions that PostgreSQL can hold
-// (isnull, getdate, len, str, ms_str, datepart, string +, bit = int ...) come from sql/mssql_compat.sql.
+// DELETE without FROM, ORDER BY a.col after a UNION, EXEC proc args and batches of several statements. Functions
+// that PostgreSQL can hold (isnull, getdate, len, str, ms_str, datepart, string +, bit = int ...) come from sql/mssql_compat.sql.
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
