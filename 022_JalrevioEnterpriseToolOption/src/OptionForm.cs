@@ -51,9 +51,10 @@ namespace Jalrevio.Enterprise.Tool.Option
                 page.Dock = DockStyle.Fill;
                 page.Visible = false;
                 _pnlPage.Controls.Add(page);
-                // A page's localized title (its ttlTitle) names it in the list.
+                // A page's localized title (its ttlTitle, else its topmost titler) names it in the list.
                 Control[] title = page.Controls.Find("ttlTitle", true);
-                _lstPages.Items.Add(title.Length > 0 && title[0].Text.Length > 0 ? title[0].Text : page.Text.Length > 0 ? page.Text : page.Name);
+                Control titler = title.Length > 0 && title[0].Text.Length > 0 ? title[0] : TopTitler(page, null);
+                _lstPages.Items.Add(titler != null ? titler.Text : page.Text.Length > 0 ? page.Text : page.Name);
             }
             _lstPages.SelectedIndexChanged += delegate { ShowPage(_lstPages.SelectedIndex); };
             _pnlPage.Dock = DockStyle.Fill;
@@ -92,6 +93,23 @@ namespace Jalrevio.Enterprise.Tool.Option
                 }
             }
             SetApplyButtonActivate(false);
+        }
+
+        private static Control TopTitler(Control parent, Control found)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is Jalrevio.Forms.StarControls.Titler && control.Text.Length > 0
+                    && (found == null || Top(control) < Top(found)))
+                    found = control;
+                found = TopTitler(control, found);
+            }
+            return found;
+        }
+
+        private static int Top(Control control)
+        {
+            return control is BaseSettingForm || control.Parent == null ? 0 : control.Top + Top(control.Parent);
         }
 
         private static Button NewButton(Control parent, string textCode, int left, Button button = null)
