@@ -64,6 +64,13 @@ namespace Infragistics.Win.UltraWinEditors
             appearance = new AppearanceHolder(() => EditorLook.Apply(this, appearance.Value));
             Minimum = int.MinValue;
             Maximum = int.MaxValue;
+            // Mono's box can put the caret past the end of a short number clicked on its right;
+            // a key typed there threw. The caret goes back to the end before the key is taken.
+            foreach (Control c in Controls)
+            {
+                TextBox box = c as TextBox;
+                if (box != null) box.KeyPress += (s, e) => { if (box.SelectionStart > box.TextLength) box.SelectionStart = box.TextLength; };
+            }
         }
 
         public Infragistics.Win.Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
