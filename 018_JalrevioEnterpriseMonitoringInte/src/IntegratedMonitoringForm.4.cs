@@ -136,12 +136,17 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
         }
 
         /// <summary>
-        /// The plan item menus (door, output, input, camera) take their texts from their Tag keys.
+        /// The plan item menus (door, output, input, camera), the other menus and the event and plan
+        /// grids take their texts from their Tag keys.
         /// </summary>
         public override void Localize(Jalrevio.Localization.ILocalizer localizer)
         {
             base.Localize(localizer);
             _planAppData.Localize(localizer);
+            foreach (ContextMenuStrip menu in new ContextMenuStrip[] { this.ctmCardholder, this.ctmArmEvtGridRow, this._ctmPlanCanvas })
+                Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, menu);
+            foreach (UltraGrid grid in new UltraGrid[] { this.gridNormalEvent, this.gridAlarmEvent, this.gridApplicationEvent, this.gridPlanList })
+                Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, grid);
         }
 
         /// <summary>

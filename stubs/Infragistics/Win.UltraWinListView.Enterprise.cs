@@ -91,7 +91,9 @@ namespace Infragistics.Win.UltraWinListView
         private Infragistics.Win.Appearance headerAppearance, itemAppearance;
         internal ColumnHeader Header { get; } = new ColumnHeader { Width = 100 };
 
-        public string Key { get; set; }
+        private string key;
+        /// <summary>A column without a Text of its own shows its Key as its header.</summary>
+        public string Key { get { return key; } set { key = value; if (text == null) Header.Text = value; } }
         public string Text { get { return text ?? Key; } set { text = value; Header.Text = Text; } }
         public int Width { get { return Header.Width; } set { Header.Width = value; } }
         public Infragistics.Win.Appearance HeaderAppearance { get { return headerAppearance ?? (headerAppearance = new Infragistics.Win.Appearance()); } set { headerAppearance = value; } }

@@ -145,6 +145,18 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				condition.PscEndDate = Convert.ToDateTime(dateAvailableEndDate.Value);
 			}
 			Jalrevio.Functions.Form.Data.GridControl.SetControlData(gridSearch, new CardHolderDAL().SearchPsnInfo(condition));
+			// Captions in the column order of CardHolderDAL's search: the cardholders, and their cards below.
+			gridSearch.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_EmployeeNumber", "Cmn_EmployeeName", "Cmn_DepartmentName",
+				"Cmn_StartDate", "Cmn_EndDate", "Cmn_PositionName", "Cmn_TitleName", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_PhoneHome", "Cmn_PhoneOffice",
+				"Cmn_PhoneMobile", "Cmn_Email", "Cmn_HiddenObject", "Cmn_Description", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_Nationality", "Cmn_PlateNumber", "Cmn_DriverLicense", "Cmn_VehicleType", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_CompanyName",
+				"Cmn_HiddenObject", "Cmn_HiddenObject" };
+			gridSearch.DisplayLayout.Bands[1].Tag = new string[] { "Cmn_HiddenObject", "Cmn_CardUse", "Cmn_IssueDate", "Cmn_CardNo", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_Available", "Cmn_PscStartDate", "Cmn_PscEndDate", "Cmn_Loss", "Cmn_HiddenObject", "Cmn_AccessGroupName", "Cmn_HiddenObject" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridSearch, 0, 1, 9, 10, 15, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 33, 34, 35, 37, 38);
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridSearch, 1, 0, 4, 5, 6, 7, 12, 14);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, gridSearch);
 			_lastCardHolderDM = condition;
 		}
 

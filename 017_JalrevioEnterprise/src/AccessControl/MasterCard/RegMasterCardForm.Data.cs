@@ -51,6 +51,10 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 		private void FillMasterCardGrid()
 		{
 			Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridMasterCard, new RegMasterCardDAL().GetMasterCardInfo(Func.ConvInt(cmbCMP.Value)));
+			// Captions in the column order of the query: CMPID, CMPNAME, MSTNO, MSTNAME, MSTPASSWORD, MSTDESCRIPTION, MSTNOGUBUN.
+			dgridMasterCard.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_CompanyName", "Cmn_CardNumber", "Cmn_Name", "Cmn_Password", "Cmn_Description", "Cmn_HiddenObject" };
+			dgridMasterCard.DisplayLayout.Bands[0].Columns["CMPID"].Hidden = true;
+			dgridMasterCard.DisplayLayout.Bands[0].Columns["MSTNOGUBUN"].Hidden = true;
 		}
 
 		private void cmbCMP_ValueChanged(object sender, EventArgs e)

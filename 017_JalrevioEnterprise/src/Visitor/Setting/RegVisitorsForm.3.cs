@@ -444,6 +444,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
         private void FillUserFieldGrid()
         {
             GridControl.SetControlData(dgridUserField, new RegVisitorsDAL().GetNewUserField());
+            // Captions in the column order of the query: FIELDNO, FIELDTYPE, FIELDLABEL, FIELDVALUE.
+            dgridUserField.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_LabelName", "Cmn_FieldValue" };
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(dgridUserField, 0, 0, 1);
 
             foreach (UltraGridRow row in dgridUserField.Rows)
             {

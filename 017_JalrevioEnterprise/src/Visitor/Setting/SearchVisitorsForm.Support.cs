@@ -76,6 +76,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			if (condition == null)
 				return;
 			Jalrevio.Functions.Form.Data.GridControl.SetControlData(gridSearch, new SearchVisitorsDAL().Search(condition));
+			// Captions in the column order of SearchVisitorsDAL's search: the visitors, and their visits below.
+			gridSearch.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_VisitorName", "Cmn_JuminNo", "Cmn_Email", "Cmn_PhoneMobile",
+				"Cmn_CompanyName", "Cmn_DepartmentName", "Cmn_PositionName", "Cmn_TitleName", "Cmn_PhoneCompany", "Cmn_CmpAddress", "Cmn_CmpHomePage", "Cmn_Fax" };
+			gridSearch.DisplayLayout.Bands[1].Tag = new string[] { "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_Company",
+				"Cmd_VisitorCompany", "Cmn_PurposeToVisit", "Cmn_VisitStartDT", "Cmn_VisitEndDT", "Cmn_CardNumber", "Cmn_State", "Cmn_CheckInDate", "Cmn_CheckOutDate",
+				"Cmn_Reason", "Cmn_Description" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridSearch, 0, 1);
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridSearch, 1, 0, 1, 2, 3);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, gridSearch);
 			_searchedVisitorsData = condition;
 		}
 

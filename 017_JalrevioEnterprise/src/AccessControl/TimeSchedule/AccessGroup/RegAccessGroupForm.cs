@@ -123,6 +123,12 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
 
             GridControl.SetControlData(this.gridAccessGroupDoor, groupDoors);
             GridControl.SetControlData(this.gridCompanyDoor, companyDoors);
+            // Both lists have the columns NM, BLDNAME, FLRNAME, TSCNAME, the schedule id, DEVICEIDX, ID, ICNGROUPID.
+            foreach (UltraGrid grid in new UltraGrid[] { this.gridAccessGroupDoor, this.gridCompanyDoor })
+            {
+                grid.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_DoorName", "Cmn_Building", "Cmn_Floor", "Cmn_TimeSchedule", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject" };
+                Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grid, 0, 4, 5, 6, 7);
+            }
         }
 
         private static List<DataRow> SelectedDoors(UltraGrid grid)

@@ -89,6 +89,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
         private void FillHolidayGrid(int holgrpid)
         {
             GridControl.SetControlData(this.gridHoliday, _dal.GetHolidayToCondition(holgrpid));
+            // Captions in the column order of the query: HOLID, HOLGRPID, HOLNAME, HOLDATE, HOLDESCRIPTION.
+            this.gridHoliday.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HolidayName", "Cmn_Date", "Cmn_Description" };
+            this.gridHoliday.DisplayLayout.Bands[0].Columns["HOLID"].Hidden = true;
+            this.gridHoliday.DisplayLayout.Bands[0].Columns["HOLGRPID"].Hidden = true;
             this.MarkHolidays();
         }
 
