@@ -51,9 +51,10 @@ namespace Jalrevio.Enterprise.Tool.Option
                 page.Dock = DockStyle.Fill;
                 page.Visible = false;
                 _pnlPage.Controls.Add(page);
-                // A page's localized title (its ttlTitle, else its topmost titler) names it in the list.
+                // A page's localized title (its ttlTitle, else its topmost titler, else its topmost label) names it in the list.
                 Control[] title = page.Controls.Find("ttlTitle", true);
-                Control titler = title.Length > 0 && title[0].Text.Length > 0 ? title[0] : TopTitler(page, null);
+                Control titler = title.Length > 0 && title[0].Text.Length > 0 ? title[0]
+                    : TopControl(page, null, typeof(Jalrevio.Forms.StarControls.Titler)) ?? TopControl(page, null, typeof(Label), typeof(Infragistics.Win.Misc.UltraLabel));
                 _lstPages.Items.Add(titler != null ? titler.Text : page.Text.Length > 0 ? page.Text : page.Name);
             }
             _lstPages.SelectedIndexChanged += delegate { ShowPage(_lstPages.SelectedIndex); };
@@ -95,14 +96,14 @@ namespace Jalrevio.Enterprise.Tool.Option
             SetApplyButtonActivate(false);
         }
 
-        private static Control TopTitler(Control parent, Control found)
+        private static Control TopControl(Control parent, Control found, params Type[] types)
         {
             foreach (Control control in parent.Controls)
             {
-                if (control is Jalrevio.Forms.StarControls.Titler && control.Text.Length > 0
+                if (Array.Exists(types, t => t.IsInstanceOfType(control)) && control.Text.Length > 0
                     && (found == null || Top(control) < Top(found)))
                     found = control;
-                found = TopTitler(control, found);
+                found = TopControl(control, found, types);
             }
             return found;
         }
