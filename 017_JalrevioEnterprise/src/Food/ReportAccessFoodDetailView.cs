@@ -50,8 +50,7 @@ namespace Jalrevio.Enterprise.Food
             lblTitle.Tag = "Cmn_FoodReportDetail";
             label1.Tag = "";
             label2.Tag = "Cmn_AccessInfo";
-            // Only lblTitle and label2 are listed here, so label1 is left out of this label list.
-            LabelCollection = new Label[] { lblTitle, label2 };
+            LabelCollection = new Label[] { lblTitle, label1, label2 };
 
             lblEventTime.Tag = "Cmn_EvtTime";
             lblDepartment.Tag = "Cmn_Department";

@@ -268,7 +268,8 @@ namespace DataDynamics.ActiveReports
                     decimal total;
                     if (t != null && _totals.TryGetValue(t, out total)) { t.Value = total; continue; }
                     Field f = _report._fields.Find(c.DataField);
-                    if (f == null) continue;
+                    // A bound text box whose field the data lacks has no value and prints empty.
+                    if (f == null) { if (t != null) t.Value = null; continue; }
                     object v = f.Value;
                     if (t != null) t.Value = v;
                     else if (c is Label) ((Label)c).Text = v == null || v is DBNull ? "" : Convert.ToString(v, CultureInfo.CurrentCulture);
