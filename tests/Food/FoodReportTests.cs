@@ -38,6 +38,8 @@ namespace Jalrevio.Tests
 
                 string[] each = Run<ReportPeriodForm>("Menu_FoodReportDetail", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14");
                 Assert.Equal(2, each.Count(l => Shows(new[] { l }, name)));
+                // The leftover text box bound to a column the query lacks prints empty, the detail's banner too.
+                Assert.False(Shows(meals.Concat(each).ToArray(), "tbxLiftAccessGroupID") || Shows(each, "label1"));
             }
             finally
             {
