@@ -179,6 +179,7 @@ namespace Jalrevio.Tests
                 string[] reserves = Run<ReportVisitForm>("Menu_ReserveReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14", "tbxVisitorName", name);
                 Assert.True(Shows(reserves, name, "Vendor Inc"));
                 Assert.True(Shows(reserves, "Visit", "audit"));
+                Assert.False(Shows(reserves, "tbxVSTID"));
             }
             finally
             {

@@ -515,6 +515,8 @@ namespace Jalrevio.Enterprise.Report.Visitor
 			this.pageHeader.Visible = false;
 			this.pageFooter.Visible = false;
 			base.HeaderVisible = false;
+			// tbxVSTID is bound to nothing and would print its name under each row.
+			this.tbxVSTID.Visible = false;
 
 			// The data source is loaded before the tags and collections below are set, so the base
 			// class has rows ready when it binds and localizes.
