@@ -28,47 +28,47 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private System.Windows.Forms.RadioButton rbtnBLDFLD;
         private System.Windows.Forms.RadioButton rbtnDoor;
-        private Infragistics.Win.UltraWinGrid.UltraGrid grdIn;
-        private Jalrevio.Forms.StarControls.Titler ttlSelectInput;
+        protected Infragistics.Win.UltraWinGrid.UltraGrid grdIn;
+        protected Jalrevio.Forms.StarControls.Titler ttlSelectInput;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
 
-        private Infragistics.Win.Misc.UltraLabel lblDevice;
-        private Infragistics.Win.Misc.UltraLabel lblLoop;
-        private Infragistics.Win.Misc.UltraLabel lblSite;
-        private Jalrevio.Forms.StarControls.Titler ttlSelectSite;
-        private Jalrevio.Forms.StarControls.Titler ttlSelectLoopDevice;
+        protected Infragistics.Win.Misc.UltraLabel lblDevice;
+        protected Infragistics.Win.Misc.UltraLabel lblLoop;
+        protected Infragistics.Win.Misc.UltraLabel lblSite;
+        protected Jalrevio.Forms.StarControls.Titler ttlSelectSite;
+        protected Jalrevio.Forms.StarControls.Titler ttlSelectLoopDevice;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
 
         private System.Windows.Forms.Panel panel2;
-        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabInput;
+        protected Infragistics.Win.UltraWinTabControl.UltraTabControl tabInput;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeScheduleUse;
-        private Jalrevio.Forms.StarControls.Titler ttlInputTypeSignalSet;
-        private Jalrevio.Forms.StarControls.Titler ttlInputNameSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlInputTypeSignalSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlInputNameSet;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbIsUse;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse;
 
         private System.Windows.Forms.Panel panel3;
         protected Infragistics.Win.UltraWinEditors.UltraPictureBox picInActiveImage;
-        private Infragistics.Win.Misc.UltraLabel lblInActive;
-        private Infragistics.Win.Misc.UltraLabel lblActive;
+        protected Infragistics.Win.Misc.UltraLabel lblInActive;
+        protected Infragistics.Win.Misc.UltraLabel lblActive;
         protected Infragistics.Win.UltraWinEditors.UltraPictureBox picActiveImage;
-        private Jalrevio.Forms.StarControls.Titler ttlTimeScheduleSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlTimeScheduleSet;
 
-        private Infragistics.Win.Misc.UltraLabel lblIcon;
+        protected Infragistics.Win.Misc.UltraLabel lblIcon;
         /// <summary>
         /// The field name is spelled as it is here. Renaming it means changing the designer file as
         /// well.
         /// </summary>
         protected Infragistics.Win.UltraWinGrid.UltraCombo cmbAcitiveIcon;
-        private Jalrevio.Forms.StarControls.Titler ttlMapIconSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlMapIconSet;
         protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBldFld;
-        private Jalrevio.Forms.StarControls.Titler ttlBuildingFloorSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlBuildingFloorSet;
 
-        private Jalrevio.Forms.StarControls.Titler ttlIsUseSet;
+        protected Jalrevio.Forms.StarControls.Titler ttlIsUseSet;
         /// <summary>
         /// pnlNetwork holds the IP and port editors, and pnlSerial holds the serial port editor.
         /// Each connection style has its own panel.
@@ -82,47 +82,47 @@ namespace Jalrevio.Enterprise.Setting
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSerialPort;
         
-        private Infragistics.Win.Misc.UltraLabel lblMap;
+        protected Infragistics.Win.Misc.UltraLabel lblMap;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSignalType;
-        private Infragistics.Win.Misc.UltraLabel lblSignalType;
+        protected Infragistics.Win.Misc.UltraLabel lblSignalType;
 
         protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule;
 
-        private Infragistics.Win.Misc.UltraLabel lblBLF;
-        private Infragistics.Win.Misc.UltraLabel lblTimeSchedule;
+        protected Infragistics.Win.Misc.UltraLabel lblBLF;
+        protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxInpDescription;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbItem;
-        private Infragistics.Win.Misc.UltraLabel lblDescription;
-        private Infragistics.Win.Misc.UltraLabel lblInputItem;
+        protected Infragistics.Win.Misc.UltraLabel lblDescription;
+        protected Infragistics.Win.Misc.UltraLabel lblInputItem;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbType;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor txbInpName;
-        private Infragistics.Win.Misc.UltraLabel lblInputType;
-        private Infragistics.Win.Misc.UltraLabel lblUse;
-        private Infragistics.Win.Misc.UltraLabel lblInputName;
+        protected Infragistics.Win.Misc.UltraLabel lblInputType;
+        protected Infragistics.Win.Misc.UltraLabel lblUse;
+        protected Infragistics.Win.Misc.UltraLabel lblInputName;
         
         
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private Jalrevio.Forms.StarControls.Titler ttlOutput_08_11;
+        protected Jalrevio.Forms.StarControls.Titler ttlOutput_08_11;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private Jalrevio.Forms.StarControls.Titler ttlOutput_01_07;
+        protected Jalrevio.Forms.StarControls.Titler ttlOutput_01_07;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_01;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_02;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_03;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_04;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_05;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_06;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_07;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_08;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_09;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_10;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_11;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_12;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_13;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_14;
-        private Infragistics.Win.Misc.UltraLabel lblOutputTime_15;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_01;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_02;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_03;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_04;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_05;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_06;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_07;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_08;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_09;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_10;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_11;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_12;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_13;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_14;
+        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_15;
         /// <summary>
         /// There are fifteen output combos, paired one to one with lblOutputTime_01 to _15 and
         /// grouped under the 01–07, 08–11 and 12–15 titlers. Adding or removing an output means
@@ -143,7 +143,7 @@ namespace Jalrevio.Enterprise.Setting
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput13;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput14;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor uCmbOutput15;
-        private Jalrevio.Forms.StarControls.Titler ttlOutput_12_15;
+        protected Jalrevio.Forms.StarControls.Titler ttlOutput_12_15;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtDeviceType;
 
 

@@ -20,19 +20,11 @@ namespace Jalrevio.Enterprise.Setting
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbDoor;
         private System.Windows.Forms.RadioButton rbtnBLDFLD;
         private System.Windows.Forms.RadioButton rbtnDoor;
-        private Infragistics.Win.UltraWinGrid.UltraGrid grdIn;         
-        private Jalrevio.Forms.StarControls.Titler ttlSelectInput;       
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
-        private Infragistics.Win.Misc.UltraLabel lblDevice;
-        private Infragistics.Win.Misc.UltraLabel lblLoop;
-        private Infragistics.Win.Misc.UltraLabel lblSite;
-        private Jalrevio.Forms.StarControls.Titler ttlSelectSite;
-        private Jalrevio.Forms.StarControls.Titler ttlSelectLoopDevice;
         private UltraTabPageControl ultraTabPageControl3;
         private Panel panel2;
-        private UltraTabControl tabInput;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private UltraTabPageControl ultraTabPageControl1;
 
@@ -63,9 +55,6 @@ namespace Jalrevio.Enterprise.Setting
         }
         #endregion
          
-        private Titler ttlInputTypeSignalSet;
-        private Titler ttlInputNameSet;        
-
         /// <summary>
         /// Current site, loop and device selection. Zero means nothing has been chosen yet.
         /// </summary>
@@ -80,32 +69,14 @@ namespace Jalrevio.Enterprise.Setting
 
 
         private Panel panel3;        
-        private UltraLabel lblInActive;
-        private UltraLabel lblActive;        
-        private Titler ttlTimeScheduleSet;
-        private UltraLabel lblIcon;
-        private Titler ttlMapIconSet;        
-        private Titler ttlBuildingFloorSet;
-        private Titler ttlIsUseSet;
         private UltraLabel ultraLabel6;
         private UltraLabel ultraLabel5;
         private UltraLabel ultraLabel4;        
-        private UltraLabel lblMap;   
-        private UltraLabel lblSignalType;
-        private UltraLabel lblBLF;
-        private UltraLabel lblTimeSchedule;
-        private UltraLabel lblDescription;
-        private UltraLabel lblInputItem;
-        private UltraLabel lblInputType;
-        private UltraLabel lblUse;
-        private UltraLabel lblInputName;
         private int m_IcnGroupID = 0;
         private UltraTabPageControl ultraTabPageControl2;
-        private Titler ttlOutput_08_11;
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel2;
         private TableLayoutPanel tableLayoutPanel3;
-        private Titler ttlOutput_01_07;        
         private SplitContainer splitContainer1;
         /// <summary>
         /// Error and success counters are static, so every open instance of this form shares them
@@ -115,28 +86,6 @@ namespace Jalrevio.Enterprise.Setting
         private static int iErrCnt = 0;
         private static int iScsCnt = 0;
 
-        /// <summary>
-        /// Fifteen label and combo pairs, one per related output, numbered 01 to 15 to match the
-        /// groups ttlOutput_01_07, ttlOutput_08_11 and ttlOutput_12_15. Adding or removing a pair
-        /// means changing the matching group and anything that addresses them by number.
-        /// </summary>
-        private UltraLabel lblOutputTime_01;
-        private UltraLabel lblOutputTime_02;
-        private UltraLabel lblOutputTime_03;
-        private UltraLabel lblOutputTime_04;
-        private UltraLabel lblOutputTime_05;
-        private UltraLabel lblOutputTime_06;
-        private UltraLabel lblOutputTime_07;
-        private UltraLabel lblOutputTime_08;
-        private UltraLabel lblOutputTime_09;
-        private UltraLabel lblOutputTime_10;
-        private UltraLabel lblOutputTime_11;
-        private UltraLabel lblOutputTime_12;
-        private UltraLabel lblOutputTime_13;
-        private UltraLabel lblOutputTime_14;
-        private UltraLabel lblOutputTime_15;
-
-        private Titler ttlOutput_12_15;
         private System.Windows.Forms.ImageList InputImageList;
         private System.Windows.Forms.ImageList OutputImageList;
         private UltraTextEditor txtDeviceType;
