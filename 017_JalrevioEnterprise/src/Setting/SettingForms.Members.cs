@@ -112,6 +112,7 @@ namespace Jalrevio.Enterprise.Setting
 
             InitializeControl();
             InitializeIconCombo();
+            InitializeInGrid();
             FillGridDeviceIn(m_deviceIDX);
 
             DataNew += new Jalrevio.Enterprise.Action.ActionHandler(Form_DataInitialize);
