@@ -140,6 +140,30 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void TheInputFormsReceiveWindowShowsCaptionsNotControlNames()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 157;
+            DeviceDM device = Controller(site);
+
+            string[] shown = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new RegInputForm { MenuId = "Menu_RegIn" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    VisitorRegistrationTests.Press(form, "Tool_Receive");
+                    using (Form received = Application.OpenForms.OfType<RegInputReceiveForm>().Single())
+                        return new[] { Field<Control>(received, "lblSite").Text, Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption };
+                }
+            });
+            Release(site);
+
+            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedForm("Cmn_Site"), SysVariable.Localizer.GetLocalizedForm("Cmn_InputName") }, shown);
+        }
+
+        [Fact]
         public void AReaderPointsOutputTimeIsSavedAndSent()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
