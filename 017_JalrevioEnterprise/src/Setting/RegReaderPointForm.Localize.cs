@@ -211,7 +211,7 @@ namespace Jalrevio.Enterprise.Setting
         /// columns and fixed columns below. The table has to be bound before the layout is applied,
         /// because the band and its columns come from the data source.
         /// </summary>
-        private void InitializeInGrid()
+        protected void InitializeInGrid()
         {
             DataTable dt = new DataTable("T_SYS_DEVICE_IN");
 

@@ -22,7 +22,7 @@ namespace Jalrevio.Enterprise.Setting
     /// <summary>
     /// RegReaderPointReceiveForm에 대한 설명입니다.
     /// </summary>
-    public partial class RegReaderPointReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class RegReaderPointReceiveForm : RegReaderPointForm
     {
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Jalrevio.Enterprise.Setting
     /// <summary>
     /// 입구 정보 폼 (VDI)
     /// </summary>
-    public partial class RegReaderPointReceiveForm : BaseChildAuthActionForm
+    public partial class RegReaderPointReceiveForm : RegReaderPointForm
     {
         private List<LocalizableStarMessage> LogMessageSetting_err(List<LocalizableStarMessage> msgList, string strLangCode)
         {

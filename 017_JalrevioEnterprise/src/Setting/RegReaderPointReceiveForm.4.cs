@@ -6,7 +6,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointReceiveForm : BaseChildAuthActionForm
+    public partial class RegReaderPointReceiveForm : RegReaderPointForm
     {
         /// <summary>
         /// An explicit static constructor, even empty, drops beforefieldinit, so type

@@ -20,7 +20,7 @@ namespace Jalrevio.Enterprise.Setting
     using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     #endregion
 
-    public partial class RegReaderPointReceiveForm : BaseChildAuthActionForm
+    public partial class RegReaderPointReceiveForm : RegReaderPointForm
     {
 
         /// <summary>

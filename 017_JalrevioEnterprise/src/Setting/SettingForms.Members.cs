@@ -136,6 +136,12 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegReaderPointForm
     {
+        /// <summary>The start of RegReaderPointReceiveForm, which has the same controls and captions for one
+        /// controller (deviceIdx): it builds its own controls and steps.</summary>
+        protected RegReaderPointForm(int deviceIdx)
+        {
+        }
+
         private static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
@@ -160,7 +166,7 @@ namespace Jalrevio.Enterprise.Setting
         private readonly string InputItem_Network = "NETWORK";
 
         /// <summary>Opens the reader-point settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
-        public RegReaderPointReceiveForm(DeviceDM dm)
+        public RegReaderPointReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
             m_siteID = dm.SiteId;
             m_loopID = dm.LoopId;
@@ -169,8 +175,9 @@ namespace Jalrevio.Enterprise.Setting
             m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
             InitializeComponent();
 
-            // The same set-up as RegReaderPointForm: defaults, option lists, icons; then the
-            // handlers of the input grid and the editors.
+            // The same set-up as RegReaderPointForm: the input grid, defaults, option lists, icons;
+            // then the handlers of the input grid and the editors.
+            InitializeInGrid();
             InitializeControl();
             FillInputUse();
             FillTimeScheduleUse();
