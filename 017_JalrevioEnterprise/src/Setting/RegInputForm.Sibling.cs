@@ -380,7 +380,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 사용여부 표시
         /// </summary>
-        private void FillInputUse()
+        protected void FillInputUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
 
@@ -392,7 +392,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Schedule 사용여부 표시
         /// </summary>
-        private void FillTimeScheduleUse()
+        protected void FillTimeScheduleUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbTimeScheduleUse, _devProtocol.GetOptionList("InputOption", "TimeScheduleUse"), false);
@@ -401,7 +401,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Plan 사용여부 표시
         /// </summary>
-        private void FillPlanUse()
+        protected void FillPlanUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             
@@ -411,7 +411,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력종류 리스트 표시
         /// </summary>
-        private void FillInputItem()
+        protected void FillInputItem()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbItem, _devProtocol.GetProtocolList("INPUTITEM"));
@@ -420,7 +420,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력 타입 리스트 표시
         /// </summary>
-        private void FillInputType()
+        protected void FillInputType()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbType, _devProtocol.GetProtocolList("INPUTTYPE"));
@@ -429,7 +429,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력 신호 타입 리스트 표시
         /// </summary>
-        private void FillSignalType()
+        protected void FillSignalType()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbSignalType, _devProtocol.GetOptionList("InputOption", "SignalType"));

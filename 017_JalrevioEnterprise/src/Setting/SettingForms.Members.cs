@@ -109,13 +109,27 @@ namespace Jalrevio.Enterprise.Setting
             m_deviceIDX = dm.DeviceIdx;
             m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
             InitializeComponent();
+            base.MenuId = "Menu_RegInputReceive";
 
             InitializeControl();
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceCombo(cmbDevice, "%", "%");
+            cmbDevice.Value = m_deviceIDX;
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeTimeScheduleHolidayCombo_Point(cmbTimeSchedule);
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeBuildingFloorCombo(cmbBldFld);
+            FillInputUse();
+            FillTimeScheduleUse();
+            FillPlanUse();
+            FillInputItem();
+            FillInputType();
+            FillSignalType();
             InitializeIconCombo();
             InitializeInGrid();
             FillGridDeviceIn(m_deviceIDX);
 
             DataNew += new Jalrevio.Enterprise.Action.ActionHandler(Form_DataInitialize);
+            DataSave += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegInputReceiveForm_DataSave);
+            DataDelete += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegInputReceiveForm_DataDelete);
+            SendToDevice += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegInputReceiveForm_SendToDevice);
             grdIn.Click += new System.EventHandler(grdIn_Click);
             cmbAcitiveIcon.ValueChanged += new System.EventHandler(cmbAcitiveIcon_ValueChanged);
             cmbType.ValueChanged += new System.EventHandler(cmbType_ValueChanged);
