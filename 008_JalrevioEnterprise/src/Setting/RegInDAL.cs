@@ -1445,9 +1445,8 @@ namespace Jalrevio.Enterprise.Setting
         {
             OleDbParamList p_list = new OleDbParamList();
             p_list.Add(new OleDbParameter("p_DEVID", OleDbType.Integer)).Value = deviceInputData.DevId;
-            // The row is picked by INPUTNO using InpNum, not InpNo. Output times in
-            // T_SYS_DEVICE_IN_OUT are not removed here.
-            p_list.Add(new OleDbParameter("p_INPNO", OleDbType.Integer)).Value = deviceInputData.InpNum;
+            // Output times in T_SYS_DEVICE_IN_OUT are not removed here.
+            p_list.Add(new OleDbParameter("p_INPNO", OleDbType.Integer)).Value = deviceInputData.InpNo;
             SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delDeviceIn, p_list);
         }
 

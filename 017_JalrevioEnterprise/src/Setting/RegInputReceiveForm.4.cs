@@ -142,11 +142,6 @@ namespace Jalrevio.Enterprise.Setting
 			if (result.IsSucceed)
 			{
 				FillGridDeviceIn(m_deviceIDX);
-				for (int i = 0; i < ((UltraGridBase)grdIn).Rows.Count; i++)
-				{
-					UltraGridRow ultraGridRow = ((UltraGridBase)grdIn).Rows[i];
-					int num = Func.ConvInt(ultraGridRow.Cells["RowNumber"].Value);
-				}
 				// Clearing the selection before InitializeControl leaves no input chosen after the
 				// delete.
 				m_inputNo = 0;
