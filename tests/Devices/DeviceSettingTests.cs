@@ -140,7 +140,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void TheInputFormsReceiveWindowShowsCaptionsNotControlNames()
+        public void TheInputFormsReceiveWindowShowsCaptionsNotControlNamesAndDeletesAnInput()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 157;
@@ -155,12 +155,17 @@ namespace Jalrevio.Tests
                     Choose(form, device);
                     VisitorRegistrationTests.Press(form, "Tool_Receive");
                     using (Form received = Application.OpenForms.OfType<RegInputReceiveForm>().Single())
-                        return new[] { Field<Control>(received, "lblSite").Text, Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption };
+                    {
+                        Call(received, "GetDeviceInData", (object)5);
+                        VisitorRegistrationTests.Press(received, "Tool_Delete");
+                        return new[] { received.Text, Field<Control>(received, "lblSite").Text, Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption };
+                    }
                 }
             });
             Release(site);
 
-            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedForm("Cmn_Site"), SysVariable.Localizer.GetLocalizedForm("Cmn_InputName") }, shown);
+            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedForm("Menu_RegInputReceive"), SysVariable.Localizer.GetLocalizedForm("Cmn_Site"), SysVariable.Localizer.GetLocalizedForm("Cmn_InputName") }, shown);
+            Assert.Equal(new[] { 14, 0 }, new[] { Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ?", device.DeviceIdx), Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ? AND INPUTNO = 5", device.DeviceIdx) });
         }
 
         [Fact]
