@@ -141,6 +141,7 @@ namespace Jalrevio.Enterprise.Setting
 			result = regInDAL.Delete(devIn);
 			if (result.IsSucceed)
 			{
+				result.Message.AddMessagePiece("@@Value", txbInpName.Text);
 				FillGridDeviceIn(m_deviceIDX);
 				// Clearing the selection before InitializeControl leaves no input chosen after the
 				// delete.
