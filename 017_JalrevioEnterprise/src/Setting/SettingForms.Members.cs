@@ -176,8 +176,10 @@ namespace Jalrevio.Enterprise.Setting
             m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
             InitializeComponent();
 
+            base.MenuId = "Menu_RegReaderReceive";
+
             // The same set-up as RegReaderPointForm: the input grid, defaults, option lists, icons;
-            // then the handlers of the input grid and the editors.
+            // then the controller's reader points, the actions and the handlers of the input grid and the editors.
             InitializeInGrid();
             InitializeControl();
             FillInputUse();
@@ -188,8 +190,12 @@ namespace Jalrevio.Enterprise.Setting
             FillSignalType();
             InitializeIconCombo();
             FillInputImageList();
+            FillGridDeviceIn(m_deviceIDX);
 
             DataNew += new Jalrevio.Enterprise.Action.ActionHandler(Form_DataInitialize);
+            DataSave += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegReaderPointReceiveForm_DataSave);
+            DataDelete += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegReaderPointReceiveForm_DataDelete);
+            SendToDevice += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegReaderPointReceiveForm_SendToDevice);
             grdIn.Click += new System.EventHandler(grdIn_Click);
             cmbIcon.ValueChanged += new System.EventHandler(cmbIcon_ValueChanged);
             cmbType.ValueChanged += new System.EventHandler(cmbType_ValueChanged);
