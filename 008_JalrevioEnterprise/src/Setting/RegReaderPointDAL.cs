@@ -799,9 +799,7 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList paramList = new OleDbParamList();
 
             paramList.Add(new OleDbParameter("p_DEVID", OleDbType.Integer)).Value = deviceInputData.DevId;
-            // The InpNum value binds to the INPUTNO marker of _delDeviceIn, even though the
-            // parameter is named p_INPNO.
-            paramList.Add(new OleDbParameter("p_INPNO", OleDbType.Integer)).Value = deviceInputData.InpNum;
+            paramList.Add(new OleDbParameter("p_INPNO", OleDbType.Integer)).Value = deviceInputData.InpNo;
 
             SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delDeviceIn, paramList);
         }

@@ -415,13 +415,6 @@ namespace Jalrevio.Enterprise.Setting
             if (result.IsSucceed)
             {
                 FillGridDeviceIn(m_deviceIDX);
-                for (int i = 0; i < this.grdIn.Rows.Count; i++)
-                {
-                    Infragistics.Win.UltraWinGrid.UltraGridRow row = this.grdIn.Rows[i];
-
-                    int inNumber = Func.ConvInt(row.Cells["RowNumber"].Value);
-
-                }
 
                 // The selection is cleared and the editor reset after the delete, so a following
                 // Save cannot target the removed point.
