@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Setting;
@@ -38,6 +39,43 @@ namespace Jalrevio.Tests
             Release(site);
 
             Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_Site", "Cmn_TitleSelectReaderPoint", "Cmn_ReaderPointNm" }), captions);
+        }
+
+        [Fact]
+        public void TheReaderPointReceiveWindowListsTheControllersPointsAndSavesAndDeletesTheChosenOne()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 158;
+            DeviceDM device = Controller(site);
+            var messages = new List<string>();
+
+            int[] counts = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegReaderPointForm { MenuId = "Menu_RegReader" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    VisitorRegistrationTests.Press(form, "Tool_Receive");
+                    using (Form received = Application.OpenForms.OfType<RegReaderPointReceiveForm>().Single())
+                    {
+                        UltraGrid grid = Field<UltraGrid>(received, "grdIn");
+                        Call(received, "GetDeviceInData", grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["INPUTNO"].Value.Equals(17)));
+                        Field<UltraTextEditor>(received, "txbInpName").Text = "Gate A";
+                        VisitorRegistrationTests.Press(received, "Tool_Save");
+                        int saved = Scalar("SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? AND INPUTNO = 17 AND INPUTNAME = 'Gate A'", device.DeviceIdx);
+                        int listed = grid.Rows.Count;
+                        VisitorRegistrationTests.Press(received, "Tool_Delete");
+                        return new[] { listed, saved, grid.Rows.Count };
+                    }
+                }
+            });
+            Release(site);
+
+            // The four reader points listed, point 17 renamed (and so said), then deleted from the list and the database.
+            Assert.Equal(new[] { 4, 1, 3 }, counts);
+            Assert.Contains(messages, m => m.Contains("Gate A"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? AND INPUTNO = 17", device.DeviceIdx));
         }
     }
 }
