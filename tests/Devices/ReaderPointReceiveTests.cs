@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,14 +15,10 @@ namespace Jalrevio.Tests
     // The reader-point form's Receive window on a controller of DeviceSettingTests' making.
     public partial class DeviceSettingTests
     {
-        [Fact]
-        public void TheReaderPointReceiveWindowShowsTheReaderPointFormsCaptions()
+        // The reader-point form on the controller, its Receive answered Yes; action runs on the window it opens.
+        private static T InReceiveWindow<T>(DeviceDM device, List<string> messages, Func<Form, T> action)
         {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            const short site = 144;
-            DeviceDM device = Controller(site);
-
-            string[] captions = CardHolderTests.WithMessages(new List<string>(), () =>
+            return CardHolderTests.WithMessages(messages, () =>
             {
                 using (var form = new RegReaderPointForm { MenuId = "Menu_RegReader" })
                 {
@@ -30,12 +27,21 @@ namespace Jalrevio.Tests
                     Choose(form, device);
                     VisitorRegistrationTests.Press(form, "Tool_Receive");
                     using (Form received = Application.OpenForms.OfType<RegReaderPointReceiveForm>().Single())
-                    {
-                        return new[] { Field<UltraLabel>(received, "lblSite").Text, Field<Titler>(received, "ttlSelectInput").Text,
-                            Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption };
-                    }
+                        return action(received);
                 }
             });
+        }
+
+        [Fact]
+        public void TheReaderPointReceiveWindowShowsTheReaderPointFormsCaptions()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 144;
+            DeviceDM device = Controller(site);
+
+            string[] captions = InReceiveWindow(device, new List<string>(), received =>
+                new[] { Field<UltraLabel>(received, "lblSite").Text, Field<Titler>(received, "ttlSelectInput").Text,
+                    Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption });
             Release(site);
 
             Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_Site", "Cmn_TitleSelectReaderPoint", "Cmn_ReaderPointNm" }), captions);
@@ -49,26 +55,16 @@ namespace Jalrevio.Tests
             DeviceDM device = Controller(site);
             var messages = new List<string>();
 
-            int[] counts = CardHolderTests.WithMessages(messages, () =>
+            int[] counts = InReceiveWindow(device, messages, received =>
             {
-                using (var form = new RegReaderPointForm { MenuId = "Menu_RegReader" })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Choose(form, device);
-                    VisitorRegistrationTests.Press(form, "Tool_Receive");
-                    using (Form received = Application.OpenForms.OfType<RegReaderPointReceiveForm>().Single())
-                    {
-                        UltraGrid grid = Field<UltraGrid>(received, "grdIn");
-                        Call(received, "GetDeviceInData", grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["INPUTNO"].Value.Equals(17)));
-                        Field<UltraTextEditor>(received, "txbInpName").Text = "Gate A";
-                        VisitorRegistrationTests.Press(received, "Tool_Save");
-                        int saved = Scalar("SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? AND INPUTNO = 17 AND INPUTNAME = 'Gate A'", device.DeviceIdx);
-                        int listed = grid.Rows.Count;
-                        VisitorRegistrationTests.Press(received, "Tool_Delete");
-                        return new[] { listed, saved, grid.Rows.Count };
-                    }
-                }
+                UltraGrid grid = Field<UltraGrid>(received, "grdIn");
+                Call(received, "GetDeviceInData", grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells["INPUTNO"].Value.Equals(17)));
+                Field<UltraTextEditor>(received, "txbInpName").Text = "Gate A";
+                VisitorRegistrationTests.Press(received, "Tool_Save");
+                int saved = Scalar("SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? AND INPUTNO = 17 AND INPUTNAME = 'Gate A'", device.DeviceIdx);
+                int listed = grid.Rows.Count;
+                VisitorRegistrationTests.Press(received, "Tool_Delete");
+                return new[] { listed, saved, grid.Rows.Count };
             });
             Release(site);
 
