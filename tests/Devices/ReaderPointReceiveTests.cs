@@ -68,9 +68,10 @@ namespace Jalrevio.Tests
             });
             Release(site);
 
-            // The four reader points listed, point 17 renamed (and so said), then deleted from the list and the database.
+            // The four reader points listed, point 17 renamed (and so said), then deleted from the list and the database (and so said).
             Assert.Equal(new[] { 4, 1, 3 }, counts);
             Assert.Contains(messages, m => m.Contains("Gate A"));
+            Assert.DoesNotContain(messages, m => m.Contains("@@"));
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT WHERE DEVICEIDX = ? AND INPUTNO = 17", device.DeviceIdx));
         }
     }

@@ -787,7 +787,7 @@ namespace Jalrevio.Enterprise.Setting
                     conCardHolder.Dispose();
                 }
             }
-            // The success result here carries no input name.
+            // The success result carries no input name: the forms add it to the message.
             return new ActionResult("Info_Action_Succeed");
         }
 

@@ -398,6 +398,7 @@ namespace Jalrevio.Enterprise.Setting
 			actionResult = new RegReaderPointDAL().Delete(inputData);
 			if(actionResult.IsSucceed)
 			{
+				actionResult.Message.AddMessagePiece("@@Value", txbInpName.Text);
 				FillGridDeviceIn(m_deviceIDX);
 
 				m_inputNo = 0;

@@ -414,6 +414,7 @@ namespace Jalrevio.Enterprise.Setting
 
             if (result.IsSucceed)
             {
+                result.Message.AddMessagePiece("@@Value", txbInpName.Text);
                 FillGridDeviceIn(m_deviceIDX);
 
                 // The selection is cleared and the editor reset after the delete, so a following
