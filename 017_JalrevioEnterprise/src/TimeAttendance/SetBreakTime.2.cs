@@ -1297,7 +1297,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 			this.tabBreakTime.Name = "tabBreakTime";
 			this.tabBreakTime.SharedControlsPage = this.ultraTabSharedControlsPage1;
 			this.tabBreakTime.Size = new System.Drawing.Size(898, 691);
-			this.tabBreakTime.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.Excel2007;
+			this.tabBreakTime.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.Wizard;
 			this.tabBreakTime.TabIndex = 0;
 			ultraTab1.TabPage = this.tabPageFuncKeyYes;
 			ultraTab1.Text = "tab1";
