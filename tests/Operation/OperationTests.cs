@@ -191,6 +191,54 @@ namespace Jalrevio.Tests
             }
         }
 
+        [Fact]
+        public void ACompanySavedInItsFormIsOfferedToTheCardholderFormWithTheDepartmentLinkedInTheCompanyDepartmentForm()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Company");
+            string depName = Unique("Department");
+            Assert.True(new RegDepartmentDAL().Save(new DeptDM { DepId = -1, DepName = depName, DepDesript = "" }).IsSucceed);
+            int depId = new RegDepartmentDAL().GetDEPId(depName);
+            int cmpId = 0;
+            try
+            {
+                cmpId = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegCompanyForm { MenuId = "Menu_RegCompany" })
+                    using (var answers = new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<Control>(form, "tbxCmpName").Text = name;
+                        ClickTool(form, "Tool_Save");
+                    }
+                    int id = Count("SELECT CMPID FROM C_PSN_COMPANY WHERE CMPNAME = ?", name);
+                    using (var form = new SetCompDeptForm { MenuId = "Menu_SetCompDept" })
+                    using (var answers = new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        GetCombo(form).Value = id;
+                        var depts = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trDept");
+                        depts.ActiveNode = depts.GetNodeByKey(depId.ToString());
+                        Find<Infragistics.Win.Misc.UltraButton>(form, "btnAdd").PerformClick();
+                        ClickTool(form, "Tool_Save");
+                    }
+                    return id;
+                });
+
+                var cardHolder = new Jalrevio.Enterprise.AccessControl.Cardholder.CardHolderDAL();
+                Assert.Contains(cardHolder.GetCompanyList(0).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CMPID"]) == cmpId && (string)r["CMPNAME"] == name);
+                Assert.Equal(new[] { depId }, cardHolder.GetDepartmentList(cmpId).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["DEPID"])));
+            }
+            finally
+            {
+                foreach (string table in new[] { "C_PSN_COMPANY_DEPT", "A_BS_GENERAL", "A_BS_ATT_PAYCODE", "C_PSN_COMPANY" })
+                    Sql("DELETE FROM " + table + " WHERE CMPID = ? AND CMPID <> 0", cmpId);
+                Sql("DELETE FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId);
+            }
+        }
+
         private static Infragistics.Win.UltraWinGrid.UltraCombo GetCombo(Form form)
         {
             return ((Jalrevio.Enterprise.BaseForms.BaseChildForm)form).DataViewGridCombo;
