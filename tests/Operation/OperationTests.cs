@@ -66,7 +66,7 @@ namespace Jalrevio.Tests
         }
 
         // Clicks a tool of the register form's own toolbar, as the user does.
-        private static void ClickTool(Form form, string toolKey)
+        internal static void ClickTool(Form form, string toolKey)
         {
             Control dockArea = form.Controls.Find("_BaseForm_Toolbars_Dock_Area_Top", true).Single();
             dockArea.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())

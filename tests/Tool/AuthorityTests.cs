@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Tool.Authority;
 using Xunit;
+using OleDbParamList = Jalrevio.Data.QueryHelper.OleDbParamList;
+using OleDbParameter = System.Data.OleDb.OleDbParameter;
 
 namespace Jalrevio.Tests
 {
@@ -23,6 +27,41 @@ namespace Jalrevio.Tests
             Assert.Equal(12, table.Columns.Count);
             DataRow user = table.Rows.Cast<DataRow>().Single(r => (string)r[11] == "Menu_RegUser");
             Assert.Equal(new object[] { 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 }, Enumerable.Range(1, 10).Select(i => (object)System.Convert.ToInt32(user[i])));
+        }
+        // The user form hides its name box: a user it saves is still read by the log-in (the name was stored NULL,
+        // and the log-in's read of it ended the program).
+        [Fact]
+        public void AUserSavedInTheUserFormLogsIn()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string id = "u" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegUserFormOneEdition { MenuId = "Menu_RegUser" })
+                    using (new OperationTests.Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxUserId", true)[0].Text = id;
+                        form.Controls.Find("tbxPassword", true)[0].Text = "pw1";
+                        form.Controls.Find("tbxPasswordConfirm", true)[0].Text = "pw1";
+                        var company = (Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true)[0];
+                        company.SelectedIndex = 0;
+                        OperationTests.ClickTool(form, "Tool_Save");
+                        return 0;
+                    }
+                });
+                Assert.True(EnterpriseFixture.LogIn(id, "pw1"));
+            }
+            finally
+            {
+                var p = new OleDbParamList();
+                p.Add(new OleDbParameter("p0", id));
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM C_AUTH_LOGIN WHERE LOGINID = ?", p);
+                EnterpriseFixture.LogIn("admin", "admin");
+            }
         }
     }
 }

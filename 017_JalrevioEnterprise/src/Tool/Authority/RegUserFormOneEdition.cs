@@ -477,6 +477,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
             userdataDM.LoginId = Jalrevio.Functions.Text.TrimEnd(tbxUserId.Text);
             userdataDM.Password = Jalrevio.Functions.Text.TrimEnd(tbxPassword.Text);
             userdataDM.PasswordConfirm = Jalrevio.Functions.Text.TrimEnd(tbxPasswordConfirm.Text);            
+            userdataDM.Name = tbxUserName.Text;
             userdataDM.Role = userdataDM.Role;
             userdataDM.Description = Jalrevio.Functions.Text.TrimEnd(tbxDescription.Text);
             userdataDM.CMPID = this.cmbCompany.Value == null ? -1 : Func.ConvInt(cmbCompany.Value);
