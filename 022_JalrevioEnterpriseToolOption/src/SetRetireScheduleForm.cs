@@ -45,11 +45,6 @@ namespace Jalrevio.Enterprise.Tool.Option
             // page opens.
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(this.Application_ToolTipDelayTimeChanged);
 
-            chkRetireUse.CheckedChanged += new EventHandler(chkRetireUse_CheckedChanged);
-            mskRetireTime.ValueChanged += new EventHandler(mskRetireTime_ValueChanged);
-            chkDelIdUse.CheckedChanged += new EventHandler(chkDelIdUse_CheckedChanged);
-            mskDelIdTime.ValueChanged += new EventHandler(mskDelIdTime_ValueChanged);
-
             // Placeholder text only; FillRetireInfo replaces it with the stored time or "09:00".
             mskRetireTime.Text = @":";
             mskRetireTime.SpinButtonDisplayStyle = Infragistics.Win.SpinButtonDisplayStyle.OnRight;
@@ -66,10 +61,12 @@ namespace Jalrevio.Enterprise.Tool.Option
             mskDelIdTime.InputMask = "{LOC}hh:mm";
             mskDelIdTime.NullText = "00:00";
 
-            // Runs after the handlers are attached, so setting the loaded values also raises them
-            // and sets IsChanged.
             FillRetireInfo();
             FillAutoDeleteInfo();
+            chkRetireUse.CheckedChanged += new EventHandler(chkRetireUse_CheckedChanged);
+            mskRetireTime.ValueChanged += new EventHandler(mskRetireTime_ValueChanged);
+            chkDelIdUse.CheckedChanged += new EventHandler(chkDelIdUse_CheckedChanged);
+            mskDelIdTime.ValueChanged += new EventHandler(mskDelIdTime_ValueChanged);
         }
 
         private void FillRetireInfo()

@@ -49,5 +49,12 @@ namespace Jalrevio.Tests
                 File.WriteAllText(SysConstant.Path.ConfigFile, config);
             }
         }
+        // The retire page loads its stored schedules without marking itself changed: OK on the options untouched
+        // applied it, and its Apply switched the retired card-ID delete on with the retire job.
+        [Fact]
+        public void AnUntouchedRetirePageIsNotApplied()
+        {
+            Assert.False(EnterpriseFixture.OnOwnThread(() => { using (var page = new SetRetireScheduleForm()) return page.IsChanged; }));
+        }
     }
 }
