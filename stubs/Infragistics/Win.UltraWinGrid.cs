@@ -808,7 +808,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Count { get { return rows.Count; } }
         public UltraGridRow this[int index] { get { return rows[index]; } }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
-        public IEnumerator GetEnumerator() { return rows.GetEnumerator(); }
+        public IEnumerator GetEnumerator() { return rows.ToArray().GetEnumerator(); }
 
         public void Add(UltraGridRow row) { if (!rows.Contains(row)) rows.Add(row); grid.ShowSelection(); }
         internal bool Remove(UltraGridRow row) { return rows.Remove(row); }

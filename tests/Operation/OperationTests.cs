@@ -304,6 +304,41 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The device list's right-click Add places every selected row; placing one unselects it inside the loop over
+        // the selection (the stand-in's selection ended the program with "Collection was modified").
+        [Fact]
+        public void SelectedDoorsAreAddedToThePlanFromTheRightClickMenu()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9350;
+            AddController(idx);
+            Sql("UPDATE T_SYS_DEVICE_DR SET USEPLAN = 1, BLFID = (SELECT MIN(BLFID) FROM SA_SYS_BUILDING_FLOOR) WHERE DEVICEIDX = ?", idx);
+            try
+            {
+                int placed = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new SetPlanForm(0, PlanRegionType.BuildingFloor, 0, "Plan", new PlanItemsCollection(), new Bitmap(80, 60)))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDoor");
+                        foreach (var row in grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Where(r => Convert.ToString(r.Cells[8].Value).StartsWith("Test door")))
+                            grid.Selected.Rows.Add(row);
+                        var menu = (ContextMenuStrip)typeof(SetPlanForm).GetField("ctmDeviceGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                        typeof(SetPlanForm).GetMethod("ctmDeviceGrid_ItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { menu, new ToolStripItemClickedEventArgs(menu.Items[0]) });
+                        var canvas = (PlanCanvas)typeof(SetPlanForm).GetField("_planCanvas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                        return canvas.Items.Count;
+                    }
+                });
+                Assert.Equal(2, placed);
+            }
+            finally
+            {
+                RemoveController(idx);
+            }
+        }
+
         [Fact]
         public void PeopleInsideAnAreaAreListedAndForcedOut()
         {
