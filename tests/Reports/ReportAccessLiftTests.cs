@@ -51,43 +51,52 @@ namespace Jalrevio.Tests
             }
         }
 
-        // A lift floor lists the holders whose card carries a lift group with an output on that floor; a holder
-        // lists the lift groups of the cards and their floors.
+        // A lift floor lists the holders whose card carries a lift group with an output on that floor, each of two
+        // lifts on one floor with its own holders once; a holder lists the lift groups of the cards and their floors.
         [Fact]
         public void LiftReportsListTheHoldersOfEachFloorAndTheFloorsOfEachHolder()
         {
             string name = "L" + Guid.NewGuid().ToString("N").Substring(0, 7);
-            Execute("INSERT INTO SA_LIFT (LIFTNAME, BLDID) VALUES (?, 1)", "Lift " + name);
-            int lift = NewId("SELECT MAX(LIFTID) FROM SA_LIFT");
-            Execute("INSERT INTO SA_LIFT_FLOOR (BLFID, LIFTID) VALUES (1, ?)", lift);
-            Execute("INSERT INTO SA_LIFT_GROUP (LIFTGROUPNAME, CMPID) VALUES (?, 0)", "Upper " + name);
-            int group = NewId("SELECT MAX(LIFTGROUPID) FROM SA_LIFT_GROUP");
-            Execute("INSERT INTO SA_LIFT_GROUP_OUTPUT (LIFTID, LIFTGROUPID, BLFID) VALUES (?, ?, 1)", lift, group);
-            Execute("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME) VALUES (?, ?)", name, "Cy " + name);
-            int psnId = NewId("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER");
-            Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", psnId, name + "C");
-            int pscId = NewId("SELECT MAX(PSCID) FROM C_PSN_CARDHOLDER_CARD");
-            Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, LIFTGROUPID) VALUES (?, ?, ?)", pscId, psnId, group);
+            int[] psnIds = new int[2], lifts = new int[2], groups = new int[2];
+            string[] holders = { "Cy " + name, "Di " + name };
+            for (int i = 0; i < 2; i++)
+            {
+                Execute("INSERT INTO SA_LIFT (LIFTNAME, BLDID) VALUES (?, 1)", "Lift" + i + " " + name);
+                lifts[i] = NewId("SELECT MAX(LIFTID) FROM SA_LIFT");
+                Execute("INSERT INTO SA_LIFT_FLOOR (BLFID, LIFTID) VALUES (1, ?)", lifts[i]);
+                Execute("INSERT INTO SA_LIFT_GROUP (LIFTGROUPNAME, CMPID) VALUES (?, 0)", "Upper" + i + " " + name);
+                groups[i] = NewId("SELECT MAX(LIFTGROUPID) FROM SA_LIFT_GROUP");
+                Execute("INSERT INTO SA_LIFT_GROUP_OUTPUT (LIFTID, LIFTGROUPID, BLFID) VALUES (?, ?, 1)", lifts[i], groups[i]);
+                Execute("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME) VALUES (?, ?)", name + i, holders[i]);
+                psnIds[i] = NewId("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER");
+                Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", psnIds[i], name + i + "C");
+                int pscId = NewId("SELECT MAX(PSCID) FROM C_PSN_CARDHOLDER_CARD");
+                Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, LIFTGROUPID) VALUES (?, ?, ?)", pscId, psnIds[i], groups[i]);
+            }
             try
             {
                 string[] floors = Run<ReportSettingForm>("Menu_CardHolderAccessLiftReport", "tbxName", name);
-                Assert.True(Shows(floors, "Lift " + name));
-                Assert.True(Shows(floors, name, name + "C", "Cy " + name));
+                Assert.True(Shows(floors, "Lift0 " + name) && Shows(floors, "Lift1 " + name));
+                Assert.Equal(new[] { 1, 1 }, holders.Select(h => floors.Count(l => l.Contains(h))));
+                Assert.True(Shows(floors, name + "0", name + "0C", holders[0]));
                 Assert.DoesNotContain(Run<ReportSettingForm>("Menu_CardHolderAccessLiftReport", "tbxName", name + "x"), l => l.Contains(name));
 
-                string[] holders = Run<ReportCardHolderForm>("Menu_LiftAccessCardHolderReport", "tbxEmpNo", name);
-                Assert.True(Shows(holders, name, name + "C", "Cy " + name));
-                Assert.True(Shows(holders, "Lift " + name, "1F"));
+                string[] held = Run<ReportCardHolderForm>("Menu_LiftAccessCardHolderReport", "tbxEmpNo", name + "0");
+                Assert.True(Shows(held, name + "0", name + "0C", holders[0]));
+                Assert.True(Shows(held, "Lift0 " + name, "1F"));
             }
             finally
             {
-                Execute("DELETE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
-                Execute("DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
-                Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = ?", psnId);
-                Execute("DELETE FROM SA_LIFT_GROUP_OUTPUT WHERE LIFTID = ?", lift);
-                Execute("DELETE FROM SA_LIFT_GROUP WHERE LIFTGROUPID = ?", group);
-                Execute("DELETE FROM SA_LIFT_FLOOR WHERE LIFTID = ?", lift);
-                Execute("DELETE FROM SA_LIFT WHERE LIFTID = ?", lift);
+                for (int i = 0; i < 2; i++)
+                {
+                    Execute("DELETE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnIds[i]);
+                    Execute("DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnIds[i]);
+                    Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = ?", psnIds[i]);
+                    Execute("DELETE FROM SA_LIFT_GROUP_OUTPUT WHERE LIFTID = ?", lifts[i]);
+                    Execute("DELETE FROM SA_LIFT_GROUP WHERE LIFTGROUPID = ?", groups[i]);
+                    Execute("DELETE FROM SA_LIFT_FLOOR WHERE LIFTID = ?", lifts[i]);
+                    Execute("DELETE FROM SA_LIFT WHERE LIFTID = ?", lifts[i]);
+                }
             }
         }
     }

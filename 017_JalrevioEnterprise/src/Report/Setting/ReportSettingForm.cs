@@ -45,10 +45,11 @@ namespace Jalrevio.Enterprise.Report.Setting
 			"\r\nSELECT MELNAME, CMPNAME, MELTIMEMINWORK, MELTIMEMINCOMPULSORY, MELDESCRIPTION, MELID\r\nFROM A_BS_MEALTIME M LEFT OUTER JOIN C_PSN_COMPANY C ON M.CMPID = C.CMPID\r\nWHERE MELNAME LIKE N'%{0}%'\r\nORDER BY MELID\r\n";
 
 		/// <summary>
-		/// Floors of the lifts: ID is the building floor (the document's sub query takes it as BLFID).
+		/// Floors of the lifts: the first column is the building floor (the document's sub query takes it as BLFID);
+		/// ID, the document's outer group, is the lift, so each lift's floors get their own group rows.
 		/// </summary>
 		private readonly string _selLift =
-			"\r\nSELECT LF.BLFID AS ID, L.LIFTID, BD.BLDID, BD.BLDNAME, L.LIFTNAME, F.FLRID, F.FLRNAME, L.DESCRIPTION\r\nFROM SA_LIFT L\r\n       INNER JOIN SA_LIFT_FLOOR LF ON L.LIFTID = LF.LIFTID\r\n       INNER JOIN SA_SYS_BUILDING_FLOOR BF ON LF.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\nWHERE L.LIFTNAME LIKE N'%{0}%'\r\nORDER BY LF.BLFID, L.LIFTID\r\n";
+			"\r\nSELECT LF.BLFID, L.LIFTID, BD.BLDID, BD.BLDNAME, L.LIFTNAME, F.FLRID, F.FLRNAME, L.DESCRIPTION, L.LIFTID AS ID\r\nFROM SA_LIFT L\r\n       INNER JOIN SA_LIFT_FLOOR LF ON L.LIFTID = LF.LIFTID\r\n       INNER JOIN SA_SYS_BUILDING_FLOOR BF ON LF.BLFID = BF.BLFID\r\n       LEFT OUTER JOIN SA_SYS_BUILDING BD ON BF.BLDID = BD.BLDID\r\n       LEFT OUTER JOIN SA_SYS_FLOOR F ON BF.FLRID = F.FLRID\r\nWHERE L.LIFTNAME LIKE N'%{0}%'\r\nORDER BY L.LIFTID, LF.BLFID\r\n";
 
 		/// <summary>
 		/// Cardholders of a lift floor: ReportCardHolderAccessLiftDocument appends
