@@ -132,6 +132,36 @@ namespace Jalrevio.Tests
             foreach (string table in new[] { Cards, AcCards, Doors, AcPerson })
                 Assert.Equal(0, AccessControlFixture.Count(table, psnid));
         }
+        // A card chosen in the card grid shows in the card boxes; Modify gives it the access group picked there, and the
+        // save keeps it with the doors of that group only.
+        [Fact]
+        public void ModifyChangesTheAccessGroupOfAnIssuedCard()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo();
+            int group = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES ('Door One " + card + "', " + _ac.CmpId + ") RETURNING ACGID"));
+            SysVariable.QueryHelper.ExecuteScalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + group + ", " + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", " + _ac.TscId + ") RETURNING ACGID");
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, "M" + card, "Mo Lee");
+                    EnterCard(form, card);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    var grid = Field<UltraGrid>(form, "dgridCardInfo");
+                    grid.ActiveRow = grid.Rows[0];
+                    Assert.Equal(card, Field<Control>(form, "tbxCardNo").Text);
+                    Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = group;
+                    Call(form, "btnCardModify_Click", form, EventArgs.Empty);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            Assert.Equal(group, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
+            Assert.Equal(1, AccessControlFixture.Count(Cards, psnid));
+            Assert.Equal(1, AccessControlFixture.Count(Doors, psnid));
+        }
+
         private static int CardRows(RegCardHolderForm form)
         {
             return ((DataTable)Field<UltraGrid>(form, "dgridCardInfo").DataSource).Rows.Count;

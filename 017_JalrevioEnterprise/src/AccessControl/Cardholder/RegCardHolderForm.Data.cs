@@ -35,6 +35,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbAccessGroupList.ValueChanged += new EventHandler(cmbAccessGroupList_ValueChanged);
 			btnCardAdd.Click += new EventHandler(btnCardAdd_Click);
 			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
+			btnCardModify.Click += new EventHandler(btnCardModify_Click);
+			dgridCardInfo.AfterRowActivate += new EventHandler(dgridCardInfo_AfterRowActivate);
 
 			dgridCardInfo.DataSource = NewCardTable();
 			// A card being entered is issued today; its validity, when used, starts from today.
@@ -180,10 +182,22 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				}
 
 			DataRow card = cards.NewRow();
+			SetCard(card);
+			card["OLDPSCCARDNO"] = cardNo;
+			card["IUFLAG"] = "I";
+			cards.Rows.Add(card);
+			SetRowColor();
+			FillAccessGroupElevatorGroupGrid(_psnid);
+			tbxCardNo.Text = string.Empty;
+		}
+
+		/// <summary>The card boxes' values go into a card row of the grid.</summary>
+		private void SetCard(DataRow card)
+		{
 			card["PSCUSE"] = cbxUse.Checked;
 			card["PSCCARDTYPECODE"] = Func.ConvStr(cmbCardType.Value);
 			card["PSCCARDTYPE"] = cmbCardType.Text;
-			card["PSCCARDNO"] = cardNo;
+			card["PSCCARDNO"] = tbxCardNo.Text.Trim();
 			card["PSCPASSWORD"] = tbxPassWord.Text;
 			card["PSCCARDMODECODE"] = Func.ConvStr(cmbCardMode.Value);
 			card["PSCCARDMODE"] = cmbCardMode.Text;
@@ -208,13 +222,40 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			card["LIFTGROUPID"] = Func.ConvInt(cmbElevatorGroupList.Value);
 			card["LIFTGROUPNAME"] = cmbElevatorGroupList.Text;
 			card["PSCDESCRIPTION"] = tbxMemo.Text;
-			card["OLDPSCCARDNO"] = cardNo;
-			card["IUFLAG"] = "I";
 			card["SETACCESSDOOR"] = cbxAccessDoor.Checked ? 1 : 0;
-			cards.Rows.Add(card);
+		}
+
+		/// <summary>The card chosen in the grid is shown in the card boxes, where Modify takes its changes.</summary>
+		private void dgridCardInfo_AfterRowActivate(object sender, EventArgs e)
+		{
+			DataRow card = ((DataRowView)dgridCardInfo.ActiveRow.ListObject).Row;
+			cbxUse.Checked = Equals(card["PSCUSE"], true);
+			cmbCardType.Value = card["PSCCARDTYPECODE"];
+			tbxCardNo.Text = Func.ConvStr(card["PSCCARDNO"]);
+			tbxPassWord.Text = Func.ConvStr(card["PSCPASSWORD"]);
+			cmbCardMode.Value = card["PSCCARDMODECODE"];
+			cmbOutputLevel.Value = card["PSCOUTPUTLEVEL"];
+			cmbAccessGroupList.Value = card["ACCESSGROUPID"];
+			cmbElevatorGroupList.Value = card["LIFTGROUPID"];
+			tbxMemo.Text = Func.ConvStr(card["PSCDESCRIPTION"]);
+			cbxAccessDoor.Checked = Func.ConvInt(card["SETACCESSDOOR"]) == 1;
+		}
+
+		/// <summary>The card chosen in the grid takes the card boxes' values (saved with the person).</summary>
+		private void btnCardModify_Click(object sender, EventArgs e)
+		{
+			if (dgridCardInfo.ActiveRow == null)
+			{
+				StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice");
+				message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber"));
+				StarMessageBox.Show(message);
+				return;
+			}
+			if (!ValidateCardAdd() || (cbxAvailable.Checked && !ValidateAvailableDate()))
+				return;
+			SetCard(((DataRowView)dgridCardInfo.ActiveRow.ListObject).Row);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(_psnid);
-			tbxCardNo.Text = string.Empty;
 		}
 
 		/// <summary>The "HH:mm" of a time editor, or the default when it is left blank.</summary>
