@@ -50,11 +50,10 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
 
             this.txtMinute.TextChanged += new EventHandler(txtMinute_TextChanged);
-            this.cmbLockTime.ValueChanged += new EventHandler(cmbLockTime_ValueChanged);
-            // FillLockMode runs after the combo's ValueChanged handler is attached, so loading a
-            // value marks the page changed. The checkbox and text handlers are attached only
-            // afterwards, so loading them does not.
+            // The change handlers are attached after FillLockMode, so loading the stored values does not mark
+            // the page changed.
             FillLockMode();
+            this.cmbLockTime.ValueChanged += new EventHandler(cmbLockTime_ValueChanged);
 
             this.txtMinute.ValueChanged += new System.EventHandler(this.txtMinute_ValueChanged);
             this.chkUse.CheckedChanged += new System.EventHandler(this.chkUse_CheckedChanged);

@@ -49,12 +49,13 @@ namespace Jalrevio.Tests
                 File.WriteAllText(SysConstant.Path.ConfigFile, config);
             }
         }
-        // The retire page loads its stored schedules without marking itself changed: OK on the options untouched
-        // applied it, and its Apply switched the retired card-ID delete on with the retire job.
+        // The retire and lock-mode pages load their stored settings without marking themselves changed: OK on the
+        // options untouched applied them, and the retire page's Apply switched the retired card-ID delete on.
         [Fact]
-        public void AnUntouchedRetirePageIsNotApplied()
+        public void UntouchedPagesAreNotApplied()
         {
             Assert.False(EnterpriseFixture.OnOwnThread(() => { using (var page = new SetRetireScheduleForm()) return page.IsChanged; }));
+            Assert.False(EnterpriseFixture.OnOwnThread(() => { using (var page = new SetLockModeForm()) return page.IsChanged; }));
         }
     }
 }
