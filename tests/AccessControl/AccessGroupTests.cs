@@ -36,14 +36,13 @@ namespace Jalrevio.Tests
                     CardHolderTests.Field<UltraComboEditor>(form, "cmbCompany").Value = _ac.CmpId;
                     CardHolderTests.Field<UltraComboEditor>(form, "cmbTimeSchedule").Value = _ac.TscId;
                     UltraGrid companyDoors = CardHolderTests.Field<UltraGrid>(form, "gridCompanyDoor");
-                    Assert.Equal(2, companyDoors.Rows.Count);
 
                     Assert.Null(Do(form, "RegAccessGroupForm_DataSave", "Tool_Save"));
                     CardHolderTests.Field<UltraTextEditor>(form, "tbxAccessGroupName").Text = name;
                     Assert.Null(Do(form, "RegAccessGroupForm_DataSave", "Tool_Save"));
                     Assert.Equal(2, messages.Count);
 
-                    foreach (UltraGridRow row in companyDoors.Rows) row.Selected = true;
+                    foreach (UltraGridRow row in companyDoors.Rows) row.Selected = Array.IndexOf(_ac.DoorIds, Convert.ToInt32(row.Cells["ID"].Value)) >= 0;
                     CardHolderTests.Call(form, "btnAdd_Click", form, EventArgs.Empty);
                     Assert.True(Do(form, "RegAccessGroupForm_DataSave", "Tool_Save").IsSucceed, string.Join(" | ", messages));
                     int id = CardHolderTests.Field<int>(form, "m_acgID");
@@ -61,6 +60,22 @@ namespace Jalrevio.Tests
             });
             Assert.Equal(0, AccessControlFixture.Count("SELECT COUNT(*) FROM SA_ACC_ACCESSGROUPDOOR WHERE ACGID = ?", acgid));
             Assert.Equal(0, AccessControlFixture.Count("SELECT COUNT(*) FROM SA_ACC_ACCESSGROUP WHERE ACGID = ?", acgid));
+        }
+
+        [Fact]
+        public void DoorsNoCompanyHoldsAreListedToTheAdministrator()
+        {
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + _ac.DeviceIdx + ", 3, 'Door 3') RETURNING DOORID"));
+            try
+            {
+                using (var form = new RegAccessGroupForm())
+                {
+                    var listed = new List<int>();
+                    foreach (UltraGridRow row in CardHolderTests.Field<UltraGrid>(form, "gridCompanyDoor").Rows) listed.Add(Convert.ToInt32(row.Cells["ID"].Value));
+                    Assert.Contains(door, listed);
+                }
+            }
+            finally { SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE_DR WHERE DOORID = " + door); }
         }
 
         [Fact]

@@ -112,23 +112,19 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             GridControl.SetControlData(this.DataViewGridCombo, _dal.getAccessGroup(), "ACGID", "ACGNAME");
         }
 
-        /// <summary>The group's doors on the right, the company's other doors on the left.</summary>
+        /// <summary>The group's doors on the right, every door not yet in the group on the left.</summary>
         private void FillDoorGrids()
         {
-            DataTable groupDoors = _dal.getAccessGroupDoor(m_acgID.ToString());
-            DataTable companyDoors = _dal.getCompanyView(Func.ConvInt(this.cmbCompany.Value));
-            foreach (DataRow door in groupDoors.Rows)
-                foreach (DataRow row in companyDoors.Select("ID = " + Func.ConvInt(door["ID"])))
-                    companyDoors.Rows.Remove(row);
-
-            GridControl.SetControlData(this.gridAccessGroupDoor, groupDoors);
-            GridControl.SetControlData(this.gridCompanyDoor, companyDoors);
-            // Both lists have the columns NM, BLDNAME, FLRNAME, TSCNAME, the schedule id, DEVICEIDX, ID, ICNGROUPID.
+            GridControl.SetControlData(this.gridAccessGroupDoor, _dal.getAccessGroupDoor(m_acgID.ToString()));
+            GridControl.SetControlData(this.gridCompanyDoor, _dal.getCompanyDoor(m_acgID));
+            // Both lists have the columns NM, BLDNAME, FLRNAME, TSCNAME, the schedule id, DEVICEIDX, ID, ICNGROUPID;
+            // the door list has CMPID besides.
             foreach (UltraGrid grid in new UltraGrid[] { this.gridAccessGroupDoor, this.gridCompanyDoor })
             {
-                grid.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_DoorName", "Cmn_Building", "Cmn_Floor", "Cmn_TimeSchedule", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject" };
+                grid.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_DoorName", "Cmn_Building", "Cmn_Floor", "Cmn_TimeSchedule", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject" };
                 Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grid, 0, 4, 5, 6, 7);
             }
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(this.gridCompanyDoor, 0, 8);
         }
 
         private static List<DataRow> SelectedDoors(UltraGrid grid)
