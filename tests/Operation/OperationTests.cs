@@ -305,6 +305,43 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AnAreaSavedInItsFormHoldsItsDoors()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9500;
+            string name = Unique("Area");
+            AddController(idx);
+            Sql("UPDATE T_SYS_DEVICE_DR SET INREADER = 1, OUTREADER = 2 WHERE DEVICEIDX = ?", idx);
+            try
+            {
+                int shown = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegAreaForm { MenuId = "Menu_RegArea" })
+                    using (var answers = new Answers("OK", "OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        ClickTool(form, "Tool_Save");
+                        Find<Control>(form, "tbxAreaName").Text = name;
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridDoor").Rows)
+                            row.Selected = Convert.ToInt32(row.Cells["DEVICEIDX"].Value) == idx;
+                        CardHolderTests.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                        ClickTool(form, "Tool_Save");
+                        return answers.Shown.Count;
+                    }
+                });
+                Assert.Equal(2, shown);
+                Assert.Equal(2, Count("SELECT COUNT(*) FROM SA_ACC_AREA_DOOR D JOIN SA_ACC_AREA A ON A.AREAID = D.AREAID WHERE A.AREANAME = ? AND D.DEVICEIDX = ?", name, idx));
+            }
+            finally
+            {
+                Sql("DELETE FROM SA_ACC_AREA_DOOR WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM SA_ACC_AREA WHERE AREANAME = ?", name);
+                RemoveController(idx);
+            }
+        }
+
+        [Fact]
         public void PeopleInsideAnAreaAreListedAndForcedOut()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
