@@ -26,7 +26,7 @@ namespace Jalrevio.Enterprise.Setting
             door.BuildingFloorId = Func.ConvInt(cmbBuildingFloor1.Value);
             door.IconGroupId = Func.ConvInt(cmbIcon1.Value);
             door.IconUse = cmbIcon1.Value == null ? "0" : "1";
-            door.PlanUse = Func.ConvStr(cmbPlanUse1.Value);
+            door.PlanUse = Func.ConvInt(cmbPlanUse1.Value).ToString();
             door.TSIndexUse = Func.ConvStr(cmbTimeSchduleUse1.Value);
             door.TSIndex = Func.ConvInt(cmbTimeSchedule1.Value);
             door.DoorOperationType = Func.ConvStr(cmbDoorOperationType1.Value);
@@ -56,7 +56,7 @@ namespace Jalrevio.Enterprise.Setting
             door.BuildingFloorId2 = Func.ConvInt(cmbBuildingFloor2.Value);
             door.IconGroupId2 = Func.ConvInt(cmbIcon2.Value);
             door.IconUse2 = cmbIcon2.Value == null ? "0" : "1";
-            door.PlanUse2 = Func.ConvStr(cmbPlanUse2.Value);
+            door.PlanUse2 = Func.ConvInt(cmbPlanUse2.Value).ToString();
             door.TSIndexUse2 = Func.ConvStr(cmbTimeSchduleUse2.Value);
             door.TSIndex2 = Func.ConvInt(cmbTimeSchedule2.Value);
             door.DoorOperationType2 = Func.ConvStr(cmbDoorOperationType2.Value);
@@ -86,7 +86,7 @@ namespace Jalrevio.Enterprise.Setting
             door.BuildingFloorId3 = Func.ConvInt(cmbBuildingFloor3.Value);
             door.IconGroupId3 = Func.ConvInt(cmbIcon3.Value);
             door.IconUse3 = cmbIcon3.Value == null ? "0" : "1";
-            door.PlanUse3 = Func.ConvStr(cmbPlanUse3.Value);
+            door.PlanUse3 = Func.ConvInt(cmbPlanUse3.Value).ToString();
             door.TSIndexUse3 = Func.ConvStr(cmbTimeSchduleUse3.Value);
             door.TSIndex3 = Func.ConvInt(cmbTimeSchedule3.Value);
             door.DoorOperationType3 = Func.ConvStr(cmbDoorOperationType3.Value);
@@ -116,7 +116,7 @@ namespace Jalrevio.Enterprise.Setting
             door.BuildingFloorId4 = Func.ConvInt(cmbBuildingFloor4.Value);
             door.IconGroupId4 = Func.ConvInt(cmbIcon4.Value);
             door.IconUse4 = cmbIcon4.Value == null ? "0" : "1";
-            door.PlanUse4 = Func.ConvStr(cmbPlanUse4.Value);
+            door.PlanUse4 = Func.ConvInt(cmbPlanUse4.Value).ToString();
             door.TSIndexUse4 = Func.ConvStr(cmbTimeSchduleUse4.Value);
             door.TSIndex4 = Func.ConvInt(cmbTimeSchedule4.Value);
             door.DoorOperationType4 = Func.ConvStr(cmbDoorOperationType4.Value);
