@@ -27,9 +27,8 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void DeviceSelection_Default(int DeviceIDX)
         {
-            // Every tab is disabled before the switch and nothing below enables one again. Visible
-            // is the only property the branches set, so a shown tab stays disabled when this
-            // method returns.
+            // Every tab is disabled before the switch; Visible is the only property the branches
+            // set, and the shown tabs are enabled again at the end.
             uTab.Tabs[0].Enabled = false;
             uTab.Tabs[1].Enabled = false;
             uTab.Tabs[2].Enabled = false;
@@ -606,7 +605,8 @@ namespace Jalrevio.Enterprise.Setting
             // 생체리더의 경우 리더사용이 어차피 acs이므로 disable 시킨다.
             uCmb_BioReader_In_1.Enabled = false;
             // Selecting tab 0 puts the view back on door 1, since any later tab may have just been
-            // hidden.
+            // hidden. The tabs of the model's doors can then be chosen, each bringing its door forward.
+            for (int i = 0; i < 4; i++) uTab.Tabs[i].Enabled = uTab.Tabs[i].Visible;
             uTab.Tabs[0].Selected = true;
         }
 	}
