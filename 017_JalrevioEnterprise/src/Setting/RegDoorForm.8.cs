@@ -307,7 +307,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 
 			//Door IN Reader ReaderName1
-			if (uCmb_ReaderType_In_1.SelectedItem.DataValue.ToString() == "BIO")
+			if (Func.ConvStr(uCmb_ReaderType_In_1.Value) == "BIO")
 			{
 				if (doorData.BioReader_In_1.Equals(string.Empty))
 				{
@@ -358,7 +358,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door IN Reader ReaderName2
-				if (uCmb_ReaderType_In_2.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_In_2.Value) == "BIO")
 				{
 					if (doorData.BioReader_In_2.Equals(string.Empty))
 					{
@@ -409,7 +409,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door IN Reader ReaderName
-				if (uCmb_ReaderType_In_3.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_In_3.Value) == "BIO")
 				{
 					if (doorData.BioReader_In_3.Equals(string.Empty))
 					{
@@ -459,7 +459,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door IN Reader ReaderName
-				if (uCmb_ReaderType_In_4.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_In_4.Value) == "BIO")
 				{
 					if (doorData.BioReader_In_4.Equals(string.Empty))
 					{
@@ -496,7 +496,7 @@ namespace Jalrevio.Enterprise.Setting
 					}
 				}
 				//Door Out Reader ReaderName1
-				if (uCmb_ReaderType_Out_1.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_Out_1.Value) == "BIO")
 				{
 					if (doorData.BioReader_Out_1.Equals(string.Empty))
 					{
@@ -547,7 +547,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door Out Reader ReaderName2
-				if (uCmb_ReaderType_Out_2.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_Out_2.Value) == "BIO")
 				{
 					if (doorData.BioReader_Out_2.Equals(string.Empty))
 					{
@@ -596,7 +596,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door Out Reader ReaderName3
-				if (uCmb_ReaderType_Out_3.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_Out_3.Value) == "BIO")
 				{
 					if (doorData.BioReader_Out_3.Equals(string.Empty))
 					{
@@ -645,7 +645,7 @@ namespace Jalrevio.Enterprise.Setting
 				}
 
 				//Door Out Reader ReaderName4
-				if (uCmb_ReaderType_Out_4.SelectedItem.DataValue.ToString() == "BIO")
+				if (Func.ConvStr(uCmb_ReaderType_Out_4.Value) == "BIO")
 				{
 					if (doorData.BioReader_Out_4.Equals(string.Empty))
 					{

@@ -88,17 +88,11 @@ namespace Jalrevio.Enterprise.Setting
         protected void uCmb_ReaderType_Out_3_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_3, uCmb_BioReader_Out_3, uCmb_OperationModeTSUsage_Out_3); }
         protected void uCmb_ReaderType_Out_4_ValueChanged(object sender, EventArgs e) { ReaderTypeChanged(uCmb_ReaderType_Out_4, uCmb_BioReader_Out_4, uCmb_OperationModeTSUsage_Out_4); }
 
-        /// <summary>The entrance reader of door 1 is always shown while it is in use (number 1).</summary>
+        /// <summary>The entrance reader of door 1 in use takes number 1; its fields stay shown, as
+        /// ReaderUseCond_DisplaySet has no hide branch for it.</summary>
         protected void uCmb_ReaderUse_In_1_ValueChanged(object sender, EventArgs e)
         {
-            bool used = uCmb_ReaderUse_In_1.SelectedIndex > 0;
-            if (used && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
-            utxt_ReaderName_In_1.Visible = used;
-            uCmb_ReaderType_In_1.Visible = used;
-            uCmb_BioReader_In_1.Visible = used;
-            uCmb_OperationMode_In_1.Visible = used;
-            uCmb_OperationModeTSUsage_In_1.Visible = used;
-            uCmb_OperationModeTS_In_1.Visible = used;
+            if (uCmb_ReaderUse_In_1.SelectedIndex > 0 && Func.ConvInt(unumReaderID_In_1.Value) == 0) unumReaderID_In_1.Value = 1;
         }
 
         /// <summary>The DataNew action: an empty screen for a new entry, the lists kept.</summary>
