@@ -326,7 +326,7 @@ namespace Jalrevio.Enterprise.Setting
             //도어 정보 설정 텍스트information
             this.ttlDoorNameSet1.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             this.lblDoorName1.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            this.ulbl_Area_1.Text = localizer.GetLocalizedForm("Cmn_Area");
+            this.ulbl_Area_1.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
 
             //----------------------------------------
             //InReader정보 설정 텍스트
@@ -374,7 +374,7 @@ namespace Jalrevio.Enterprise.Setting
             //도어 정보 설정 텍스트information
             this.ttlDoorNameSet2.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             this.lblDoorName2.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            this.ulbl_Area_2.Text = localizer.GetLocalizedForm("Cmn_Area");
+            this.ulbl_Area_2.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
 
             //----------------------------------------
             //InReader정보 설정 텍스트
@@ -421,7 +421,7 @@ namespace Jalrevio.Enterprise.Setting
             //도어 정보 설정 텍스트information
             this.ttlDoorNameSet3.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             this.lblDoorName3.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            this.ulbl_Area_3.Text = localizer.GetLocalizedForm("Cmn_Area");
+            this.ulbl_Area_3.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
 
             //----------------------------------------
             //InReader정보 설정 텍스트
@@ -468,7 +468,7 @@ namespace Jalrevio.Enterprise.Setting
             //도어 정보 설정 텍스트information
             this.ttlDoorNameSet4.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             this.lblDoorName4.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            this.ulbl_Area_4.Text = localizer.GetLocalizedForm("Cmn_Area");
+            this.ulbl_Area_4.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
 
             //----------------------------------------
             //InReader정보 설정 텍스트

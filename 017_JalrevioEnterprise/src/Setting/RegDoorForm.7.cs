@@ -206,12 +206,12 @@ namespace Jalrevio.Enterprise.Setting
             deviceInfo.SiteId = Func.ConvInt(cmbSiteName.Value);
             deviceInfo.LoopId = Func.ConvInt(cmbLoopName.Value);
 
-            // The section is always "C" here; the remaining fields come from the current combo and
-            // numeric editor values.
+            // The section is always "C" here; the remaining fields come from the current combos and
+            // the chosen controller (m_deviceID holds its index, as the Save uses it).
             deviceInfo.DeviceSection = "C";
             deviceInfo.DeviceType = ucmb_DeviceType.Value.ToString();
             deviceInfo.DeviceId = Func.ConvInt(cmbDeviceName.Value);
-            deviceInfo.DeviceIdx = Func.ConvInt(unumDeviceIDX.Value);
+            deviceInfo.DeviceIdx = m_deviceID;
             deviceInfo.DeviceName = Func.ConvStr(cmbDeviceName.Text);
 
             // The window is shown modeless with this form as owner, so the action returns right

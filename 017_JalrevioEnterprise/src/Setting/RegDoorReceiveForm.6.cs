@@ -154,7 +154,7 @@ namespace Jalrevio.Enterprise.Setting
             lblDeviceType.Text = localizer.GetLocalizedForm("Cmn_DeviceType");
             ttlDoorNameSet1.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             lblDoorName1.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            ulbl_Area_1.Text = localizer.GetLocalizedForm("Cmn_Area");
+            ulbl_Area_1.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
             ttlInReaderSet1.Text = localizer.GetLocalizedForm("Cmn_InReaderSet");
             // The in-reader and out-reader groups share the same text keys. Only the group titles,
             // Cmn_InReaderSet and Cmn_OutReaderSet, tell them apart.
@@ -188,7 +188,7 @@ namespace Jalrevio.Enterprise.Setting
             // Door 2 tab, with the same keys as door 1.
             ttlDoorNameSet2.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             lblDoorName2.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            ulbl_Area_2.Text = localizer.GetLocalizedForm("Cmn_Area");
+            ulbl_Area_2.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
             ttlInReaderSet2.Text = localizer.GetLocalizedForm("Cmn_InReaderSet");
             lblUseEnable_In_2.Text = localizer.GetLocalizedForm("Cmn_UseEnable");
             lblReaderName_In_2.Text = localizer.GetLocalizedForm("Cmn_ReaderName");
@@ -220,7 +220,7 @@ namespace Jalrevio.Enterprise.Setting
             // Door 3 tab, with the same keys as door 1.
             ttlDoorNameSet3.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             lblDoorName3.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            ulbl_Area_3.Text = localizer.GetLocalizedForm("Cmn_Area");
+            ulbl_Area_3.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
             ttlInReaderSet3.Text = localizer.GetLocalizedForm("Cmn_InReaderSet");
             lblUseEnable_In_3.Text = localizer.GetLocalizedForm("Cmn_UseEnable");
             lblReaderName_In_3.Text = localizer.GetLocalizedForm("Cmn_ReaderName");
@@ -252,7 +252,7 @@ namespace Jalrevio.Enterprise.Setting
             // Door 4 tab, with the same keys as door 1.
             ttlDoorNameSet4.Text = localizer.GetLocalizedForm("Cmn_DoorNameSet");
             lblDoorName4.Text = localizer.GetLocalizedForm("Cmn_DoorName");
-            ulbl_Area_4.Text = localizer.GetLocalizedForm("Cmn_Area");
+            ulbl_Area_4.Text = localizer.GetLocalizedForm("Cmn_BuildingFloor");
             ttlInReaderSet4.Text = localizer.GetLocalizedForm("Cmn_InReaderSet");
             lblUseEnable_In_4.Text = localizer.GetLocalizedForm("Cmn_UseEnable");
             lblReaderName_In_4.Text = localizer.GetLocalizedForm("Cmn_ReaderName");
