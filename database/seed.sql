@@ -3999,7 +3999,7 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Info_ControlOutPut_Succeed', 0, 'Control out put completed successfully. (@@Value1, @@Value2)', 'Control out put completed successfully. (@@Value1, @@Value2)'),
 (1, 'Info_CorrectDataDelete_Succeed', 0, 'Correct data delete completed successfully. (@@Value1, @@Value2, @@Value3)', 'Correct data delete completed successfully. (@@Value1, @@Value2, @@Value3)'),
 (1, 'Info_CorrectDelete_Succeed', 0, 'Correct delete completed successfully.', 'Correct delete completed successfully.'),
-(1, 'Info_Delete_Succeed', 0, '@@Value has been deleted.', '@@Value has been deleted.'),
+(1, 'Info_Delete_Succeed', 0, 'Deleted successfully.', 'Deleted successfully.'),
 (1, 'Info_Doing_Succeed', 0, '@@ActionName completed successfully.', '@@ActionName completed successfully.'),
 (1, 'Info_FaceReceive_Succeed', 0, 'Face receive completed successfully. (@@Value1, @@Value2)', 'Face receive completed successfully. (@@Value1, @@Value2)'),
 (1, 'Info_FingerReceive_Succeed', 0, 'Finger receive completed successfully. (@@Value1, @@Value2)', 'Finger receive completed successfully. (@@Value1, @@Value2)'),
