@@ -25,6 +25,12 @@ namespace Jalrevio.Enterprise.Setting
             tabDevice.Tabs[1].Text = localizer.GetLocalizedForm("Cmn_OperationMode");
             tabDevice.Tabs[2].Text = localizer.GetLocalizedForm("Cmn_ControllerOption");
             tabDevice.Tabs[3].Text = localizer.GetLocalizedForm("Cmn_BioSetting");
+            // The format, memory, LCD, other and event pages, with the controller form's codes for its pages of those names.
+            tabDevice.Tabs[4].Text = localizer.GetLocalizedForm("Cmn_OutputFormat");
+            tabDevice.Tabs[5].Text = localizer.GetLocalizedForm("Cmn_TitleEventPrioritySet");
+            tabDevice.Tabs[6].Text = localizer.GetLocalizedForm("Cmn_TitleEventSave");
+            tabDevice.Tabs[7].Text = localizer.GetLocalizedForm("Cmn_EtcSetting");
+            tabDevice.Tabs[8].Text = localizer.GetLocalizedForm("Cmn_EventSetting");
 
             // Title
             ttlSelectSiteLoop.Text = localizer.GetLocalizedForm("Cmn_TitleSelectSiteLoop");

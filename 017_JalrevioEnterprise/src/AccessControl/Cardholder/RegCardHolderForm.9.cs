@@ -174,6 +174,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             lblJuminNumber.Text                         = localizer.GetLocalizedForm("Cmn_JuminNo");
             lblNationality.Text                         = localizer.GetLocalizedForm("Cmn_Nationality");
             lblEmail.Text                               = localizer.GetLocalizedForm("Cmn_Email");
+            lblPersonalMessage.Text                     = localizer.GetLocalizedForm("Cmn_Message");
             lblGender.Text                              = localizer.GetLocalizedForm("Cmn_Gender");
             lblTelephoneHome.Text                       = localizer.GetLocalizedForm("Cmn_PhoneHome");
             lblTelePhoneOffice.Text                     = localizer.GetLocalizedForm("Cmn_PhoneOffice");

@@ -37,6 +37,15 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
 
 			dgridCardInfo.DataSource = NewCardTable();
+			// Card grid headers as the cardholder search's card band (codes and internal columns hidden).
+			dgridCardInfo.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_CardType", "Cmn_CardNo", "Cmn_Password", "Cmn_HiddenObject",
+				"Cmn_CardMode", "Cmn_OutputLevel", "Cmn_AccessGroupName", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_ElevatorGroup", "Cmn_Description", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_CardUse",
+				"Cmn_Available", "Cmn_Loss", "Cmn_IssueDate", "Cmn_ReturnDate", "Cmn_PscStartDate", "Cmn_PscEndDate", "Cmn_LossDate", "Cmn_HiddenObject",
+				"Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(dgridCardInfo, 0, 0, 4, 8, 9, 10, 11, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 33, 34, 35, 36);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, dgridCardInfo);
 			// A card being entered is issued today; its validity, when used, starts from today.
 			datePscIssueDate.Value = DateTime.Today;
 			dateStartDate.Value = DateTime.Today;
