@@ -146,12 +146,17 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDoorReceiveForm
     {
-        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded.</summary>
+        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded, its
+        /// controller chosen in the device list as the door form does (FillDoorInfo takes site, loop and device from it).</summary>
         private void FillDeviceDoorReader(int deviceIDX)
         {
             DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
             if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
+            {
+                Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceDataCombo(DataViewGridCombo);
+                DataViewGridCombo.Value = deviceIDX;
                 FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
+            }
         }
 
         /// <summary>The Receive action of the receive form reads the doors of its controller from the device again.</summary>
