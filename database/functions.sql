@@ -258,8 +258,10 @@ CREATE OR REPLACE FUNCTION dbo.ta_put_correct(p_cmpid integer, p_psnid integer, 
   p_start timestamp, p_end timestamp, p_min integer) RETURNS void
 LANGUAGE plpgsql AS $$
 BEGIN
-  IF EXISTS (SELECT 1 FROM dbo.A_CC_CORRECT WHERE PSNID = p_psnid AND CCDDATE = p_day AND PCDID = p_pcdid
-                AND PCDIDSEQ = p_seq AND WRCID = p_wrcid) THEN RETURN; END IF;
+  -- a row kept (changed or locked) keeps its times and reason; its total is the closing's
+  UPDATE dbo.A_CC_CORRECT SET CCDTIMETOTAL = dbo.ta_hhmm(p_min) WHERE PSNID = p_psnid AND CCDDATE = p_day AND PCDID = p_pcdid
+     AND PCDIDSEQ = p_seq AND WRCID = p_wrcid;
+  IF FOUND THEN RETURN; END IF;
   INSERT INTO dbo.A_CC_CORRECT (CMPID, PSNID, CCDDATE, PCDID, PCDIDSEQ, WRCID, CCDDATESTART, CCDTIMESTART, CCDDATEEND, CCDTIMEEND,
                                 CCDTIMETOTAL, CCDISCHANGED, CCDREASON, OUTOFRANGESEQ, CCDLOCKFLAG)
   VALUES (p_cmpid, p_psnid, p_day, p_pcdid, p_seq, p_wrcid, to_char(p_start, 'YYYY-MM-DD'), to_char(p_start, 'HH24MI'),
@@ -268,7 +270,7 @@ END $$;
 
 -- Closes one person's work day: A_CC_DAILY and A_CC_CORRECT from the dated schedule, the work codes, the card events
 -- on the company's TA readers (or the day's regular-work correction when it is kept, or every one when p_fromcorrect),
--- absences and holidays. Corrections changed or locked in A_CC_CORRECT stay as they are.
+-- absences and holidays. Corrections changed or locked in A_CC_CORRECT keep their times (their totals follow them).
 CREATE OR REPLACE FUNCTION dbo.ta_close_day(p_cmpid integer, p_psnid integer, p_day date, p_fromcorrect boolean) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE

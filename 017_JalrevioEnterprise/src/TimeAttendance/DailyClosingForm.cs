@@ -251,14 +251,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// The picked pay-code row takes the typed in/out (HH:MM, the out on the next day when before the in) and the
-        /// reason, marked as changed; the day is closed again, keeping it.
+        /// The picked pay-code row takes the typed in/out (HH:MM or HHMM as the grids show it, the out on the next day when
+        /// before the in) and the reason, marked as changed; the day is closed again, keeping it.
         /// </summary>
         private void btnCorrect_Click(object sender, EventArgs e)
         {
             if (this.grdDetail.ActiveRow == null) return;
-            TimeSpan tin, tout;
-            if (!TimeSpan.TryParse(this.tbxAttendTime.Text, out tin) || !TimeSpan.TryParse(this.tbxCloseTime.Text, out tout))
+            string tin = this.tbxAttendTime.Text.Trim().Replace(":", ""), tout = this.tbxCloseTime.Text.Trim().Replace(":", "");
+            if (!StarFunc.IsTime(tin, "HHmm") || !StarFunc.IsTime(tout, "HHmm"))
             {
                 StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Incorrect_Insert");
                 msg.AddMessagePiece("@@Value", this.lblAttendTime.Text + " / " + this.lblCloseTime.Text);
@@ -278,10 +278,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
             dm.PcdIdSeq = dm.OldPcdIdSeq = StarFunc.ConvInt(row.Cells["PCDIDSEQ"].Value);
             dm.WrcId = dm.OldWrcId = StarFunc.ConvInt(row.Cells["WRCID"].Value);
             dm.CCDDateStart = day;
-            dm.CCDDateEnd = tout < tin ? day.AddDays(1) : day;
-            dm.CCDTimeStart = this.tbxAttendTime.Text;
-            dm.CCDTimeEnd = this.tbxCloseTime.Text;
-            dm.CCDTimeTotal = StarFunc.ConvStr(row.Cells["TOTALTIME"].Value);
+            int minutes = StarFunc.CalMinute(tout) - StarFunc.CalMinute(tin);
+            dm.CCDDateEnd = minutes < 0 ? day.AddDays(1) : day;
+            dm.CCDTimeStart = tin;
+            dm.CCDTimeEnd = tout;
+            dm.CCDTimeTotal = StarFunc.CvtMinToHour(Convert.ToString(minutes < 0 ? minutes + 1440 : minutes));
             dm.CCDIsChanged = true;
             dm.CCDReason = this.tbxReason.Text;
             dm.CCDLockFlag = false;
