@@ -1739,6 +1739,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_CloseTime', 0, 'Out', 'Out'),
 (1, 'Cmn_Reason', 0, 'Reason', 'Reason'),
 (1, 'Cmn_Correct', 0, 'Correct', 'Correct'),
+(1, 'Cmn_ActualWork', 0, 'Actual work', 'Actual work'),
 (1, 'Cmn_PayRule', 0, 'Pay rule', 'Pay rule'),
 (1, 'Cmn_ShiftName', 0, 'Shift name', 'Shift name'),
 (1, 'Cmn_ShiftMember', 0, 'Members', 'Members'),

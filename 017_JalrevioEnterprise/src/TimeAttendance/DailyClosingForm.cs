@@ -183,6 +183,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this.grdDaily.DataSource = this._result.Tables.Count > 0 ? this._result.Tables[0] : null;
             this.grdDetail.DataSource = null;
             if (this.grdDaily.DataSource == null) return;
+            CaptionColumns(this.grdDaily);
             // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n)
             foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
             {
@@ -191,6 +192,19 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     this.grdDaily.DisplayLayout.Bands[0].Columns[key].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
             }
             HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1");
+        }
+
+        /// <summary>The closing grids' columns under the codes the closing reports and the correction box use.</summary>
+        internal static void CaptionColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            string[] codes = { "CCDDATE", "Cmn_Date", "PSNNO", "Cmn_EmployeeNumber", "PSNNAME", "Cmn_EmployeeName", "DEPNAME", "Cmn_DepartmentName",
+                               "POSNAME", "Cmn_Position", "TTLNAME", "Cmn_Title", "CCDDATEF", "Cmn_StartDate", "CCDDATET", "Cmn_EndDate",
+                               "CCDTOTAL", "Cmn_TotalTime", "TOTALTIME", "Cmn_TotalTime", "CCDREGULAR", "Cmn_WorkRegular", "CCDACTUAL", "Cmn_ActualWork",
+                               "PCDIDLANG", "Cmn_AttendanceType", "CCDDATESTART", "Cmn_StartDate", "CCDTIMESTART", "Cmn_AttendTime",
+                               "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason" };
+            for (int i = 0; i < codes.Length; i += 2)
+                if (grid.DisplayLayout.Bands[0].Columns.Exists(codes[i]))
+                    grid.DisplayLayout.Bands[0].Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
         }
 
         private static void HideColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keys)
@@ -231,6 +245,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             detail.RowFilter = string.Format("PSNID = {0} AND CCDDATE = #{1:MM/dd/yyyy}#",
                 StarFunc.ConvInt(this.grdDaily.ActiveRow.Cells["PSNID"].Value), Convert.ToDateTime(this.grdDaily.ActiveRow.Cells["CCDDATE"].Value));
             this.grdDetail.DataSource = detail;
+            CaptionColumns(this.grdDetail);
             HideColumns(this.grdDetail, "PSNID", "PSNNO", "PSNNAME", "DEPID", "DEPNAME", "POSID", "POSNAME", "TTLID", "TTLNAME",
                         "PCDIDSEQ", "WRCID", "CMPID", "PCDID", "PCDIDSEQ1");
             this.grdDetail_AfterRowActivate(this.grdDetail, EventArgs.Empty);

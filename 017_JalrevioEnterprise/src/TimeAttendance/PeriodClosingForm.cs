@@ -157,6 +157,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             this.grdResult.DataSource = this.ResultClosingData(this.DateF, this.DateT);
             // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n), ids hidden
+            DailyClosingForm.CaptionColumns(this.grdResult);
             Infragistics.Win.UltraWinGrid.ColumnsCollection columns = this.grdResult.DisplayLayout.Bands[0].Columns;
             foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
                 if (columns.Exists(StarFunc.ConvStr(code["KEY"]))) columns[StarFunc.ConvStr(code["KEY"])].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
