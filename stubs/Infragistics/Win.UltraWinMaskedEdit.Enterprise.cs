@@ -89,6 +89,18 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        // Mono's box leaves the caret past the last place when clicked right of the text or tabbed into, and drops a key
+        // typed there (a time box stayed __:__); the key goes to the first free place, or replaces a full value.
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (SelectionLength == 0 && SelectionStart >= MaskedTextProvider.Length && !char.IsControl(e.KeyChar))
+            {
+                if (MaskCompleted) SelectAll();
+                else SelectionStart = Math.Max(0, MaskedTextProvider.FindUnassignedEditPositionFrom(0, true));
+            }
+            base.OnKeyPress(e);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 

@@ -683,7 +683,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 }
                 else
                 {
-                    if (Dm.MinWorkTime.Equals(string.Empty))
+                    if (Dm.MinWorkTime.Trim().Equals(string.Empty))
                     {
                         //최소근무시간을 입력하십시오.
                         wrnMessage = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
@@ -693,7 +693,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                         this.mktMinimumWorkTime.Focus();
                         return false;
                     }
-                    else if (Dm.CompulsoryTime.Equals(string.Empty))
+                    else if (Dm.CompulsoryTime.Trim().Equals(string.Empty))
                     {
                         //공제시간을 입력하십시오.
                         wrnMessage = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
