@@ -191,7 +191,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 if (this.grdDaily.DisplayLayout.Bands[0].Columns.Exists(key))
                     this.grdDaily.DisplayLayout.Bands[0].Columns[key].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
             }
-            HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1");
+            HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1", "PCDIDSEQ", "WRCID", "PCDID");
         }
 
         /// <summary>The closing grids' columns under the codes the closing reports and the correction box use.</summary>
@@ -202,15 +202,16 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                "CCDTOTAL", "Cmn_TotalTime", "TOTALTIME", "Cmn_TotalTime", "CCDREGULAR", "Cmn_WorkRegular", "CCDACTUAL", "Cmn_ActualWork",
                                "PCDIDLANG", "Cmn_AttendanceType", "CCDDATESTART", "Cmn_StartDate", "CCDTIMESTART", "Cmn_AttendTime",
                                "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason" };
-            for (int i = 0; i < codes.Length; i += 2)
-                if (grid.DisplayLayout.Bands[0].Columns.Exists(codes[i]))
-                    grid.DisplayLayout.Bands[0].Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
+                for (int i = 0; i < codes.Length; i += 2)
+                    if (band.Columns.Exists(codes[i])) band.Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
         }
 
         private static void HideColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keys)
         {
-            foreach (string key in keys)
-                if (grid.DisplayLayout.Bands[0].Columns.Exists(key)) grid.DisplayLayout.Bands[0].Columns[key].Hidden = true;
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
+                foreach (string key in keys)
+                    if (band.Columns.Exists(key)) band.Columns[key].Hidden = true;
         }
 
         private void btnClosing_Click(object sender, EventArgs e)
