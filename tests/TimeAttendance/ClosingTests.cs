@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Operation.Basic;
@@ -264,6 +268,43 @@ namespace Jalrevio.Tests
             DataRow[] rows = Close("2025-01-06", "2025-01-07").Where(r => Convert.ToInt32(r["PSNID"]) == shin).ToArray();
             Assert.Equal(new[] { "0730", "0030" }, Values(Day(rows, shin, "2025-01-06"), "CCDREGULAR", "CCDEX03"));
             Assert.Single(rows);
+        }
+
+        // On the form: a correction typed as the grids show times (0900) is read as hours, not days; the corrected row's total
+        // follows the closing; the grid's columns are captioned.
+        [Fact]
+        public void DailyClosingFormTakesACorrectionTypedHHMMAndCaptionsItsColumns()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, 'Y1', 'Yun', '2024-01-01')", _f.CmpId);
+            int yun = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", _f.CmpId));
+            Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, WRSID, WRSTYPE, PARID, PSNISAPPLY) VALUES (?, ?, 0, ?, 1)", yun, _f.DaySchedule, _f.Weekly);
+            foreach (string t in new[] { "2025-01-09 09:20", "2025-01-09 17:30" })
+                Scalar("INSERT INTO T_EVT_EVENT (EVENTTIME, DEVICEIDX, READERNO, PSNID, CARDNO) VALUES (?, ?, 1, ?, 'Y')", t, 9000 + _f.CmpId, yun);
+            string caption = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new DailyClosingForm { MenuId = "Menu_DailyClosing" })
+                {
+                    form.Show();
+                    Func<string, Control> find = name => form.Controls.Find(name, true).Single();
+                    ((UltraComboEditor)find("cmbCompany")).Value = _f.CmpId.ToString();
+                    ((UltraDateTimeEditor)find("dtpFrom")).DateTime = ((UltraDateTimeEditor)find("dtpTo")).DateTime = new DateTime(2025, 1, 9);
+                    ((UltraButton)find("btnClosing")).PerformClick();
+                    var daily = (UltraGrid)find("grdDaily");
+                    daily.ActiveRow = daily.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["PSNID"].Value) == yun);
+                    var detail = (UltraGrid)find("grdDetail");
+                    detail.ActiveRow = detail.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["PCDID"].Value) == 1);
+                    find("tbxAttendTime").Text = "0900";
+                    find("tbxCloseTime").Text = "1730";
+                    ((UltraButton)find("btnCorrect")).PerformClick();
+                    return daily.DisplayLayout.Bands[0].Columns["CCDTOTAL"].Header.Caption;
+                }
+            });
+            Assert.Equal(SysVariable.Localizer.GetLocalizedForm("Cmn_TotalTime"), caption);
+            Assert.Equal("0830", Convert.ToString(Scalar("SELECT CCDTOTAL FROM A_CC_DAILY WHERE PSNID = ?", yun)));
+            // the regular-work row holds the closing's total (meal hour off); no overtime
+            Assert.Equal("0730", Convert.ToString(Scalar("SELECT string_agg(CCDTIMETOTAL, ',') FROM A_CC_CORRECT WHERE PSNID = ? AND PCDID IN (1, 4)", yun)));
         }
 
         [Fact]

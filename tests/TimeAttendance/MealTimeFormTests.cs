@@ -12,7 +12,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // A meal time made on SetMealTime (a company without function keys: minimum work and deduction time) and changed;
-    // a nameless one refused.
+    // a nameless one and one without its deduction refused.
     [Collection("config.xml")]
     public class MealTimeFormTests : IClassFixture<EnterpriseFixture>
     {
@@ -33,9 +33,11 @@ namespace Jalrevio.Tests
                     Application.DoEvents();
                     ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("cmbCompany", true).Single()).Value = company.CMPId.ToString();
                     form.Controls.Find("mktMinimumWorkTime", true).Single().Text = "0400";
-                    form.Controls.Find("mktDeductionTime", true).Single().Text = "0100";
                     VisitorRegistrationTests.Press(form, "Tool_Save");   // no name: refused
                     form.Controls.Find("tbxMealTimeName", true).Single().Text = "Lunch" + tag;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");   // no deduction: refused
+                    Assert.Equal(0L, Convert.ToInt64(ClosingFixture.Scalar("SELECT COUNT(*) FROM A_BS_MEALTIME WHERE CMPID = ?", company.CMPId)));
+                    form.Controls.Find("mktDeductionTime", true).Single().Text = "0100";
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                     form.Controls.Find("mktMinimumWorkTime", true).Single().Text = "0500";   // changed and saved again
                     VisitorRegistrationTests.Press(form, "Tool_Save");
