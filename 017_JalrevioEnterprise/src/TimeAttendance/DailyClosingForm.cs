@@ -183,6 +183,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this.grdDaily.DataSource = this._result.Tables.Count > 0 ? this._result.Tables[0] : null;
             this.grdDetail.DataSource = null;
             if (this.grdDaily.DataSource == null) return;
+            CaptionColumns(this.grdDaily);
             // the pay-code and exception columns under their names (GetAttExpCode: KEY CCDNOnn / CCDEX0n)
             foreach (DataRow code in new DailyCCDAL().GetAttExpCode(this._cmpId).Rows)
             {
@@ -190,13 +191,27 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 if (this.grdDaily.DisplayLayout.Bands[0].Columns.Exists(key))
                     this.grdDaily.DisplayLayout.Bands[0].Columns[key].Header.Caption = StarFunc.ConvStr(code["TEXT"]);
             }
-            HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1");
+            HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1", "PCDIDSEQ", "WRCID", "PCDID");
+        }
+
+        /// <summary>The closing grids' columns under the codes the closing reports and the correction box use.</summary>
+        internal static void CaptionColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            string[] codes = { "CCDDATE", "Cmn_Date", "PSNNO", "Cmn_EmployeeNumber", "PSNNAME", "Cmn_EmployeeName", "DEPNAME", "Cmn_DepartmentName",
+                               "POSNAME", "Cmn_Position", "TTLNAME", "Cmn_Title", "CCDDATEF", "Cmn_StartDate", "CCDDATET", "Cmn_EndDate",
+                               "CCDTOTAL", "Cmn_TotalTime", "TOTALTIME", "Cmn_TotalTime", "CCDREGULAR", "Cmn_WorkRegular", "CCDACTUAL", "Cmn_ActualWork",
+                               "PCDIDLANG", "Cmn_AttendanceType", "CCDDATESTART", "Cmn_StartDate", "CCDTIMESTART", "Cmn_AttendTime",
+                               "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason" };
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
+                for (int i = 0; i < codes.Length; i += 2)
+                    if (band.Columns.Exists(codes[i])) band.Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
         }
 
         private static void HideColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keys)
         {
-            foreach (string key in keys)
-                if (grid.DisplayLayout.Bands[0].Columns.Exists(key)) grid.DisplayLayout.Bands[0].Columns[key].Hidden = true;
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
+                foreach (string key in keys)
+                    if (band.Columns.Exists(key)) band.Columns[key].Hidden = true;
         }
 
         private void btnClosing_Click(object sender, EventArgs e)
@@ -231,6 +246,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             detail.RowFilter = string.Format("PSNID = {0} AND CCDDATE = #{1:MM/dd/yyyy}#",
                 StarFunc.ConvInt(this.grdDaily.ActiveRow.Cells["PSNID"].Value), Convert.ToDateTime(this.grdDaily.ActiveRow.Cells["CCDDATE"].Value));
             this.grdDetail.DataSource = detail;
+            CaptionColumns(this.grdDetail);
             HideColumns(this.grdDetail, "PSNID", "PSNNO", "PSNNAME", "DEPID", "DEPNAME", "POSID", "POSNAME", "TTLID", "TTLNAME",
                         "PCDIDSEQ", "WRCID", "CMPID", "PCDID", "PCDIDSEQ1");
             this.grdDetail_AfterRowActivate(this.grdDetail, EventArgs.Empty);
@@ -251,14 +267,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// The picked pay-code row takes the typed in/out (HH:MM, the out on the next day when before the in) and the
-        /// reason, marked as changed; the day is closed again, keeping it.
+        /// The picked pay-code row takes the typed in/out (HH:MM or HHMM as the grids show it, the out on the next day when
+        /// before the in) and the reason, marked as changed; the day is closed again, keeping it.
         /// </summary>
         private void btnCorrect_Click(object sender, EventArgs e)
         {
             if (this.grdDetail.ActiveRow == null) return;
-            TimeSpan tin, tout;
-            if (!TimeSpan.TryParse(this.tbxAttendTime.Text, out tin) || !TimeSpan.TryParse(this.tbxCloseTime.Text, out tout))
+            string tin = this.tbxAttendTime.Text.Trim().Replace(":", ""), tout = this.tbxCloseTime.Text.Trim().Replace(":", "");
+            if (!StarFunc.IsTime(tin, "HHmm") || !StarFunc.IsTime(tout, "HHmm"))
             {
                 StarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Incorrect_Insert");
                 msg.AddMessagePiece("@@Value", this.lblAttendTime.Text + " / " + this.lblCloseTime.Text);
@@ -278,10 +294,11 @@ namespace Jalrevio.Enterprise.TimeAttendance
             dm.PcdIdSeq = dm.OldPcdIdSeq = StarFunc.ConvInt(row.Cells["PCDIDSEQ"].Value);
             dm.WrcId = dm.OldWrcId = StarFunc.ConvInt(row.Cells["WRCID"].Value);
             dm.CCDDateStart = day;
-            dm.CCDDateEnd = tout < tin ? day.AddDays(1) : day;
-            dm.CCDTimeStart = this.tbxAttendTime.Text;
-            dm.CCDTimeEnd = this.tbxCloseTime.Text;
-            dm.CCDTimeTotal = StarFunc.ConvStr(row.Cells["TOTALTIME"].Value);
+            int minutes = StarFunc.CalMinute(tout) - StarFunc.CalMinute(tin);
+            dm.CCDDateEnd = minutes < 0 ? day.AddDays(1) : day;
+            dm.CCDTimeStart = tin;
+            dm.CCDTimeEnd = tout;
+            dm.CCDTimeTotal = StarFunc.CvtMinToHour(Convert.ToString(minutes < 0 ? minutes + 1440 : minutes));
             dm.CCDIsChanged = true;
             dm.CCDReason = this.tbxReason.Text;
             dm.CCDLockFlag = false;
