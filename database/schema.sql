@@ -293,7 +293,6 @@ CREATE TABLE AC_PSN_VISITOR_CARD_D (
   TITLE_NM citext
 );
 CREATE TABLE A_BS_ATT_EXCEPTION (
-  SORT integer,
   EXPNO integer,
   CMPID integer,
   EXPTYPE integer

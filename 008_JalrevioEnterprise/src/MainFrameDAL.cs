@@ -382,6 +382,10 @@ SELECT DATEDIFF(MINUTE, LASTTIME, GETDATE()) from C_AUTH_LICENSE
 				sbQuery.Append(" AND MENU.TASKID != 'Task_Retire'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_RetireSchedule'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_ReceiveException'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_SetAttCode'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_SetTAReader'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_RegPayRule'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_RegTAHoliday'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_WeeklyClosing'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_AttReport'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_StatisticsReport'");
@@ -598,6 +602,10 @@ SELECT DATEDIFF(MINUTE, LASTTIME, GETDATE()) from C_AUTH_LICENSE
 				sbQuery.Append(" AND MENU.TASKID != 'Task_Retire'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_RetireSchedule'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_ReceiveException'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_SetAttCode'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_SetTAReader'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_RegPayRule'");
+				sbQuery.Append(" AND MENU.TASKID != 'Task_RegTAHoliday'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_WeeklyClosing'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_AttReport'");
 				sbQuery.Append(" AND MENU.TASKID != 'Task_StatisticsReport'");
