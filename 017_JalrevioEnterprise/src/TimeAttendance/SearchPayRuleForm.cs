@@ -89,6 +89,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             gridSearch.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_PayRuleName",
                 "Cmn_HiddenObject", "Cmn_StartDate", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_ClosingTime", "Cmn_MaxWorkTime",
                 "Cmn_HiddenObject", "Cmn_Description", "Cmn_HiddenObject" };
+            foreach (string column in new string[] { "PARID", "CMPID", "PARTYPE", "PARCONCLUDECN", "CONCLUDENAME", "APPLYWRCINOFF", "WRCID" })
+                gridSearch.DisplayLayout.Bands[0].Columns[column].Hidden = true;
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(gridSearch);
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetColumnEditable(true, gridSearch, 0, 0);
         }

@@ -95,6 +95,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             gridSearch.DataSource = tableSchema;
             gridSearch.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_Date",
                 "Cmn_HolidayName", "Cmn_Description" };
+            foreach (string column in new string[] { "HOLID", "CMPID" })
+                gridSearch.DisplayLayout.Bands[0].Columns[column].Hidden = true;
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(gridSearch);
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetColumnEditable(true, gridSearch, 0, 0);
             foreach (DataRow row in new TAHolidayDAL().SearchHolidayYear().Rows)

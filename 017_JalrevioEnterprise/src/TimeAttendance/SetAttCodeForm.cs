@@ -9,13 +9,15 @@ namespace Jalrevio.Enterprise.TimeAttendance
 {
     /// <summary>
     /// Attendance codes of a company (SetAttCodeDAL): the pay codes and the exception codes it uses, ticked in two
-    /// lists; saving replaces the company's codes with the ticked ones (a newly ticked code keeps its default kind and
-    /// day/hour unit).
+    /// lists, and the kind (work or leave; the absence form offers the leave codes) and unit (day or hour) of the chosen
+    /// pay code; saving replaces the company's codes with the ticked ones.
     /// </summary>
     public class SetAttCodeForm : TARecordForm
     {
         private CheckedListBox clbPayCode;
         private CheckedListBox clbExpCode;
+        private ComboBox cmbPcdType;
+        private ComboBox cmbPcdDayHour;
 
         private DataTable _payCodes;
         private DataTable _expCodes;
@@ -28,6 +30,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
         public SetAttCodeForm(object selectedData)
         {
             this.InitializeComponent();
+            foreach (DataRow row in new SetAttCodeDAL().GetPCDTypeList().Rows)
+                this.cmbPcdType.Items.Add(new Item(StarFunc.ConvInt(row["KEY"]), StarFunc.ConvStr(row["TEXT"])));
+            foreach (DataRow row in new SetAttCodeDAL().GetPCDDayHourList().Rows)
+                this.cmbPcdDayHour.Items.Add(new Item(StarFunc.ConvInt(row["KEY"]), StarFunc.ConvStr(row["TEXT"])));
+            this.clbPayCode.SelectedIndexChanged += new EventHandler(clbPayCode_SelectedIndexChanged);
+            this.cmbPcdType.SelectionChangeCommitted += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDTYPE", this.cmbPcdType); });
+            this.cmbPcdDayHour.SelectionChangeCommitted += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDDAYHOUR", this.cmbPcdDayHour); });
             this.InitializeRecordForm(selectedData, "CMPID");
         }
 
@@ -35,11 +44,15 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             this.clbPayCode = new CheckedListBox();
             this.clbExpCode = new CheckedListBox();
+            this.cmbPcdType = new ComboBox();
+            this.cmbPcdDayHour = new ComboBox();
             this.clbPayCode.CheckOnClick = true;
             this.clbExpCode.CheckOnClick = true;
 
             this.BeginRows();
             this.AddRow("Cmn_PayCode", this.clbPayCode, "clbPayCode", 160);
+            this.AddRow("Cmn_Kind", this.cmbPcdType, "cmbPcdType", 22);
+            this.AddRow("Cmn_DayHour", this.cmbPcdDayHour, "cmbPcdDayHour", 22);
             this.AddRow("Cmn_ExceptionCode", this.clbExpCode, "clbExpCode", 130);
             this.EndRows("SetAttCodeForm");
         }
@@ -63,6 +76,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             this._expCodes = dal.GetExpCode(this._cmpId);
             Fill(this.clbPayCode, this._payCodes);
             Fill(this.clbExpCode, this._expCodes);
+            this.cmbPcdType.SelectedIndex = -1;
+            this.cmbPcdDayHour.SelectedIndex = -1;
         }
 
         private static void Fill(CheckedListBox list, DataTable codes)
@@ -70,6 +85,24 @@ namespace Jalrevio.Enterprise.TimeAttendance
             list.Items.Clear();
             foreach (DataRow row in codes.Rows)
                 list.SetItemChecked(list.Items.Add(StarFunc.ConvStr(row["CODENAME"])), StarFunc.ConvInt(row["CHK"]) > 0);
+        }
+
+        /// <summary>The chosen pay code's kind and unit.</summary>
+        private void clbPayCode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = this.clbPayCode.SelectedIndex;
+            if (i < 0) return;
+            Select(this.cmbPcdType, StarFunc.ConvInt(this._payCodes.Rows[i]["PCDTYPE"]));
+            Select(this.cmbPcdDayHour, StarFunc.ConvInt(this._payCodes.Rows[i]["PCDDAYHOUR"]));
+        }
+
+        /// <summary>The combo's choice into the chosen pay code's column.</summary>
+        private void SetPayCode(string column, ComboBox combo)
+        {
+            int i = this.clbPayCode.SelectedIndex;
+            if (i < 0 || SelectedId(combo) == 0) return;
+            this._payCodes.Columns[column].ReadOnly = false;
+            this._payCodes.Rows[i][column] = SelectedId(combo);
         }
 
         protected override void LoadRecord(Infragistics.Win.UltraWinGrid.CellsCollection cells)

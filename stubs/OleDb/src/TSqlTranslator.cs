@@ -352,7 +352,8 @@ namespace System.Data.OleDb
             }
         }
 
-        // The value part (first and last token, alias left out) of each item of a branch's select list; null when unread.
+        // The value part (first and last token, alias left out) of each item of a branch's select list; null when unread. A
+        // bare alias may follow a converted value, whose last piece (", 0)") closes it.
         private static List<int[]> SelectItems(List<Tok> l, int from, int to)
         {
             int s = NextSignificant(l, from - 1);
@@ -372,7 +373,7 @@ namespace System.Data.OleDb
                     {
                         Tok pt = l[sig[last - 1]];
                         if (pt.Is("AS")) last -= 2;
-                        else if (!pt.Is(".") && (pt.Kind == K.Ident || pt.Kind == K.QIdent || pt.Kind == K.Str || pt.Kind == K.Number || pt.Is(")"))) last -= 1;
+                        else if (!pt.Is(".") && (pt.Kind == K.Ident || pt.Kind == K.QIdent || pt.Kind == K.Str || pt.Kind == K.Number || pt.Text.EndsWith(")"))) last -= 1;
                     }
                     if (last < 0) return null;
                     items.Add(new[] { sig[0], sig[last] });
