@@ -35,8 +35,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             foreach (DataRow row in new SetAttCodeDAL().GetPCDDayHourList().Rows)
                 this.cmbPcdDayHour.Items.Add(new Item(StarFunc.ConvInt(row["KEY"]), StarFunc.ConvStr(row["TEXT"])));
             this.clbPayCode.SelectedIndexChanged += new EventHandler(clbPayCode_SelectedIndexChanged);
-            this.cmbPcdType.SelectionChangeCommitted += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDTYPE", this.cmbPcdType); });
-            this.cmbPcdDayHour.SelectionChangeCommitted += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDDAYHOUR", this.cmbPcdDayHour); });
+            this.cmbPcdType.SelectedIndexChanged += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDTYPE", this.cmbPcdType); });
+            this.cmbPcdDayHour.SelectedIndexChanged += new EventHandler(delegate(object sender, EventArgs e) { this.SetPayCode("PCDDAYHOUR", this.cmbPcdDayHour); });
             this.InitializeRecordForm(selectedData, "CMPID");
         }
 
