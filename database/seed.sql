@@ -4645,12 +4645,24 @@ INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KO
 ('INPUTITEM', 'SERIAL', 2, 'SERIAL', 'SERIAL'),
 ('INPUTITEM', 'NETWORK', 3, 'NETWORK', 'NETWORK');
 
--- The inputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door type): the
--- ITDC family (C34 with two doors, C51 with four) has 15 local inputs, door contact and exit button per door, and
--- 4 reader points (16-19); each links to its 15 outputs with output time 0 (RegInDAL.getInputPoint_ITDC).
+-- The inputs, outputs and reader points a new controller gets (RegDeviceDAL.Save copies them by model and door
+-- type): the ITDC family (C34 with two doors, C51 with four) has 15 local inputs and 15 local outputs, and 4 reader
+-- points (16-19); each input links to the 15 outputs with output time 0 (RegInDAL.getInputPoint_ITDC). Points are
+-- laid out as the set-up wizard lays out a board (SetupWizardDAL.SaveNetworkDeviceInOut): in each block of 8, points
+-- 1-4 belong to two doors, two points each (door contact and exit button; outputs: the door's relay, type 1 with
+-- door apply, and a type 2 output), the rest are general (outputs type 3); door ids are the door numbers
+-- (T_SYS_DEVICE_DR.DOORNO, as Output Monitoring joins them).
 INSERT INTO STD_SYS_DEVICE_IN_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, INPUTTYPE, INPUTSIGNALTYPE, ISUSE, USETSC, TSCID, DOORID, BLFID, USEPLAN, ICNGROUPID, ALARMFG)
 SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Input ' || lpad(N::text, 2, '0'), 'LOCAL',
-       CASE WHEN N <= T.DOORS * 2 THEN 2 - N % 2 ELSE 3 END, '0', 1, '0', 0, 0, 0, 0, 0, 0
+       CASE WHEN D.DOORID > 0 THEN 2 - N % 2 ELSE 3 END, '0', 1, '0', 0, D.DOORID, 0, 0, 0, 0
+FROM (VALUES ('C34', '2', 2), ('C51', '4', 4)) AS T (DEVICETYPE, DOORTYPE, DOORS), generate_series(1, 15) AS N,
+     LATERAL (SELECT CASE WHEN N % 8 BETWEEN 1 AND 4 AND (N - 1) / 8 * 2 + (N % 8 + 1) / 2 <= T.DOORS
+                          THEN (N - 1) / 8 * 2 + (N % 8 + 1) / 2 ELSE 0 END AS DOORID) AS D;
+INSERT INTO STD_SYS_DEVICE_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, OUTPUTNO, OUTPUTREALNO, OUTPUTNAME, OUTPUTITEM, OUTPUTTYPE, ICNGROUPID, ISUSE, SERIALPORT, IP, PORT, DOORAPPLY, USETSC, RIMCUT, USEPLAN, DOORID)
+SELECT T.DEVICETYPE, T.DOORTYPE, N, N, 'Output Point ' || lpad(N::text, 3, '0'), 'LOCAL',
+       CASE WHEN N % 8 BETWEEN 1 AND 4 THEN 2 - N % 2 ELSE 3 END, CASE WHEN N % 8 BETWEEN 1 AND 4 THEN 9 - N % 2 ELSE 10 END,
+       1, '-1', 'NONE', -1, N % 2, '0', '1', 1,
+       CASE WHEN N % 8 BETWEEN 1 AND 4 AND (N - 1) / 8 * 2 + (N % 8 + 1) / 2 <= T.DOORS THEN (N - 1) / 8 * 2 + (N % 8 + 1) / 2 ELSE 0 END
 FROM (VALUES ('C34', '2', 2), ('C51', '4', 4)) AS T (DEVICETYPE, DOORTYPE, DOORS), generate_series(1, 15) AS N;
 INSERT INTO STD_SYS_DEVICE_IN_OUT_DEFAULT (DEVICETYPE, DEVICEDOORTYPE, INPUTNO, OUTPUTNO, OUTPUTTIME)
 SELECT T.DEVICETYPE, T.DOORTYPE, I, O, 0
