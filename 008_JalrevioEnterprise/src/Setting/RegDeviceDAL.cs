@@ -138,6 +138,9 @@ where deviceidx = ? and eventid = ?
 
                         // Device 기본 설정 저장
                         SaveDeviceConfig(transaction, deviceData);
+                        // The controller's settings and communication options (T_SYS_DEVICE_CONFIG,
+                        // T_SYS_DEVICE_OPTION), from its loop, as the loop's device step writes them.
+                        new RegLoopDAL().InsertDeviceConfig(transaction, deviceData.DeviceId, deviceData.LoopId);
                         // C33 devices get input defaults and a fixed set of lift outputs instead
                         // of readers, door outputs and reader/output definitions. Other types get
                         // the full reader and output set. The input defaults must exist before the

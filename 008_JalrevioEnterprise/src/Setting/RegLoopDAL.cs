@@ -540,6 +540,13 @@ namespace Jalrevio.Enterprise.Setting
             WHERE  LOOPID =? 
             ";
 
+        // A loop's communication settings, which a controller inserted on it takes (InsertDeviceConfig).
+        private readonly string _selLoopCommSet = @"
+            SELECT SERVERIP, IPPORT, COMMMODE, RUNMODE
+            FROM   T_SYS_LOOP
+            WHERE  LOOPID = ?
+            ";
+
         private readonly string _getLoopID = @"
             SELECT MAX(LOOPID)
             FROM   T_SYS_LOOP
@@ -1076,27 +1083,7 @@ namespace Jalrevio.Enterprise.Setting
                 //넣어진 DeviceIDX를 알아온다.
                 loopData.UpdateDeviceIDX(getMaxDeviceIDX(transaction));
 
-                #region Insert Controller Config
-                string strQuery = String.Format(_insDeviceConfig, loopData.DeviceIDX);
-                QueryHelper.ExecuteNonQuery(transaction, strQuery);	//설정변경 내용
-                #endregion
-
-                #region Insert Controller Option
-                // The order must follow the five '?' placeholders in _insDeviceOption.
-                OleDbParamList param1 = new OleDbParamList();
-
-                param1.Add(new OleDbParameter("p_CommIpAddress", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ServerIP;
-                // The port is turned into an integer and then bound as text. For example, "4001"
-                // is stored as "4001".
-                param1.Add(new OleDbParameter("p_CommPort", System.Data.OleDb.OleDbType.VarWChar)).Value = Func.ConvInt(loopData.IpPort);
-                param1.Add(new OleDbParameter("p_ConnMode", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ConnectionMode;
-                // A new device always gets P2PCommMode "1".
-                param1.Add(new OleDbParameter("p_P2PCommMode", System.Data.OleDb.OleDbType.VarWChar)).Value = "1";
-                param1.Add(new OleDbParameter("p_RunMode", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.RunMode;
-
-                strQuery = String.Format(_insDeviceOption, loopData.DeviceIDX);
-                QueryHelper.ExecuteNonQuery(transaction, strQuery, param1);	//설정변경 내용
-                #endregion
+                this.InsertDeviceConfig(transaction, loopData);
                 #endregion
             }
             else
@@ -1123,6 +1110,52 @@ namespace Jalrevio.Enterprise.Setting
                 #endregion
             }
 
+        }
+        /// <summary>
+        /// The config and option rows of a controller the controller form inserts (RegDeviceDAL.Insert), as SaveDevice
+        /// writes them: its communication settings are its loop's.
+        /// </summary>
+        public void InsertDeviceConfig(OleDbTransaction transaction, int deviceIDX, int loopID)
+        {
+            OleDbParamList param = new OleDbParamList();
+            param.Add(new OleDbParameter("p_LOOPID", System.Data.OleDb.OleDbType.Integer)).Value = loopID;
+            DataTable dt = QueryHelper.FillDataTable(transaction, this._selLoopCommSet, param);
+
+            LoopDM loopData = new LoopDM();
+            if (dt.Rows.Count > 0)
+            {
+                loopData.ServerIP = Func.ConvStr(dt.Rows[0]["SERVERIP"]);
+                loopData.IpPort = Func.ConvStr(dt.Rows[0]["IPPORT"]);
+                loopData.ConnectionMode = Func.ConvStr(dt.Rows[0]["COMMMODE"]);
+                loopData.RunMode = Func.ConvStr(dt.Rows[0]["RUNMODE"]);
+            }
+            loopData.UpdateDeviceIDX(deviceIDX);
+            this.InsertDeviceConfig(transaction, loopData);
+        }
+
+        private void InsertDeviceConfig(OleDbTransaction transaction, LoopDM loopData)
+        {
+            #region Insert Controller Config
+            string strQuery = String.Format(_insDeviceConfig, loopData.DeviceIDX);
+            QueryHelper.ExecuteNonQuery(transaction, strQuery);	//설정변경 내용
+            #endregion
+
+            #region Insert Controller Option
+            // The order must follow the five '?' placeholders in _insDeviceOption.
+            OleDbParamList param1 = new OleDbParamList();
+
+            param1.Add(new OleDbParameter("p_CommIpAddress", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ServerIP;
+            // The port is turned into an integer and then bound as text. For example, "4001"
+            // is stored as "4001".
+            param1.Add(new OleDbParameter("p_CommPort", System.Data.OleDb.OleDbType.VarWChar)).Value = Func.ConvInt(loopData.IpPort);
+            param1.Add(new OleDbParameter("p_ConnMode", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.ConnectionMode;
+            // A new device always gets P2PCommMode "1".
+            param1.Add(new OleDbParameter("p_P2PCommMode", System.Data.OleDb.OleDbType.VarWChar)).Value = "1";
+            param1.Add(new OleDbParameter("p_RunMode", System.Data.OleDb.OleDbType.VarWChar)).Value = loopData.RunMode;
+
+            strQuery = String.Format(_insDeviceOption, loopData.DeviceIDX);
+            QueryHelper.ExecuteNonQuery(transaction, strQuery, param1);	//설정변경 내용
+            #endregion
         }
         /// <summary>
         /// 최고자번호 Index를 가져온다
