@@ -54,7 +54,7 @@ namespace Jalrevio.Tests
 
         // A site and loop of their own, a C34 controller on them saved as the controller form saves it, and the site's
         // connection to the stand-in.
-        private static DeviceDM Controller(short site)
+        private static DeviceDM Controller(short site, string type = "C34")
         {
             Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)site);
             Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
@@ -66,7 +66,7 @@ namespace Jalrevio.Tests
             device.SiteId = site;
             device.LoopId = site;
             device.DeviceSection = "C";
-            device.DeviceType = "C34";
+            device.DeviceType = type;
             device.DoorType = "2";
             device.DeviceAddress = 1;
             device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -284,6 +284,20 @@ namespace Jalrevio.Tests
 
             Assert.True(connection.RestartController("C34", 1, 1).Succeed);
             Assert.True(connection.InitialzeAPB("C34", 1, 1).Succeed);
+        }
+
+        [Fact]
+        public void AControllersDoorsHaveTheirDoorContactAndRelayInOutputMonitoring()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 147;
+            DeviceDM device = Controller(site);
+            Scalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME, ICNGROUPID) VALUES (?, 1, 'Door A', 2), (?, 2, 'Door B', 2)", device.DeviceIdx, device.DeviceIdx);
+            DataRow[] doors = new Jalrevio.Enterprise.Monitoring.OutputMonitoring.OutStatusDAL().GetDoorLockData().Select("SITEID = " + site, "INPUTID");
+            Scalar("DELETE FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = ?", device.DeviceIdx);
+            Release(site);
+
+            Assert.Equal(new[] { "1 1", "3 3" }, doors.Select(d => d["INPUTID"] + " " + d["OUTPUTID"]).ToArray());
         }
     }
 }

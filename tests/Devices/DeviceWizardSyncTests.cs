@@ -109,7 +109,37 @@ namespace Jalrevio.Tests
 
             Assert.Contains(SysVariable.Localizer.GetLocalizedMessage("Qst_Reload_System").Message, messages);
             Assert.True(UsClientServer.Device(site, site, 1).Files.ContainsKey("system.ini"));
+            // The controller's stored settings went into the file (the stand-in's own holds only its model and version).
+            Assert.Contains("OUTPUT TIME UNIT", System.Text.Encoding.Default.GetString(UsClientServer.Device(site, site, 1).Files["system.ini"]));
             Assert.DoesNotContain(messages, m => m.Contains("failed"));
+        }
+
+        [Fact]
+        public void AC35sInputConfigurationFillsTheSyncGrid()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 148;
+            DeviceDM device = Controller(site, "C35");
+            object bound = null;
+            CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Func<TreeNodesCollection, UltraTreeNode> find = null;
+                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+                    find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
+                    UltraListView list = Field<UltraListView>(form, "lstDesc_C");
+                    list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "6");
+                    Click(form, "btnSearch_C_Click");
+                    bound = Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    return 0;
+                }
+            });
+            Release(site);
+
+            Assert.NotNull(bound);
         }
     }
 }
