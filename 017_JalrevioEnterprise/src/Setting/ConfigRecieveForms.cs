@@ -239,8 +239,13 @@ namespace Jalrevio.Enterprise.Setting
 
         public DataTable InitInputConfigDataTable()
         {
-            return ConfigRecieveFile.NewTable("TABLE_VDI", "DEVICEIDX", "DOORID", "INPUTITEM", "INPUTNO", "INPUTNAME", "INPUTTYPE",
+            DataTable table = ConfigRecieveFile.NewTable("TABLE_VDI", "DEVICEIDX", "DOORID", "INPUTITEM", "INPUTNO", "INPUTNAME", "INPUTTYPE",
                 "ISUSE", "DOORNAME", "SERIALPORT", "IP", "PORT", "INPUTREALNO", "INPUTSIGNALTYPE", "ICNGROUPID");
+            // Typed as the configuration sync's compare grid types them (SyncInfoDeviceForm.InitializeGridDataTable), which
+            // merges this table's rows.
+            foreach (string column in new[] { "DEVICEIDX", "DOORID", "INPUTNO", "ISUSE", "SERIALPORT", "PORT", "INPUTREALNO", "ICNGROUPID" })
+                table.Columns[column].DataType = typeof(int);
+            return table;
         }
 
         public DataTable FillVDIConfigData(DataTable dt)
@@ -254,13 +259,13 @@ namespace Jalrevio.Enterprise.Setting
                 ConfigRecieveFile.Copy(record, row);
                 row["DEVICEIDX"] = Func.ConvStr(m_deviceIDX);
                 // The file send form's vdi_config.db holds the door number under DOOR (its protocol layout).
-                if (record.ContainsKey("DOOR")) row["DOORID"] = record["DOOR"];
+                if (record.ContainsKey("DOOR")) row["DOORID"] = ConfigRecieveFile.Value(record["DOOR"], typeof(int));
                 SetDoor(row, doors);
                 DataRow input = ConfigRecieveFile.Find(inputs, "INPUTNO", row["INPUTNO"]);
                 if (input != null)
                 {
                     row["INPUTNAME"] = Func.ConvStr(input["INPUTNAME"]);
-                    row["ICNGROUPID"] = Func.ConvStr(input["ICNGROUPID"]);
+                    row["ICNGROUPID"] = input["ICNGROUPID"];
                 }
                 dt.Rows.Add(row);
             }

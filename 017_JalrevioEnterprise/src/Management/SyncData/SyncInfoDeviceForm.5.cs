@@ -490,7 +490,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     dtSource.Columns.Add(new DataColumn("DIFF", typeof(string)));
 
                     dtTarget = ((InputConfigRecieveForm)new InputConfigRecieveForm(Func.ConvStr(deviceCommDM.SiteID), Func.ConvStr(deviceCommDM.LoopID), deviceCommDM.DeviceIDX, filePath)).InitInputConfigDataTable();
-                    dtTarget = new DataSyncDAL().GetInputConfigDB(deviceCommDM.DeviceIDX);
+                    // The database's rows are taken into the file's layout and types, so that the two merge.
+                    dtTarget.Load(new DataSyncDAL().GetInputConfigDB(deviceCommDM.DeviceIDX).CreateDataReader());
                     dtTarget.Columns.Add(new DataColumn("GUBUN", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DEVICENM", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DIFF", typeof(string)));
