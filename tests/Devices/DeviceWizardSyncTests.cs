@@ -120,7 +120,8 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 148;
             DeviceDM device = Controller(site, "C35");
-            object bound = null;
+            Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
+            System.Data.DataTable bound = null;
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
@@ -132,14 +133,15 @@ namespace Jalrevio.Tests
                     find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
                     UltraListView list = Field<UltraListView>(form, "lstDesc_C");
                     list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "6");
+                    list.SelectedItems.Add(list.ActiveItem);
                     Click(form, "btnSearch_C_Click");
-                    bound = Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    bound = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                     return 0;
                 }
             });
             Release(site);
 
-            Assert.NotNull(bound);
+            Assert.Contains(bound.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["INPUTNAME"]) == "Contact");
         }
     }
 }
