@@ -91,7 +91,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             site.SiteName = tbxSiteName.Text.Trim();
             site.IpAddress = tbxIpAddress.Text.Trim();
             site.Port = port.ToString();
-            site.Password = tbxPassword.Text;
+            site.Password = tbxPassword.Text.Length == 0 ? null : tbxPassword.Text;
             site.Description = tbxDescription.Text;
             site.Active = cbxActive.Checked ? 1 : 0;
             site.Use = 1;
