@@ -357,11 +357,12 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         }
 
         /// <summary>
-        /// A changed cell is committed at once, so the setting check is read as the user left it.
+        /// A changed setting check is committed at once, so it is read as the user left it; text
+        /// cells are committed when left, as each key would otherwise end the edit.
         /// </summary>
         private void gridTcpIpLoop_CellChange(object sender, CellEventArgs e)
         {
-            gridTcpIpLoop.UpdateData();
+            if (e.Cell.Column.Key == "SETTINGCHECK") gridTcpIpLoop.UpdateData();
         }
         #endregion
 
