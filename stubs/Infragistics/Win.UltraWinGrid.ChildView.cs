@@ -47,6 +47,8 @@ namespace Infragistics.Win.UltraWinGrid
                     list.SelectionChangeCommitted += ChildList_Picked;
                 };
                 childView.CellFormatting += ChildView_CellFormatting;
+                // The table makes its columns anew when it is bound again (as when it is first shown): they take the band's settings again.
+                childView.DataBindingComplete += delegate { ApplyChildColumns(); };
                 Controls.Add(childView);
             }
             childView.Height = Math.Max(Height / 2, 100);
@@ -100,6 +102,9 @@ namespace Infragistics.Win.UltraWinGrid
                 dc.HeaderText = col.Header.Caption;
                 dc.ReadOnly = col.CellActivation == Activation.NoEdit || col.CellActivation == Activation.Disabled;
             }
+            // The columns stand in the band's order (a list column put in place of a bound one, or the bound ones made anew, may stand elsewhere).
+            foreach (UltraGridColumn col in band.Columns)
+                if (childView.Columns.Contains(col.Key)) childView.Columns[col.Key].DisplayIndex = Math.Min(col.Index, childView.Columns.Count - 1);
         }
 
         /// <summary>An item picked in a child row's list is the cell's value: the row's edit ends, so the rows of band 1
