@@ -110,7 +110,7 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbDatabit.Visible = false;
             this.cmbStopbit.Visible = false;
             DX.g_SocketManager.socketReceivePacketHandler += new SocketReceivePacketHandler(socketReceivePacketHandler);
-            this.FormClosed += delegate { DX.g_SocketManager.socketReceivePacketHandler -= new SocketReceivePacketHandler(socketReceivePacketHandler); };
+            this.Disposed += delegate { DX.g_SocketManager.socketReceivePacketHandler -= new SocketReceivePacketHandler(socketReceivePacketHandler); };
 
             btnLoopBroadcasting.Click += new EventHandler(btnLoopBroadcasting_Click);
             btnPassivity.Click += new EventHandler(btnPassivity_Click);

@@ -235,10 +235,10 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
 
             this.tabWizzard.SelectedTabChanged += new SelectedTabChangedEventHandler(this.tabWizzard_SelectedTabChanged);
 
-            // The handler is added to a shared socket manager, so it is removed when the form closes:
+            // The handler is added to a shared socket manager, so it is removed when the form is let go:
             // a closed form's handler would fail and stop the replies reaching later subscribers.
             g_SocketManager.socketReceivePacketHandler += this.socketReceivePacketHandler;
-            this.FormClosed += delegate { g_SocketManager.socketReceivePacketHandler -= this.socketReceivePacketHandler; };
+            this.Disposed += delegate { g_SocketManager.socketReceivePacketHandler -= this.socketReceivePacketHandler; };
 
             this.gridSite.CellChange += new CellEventHandler(gridSite_CellChange);
             this.gridSite.DoubleClickRow += new DoubleClickRowEventHandler(gridSite_DoubleClickRow);
