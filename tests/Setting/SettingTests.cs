@@ -45,6 +45,33 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void SiteSavedWithNoPasswordByTheSiteFormIsFoundByTheSiteLookup()
+        {
+            string name = "Site " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+            CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
+            {
+                using (var form = new Jalrevio.Enterprise.Setting.Wizzard.wizSiteForm(0))
+                {
+                    CardHolderTests.Field<System.Windows.Forms.TextBox>(form, "tbxSiteName").Text = name;
+                    CardHolderTests.Field<System.Windows.Forms.TextBox>(form, "tbxIpAddress").Text = "127.0.0.1";
+                    CardHolderTests.Field<System.Windows.Forms.TextBox>(form, "tbxPort").Text = "7001";
+                    return CardHolderTests.Call(form, "SiteForm_DataSave", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Save", null));
+                }
+            });
+            try
+            {
+                int id = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT SITEID FROM T_SYS_SITE WHERE SITENAME = ?", p));
+                Assert.Equal(1, new UsalbleSite().GetUsableSite(id, "").Rows.Count);
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITENAME = ?", p);
+            }
+        }
+
+        [Fact]
         public void ControllerIsSavedLoadedWithItsOptionsAndItsAntipassbackSentAndReadBack()
         {
             var device = new DeviceDM();
