@@ -83,6 +83,64 @@ namespace Jalrevio.Tests
             Assert.True(sent.Columns.Contains("LiftKeyPadUse") && sent.Columns.Contains("LiftByteType"));
         }
 
+        // A module's answer to the search comes on a socket thread to every open form that listens.
+        [Fact]
+        public void AModuleAnswerReachesTheWizardOpenedAfterAnotherWasClosed()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
+            byte[] answer = new byte[132];
+            System.Text.Encoding.ASCII.GetBytes("00:08:DC:00:01:51").CopyTo(answer, 6);
+            answer[91] = 0x81;
+            string[] packet = Jalrevio.Enterprise.Sockets.DecodingReceivePacket.Decoder(answer.Length, answer, SysConstant.SocketGubun.RIMBroadcasting);
+
+            int listed = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                new SetWizardForm { MenuId = "Menu_SetWizard" }.Show();
+                Application.OpenForms.OfType<SetWizardForm>().First().Close();
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    var h = (Delegate)typeof(Jalrevio.Enterprise.Sockets.SocketManager).GetField("h", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(SysVariable.g_SocketManager);
+                    var socket = new System.Threading.Thread(() => { try { h.DynamicInvoke(packet, SysConstant.SendForm.FormLoad, SysConstant.SocketGubun.RIMBroadcasting); } catch (Exception) { } });
+                    socket.Start();
+                    socket.Join();
+                    Application.DoEvents();
+                    return Field<UltraGrid>(form, "grdLoopBroadcasting").Rows.Count;
+                }
+            });
+
+            Assert.Equal(1, listed);
+        }
+
+        [Fact]
+        public void APortTypedInTheWizardsLoopGridKeepsEveryDigit()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
+            object port = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "tabWizzard").SelectedTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(form, "tabPageTcpIpSetting").Tab;
+                    UltraGrid grid = Field<UltraGrid>(form, "gridTcpIpLoop");
+                    System.Data.DataTable loops = (System.Data.DataTable)grid.DataSource;
+                    loops.Rows.Add(loops.NewRow());
+                    Application.DoEvents();
+                    DataGridView view = Field<DataGridView>(grid, "view");
+                    view.CurrentCell = view.Rows[0].Cells["PORT"];
+                    view.BeginEdit(true);
+                    var box = (TextBox)view.EditingControl;
+                    foreach (char key in "5035") box.AppendText(key.ToString());
+                    grid.UpdateData();
+                    return loops.Rows[0]["PORT"];
+                }
+            });
+
+            Assert.Equal(5035, port);
+        }
+
         [Fact]
         public void TheSyncSendsAControllersSystemInformationBackAndRestartsIt()
         {
