@@ -102,9 +102,6 @@ namespace Infragistics.Win.UltraWinGrid
                 dc.HeaderText = col.Header.Caption;
                 dc.ReadOnly = col.CellActivation == Activation.NoEdit || col.CellActivation == Activation.Disabled;
             }
-            // The columns stand in the band's order (a list column put in place of a bound one, or the bound ones made anew, may stand elsewhere).
-            foreach (UltraGridColumn col in band.Columns)
-                if (childView.Columns.Contains(col.Key)) childView.Columns[col.Key].DisplayIndex = Math.Min(col.Index, childView.Columns.Count - 1);
         }
 
         /// <summary>An item picked in a child row's list is the cell's value: the row's edit ends, so the rows of band 1
