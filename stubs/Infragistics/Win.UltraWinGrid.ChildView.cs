@@ -47,6 +47,8 @@ namespace Infragistics.Win.UltraWinGrid
                     list.SelectionChangeCommitted += ChildList_Picked;
                 };
                 childView.CellFormatting += ChildView_CellFormatting;
+                // The table makes its columns anew when it is bound again (as when it is first shown): they take the band's settings again.
+                childView.DataBindingComplete += delegate { ApplyChildColumns(); };
                 Controls.Add(childView);
             }
             childView.Height = Math.Max(Height / 2, 100);
