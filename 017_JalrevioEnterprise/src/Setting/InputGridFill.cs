@@ -1,5 +1,5 @@
-// FillGridDeviceIn of the input and reader-point forms (RegInputForm, RegInputReceiveForm, RegReaderPointForm,
-// RegReaderPointReceiveForm): the controller's inputs (or reader points) are shown in the input grid, whose
+// FillGridDeviceIn of the input and reader-point forms (RegInputForm, RegReaderPointForm, and their Receive windows
+// derived from them): the controller's inputs (or reader points) are shown in the input grid, whose
 // table InitializeInGrid built; values are copied by column name so that the grid keeps its layout.
 using System;
 using System.Data;
@@ -36,15 +36,7 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegInputForm
     {
-        private void FillGridDeviceIn(int deviceIDX)
-        {
-            InputGridFill.Refill(grdIn, new RegInDAL().getDeviceIn(deviceIDX));
-        }
-    }
-
-    partial class RegInputReceiveForm
-    {
-        private void FillGridDeviceIn(int deviceIDX)
+        protected void FillGridDeviceIn(int deviceIDX)
         {
             InputGridFill.Refill(grdIn, new RegInDAL().getDeviceIn(deviceIDX));
         }
@@ -52,15 +44,7 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegReaderPointForm
     {
-        private void FillGridDeviceIn(int deviceIDX)
-        {
-            InputGridFill.Refill(grdIn, new RegReaderPointDAL().getDeviceIn(deviceIDX));
-        }
-    }
-
-    partial class RegReaderPointReceiveForm
-    {
-        private void FillGridDeviceIn(int deviceIDX)
+        protected void FillGridDeviceIn(int deviceIDX)
         {
             InputGridFill.Refill(grdIn, new RegReaderPointDAL().getDeviceIn(deviceIDX));
         }

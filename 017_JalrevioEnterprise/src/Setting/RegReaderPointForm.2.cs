@@ -290,7 +290,7 @@ namespace Jalrevio.Enterprise.Setting
             FillInputImageList();
         }
 
-        private void InitializeControl()
+        protected void InitializeControl()
         {
             // Resets the selected input number, so the next save is treated as a new input until a
             // grid row is chosen.

@@ -1,4 +1,4 @@
-// Members of RegReaderPointForm whose piece is missing, taken from its twin form (RegReaderPointReceiveForm, RegInputReceiveForm) that has the same controls and steps.
+// List fillers, icon combo and image steps of RegReaderPointForm, which its Receive window (RegReaderPointReceiveForm, derived from it) runs too: the first commit's members of RegReaderPointReceiveForm.cs, moved here.
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
@@ -22,67 +22,9 @@ namespace Jalrevio.Enterprise.Setting
     partial class RegReaderPointForm
     {
         /// <summary>
-        /// 사용여부 표시
-        /// </summary>
-        private void FillInputUse()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-
-            // The use list and the plan-use list both come from the same common USE list.
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbIsUse, _devProtocol.GetCommonList("USE", 0), false);
-            
-        }
-
-        /// <summary>
-        /// Schedule 사용여부 표시
-        /// </summary>
-        private void FillTimeScheduleUse()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbTimeScheduleUse, _devProtocol.GetOptionList("InputOption", "TimeScheduleUse"), false);
-        }
-
-        /// <summary>
-        /// Plan 사용여부 표시
-        /// </summary>
-        private void FillPlanUse()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-            
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbPlanUse, _devProtocol.GetCommonList("USE", 0), false);
-        }
-
-        /// <summary>
-        /// 입력종류 리스트 표시
-        /// </summary>
-        private void FillInputItem()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbItem, _devProtocol.GetProtocolList("INPUTITEM"));
-        }
-
-        /// <summary>
-        /// 입력 타입 리스트 표시
-        /// </summary>
-        private void FillInputType()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbType, _devProtocol.GetProtocolList("INPUTTYPE"));
-        }
-
-        /// <summary>
-        /// 입력 신호 타입 리스트 표시
-        /// </summary>
-        private void FillSignalType()
-        {
-            DeviceProtocol _devProtocol = new DeviceProtocol();
-            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbSignalType, _devProtocol.GetOptionList("InputOption", "SignalType"));
-        }
-
-        /// <summary>
         /// 입력유아이콘을 표시할 콤보를 초기화 한다.
         /// </summary>
-        private void InitializeIconCombo()
+        protected void InitializeIconCombo()
         {
             // The icon can only be picked from the list. Free text would not map to an ICNGROUPID.
             cmbIcon.DropDownStyle = UltraComboStyle.DropDownList;
@@ -117,97 +59,11 @@ namespace Jalrevio.Enterprise.Setting
             cmbIcon.DisplayLayout.AutoFitStyle = AutoFitStyle.None;
             
         }
-
-        /// <summary>
-        /// 입력/출력 이미지 리스트 가져오는 메소드
-        /// </summary>
-        private void FillInputImageList()
-        {
-            
-            Jalrevio.Enterprise.Functions.Control.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Control.GridComboDAL();
-            // "I" loads the input image list and "O" loads the output image list.
-            InputImageList = _dal.DeviceImageList("I");
-            OutputImageList = _dal.DeviceImageList("O");
-        }
-
-        /// <summary>
-        /// 이미지 가져오기
-        /// </summary>
-        /// <param name="iIcnGroupID"></param>
-        private void SetImage(int iIcnGroupID)
-        {
-            RegReaderPointDAL _dbControl = new RegReaderPointDAL();
-            DataTable dtImg = _dbControl.SelectIcon(iIcnGroupID);
-            
-            if (dtImg.Rows.Count > 0)
-            {
-                // Unlike FillComboIcon, this uses the numeric length. A missing length and a zero
-                // length both give no image.
-                if (Jalrevio.Functions.Func.ConvInt(dtImg.Rows[0]["ACTIVEIMAGELENGTH"].ToString()) > 0)
-                {
-                    Byte[] imgbyte = (byte[])dtImg.Rows[0]["ACTIVEIMAGE"];
-                    System.IO.MemoryStream _memoryStream = new System.IO.MemoryStream(imgbyte);
-                    Bitmap _bitmap = new Bitmap(_memoryStream);
-                    this.picActiveImage.Image = _bitmap;
-                }
-                else
-                {
-                    this.picActiveImage.Image = null;
-                }
-
-                if (Jalrevio.Functions.Func.ConvInt(dtImg.Rows[0]["INACTIVEIMAGELENGTH"].ToString()) > 0)
-                {
-                    Byte[] imgbyte = (byte[])dtImg.Rows[0]["INACTIVEIMAGE"];
-                    System.IO.MemoryStream _memoryStream = new System.IO.MemoryStream(imgbyte);
-                    Bitmap _bitmap = new Bitmap(_memoryStream);
-                    this.picInActiveImage.Image = _bitmap;
-                }
-                else
-                {
-                    this.picInActiveImage.Image = null;
-                }
-            }
-            else
-            {
-                // If the group is not found, including group 0, both previews are cleared so the
-                // previous input's icons do not remain.
-                this.picActiveImage.Image = null;
-                this.picInActiveImage.Image = null;
-            }
-        }
-
-        /// <summary>
-        /// 루프 리스트 표시
-        /// </summary>
-        /// <param name="sSiteID"></param>
-        private void FillLoop(string sSiteID)
-        {
-            Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
-            // The loop list depends on the site, and the device list depends on both the site and
-            // the loop, so the device list should be refilled whenever the loop changes.
-            System.Data.DataTable dataTable = _dal.getLoop(sSiteID);
-
-            Jalrevio.Functions.Form.Data.GridControl.SetControlData(this.cmbLoop, dataTable, "LOOPID", "LOOPNAME");
-
-        }
-
-        /// <summary>
-        /// 디바이스 리스트 표시
-        /// </summary>
-        /// <param name="sSiteID"></param>
-        private void FillDevice(string sSiteID, string sLoopID)
-        {
-            Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
-            System.Data.DataTable dataTable = _dal.getDevice(sSiteID, sLoopID);
-
-            Jalrevio.Functions.Form.Data.GridControl.SetControlData(this.cmbDevice, dataTable, "DEVICEIDX", "DEVICENAME");
-        }
-
         /// <summary>
         /// 입력유형별 아이콘 리스트 가져오는 메소드
         /// </summary>
         /// <param name="InputType">입력유형</param>
-        private void FillComboIcon(string InputType)
+        protected void FillComboIcon(string InputType)
         {
             try
             {
@@ -271,6 +127,152 @@ namespace Jalrevio.Enterprise.Setting
                 throw ex;
             }
             
+        }
+
+
+
+
+        /// <summary>
+        /// 입력/출력 이미지 리스트 가져오는 메소드
+        /// </summary>
+        protected void FillInputImageList()
+        {
+            
+            Jalrevio.Enterprise.Functions.Control.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Control.GridComboDAL();
+            // "I" loads the input image list and "O" loads the output image list.
+            InputImageList = _dal.DeviceImageList("I");
+            OutputImageList = _dal.DeviceImageList("O");
+        }
+
+        /// <summary>
+        /// 루프 리스트 표시
+        /// </summary>
+        /// <param name="sSiteID"></param>
+        private void FillLoop(string sSiteID)
+        {
+            Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
+            // The loop list depends on the site, and the device list depends on both the site and
+            // the loop, so the device list should be refilled whenever the loop changes.
+            System.Data.DataTable dataTable = _dal.getLoop(sSiteID);
+
+            Jalrevio.Functions.Form.Data.GridControl.SetControlData(this.cmbLoop, dataTable, "LOOPID", "LOOPNAME");
+
+        }
+
+        /// <summary>
+        /// 디바이스 리스트 표시
+        /// </summary>
+        /// <param name="sSiteID"></param>
+        private void FillDevice(string sSiteID, string sLoopID)
+        {
+            Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
+            System.Data.DataTable dataTable = _dal.getDevice(sSiteID, sLoopID);
+
+            Jalrevio.Functions.Form.Data.GridControl.SetControlData(this.cmbDevice, dataTable, "DEVICEIDX", "DEVICENAME");
+        }
+
+        /// <summary>
+        /// 사용여부 표시
+        /// </summary>
+        protected void FillInputUse()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+
+            // The use list and the plan-use list both come from the same common USE list.
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbIsUse, _devProtocol.GetCommonList("USE", 0), false);
+            
+        }
+
+        /// <summary>
+        /// Schedule 사용여부 표시
+        /// </summary>
+        protected void FillTimeScheduleUse()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbTimeScheduleUse, _devProtocol.GetOptionList("InputOption", "TimeScheduleUse"), false);
+        }
+
+        /// <summary>
+        /// Plan 사용여부 표시
+        /// </summary>
+        protected void FillPlanUse()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+            
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbPlanUse, _devProtocol.GetCommonList("USE", 0), false);
+        }
+
+        /// <summary>
+        /// 입력종류 리스트 표시
+        /// </summary>
+        protected void FillInputItem()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbItem, _devProtocol.GetProtocolList("INPUTITEM"));
+        }
+
+        /// <summary>
+        /// 입력 타입 리스트 표시
+        /// </summary>
+        protected void FillInputType()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbType, _devProtocol.GetProtocolList("INPUTTYPE"));
+        }
+
+        /// <summary>
+        /// 입력 신호 타입 리스트 표시
+        /// </summary>
+        protected void FillSignalType()
+        {
+            DeviceProtocol _devProtocol = new DeviceProtocol();
+            Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbSignalType, _devProtocol.GetOptionList("InputOption", "SignalType"));
+        }
+
+        /// <summary>
+        /// 이미지 가져오기
+        /// </summary>
+        /// <param name="iIcnGroupID"></param>
+        protected void SetImage(int iIcnGroupID)
+        {
+            RegReaderPointDAL _dbControl = new RegReaderPointDAL();
+            DataTable dtImg = _dbControl.SelectIcon(iIcnGroupID);
+            
+            if (dtImg.Rows.Count > 0)
+            {
+                // Unlike FillComboIcon, this uses the numeric length. A missing length and a zero
+                // length both give no image.
+                if (Jalrevio.Functions.Func.ConvInt(dtImg.Rows[0]["ACTIVEIMAGELENGTH"].ToString()) > 0)
+                {
+                    Byte[] imgbyte = (byte[])dtImg.Rows[0]["ACTIVEIMAGE"];
+                    System.IO.MemoryStream _memoryStream = new System.IO.MemoryStream(imgbyte);
+                    Bitmap _bitmap = new Bitmap(_memoryStream);
+                    this.picActiveImage.Image = _bitmap;
+                }
+                else
+                {
+                    this.picActiveImage.Image = null;
+                }
+
+                if (Jalrevio.Functions.Func.ConvInt(dtImg.Rows[0]["INACTIVEIMAGELENGTH"].ToString()) > 0)
+                {
+                    Byte[] imgbyte = (byte[])dtImg.Rows[0]["INACTIVEIMAGE"];
+                    System.IO.MemoryStream _memoryStream = new System.IO.MemoryStream(imgbyte);
+                    Bitmap _bitmap = new Bitmap(_memoryStream);
+                    this.picInActiveImage.Image = _bitmap;
+                }
+                else
+                {
+                    this.picInActiveImage.Image = null;
+                }
+            }
+            else
+            {
+                // If the group is not found, including group 0, both previews are cleared so the
+                // previous input's icons do not remain.
+                this.picActiveImage.Image = null;
+                this.picInActiveImage.Image = null;
+            }
         }
     }
 }

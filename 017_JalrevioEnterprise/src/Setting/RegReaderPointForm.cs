@@ -121,7 +121,7 @@ namespace Jalrevio.Enterprise.Setting
         protected Titler ttlOutput_12_15;
         protected UltraTextEditor txtDeviceType;
         private int m_deviceIDX = 0;
-        private int m_inputNo = 0;
+        protected int m_inputNo = 0;
         /// <summary>
         /// Starts as an empty string rather than null, so string comparisons on it need no null
         /// check before a device type is known.

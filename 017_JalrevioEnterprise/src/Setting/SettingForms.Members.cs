@@ -92,7 +92,7 @@ namespace Jalrevio.Enterprise.Setting
         {
         }
 
-        private static string ConvertLength(string value, int length)
+        protected static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
         }
@@ -142,11 +142,6 @@ namespace Jalrevio.Enterprise.Setting
         private readonly string InputItem_Serial = "SERIAL";
         private readonly string InputItem_Network = "NETWORK";
         private string m_deviceType = string.Empty;
-
-        private static string ConvertLength(string value, int length)
-        {
-            return SettingFormText.ConvertLength(value, length);
-        }
     }
 
     partial class RegReaderPointForm
@@ -157,7 +152,7 @@ namespace Jalrevio.Enterprise.Setting
         {
         }
 
-        private static string ConvertLength(string value, int length)
+        protected static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
         }
@@ -170,12 +165,9 @@ namespace Jalrevio.Enterprise.Setting
         private int m_deviceID;
         private int m_deviceIDX;
         private string m_deviceType = string.Empty;
-        private int m_inputNo;
         private int m_IcnGroupID;
         private static int iErrCnt;
         private static int iScsCnt;
-        private ImageList InputImageList;
-        private ImageList OutputImageList;
         private readonly string InputItem_Local = "LOCAL";
         private readonly string InputItem_Serial = "SERIAL";
         private readonly string InputItem_Network = "NETWORK";
@@ -216,11 +208,6 @@ namespace Jalrevio.Enterprise.Setting
             cmbItem.ValueChanged += new System.EventHandler(cmdItem_ValueChanged);
             cmbTimeScheduleUse.ValueChanged += new System.EventHandler(cmbTimeScheduleUse_ValueChanged);
             SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
-        }
-
-        private static string ConvertLength(string value, int length)
-        {
-            return SettingFormText.ConvertLength(value, length);
         }
     }
 }
