@@ -21,12 +21,12 @@ namespace Jalrevio.Enterprise.Setting
         #endregion
   
         #region --- Private Custom Member Var ---
-        private string m_siteID = "0";
+        protected string m_siteID = "0";
         private string m_loopID = "0";
 
-        private readonly string InputItem_Local =  "LOCAL";
-        private readonly string InputItem_Serial = "SERIAL";
-        private readonly string InputItem_Network = "NETWORK";
+        protected readonly string InputItem_Local =  "LOCAL";
+        protected readonly string InputItem_Serial = "SERIAL";
+        protected readonly string InputItem_Network = "NETWORK";
 
         private bool DataViewComboChanged = true;
 
@@ -229,8 +229,8 @@ namespace Jalrevio.Enterprise.Setting
             InitializeForFirst();
 
             this.DataNew += new ActionHandler(Form_DataInitialize);
-            this.DataSave += new ActionHandlerHavingResult(RegInputForm_DataSave);
-            this.DataDelete += new ActionHandlerHavingResult(RegInputForm_DataDelete);
+            this.DataSave += new ActionHandlerHavingResult(RegInputReceiveForm_DataSave);
+            this.DataDelete += new ActionHandlerHavingResult(RegInputReceiveForm_DataDelete);
             this.SendToDevice += new ActionHandlerHavingResult(RegInputForm_SendToDevice);
             this.Receive += new ActionHandlerHavingResult(RegInputForm_Receive);
 

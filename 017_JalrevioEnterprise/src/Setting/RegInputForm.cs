@@ -30,7 +30,7 @@ namespace Jalrevio.Enterprise.Setting
         private System.Windows.Forms.RadioButton rbtnDoor;
         protected Infragistics.Win.UltraWinGrid.UltraGrid grdIn;
         protected Jalrevio.Forms.StarControls.Titler ttlSelectInput;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
+        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
 
@@ -158,7 +158,7 @@ namespace Jalrevio.Enterprise.Setting
         /// Like the other int fields, this stays zero until it is assigned, so code reading it
         /// before a device is picked gets zero, not an error.
         /// </summary>
-        private int m_deviceIDX;
+        protected int m_deviceIDX;
         /// <summary>
         /// This is also zero until assigned, so it can't tell "nothing chosen" apart from a real
         /// zero value.
@@ -166,7 +166,7 @@ namespace Jalrevio.Enterprise.Setting
         protected int m_inputNo;
 
         // 타입 있는 이미지 그룹
-        private int m_IcnGroupID;
+        protected int m_IcnGroupID;
         
         /// <summary>
         /// These image lists are plain fields. They are released here only if they were also added

@@ -21,10 +21,10 @@ using UsClient;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputReceiveForm : RegInputForm
+	public partial class RegInputForm : BaseChildAuthActionExplorableForm
 	{
 		#region  2. Function GetDeviceInData / SetImage
-		private void SetImage( int iIcnGroupID )
+		protected void SetImage( int iIcnGroupID )
 		{
 			DataTable dtMapIcon = new RegInDAL().SelectIcon( iIcnGroupID );
 			
@@ -63,6 +63,10 @@ namespace Jalrevio.Enterprise.Setting
 			}
 			
 		}
+	}
+
+	public partial class RegInputReceiveForm : RegInputForm
+	{
 		/// <summary>
 		/// selectedData is either an Int32 input number or an UltraGridRow. Anything else has no
 		/// INPUTNO cell to read.
@@ -253,7 +257,7 @@ namespace Jalrevio.Enterprise.Setting
 			cmbItem.Enabled                              = false;
 			
 			// Connect Device
-			GetDeviceInData_Receive( m_deviceType, m_siteID, m_loopID, m_deviceID, m_deviceIDX, Func.ConvStr( m_inputNo ) );
+			GetDeviceInData_Receive( m_deviceType, Func.ConvInt( m_siteID ), m_loopID, m_deviceID, m_deviceIDX, Func.ConvStr( m_inputNo ) );
 		}
 		private void GetDeviceInData_Receive( string deviceType, int siteID, int loopID, int DeviceID, int deviceIDX, string IndexNo )
 		{
@@ -356,12 +360,16 @@ namespace Jalrevio.Enterprise.Setting
 			SetImage( m_IcnGroupID );
 		}
 		#endregion
+	}
+
+	public partial class RegInputForm : BaseChildAuthActionExplorableForm
+	{
         #region  4. Function Form_DataInitialize / RegInputReceiveForm_DataSave / getSaveData
-        private void Form_DataInitialize( ActionArgs e )
+        protected void Form_DataInitialize( ActionArgs e )
 		{
 			InitializeControl();
 		}
-		private ActionResult RegInputReceiveForm_DataSave( ActionArgs e )
+		protected ActionResult RegInputReceiveForm_DataSave( ActionArgs e )
 		{
 			ActionResult result                           = null;
 

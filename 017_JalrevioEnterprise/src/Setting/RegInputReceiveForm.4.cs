@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputReceiveForm : RegInputForm
+	public partial class RegInputForm : BaseChildAuthActionExplorableForm
 	{
 		/// <summary>
 		/// Checks fields in a fixed order and stops at the first failure, showing one message and
@@ -119,7 +119,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// Deletes the selected input for the current device after confirmation; returns null when
 		/// nothing is selected or the user answers No.
 		/// </summary>
-		private ActionResult RegInputReceiveForm_DataDelete(ActionArgs e)
+		protected ActionResult RegInputReceiveForm_DataDelete(ActionArgs e)
 		{
 			ActionResult result = null;
 			if (m_inputNo == 0)
@@ -151,7 +151,7 @@ namespace Jalrevio.Enterprise.Setting
 			return result;
 		}
 
-		private ActionResult RegInputReceiveForm_SendToDevice(ActionArgs e)
+		protected ActionResult RegInputReceiveForm_SendToDevice(ActionArgs e)
 		{
 			ActionResult result = null;
 			List<LocalizableStarMessage> msgList = new List<LocalizableStarMessage>();
@@ -446,7 +446,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// <summary>
 		/// Only logs and counts when result is false; a true result returns the list untouched.
 		/// </summary>
-		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+		protected List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
 		{
 			if (!result)
 			{
@@ -518,7 +518,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// Reloads the grid and reselects the row whose INPUTNO matches the current input; if none
 		/// matches, the editor is reset.
 		/// </summary>
-		private void Application_CompanyChanged(object sender, EventArgs e)
+		protected void Application_CompanyChanged(object sender, EventArgs e)
 		{
 			int num = 0;
 			FillGridDeviceIn(m_deviceIDX);
@@ -539,7 +539,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 		}
 
-		private void cmbType_ValueChanged(object sender, EventArgs e)
+		protected void cmbType_ValueChanged(object sender, EventArgs e)
 		{
 			UltraComboEditor ultraComboEditor = (UltraComboEditor)sender;
 			if (ultraComboEditor.Text == null || null == ultraComboEditor.Value)
@@ -557,7 +557,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 		}
 
-		private void cmdItem_ValueChanged(object sender, EventArgs e)
+		protected void cmdItem_ValueChanged(object sender, EventArgs e)
 		{
 			UltraComboEditor ultraComboEditor = (UltraComboEditor)sender;
 			if (ultraComboEditor.Text == null || null == ultraComboEditor.Value)
@@ -607,7 +607,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 		}
 
-		private void cmbTimeScheduleUse_ValueChanged(object sender, EventArgs e)
+		protected void cmbTimeScheduleUse_ValueChanged(object sender, EventArgs e)
 		{
 			UltraComboEditor ultraComboEditor = (UltraComboEditor)sender;
 			// Turning schedule use off also clears the chosen schedule.

@@ -20,7 +20,6 @@ namespace Jalrevio.Enterprise.Setting
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbDoor;
         private System.Windows.Forms.RadioButton rbtnBLDFLD;
         private System.Windows.Forms.RadioButton rbtnDoor;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
         private UltraTabPageControl ultraTabPageControl3;
@@ -58,33 +57,19 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Current site, loop and device selection. Zero means nothing has been chosen yet.
         /// </summary>
-        private int m_siteID = 0;
         private int m_loopID = 0;
         private int m_deviceID = 0;
-        /// <summary>
-        /// Kept apart from m_deviceID, so the two values may differ for the same device; the
-        /// selection code decides which one to use.
-        /// </summary>
-        private int m_deviceIDX = 0;        
 
 
         private Panel panel3;        
         private UltraLabel ultraLabel6;
         private UltraLabel ultraLabel5;
         private UltraLabel ultraLabel4;        
-        private int m_IcnGroupID = 0;
         private UltraTabPageControl ultraTabPageControl2;
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel2;
         private TableLayoutPanel tableLayoutPanel3;
         private SplitContainer splitContainer1;
-        /// <summary>
-        /// Error and success counters are static, so every open instance of this form shares them
-        /// and they persist after it closes. Anything that reports them should reset both before it
-        /// starts counting.
-        /// </summary>
-        private static int iErrCnt = 0;
-        private static int iScsCnt = 0;
 
         private System.Windows.Forms.ImageList InputImageList;
         private System.Windows.Forms.ImageList OutputImageList;

@@ -103,7 +103,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
         public RegInputReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
-            m_siteID = dm.SiteId;
+            m_siteID = Func.ConvStr(dm.SiteId);
             m_loopID = dm.LoopId;
             m_deviceID = new RegDeviceDAL().GetDeviceAddress(dm.DeviceIdx);
             m_deviceIDX = dm.DeviceIdx;
@@ -138,9 +138,6 @@ namespace Jalrevio.Enterprise.Setting
             SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
         }
 
-        private readonly string InputItem_Local = "LOCAL";
-        private readonly string InputItem_Serial = "SERIAL";
-        private readonly string InputItem_Network = "NETWORK";
         private string m_deviceType = string.Empty;
     }
 
