@@ -20,13 +20,13 @@ namespace Jalrevio.Enterprise.Setting
     using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     #endregion
 
-    public partial class RegReaderPointReceiveForm : RegReaderPointForm
+    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
     {
 
         /// <summary>
         /// 입력유아이콘을 표시할 콤보를 초기화 한다.
         /// </summary>
-        private void InitializeIconCombo()
+        protected void InitializeIconCombo()
         {
             // The icon can only be picked from the list. Free text would not map to an ICNGROUPID.
             cmbIcon.DropDownStyle = UltraComboStyle.DropDownList;
@@ -65,7 +65,7 @@ namespace Jalrevio.Enterprise.Setting
         /// 입력유형별 아이콘 리스트 가져오는 메소드
         /// </summary>
         /// <param name="InputType">입력유형</param>
-        private void FillComboIcon(string InputType)
+        protected void FillComboIcon(string InputType)
         {
             try
             {
@@ -137,7 +137,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력/출력 이미지 리스트 가져오는 메소드
         /// </summary>
-        private void FillInputImageList()
+        protected void FillInputImageList()
         {
             
             Jalrevio.Enterprise.Functions.Control.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Control.GridComboDAL();
@@ -176,7 +176,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 사용여부 표시
         /// </summary>
-        private void FillInputUse()
+        protected void FillInputUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
 
@@ -188,7 +188,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Schedule 사용여부 표시
         /// </summary>
-        private void FillTimeScheduleUse()
+        protected void FillTimeScheduleUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbTimeScheduleUse, _devProtocol.GetOptionList("InputOption", "TimeScheduleUse"), false);
@@ -197,7 +197,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Plan 사용여부 표시
         /// </summary>
-        private void FillPlanUse()
+        protected void FillPlanUse()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             
@@ -207,7 +207,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력종류 리스트 표시
         /// </summary>
-        private void FillInputItem()
+        protected void FillInputItem()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbItem, _devProtocol.GetProtocolList("INPUTITEM"));
@@ -216,7 +216,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력 타입 리스트 표시
         /// </summary>
-        private void FillInputType()
+        protected void FillInputType()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbType, _devProtocol.GetProtocolList("INPUTTYPE"));
@@ -225,7 +225,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// 입력 신호 타입 리스트 표시
         /// </summary>
-        private void FillSignalType()
+        protected void FillSignalType()
         {
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbSignalType, _devProtocol.GetOptionList("InputOption", "SignalType"));
@@ -235,7 +235,7 @@ namespace Jalrevio.Enterprise.Setting
         /// 이미지 가져오기
         /// </summary>
         /// <param name="iIcnGroupID"></param>
-        private void SetImage(int iIcnGroupID)
+        protected void SetImage(int iIcnGroupID)
         {
             RegReaderPointDAL _dbControl = new RegReaderPointDAL();
             DataTable dtImg = _dbControl.SelectIcon(iIcnGroupID);
@@ -276,7 +276,10 @@ namespace Jalrevio.Enterprise.Setting
                 this.picInActiveImage.Image = null;
             }
         }
+    }
 
+    public partial class RegReaderPointReceiveForm : RegReaderPointForm
+    {
         /// <summary>
         /// DB에서 입력 정보를 가져온 후 각 입력의 Com에 설정해준다.
         /// </summary>

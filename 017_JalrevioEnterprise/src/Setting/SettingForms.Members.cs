@@ -92,7 +92,7 @@ namespace Jalrevio.Enterprise.Setting
         {
         }
 
-        private static string ConvertLength(string value, int length)
+        protected static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
         }
@@ -103,7 +103,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
         public RegInputReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
-            m_siteID = dm.SiteId;
+            m_siteID = Func.ConvStr(dm.SiteId);
             m_loopID = dm.LoopId;
             m_deviceID = new RegDeviceDAL().GetDeviceAddress(dm.DeviceIdx);
             m_deviceIDX = dm.DeviceIdx;
@@ -138,15 +138,7 @@ namespace Jalrevio.Enterprise.Setting
             SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
         }
 
-        private readonly string InputItem_Local = "LOCAL";
-        private readonly string InputItem_Serial = "SERIAL";
-        private readonly string InputItem_Network = "NETWORK";
         private string m_deviceType = string.Empty;
-
-        private static string ConvertLength(string value, int length)
-        {
-            return SettingFormText.ConvertLength(value, length);
-        }
     }
 
     partial class RegReaderPointForm
@@ -157,7 +149,7 @@ namespace Jalrevio.Enterprise.Setting
         {
         }
 
-        private static string ConvertLength(string value, int length)
+        protected static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
         }
@@ -170,12 +162,9 @@ namespace Jalrevio.Enterprise.Setting
         private int m_deviceID;
         private int m_deviceIDX;
         private string m_deviceType = string.Empty;
-        private int m_inputNo;
         private int m_IcnGroupID;
         private static int iErrCnt;
         private static int iScsCnt;
-        private ImageList InputImageList;
-        private ImageList OutputImageList;
         private readonly string InputItem_Local = "LOCAL";
         private readonly string InputItem_Serial = "SERIAL";
         private readonly string InputItem_Network = "NETWORK";
@@ -216,11 +205,6 @@ namespace Jalrevio.Enterprise.Setting
             cmbItem.ValueChanged += new System.EventHandler(cmdItem_ValueChanged);
             cmbTimeScheduleUse.ValueChanged += new System.EventHandler(cmbTimeScheduleUse_ValueChanged);
             SysEnv.Application.CompanyChanged += new System.EventHandler(Application_CompanyChanged);
-        }
-
-        private static string ConvertLength(string value, int length)
-        {
-            return SettingFormText.ConvertLength(value, length);
         }
     }
 }
