@@ -315,8 +315,12 @@ namespace Jalrevio.Enterprise.Setting
 
         public DataTable InitOutputConfigDataTable()
         {
-            return ConfigRecieveFile.NewTable("TABLE_VDO", "DEVICEIDX", "DOORID", "OUTPUTITEM", "OUTPUTNO", "OUTPUTNAME", "OUTPUTTYPE",
+            DataTable table = ConfigRecieveFile.NewTable("TABLE_VDO", "DEVICEIDX", "DOORID", "OUTPUTITEM", "OUTPUTNO", "OUTPUTNAME", "OUTPUTTYPE",
                 "ISUSE", "DOORNAME", "SERIALPORT", "IP", "PORT", "OUTPUTREALNO", "ICNGROUPID");
+            // Typed as the configuration sync's compare grid types them, as the input table is.
+            foreach (string column in new[] { "DEVICEIDX", "DOORID", "OUTPUTNO", "ISUSE", "SERIALPORT", "PORT", "OUTPUTREALNO", "ICNGROUPID" })
+                table.Columns[column].DataType = typeof(int);
+            return table;
         }
 
         /// <summary>vdo_config.db keeps the door ID itself (the send side does not turn it into a door number).</summary>
@@ -336,7 +340,7 @@ namespace Jalrevio.Enterprise.Setting
                 if (output != null)
                 {
                     row["OUTPUTNAME"] = Func.ConvStr(output["OUTPUTNAME"]);
-                    row["ICNGROUPID"] = Func.ConvStr(output["ICNGROUPID"]);
+                    row["ICNGROUPID"] = output["ICNGROUPID"];
                 }
                 dt.Rows.Add(row);
             }

@@ -525,7 +525,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     dtSource.Columns.Add(new DataColumn("DIFF", typeof(string)));
                     
                     dtTarget = ((OutputConfigRecieveForm)new OutputConfigRecieveForm(Func.ConvStr(deviceCommDM.SiteID), Func.ConvStr(deviceCommDM.LoopID), deviceCommDM.DeviceIDX, filePath)).InitOutputConfigDataTable();
-                    dtTarget = new DataSyncDAL().GetOutputConfigDB(deviceCommDM.DeviceIDX);
+                    dtTarget.Load(new DataSyncDAL().GetOutputConfigDB(deviceCommDM.DeviceIDX).CreateDataReader());
                     dtTarget.Columns.Add(new DataColumn("GUBUN", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DEVICENM", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DIFF", typeof(string)));
