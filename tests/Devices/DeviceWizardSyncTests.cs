@@ -121,7 +121,8 @@ namespace Jalrevio.Tests
             const short site = 148;
             DeviceDM device = Controller(site, "C35");
             Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
-            System.Data.DataTable bound = null;
+            Scalar("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTITEM, OUTPUTNAME, OUTPUTTYPE, ISUSE, SERIALPORT, OUTPUTREALNO) VALUES (?, 1, 'LOCAL', 'Siren', '1', 1, '-1', '1')", device.DeviceIdx);
+            System.Data.DataTable bound = null, outputs = null;
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
@@ -136,12 +137,18 @@ namespace Jalrevio.Tests
                     list.SelectedItems.Add(list.ActiveItem);
                     Click(form, "btnSearch_C_Click");
                     bound = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    list.SelectedItems.Clear();
+                    list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "7");
+                    list.SelectedItems.Add(list.ActiveItem);
+                    Click(form, "btnSearch_C_Click");
+                    outputs = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                     return 0;
                 }
             });
             Release(site);
 
             Assert.Contains(bound.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["INPUTNAME"]) == "Contact");
+            Assert.Contains(outputs.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["OUTPUTNAME"]) == "Siren");
         }
     }
 }
