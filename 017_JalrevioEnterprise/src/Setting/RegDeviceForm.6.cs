@@ -58,7 +58,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// The numeric values are fixed and include the non-device entries Create, New and category
 		/// headers, so reordering changes which value each name maps to.
 		/// </summary>
-		enum ComboType
+		protected enum ComboType
 		{
 			Create = 0,
 			New = 1,

@@ -1,5 +1,5 @@
-// The option lists of the controller setting forms (RegDeviceForm, RegDeviceReceiveForm): one Fill method per
-// combo, as Localize and the model switches call them. Values are the codes the Set*/Recv* commands of the
+// The option lists of the controller setting forms (RegDeviceForm and RegDeviceReceiveForm, which derives from it):
+// one Fill method per combo, as Localize and the model switches call them. Values are the codes the Set*/Recv* commands of the
 // device connection take and return ("0" off, "1" on, ...); texts use the forms' localized words.
 using System.Data;
 using Infragistics.Win.UltraWinEditors;
@@ -22,137 +22,137 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDeviceForm
     {
-        private void FillDeviceSection()
+        protected void FillDeviceSection()
         {
             ListControl.SetControlData(this.cmbDeviceSection, new DeviceProtocol().GetCommonList("DTP", 0), false);
         }
 
-        private void FillAntipassback_Normal()
+        protected void FillAntipassback_Normal()
         {
             DeviceOptionList.Set(this.cmbAntipassback, "0", _Disable, "1", _Enable);
         }
 
-        private void FillAntipassback_iTDC()
+        protected void FillAntipassback_iTDC()
         {
             DeviceOptionList.Set(this.cmbAntipassback, "0", _Disable, "1", "Local APB", "2", "Global APB");
         }
 
-        private void FillDuressMode()
+        protected void FillDuressMode()
         {
             DeviceOptionList.Set(this.cmbDuressMode, "0", _Disable, "1", _Enable);
         }
 
-        private void FillArmDisarm()
+        protected void FillArmDisarm()
         {
             DeviceOptionList.Set(this.cmbArmDisarm, "0", _Disable, "1", _Enable);
         }
 
-        private void FillArmDisarmInput()
+        protected void FillArmDisarmInput()
         {
             DeviceOptionList.Set(this.cmbArmDisarmInput, "0", _Disable, "1", _Enable);
         }
 
-        private void FillTwoMenUse()
+        protected void FillTwoMenUse()
         {
             DeviceOptionList.Set(this.cmbTwoMenUse, "0", _Disable, "1", _Enable);
         }
 
-        private void FillOutputExtention()
+        protected void FillOutputExtention()
         {
             DeviceOptionList.Set(this.cmbOutputExtension, "0", _Normal, "1", _Extention);
         }
 
-        private void FillStandAlone()
+        protected void FillStandAlone()
         {
             DeviceOptionList.Set(this.cmbStandAlone, "0", _Disable, "1", _Enable);
         }
 
-        private void FillLCDDisplay()
+        protected void FillLCDDisplay()
         {
             DeviceOptionList.Set(this.cmbLCDDispaly, "0", _Status, "1", _CardNo);
         }
 
-        private void FillKeypadInputUsage()
+        protected void FillKeypadInputUsage()
         {
             DeviceOptionList.Set(this.cmbKeypadInputUsage, "0", _Disable, "1", _Enable);
         }
 
-        private void FillLanguageSet()
+        protected void FillLanguageSet()
         {
             DeviceOptionList.Set(this.cmbLanguageSet, "0", "Korean", "1", "English");
         }
 
-        private void FillWiegandOutput()
+        protected void FillWiegandOutput()
         {
             DeviceOptionList.Set(this.cmbWiegandOutput, "0", _Disable, "1", _Enable);
         }
 
-        private void FillDuplicatedEventCheck()
+        protected void FillDuplicatedEventCheck()
         {
             DeviceOptionList.Set(this.cmbDuplicatedEventChecking, "0", _Disable, "1", _Enable);
         }
 
-        private void FillUserNameDisplay()
+        protected void FillUserNameDisplay()
         {
             DeviceOptionList.Set(this.cmbUserNameDisplay, "0", _Disable, "1", _Enable);
         }
 
-        private void FillTCPIPDisplay()
+        protected void FillTCPIPDisplay()
         {
             DeviceOptionList.Set(this.cmbTCPIPDisplay, "0", _Disable, "1", _Enable);
         }
 
-        private void FillOutputTimescheduleMode()
+        protected void FillOutputTimescheduleMode()
         {
             DeviceOptionList.Set(this.cmbOutputTimescheduleMode, "0", "TimeSchedule Only", "1", "TimeSchedule + ID");
         }
 
-        private void FillSerialPrinterUse()
+        protected void FillSerialPrinterUse()
         {
             DeviceOptionList.Set(this.cmbSerialPrinter, "0", _Disable, "1", _UseManually, "2", _UseAutomatically);
         }
 
-        private void FillRegOpMode()
+        protected void FillRegOpMode()
         {
             DeviceOptionList.Set(this.cmbReaderRegMode, "0", "Card", "1", "Fingerprint", "2", "Card + Fingerprint");
         }
 
-        private void FillAuthenticationStep()
+        protected void FillAuthenticationStep()
         {
             DeviceOptionList.Set(this.cmbAuthenticationStep, "0", "1 Step", "1", "2 Step", "2", "3 Step");
         }
 
-        private void FillFingerprintTemplateMode()
+        protected void FillFingerprintTemplateMode()
         {
             DeviceOptionList.Set(this.cmbFingerprintTemplateMode, "0", "Standard", "1", "ISO");
         }
 
-        private void FillAdative()
+        protected void FillAdative()
         {
             DeviceOptionList.Set(this.cmbAdaptiveMode, "0", _Disable, "1", _Enable);
         }
 
-        private void FillFingerPrintOnly()
+        protected void FillFingerPrintOnly()
         {
             DeviceOptionList.Set(this.cmbIdentificationMode, "0", _Disable, "1", _Enable);
         }
 
-        private void FillOutputExtentionMode()
+        protected void FillOutputExtentionMode()
         {
             DeviceOptionList.Set(this.cmbOutputExtentionMode, "0", _Normal, "1", _Extention);
         }
 
-        private void FillOutputFormatType()
+        protected void FillOutputFormatType()
         {
             DeviceOptionList.Set(this.cmbOutputFormatType, "0", "Wiegand 26Bit", "1", "Wiegand 34Bit");
         }
 
-        private void FillLCDDisplayType()
+        protected void FillLCDDisplayType()
         {
             DeviceOptionList.Set(this.cmbLCDDisplayType, "0", _Status, "1", _CardNo);
         }
 
-        private void FillKeypadUse()
+        protected void FillKeypadUse()
         {
             DeviceOptionList.Set(this.cmbKeyPadUse, "0", _Disable, "1", _Enable);
         }
@@ -198,19 +198,19 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         /// <summary>Voice volume: off and volumes 1 to 5 (the CN3/CN6 default selects index 5).</summary>
-        private void FillVoiceMode()
+        protected void FillVoiceMode()
         {
             DeviceOptionList.Set(this.cmbVoiceMode, "0", _Disable, "1", "Volume 1", "2", "Volume 2", "3", "Volume 3", "4", "Volume 4", "5", "Volume 5");
         }
 
         /// <summary>The voice list of the MAC models (C10/C11), from the option list of that name.</summary>
-        private void FillVoiceMode(string optionCode)
+        protected void FillVoiceMode(string optionCode)
         {
             ListControl.SetControlData(this.cmbVoiceMode, new DeviceProtocol().GetOptionList("DeviceOption", optionCode), false);
         }
 
         /// <summary>The addresses 1 to 255 not yet taken by another controller of the chosen site and loop.</summary>
-        private void FillDeviceAddress()
+        protected void FillDeviceAddress()
         {
             DataTable used = new RegDeviceDAL().GetUsedDeviceAddress(Func.ConvInt(this.cmbSiteName.Value), Func.ConvInt(this.cmbLoopName.Value), m_deviceIDX);
             this.cmbDeviceID.Items.Clear();
@@ -220,169 +220,5 @@ namespace Jalrevio.Enterprise.Setting
                     this.cmbDeviceID.Items.Add(i.ToString(), i.ToString());
             }
         }
-
-    }
-
-    partial class RegDeviceReceiveForm
-    {
-        private void FillDeviceSection()
-        {
-            ListControl.SetControlData(this.cmbDeviceSection, new DeviceProtocol().GetCommonList("DTP", 0), false);
-        }
-
-        private void FillAntipassback_Normal()
-        {
-            DeviceOptionList.Set(this.cmbAntipassback, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillAntipassback_iTDC()
-        {
-            DeviceOptionList.Set(this.cmbAntipassback, "0", _Disable, "1", "Local APB", "2", "Global APB");
-        }
-
-        private void FillDuressMode()
-        {
-            DeviceOptionList.Set(this.cmbDuressMode, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillArmDisarm()
-        {
-            DeviceOptionList.Set(this.cmbArmDisarm, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillArmDisarmInput()
-        {
-            DeviceOptionList.Set(this.cmbArmDisarmInput, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillTwoMenUse()
-        {
-            DeviceOptionList.Set(this.cmbTwoMenUse, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillOutputExtention()
-        {
-            DeviceOptionList.Set(this.cmbOutputExtension, "0", _Normal, "1", _Extention);
-        }
-
-        private void FillStandAlone()
-        {
-            DeviceOptionList.Set(this.cmbStandAlone, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillLCDDisplay()
-        {
-            DeviceOptionList.Set(this.cmbLCDDispaly, "0", _Status, "1", _CardNo);
-        }
-
-        private void FillKeypadInputUsage()
-        {
-            DeviceOptionList.Set(this.cmbKeypadInputUsage, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillLanguageSet()
-        {
-            DeviceOptionList.Set(this.cmbLanguageSet, "0", "Korean", "1", "English");
-        }
-
-        private void FillWiegandOutput()
-        {
-            DeviceOptionList.Set(this.cmbWiegandOutput, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillDuplicatedEventCheck()
-        {
-            DeviceOptionList.Set(this.cmbDuplicatedEventChecking, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillUserNameDisplay()
-        {
-            DeviceOptionList.Set(this.cmbUserNameDisplay, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillTCPIPDisplay()
-        {
-            DeviceOptionList.Set(this.cmbTCPIPDisplay, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillOutputTimescheduleMode()
-        {
-            DeviceOptionList.Set(this.cmbOutputTimescheduleMode, "0", "TimeSchedule Only", "1", "TimeSchedule + ID");
-        }
-
-        private void FillSerialPrinterUse()
-        {
-            DeviceOptionList.Set(this.cmbSerialPrinter, "0", _Disable, "1", _UseManually, "2", _UseAutomatically);
-        }
-
-        private void FillRegOpMode()
-        {
-            DeviceOptionList.Set(this.cmbReaderRegMode, "0", "Card", "1", "Fingerprint", "2", "Card + Fingerprint");
-        }
-
-        private void FillAuthenticationStep()
-        {
-            DeviceOptionList.Set(this.cmbAuthenticationStep, "0", "1 Step", "1", "2 Step", "2", "3 Step");
-        }
-
-        private void FillFingerprintTemplateMode()
-        {
-            DeviceOptionList.Set(this.cmbFingerprintTemplateMode, "0", "Standard", "1", "ISO");
-        }
-
-        private void FillAdative()
-        {
-            DeviceOptionList.Set(this.cmbAdaptiveMode, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillFingerPrintOnly()
-        {
-            DeviceOptionList.Set(this.cmbIdentificationMode, "0", _Disable, "1", _Enable);
-        }
-
-        private void FillOutputExtentionMode()
-        {
-            DeviceOptionList.Set(this.cmbOutputExtentionMode, "0", _Normal, "1", _Extention);
-        }
-
-        private void FillOutputFormatType()
-        {
-            DeviceOptionList.Set(this.cmbOutputFormatType, "0", "Wiegand 26Bit", "1", "Wiegand 34Bit");
-        }
-
-        private void FillLCDDisplayType()
-        {
-            DeviceOptionList.Set(this.cmbLCDDisplayType, "0", _Status, "1", _CardNo);
-        }
-
-        private void FillKeypadUse()
-        {
-            DeviceOptionList.Set(this.cmbKeyPadUse, "0", _Disable, "1", _Enable);
-        }
-
-        /// <summary>Voice volume: off and volumes 1 to 5 (the CN3/CN6 default selects index 5).</summary>
-        private void FillVoiceMode()
-        {
-            DeviceOptionList.Set(this.cmbVoiceMode, "0", _Disable, "1", "Volume 1", "2", "Volume 2", "3", "Volume 3", "4", "Volume 4", "5", "Volume 5");
-        }
-
-        /// <summary>The voice list of the MAC models (C10/C11), from the option list of that name.</summary>
-        private void FillVoiceMode(string optionCode)
-        {
-            ListControl.SetControlData(this.cmbVoiceMode, new DeviceProtocol().GetOptionList("DeviceOption", optionCode), false);
-        }
-
-        /// <summary>The addresses 1 to 255 not yet taken by another controller of the chosen site and loop.</summary>
-        private void FillDeviceAddress()
-        {
-            DataTable used = new RegDeviceDAL().GetUsedDeviceAddress(Func.ConvInt(this.cmbSiteName.Value), Func.ConvInt(this.cmbLoopName.Value), m_deviceIDX);
-            this.cmbDeviceID.Items.Clear();
-            for (int i = 1; i <= 255; i++)
-            {
-                if (used.Select("DEVICEID = " + i).Length == 0)
-                    this.cmbDeviceID.Items.Add(i.ToString(), i.ToString());
-            }
-        }
-
     }
 }

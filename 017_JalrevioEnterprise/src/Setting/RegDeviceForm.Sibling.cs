@@ -1,4 +1,5 @@
-// Members of RegDeviceForm whose piece is missing, taken from its twin form (RegDeviceReceiveForm) that has the same controls and steps.
+// Members of RegDeviceForm whose piece is missing, as its twin form RegDeviceReceiveForm (which derives from it and
+// shares them) has them: the send-log builders and the option combo lists.
 using System;
 using System.Media;
 using System.IO;
@@ -30,7 +31,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         /// <param name="responseConfigData, msgList, strLangCode"></param>
         /// <returns></returns>
-        private List<LocalizableStarMessage> LogMessageSetting(ResponseData responseConfigData, List<LocalizableStarMessage> msgList, string strLangCode, string DeviceName)
+        protected List<LocalizableStarMessage> LogMessageSetting(ResponseData responseConfigData, List<LocalizableStarMessage> msgList, string strLangCode, string DeviceName)
         {
             // A reason of Reason_NotUsed means the step did not apply, so it adds no message and
             // changes neither counter.
@@ -61,7 +62,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Only a false result produces a message. A true result returns msgList unchanged.
         /// </summary>
-        private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
+        protected List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
         {
             if (result == false)
             {
@@ -75,7 +76,7 @@ namespace Jalrevio.Enterprise.Setting
             return msgList;
         }
 
-		private void SetComboList(ComboType CMBTYPE)
+		protected void SetComboList(ComboType CMBTYPE)
 		{
 			// Only the Create call leaves iQryCnt unchanged. Every model-specific call raises it,
 			// and the ITDC branch reads it.
@@ -280,7 +281,7 @@ namespace Jalrevio.Enterprise.Setting
 		}
 
 		// 콤보 리스트 설정
-		private void SetComboList(string[] ListItemKey)
+		protected void SetComboList(string[] ListItemKey)
 		{
 		}
 

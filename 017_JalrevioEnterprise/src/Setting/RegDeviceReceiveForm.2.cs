@@ -3,7 +3,7 @@ using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegDeviceReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+	public partial class RegDeviceReceiveForm : RegDeviceForm
     {
         /// <summary>
         /// Re-applies every tab, title and label text for the given localizer, then rebuilds each
@@ -14,7 +14,7 @@ namespace Jalrevio.Enterprise.Setting
         {
             // The base form is localized first, so the texts set below override anything the base
             // class assigns to the same controls.
-            base.Localize(localizer);
+            LocalizeBase(localizer);
             // The site and loop grid combos go through the shared helper instead of plain Text
             // assignment, because their captions live inside the grid layout.
             Jalrevio.Functions.Form.Localize.LocalizeGridCombo(SysVariable.Localizer, cmbSiteName);

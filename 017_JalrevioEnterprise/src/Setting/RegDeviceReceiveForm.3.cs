@@ -32,7 +32,7 @@ using UsClient;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDeviceReceiveForm : BaseChildAuthActionForm
+    public partial class RegDeviceReceiveForm : RegDeviceForm
     {
 		/// <summary>
 		/// Reads a device's settings back onto the form while polling is paused. Every site that

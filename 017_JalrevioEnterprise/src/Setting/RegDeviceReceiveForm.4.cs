@@ -28,7 +28,7 @@ namespace Jalrevio.Enterprise.Setting
     /// Auth+Edit(Action) Form의 상속을 받은
     /// Form example.
     /// </summary>
-    public partial class RegDeviceReceiveForm : BaseChildAuthActionForm
+    public partial class RegDeviceReceiveForm : RegDeviceForm
     {
         #region ========== ReadOnly_Cont ==========
 
@@ -278,56 +278,6 @@ namespace Jalrevio.Enterprise.Setting
             InitializeControl();
         }
 
-
-        /// <summary>
-        /// 장치 로그메세지 처리 관련(모두 성공일 땐 로그저장하지 않음, 실패는 bool처리)
-        /// </summary>
-        /// <param name="responseConfigData, msgList, strLangCode"></param>
-        /// <returns></returns>
-        private List<LocalizableStarMessage> LogMessageSetting(ResponseData responseConfigData, List<LocalizableStarMessage> msgList, string strLangCode, string DeviceName)
-        {
-            // A reason of Reason_NotUsed means the step did not apply, so it adds no message and
-            // changes neither counter.
-            if (responseConfigData.Reason != "Reason_NotUsed")
-            {
-                if (responseConfigData.Succeed == false)
-                {
-                    iErrCnt++;
-                    LocalizableStarMessage tmpMsg = Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", responseConfigData.Reason);
-                    tmpMsg.AddMessagePiece("@@Value1", DeviceName);
-                    // The last argument is false only on the failure path of this method, while
-                    // the other two builders pass true even when reporting a failure.
-                    tmpMsg.AddMessagePiece("@@Value2", strLangCode, false);
-                    msgList.Add(tmpMsg);
-                }
-                else
-                {
-                    iScsCnt++;
-                    LocalizableStarMessage tmpMsg = Localizer.GetLocalizableMessage("Info_ConfigSend_Succeed");
-                    tmpMsg.AddMessagePiece("@@Value1", DeviceName);
-                    tmpMsg.AddMessagePiece("@@Value2", strLangCode, true);
-                    msgList.Add(tmpMsg);
-                }
-            }
-            return msgList;
-        }
-
-        /// <summary>
-        /// Only a false result produces a message. A true result returns msgList unchanged.
-        /// </summary>
-        private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
-        {
-            if (result == false)
-            {
-                iErrCnt++;
-                LocalizableStarMessage tmpMsg = Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
-                tmpMsg.AddMessagePiece("@@Value1", SITE_ID);
-                tmpMsg.AddMessagePiece("@@Value2", strLangCode, true);
-                tmpMsg.AddMessagePiece("@@ActionName", strGB);
-                msgList.Add(tmpMsg);
-            }
-            return msgList;
-        }
 
         /// <summary>
         /// Always counts an error and always uses the device name from the text box, whatever the

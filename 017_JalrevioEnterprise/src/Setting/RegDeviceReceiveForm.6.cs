@@ -8,7 +8,7 @@ using System.Data.OracleClient;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegDeviceReceiveForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+	public partial class RegDeviceReceiveForm : RegDeviceForm
 	{
         /// <summary>
         /// Runs whenever the device model changes. It reconfigures the option tabs, memory limits

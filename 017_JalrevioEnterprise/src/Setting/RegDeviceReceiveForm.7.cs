@@ -19,7 +19,7 @@ namespace Jalrevio.Enterprise.Setting
     using System.IO.Ports;
     using System.Windows.Forms;
 
-    public partial class RegDeviceReceiveForm : BaseChildAuthActionForm
+    public partial class RegDeviceReceiveForm : RegDeviceForm
     {
         private void cmbSiteName_ValueChanged(object sender, EventArgs e)
         {
@@ -436,29 +436,6 @@ namespace Jalrevio.Enterprise.Setting
                     this.cmbVoiceModeTimeSchedule.Enabled = true;
                 }
             }
-        }
-
-        private enum ComboType
-        {
-            Create,
-            New,
-            Controller,
-            BiometricsReader,
-            ITDC,
-            R505,
-            ICON100,
-            FINGER007,
-            FGR007,
-            LX505,
-            LX007,
-            MAC1000,
-            LX006,
-            FINGER006,
-            FGR006,
-            R505AVR,
-            ICON100AVR,
-            FINGER007AVR,
-            MAC2000
         }
 
         private delegate void ShowRIMBoardCallbackDelegate(string[] receivePacket, SendForm sendForm, SocketGubun gubun);

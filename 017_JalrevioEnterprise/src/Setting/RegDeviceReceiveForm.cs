@@ -17,7 +17,7 @@ using IPAddressControlLib;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDeviceReceiveForm : BaseChildAuthActionForm
+    public partial class RegDeviceReceiveForm : RegDeviceForm
     {
         /// <summary>
         /// Container for the form's non-control components. It stays null when no such component
@@ -32,8 +32,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraTabPageControl tabFormatSetting;
         private UltraTabPageControl tabMemorySetting;
         private UltraTabPageControl tabBasicSetting;
-        private UltraComboEditor cmbDeviceSection;
-        private UltraComboEditor cmbDeviceID;
         private UltraComboEditor cmbDeviceType;
         private UltraLabel lblDeviceType;
         private UltraLabel lblFingerModuleVersion;
@@ -63,13 +61,8 @@ namespace Jalrevio.Enterprise.Setting
         private UltraTabPageControl tabLCDSetting;
         private UltraTabPageControl tabBioSetting;
         private UltraComboEditor cmbHighSecurity;
-        private UltraComboEditor cmbAdaptiveMode;
         private UltraComboEditor cmbAdaptiveMode2;
         private UltraComboEditor cmbFingerprintOperationType;
-        private UltraComboEditor cmbReaderRegMode;
-        private UltraComboEditor cmbAuthenticationStep;
-        private UltraComboEditor cmbIdentificationMode;
-        private UltraComboEditor cmbFingerprintTemplateMode;
         private UltraLabel lblFingerprintStatus;
         private UltraLabel lblVerifyLevel;
         private UltraLabel lblIdentifyLevel;
@@ -100,8 +93,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraTabStripControl ultraTabStripControl1;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage2;
         private Titler ttlSelectSiteLoop;
-        private UltraCombo cmbLoopName;
-        private UltraCombo cmbSiteName;
         private UltraLabel lblLoopName;
         private UltraLabel lblSiteName;
         private UltraTabPageControl tabEventSetting;
@@ -109,12 +100,8 @@ namespace Jalrevio.Enterprise.Setting
         private Titler ttlBioBasicInfoSet;
         private UltraComboEditor cmbTSOutputType;
         private UltraTextEditor tbxVideoModuleVersion;
-        private UltraComboEditor cmbLCDDisplayType;
         private UltraLabel lblLCDDisplayType;
-        private UltraComboEditor cmbOutputFormatType;
         private UltraLabel lblOutputFormat;
-        private UltraComboEditor cmbOutputExtentionMode;
-        private UltraComboEditor cmbKeyPadUse;
         private UltraLabel lblOutputRunMode;
         private UltraLabel lblKeyPadUse;
         private TableLayoutPanel tableLayoutPanel1;
@@ -135,14 +122,10 @@ namespace Jalrevio.Enterprise.Setting
         private UltraLabel lblTransactionMemory;
         private UltraNumericEditor uNum_CardMemory;
         private UltraTextEditor tbxTransactionMemory;
-        private UltraComboEditor cmbAntipassback;
         private UltraLabel lblAntipassback;
         private UltraNumericEditor uNum_DuressPassword;
         private UltraLabel lblDoorOpenAlamTime;
         private UltraLabel lblVoiceMode;
-        private UltraComboEditor cmbDoorOpenAlarmTime;
-        private UltraComboEditor cmbVoiceMode;
-        private UltraComboEditor cmbDuressMode;
         private UltraLabel lblDuressMode;
         private UltraLabel lblDuressPassword;
         private Titler ttArmDisarm;
@@ -150,8 +133,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraLabel lblArmDisamInput;
         private UltraLabel lblArmCode;
         private UltraLabel lblDisarmCode;
-        private UltraComboEditor cmbArmDisarm;
-        private UltraComboEditor cmbArmDisarmInput;
         private UltraLabel lblTwoMenUsed;
         private UltraNumericEditor uNum_ArmCode;
         private UltraNumericEditor uNum_DisarmCode;
@@ -168,46 +149,17 @@ namespace Jalrevio.Enterprise.Setting
         private UltraLabel lblOutputTimescheduleMode;
         private UltraLabel lblSerialPrinter;
         private UltraLabel lblDataByteType;
-        private UltraComboEditor cmbOutputExtension;
-        private UltraComboEditor cmbStandAlone;
-        private UltraComboEditor cmbLCDDispaly;
-        private UltraComboEditor cmbOutputTime;
-        private UltraComboEditor cmbKeypadInputUsage;
-        private UltraComboEditor cmbKeypadInputMode;
         private UltraNumericEditor uNum_KeypadInputUsageCode;
-        private UltraComboEditor cmbWiegandOutput;
-        private UltraComboEditor cmbDuplicatedEventChecking;
-        private UltraComboEditor cmbUserNameDisplay;
-        private UltraComboEditor cmbTCPIPDisplay;
-        private UltraComboEditor cmbOutputTimescheduleMode;
-        private UltraComboEditor cmbSerialPrinter;
-        private UltraComboEditor cmbDataByteType;
         private UltraNumericEditor uNum_ExposureValue;
         private UltraNumericEditor uNum_RegisterQuality;
         private UltraNumericEditor uNum_VerifyQuality;
         private UltraNumericEditor uNum_IdentifyLevel;
         private UltraNumericEditor uNum_VerifyLevel;
-        private UltraComboEditor cmbTwoMenUse;
-        private UltraComboEditor cmbDoorType;
         private UltraCombo cmbVoiceModeTimeSchedule;
         private UltraLabel lblVoiceModeTS;
-        private UltraComboEditor cmbLanguageSet;
         private UltraLabel lblLanguageSet;
 
         private int m_deviceID;
-        private int m_deviceIDX;
-        /// <summary>
-        /// iQryCnt is an instance field, unlike the two static counters below it, so each open form
-        /// keeps its own value.
-        /// </summary>
-        private int iQryCnt;
-        /// <summary>
-        /// iErrCnt is static, as is iScsCnt below it, so every instance of this form shares one
-        /// count. The values are not reset when a new form opens, and they last for the lifetime of
-        /// the process unless code resets them.
-        /// </summary>
-        private static int iErrCnt;
-        private static int iScsCnt;
         private ReceiveCommunicationProtocol rimCommProtocol;
         /// <summary>
         /// These editor, address and button fields are not assigned in the field list, so each
@@ -230,6 +182,7 @@ namespace Jalrevio.Enterprise.Setting
         private bool _DeviceTypeFlag;
 
         public RegDeviceReceiveForm()
+            : base(0)
         {
             InitializeComponent();
 

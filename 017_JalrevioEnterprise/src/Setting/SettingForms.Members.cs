@@ -21,30 +21,42 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDeviceForm
     {
+        /// <summary>The start of RegDeviceReceiveForm, which has the option lists, send-log builders and the
+        /// controls they fill of this form for one controller (deviceIdx): it builds its own controls and actions.</summary>
+        protected RegDeviceForm(int deviceIdx)
+        {
+        }
+
+        /// <summary>The localizing of the forms below this one, for RegDeviceReceiveForm, whose other controls are its own.</summary>
+        protected void LocalizeBase(ILocalizer localizer)
+        {
+            base.Localize(localizer);
+        }
+
         private int CardMemoryGep;
         private int TranMemoryGep;
         private int CardMemory_MinValue;
         private int CardMemory_MaxValue;
         private int TranMemory_MinValue;
         private int TranMemory_MaxValue;
-        private int m_deviceIDX;
+        protected int m_deviceIDX;
         private string m_deviceType = string.Empty;
         /// <summary>Set while a save runs its send, so that the send asks no second confirmation.</summary>
         private bool m_flagSaveSend;
-        private int iQryCnt;
-        private static int iErrCnt;
-        private static int iScsCnt;
+        protected int iQryCnt;
+        protected static int iErrCnt;
+        protected static int iScsCnt;
 
-        private string _Disable = "Disable";
-        private string _Enable = "Enable";
-        private string _Normal = "Normal";
-        private string _Extention = "Extention";
-        private string _Status = "Status";
-        private string _CardNo = "Card No";
-        private string _UseManually = "Use Manually";
-        private string _UseAutomatically = "Use Automatically";
+        protected string _Disable = "Disable";
+        protected string _Enable = "Enable";
+        protected string _Normal = "Normal";
+        protected string _Extention = "Extention";
+        protected string _Status = "Status";
+        protected string _CardNo = "Card No";
+        protected string _UseManually = "Use Manually";
+        protected string _UseAutomatically = "Use Automatically";
 
-        private static string ConvertLength(string value, int length)
+        protected static string ConvertLength(string value, int length)
         {
             return SettingFormText.ConvertLength(value, length);
         }
@@ -67,20 +79,6 @@ namespace Jalrevio.Enterprise.Setting
             m_deviceIDX = dm.DeviceIdx;
             m_deviceName = dm.DeviceName;
             FillDeviceDetail(m_deviceIDX);
-        }
-
-        private string _Disable = "Disable";
-        private string _Enable = "Enable";
-        private string _Normal = "Normal";
-        private string _Extention = "Extention";
-        private string _Status = "Status";
-        private string _CardNo = "Card No";
-        private string _UseManually = "Use Manually";
-        private string _UseAutomatically = "Use Automatically";
-
-        private static string ConvertLength(string value, int length)
-        {
-            return SettingFormText.ConvertLength(value, length);
         }
     }
 
