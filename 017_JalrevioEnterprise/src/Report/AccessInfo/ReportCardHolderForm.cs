@@ -12,11 +12,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 	/// cardholders. The menu the form is opened from
 	/// (MenuId) names the report.
 	/// </summary>
-	public class ReportCardHolderForm : ReportViewer
+	public class ReportCardHolderForm : ReportConditionForm
 	{
-		private System.Windows.Forms.TableLayoutPanel tlpCondition;
-		private Jalrevio.Forms.StarControls.Titler titCondition;
-		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
 		private Infragistics.Win.Misc.UltraLabel lblEmpNo;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxEmpNo;
 		private Infragistics.Win.Misc.UltraLabel lblEmpName;
@@ -106,7 +103,11 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 		public ReportCardHolderForm()
 		{
-			InitializeComponent();
+			this.lblEmpNo = new Infragistics.Win.Misc.UltraLabel { Name = "lblEmpNo" };
+			this.tbxEmpNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor { Name = "tbxEmpNo" };
+			this.lblEmpName = new Infragistics.Win.Misc.UltraLabel { Name = "lblEmpName" };
+			this.tbxEmpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor { Name = "tbxEmpName" };
+			InitializeCondition(new Control[] { lblEmpNo, tbxEmpNo, lblEmpName, tbxEmpName });
 			this.ReportView += new ActionHandler(this.ReportCardHolderForm_ReportView);
 		}
 
@@ -153,74 +154,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 		public override void Localize(ILocalizer localizer)
 		{
 			base.Localize(localizer);
-			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
-			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
 			this.lblEmpNo.Text = localizer.GetLocalizedForm("Cmn_EmployeeNumber");
 			this.lblEmpName.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
-		}
-
-		private void InitializeComponent()
-		{
-			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
-			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
-			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
-			this.lblEmpNo = new Infragistics.Win.Misc.UltraLabel();
-			this.tbxEmpNo = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-			this.lblEmpName = new Infragistics.Win.Misc.UltraLabel();
-			this.tbxEmpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-			this._spltCtrl.Panel1.SuspendLayout();
-			this.tlpCondition.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// tlpCondition
-			// 
-			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
-			this.tlpCondition.ColumnCount = 5;
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
-			this.tlpCondition.Controls.Add(this.lblEmpNo, 0, 1);
-			this.tlpCondition.Controls.Add(this.tbxEmpNo, 1, 1);
-			this.tlpCondition.Controls.Add(this.lblEmpName, 3, 1);
-			this.tlpCondition.Controls.Add(this.tbxEmpName, 4, 1);
-			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 2);
-			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
-			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
-			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tlpCondition.Name = "tlpCondition";
-			this.tlpCondition.RowCount = 3;
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.titCondition.Name = "titCondition";
-			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ttlReportPreview.Name = "ttlReportPreview";
-			this.lblEmpNo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblEmpNo.Name = "lblEmpNo";
-			this.tbxEmpNo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tbxEmpNo.Name = "tbxEmpNo";
-			this.lblEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblEmpName.Name = "lblEmpName";
-			this.tbxEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tbxEmpName.Name = "tbxEmpName";
-			// 
-			// _spltCtrl
-			// 
-			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
-			this._spltCtrl.SplitterDistance = 90;
-			// 
-			// ReportCardHolderForm
-			// 
-			this.ClientSize = new System.Drawing.Size(1010, 700);
-			this.Name = "ReportCardHolderForm";
-			this.Text = "ReportCardHolderForm";
-			this._spltCtrl.Panel1.ResumeLayout(false);
-			this.tlpCondition.ResumeLayout(false);
-			this.ResumeLayout(false);
 		}
 	}
 }

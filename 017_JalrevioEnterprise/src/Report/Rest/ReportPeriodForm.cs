@@ -4,22 +4,13 @@ namespace Jalrevio.Enterprise.Report.Rest
 	using System.Drawing;
 	using System.Windows.Forms;
 	using Jalrevio.Enterprise.Action;
-	using Jalrevio.Localization;
 
 	/// <summary>
 	/// Condition form of the reports that take only a period: operator actions, notifications,
 	/// log-in/out, card prints per company and department, and meals at the cafeteria readers. The menu the form is opened from (MenuId) names the report.
 	/// </summary>
-	public class ReportPeriodForm : ReportViewer
+	public class ReportPeriodForm : ReportConditionForm
 	{
-		private System.Windows.Forms.TableLayoutPanel tlpCondition;
-		private Jalrevio.Forms.StarControls.Titler titCondition;
-		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
-		private Infragistics.Win.Misc.UltraLabel lblStartDate;
-		private Infragistics.Win.Misc.UltraLabel lblEndDate;
-		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteStartDate;
-		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteEndDate;
-
 		/// <summary>
 		/// Log-in/out rows of the period, in the columns of LoginOutReportDocument, grouped by
 		/// LOGINID; the event code (SysConstant.LogInOutMode) is shown as its text Cmn_LoginOut + code.
@@ -51,9 +42,7 @@ namespace Jalrevio.Enterprise.Report.Rest
 
 		public ReportPeriodForm()
 		{
-			InitializeComponent();
-			dteStartDate.Value = DateTime.Today.AddDays(-7);
-			dteEndDate.Value = DateTime.Today;
+			InitializeCondition(PeriodRow());
 			this.ReportView += new ActionHandler(this.ReportPeriodForm_ReportView);
 		}
 
@@ -96,79 +85,6 @@ namespace Jalrevio.Enterprise.Report.Rest
 			string menuId = this.MenuId;
 			View(brd);
 			this.MenuId = menuId;
-		}
-
-		public override void Localize(ILocalizer localizer)
-		{
-			base.Localize(localizer);
-			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
-			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
-			this.lblStartDate.Text = localizer.GetLocalizedForm("Cmn_StartDate");
-			this.lblEndDate.Text = localizer.GetLocalizedForm("Cmn_EndDate");
-		}
-
-		private void InitializeComponent()
-		{
-			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
-			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
-			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
-			this.lblStartDate = new Infragistics.Win.Misc.UltraLabel();
-			this.lblEndDate = new Infragistics.Win.Misc.UltraLabel();
-			this.dteStartDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-			this.dteEndDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-			this._spltCtrl.Panel1.SuspendLayout();
-			this.tlpCondition.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// tlpCondition
-			// 
-			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
-			this.tlpCondition.ColumnCount = 5;
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
-			this.tlpCondition.Controls.Add(this.lblStartDate, 0, 1);
-			this.tlpCondition.Controls.Add(this.dteStartDate, 1, 1);
-			this.tlpCondition.Controls.Add(this.lblEndDate, 3, 1);
-			this.tlpCondition.Controls.Add(this.dteEndDate, 4, 1);
-			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 2);
-			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
-			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
-			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tlpCondition.Name = "tlpCondition";
-			this.tlpCondition.RowCount = 3;
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.titCondition.Name = "titCondition";
-			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ttlReportPreview.Name = "ttlReportPreview";
-			this.lblStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblStartDate.Name = "lblStartDate";
-			this.lblEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblEndDate.Name = "lblEndDate";
-			this.dteStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dteStartDate.Name = "dteStartDate";
-			this.dteEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dteEndDate.Name = "dteEndDate";
-			// 
-			// _spltCtrl
-			// 
-			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
-			this._spltCtrl.SplitterDistance = 90;
-			// 
-			// ReportPeriodForm
-			// 
-			this.ClientSize = new System.Drawing.Size(1010, 700);
-			this.Name = "ReportPeriodForm";
-			this.Text = "ReportPeriodForm";
-			this._spltCtrl.Panel1.ResumeLayout(false);
-			this.tlpCondition.ResumeLayout(false);
-			this.ResumeLayout(false);
 		}
 	}
 }

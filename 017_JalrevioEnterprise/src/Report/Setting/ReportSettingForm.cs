@@ -11,11 +11,8 @@ namespace Jalrevio.Enterprise.Report.Setting
 	/// DVR/cameras, lifts, break and meal times, doors with their cardholders, mustering areas. The menu the form is opened from (MenuId) names the
 	/// report.
 	/// </summary>
-	public class ReportSettingForm : ReportViewer
+	public class ReportSettingForm : ReportConditionForm
 	{
-		private System.Windows.Forms.TableLayoutPanel tlpCondition;
-		private Jalrevio.Forms.StarControls.Titler titCondition;
-		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
 		private Infragistics.Win.Misc.UltraLabel lblName;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxName;
 
@@ -66,7 +63,9 @@ namespace Jalrevio.Enterprise.Report.Setting
 
 		public ReportSettingForm()
 		{
-			InitializeComponent();
+			this.lblName = new Infragistics.Win.Misc.UltraLabel { Name = "lblName" };
+			this.tbxName = new Infragistics.Win.UltraWinEditors.UltraTextEditor { Name = "tbxName" };
+			InitializeCondition(new Control[] { lblName, tbxName });
 			this.ReportView += new ActionHandler(this.ReportSettingForm_ReportView);
 		}
 
@@ -111,65 +110,7 @@ namespace Jalrevio.Enterprise.Report.Setting
 		public override void Localize(ILocalizer localizer)
 		{
 			base.Localize(localizer);
-			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
-			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
 			this.lblName.Text = localizer.GetLocalizedForm("Cmn_Name");
-		}
-
-		private void InitializeComponent()
-		{
-			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
-			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
-			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
-			this.lblName = new Infragistics.Win.Misc.UltraLabel();
-			this.tbxName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-			this._spltCtrl.Panel1.SuspendLayout();
-			this.tlpCondition.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// tlpCondition
-			// 
-			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
-			this.tlpCondition.ColumnCount = 5;
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
-			this.tlpCondition.Controls.Add(this.lblName, 0, 1);
-			this.tlpCondition.Controls.Add(this.tbxName, 1, 1);
-			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 2);
-			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
-			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
-			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tlpCondition.Name = "tlpCondition";
-			this.tlpCondition.RowCount = 3;
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.titCondition.Name = "titCondition";
-			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ttlReportPreview.Name = "ttlReportPreview";
-			this.lblName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblName.Name = "lblName";
-			this.tbxName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tbxName.Name = "tbxName";
-			// 
-			// _spltCtrl
-			// 
-			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
-			this._spltCtrl.SplitterDistance = 90;
-			// 
-			// ReportSettingForm
-			// 
-			this.ClientSize = new System.Drawing.Size(1010, 700);
-			this.Name = "ReportSettingForm";
-			this.Text = "ReportSettingForm";
-			this._spltCtrl.Panel1.ResumeLayout(false);
-			this.tlpCondition.ResumeLayout(false);
-			this.ResumeLayout(false);
 		}
 	}
 }

@@ -15,15 +15,8 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 	/// regular work of the daily closing results, and the daily (by person or by pay rule), weekly and
 	/// monthly closing results. The menu the form is opened from (MenuId) names the report.
 	/// </summary>
-	public class ReportAttendanceForm : ReportViewer
+	public class ReportAttendanceForm : ReportConditionForm
 	{
-		private System.Windows.Forms.TableLayoutPanel tlpCondition;
-		private Jalrevio.Forms.StarControls.Titler titCondition;
-		private Jalrevio.Forms.StarControls.Titler ttlReportPreview;
-		private Infragistics.Win.Misc.UltraLabel lblStartDate;
-		private Infragistics.Win.Misc.UltraLabel lblEndDate;
-		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteStartDate;
-		private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor dteEndDate;
 		private Infragistics.Win.Misc.UltraLabel lblEmpName;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxEmpName;
 
@@ -58,9 +51,9 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 		public ReportAttendanceForm()
 		{
-			InitializeComponent();
-			dteStartDate.Value = DateTime.Today.AddDays(-7);
-			dteEndDate.Value = DateTime.Today;
+			this.lblEmpName = new Infragistics.Win.Misc.UltraLabel { Name = "lblEmpName" };
+			this.tbxEmpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor { Name = "tbxEmpName" };
+			InitializeCondition(PeriodRow(), new Control[] { lblEmpName, tbxEmpName });
 			this.ReportView += new ActionHandler(this.ReportAttendanceForm_ReportView);
 		}
 
@@ -157,84 +150,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 		public override void Localize(ILocalizer localizer)
 		{
 			base.Localize(localizer);
-			this.titCondition.Text = localizer.GetLocalizedForm("Cmn_SearchCondition");
-			this.ttlReportPreview.Text = localizer.GetLocalizedForm("Cmn_ReportPreview");
-			this.lblStartDate.Text = localizer.GetLocalizedForm("Cmn_StartDate");
-			this.lblEndDate.Text = localizer.GetLocalizedForm("Cmn_EndDate");
 			this.lblEmpName.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
-		}
-
-		private void InitializeComponent()
-		{
-			this.tlpCondition = new System.Windows.Forms.TableLayoutPanel();
-			this.titCondition = new Jalrevio.Forms.StarControls.Titler();
-			this.ttlReportPreview = new Jalrevio.Forms.StarControls.Titler();
-			this.lblStartDate = new Infragistics.Win.Misc.UltraLabel();
-			this.lblEndDate = new Infragistics.Win.Misc.UltraLabel();
-			this.dteStartDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-			this.dteEndDate = new Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
-			this.lblEmpName = new Infragistics.Win.Misc.UltraLabel();
-			this.tbxEmpName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-			this._spltCtrl.Panel1.SuspendLayout();
-			this.tlpCondition.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// tlpCondition
-			// 
-			this.tlpCondition.BackColor = System.Drawing.Color.Transparent;
-			this.tlpCondition.ColumnCount = 5;
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
-			this.tlpCondition.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-			this.tlpCondition.Controls.Add(this.titCondition, 0, 0);
-			this.tlpCondition.Controls.Add(this.lblStartDate, 0, 1);
-			this.tlpCondition.Controls.Add(this.dteStartDate, 1, 1);
-			this.tlpCondition.Controls.Add(this.lblEndDate, 3, 1);
-			this.tlpCondition.Controls.Add(this.dteEndDate, 4, 1);
-			this.tlpCondition.Controls.Add(this.lblEmpName, 0, 2);
-			this.tlpCondition.Controls.Add(this.tbxEmpName, 1, 2);
-			this.tlpCondition.Controls.Add(this.ttlReportPreview, 0, 3);
-			this.tlpCondition.SetColumnSpan(this.titCondition, 5);
-			this.tlpCondition.SetColumnSpan(this.ttlReportPreview, 5);
-			this.tlpCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tlpCondition.Name = "tlpCondition";
-			this.tlpCondition.RowCount = 4;
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.tlpCondition.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-			this.titCondition.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.titCondition.Name = "titCondition";
-			this.ttlReportPreview.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ttlReportPreview.Name = "ttlReportPreview";
-			this.lblStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblStartDate.Name = "lblStartDate";
-			this.lblEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblEndDate.Name = "lblEndDate";
-			this.dteStartDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dteStartDate.Name = "dteStartDate";
-			this.dteEndDate.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dteEndDate.Name = "dteEndDate";
-			this.lblEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblEmpName.Name = "lblEmpName";
-			this.tbxEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tbxEmpName.Name = "tbxEmpName";
-			// 
-			// _spltCtrl
-			// 
-			this._spltCtrl.Panel1.Controls.Add(this.tlpCondition);
-			this._spltCtrl.SplitterDistance = 118;
-			// 
-			// ReportAttendanceForm
-			// 
-			this.ClientSize = new System.Drawing.Size(1010, 700);
-			this.Name = "ReportAttendanceForm";
-			this.Text = "ReportAttendanceForm";
-			this._spltCtrl.Panel1.ResumeLayout(false);
-			this.tlpCondition.ResumeLayout(false);
-			this.ResumeLayout(false);
 		}
 	}
 }
