@@ -23,7 +23,7 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Wizard " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string opened = null;
+            string opened = null, size = null;
             CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
             {
                 FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
@@ -42,6 +42,8 @@ namespace Jalrevio.Tests
                         Application.DoEvents();
                         Form editor = frame.MdiChildren.OfType<RegNewCardForm>().Single();
                         opened = CardHolderTests.Field<Control>(editor, "tbxDesignName").Text;
+                        size = CardHolderTests.Field<Control>(editor, "cmbCard").Text + " " + CardHolderTests.Field<Control>(editor, "tbxCVSWidth").Text
+                            + "x" + CardHolderTests.Field<Control>(editor, "tbxCVSHeight").Text;
                         editor.Close();
                         wizard.Close();
                         frame.Close();
@@ -57,6 +59,8 @@ namespace Jalrevio.Tests
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p", OleDbType.VarWChar)).Value = name;
             Assert.Equal(name, opened);
+            // The reopened design shows its card size.
+            Assert.Equal("CR80 card 86x54 mm 324x204", size);
             Assert.Equal("324x204", "" + SysVariable.QueryHelper.ExecuteScalar("SELECT CVSWIDTH || 'x' || CVSHEIGHT FROM B_CARD_DESIGN_HEADER WHERE DESIGNNAME = ?", p));
         }
     }

@@ -113,23 +113,23 @@ namespace Jalrevio.Enterprise.CARDS
                         rdoDouble.Checked = true;
                     }
                     // STDTYPE "c" picks a card size and "l" picks a label size, each by CVSID. Any
-                    // other value is treated as a user size, read from CVSWIDTH and CVSHEIGHT.
+                    // other value is a user size; every size shows the header's CVSWIDTH and CVSHEIGHT.
                     if (Func.ConvStr(ntcHeaderdt.Rows[0]["STDTYPE"]) == "c")
                     {
                         rdoCard.Checked = true;
-                        cmbCard.Value = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSID"]);
+                        cmbCard.Value = Func.ConvInt(ntcHeaderdt.Rows[0]["CVSID"]);
                     }
                     else if (Func.ConvStr(ntcHeaderdt.Rows[0]["STDTYPE"]) == "l")
                     {
                         rdoLabel.Checked = true;
-                        cmbLabel.Value = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSID"]);
+                        cmbLabel.Value = Func.ConvInt(ntcHeaderdt.Rows[0]["CVSID"]);
                     }
                     else
                     {
                         rdoUser.Checked = true;
-                        tbxCVSWidth.Text = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSWIDTH"]);
-                        tbxCVSHeight.Text = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSHEIGHT"]);
                     }
+                    tbxCVSWidth.Text = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSWIDTH"]);
+                    tbxCVSHeight.Text = Func.ConvStr(ntcHeaderdt.Rows[0]["CVSHEIGHT"]);
                     if (ntcCvsdt.Rows.Count > 0)
                     {
                         for (int msc = 0; msc < ntcCvsdt.Rows.Count; msc++)
