@@ -11,12 +11,12 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // The legacy Visitor Card form saves a visitor whose dates are filled, with no fingerprint and no access group.
+    // The legacy Visitor Card form saves two visitors, one after the other, whose dates are filled, with no fingerprint and no access group.
     [Collection("config.xml")]
     public class LegacyVisitorSaveTests : IClassFixture<EnterpriseFixture>
     {
         [Fact]
-        public void AVisitorWithDatesAndNoFingerprintIsSaved()
+        public void TwoVisitorsWithDatesAndNoFingerprintAreSaved()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Legacy " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -27,22 +27,28 @@ namespace Jalrevio.Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    VisitorRegistrationTests.Press(form, "Tool_New");
-                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                    // The form tells visitors apart by their resident number.
-                    form.Controls.Find("tbxJuminNo", true).Single().Text = name;
-                    ((UltraCalendarCombo)form.Controls.Find("cmbRegisterDate", true).Single()).Value = DateTime.Today;
-                    ((UltraCalendarCombo)form.Controls.Find("cmbExpireDate", true).Single()).Value = DateTime.Today.AddDays(1);
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                    // A save that went through shows the saved visitor again.
-                    return form.Controls.Find("tbxVisitorName", true).Single().Text;
+                    // The first visitor is saved as the form opens, the second after New.
+                    string seen = "";
+                    foreach (string each in new[] { name + "a", name + "b" })
+                    {
+                        if (each.EndsWith("b")) VisitorRegistrationTests.Press(form, "Tool_New");
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = each;
+                        // The form tells visitors apart by their resident number.
+                        form.Controls.Find("tbxJuminNo", true).Single().Text = each;
+                        ((UltraCalendarCombo)form.Controls.Find("cmbRegisterDate", true).Single()).Value = DateTime.Today;
+                        ((UltraCalendarCombo)form.Controls.Find("cmbExpireDate", true).Single()).Value = DateTime.Today.AddDays(1);
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        // A save that went through shows the saved visitor again.
+                        seen += form.Controls.Find("tbxVisitorName", true).Single().Text + " ";
+                    }
+                    return seen;
                 }
             });
 
             var p = new OleDbParamList();
-            p.Add(new OleDbParameter("p_VstName", OleDbType.VarWChar)).Value = name;
-            Assert.Equal(name, shown);
-            Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM AC_PSN_VISITOR WHERE VSTNAME = ?", p)));
+            p.Add(new OleDbParameter("p_VstName", OleDbType.VarWChar)).Value = name + "%";
+            Assert.Equal(name + "a " + name + "b ", shown);
+            Assert.Equal(2, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM AC_PSN_VISITOR WHERE VSTNAME LIKE ?", p)));
         }
     }
 }

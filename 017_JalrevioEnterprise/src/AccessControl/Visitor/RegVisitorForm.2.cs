@@ -503,9 +503,9 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                 + ":00");
 
 
-            // Null access group, company or department becomes 0; a non-numeric value makes
-            // int.Parse throw.
-            visitorInfo.AccessGroupId = this.cmbAccessGroup.Value == null ? 0 : int.Parse(this.cmbAccessGroup.Value.ToString());
+            // No access group or department (the lists' blank item holds DBNull) becomes 0, as does
+            // no company; a company value that is not a number makes int.Parse throw.
+            visitorInfo.AccessGroupId = Func.ConvInt(this.cmbAccessGroup.Value);
 
             if (cmbCompanyToVisit.SelectedItem != null)
             {
@@ -515,7 +515,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
             {
                 visitorInfo.CMPID = 0;
             }
-            visitorInfo.DEPID = cmbDepartmentToVisit.SelectedItem == null ? 0 : int.Parse(cmbDepartmentToVisit.SelectedItem.DataValue.ToString());
+            visitorInfo.DEPID = Func.ConvInt(cmbDepartmentToVisit.Value);
 
             visitorInfo.VisitorDep = tbxDepName.Text.Trim();
             visitorInfo.VisitorPosition = tbxPositionName.Text.Trim();

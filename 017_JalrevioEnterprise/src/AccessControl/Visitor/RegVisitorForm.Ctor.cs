@@ -1,6 +1,6 @@
 // The constructor of RegVisitorForm, which none of its pieces has: the toolbar actions and the
 // controls' handlers its pieces define are wired here, the desk card reader is opened and the
-// lists of the company are filled.
+// lists of the company are filled; the badge grid is bound as New binds it, so a Save before New works.
 using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
@@ -55,6 +55,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			FillCmbCardTypeList();
 			FillCmbCardModeList();
 			InitializeControl();
+			InitVistorCardGrid();
 		}
 	}
 }
