@@ -98,7 +98,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void TheVisitorCardFormListsTheVisitorsOfTheDesignsCompany()
+        public void TheVisitorCardFormIsCaptionedAndListsTheVisitorsOfTheDesignsCompany()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -114,13 +114,20 @@ namespace Jalrevio.Tests
             design.Columns.Add("DESIGNID", typeof(int));
             design.Rows.Add(cmpId, 0);
 
+            string captions = null;
             string[] listed = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (var form = new PrintVisiterCardForm(design))
-                    return ((DataTable)Get<DataGridView>(form, typeof(PrintCardForm), "grid").DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["VSTNAME"])).OrderBy(n => n).ToArray();
+                {
+                    DataGridView grid = Get<DataGridView>(form, typeof(PrintCardForm), "grid");
+                    captions = form.Text + ": " + grid.Columns[0].HeaderText + ", " + grid.Columns[2].HeaderText;
+                    return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["VSTNAME"])).OrderBy(n => n).ToArray();
+                }
             });
 
             Assert.Equal(new[] { "Vera" + tag, "Victor" + tag }, listed);
+            // Titled by its menu row, its columns captioned.
+            Assert.Equal("Visitor Card Print: Select, Visitor name", captions);
         }
     }
 }

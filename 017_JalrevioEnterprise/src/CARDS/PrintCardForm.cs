@@ -193,6 +193,7 @@ namespace Jalrevio.Enterprise.CARDS
                 designId = Func.ConvInt(designdt.Rows[0]["DESIGNID"]);
             }
             Size = new Size(800, 560);
+            Text = SysVariable.Localizer.GetLocalizedForm(employee ? "Menu_StaffCardPrint" : "Menu_VisitorCardPrint");
             cmbDesign.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbDesign.Bounds = new Rectangle(8, 8, 240, 22);
             tbxSearch.Bounds = new Rectangle(256, 8, 160, 22);
@@ -243,6 +244,10 @@ namespace Jalrevio.Enterprise.CARDS
             foreach (DataColumn c in dt.Columns)
                 c.ReadOnly = c.ColumnName != "SELECT";
             grid.DataSource = dt;
+            string[] captions = employee ? null : SysVariable.Localizer.GetLocalizedForm(new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
+                "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_PhoneCompany", "Cmn_WebSite", "Cmn_PlateNumber", "Cmn_PurposeToVisit" });
+            for (int i = 0; captions != null && i < grid.Columns.Count; i++)
+                grid.Columns[i].HeaderText = captions[i];
         }
 
         /// <summary>A bound field's value for the person: a user field is "^" + its number, any other a column of the person's row.</summary>
