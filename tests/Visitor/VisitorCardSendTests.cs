@@ -14,8 +14,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // A checked-in visitor's card sent from RegVisitorsForm reaches the controllers of the visitor's access group
-    // (UsClient stand-in), and check-out removes it.
+    // Check-in on RegVisitorsForm sends the visitor's card to the controllers of the visitor's access group (UsClient
+    // stand-in), padded as the controller takes it, and check-out removes it.
     [Collection("config.xml")]
     public class VisitorCardSendTests : IClassFixture<EnterpriseFixture>
     {
@@ -37,14 +37,14 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void TheCardOfACheckedInVisitorIsSentAndCheckOutRemovesIt()
+        public void CheckInSendsTheVisitorsCardAndCheckOutRemovesIt()
         {
             const short site = 133;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string card = "5" + (Environment.TickCount % 10000000).ToString("D7");
             int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
             Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
-            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C04', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Door ctl " + tag, (int)site);
+            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C34', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Door ctl " + tag, (int)site);
             int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
             Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
             Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
@@ -74,8 +74,7 @@ namespace Jalrevio.Tests
                         form.Controls.Find("tbxCardNumber", true).Single().Text = card;
                         VisitorRegistrationTests.Press(form, "Tool_Save");
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
-                        VisitorRegistrationTests.Press(form, "Tool_Send");
-                        sent = OnController(site, card);
+                        sent = OnController(site, "aa" + card);
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckOut", true).Single()).PerformClick();
                     }
                     return 0;
@@ -88,7 +87,7 @@ namespace Jalrevio.Tests
             }
 
             Assert.True(sent, string.Join(" | ", messages));
-            Assert.False(OnController(site, card));
+            Assert.False(OnController(site, "aa" + card));
         }
     }
 }

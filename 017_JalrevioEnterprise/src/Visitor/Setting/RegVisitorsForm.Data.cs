@@ -145,7 +145,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			return result;
 		}
 	
-		/// <summary>The saved visit with its card is checked in, unless the visitor is on the refused list.</summary>
+		/// <summary>The saved visit with its card is checked in, unless the visitor is on the refused list, and its card is sent as Send does.</summary>
 		private void btnCheckIn_Click(object sender, EventArgs e)
 		{
 			VisitorsDM visitorsDM = DataToVisitorDM();
@@ -156,6 +156,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			ActionResult result = new RegVisitorsDAL().UpdateCheckIn(visitorsDM);
 			if (result.IsSucceed)
 			{
+				DataSendToDevice(new ActionArgs("Tool_Send", null), false);
 				SetVisitHistoryInfo();
 				FillGridVisitHistoryList();
 			}

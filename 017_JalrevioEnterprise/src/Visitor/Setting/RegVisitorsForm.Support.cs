@@ -373,6 +373,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			foreach (DataRow card in cards.Rows)
 			{
 				string cardId = Func.ConvStr(card["CARDID"]);
+				string idDigit = Func.ConvSpecialCode(Func.ConvStr(cardId.Length));
 				foreach (DataTable table in new DataTable[] { devices, readers })
 					foreach (DataRow device in table.Rows)
 					{
@@ -383,7 +384,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 							messages = LogMessageSetting_DISCONN(false, messages, deviceName, cardId, "Reason_SiteNotConnection", "Tool_Delete");
 							continue;
 						}
-						ResponseData response = connection.UnregisterCard(Func.ConvInt(device["LOOPID"]), Func.ConvInt(device["DEVICEID"]), Func.ConvStr(device["DEVICETYPE"]), "", cardId);
+						// The number as the send wrote it for this kind of device (DataSendToDevice).
+						string type = Func.ConvStr(device["DEVICETYPE"]);
+						string devCard = type == "C04" || type == "C06" ? cardId.PadLeft(8, 'a') : type == "C34" || type == "C51" || type == "C33" ? cardId.PadLeft(10, 'a')
+							: type == "C10" || type == "C11" ? cardId.PadLeft(16, '0') : "C05 C07 C15 C16 CN1 B30 B45".Contains(type) ? cardId.PadLeft(8, '0') : cardId.PadLeft(10, '0');
+						ResponseData response = connection.UnregisterCard(Func.ConvInt(device["LOOPID"]), Func.ConvInt(device["DEVICEID"]), type, idDigit, devCard);
 						messages = LogMessageSetting(response, messages, deviceName, cardId, "0");
 					}
 			}
