@@ -4162,6 +4162,7 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Wrn_OverDevice_License', 1, 'Over device license.', 'Over device license.'),
 (1, 'Wrn_OverDoor_Free_NoExit', 1, 'Over door free no exit.', 'Over door free no exit.'),
 (1, 'Wrn_OverLoopCnt', 1, 'Over loop cnt. (@@Value)', 'Over loop cnt. (@@Value)'),
+(1, 'Wrn_OverPrintCount', 1, '@@Value has reached the print limit.', '@@Value has reached the print limit.'),
 (1, 'Wrn_OverSiteCnt', 1, 'Over site cnt. (@@Value)', 'Over site cnt. (@@Value)'),
 (1, 'Wrn_OverUser_Free_NoExit', 1, 'The number of cardholders has reached the limit of the free licence.', 'The number of cardholders has reached the limit of the free licence.'),
 (1, 'Wrn_OverUser_License_NoExit', 1, 'Over user license no exit. (@@Value)', 'Over user license no exit. (@@Value)'),

@@ -12,7 +12,8 @@ using Xunit;
 namespace Jalrevio.Tests
 {
     // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
-    // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted.
+    // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted,
+    // and with the company's print limit at 1 a second print is refused.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
     [Collection("config.xml")]
     public class CardPrintTests : IClassFixture<EnterpriseFixture>
@@ -28,7 +29,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void TwoCardsArePreviewedAndPrintedToAFileAndOnlyThePrintIsCounted()
+        public void TwoCardsArePreviewedAndPrintedToAFileAndOnlyThePrintIsCountedUpToTheLimit()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             Assert.True(new PrinterSettings().IsValid, "No printer is installed (CUPS).");
@@ -45,7 +46,9 @@ namespace Jalrevio.Tests
             design.Rows.Add(cmpId, designId);
             string file = Path.Combine(Path.GetTempPath(), "cards-" + tag + ".ps");
 
-            int previewPages = 0, countsAfterPreview = -1;
+            Assert.True(new RegCountSetDAL().Update(cmpId, 1).IsSucceed);
+            int previewPages = 0, countsAfterPreview = -1, refused = 0;
+            string printedFile = null;
             Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
             EnterpriseFixture.OnOwnThread(() =>
             {
@@ -63,6 +66,11 @@ namespace Jalrevio.Tests
                             {
                                 previewPages = pages.Length;
                                 preview.Close();
+                            }
+                            if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                refused++;
+                                f.Close();
                             }
                             object owner = f.GetType() == dialogForm ? Get<object>(f, dialogForm, "owner") : null;
                             if (owner is PrintDialog)
@@ -86,15 +94,19 @@ namespace Jalrevio.Tests
                     Get<Button>(form, typeof(PrintCardForm), "btnPreview").PerformClick();
                     countsAfterPreview = Count(psnIds[0]) + Count(psnIds[1]);
                     Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
+                    printedFile = File.ReadAllText(file);
+                    File.Delete(file);
+                    Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
                 }
                 return 0;
             });
 
             Assert.Equal(2, previewPages);
             Assert.Equal(0, countsAfterPreview);
-            Assert.Contains("%%Pages: 2", File.ReadAllText(file));
-            File.Delete(file);
+            Assert.Contains("%%Pages: 2", printedFile);
+            Assert.False(File.Exists(file));
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
+            Assert.Equal(1, refused);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 
+using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Neodynamic.WinControls.BarcodeProfessional;
@@ -167,7 +168,8 @@ namespace Jalrevio.Enterprise.CARDS
 
     /// <summary>
     /// Prints cards of a saved design for the people picked in the list (employees or visitors): one page per
-    /// card side and copy through System.Drawing.Printing; each employee card printed is recorded (B_PSN_PRT).
+    /// card side and copy through System.Drawing.Printing; each employee card printed is recorded (B_PSN_PRT), and a
+    /// print that would take a person past the company's print limit is refused.
     /// </summary>
     public abstract class PrintCardForm : Form
     {
@@ -281,6 +283,8 @@ namespace Jalrevio.Enterprise.CARDS
             int designId = Func.ConvInt(cmbDesign.SelectedValue);
             CardDesignPainter painter = new CardDesignPainter(designId);
             int copies = Convert.ToInt32(numCopies.Value);
+            // The company's print limit (Card Print Limit form); 0 is none.
+            int limit = employee && !preview ? new RegCountSetDAL().GetCMPcount(cmpId) : 0;
             List<int> printed = new List<int>();
             pages.Clear();
             foreach (DataRow row in people.Rows)
@@ -289,6 +293,13 @@ namespace Jalrevio.Enterprise.CARDS
                     continue;
                 int id = Func.ConvInt(row[employee ? "PSNID" : "VSTID"]);
                 string idText = id.ToString();
+                if (limit > 0 && new PrintCardDesignDAL().GetPrintCountSum(id) + copies > limit)
+                {
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_OverPrintCount");
+                    message.AddMessagePiece("@@Value", Func.ConvStr(row["PSNNAME"]));
+                    StarMessageBox.Show(message);
+                    return;
+                }
                 DataTable info = employee ? new PrintCardDesignDAL().getEmpInfo(idText, Func.ConvStr(row["PSCCARDNO"])) : new PrintCardDesignDAL().getVstInfo(idText);
                 DataRow person = info.Rows.Count > 0 ? info.Rows[0] : row;
                 Func<string, string> value = column => Field(person, idText, column);
