@@ -131,6 +131,8 @@ namespace Jalrevio.Tests
             {
                 using (var form = new PrintVisiterCardForm(design))
                 {
+                    form.Show();
+                    Application.DoEvents();
                     DataGridView grid = Get<DataGridView>(form, typeof(PrintCardForm), "grid");
                     captions = form.Text + ": " + grid.Columns[0].HeaderText + ", " + grid.Columns[2].HeaderText;
                     return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["VSTNAME"])).OrderBy(n => n).ToArray();

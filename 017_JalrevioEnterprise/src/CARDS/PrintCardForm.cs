@@ -214,6 +214,10 @@ namespace Jalrevio.Enterprise.CARDS
             btnSearch.Click += (s, e) => Search();
             btnPrint.Click += (s, e) => Print(false);
             btnPreview.Click += (s, e) => Print(true);
+            // The list's columns are made again whenever it is bound (also when the form shows), so they are captioned then.
+            string[] captions = employee ? null : SysVariable.Localizer.GetLocalizedForm(new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
+                "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_PhoneCompany", "Cmn_WebSite", "Cmn_PlateNumber", "Cmn_PurposeToVisit" });
+            grid.DataBindingComplete += (s, e) => { for (int i = 0; captions != null && i < grid.Columns.Count; i++) grid.Columns[i].HeaderText = captions[i]; };
             Controls.AddRange(new Control[] { cmbDesign, tbxSearch, btnSearch, numCopies, btnPrint, btnPreview, grid });
 
             DataTable designs = new PrintCardDesignDAL().getPrintCardDesign(cmpId, employee ? 1 : 2);
@@ -246,10 +250,6 @@ namespace Jalrevio.Enterprise.CARDS
             foreach (DataColumn c in dt.Columns)
                 c.ReadOnly = c.ColumnName != "SELECT";
             grid.DataSource = dt;
-            string[] captions = employee ? null : SysVariable.Localizer.GetLocalizedForm(new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
-                "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_PhoneCompany", "Cmn_WebSite", "Cmn_PlateNumber", "Cmn_PurposeToVisit" });
-            for (int i = 0; captions != null && i < grid.Columns.Count; i++)
-                grid.Columns[i].HeaderText = captions[i];
         }
 
         /// <summary>A bound field's value for the person: a user field is "^" + its number, any other a column of the person's row.</summary>
