@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 
+using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Neodynamic.WinControls.BarcodeProfessional;
@@ -167,7 +168,8 @@ namespace Jalrevio.Enterprise.CARDS
 
     /// <summary>
     /// Prints cards of a saved design for the people picked in the list (employees or visitors): one page per
-    /// card side and copy through System.Drawing.Printing; each employee card printed is recorded (B_PSN_PRT).
+    /// card side and copy through System.Drawing.Printing; each employee card printed is recorded (B_PSN_PRT), and a
+    /// print that would take a person past the company's print limit is refused.
     /// </summary>
     public abstract class PrintCardForm : Form
     {
@@ -193,6 +195,7 @@ namespace Jalrevio.Enterprise.CARDS
                 designId = Func.ConvInt(designdt.Rows[0]["DESIGNID"]);
             }
             Size = new Size(800, 560);
+            Text = SysVariable.Localizer.GetLocalizedForm(employee ? "Menu_StaffCardPrint" : "Menu_VisitorCardPrint");
             cmbDesign.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbDesign.Bounds = new Rectangle(8, 8, 240, 22);
             tbxSearch.Bounds = new Rectangle(256, 8, 160, 22);
@@ -211,6 +214,10 @@ namespace Jalrevio.Enterprise.CARDS
             btnSearch.Click += (s, e) => Search();
             btnPrint.Click += (s, e) => Print(false);
             btnPreview.Click += (s, e) => Print(true);
+            // The list's columns are made again whenever it is bound (also when the form shows), so they are captioned then.
+            string[] captions = employee ? null : SysVariable.Localizer.GetLocalizedForm(new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
+                "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_PhoneCompany", "Cmn_WebSite", "Cmn_PlateNumber", "Cmn_PurposeToVisit" });
+            grid.DataBindingComplete += (s, e) => { for (int i = 0; captions != null && i < grid.Columns.Count; i++) grid.Columns[i].HeaderText = captions[i]; };
             Controls.AddRange(new Control[] { cmbDesign, tbxSearch, btnSearch, numCopies, btnPrint, btnPreview, grid });
 
             DataTable designs = new PrintCardDesignDAL().getPrintCardDesign(cmpId, employee ? 1 : 2);
@@ -276,6 +283,8 @@ namespace Jalrevio.Enterprise.CARDS
             int designId = Func.ConvInt(cmbDesign.SelectedValue);
             CardDesignPainter painter = new CardDesignPainter(designId);
             int copies = Convert.ToInt32(numCopies.Value);
+            // The company's print limit (Card Print Limit form); 0 is none.
+            int limit = employee && !preview ? new RegCountSetDAL().GetCMPcount(cmpId) : 0;
             List<int> printed = new List<int>();
             pages.Clear();
             foreach (DataRow row in people.Rows)
@@ -284,6 +293,13 @@ namespace Jalrevio.Enterprise.CARDS
                     continue;
                 int id = Func.ConvInt(row[employee ? "PSNID" : "VSTID"]);
                 string idText = id.ToString();
+                if (limit > 0 && new PrintCardDesignDAL().GetPrintCountSum(id) + copies > limit)
+                {
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_OverPrintCount");
+                    message.AddMessagePiece("@@Value", Func.ConvStr(row["PSNNAME"]));
+                    StarMessageBox.Show(message);
+                    return;
+                }
                 DataTable info = employee ? new PrintCardDesignDAL().getEmpInfo(idText, Func.ConvStr(row["PSCCARDNO"])) : new PrintCardDesignDAL().getVstInfo(idText);
                 DataRow person = info.Rows.Count > 0 ? info.Rows[0] : row;
                 Func<string, string> value = column => Field(person, idText, column);
