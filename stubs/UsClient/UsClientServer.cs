@@ -3,7 +3,8 @@
 // What a command writes to a controller (cards, schedules, holidays, settings) is kept per device,
 // and the matching read returns it under the names the write took; a test or a try makes a device
 // raise card, input/door and IO status events through SimDevice.Raise* (stored by EventLog, under the
-// event family of the controller's registered model). A file announced by FileWrite
+// event family of the controller's registered model), and a try places a finger on a reader's sensor
+// through SimDevice.PlaceFinger. A file announced by FileWrite
 // is taken on a local port the reply names and kept in SimDevice.Files, as is an IMDC configuration
 // file sent with IMDCFileSend (and read back with IMDCFileReceive; a controller holds its system.ini from the start).
 namespace UsClient
@@ -174,6 +175,7 @@ namespace UsClient
             Device = device;
             Input = "00000000";
             Output = "00000000";
+            Finger = "";
         }
 
         public short Loop { get; private set; }
@@ -189,6 +191,16 @@ namespace UsClient
             EventLog.StoreCard(_site.Id, Loop, Device, e.DateTimes, cardId, readerNo, eventNo, status);
             _site.Raise("CardEvent", Loop, Device, e);
         }
+
+        /// <summary>A finger is placed on the sensor of this reader: a temporary finger read answers its template
+        /// (the two first fingers as one reader block).</summary>
+        public void PlaceFinger(string template)
+        {
+            Finger = template;
+        }
+
+        /// <summary>The template of the finger on the sensor ("" when none).</summary>
+        public string Finger { get; private set; }
 
         /// <summary>An input or door event: eventName is the UsClient event (InputEvent, DoorContactLowEvent, ForcedDoorOpenEvent, ...).</summary>
         public void RaiseInputEvent(string eventName, string readerNo, string eventNo, string status)
@@ -301,9 +313,12 @@ namespace UsClient
                     return enumProtocolError.eZ;
                 case "TempFingerRead":
                 case "TempFingerReadQuality":
-                    // No finger is ever put on the simulated sensor.
-                    results.Add(SimSite.Pair("FingerData", ""));
-                    return enumProtocolError.eR;
+                    // The sensor answers the finger a try placed on it (PlaceFinger), else none.
+                    results.Add(SimSite.Pair("FingerData", Finger));
+                    if (Finger.Length == 0) return enumProtocolError.eR;
+                    results.Add(SimSite.Pair("Quality1", "5"));
+                    results.Add(SimSite.Pair("Quality2", "5"));
+                    return enumProtocolError.eZ;
             }
             if (cmd.StartsWith("FunctionEnglishName")) eventType = enumEventType.etFunctionNamesWrite;
             if (cmd.StartsWith("FunctionImageName")) eventType = enumEventType.etFunctionImageNamesWrite;

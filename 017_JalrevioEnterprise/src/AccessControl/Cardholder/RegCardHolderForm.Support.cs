@@ -329,6 +329,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// </summary>
 		private void FingerPrintReader(int mode)
 		{
+			dgridHiddenFingerPrintReader.DataSource = new CardHolderDAL().GetFingerPrintReader();
 			cmbFPReader.Items.Clear();
 			cmbFPReader.Items.Add(string.Empty, string.Empty);
 			DataTable readers = dgridHiddenFingerPrintReader.DataSource as DataTable;
