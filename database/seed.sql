@@ -4548,6 +4548,7 @@ INSERT INTO C_SYS_OPTION_D_LIST (OPTIONCODEM, OPTIONCODED, OPTIONLISTCD, SORTORD
 ('ReaderOption', 'ReaderUse', '1', 2, 'Used', 'Used'),
 ('ReaderOption', 'ReaderType', '1', 1, 'Entry', 'Entry'),
 ('ReaderOption', 'ReaderType', '2', 2, 'Exit', 'Exit'),
+('ReaderOption', 'ReaderType', 'BIO', 3, 'Biometric reader', 'Biometric reader'),
 ('IconOption', 'DoorIconState', '1', 1, 'Locked, closed', 'Locked, closed'),
 ('IconOption', 'DoorIconState', '2', 2, 'Unlocked, closed', 'Unlocked, closed'),
 ('IconOption', 'DoorIconState', '3', 3, 'Locked, open', 'Locked, open'),
