@@ -170,7 +170,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private string _deviceVersion = string.Empty;
 		public string DeviceVersion { get { return _deviceVersion; } set { _deviceVersion = value; } }
 		public string FingerData { get; set; }
-		private int[] _fingerDataQuality = new int[2];
+		private int[] _fingerDataQuality = new int[5];
 		public int[] FingerDataQuality { get { return _fingerDataQuality; } set { _fingerDataQuality = value; } }
 
 		// search conditions

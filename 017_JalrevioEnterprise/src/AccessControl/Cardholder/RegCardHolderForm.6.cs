@@ -118,6 +118,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                             // parts kept in arr_strFingerDataCodeValue; the two-element array
                             // created on the line above is replaced by its result.
                             arr_strFingerDataCodeValue = DivFDATemplate(chdm.FingerData);
+                            _strFingerDataCodeValue = chdm.FingerData;
                         }
                         else
                         {
