@@ -1,19 +1,20 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Setting;
 using Xunit;
 
 namespace Jalrevio.Tests
 {
-    // Batch send and batch receive of SearchCardHolderForm against a controller of the communication server
-    // (UsClient stand-in) on this machine.
+    // Batch send and batch receive of SearchCardHolderForm, and the cardholder form's own send, against a controller of
+    // the communication server (UsClient stand-in) on this machine.
     [Collection("config.xml")]
     public class CardBatchTests : IClassFixture<AccessControlFixture>, IDisposable
     {
@@ -96,24 +97,58 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void FingersGoWithTheCardToTheBioReaderOfTheDoor()
+        public void AFingerCapturedAtABioReaderIsSentWithTheCardToIt()
         {
-            // Reader 2 of the first door is a fingerprint reader (a B30 on the same loop).
-            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 2, 'Bio', 'B30', 1) RETURNING DEVICEIDX"));
+            // A B30 at address 2 of the loop registered through the device form, linked to reader 2 of the first door.
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegDeviceForm { MenuId = "Menu_RegDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    CardHolderTests.Field<UltraCombo>(form, "cmbSiteName").Value = Site;
+                    CardHolderTests.Field<UltraCombo>(form, "cmbLoopName").Value = _loop;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbDeviceSection").Value = "B";
+                    UltraComboEditor type = CardHolderTests.Field<UltraComboEditor>(form, "cmbDeviceType");
+                    type.Value = "B30";
+                    Assert.NotNull(type.SelectedItem);
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbDeviceID").Value = "2";
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxDeviceName").Text = "Bio";
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxActive").Checked = true;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    return 0;
+                }
+            });
+            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(DEVICEIDX) FROM T_SYS_DEVICE WHERE SITEID = " + Site + " AND DEVICEID = 2 AND DEVICETYPE = 'B30'"));
+            Assert.True(bio > _ac.DeviceIdx, string.Join(" | ", messages));
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 1), (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2)");
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO STD_SYS_DR_RD_OPTION (DEVICEIDX, DOORID, READERID, OPTIONCODE, OPTIONVALUE) VALUES (" + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", 2, 'BioReader', '" + bio + "')");
+            // A finger on the reader's sensor (its two first fingers as one reader block).
             byte[] fingers = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE * 2];
             new Random().NextBytes(fingers);
             string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(fingers);
+            UsClient.UsClientServer.Device(Site, _loop, 2).PlaceFinger(block);
 
             string card = NewCardNo();
-            List<string> messages = SaveAndBatchSend("F" + card, card, form =>
+            var people = new CardHolderTests(_ac);
+            CardHolderTests.WithMessages(messages, () =>
             {
-                // As a finger read at a reader leaves them on the form.
-                typeof(RegCardHolderForm).GetField("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Jalrevio.Enterprise.Common.FDATemplate.Divide(block));
-                typeof(RegCardHolderForm).GetField("_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, block);
-                CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
-            }, pscid => { });
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, "F" + card, "Finger " + card);
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                    CardHolderTests.Field<RadioButton>(form, "rbtnBioReaderFingerPrinter").Checked = true;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbFPReader").Value = bio.ToString();
+                    CardHolderTests.Call(form, "btnFPCapture_Click", form, EventArgs.Empty);
+                    var saved = (ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+                    Assert.True(saved != null && saved.IsSucceed, string.Join(" | ", messages));
+                    CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    return 0;
+                }
+            }, SysVariable.Localizer.GetLocalizedMessage("Qst_DeviceCardId_Delete").Message);
             ResponseData held = _connection.BatchReceiveUserData(_loop, 2, "B30", UsClient.enumBatchFlag.First);
             Assert.True(held.Succeed, string.Join(" | ", messages));
             Assert.Equal(card.PadLeft(8, '0'), held.ReponsePacket.PacketResults["CardID"].Value);
