@@ -20,15 +20,36 @@ using Jalrevio.Enterprise.AccessControl.Cardholder;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendCardHolderForm : BaseChildAuthActionForm
+    /// <summary>The card-holder send step of both send forms: SendCardHolderForm, and the card-holder tab of SendInfoForm.</summary>
+    public partial class BaseSendCardHolderForm : BaseChildAuthActionForm
     {
+        /// <summary>
+        /// 오류발생건수
+        /// </summary>
+        protected int iErrCnt;
+
+        /// <summary>
+        /// 성공회수
+        /// </summary>
+        protected int iScsCnt;
+
+        protected List<ErrorListDM> errorList = new List<ErrorListDM>();
+
+        /// <summary>
+        /// 디바이스의 동일인물 매칭관련 변수
+        /// </summary>
+        public Dictionary<string, string> dic2MacIndexFpData = new Dictionary<string, string>();
+
+        protected UltraTabControl tabDevice;
+        protected RadioButton rdoChoice2;
+
         /// <summary>
         /// Walks the device tree and, for each selected leaf node, sends every checked cardholder
         /// row in dtCard to that device. Returns the same message list with one entry appended per
         /// send result, retry outcome or disconnect. bSeqSend is passed down to the recursive calls
         /// but is not read anywhere else in this method.
         /// </summary>
-        private List<Jalrevio.Localization.LocalizableStarMessage> SendUserData(TreeNodesCollection trCol, DataTable dtCard, List<Jalrevio.Localization.LocalizableStarMessage> msgList, bool bSeqSend)
+        protected List<Jalrevio.Localization.LocalizableStarMessage> SendUserData(TreeNodesCollection trCol, DataTable dtCard, List<Jalrevio.Localization.LocalizableStarMessage> msgList, bool bSeqSend)
         {
             DataTable dtPscInfo = null;
             string sCardNo = "";

@@ -9,7 +9,7 @@ using Jalrevio.Enterprise.Functions;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendCardHolderForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class SendCardHolderForm : BaseSendCardHolderForm
     {
         #region 구조체들
 

@@ -26,18 +26,8 @@ using GridControl = Jalrevio.Functions.Form.DisplayLayout.GridControl;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendCardHolderForm : BaseChildAuthActionForm
+    public partial class SendCardHolderForm : BaseSendCardHolderForm
     {
-
-        /// <summary>
-        /// 오류발생건수
-        /// </summary>
-        static int iErrCnt;
-
-        /// <summary>
-        /// 성공회수
-        /// </summary>
-        static int iScsCnt;
 
         /// <summary>
         /// 장치반영 완료후 장치서버 재시작요청 필요 일때 true
@@ -50,16 +40,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         private string m_activeDeviceType = string.Empty;
 
         private int m_cmpId;
-        private List<ErrorListDM> errorList = new List<ErrorListDM>();
-
-        /// <summary>
-        /// 디바이스의 동일인물 매칭관련 변수
-        /// </summary>
-        public Dictionary<string, string> dic2MacIndexFpData = new Dictionary<string, string>();
         private string[] arr_strFingerDataCodeValue;
 
         private IContainer components;
-        private UltraTabControl tabDevice;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private UltraTabPageControl ultraTabPageControl2;
         private TableLayoutPanel tableLayoutPanel3;
@@ -70,7 +53,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         private UltraLabel lblDesc_H;
         private UltraTabStripControl ultraTabStripControl2;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage3;
-        private RadioButton rdoChoice2;
         private RadioButton rdoChoice1;
         private UltraTextEditor txtEmpNm;
         private UltraTextEditor txtCardNo;

@@ -42,26 +42,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             msgList.Add(msg);
             return msgList;
         }
-
-        /// <summary>Cards the card tab failed to send, for the error popup (as in SendCardHolderForm).</summary>
-        private List<ErrorListDM> errorList = new List<ErrorListDM>();
-        /// <summary>Finger templates of the MAC models by finger index, refilled per person.</summary>
-        public Dictionary<string, string> dic2MacIndexFpData = new Dictionary<string, string>();
-
-        private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
-        {
-            return CardSendLog.NotSent(response, msgList, cardNo, ref iErrCnt);
-        }
-
-        private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errorItem)
-        {
-            return CardSendLog.Sent(response, msgList, deviceName, cardNo, errorItem, errorList, ref iErrCnt, ref iScsCnt);
-        }
-
-        private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string deviceName, string strLangCode, string strReason, string strGB)
-        {
-            return CardSendLog.Disconnected(result, msgList, deviceName, strLangCode, strReason, strGB, ref iErrCnt);
-        }
     }
 
     /// <summary>The card-send log lines shared by SendCardHolderForm and the card tab of SendInfoForm.</summary>
@@ -121,7 +101,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         }
     }
 
-    partial class SendCardHolderForm
+    partial class BaseSendCardHolderForm
     {
         private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
         {

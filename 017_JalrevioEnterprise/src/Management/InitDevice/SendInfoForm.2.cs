@@ -26,7 +26,7 @@ using LocalizeControl = Jalrevio.Functions.Form.Localize;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendInfoForm : BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {
         #region 리스트뷰 열너비 지정 - FillStatusList
         /// <summary>

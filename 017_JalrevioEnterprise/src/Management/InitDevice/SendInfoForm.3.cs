@@ -13,7 +13,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendInfoForm : BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {
         /// <summary>
         /// Moves the progress bar straight to its maximum so it reads as finished, even if fewer

@@ -19,7 +19,7 @@ using Infragistics.Win.UltraWinListView;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-	public partial class SendInfoForm : BaseChildAuthActionForm
+	public partial class SendInfoForm : BaseSendCardHolderForm
 	{
 		#region 지시전송
 		/// <summary>

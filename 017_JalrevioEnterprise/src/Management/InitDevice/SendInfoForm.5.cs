@@ -16,7 +16,7 @@ using Infragistics.Win.UltraWinListView;
 
 namespace Jalrevio.Enterprise.Management.InitDevice
 {
-    public partial class SendInfoForm : BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {
         /// <summary>
         /// Walks the device tree depth-first and pushes every setting kind ticked in uLst to each

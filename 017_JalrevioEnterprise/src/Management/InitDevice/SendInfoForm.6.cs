@@ -2,7 +2,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 {
     using Jalrevio.Enterprise.BaseForms;
 
-    public partial class SendInfoForm : BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {
     }
 }

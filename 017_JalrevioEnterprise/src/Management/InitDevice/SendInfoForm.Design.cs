@@ -3,7 +3,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
     using System.Drawing;
     using System.Runtime.CompilerServices;
 
-    public partial class SendInfoForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {
         /// <summary>
         /// Builds the three device tabs; the CardHolder tab starts hidden.

@@ -24,14 +24,8 @@ namespace Jalrevio.Enterprise.Management.InitDevice
     using Jalrevio.Enterprise.Setting;
     #endregion
 
-    public partial class SendInfoForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {     
-
-    #region ===== static varaibles =====
-
-        static int iErrCnt = 0;
-        static int iScsCnt = 0;
-        #endregion
 
         #region ===== instance varaibles =====
 
@@ -53,7 +47,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         #region ===== controls =====
 
         private System.ComponentModel.IContainer components;
-        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabDevice;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -90,7 +83,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmpNo;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtFromNo;
         private System.Windows.Forms.RadioButton rdoChoice3;
-        private System.Windows.Forms.RadioButton rdoChoice2;
         private System.Windows.Forms.RadioButton rdoChoice1;
         private Infragistics.Win.Misc.UltraButton btnAllNoChk_H;
         private Infragistics.Win.Misc.UltraButton btnAllChk_H;
