@@ -67,6 +67,42 @@ namespace Jalrevio.Tests
             Assert.True(Kept(site, "CardID").Any(r => r.Exists(p => p.Key == "CardID" && p.Value == card.PadLeft(10, 'a'))), string.Join(" | ", messages));
         }
 
+        // Send Data's card-holder tab (hidden by its designer) sends through the same step as the card-holder send form.
+        [Fact]
+        public void SendDatasCardholderTabSendsAFoundCardholderToTheTickedController()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 151;
+            DeviceDM device = Controller(site);
+            string card = CardInUse();
+            var messages = new List<string>();
+
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SendInfoForm { MenuId = "Menu_SendReData" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "tabDevice");
+                    tabs.Tabs[2].Visible = true;
+                    tabs.SelectedTab = tabs.Tabs[2];
+                    Func<TreeNodesCollection, UltraTreeNode> find = null;
+                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => n.Nodes.Count == 0 && ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+                    find(Field<UltraTree>(form, "treeKind_H").Nodes).CheckedState = CheckState.Checked;
+                    Field<RadioButton>(form, "rdoChoice2").Checked = true;
+                    Field<UltraTextEditor>(form, "txtCardNo").Text = card;
+                    Call(form, "btnSearch_Click", null, EventArgs.Empty);
+                    foreach (System.Data.DataRow row in ((System.Data.DataTable)Field<UltraGrid>(form, "grdCardHolder").DataSource).Rows) row["PSCCK"] = true;
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                }
+                return 0;
+            });
+            Release(site);
+            Scalar("DELETE FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "E" + card);
+
+            Assert.True(Kept(site, "CardID").Any(r => r.Exists(p => p.Key == "CardID" && p.Value == card.PadLeft(10, 'a'))), string.Join(" | ", messages));
+        }
+
         [Fact]
         public void AnEventPriorityIsResentToAnImdcControllerAndThenComparesEqual()
         {

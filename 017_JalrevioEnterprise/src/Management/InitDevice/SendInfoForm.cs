@@ -451,6 +451,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             datTable.Columns.Add("PSCDESCRIPTION", typeof(string));
             datTable.Columns.Add("BIOUSE", typeof(string));
             datTable.Columns.Add("PSCID", typeof(int));
+            datTable.Columns.Add("PSNID", typeof(int));
 
             // The final key is shared by the last column; the grid helper is expected to map keys
             // to columns by position.
@@ -480,7 +481,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                 "Cmn_Time",
                 "Cmn_Use", "Cmn_CompanyName",
                 "Cmn_Description",
-                "Cmd_FingerPrintUse", "Cmn_HiddenObject"
+                "Cmd_FingerPrintUse", "Cmn_HiddenObject", "Cmn_HiddenObject"
             };
             grd.DataSource = datTable;
 
@@ -498,6 +499,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "ACCESSGROUPID" });
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "BIOUSE" });
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "PSCID" });
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "PSNID" });
 
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grd);
             // Only the check column is editable; SetLayout runs first so this setting is not
