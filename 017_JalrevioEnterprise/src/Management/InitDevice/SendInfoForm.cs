@@ -24,14 +24,8 @@ namespace Jalrevio.Enterprise.Management.InitDevice
     using Jalrevio.Enterprise.Setting;
     #endregion
 
-    public partial class SendInfoForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionForm
+    public partial class SendInfoForm : BaseSendCardHolderForm
     {     
-
-    #region ===== static varaibles =====
-
-        static int iErrCnt = 0;
-        static int iScsCnt = 0;
-        #endregion
 
         #region ===== instance varaibles =====
 
@@ -53,7 +47,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         #region ===== controls =====
 
         private System.ComponentModel.IContainer components;
-        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabDevice;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -90,7 +83,6 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmpNo;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtFromNo;
         private System.Windows.Forms.RadioButton rdoChoice3;
-        private System.Windows.Forms.RadioButton rdoChoice2;
         private System.Windows.Forms.RadioButton rdoChoice1;
         private Infragistics.Win.Misc.UltraButton btnAllNoChk_H;
         private Infragistics.Win.Misc.UltraButton btnAllChk_H;
@@ -459,6 +451,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             datTable.Columns.Add("PSCDESCRIPTION", typeof(string));
             datTable.Columns.Add("BIOUSE", typeof(string));
             datTable.Columns.Add("PSCID", typeof(int));
+            datTable.Columns.Add("PSNID", typeof(int));
 
             // The final key is shared by the last column; the grid helper is expected to map keys
             // to columns by position.
@@ -488,7 +481,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                 "Cmn_Time",
                 "Cmn_Use", "Cmn_CompanyName",
                 "Cmn_Description",
-                "Cmd_FingerPrintUse", "Cmn_HiddenObject"
+                "Cmd_FingerPrintUse", "Cmn_HiddenObject", "Cmn_HiddenObject"
             };
             grd.DataSource = datTable;
 
@@ -506,6 +499,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "ACCESSGROUPID" });
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "BIOUSE" });
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "PSCID" });
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(grd, 0, new string[] { "PSNID" });
 
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grd);
             // Only the check column is editable; SetLayout runs first so this setting is not
