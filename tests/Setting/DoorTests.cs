@@ -1,5 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Functions;
 using Xunit;
@@ -11,8 +18,60 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class DoorTests : IClassFixture<EnterpriseFixture>
     {
+        private static T Field<T>(Form form, string name)
+        {
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+        }
+
+        private static RegDoorForm Open(int deviceIdx)
+        {
+            var form = new RegDoorForm { MenuId = "Menu_RegDoor" };
+            form.Show();
+            Application.DoEvents();
+            form.DataViewGridCombo.Value = deviceIdx;
+            return form;
+        }
+
+        // A C34's two doors named in the door form, with the Plan left as it is and door 2's reader type empty, are saved
+        // as the form gathers them (its Save first checks the free licence's door count, past in the shared database);
+        // opened again, the form shows each door in its own tab, and its Receive window the controller's two doors.
         [Fact]
-        public void DoorOfANewControllerIsSavedAndReloaded()
+        public void BothDoorsOfAControllerAreSavedAndShownAgain()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DeviceDM device = NewController();
+            string name = "Door " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] shown = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (RegDoorForm form = Open(device.DeviceId))
+                {
+                    Assert.True(Field<UltraTabControl>(form, "uTab").Tabs[1].Enabled);
+                    Field<UltraTextEditor>(form, "tbxDoorName1").Text = name + "a";
+                    Field<UltraTextEditor>(form, "tbxDoorName2").Text = name + "b";
+                    Field<UltraCombo>(form, "cmbBuildingFloor1").Value = "1";
+                    Field<UltraCombo>(form, "cmbBuildingFloor2").Value = "1";
+                    Field<UltraTextEditor>(form, "utxt_ReaderName_In_1").Text = "In a";
+                    Field<UltraTextEditor>(form, "utxt_ReaderName_In_2").Text = "In b";
+                    object door = typeof(RegDoorForm).GetMethod("GetDoorData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { device.DeviceId });
+                    Assert.True(new RegDoorDAL().Save((DoorDM)door).IsSucceed);
+                }
+                using (RegDoorForm form = Open(device.DeviceId))
+                {
+                    VisitorRegistrationTests.Press(form, "Tool_Receive");
+                    using (Form received = Application.OpenForms.OfType<RegDoorReceiveForm>().Single())
+                        return new[] { Field<UltraTextEditor>(form, "tbxDoorName2").Text, Field<UltraTextEditor>(form, "utxt_ReaderName_In_2").Text,
+                                       Field<UltraTextEditor>(received, "tbxDoorName2").Text };
+                }
+            });
+            Assert.Equal(new[] { name + "b", "In b", name + "b" }, shown);
+        }
+
+        // A C34 saved as the controller form saves it, on site and loop 9.
+        private static DeviceDM NewController()
         {
             var device = new DeviceDM();
             foreach (var property in typeof(DeviceDM).GetProperties())
@@ -26,6 +85,13 @@ namespace Jalrevio.Tests
             device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
             device.Active = 1;
             Assert.True(new RegDeviceDAL().Save(device).IsSucceed);
+            return device;
+        }
+
+        [Fact]
+        public void DoorOfANewControllerIsSavedAndReloaded()
+        {
+            DeviceDM device = NewController();
             DataRow controller = new RegDeviceDAL().GetDeviceList(device.DeviceId).Rows[0];
 
             var door = new DoorDM();

@@ -102,8 +102,8 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         /// <summary>Prepares the doors of the controller's model and door count (DeviceSelection_Default), then shows
-        /// the doors and readers stored for it: the first door found is loaded.</summary>
-        private void FillDeviceDoorReader(int deviceIDX)
+        /// the doors and readers stored for it: the first door found is loaded, then each door in its own tab.</summary>
+        protected virtual void FillDeviceDoorReader(int deviceIDX)
         {
             DataTable device = new RegDeviceDAL().GetDeviceList(deviceIDX);
             if (device.Rows.Count > 0)
@@ -118,7 +118,49 @@ namespace Jalrevio.Enterprise.Setting
             {
                 DataViewGridCombo.Value = deviceIDX;
                 FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
+                FillDoorsByNumber(deviceIDX);
             }
+        }
+
+        /// <summary>Each stored door into its own tab's fields by its number, with its readers, from the first commit's
+        /// GetDeviceDoorReader (one row: door k's columns end in k, reader n's in _n; door k has readers 2k-1 and 2k).
+        /// FillDoorInfo gives every tab door 1's floor, plan and icon. The door ids stay 0, so the save rewrites every
+        /// door from the tabs as it does for new doors.</summary>
+        protected void FillDoorsByNumber(int deviceIDX)
+        {
+            DataTable dt = new RegDoorDAL().GetDeviceDoorReader(deviceIDX);
+            if (dt.Rows.Count == 0) return;
+            DataRow dr = dt.Rows[0];
+            FillDoorByNumber(dr, "1", tbxDoorName1, cmbBuildingFloor1, cmbPlanUse1, cmbIcon1, tbxDescription1);
+            FillDoorByNumber(dr, "2", tbxDoorName2, cmbBuildingFloor2, cmbPlanUse2, cmbIcon2, tbxDescription2);
+            FillDoorByNumber(dr, "3", tbxDoorName3, cmbBuildingFloor3, cmbPlanUse3, cmbIcon3, tbxDescription3);
+            FillDoorByNumber(dr, "4", tbxDoorName4, cmbBuildingFloor4, cmbPlanUse4, cmbIcon4, tbxDescription4);
+            FillReaderByNumber(dr, "1", uCmb_ReaderUse_In_1, unumReaderID_In_1, utxt_ReaderName_In_1, uCmb_ReaderType_In_1, uCmb_OperationMode_In_1);
+            FillReaderByNumber(dr, "2", uCmb_ReaderUse_Out_1, unumReaderID_Out_1, utxt_ReaderName_Out_1, uCmb_ReaderType_Out_1, uCmb_OperationMode_Out_1);
+            FillReaderByNumber(dr, "3", uCmb_ReaderUse_In_2, unumReaderID_In_2, utxt_ReaderName_In_2, uCmb_ReaderType_In_2, uCmb_OperationMode_In_2);
+            FillReaderByNumber(dr, "4", uCmb_ReaderUse_Out_2, unumReaderID_Out_2, utxt_ReaderName_Out_2, uCmb_ReaderType_Out_2, uCmb_OperationMode_Out_2);
+        }
+
+        private void FillDoorByNumber(DataRow dr, string k, UltraTextEditor doorName, Infragistics.Win.UltraWinGrid.UltraCombo floor, UltraComboEditor planUse,
+                                      Infragistics.Win.UltraWinGrid.UltraCombo icon, UltraTextEditor description)
+        {
+            if (dr["DoorID" + k] == DBNull.Value) return;
+            doorName.Text = Func.ConvStr(dr["DoorName" + k]);
+            floor.Value = Func.ConvStr(dr["AreaFloor" + k]);
+            planUse.Value = dr["UsePlan" + k];
+            icon.Value = Func.ConvInt(dr["ICNGroupID" + k]);
+            description.Text = Func.ConvStr(dr["Description" + k]);
+        }
+
+        private void FillReaderByNumber(DataRow dr, string n, UltraComboEditor readerUse, UltraNumericEditor readerID, UltraTextEditor readerName,
+                                        UltraComboEditor readerType, UltraComboEditor operationMode)
+        {
+            if (dr["ReaderID_" + n] == DBNull.Value) return;
+            readerUse.Value = Func.ConvStr(dr["ReaderUse_" + n]);
+            readerID.Value = Func.ConvInt(dr["ReaderID_" + n]);
+            readerName.Text = Func.ConvStr(dr["ReaderName_" + n]);
+            readerType.Value = Func.ConvStr(dr["ReaderType_" + n]);
+            operationMode.Value = Func.ConvStr(dr["OperationMode_" + n]);
         }
 
         /// <summary>Doors 2 to 4 take part once they are named: the entrance reader is then switched on.</summary>
@@ -146,17 +188,13 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDoorReceiveForm
     {
-        /// <summary>Shows the doors and readers stored for the controller: the first door found is loaded, its
-        /// controller chosen in the device list as the door form does (FillDoorInfo takes site, loop and device from it).</summary>
-        private void FillDeviceDoorReader(int deviceIDX)
+        /// <summary>Shows the doors and readers stored for the controller as the door form does, its tabs brought
+        /// forward for the controller's model, the controller chosen in the device list (FillDoorInfo takes site,
+        /// loop and device from it).</summary>
+        protected override void FillDeviceDoorReader(int deviceIDX)
         {
-            DataTable doors = new RegDoorDAL().GetDeviceDoorList(deviceIDX);
-            if (doors.Rows.Count > 0 && doors.Columns.Contains("DOORID"))
-            {
-                Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceDataCombo(DataViewGridCombo);
-                DataViewGridCombo.Value = deviceIDX;
-                FillDoorInfo(Func.ConvInt(doors.Rows[0]["DOORID"]));
-            }
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceDataCombo(DataViewGridCombo);
+            base.FillDeviceDoorReader(deviceIDX);
         }
 
         /// <summary>The Receive action of the receive form reads the doors of its controller from the device again.</summary>
