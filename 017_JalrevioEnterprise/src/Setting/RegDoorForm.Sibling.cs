@@ -1,4 +1,4 @@
-// Members of RegDoorForm whose piece is missing, taken from its twin form (RegDoorReceiveForm) that has the same controls and steps.
+// Members of RegDoorForm whose piece is missing, moved here from its twin form RegDoorReceiveForm, which derives from it and has the same controls and steps.
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -271,7 +271,7 @@ namespace Jalrevio.Enterprise.Setting
         /// reader on. Turning it off clears every detail field before hiding it, so hidden controls
         /// carry no stale values.
         /// </summary>
-        private void uCmb_ReaderUse_Out_1_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_Out_1_ValueChanged(object sender, EventArgs e)
         {
             // With no device type chosen the handler does nothing, so the reader fields keep
             // whatever visibility and values they already had.
@@ -359,7 +359,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Same show/clear rules as exit 1, applied to the entry 2 reader.
         /// </summary>
-        private void uCmb_ReaderUse_In_2_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_In_2_ValueChanged(object sender, EventArgs e)
         {
             if (ucmb_DeviceType.Value != null)
             {
@@ -435,7 +435,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Same show/clear rules as exit 1, applied to the exit 2 reader, numbered from entry 2.
         /// </summary>
-        private void uCmb_ReaderUse_Out_2_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_Out_2_ValueChanged(object sender, EventArgs e)
         {
             if (ucmb_DeviceType.Value != null)
             {
@@ -515,7 +515,7 @@ namespace Jalrevio.Enterprise.Setting
         /// Readers 3 and 4 are never numbered automatically and do not depend on the device type;
         /// only the detail fields are shown, or cleared and hidden.
         /// </summary>
-        private void uCmb_ReaderUse_In_3_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_In_3_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_ReaderUse_In_3.SelectedIndex > 0)
             {
@@ -544,7 +544,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_ReaderUse_Out_3_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_Out_3_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_ReaderUse_Out_3.SelectedIndex > 0)
             {
@@ -573,7 +573,7 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void uCmb_ReaderUse_In_4_ValueChanged(object sender, EventArgs e)
+        protected void uCmb_ReaderUse_In_4_ValueChanged(object sender, EventArgs e)
         {
             if (uCmb_ReaderUse_In_4.SelectedIndex > 0)
             {
@@ -605,7 +605,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// form load시 초기화
         /// </summary>
-        private void InitializeForFirst()
+        protected virtual void InitializeForFirst()
         {
             // The "%" arguments select every loop, and every device across all sites and loops, so
             // these combos are not filtered by the current device.
@@ -686,7 +686,6 @@ namespace Jalrevio.Enterprise.Setting
             FillOperationModeTSUse_Out2();
             FillOperationModeTSUse_Out3();
             FillOperationModeTSUse_Out4();
-
             this.tbxDoorName1.Focus();
         }
 
@@ -739,7 +738,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// TimeScheduleUse 컨트롤 설정
         /// </summary>
-        private void FillTimeScheduleUse1()
+        protected void FillTimeScheduleUse1()
         {
             // Schedule use is read from "DoorOption" here. The reader-level schedule use below
             // reads the same key from "ReaderOption", so the two lists come from different option
@@ -747,17 +746,17 @@ namespace Jalrevio.Enterprise.Setting
             ListControl.SetControlData(cmbTimeSchduleUse1, new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse"), false);
         }
 
-        private void FillTimeScheduleUse2()
+        protected void FillTimeScheduleUse2()
         {
             ListControl.SetControlData(cmbTimeSchduleUse2, new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse"), false);
         }
 
-        private void FillTimeScheduleUse3()
+        protected void FillTimeScheduleUse3()
         {
             ListControl.SetControlData(cmbTimeSchduleUse3, new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse"), false);
         }
 
-        private void FillTimeScheduleUse4()
+        protected void FillTimeScheduleUse4()
         {
             ListControl.SetControlData(cmbTimeSchduleUse4, new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse"), false);
         }
@@ -765,22 +764,22 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// Operation Type 컨트롤 설정
         /// </summary>
-        private void FillOperationType1()
+        protected void FillOperationType1()
         {
             ListControl.SetControlData(cmbDoorOperationType1, new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType"), false);
         }
 
-        private void FillOperationType2()
+        protected void FillOperationType2()
         {
             ListControl.SetControlData(cmbDoorOperationType2, new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType"), false);
         }
 
-        private void FillOperationType3()
+        protected void FillOperationType3()
         {
             ListControl.SetControlData(cmbDoorOperationType3, new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType"), false);
         }
 
-        private void FillOperationType4()
+        protected void FillOperationType4()
         {
             ListControl.SetControlData(cmbDoorOperationType4, new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType"), false);
         }
@@ -788,7 +787,7 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// OperationTime 컨트롤 설정
         /// </summary>
-        private void FillOperationTime1()
+        protected void FillOperationTime1()
         {
             // Operation time comes from GetProtocolList with a single key, unlike the other
             // combos, which use GetOptionList with a group and key. The values Clear_Control
@@ -797,17 +796,17 @@ namespace Jalrevio.Enterprise.Setting
             ListControl.SetControlData(cmbSeconds1, new DeviceProtocol().GetProtocolList("OutputOperationTime"), false);
         }
 
-        private void FillOperationTime2()
+        protected void FillOperationTime2()
         {
             ListControl.SetControlData(cmbSeconds2, new DeviceProtocol().GetProtocolList("OutputOperationTime"), false);
         }
 
-        private void FillOperationTime3()
+        protected void FillOperationTime3()
         {
             ListControl.SetControlData(cmbSeconds3, new DeviceProtocol().GetProtocolList("OutputOperationTime"), false);
         }
 
-        private void FillOperationTime4()
+        protected void FillOperationTime4()
         {
             ListControl.SetControlData(cmbSeconds4, new DeviceProtocol().GetProtocolList("OutputOperationTime"), false);
         }
@@ -815,24 +814,24 @@ namespace Jalrevio.Enterprise.Setting
         /// <summary>
         /// PlanUse 컨트롤 설정
         /// </summary>
-        private void FillPlanUse1()
+        protected void FillPlanUse1()
         {
             // The map display combo is filled from the "MapUse" option, although the controls are
             // named PlanUse.
             ListControl.SetControlData(cmbPlanUse1, new DeviceProtocol().GetOptionList("DoorOption", "MapUse"), false);
         }
 
-        private void FillPlanUse2()
+        protected void FillPlanUse2()
         {
             ListControl.SetControlData(cmbPlanUse2, new DeviceProtocol().GetOptionList("DoorOption", "MapUse"), false);
         }
 
-        private void FillPlanUse3()
+        protected void FillPlanUse3()
         {
             ListControl.SetControlData(cmbPlanUse3, new DeviceProtocol().GetOptionList("DoorOption", "MapUse"), false);
         }
 
-        private void FillPlanUse4()
+        protected void FillPlanUse4()
         {
             ListControl.SetControlData(cmbPlanUse4, new DeviceProtocol().GetOptionList("DoorOption", "MapUse"), false);
         }
@@ -993,193 +992,5 @@ namespace Jalrevio.Enterprise.Setting
         }
 
 
-
-        /// <summary>
-        /// Locks every door, reader, schedule, floor, icon and description field for doors 1 to 4,
-        /// plus the site and loop combos. This makes received door data reviewable but not
-        /// editable. It only sets properties and reads no data. Calling it more than once leaves
-        /// the same state. Any control added for a door must also be listed here, or it stays
-        /// editable.
-        /// </summary>
-        private void ReadOnly_Cont()
-        {
-            // Site and loop are locked first. They apply to all four doors rather than to one.
-            cmbSiteName.ReadOnly = true;
-            cmbLoopName.ReadOnly = true;
-
-            tbxDoorName1.ReadOnly = true;
-            tbxDoorName2.ReadOnly = true;
-            tbxDoorName3.ReadOnly = true;
-            tbxDoorName4.ReadOnly = true;
-
-            unumDoorID_1.ReadOnly = true;
-            unumDoorID_2.ReadOnly = true;
-            unumDoorID_3.ReadOnly = true;
-            unumDoorID_4.ReadOnly = true;
-
-            unumReaderID_In_1.ReadOnly = true;
-            unumReaderID_In_2.ReadOnly = true;
-            unumReaderID_In_3.ReadOnly = true;
-            unumReaderID_In_4.ReadOnly = true;
-
-            unumReaderID_Out_1.ReadOnly = true;
-            unumReaderID_Out_2.ReadOnly = true;
-            unumReaderID_Out_3.ReadOnly = true;
-            unumReaderID_Out_4.ReadOnly = true;
-
-            cmbBuildingFloor1.ReadOnly = true;
-            cmbBuildingFloor2.ReadOnly = true;
-            cmbBuildingFloor3.ReadOnly = true;
-            cmbBuildingFloor4.ReadOnly = true;
-
-            // The operation type and its seconds combo are locked as a pair for each door.
-            cmbDoorOperationType1.ReadOnly = true;
-            cmbSeconds1.ReadOnly = true;                  
-            cmbDoorOperationType2.ReadOnly = true;
-            cmbSeconds2.ReadOnly = true;                  
-            cmbDoorOperationType3.ReadOnly = true;
-            cmbSeconds3.ReadOnly = true;                  
-            cmbDoorOperationType4.ReadOnly = true;
-            cmbSeconds4.ReadOnly = true;
-
-            uCmb_ReaderUse_In_1.ReadOnly = true;
-            uCmb_ReaderUse_In_2.ReadOnly = true;
-            uCmb_ReaderUse_In_3.ReadOnly = true;
-            uCmb_ReaderUse_In_4.ReadOnly = true;
-
-            uCmb_ReaderUse_Out_1.ReadOnly = true;
-            uCmb_ReaderUse_Out_2.ReadOnly = true;
-            uCmb_ReaderUse_Out_3.ReadOnly = true;
-            uCmb_ReaderUse_Out_4.ReadOnly = true;
-
-            // The schedule-use flag and the schedule combo are locked together, so neither can be
-            // changed on its own.
-            cmbTimeSchduleUse1.ReadOnly = true;
-            cmbTimeSchedule1.ReadOnly = true;
-            cmbTimeSchduleUse2.ReadOnly = true;
-            cmbTimeSchedule2.ReadOnly = true;
-            cmbTimeSchduleUse3.ReadOnly = true;
-            cmbTimeSchedule3.ReadOnly = true;
-            cmbTimeSchduleUse4.ReadOnly = true;
-            cmbTimeSchedule4.ReadOnly = true;
-
-            cmbPlanUse1.ReadOnly = true;
-            cmbPlanUse2.ReadOnly = true;
-            cmbPlanUse3.ReadOnly = true;
-            cmbPlanUse4.ReadOnly = true;
-
-            cmbIcon1.ReadOnly = true;
-            cmbIcon2.ReadOnly = true;
-            cmbIcon3.ReadOnly = true;
-            cmbIcon4.ReadOnly = true;
-
-            tbxDescription1.ReadOnly = true;
-            tbxDescription2.ReadOnly = true;
-            tbxDescription3.ReadOnly = true;
-            tbxDescription4.ReadOnly = true;
-
-            // From here on, door-level combos that were already locked above are set again,
-            // grouped door by door with that door's reader fields. Setting ReadOnly to true a
-            // second time has no further effect, so removing one of the two assignments keeps the
-            // field locked as long as the other stays.
-            cmbDoorOperationType1.ReadOnly = true;
-            cmbSeconds1.ReadOnly = true;
-            cmbTimeSchduleUse1.ReadOnly = true;
-            cmbTimeSchedule1.ReadOnly = true;
-            cmbPlanUse1.ReadOnly = true;
-            cmbIcon1.ReadOnly = true;
-
-            // Reader name, type, bio reader, operation mode and its schedule fields appear only in
-            // these per-door groups. They are locked nowhere else, so dropping a line here leaves
-            // that field editable.
-            utxt_ReaderName_In_1.ReadOnly = true;
-            uCmb_ReaderType_In_1.ReadOnly = true;
-            uCmb_BioReader_In_1.ReadOnly = true;
-            uCmb_OperationMode_In_1.ReadOnly = true;
-            uCmb_OperationModeTSUsage_In_1.ReadOnly = true;            
-            uCmb_OperationModeTS_In_1.ReadOnly = true;
-
-            uCmb_ReaderUse_Out_1.ReadOnly = true;
-            utxt_ReaderName_Out_1.ReadOnly = true;            
-            uCmb_ReaderType_Out_1.ReadOnly = true;
-            uCmb_BioReader_Out_1.ReadOnly = true;            
-            uCmb_OperationMode_Out_1.ReadOnly = true;
-            uCmb_OperationModeTSUsage_Out_1.ReadOnly = true;            
-            uCmb_OperationModeTS_Out_1.ReadOnly = true;
-
-            cmbDoorOperationType2.ReadOnly = true;
-            cmbSeconds2.ReadOnly = true;
-            cmbTimeSchduleUse2.ReadOnly = true;
-            cmbTimeSchedule2.ReadOnly = true;
-            cmbPlanUse2.ReadOnly = true;
-            cmbIcon2.ReadOnly = true;
-            uCmb_ReaderUse_In_2.ReadOnly = true;
-            utxt_ReaderName_In_2.ReadOnly = true;
-            uCmb_ReaderType_In_2.ReadOnly = true;
-            uCmb_BioReader_In_2.ReadOnly = true;
-            uCmb_OperationMode_In_2.ReadOnly = true;
-            uCmb_OperationModeTSUsage_In_2.ReadOnly = true;            
-            uCmb_OperationModeTS_In_2.ReadOnly = true;
-
-            uCmb_ReaderUse_Out_2.ReadOnly = true;
-            utxt_ReaderName_Out_2.ReadOnly = true;            
-            uCmb_ReaderType_Out_2.ReadOnly = true;
-            uCmb_BioReader_Out_2.ReadOnly = true;            
-            uCmb_OperationMode_Out_2.ReadOnly = true;
-            uCmb_OperationModeTSUsage_Out_2.ReadOnly = true;            
-            uCmb_OperationModeTS_Out_2.ReadOnly = true;
-
-            cmbDoorOperationType3.ReadOnly = true;
-            cmbSeconds3.ReadOnly = true;
-            cmbTimeSchduleUse3.ReadOnly = true;
-            cmbTimeSchedule3.ReadOnly = true;
-            cmbPlanUse3.ReadOnly = true;
-            cmbIcon3.ReadOnly = true;
-            uCmb_ReaderUse_In_3.ReadOnly = true;
-            utxt_ReaderName_In_3.ReadOnly = true;
-            uCmb_ReaderType_In_3.ReadOnly = true;
-            uCmb_BioReader_In_3.ReadOnly = true;
-            uCmb_OperationMode_In_3.ReadOnly = true;
-            uCmb_OperationModeTSUsage_In_3.ReadOnly = true;            
-            uCmb_OperationModeTS_In_3.ReadOnly = true;
-
-            uCmb_ReaderUse_Out_3.ReadOnly = true;
-            utxt_ReaderName_Out_3.ReadOnly = true;            
-            uCmb_ReaderType_Out_3.ReadOnly = true;
-            uCmb_BioReader_Out_3.ReadOnly = true;
-            // Of all the bio-reader combos, only this one (door 3 out) and door 4 in are also
-            // disabled. Disabling greys the control out and takes it out of focus and tab order,
-            // so these two look and behave differently from the other read-only fields. Changing
-            // Enabled here changes only these two.
-            uCmb_BioReader_Out_3.Enabled = false;
-            uCmb_OperationMode_Out_3.ReadOnly = true;
-            uCmb_OperationModeTSUsage_Out_3.ReadOnly = true;            
-            uCmb_OperationModeTS_Out_3.ReadOnly = true;
-
-            cmbDoorOperationType4.ReadOnly = true;
-            cmbSeconds4.ReadOnly = true;
-            cmbTimeSchduleUse4.ReadOnly = true;
-            cmbTimeSchedule4.ReadOnly = true;
-            cmbPlanUse4.ReadOnly = true;
-            cmbIcon4.ReadOnly = true;
-            uCmb_ReaderUse_In_4.ReadOnly = true;
-            utxt_ReaderName_In_4.ReadOnly = true;
-            uCmb_ReaderType_In_4.ReadOnly = true;
-            uCmb_BioReader_In_4.ReadOnly = true;
-            // Door 4 in is the other bio-reader combo that is disabled as well as read-only; see
-            // door 3 out.
-            uCmb_BioReader_In_4.Enabled = false;
-            uCmb_OperationMode_In_4.ReadOnly = true;
-            uCmb_OperationModeTSUsage_In_4.ReadOnly = true;            
-            uCmb_OperationModeTS_In_4.ReadOnly = true;
-
-            uCmb_ReaderUse_Out_4.ReadOnly = true;
-            utxt_ReaderName_Out_4.ReadOnly = true;            
-            uCmb_ReaderType_Out_4.ReadOnly = true;
-            uCmb_BioReader_Out_4.ReadOnly = true;            
-            uCmb_OperationMode_Out_4.ReadOnly = true;
-            uCmb_OperationModeTSUsage_Out_4.ReadOnly = true;            
-            uCmb_OperationModeTS_Out_4.ReadOnly = true;
-        }
     }
 }

@@ -103,7 +103,7 @@ namespace Jalrevio.Enterprise.Setting
 
         /// <summary>Prepares the doors of the controller's model and door count (DeviceSelection_Default), then shows
         /// the doors and readers stored for it: the first door found is loaded, then each door in its own tab.</summary>
-        protected virtual void FillDeviceDoorReader(int deviceIDX)
+        protected void FillDeviceDoorReader(int deviceIDX)
         {
             DataTable device = new RegDeviceDAL().GetDeviceList(deviceIDX);
             if (device.Rows.Count > 0)
@@ -188,15 +188,6 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegDoorReceiveForm
     {
-        /// <summary>Shows the doors and readers stored for the controller as the door form does, its tabs brought
-        /// forward for the controller's model, the controller chosen in the device list (FillDoorInfo takes site,
-        /// loop and device from it).</summary>
-        protected override void FillDeviceDoorReader(int deviceIDX)
-        {
-            Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceDataCombo(DataViewGridCombo);
-            base.FillDeviceDoorReader(deviceIDX);
-        }
-
         /// <summary>The Receive action of the receive form reads the doors of its controller from the device again.</summary>
         private ActionResult DoorForm_Receive(ActionArgs e)
         {

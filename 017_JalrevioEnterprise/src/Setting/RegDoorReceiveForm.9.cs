@@ -8,7 +8,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegDoorReceiveForm : RegDoorForm
+    public partial class RegDoorForm
     {
         /// <summary>
         /// Locks every door, reader, schedule, floor, icon and description field for doors 1 to 4,
@@ -17,7 +17,7 @@ namespace Jalrevio.Enterprise.Setting
         /// the same state. Any control added for a door must also be listed here, or it stays
         /// editable.
         /// </summary>
-        private void ReadOnly_Cont()
+        protected void ReadOnly_Cont()
         {
             // Site and loop are locked first. They apply to all four doors rather than to one.
             cmbSiteName.ReadOnly = true;
