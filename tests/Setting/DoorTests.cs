@@ -70,6 +70,33 @@ namespace Jalrevio.Tests
             Assert.Equal(new[] { name + "b", "In b", name + "b" }, shown);
         }
 
+        // Both doors saved, then the form reopened, door 1 renamed and saved again: the stored doors are updated in place,
+        // so their DOORIDs (named by access groups, areas, plans) stay as they were.
+        [Fact]
+        public void ASecondSaveKeepsBothDoorIds()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DeviceDM device = NewController();
+            Func<string, bool> save = (rename) => CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (RegDoorForm form = Open(device.DeviceId))
+                {
+                    Field<UltraTextEditor>(form, "tbxDoorName1").Text = rename;
+                    Field<UltraTextEditor>(form, "tbxDoorName2").Text = "Door b";
+                    Field<UltraCombo>(form, "cmbBuildingFloor1").Value = "1";
+                    Field<UltraCombo>(form, "cmbBuildingFloor2").Value = "1";
+                    object door = typeof(RegDoorForm).GetMethod("GetDoorData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { device.DeviceId });
+                    return new RegDoorDAL().Save((DoorDM)door).IsSucceed;
+                }
+            });
+            Func<string> ids = () => string.Join(",", new RegDoorDAL().GetDeviceDoorList(device.DeviceId).Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["DOORID"])));
+            Assert.True(save("Door a"));
+            string first = ids();
+            Assert.True(save("Door a2"));
+            Assert.Equal(first, ids());
+            Assert.Equal("Door a2", Func.ConvStr(new RegDoorDAL().SelectDoorList(int.Parse(first.Split(',')[0])).Rows[0]["DOORNAME"]));
+        }
+
         // A C34 saved as the controller form saves it, on site and loop 9.
         private static DeviceDM NewController()
         {

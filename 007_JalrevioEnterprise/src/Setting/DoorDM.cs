@@ -208,13 +208,14 @@ namespace Jalrevio.Enterprise.Setting
 		private string _OperationModeTS_Out_4;
 
 		//Plan 관련 추가 2016-01-07
-		private List<PlanDoorItemDM> _planDoorItemDataList;
+		private List<PlanDoorItemDM> _planDoorItemDataList = new List<PlanDoorItemDM>();
 
 		//지역타임스케줄아이템 삭제 추가 2016-01-22
 		private bool _isAreaDelete;
 
 		/// <summary>
-		/// Leaves every field at its default. Callers fill the object through the properties.
+		/// Leaves every field at its default (the plan item list empty, as an update with no plan items
+		/// to delete reads it). Callers fill the object through the properties.
 		/// </summary>
 		public DoorDM()
 		{

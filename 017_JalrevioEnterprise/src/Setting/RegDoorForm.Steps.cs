@@ -105,6 +105,7 @@ namespace Jalrevio.Enterprise.Setting
         /// the doors and readers stored for it: the first door found is loaded, then each door in its own tab.</summary>
         protected void FillDeviceDoorReader(int deviceIDX)
         {
+            unumDoorID_1.Value = unumDoorID_2.Value = unumDoorID_3.Value = unumDoorID_4.Value = null;
             DataTable device = new RegDeviceDAL().GetDeviceList(deviceIDX);
             if (device.Rows.Count > 0)
             {
@@ -124,27 +125,28 @@ namespace Jalrevio.Enterprise.Setting
 
         /// <summary>Each stored door into its own tab's fields by its number, with its readers, from the first commit's
         /// GetDeviceDoorReader (one row: door k's columns end in k, reader n's in _n; door k has readers 2k-1 and 2k).
-        /// FillDoorInfo gives every tab door 1's floor, plan and icon. The door ids stay 0, so the save rewrites every
-        /// door from the tabs as it does for new doors.</summary>
+        /// FillDoorInfo gives every tab door 1's floor, plan and icon. Each stored door's id is kept in its tab, so the
+        /// save updates that door in place (RegDoorDAL.Save's update path); an unstored door keeps no id and is inserted.</summary>
         protected void FillDoorsByNumber(int deviceIDX)
         {
             DataTable dt = new RegDoorDAL().GetDeviceDoorReader(deviceIDX);
             if (dt.Rows.Count == 0) return;
             DataRow dr = dt.Rows[0];
-            FillDoorByNumber(dr, "1", tbxDoorName1, cmbBuildingFloor1, cmbPlanUse1, cmbIcon1, tbxDescription1);
-            FillDoorByNumber(dr, "2", tbxDoorName2, cmbBuildingFloor2, cmbPlanUse2, cmbIcon2, tbxDescription2);
-            FillDoorByNumber(dr, "3", tbxDoorName3, cmbBuildingFloor3, cmbPlanUse3, cmbIcon3, tbxDescription3);
-            FillDoorByNumber(dr, "4", tbxDoorName4, cmbBuildingFloor4, cmbPlanUse4, cmbIcon4, tbxDescription4);
+            FillDoorByNumber(dr, "1", unumDoorID_1, tbxDoorName1, cmbBuildingFloor1, cmbPlanUse1, cmbIcon1, tbxDescription1);
+            FillDoorByNumber(dr, "2", unumDoorID_2, tbxDoorName2, cmbBuildingFloor2, cmbPlanUse2, cmbIcon2, tbxDescription2);
+            FillDoorByNumber(dr, "3", unumDoorID_3, tbxDoorName3, cmbBuildingFloor3, cmbPlanUse3, cmbIcon3, tbxDescription3);
+            FillDoorByNumber(dr, "4", unumDoorID_4, tbxDoorName4, cmbBuildingFloor4, cmbPlanUse4, cmbIcon4, tbxDescription4);
             FillReaderByNumber(dr, "1", uCmb_ReaderUse_In_1, unumReaderID_In_1, utxt_ReaderName_In_1, uCmb_ReaderType_In_1, uCmb_OperationMode_In_1);
             FillReaderByNumber(dr, "2", uCmb_ReaderUse_Out_1, unumReaderID_Out_1, utxt_ReaderName_Out_1, uCmb_ReaderType_Out_1, uCmb_OperationMode_Out_1);
             FillReaderByNumber(dr, "3", uCmb_ReaderUse_In_2, unumReaderID_In_2, utxt_ReaderName_In_2, uCmb_ReaderType_In_2, uCmb_OperationMode_In_2);
             FillReaderByNumber(dr, "4", uCmb_ReaderUse_Out_2, unumReaderID_Out_2, utxt_ReaderName_Out_2, uCmb_ReaderType_Out_2, uCmb_OperationMode_Out_2);
         }
 
-        private void FillDoorByNumber(DataRow dr, string k, UltraTextEditor doorName, Infragistics.Win.UltraWinGrid.UltraCombo floor, UltraComboEditor planUse,
+        private void FillDoorByNumber(DataRow dr, string k, UltraNumericEditor doorID, UltraTextEditor doorName, Infragistics.Win.UltraWinGrid.UltraCombo floor, UltraComboEditor planUse,
                                       Infragistics.Win.UltraWinGrid.UltraCombo icon, UltraTextEditor description)
         {
             if (dr["DoorID" + k] == DBNull.Value) return;
+            doorID.Value = Func.ConvInt(dr["DoorID" + k]);
             doorName.Text = Func.ConvStr(dr["DoorName" + k]);
             floor.Value = Func.ConvStr(dr["AreaFloor" + k]);
             planUse.Value = dr["UsePlan" + k];
