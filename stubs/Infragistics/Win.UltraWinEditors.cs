@@ -135,6 +135,9 @@ namespace Infragistics.Win.UltraWinEditors
         {
             for (int i = 0; i < items.Count; i++)
                 if (Equals(items[i].DataValue, dataValue)) return i;
+            // A value read as a number picks the item whose code is its text (a stored input type 2 picks the code "2").
+            for (int i = 0; dataValue != null && !(dataValue is DBNull) && i < items.Count; i++)
+                if (Convert.ToString(items[i].DataValue) == Convert.ToString(dataValue)) return i;
             return -1;
         }
 

@@ -103,13 +103,14 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AnInputIsRenamedSavedAndSentAndOneWithoutItsFloorIsRefused()
+        public void AnInputShowsItsStoredTypeIsRenamedSavedAndSentAndOneWithoutItsFloorIsRefused()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 141;
             DeviceDM device = Controller(site);
             int blfId = Scalar("SELECT MIN(BLFID) FROM SA_SYS_BUILDING_FLOOR");
             var messages = new List<string>();
+            string typeShown = null;
 
             CardHolderTests.WithMessages(messages, () =>
             {
@@ -119,6 +120,7 @@ namespace Jalrevio.Tests
                     Application.DoEvents();
                     Choose(form, device);
                     Call(form, "GetDeviceInData", (object)5);
+                    typeShown = Field<UltraComboEditor>(form, "cmbType").Text;
                     Field<UltraTextEditor>(form, "txbInpName").Text = "Lobby sensor";
                     Field<UltraCombo>(form, "cmbBldFld").Value = null;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
@@ -130,6 +132,7 @@ namespace Jalrevio.Tests
             });
             Release(site);
 
+            Assert.Equal("General", typeShown);
             Assert.Contains(messages, m => m.Contains(SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor")));
             Assert.Contains(messages, m => m.Contains("Lobby sensor"));
             Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Info_Send_Succeed").Message, messages.Last());
