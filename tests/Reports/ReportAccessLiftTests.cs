@@ -79,6 +79,7 @@ namespace Jalrevio.Tests
                 Assert.True(Shows(floors, "Lift0 " + name) && Shows(floors, "Lift1 " + name));
                 Assert.Equal(new[] { 1, 1 }, holders.Select(h => floors.Count(l => l.Contains(h))));
                 Assert.True(Shows(floors, name + "0", name + "0C", holders[0]));
+                Assert.DoesNotContain(floors, l => l.Trim() == "1"); // the floor's hidden ID box
                 Assert.DoesNotContain(Run<ReportSettingForm>("Menu_CardHolderAccessLiftReport", "tbxName", name + "x"), l => l.Contains(name));
 
                 string[] held = Run<ReportCardHolderForm>("Menu_LiftAccessCardHolderReport", "tbxEmpNo", name + "0");

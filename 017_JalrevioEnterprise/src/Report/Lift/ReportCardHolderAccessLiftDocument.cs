@@ -35,6 +35,7 @@ namespace Jalrevio.Enterprise.Report.Lift
             tbxLiftGroupId.Visible = false;
             tbxLiftId.Visible = false;
             tbxBldId.Visible = false;
+            tbxFlrId.Visible = false;
 
             GetDataSource(headerSql);
 
