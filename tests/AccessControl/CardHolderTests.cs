@@ -162,6 +162,37 @@ namespace Jalrevio.Tests
             Assert.Equal(1, AccessControlFixture.Count(Doors, psnid));
         }
 
+        // A person opened again shows his pay rule, work schedule and attendance flag, and saving him keeps them (they were
+        // left blank, and the save wrote them off).
+        [Fact]
+        public void APersonOpenedAgainKeepsHisPayRuleAndWorkSchedule()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "P" + card;
+            int parid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO A_BS_PAYRULE (CMPID, PARTYPE, PARNAME) VALUES (" + _ac.CmpId + ", 1, 'Rule " + card + "') RETURNING PARID"));
+            int wrsid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO A_BS_WORKSCHEDULE (CMPID, WRSNAME) VALUES (" + _ac.CmpId + ", 'Days " + card + "') RETURNING WRSID"));
+            Func<RegCardHolderForm, ActionResult> save = form => (ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, number, "Pat Oh");
+                    EnterCard(form, card);
+                    Field<UltraComboEditor>(form, "cmbPayRule").Value = parid;
+                    Field<UltraComboEditor>(form, "cmbWorkSchedule").Value = wrsid;
+                    Field<RadioButton>(form, "rbtnYes").Checked = true;
+                    Assert.True(save(form).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
+                    return save(form).IsSucceed;
+            });
+            Assert.Equal(parid + ":" + wrsid + ":1", SysVariable.QueryHelper.ExecuteScalar("SELECT PARID || ':' || WRSID || ':' || PSNISAPPLY FROM AC_PSN_CARDHOLDER WHERE PSNID = " + psnid).ToString());
+        }
+
         private static int CardRows(RegCardHolderForm form)
         {
             return ((DataTable)Field<UltraGrid>(form, "dgridCardInfo").DataSource).Rows.Count;

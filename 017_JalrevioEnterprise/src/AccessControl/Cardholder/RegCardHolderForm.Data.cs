@@ -164,6 +164,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				tbxPlateNumber.Text = Func.ConvStr(d["PSNPLATENUMBER"]);
 				tbxDriverLicense.Text = Func.ConvStr(d["PSNDRIVERLICENSE"]);
 				tbxVehicleType.Text = Func.ConvStr(d["PSNVEHICLETYPE"]);
+				cmbPayRule.Value = Func.ConvInt(d["PARID"]);
+				cmbWorkSchedule.Value = Func.ConvInt(d["WRSID"]);
+				rbtnShift.Checked = Func.ConvInt(d["WRSTYPE"]) == 1;
+				rbtnRegular.Checked = !rbtnShift.Checked;
+				rbtnYes.Checked = Func.ConvInt(d["PSNISAPPLY"]) == 1;
+				rbtnNo.Checked = !rbtnYes.Checked;
 			}
 
 			FillPsnCardInfoGrid(psnid);
