@@ -271,7 +271,7 @@ namespace Jalrevio.Tests
         }
 
         // On the form: a correction typed as the grids show times (0900) is read as hours, not days; the corrected row's total
-        // follows the closing; the grid's columns are captioned.
+        // follows the closing; the grid's columns are captioned (meal time too, a pay code the company takes only under TimePro).
         [Fact]
         public void DailyClosingFormTakesACorrectionTypedHHMMAndCaptionsItsColumns()
         {
@@ -298,10 +298,10 @@ namespace Jalrevio.Tests
                     find("tbxAttendTime").Text = "0900";
                     find("tbxCloseTime").Text = "1730";
                     ((UltraButton)find("btnCorrect")).PerformClick();
-                    return daily.DisplayLayout.Bands[0].Columns["CCDTOTAL"].Header.Caption;
+                    return daily.DisplayLayout.Bands[0].Columns["CCDTOTAL"].Header.Caption + "|" + daily.DisplayLayout.Bands[0].Columns["CCDNO02"].Header.Caption;
                 }
             });
-            Assert.Equal(SysVariable.Localizer.GetLocalizedForm("Cmn_TotalTime"), caption);
+            Assert.Equal(SysVariable.Localizer.GetLocalizedForm("Cmn_TotalTime") + "|" + SysVariable.Localizer.GetLocalizedForm("Menu_SetMealTime"), caption);
             Assert.Equal("0830", Convert.ToString(Scalar("SELECT CCDTOTAL FROM A_CC_DAILY WHERE PSNID = ?", yun)));
             // the regular-work row holds the closing's total (meal hour off); no overtime
             Assert.Equal("0730", Convert.ToString(Scalar("SELECT string_agg(CCDTIMETOTAL, ',') FROM A_CC_CORRECT WHERE PSNID = ? AND PCDID IN (1, 4)", yun)));

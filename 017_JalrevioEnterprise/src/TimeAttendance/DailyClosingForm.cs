@@ -194,14 +194,16 @@ namespace Jalrevio.Enterprise.TimeAttendance
             HideColumns(this.grdDaily, "PSNID", "DEPID", "POSID", "TTLID", "CMPID", "PCDIDSEQ1", "PCDIDSEQ", "WRCID", "PCDID");
         }
 
-        /// <summary>The closing grids' columns under the codes the closing reports and the correction box use.</summary>
+        /// <summary>The closing grids' columns under the codes the closing reports and the correction box use (meal and break
+        /// under their screens' names: a company takes those pay codes only under TimePro, where they are named by its codes).</summary>
         internal static void CaptionColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid)
         {
             string[] codes = { "CCDDATE", "Cmn_Date", "PSNNO", "Cmn_EmployeeNumber", "PSNNAME", "Cmn_EmployeeName", "DEPNAME", "Cmn_DepartmentName",
                                "POSNAME", "Cmn_Position", "TTLNAME", "Cmn_Title", "CCDDATEF", "Cmn_StartDate", "CCDDATET", "Cmn_EndDate",
                                "CCDTOTAL", "Cmn_TotalTime", "TOTALTIME", "Cmn_TotalTime", "CCDREGULAR", "Cmn_WorkRegular", "CCDACTUAL", "Cmn_ActualWork",
                                "PCDIDLANG", "Cmn_AttendanceType", "CCDDATESTART", "Cmn_StartDate", "CCDTIMESTART", "Cmn_AttendTime",
-                               "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason" };
+                               "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason",
+                               "CCDNO02", "Menu_SetMealTime", "CCDNO03", "Menu_SetBreakTime" };
             foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
                 for (int i = 0; i < codes.Length; i += 2)
                     if (band.Columns.Exists(codes[i])) band.Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
