@@ -162,8 +162,8 @@ namespace Jalrevio.Tests
             Assert.Equal(1, AccessControlFixture.Count(Doors, psnid));
         }
 
-        // A person opened again shows his pay rule, work schedule and attendance flag, and saving him keeps them (they were
-        // left blank, and the save wrote them off).
+        // A person opened again shows his pay rule (its type by name), work schedule and attendance flag, and saving him
+        // keeps them (they were left blank, and the save wrote them off).
         [Fact]
         public void APersonOpenedAgainKeepsHisPayRuleAndWorkSchedule()
         {
@@ -185,11 +185,12 @@ namespace Jalrevio.Tests
                     return Field<int>(form, "_psnid");
                 }
             });
-            WithMessages(messages, () =>
+            string payType = WithMessages(messages, () =>
             {
                 using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
-                    return save(form).IsSucceed;
+                    return save(form).IsSucceed ? Field<Control>(form, "tbxPayType").Text : null;
             });
+            Assert.Equal("Weekly", payType);   // by its name (it showed the code, 1)
             Assert.Equal(parid + ":" + wrsid + ":1", SysVariable.QueryHelper.ExecuteScalar("SELECT PARID || ':' || WRSID || ':' || PSNISAPPLY FROM AC_PSN_CARDHOLDER WHERE PSNID = " + psnid).ToString());
         }
 

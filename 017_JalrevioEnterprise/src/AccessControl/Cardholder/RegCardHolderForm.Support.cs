@@ -345,7 +345,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbWorkSchedule.Enabled = rbtnRegular.Checked;
 		}
 
-		/// <summary>Shows the pay type and description of a pay rule.</summary>
+		/// <summary>Shows the pay type (by its name), pay day, closing and maximum work times and description of a pay rule.</summary>
 		private void DisplayPayRule(int parid)
 		{
 			DataTable dt = new CardHolderDAL().GetPayRule(parid);
@@ -356,6 +356,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				return;
 			}
 			tbxPayType.Text = Func.ConvStr(dt.Rows[0]["PARTYPE"]);
+			foreach (DataRow type in new Jalrevio.Enterprise.TimeAttendance.PayRuleDAL().GetPayRuleType().Rows)
+				if (Func.ConvStr(type["VALUE"]) == tbxPayType.Text) tbxPayType.Text = Func.ConvStr(type["TEXT"]);
+			datePayDay.Value = dt.Rows[0]["PARSTARTDATE1"] is DBNull ? null : dt.Rows[0]["PARSTARTDATE1"];
+			tbxClosingTime.Text = Func.ConvStr(dt.Rows[0]["PARTIMECONCLUDE"]);
+			tbxMaxWorkingTime.Text = Func.ConvStr(dt.Rows[0]["PARTIMEWORKMAX"]);
 			tbxPayRuleDescription.Text = Func.ConvStr(dt.Rows[0]["PARDESCRIPTION"]);
 		}
 
