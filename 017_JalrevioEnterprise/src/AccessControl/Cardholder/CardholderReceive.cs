@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using UsClient;
 using Jalrevio.Device.Server;
 using Jalrevio.Functions;
+using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
@@ -58,6 +60,19 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				if (name == "FINGERDATA" || name == "DATA" || name == "FINGER")
 					read.fingerdata = Func.ConvStr(r.Value);
 			}
+		}
+
+		/// <summary>Whether a reader answered; a failed answer is counted and logged (errCode, device, card).</summary>
+		public static bool Answered(List<LocalizableStarMessage> msgList, ResponseData response, string errCode, string deviceName, string cardId, ref int errCnt)
+		{
+			if (response != null && response.Succeed)
+				return true;
+			errCnt++;
+			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage(errCode, response == null ? string.Empty : response.Reason);
+			msg.AddMessagePiece("@@Value1", deviceName);
+			msg.AddMessagePiece("@@Value2", cardId);
+			msgList.Add(msg);
+			return false;
 		}
 	}
 }

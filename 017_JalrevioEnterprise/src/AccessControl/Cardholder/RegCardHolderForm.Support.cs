@@ -45,63 +45,20 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private string deviceCardIdSuccessDel;
 		private string deviceCardIdFailDel;
 
-		/// <summary>
-		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
-		/// with the reason. gubun "0" is an unregistration, any other value a registration.
-		/// </summary>
+		/// <summary>One device answer of a send, logged and counted by CardholderSendLog.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM = null)
 		{
-			if (response == null || response.Reason == "Reason_NotUsed")
-				return msgList;
-
-			LocalizableStarMessage msg;
-			if (response.Succeed || response.ErrCode == "C")
-			{
-				iScsCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-			}
-			else
-			{
-				iErrCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
-				if (errDM != null)
-				{
-					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
-					errDM.REASON = response.Reason;
-					errorList.Add(errDM);
-				}
-			}
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.Answer(response, msgList, deviceName, cardNo, gubun, errDM, errorList, ref iScsCnt, ref iErrCnt);
 		}
 
-		/// <summary>A card left out of the send because today is outside its period of use.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
 		{
-			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-			msg.AddMessagePiece("@@Value", cardNo, true);
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.OutOfPeriod(msgList, cardNo);
 		}
 
-		/// <summary>A device whose site is not connected: counted as failed.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
 		{
-			if (!result)
-			{
-				iErrCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
-				msg.AddMessagePiece("@@Value1", SITE_ID);
-				msg.AddMessagePiece("@@Value2", strLangCode, true);
-				msg.AddMessagePiece("@@ActionName", strGB, true);
-				msgList.Add(msg);
-			}
-			return msgList;
+			return CardholderSendLog.Disconnected(result, msgList, SITE_ID, strLangCode, strReason, strGB, ref iErrCnt);
 		}
 
 		/// <summary>Writes one result with its messages to the action log.</summary>
@@ -116,38 +73,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <summary>Takes the card record a reader answered into stCardFingerRead.</summary>
 		private List<LocalizableStarMessage> ResultReceiveCardData(List<LocalizableStarMessage> msgList, ResponseData response, string cardid, string devicename, out bool bExecute)
 		{
-			bExecute = response != null && response.Succeed;
-			if (bExecute)
-			{
+			if (bExecute = CardholderReceive.Answered(msgList, response, "Err_CardReceive_Failed", devicename, cardid, ref _errCnt))
 				CardholderReceive.ReadCard(response, ref stCardFingerRead);
-			}
-			else
-			{
-				_errCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_CardReceive_Failed", response == null ? string.Empty : response.Reason);
-				msg.AddMessagePiece("@@Value1", devicename);
-				msg.AddMessagePiece("@@Value2", cardid);
-				msgList.Add(msg);
-			}
 			return msgList;
 		}
 
 		/// <summary>Takes the finger template a reader answered into stCardFingerRead.</summary>
 		private List<LocalizableStarMessage> ResultReceiveFingerData(List<LocalizableStarMessage> msgList, ResponseData response, string devicename, string cardid, out bool bExecute)
 		{
-			bExecute = response != null && response.Succeed;
-			if (bExecute)
-			{
+			if (bExecute = CardholderReceive.Answered(msgList, response, "Err_FingerReceive_Failed", devicename, cardid, ref _errCnt))
 				CardholderReceive.ReadFinger(response, ref stCardFingerRead);
-			}
-			else
-			{
-				_errCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed", response == null ? string.Empty : response.Reason);
-				msg.AddMessagePiece("@@Value1", devicename);
-				msg.AddMessagePiece("@@Value2", cardid);
-				msgList.Add(msg);
-			}
 			return msgList;
 		}
 
@@ -519,6 +454,72 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		{
 			if (this.ContainsFocus)
 				tbxCardNo.Text = SysEnv.Application.CardNumber;
+		}
+	}
+
+	/// <summary>
+	/// The send log lines of the cardholder and visitor forms: each device answer moves the form's
+	/// success or error count and becomes a line of the action log.
+	/// </summary>
+	internal static class CardholderSendLog
+	{
+		/// <summary>
+		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
+		/// with the reason. gubun "0" is an unregistration, any other value a registration.
+		/// </summary>
+		public static List<LocalizableStarMessage> Answer(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM, List<ErrorListDM> errorList, ref int scsCnt, ref int errCnt)
+		{
+			if (response == null || response.Reason == "Reason_NotUsed")
+				return msgList;
+
+			LocalizableStarMessage msg;
+			if (response.Succeed || response.ErrCode == "C")
+			{
+				scsCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+			}
+			else
+			{
+				errCnt++;
+				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
+				msg.AddMessagePiece("@@Value1", deviceName);
+				msg.AddMessagePiece("@@Value2", cardNo, true);
+				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
+				if (errDM != null)
+				{
+					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
+					errDM.REASON = response.Reason;
+					errorList.Add(errDM);
+				}
+			}
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A card left out of the send because now is outside its period of use.</summary>
+		public static List<LocalizableStarMessage> OutOfPeriod(List<LocalizableStarMessage> msgList, string cardNo)
+		{
+			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+			msg.AddMessagePiece("@@Value", cardNo, true);
+			msgList.Add(msg);
+			return msgList;
+		}
+
+		/// <summary>A device whose site is not connected: counted as failed.</summary>
+		public static List<LocalizableStarMessage> Disconnected(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB, ref int errCnt)
+		{
+			if (!result)
+			{
+				errCnt++;
+				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
+				msg.AddMessagePiece("@@Value1", SITE_ID);
+				msg.AddMessagePiece("@@Value2", strLangCode, true);
+				msg.AddMessagePiece("@@ActionName", strGB, true);
+				msgList.Add(msg);
+			}
+			return msgList;
 		}
 	}
 }

@@ -49,63 +49,20 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private CardHolderDM.CardFingerRead stCardFingerRead;
 		private Dictionary<string, string> dic2MacIndexFpData = new Dictionary<string, string>();
 
-		/// <summary>
-		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
-		/// with the reason. gubun "0" is an unregistration, any other value a registration.
-		/// </summary>
+		/// <summary>One device answer of a send, logged and counted by CardholderSendLog.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM)
 		{
-			if (response == null || response.Reason == "Reason_NotUsed")
-				return msgList;
-
-			LocalizableStarMessage msg;
-			if (response.Succeed || response.ErrCode == "C")
-			{
-				iScsCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-			}
-			else
-			{
-				iErrCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
-				if (errDM != null)
-				{
-					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
-					errDM.REASON = response.Reason;
-					errorList.Add(errDM);
-				}
-			}
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.Answer(response, msgList, deviceName, cardNo, gubun, errDM, errorList, ref iScsCnt, ref iErrCnt);
 		}
 
-		/// <summary>A card left out of the send because today is outside its period of use.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
 		{
-			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-			msg.AddMessagePiece("@@Value", cardNo, true);
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.OutOfPeriod(msgList, cardNo);
 		}
 
-		/// <summary>A device whose site is not connected: counted as failed.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
 		{
-			if (!result)
-			{
-				iErrCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
-				msg.AddMessagePiece("@@Value1", SITE_ID);
-				msg.AddMessagePiece("@@Value2", strLangCode, true);
-				msg.AddMessagePiece("@@ActionName", strGB, true);
-				msgList.Add(msg);
-			}
-			return msgList;
+			return CardholderSendLog.Disconnected(result, msgList, SITE_ID, strLangCode, strReason, strGB, ref iErrCnt);
 		}
 
 		/// <summary>The person's two first fingers as the template block a reader takes.</summary>
@@ -159,19 +116,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <summary>Reads the template of one finger answer into stCardFingerRead.</summary>
 		private List<LocalizableStarMessage> ResultReceiveFingerData(List<LocalizableStarMessage> msgList, ResponseData response, string cardNo, string deviceName, out bool bExecute)
 		{
-			bExecute = response != null && response.Succeed;
-			if (bExecute)
-			{
+			if (bExecute = CardholderReceive.Answered(msgList, response, "Err_FingerReceive_Failed", deviceName, cardNo, ref _RerrCnt))
 				CardholderReceive.ReadFinger(response, ref stCardFingerRead);
-			}
-			else
-			{
-				_RerrCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed", response == null ? string.Empty : response.Reason);
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo);
-				msgList.Add(msg);
-			}
 			return msgList;
 		}
 

@@ -33,63 +33,20 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
 		private List<ErrorListDM> errorList = new List<ErrorListDM>();
 
-		/// <summary>
-		/// One device answer of a send: counts it, logs it, and puts a failed card on the error list
-		/// with the reason. gubun "0" is an unregistration, any other value a registration.
-		/// </summary>
+		/// <summary>One device answer of a send, logged and counted by CardholderSendLog.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string deviceName, string cardNo, string gubun, ErrorListDM errDM = null)
 		{
-			if (response == null || response.Reason == "Reason_NotUsed")
-				return msgList;
-
-			LocalizableStarMessage msg;
-			if (response.Succeed || response.ErrCode == "C")
-			{
-				_sucCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage(gubun == "0" ? "Info_UnregistrationInfo_Succeed" : "Info_RegistrationInfo_Succeed");
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-			}
-			else
-			{
-				_errCnt++;
-				msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", response.Reason);
-				msg.AddMessagePiece("@@Value1", deviceName);
-				msg.AddMessagePiece("@@Value2", cardNo, true);
-				msg.AddMessagePiece("@@ActionName", gubun == "0" ? "Tool_Delete" : "Tool_Send", true);
-				if (errDM != null)
-				{
-					errDM.ERRMESSAGE = SysVariable.Localizer.GetLocalizedForm(gubun == "0" ? "Tool_Delete" : "Tool_Send");
-					errDM.REASON = response.Reason;
-					errorList.Add(errDM);
-				}
-			}
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.Answer(response, msgList, deviceName, cardNo, gubun, errDM, errorList, ref _sucCnt, ref _errCnt);
 		}
 
-		/// <summary>A card left out of the send because now is outside its period of use.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting(ResponseData response, List<LocalizableStarMessage> msgList, string cardNo)
 		{
-			LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-			msg.AddMessagePiece("@@Value", cardNo, true);
-			msgList.Add(msg);
-			return msgList;
+			return CardholderSendLog.OutOfPeriod(msgList, cardNo);
 		}
 
-		/// <summary>A device whose site is not connected: counted as failed.</summary>
 		private List<LocalizableStarMessage> LogMessageSetting_DISCONN(bool result, List<LocalizableStarMessage> msgList, string SITE_ID, string strLangCode, string strReason, string strGB)
 		{
-			if (!result)
-			{
-				_errCnt++;
-				LocalizableStarMessage msg = SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", strReason);
-				msg.AddMessagePiece("@@Value1", SITE_ID);
-				msg.AddMessagePiece("@@Value2", strLangCode, true);
-				msg.AddMessagePiece("@@ActionName", strGB, true);
-				msgList.Add(msg);
-			}
-			return msgList;
+			return CardholderSendLog.Disconnected(result, msgList, SITE_ID, strLangCode, strReason, strGB, ref _errCnt);
 		}
 
 		/// <summary>The visitor's fingers as the template block a reader takes.</summary>
