@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -15,6 +14,7 @@ using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 
@@ -22,18 +22,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
 	public partial class RegCardHolderForm
 	{
-		public struct NGN_FDA_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
-			public byte[] FDATemplate;
-		}
-
-		public struct NGN_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
-			public byte[] Template;
-		}
-
 		private List<ErrorListDM> errorList = new List<ErrorListDM>();
 		private CardHolderDM.CardFingerRead stCardFingerRead;
 		private CardHolderDM.ReceiveCardDataToiMDC stReceiveCardDataToiMDC;
@@ -105,25 +93,15 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			_ToMac1000 = new string[fingers.Count];
 			for (int i = 0; i < fingers.Count; i++)
 			{
-				NGN_FDA_TEMPLATE fda;
-				NGN_TEMPLATE sdk;
-				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(fingers[i]), FDATemplate.FDA_SIZE);
-				sdk.Template = new byte[FDATemplate.SDK_SIZE];
-				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
 				_fpIndex[i] = FDATemplate.Index(fingers[i]);
-				_ToMac1000[i] = FDATemplate.Encrypt(sdk.Template);
+				_ToMac1000[i] = SendCardHolderForm.ToSDKTemplate(fingers[i]);
 			}
 		}
 
 		/// <summary>A MAC1000 reader's SDK template turned into a stored FDA template (without index).</summary>
 		private string Convert2FDATemplate(string fingerData)
 		{
-			NGN_TEMPLATE sdk;
-			NGN_FDA_TEMPLATE fda;
-			sdk.Template = FDATemplate.Fit(FDATemplate.Decrypt(fingerData), FDATemplate.SDK_SIZE);
-			fda.FDATemplate = new byte[FDATemplate.FDA_SIZE];
-			NGN_ConvertToFDATemplate(ref sdk, ref fda);
-			return FDATemplate.Encrypt(fda.FDATemplate);
+			return SendCardHolderForm.ToFDATemplate(fingerData);
 		}
 
 		private string[] DivFDATemplate(string fingerData)

@@ -14,6 +14,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using SysEnvApp = Jalrevio.Enterprise.SysEnv;
+using NGN_FDA_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_FDA_TEMPLATE;
+using NGN_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_TEMPLATE;
 
 
 namespace Jalrevio.Enterprise.AccessControl.Cardholder

@@ -4,12 +4,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
@@ -18,18 +18,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
 	public partial class SearchCardHolderForm
 	{
-		public struct NGN_FDA_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
-			public byte[] FDATemplate;
-		}
-
-		public struct NGN_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
-			public byte[] Template;
-		}
-
 		/// <summary>The device picked in the device tree for the batch receive.</summary>
 		private struct stDeviceConfig
 		{
@@ -74,27 +62,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <summary>Fills dic2MacIndexFpData with the person's fingers (index to SDK template) for MAC1000 readers.</summary>
 		private void EncryptBioData2DeviceWithMac1000(int psnid)
 		{
-			dic2MacIndexFpData.Clear();
-			foreach (string codeValue in FDATemplate.CodeValues(cardholderDAL.GetPsnFingerPrintInfoInSearch(psnid)))
-			{
-				NGN_FDA_TEMPLATE fda;
-				NGN_TEMPLATE sdk;
-				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(codeValue), FDATemplate.FDA_SIZE);
-				sdk.Template = new byte[FDATemplate.SDK_SIZE];
-				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
-				dic2MacIndexFpData[FDATemplate.Index(codeValue)] = FDATemplate.Encrypt(sdk.Template);
-			}
+			SendCardHolderForm.FillMacFingers(cardholderDAL.GetPsnFingerPrintInfoInSearch(psnid), dic2MacIndexFpData);
 		}
 
 		/// <summary>A MAC1000 reader's SDK template turned into a stored FDA template (without index).</summary>
 		private string Convert2FDATemplate(string fingerData)
 		{
-			NGN_TEMPLATE sdk;
-			NGN_FDA_TEMPLATE fda;
-			sdk.Template = FDATemplate.Fit(FDATemplate.Decrypt(fingerData), FDATemplate.SDK_SIZE);
-			fda.FDATemplate = new byte[FDATemplate.FDA_SIZE];
-			NGN_ConvertToFDATemplate(ref sdk, ref fda);
-			return FDATemplate.Encrypt(fda.FDATemplate);
+			return SendCardHolderForm.ToFDATemplate(fingerData);
 		}
 
 		private string[] DivFDATemplate(string fingerData)

@@ -77,15 +77,15 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         /// passed by ref, so their layouts must match what the native library expects.
         /// </summary>
         [System.Runtime.InteropServices.DllImportAttribute("NGNConvDll.dll", EntryPoint = "NGN_ConvertToSDKTemplate")]
-        private static extern System.IntPtr NGN_ConvertToSDKTemplate(ref SearchCardHolderForm.NGN_FDA_TEMPLATE pFDATemplate,
-																					ref SearchCardHolderForm.NGN_TEMPLATE pTemplate);
+        private static extern System.IntPtr NGN_ConvertToSDKTemplate(ref Management.InitDevice.SendCardHolderForm.NGN_FDA_TEMPLATE pFDATemplate,
+																					ref Management.InitDevice.SendCardHolderForm.NGN_TEMPLATE pTemplate);
 
         /// <summary>
         /// Reverse conversion, from an SDK template back into an FDA template.
         /// </summary>
         [System.Runtime.InteropServices.DllImportAttribute("NGNConvDll.dll", EntryPoint = "NGN_ConvertToFDATemplate")]
-        private static extern System.IntPtr NGN_ConvertToFDATemplate(ref SearchCardHolderForm.NGN_TEMPLATE pTemplate,
-																					ref SearchCardHolderForm.NGN_FDA_TEMPLATE pFIMTemplate);
+        private static extern System.IntPtr NGN_ConvertToFDATemplate(ref Management.InitDevice.SendCardHolderForm.NGN_TEMPLATE pTemplate,
+																					ref Management.InitDevice.SendCardHolderForm.NGN_FDA_TEMPLATE pFIMTemplate);
         
 		#region Designer code
 		protected override void Dispose( bool disposing )

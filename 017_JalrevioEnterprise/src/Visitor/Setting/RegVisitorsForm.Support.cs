@@ -4,13 +4,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
@@ -19,18 +19,6 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 {
 	public partial class RegVisitorsForm
 	{
-		public struct NGN_FDA_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
-			public byte[] FDATemplate;
-		}
-
-		public struct NGN_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
-			public byte[] Template;
-		}
-
 		private List<ErrorListDM> errorList = new List<ErrorListDM>();
 
 		/// <summary>One device answer of a send, logged and counted by CardholderSendLog.</summary>
@@ -64,12 +52,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				{
 					if (string.IsNullOrEmpty(codeValue) || templates.Count == _fpIndex.Length)
 						continue;
-					NGN_FDA_TEMPLATE fda;
-					NGN_TEMPLATE sdk;
-					fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(codeValue), FDATemplate.FDA_SIZE);
-					sdk.Template = new byte[FDATemplate.SDK_SIZE];
-					NGN_ConvertToSDKTemplate(ref fda, ref sdk);
-					templates.Add(FDATemplate.Encrypt(sdk.Template));
+					templates.Add(SendCardHolderForm.ToSDKTemplate(codeValue));
 				}
 			_ToMac1000 = templates.ToArray();
 		}

@@ -21,6 +21,8 @@ using System.Security.Cryptography;
 using System.Data.OleDb;
 using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Functions;
+using NGN_FDA_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_FDA_TEMPLATE;
+using NGN_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_TEMPLATE;
 
 namespace Jalrevio.Enterprise.Visitor.Setting {
     public partial class RegVisitorsForm : BaseChildAuthActionExplorableForm, IMessageFilter, IRegReaderOwner {

@@ -4,11 +4,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Runtime.InteropServices;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Enterprise.Common.Popup;
+using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
 
@@ -16,18 +16,6 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 {
 	public partial class SearchVisitorsForm
 	{
-		public struct NGN_FDA_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
-			public byte[] FDATemplate;
-		}
-
-		public struct NGN_TEMPLATE
-		{
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 500)]
-			public byte[] Template;
-		}
-
 		/// <summary>Company combo and visitor kinds (all, inner "1", outer "2"), then the first search.</summary>
 		private void InitializeForFirst()
 		{
@@ -114,16 +102,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		/// <summary>Fills dic2MacIndexFpData with the visitor's fingers (index to SDK template) for MAC1000 readers.</summary>
 		private void EncryptBioData2DeviceWithMac1000(int vstId)
 		{
-			dic2MacIndexFpData.Clear();
-			foreach (string codeValue in FDATemplate.CodeValues(new RegVisitorsDAL().GetPsnFingerPrintInfoInSearch(vstId)))
-			{
-				NGN_FDA_TEMPLATE fda;
-				NGN_TEMPLATE sdk;
-				fda.FDATemplate = FDATemplate.Fit(FDATemplate.Template(codeValue), FDATemplate.FDA_SIZE);
-				sdk.Template = new byte[FDATemplate.SDK_SIZE];
-				NGN_ConvertToSDKTemplate(ref fda, ref sdk);
-				dic2MacIndexFpData[FDATemplate.Index(codeValue)] = FDATemplate.Encrypt(sdk.Template);
-			}
+			SendCardHolderForm.FillMacFingers(new RegVisitorsDAL().GetPsnFingerPrintInfoInSearch(vstId), dic2MacIndexFpData);
 		}
 
 		/// <summary>Removes the cards of a visit from the controllers and readers it was sent to.</summary>

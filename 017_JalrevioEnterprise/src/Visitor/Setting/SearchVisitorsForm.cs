@@ -9,6 +9,8 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.StringEncryter;
+using NGN_FDA_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_FDA_TEMPLATE;
+using NGN_TEMPLATE = Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.NGN_TEMPLATE;
 
 
 namespace Jalrevio.Enterprise.Visitor.Setting {
