@@ -46,6 +46,8 @@ namespace Infragistics.Win.UltraWinGrid
                     list.SelectionChangeCommitted -= ChildList_Picked;
                     list.SelectionChangeCommitted += ChildList_Picked;
                 };
+                // A click in the child table gives it the keys (under Mono it did not take the focus, so typing never edited a cell).
+                childView.MouseDown += delegate { childView.Focus(); };
                 childView.CellFormatting += ChildView_CellFormatting;
                 // The table makes its columns anew when it is bound again (as when it is first shown): they take the band's settings again.
                 childView.DataBindingComplete += delegate { ApplyChildColumns(); };
