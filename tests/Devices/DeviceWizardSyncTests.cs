@@ -44,6 +44,7 @@ namespace Jalrevio.Tests
             var messages = new List<string>();
             if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
 
+            bool typed = false;
             string[] found = CardHolderTests.WithMessages(messages, () =>
             {
                 using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
@@ -65,6 +66,11 @@ namespace Jalrevio.Tests
                         registered.ActiveRow = registered.Rows[0];
                         Click(form, "btnAddSerialIMDC_Click");
                     }
+                    // A click in the loop's controller table gives it the keys, so a name refused as a duplicate can be typed anew.
+                    DataGridView child = Field<DataGridView>(registered, "childView");
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(child, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 30, 0) });
+                    Application.DoEvents();
+                    typed = child.ContainsFocus;
                     Click(form, "btnNext_Click");
                     Click(form, "btnSave_Click");
                     return types;
@@ -78,6 +84,7 @@ namespace Jalrevio.Tests
             Release(site);
 
             Assert.Equal(new[] { "1 C34", "2 C34" }, found);
+            Assert.True(typed);
             Assert.Equal(2, written);
             Assert.True(inputs > 0);
             Assert.True(sent.Columns.Contains("LiftKeyPadUse") && sent.Columns.Contains("LiftByteType"));
