@@ -147,6 +147,10 @@ namespace Jalrevio.Tests
                 {
                     EnterPerson(form, "M" + card, "Mo Lee");
                     EnterCard(form, card);
+                    // The card's doors are listed under captions, their ids hidden.
+                    ColumnsCollection doors = Field<UltraGrid>(form, "dgridAcgAvailibleDoor").DisplayLayout.Bands[0].Columns;
+                    Assert.Equal("Door name", doors["DOORNAME"].Header.Caption);
+                    Assert.True(doors["DOORID"].Hidden);
                     Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                     var grid = Field<UltraGrid>(form, "dgridCardInfo");
                     grid.ActiveRow = grid.Rows[0];

@@ -304,13 +304,26 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 						floors = Merge(floors, dal.GetElevatorFloor(liftGroupId));
 				}
 			if (doors != null)
-				Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridAcgAvailibleDoor, doors);
+				ShowCaptioned(dgridAcgAvailibleDoor, doors, "Cmn_DoorName", "Cmn_Building", "Cmn_Floor", "Cmn_TimeSchedule");
 			else if (dgridAcgAvailibleDoor.DataSource is DataTable)
 				((DataTable)dgridAcgAvailibleDoor.DataSource).Clear();
 			if (floors != null)
-				Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridAcgAvailibleDoor1, floors);
+				ShowCaptioned(dgridAcgAvailibleDoor1, floors, "Cmn_LiftName", "Cmn_FloorName", "Cmn_TimeSchedule");
 			else if (dgridAcgAvailibleDoor1.DataSource is DataTable)
 				((DataTable)dgridAcgAvailibleDoor1.DataSource).Clear();
+		}
+
+		/// <summary>Binds a list grid under the captions of its first columns; the columns after them (ids) are hidden.</summary>
+		private static void ShowCaptioned(UltraGrid grid, DataTable data, params string[] captions)
+		{
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(grid, data);
+			string[] tags = new string[data.Columns.Count];
+			for (int i = 0; i < tags.Length; i++)
+				tags[i] = i < captions.Length ? captions[i] : "Cmn_HiddenObject";
+			grid.DisplayLayout.Bands[0].Tag = tags;
+			for (int i = captions.Length; i < tags.Length; i++)
+				grid.DisplayLayout.Bands[0].Columns[i].Hidden = true;
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, grid);
 		}
 
 		private static DataTable Merge(DataTable all, DataTable part)
