@@ -15,9 +15,9 @@ using Xunit;
 
 namespace Jalrevio.Tests
 {
-    // Device setting: a site saved and read back through the site DAL the site form uses; the INI reads and
-    // writes of 016 that the configuration forms rest on; the loop's serial parity codes and a module's answer
-    // as the loop form reads it.
+    // Device setting: a site saved and read back through the site DAL the site form uses; the device form's model
+    // list (the attendance terminals CN3-CN6 among them); the INI reads and writes of 016 that the configuration forms
+    // rest on; the loop's serial parity codes and a module's answer as the loop form reads it.
     [Collection("config.xml")]
     public class SettingTests : IClassFixture<EnterpriseFixture>
     {
@@ -99,6 +99,13 @@ namespace Jalrevio.Tests
             Assert.True(connection.SetAntipassback("C34", device.LoopId, device.DeviceAddress, Func.ConvStr(row["Antipassback"])).Succeed);
             ResponseData read = connection.RecvAntipassback("C34", device.LoopId, device.DeviceAddress);
             Assert.Contains(read.ReponsePacket.PacketResults.Cast<IPacketResult>(), r => r.Name == "Flag" && r.Value == "1");
+        }
+
+        [Fact]
+        public void TheDeviceFormsModelListOffersTheAttendanceTerminals()
+        {
+            var models = new RegDeviceDAL().SelectDeviceType("C").Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["VALUE"]));
+            Assert.Empty(new[] { "CN3", "CN4", "CN5", "CN6" }.Except(models));
         }
 
         [Fact]
