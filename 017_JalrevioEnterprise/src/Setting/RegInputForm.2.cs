@@ -15,7 +15,7 @@ using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputForm : BaseChildAuthActionExplorableForm
+    public partial class RegInputForm : RegPointForm
     {
         #region --- << UI >> ----------------------------------
         #endregion
@@ -245,7 +245,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tbxPort.KeyPress += new KeyPressEventHandler(this.onlyInt_KeyPress);
             this.tbxIP.KeyPress += new KeyPressEventHandler(this.IntDot_KeyPress);
             this.cmbTimeScheduleUse.ValueChanged += new EventHandler(cmbTimeScheduleUse_ValueChanged);
-            this.cmbAcitiveIcon.ValueChanged += new EventHandler(cmbAcitiveIcon_ValueChanged);
+            this.cmbIcon.ValueChanged += new EventHandler(cmbAcitiveIcon_ValueChanged);
             this.DataViewGridCombo.ValueChanged += new EventHandler(DataViewGridCombo_ValueChanged);
             this.cmbPlanUse.ValueChanged += new EventHandler(cmbPlanUse_ValueChanged);
             this.grdIn.KeyDown += new KeyEventHandler(grid_KeyDown);
@@ -264,37 +264,37 @@ namespace Jalrevio.Enterprise.Setting
         {
             if (Func.ConvStr(cmbPlanUse.Value) == "1")
             {
-                cmbAcitiveIcon.Appearance.BackColor = Colors.EssentialItemColor;
+                cmbIcon.Appearance.BackColor = Colors.EssentialItemColor;
                 if (Func.ConvStr(cmbType.Value) == "1")
                 {
-                    if (Func.ConvStr(cmbAcitiveIcon.Value) == string.Empty)
-                        cmbAcitiveIcon.Value = 3;
+                    if (Func.ConvStr(cmbIcon.Value) == string.Empty)
+                        cmbIcon.Value = 3;
                 }
                 else if (Func.ConvStr(cmbType.Value) == "2")
                 {
-                    if (Func.ConvStr(cmbAcitiveIcon.Value) == string.Empty)
-                        cmbAcitiveIcon.Value = 4;
+                    if (Func.ConvStr(cmbIcon.Value) == string.Empty)
+                        cmbIcon.Value = 4;
                 }
                 else if (Func.ConvStr(cmbType.Value) == "3")
                 {
-                    if (Func.ConvStr(cmbAcitiveIcon.Value) == string.Empty)
-                        cmbAcitiveIcon.Value = 5;
+                    if (Func.ConvStr(cmbIcon.Value) == string.Empty)
+                        cmbIcon.Value = 5;
                 }
                 else if (Func.ConvStr(cmbType.Value) == "4")
                 {
-                    if (Func.ConvStr(cmbAcitiveIcon.Value) == string.Empty)
-                        cmbAcitiveIcon.Value = 6;
+                    if (Func.ConvStr(cmbIcon.Value) == string.Empty)
+                        cmbIcon.Value = 6;
                 }
                 else if (Func.ConvStr(cmbType.Value) == "5")
                 {
-                    if (Func.ConvStr(cmbAcitiveIcon.Value) == string.Empty)
-                        cmbAcitiveIcon.Value = 7;
+                    if (Func.ConvStr(cmbIcon.Value) == string.Empty)
+                        cmbIcon.Value = 7;
                 }
             }
             else
             {
                 // When the plan is not used, the icon combo loses its required-field colour.
-                cmbAcitiveIcon.Appearance.BackColor = Color.AliceBlue;
+                cmbIcon.Appearance.BackColor = Color.AliceBlue;
             }
         }
 
@@ -387,7 +387,7 @@ namespace Jalrevio.Enterprise.Setting
             cmbTimeScheduleUse.Value = "0";
             cmbBldFld.Value = null;
             cmbPlanUse.Value = "0";
-            cmbAcitiveIcon.Value = null;
+            cmbIcon.Value = null;
             picActiveImage.Image = null;
             picInActiveImage.Image = null;
             tbxInpDescription.Text = string.Empty;

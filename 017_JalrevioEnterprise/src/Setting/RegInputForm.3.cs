@@ -9,7 +9,7 @@ using Jalrevio.Forms.StarControls;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputForm : BaseChildAuthActionExplorableForm
+    public partial class RegInputForm : RegPointForm
     {
         /// <summary>
         /// Loads one input point of the current controller (m_deviceIDX) into the detail panel,
@@ -113,7 +113,7 @@ namespace Jalrevio.Enterprise.Setting
                 // SetImage again with the same id, so the image is drawn twice.
                 SetImage(m_IcnGroupID);
 
-                cmbAcitiveIcon.Value   = m_IcnGroupID;
+                cmbIcon.Value   = m_IcnGroupID;
                 tbxInpDescription.Text = dr["DESCRIPTION"].ToString();
 
                 // Output links are stored as text. ConvertLength is given a length of 2 so the

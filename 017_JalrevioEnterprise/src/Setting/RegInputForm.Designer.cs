@@ -1,6 +1,6 @@
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputForm : Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm
+    public partial class RegInputForm : RegPointForm
     {
         #region Component Designer generated code
         /// <summary>
@@ -49,7 +49,7 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbItem = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.cmbPlanUse = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.cmbAcitiveIcon = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.cmbIcon = new Infragistics.Win.UltraWinGrid.UltraCombo();
             this.cmbTimeScheduleUse = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.lblIcon = new Infragistics.Win.Misc.UltraLabel();
             this.ttlInputTypeSignalSet = new Jalrevio.Forms.StarControls.Titler();
@@ -152,7 +152,7 @@ namespace Jalrevio.Enterprise.Setting
             ((System.ComponentModel.ISupportInitialize)(this.cmbItem)).BeginInit();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbPlanUse)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbAcitiveIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTimeScheduleUse)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbBldFld)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txbInpName)).BeginInit();
@@ -491,7 +491,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 207F));
             this.tableLayoutPanel2.Controls.Add(this.cmbPlanUse, 4, 5);
-            this.tableLayoutPanel2.Controls.Add(this.cmbAcitiveIcon, 4, 6);
+            this.tableLayoutPanel2.Controls.Add(this.cmbIcon, 4, 6);
             this.tableLayoutPanel2.Controls.Add(this.cmbTimeScheduleUse, 4, 1);
             this.tableLayoutPanel2.Controls.Add(this.lblIcon, 3, 6);
             this.tableLayoutPanel2.Controls.Add(this.ttlInputTypeSignalSet, 0, 4);
@@ -541,17 +541,17 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbPlanUse.Size = new System.Drawing.Size(853, 23);
             this.cmbPlanUse.TabIndex = 210;
             // 
-            // cmbAcitiveIcon
+            // cmbIcon
             // 
-            this.cmbAcitiveIcon.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.tableLayoutPanel2.SetColumnSpan(this.cmbAcitiveIcon, 2);
-            this.cmbAcitiveIcon.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Standard;
-            this.cmbAcitiveIcon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbAcitiveIcon.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
-            this.cmbAcitiveIcon.Location = new System.Drawing.Point(632, 183);
-            this.cmbAcitiveIcon.Name = "cmbAcitiveIcon";
-            this.cmbAcitiveIcon.Size = new System.Drawing.Size(853, 24);
-            this.cmbAcitiveIcon.TabIndex = 200;
+            this.cmbIcon.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.tableLayoutPanel2.SetColumnSpan(this.cmbIcon, 2);
+            this.cmbIcon.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Standard;
+            this.cmbIcon.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmbIcon.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
+            this.cmbIcon.Location = new System.Drawing.Point(632, 183);
+            this.cmbIcon.Name = "cmbAcitiveIcon";
+            this.cmbIcon.Size = new System.Drawing.Size(853, 24);
+            this.cmbIcon.TabIndex = 200;
             // 
             // cmbTimeScheduleUse
             // 
@@ -1703,7 +1703,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbPlanUse)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbAcitiveIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTimeScheduleUse)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbBldFld)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txbInpName)).EndInit();

@@ -7,6 +7,8 @@ namespace Jalrevio.Enterprise.Setting
 {
     public partial class RegInputForm
     {
+        protected override string PointNameCaption { get { return "Cmn_InputName"; } }
+
         public override void Localize(ILocalizer localizer)
         {
             base.Localize(localizer);

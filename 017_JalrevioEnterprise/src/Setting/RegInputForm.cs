@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegInputForm : BaseChildAuthActionExplorableForm
+    public partial class RegInputForm : RegPointForm
     {
         #region 기본
         /// <summary>
@@ -28,10 +28,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private System.Windows.Forms.RadioButton rbtnBLDFLD;
         private System.Windows.Forms.RadioButton rbtnDoor;
-        protected Infragistics.Win.UltraWinGrid.UltraGrid grdIn;
         protected Jalrevio.Forms.StarControls.Titler ttlSelectInput;
-        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbDevice;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbLoop;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
 
         protected Infragistics.Win.Misc.UltraLabel lblDevice;
@@ -45,11 +42,8 @@ namespace Jalrevio.Enterprise.Setting
         protected Infragistics.Win.UltraWinTabControl.UltraTabControl tabInput;
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbTimeScheduleUse;
         protected Jalrevio.Forms.StarControls.Titler ttlInputTypeSignalSet;
         protected Jalrevio.Forms.StarControls.Titler ttlInputNameSet;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbIsUse;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbPlanUse;
 
         private System.Windows.Forms.Panel panel3;
         protected Infragistics.Win.UltraWinEditors.UltraPictureBox picInActiveImage;
@@ -63,7 +57,6 @@ namespace Jalrevio.Enterprise.Setting
         /// The field name is spelled as it is here. Renaming it means changing the designer file as
         /// well.
         /// </summary>
-        protected Infragistics.Win.UltraWinGrid.UltraCombo cmbAcitiveIcon;
         protected Jalrevio.Forms.StarControls.Titler ttlMapIconSet;
         protected Infragistics.Win.UltraWinGrid.UltraCombo cmbBldFld;
         protected Jalrevio.Forms.StarControls.Titler ttlBuildingFloorSet;
@@ -83,7 +76,6 @@ namespace Jalrevio.Enterprise.Setting
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxSerialPort;
         
         protected Infragistics.Win.Misc.UltraLabel lblMap;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbSignalType;
         protected Infragistics.Win.Misc.UltraLabel lblSignalType;
 
         protected Infragistics.Win.UltraWinGrid.UltraCombo cmbTimeSchedule;
@@ -91,10 +83,8 @@ namespace Jalrevio.Enterprise.Setting
         protected Infragistics.Win.Misc.UltraLabel lblBLF;
         protected Infragistics.Win.Misc.UltraLabel lblTimeSchedule;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor tbxInpDescription;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbItem;
         protected Infragistics.Win.Misc.UltraLabel lblDescription;
         protected Infragistics.Win.Misc.UltraLabel lblInputItem;
-        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbType;
         protected Infragistics.Win.UltraWinEditors.UltraTextEditor txbInpName;
         protected Infragistics.Win.Misc.UltraLabel lblInputType;
         protected Infragistics.Win.Misc.UltraLabel lblUse;
@@ -172,8 +162,6 @@ namespace Jalrevio.Enterprise.Setting
         /// These image lists are plain fields. They are released here only if they were also added
         /// to the components container.
         /// </summary>
-        private System.Windows.Forms.ImageList InputImageList;
-        private System.Windows.Forms.ImageList OutputImageList;
 
 
         // Device 타입 확인

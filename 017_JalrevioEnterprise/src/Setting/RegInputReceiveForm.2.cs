@@ -68,7 +68,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.ttlIsUseSet = new Jalrevio.Forms.StarControls.Titler();
             this.cmbPlanUse = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
-            this.cmbAcitiveIcon = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.cmbIcon = new Infragistics.Win.UltraWinGrid.UltraCombo();
             this.cmbTimeScheduleUse = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.lblUse = new Infragistics.Win.Misc.UltraLabel();
             this.lblIcon = new Infragistics.Win.Misc.UltraLabel();
@@ -168,7 +168,7 @@ namespace Jalrevio.Enterprise.Setting
             ((System.ComponentModel.ISupportInitialize)(this.cmbItem)).BeginInit();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbPlanUse)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbAcitiveIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTimeScheduleUse)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbIsUse)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbBldFld)).BeginInit();
@@ -449,7 +449,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 207F));
             this.tableLayoutPanel2.Controls.Add(this.ttlIsUseSet, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.cmbPlanUse, 4, 5);
-            this.tableLayoutPanel2.Controls.Add(this.cmbAcitiveIcon, 4, 6);
+            this.tableLayoutPanel2.Controls.Add(this.cmbIcon, 4, 6);
             this.tableLayoutPanel2.Controls.Add(this.cmbTimeScheduleUse, 4, 1);
             this.tableLayoutPanel2.Controls.Add(this.lblUse, 0, 1);
             this.tableLayoutPanel2.Controls.Add(this.lblIcon, 3, 6);
@@ -510,17 +510,17 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbPlanUse.Size = new System.Drawing.Size(517, 23);
             this.cmbPlanUse.TabIndex = 210;
             // 
-            // cmbAcitiveIcon
+            // cmbIcon
             // 
-            this.cmbAcitiveIcon.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.tableLayoutPanel2.SetColumnSpan(this.cmbAcitiveIcon, 2);
-            this.cmbAcitiveIcon.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Default;
-            this.cmbAcitiveIcon.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbAcitiveIcon.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
-            this.cmbAcitiveIcon.Location = new System.Drawing.Point(632, 183);
-            this.cmbAcitiveIcon.Name = "cmbAcitiveIcon";
-            this.cmbAcitiveIcon.Size = new System.Drawing.Size(517, 24);
-            this.cmbAcitiveIcon.TabIndex = 200;
+            this.cmbIcon.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.tableLayoutPanel2.SetColumnSpan(this.cmbIcon, 2);
+            this.cmbIcon.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Default;
+            this.cmbIcon.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmbIcon.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
+            this.cmbIcon.Location = new System.Drawing.Point(632, 183);
+            this.cmbIcon.Name = "cmbAcitiveIcon";
+            this.cmbIcon.Size = new System.Drawing.Size(517, 24);
+            this.cmbIcon.TabIndex = 200;
             // 
             // cmbTimeScheduleUse
             // 
@@ -1657,7 +1657,7 @@ namespace Jalrevio.Enterprise.Setting
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbPlanUse)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbAcitiveIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTimeScheduleUse)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbIsUse)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbBldFld)).EndInit();

@@ -21,7 +21,7 @@ using UsClient;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputForm : BaseChildAuthActionExplorableForm
+	public partial class RegInputForm : RegPointForm
 	{
 		#region  2. Function GetDeviceInData / SetImage
 		protected void SetImage( int iIcnGroupID )
@@ -170,7 +170,7 @@ namespace Jalrevio.Enterprise.Setting
 					m_IcnGroupID = 0;
 				
 				SetImage( m_IcnGroupID );
-				cmbAcitiveIcon.Value                     = m_IcnGroupID;
+				cmbIcon.Value                     = m_IcnGroupID;
 				
 				tbxInpDescription.Text                   = dr[ "DESCRIPTION" ].ToString();
 
@@ -362,7 +362,7 @@ namespace Jalrevio.Enterprise.Setting
 		#endregion
 	}
 
-	public partial class RegInputForm : BaseChildAuthActionExplorableForm
+	public partial class RegInputForm : RegPointForm
 	{
         #region  4. Function Form_DataInitialize / RegInputReceiveForm_DataSave / getSaveData
         protected void Form_DataInitialize( ActionArgs e )
@@ -403,7 +403,7 @@ namespace Jalrevio.Enterprise.Setting
 					// the refill.
 					if( m_IcnGroupID == 0 )
 					{
-						cmbAcitiveIcon.Value     = string.Empty;
+						cmbIcon.Value     = string.Empty;
 						picActiveImage.Image     = null;
 						picInActiveImage.Image   = null;
 					}

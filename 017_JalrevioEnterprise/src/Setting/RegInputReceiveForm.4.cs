@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegInputForm : BaseChildAuthActionExplorableForm
+	public partial class RegInputForm : RegPointForm
 	{
 		/// <summary>
 		/// Checks fields in a fixed order and stops at the first failure, showing one message and
@@ -550,10 +550,10 @@ namespace Jalrevio.Enterprise.Setting
 			// Icon combo entries are looked up by "I" plus the input type value, e.g. type 3 gives
 			// "I3".
 			FillComboIcon("I" + ((ultraComboEditor.Value).ToString()));
-			if (cmbAcitiveIcon.Rows.Count > 0)
+			if (cmbIcon.Rows.Count > 0)
 			{
 				// The default active icon is the type value plus 2, e.g. type 3 selects icon 5.
-				cmbAcitiveIcon.Value = Func.ConvInt((ultraComboEditor.Value).ToString()) + 2;
+				cmbIcon.Value = Func.ConvInt((ultraComboEditor.Value).ToString()) + 2;
 			}
 		}
 

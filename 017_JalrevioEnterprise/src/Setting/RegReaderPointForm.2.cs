@@ -15,7 +15,7 @@ using Jalrevio.Enterprise.BaseForms;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         string m_siteID = 0.ToString();
         string m_loopID = 0.ToString();

@@ -14,7 +14,7 @@ namespace Jalrevio.Enterprise.Setting
 {
     #region RegInputForm
 
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
        
 

@@ -25,7 +25,7 @@ using SYS = Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+	public partial class RegReaderPointForm : RegPointForm
 	{
 		/// <summary>
 		/// Runs when the controller combo changes. If the site or loop combo is still empty, it

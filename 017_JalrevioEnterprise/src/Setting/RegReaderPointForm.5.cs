@@ -16,7 +16,7 @@ using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         /// <summary>
         /// Adds one success or failure message for a device response and bumps iScsCnt or iErrCnt.

@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         #region Private Variable
         /// <summary>
@@ -26,10 +26,7 @@ namespace Jalrevio.Enterprise.Setting
 
         protected RadioButton rbtnBLDFLD;
         protected RadioButton rbtnDoor;
-        protected UltraGrid grdIn;
         protected Titler ttlSelectInput;
-        protected UltraCombo cmbDevice;
-        protected UltraCombo cmbLoop;
         protected UltraCombo cmbSite;
         protected UltraLabel lblDevice;
         protected UltraLabel lblLoop;
@@ -41,11 +38,8 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraTabControl tabInput;
         protected UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         protected UltraTabPageControl ultraTabPageControl1;
-        protected UltraComboEditor cmbTimeScheduleUse;
         protected Titler ttlInputTypeSignalSet;
         protected Titler ttlInputNameSet;
-        protected UltraComboEditor cmbIsUse;
-        protected UltraComboEditor cmbPlanUse;
         protected Panel panel3;
         protected UltraPictureBox picInActiveImage;
         protected UltraLabel lblInActive;
@@ -53,7 +47,6 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraPictureBox picActiveImage;
         protected Titler ttlTimeScheduleSet;
         protected UltraLabel lblIcon;
-        protected UltraCombo cmbIcon;
         protected Titler ttlMapIconSet;
         protected UltraCombo cmbBldFld;
         protected Titler ttlBuildingFloorSet;
@@ -67,16 +60,13 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraLabel ultraLabel4;
         protected UltraTextEditor tbxSerialPort;
         protected UltraLabel lblMap;
-        protected UltraComboEditor cmbSignalType;
         protected UltraLabel lblSignalType;
         protected UltraCombo cmbTimeSchedule;
         protected UltraLabel lblBLF;
         protected UltraLabel lblTimeSchedule;
         protected UltraTextEditor tbxInpDescription;
-        protected UltraComboEditor cmbItem;
         protected UltraLabel lblDescription;
         protected UltraLabel lblInputItem;
-        protected UltraComboEditor cmbType;
         protected UltraTextEditor txbInpName;
         protected UltraLabel lblInputType;
         protected UltraLabel lblUse;
@@ -148,8 +138,6 @@ namespace Jalrevio.Enterprise.Setting
         /// Image lists hold GDI handles; they are released only if something disposes them, so keep
         /// them in components or dispose them explicitly.
         /// </summary>
-        private ImageList InputImageList;
-        private ImageList OutputImageList;
         /// <summary>
         /// Defaults to false until set elsewhere in the form.
         /// </summary>

@@ -129,7 +129,7 @@ namespace Jalrevio.Enterprise.Setting
             DataDelete += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegInputReceiveForm_DataDelete);
             SendToDevice += new Jalrevio.Enterprise.Action.ActionHandlerHavingResult(RegInputReceiveForm_SendToDevice);
             grdIn.Click += new System.EventHandler(grdIn_Click);
-            cmbAcitiveIcon.ValueChanged += new System.EventHandler(cmbAcitiveIcon_ValueChanged);
+            cmbIcon.ValueChanged += new System.EventHandler(cmbAcitiveIcon_ValueChanged);
             cmbType.ValueChanged += new System.EventHandler(cmbType_ValueChanged);
             cmbItem.ValueChanged += new System.EventHandler(cmdItem_ValueChanged);
             cmbTimeScheduleUse.ValueChanged += new System.EventHandler(cmbTimeScheduleUse_ValueChanged);
