@@ -36,7 +36,7 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegInputForm
     {
-        protected void FillGridDeviceIn(int deviceIDX)
+        protected override void FillGridDeviceIn(int deviceIDX)
         {
             InputGridFill.Refill(grdIn, new RegInDAL().getDeviceIn(deviceIDX));
         }
@@ -44,7 +44,7 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegReaderPointForm
     {
-        protected void FillGridDeviceIn(int deviceIDX)
+        protected override void FillGridDeviceIn(int deviceIDX)
         {
             InputGridFill.Refill(grdIn, new RegReaderPointDAL().getDeviceIn(deviceIDX));
         }

@@ -21,22 +21,13 @@ namespace Jalrevio.Enterprise.Setting
         #endregion
   
         #region --- Private Custom Member Var ---
-        protected string m_siteID = "0";
-        private string m_loopID = "0";
 
         protected readonly string InputItem_Local =  "LOCAL";
         protected readonly string InputItem_Serial = "SERIAL";
         protected readonly string InputItem_Network = "NETWORK";
 
-        private bool DataViewComboChanged = true;
 
-        private string strCmn_OutputTime_03 = "0";
-        private string strCmn_OutputTime_04 = "0";
-        private string strCmn_OutputTime_05 = "0";
 
-        private string strCmn_OutputTime_03_P = "0";
-        private string strCmn_OutputTime_04_P = "0";
-        private string strCmn_OutputTime_05_P = "0";
 
         private string strTtl_OutputTime_01_04e = string.Empty;
         private string strTtl_OutputTime_05_08e = string.Empty;
@@ -365,7 +356,7 @@ namespace Jalrevio.Enterprise.Setting
             FillInputImageList();
         }
 
-        protected void InitializeControl()
+        protected override void InitializeControl()
         {
             // Clearing m_inputNo leaves no input selected. cmbItem is enabled again and both
             // connection panels stay disabled until an item type is chosen.

@@ -375,7 +375,7 @@ namespace Jalrevio.Enterprise.Setting
             SetImage(m_IcnGroupID);
         }
 
-        private void cmdSite_ValueChanged(object sender, EventArgs e)
+        protected override void cmdSite_ValueChanged(object sender, EventArgs e)
         {
             UltraCombo Receiving = (UltraCombo)sender;
             // Handlers are detached for the whole refresh. Filling the lists and setting values
@@ -425,7 +425,7 @@ namespace Jalrevio.Enterprise.Setting
             DataViewGridCombo.ValueChanged += DataViewGridCombo_ValueChanged;
         }
 
-        private void cmdLoop_ValueChanged(object sender, EventArgs e)
+        protected override void cmdLoop_ValueChanged(object sender, EventArgs e)
         {
             UltraCombo Receiving = (UltraCombo)sender;
 

@@ -29,7 +29,6 @@ namespace Jalrevio.Enterprise.Setting
         private System.Windows.Forms.RadioButton rbtnBLDFLD;
         private System.Windows.Forms.RadioButton rbtnDoor;
         protected Jalrevio.Forms.StarControls.Titler ttlSelectInput;
-        private Infragistics.Win.UltraWinGrid.UltraCombo cmbSite;
 
         protected Infragistics.Win.Misc.UltraLabel lblDevice;
         protected Infragistics.Win.Misc.UltraLabel lblLoop;
@@ -100,9 +99,6 @@ namespace Jalrevio.Enterprise.Setting
         private System.Windows.Forms.SplitContainer splitContainer1;
         protected Infragistics.Win.Misc.UltraLabel lblOutputTime_01;
         protected Infragistics.Win.Misc.UltraLabel lblOutputTime_02;
-        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_03;
-        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_04;
-        protected Infragistics.Win.Misc.UltraLabel lblOutputTime_05;
         protected Infragistics.Win.Misc.UltraLabel lblOutputTime_06;
         protected Infragistics.Win.Misc.UltraLabel lblOutputTime_07;
         protected Infragistics.Win.Misc.UltraLabel lblOutputTime_08;
@@ -144,28 +140,12 @@ namespace Jalrevio.Enterprise.Setting
         // 입력을 저장하였을때 전송을 확인하는 플레그
         private bool m_flagSaveSend;
 
-        /// <summary>
-        /// Like the other int fields, this stays zero until it is assigned, so code reading it
-        /// before a device is picked gets zero, not an error.
-        /// </summary>
-        protected int m_deviceIDX;
-        /// <summary>
-        /// This is also zero until assigned, so it can't tell "nothing chosen" apart from a real
-        /// zero value.
-        /// </summary>
-        protected int m_inputNo;
 
         // 타입 있는 이미지 그룹
         protected int m_IcnGroupID;
         
-        /// <summary>
-        /// These image lists are plain fields. They are released here only if they were also added
-        /// to the components container.
-        /// </summary>
 
 
-        // Device 타입 확인
-        private string DType;
         /// <summary>
         /// These counters are static, so every open instance of this form shares them and their
         /// totals carry over from one form opening to the next for the life of the process;

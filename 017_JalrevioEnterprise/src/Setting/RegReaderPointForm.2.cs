@@ -17,8 +17,6 @@ namespace Jalrevio.Enterprise.Setting
 {
     public partial class RegReaderPointForm : RegPointForm
     {
-        string m_siteID = 0.ToString();
-        string m_loopID = 0.ToString();
         string strCmn_Use = 0.ToString();
         string strCmn_Notuse = 0.ToString();
         string strtabInput = 0.ToString();
@@ -33,7 +31,6 @@ namespace Jalrevio.Enterprise.Setting
 
 
         //판타입 별 다른 컨트롤 추가
-        private bool DataViewComboChanged = true;
 
         #region constructor
         /// <summary>
@@ -290,7 +287,7 @@ namespace Jalrevio.Enterprise.Setting
             FillInputImageList();
         }
 
-        protected void InitializeControl()
+        protected override void InitializeControl()
         {
             // Resets the selected input number, so the next save is treated as a new input until a
             // grid row is chosen.

@@ -440,7 +440,7 @@ namespace Jalrevio.Enterprise.Setting
        /// </summary>
        /// <param name="sender"></param>
        /// <param name="e"></param>
-        private void cmdSite_ValueChanged(object sender, EventArgs e)
+        protected override void cmdSite_ValueChanged(object sender, EventArgs e)
         {
             UltraCombo ultraCombo = (UltraCombo)sender;
 
@@ -488,7 +488,7 @@ namespace Jalrevio.Enterprise.Setting
        /// </summary>
        /// <param name="sender"></param>
        /// <param name="e"></param>
-        private void cmdLoop_ValueChanged(object sender, EventArgs e)
+        protected override void cmdLoop_ValueChanged(object sender, EventArgs e)
         {
             UltraCombo ultraCombo = (UltraCombo)sender;
 

@@ -18,12 +18,6 @@ namespace Jalrevio.Enterprise.Setting
         #region 멀티국어 변수
         string strCmn_OutputTime_01 = "";
         string strCmn_OutputTime_02 = "";
-        string strCmn_OutputTime_03 = "";
-        string strCmn_OutputTime_04 = "";
-        string strCmn_OutputTime_05 = "";
-        string strCmn_OutputTime_03_P = "";
-        string strCmn_OutputTime_04_P = "";
-        string strCmn_OutputTime_05_P = "";
         string strCmn_Input = "";
         string strCmn_Input_01 = "";
         string strCmn_Input_02 = "";

@@ -27,7 +27,6 @@ namespace Jalrevio.Enterprise.Setting
         protected RadioButton rbtnBLDFLD;
         protected RadioButton rbtnDoor;
         protected Titler ttlSelectInput;
-        protected UltraCombo cmbSite;
         protected UltraLabel lblDevice;
         protected UltraLabel lblLoop;
         protected UltraLabel lblSite;
@@ -80,9 +79,6 @@ namespace Jalrevio.Enterprise.Setting
         protected SplitContainer splitContainer1;
         protected UltraLabel lblOutputTime_01;
         protected UltraLabel lblOutputTime_02;
-        protected UltraLabel lblOutputTime_03;
-        protected UltraLabel lblOutputTime_04;
-        protected UltraLabel lblOutputTime_05;
         protected UltraLabel lblOutputTime_06;
         protected UltraLabel lblOutputTime_07;
         protected UltraLabel lblOutputTime_08;
@@ -110,13 +106,6 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraComboEditor uCmbOutput15;
         protected Titler ttlOutput_12_15;
         protected UltraTextEditor txtDeviceType;
-        private int m_deviceIDX = 0;
-        protected int m_inputNo = 0;
-        /// <summary>
-        /// Starts as an empty string rather than null, so string comparisons on it need no null
-        /// check before a device type is known.
-        /// </summary>
-        private string DType = "";
 
         /// <summary>
         /// Held alongside m_deviceIDX and m_inputNo as form-level state; these start at zero until
