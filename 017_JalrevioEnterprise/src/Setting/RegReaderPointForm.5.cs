@@ -228,6 +228,57 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
+    }
+
+    public partial class RegPointForm
+    {
+        protected void DataViewGridCombo_ValueChanged(object sender, EventArgs e)
+        {
+            if (DataViewGridCombo != null && DataViewGridCombo.Value != null)
+            {
+                // The flag is cleared while the site and device combos are set from here, then
+                // restored at the end. Handlers that check it can then skip the changes made in
+                // this method.
+                DataViewComboChanged = false;
+
+                cmbSite.Value = 0;
+                if (cmbDevice != null)
+                {
+                    cmbDevice.Value = DataViewGridCombo.SelectedRow.Cells["DEVICEIDX"].Value;
+                    DType = new RegDeviceDAL().GetDeviceType(Func.ConvInt(DataViewGridCombo.SelectedRow.Cells["DEVICEIDX"].Value));
+
+                    // Device types C34 and C51 get the P variants of the output-time labels, and
+                    // every other type gets the standard ones.
+                    if (DType == "C34" || DType == "C51")
+                    {
+                        // The P labels are swapped in only when the P text is longer than one
+                        // character, so an empty or one-character P text leaves the labels as they
+                        // were.
+                        if (strCmn_OutputTime_03_P.Length > 1)
+                        {
+                            lblOutputTime_03.Text = strCmn_OutputTime_03_P;
+                            lblOutputTime_04.Text = strCmn_OutputTime_04_P;
+                            lblOutputTime_05.Text = strCmn_OutputTime_05_P;
+                        }
+                    }
+                    else
+                    {
+                        if (strCmn_OutputTime_03_P.Length > 1)
+                        {
+                            lblOutputTime_03.Text = strCmn_OutputTime_03;
+                            lblOutputTime_04.Text = strCmn_OutputTime_04;
+                            lblOutputTime_05.Text = strCmn_OutputTime_05;
+                        }
+                    }
+                }
+
+                DataViewComboChanged = true;
+            }
+        }
+    }
+
+    public partial class RegReaderPointForm : RegPointForm
+    {
         private void cmbType_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinEditors.UltraComboEditor cmbThis = (Infragistics.Win.UltraWinEditors.UltraComboEditor)sender;

@@ -199,8 +199,97 @@ namespace Jalrevio.Enterprise.Setting
 
         #region Grid
 
+    }
+
+    public partial class RegPointForm
+    {
         #region Grid 입력값 설정
+        /// <summary>
+        /// Builds an empty table whose column order sets the grid layout, header captions, hidden
+        /// columns and fixed columns below. The table has to be bound before the layout is applied,
+        /// because the band and its columns come from the data source.
+        /// </summary>
+        protected void InitializeInGrid()
+        {
+            DataTable dt = new DataTable("T_SYS_DEVICE_IN");
+
+            dt.Columns.Add("INPUTINFO", typeof(System.String));
+            dt.Columns.Add("INPUTITEM", typeof(System.String));
+            dt.Columns.Add("INPUTREALNO", typeof(int));
+            dt.Columns.Add("INPUTNAME", typeof(System.String));
+            dt.Columns.Add("ISUSE", typeof(int));
+            dt.Columns.Add("INPUTTYPE", typeof(System.String));
+            dt.Columns.Add("INPUTSIGNALTYPE", typeof(System.String));
+
+            dt.Columns.Add("INPUTNO", typeof(int));
+            dt.Columns.Add("SERIALPORT", typeof(int));
+            dt.Columns.Add("IP", typeof(System.String));
+            dt.Columns.Add("PORT", typeof(int));
+
+            dt.Columns.Add("USETSC", typeof(System.String));
+            dt.Columns.Add("TSCID", typeof(int));
+            dt.Columns.Add("TSCNAME", typeof(System.String));
+            dt.Columns.Add("DRBFOPTION", typeof(System.Boolean));
+
+            dt.Columns.Add("DOORID", typeof(int));
+            dt.Columns.Add("BLFID", typeof(int));
+            dt.Columns.Add("BLFNAME", typeof(System.String));
+            dt.Columns.Add("USEPLAN", typeof(System.Boolean));
+            dt.Columns.Add("ICNGROUPID", typeof(int));
+
+            dt.Columns.Add("DESCRIPTION", typeof(System.String));
+            dt.Columns.Add("DEVICE_TYPE", typeof(System.String));
+            dt.Columns.Add("DEVICEIDX", typeof(int));
+
+            grdIn.DataSource = dt;
+
+            // The tag array is read by position, one caption key per column in the order the table
+            // columns were added (23 columns, 23 keys). Adding, removing or reordering a column
+            // above means shifting this list to match, or every later header gets the wrong
+            // caption.
+            grdIn.DisplayLayout.Bands[0].Tag =
+                new string[] { "Cmn_Input"           , "Cmn_HiddenObject"  , "Cmn_InOutNo"
+                               , PointNameCaption    , "Cmn_Use"          , "Cmn_PointType"  , "Cmn_SignalType"
+                               , "Cmn_HiddenObject"  , "Cmn_HiddenObject" , "Cmn_HiddenObject", "Cmn_HiddenObject"
+                               , "Cmn_TimeScheduleUse" , "Cmn_HiddenObject", "Cmn_TimeSchedule"
+                               , "Cmn_HiddenObject"    , "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_BuildingFloor"
+                               , "Cmn_PlanUse"       , "Cmn_HiddenObject", "Cmn_Description"
+                               , "Cmn_HiddenObject"  , "Cmn_HiddenObject"};
+
+            Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(grdIn);
+
+            grdIn.DisplayLayout.AutoFitStyle = AutoFitStyle.None;
+            // Column indexes here and in the InitCols calls below are positions in the table built
+            // above, so they move if a column is inserted earlier. The first argument is the band;
+            // the rest are columns. With 1 and 4 through 22 hidden, only columns 0, 2 and 3 stay
+            // visible, and index 0 appears twice.
+            grdIn.HideColumns(0, 0, 1, 4, 5, 6 ,7 ,8 ,9 ,10, 11, 12, 13, 14, 15, 16, 17, 18,19,20,21,22);
+            grdIn.InitCols(0, 3  , HAlign.Left, HAlign.Center);
+            grdIn.InitCols(0, 4  , HAlign.Left, HAlign.Center);
+            grdIn.InitCols(0, 6  , HAlign.Left, HAlign.Center);
+            grdIn.InitCols(0, 12 , HAlign.Left, HAlign.Center);
+            grdIn.InitCols(0, 18 , HAlign.Left, HAlign.Center);
+
+            grdIn.DisplayLayout.UseFixedHeaders = true;
+            // The first four columns are pinned so the point number and name stay in view while
+            // scrolling sideways. Fixed headers take effect only because UseFixedHeaders is set
+            // first.
+            grdIn.DisplayLayout.Bands[0].Columns[0].Header.Fixed = true;
+            grdIn.DisplayLayout.Bands[0].Columns[1].Header.Fixed = true;
+            grdIn.DisplayLayout.Bands[0].Columns[2].Header.Fixed = true;
+            grdIn.DisplayLayout.Bands[0].Columns[3].Header.Fixed = true;
+
+            grdIn.DisplayLayout.Bands[0].Columns[2].Width = 100;
+            grdIn.DisplayLayout.Bands[0].Columns[3].Width = 450;
+            // The scroll tip shows the INPUTINFO value of the row under the thumb, so that column
+            // must keep that exact name.
+            grdIn.DisplayLayout.Bands[0].ScrollTipField = "INPUTINFO";
+        }
         #endregion
+    }
+
+    public partial class RegReaderPointForm : RegPointForm
+    {
     
         #region  그리드 콤보박스
         /// <summary>
@@ -263,6 +352,35 @@ namespace Jalrevio.Enterprise.Setting
         }
         #endregion
 
+    }
+
+    public partial class RegPointForm
+    {
+        /// <summary>
+        /// Lays out the columns of the output table in order. OUTPUTTIME is at index 9, which is
+        /// the position SetOutputTimeGridComboList relies on.
+        /// </summary>
+        protected void InitializeGridInOutTime()
+        {
+            DataTable dt = new DataTable("T_SYS_DEVICE_OUT");
+
+            dt.Columns.Add("GUBUN", typeof(System.String));
+            dt.Columns.Add("OUTPUT", typeof(System.String));
+            dt.Columns.Add("OUTPUTITEM", typeof(System.String));
+            dt.Columns.Add("OUTPUTREALNO", typeof(int));
+            dt.Columns.Add("OUTPUTNO", typeof(int));
+            dt.Columns.Add("OUTPUTNAME", typeof(System.String));
+            dt.Columns.Add("OUTPUTTYPE", typeof(System.String));
+            dt.Columns.Add("ISUSE", typeof(int));
+            dt.Columns.Add("ICNGROUPID", typeof(int));
+            dt.Columns.Add("OUTPUTTIME", typeof(int));
+            dt.Columns.Add("ORIGINALOUTPUTTIME", typeof(int));
+            
+        }
+    }
+
+    public partial class RegReaderPointForm : RegPointForm
+    {
         /// <summary>
         /// Attaches the operation-time choices to column 9 of the grid, which is OUTPUTTIME in the
         /// output table layout. Unlike the input lists, the texts are not trimmed and the list is
