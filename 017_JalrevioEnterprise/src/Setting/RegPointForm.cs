@@ -24,6 +24,10 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraComboEditor cmbSignalType;
         protected UltraComboEditor cmbItem;
         protected UltraComboEditor cmbType;
+        /// <summary>
+        /// Image lists hold GDI handles; they are released only if something disposes them, so keep
+        /// them in components or dispose them explicitly.
+        /// </summary>
         protected ImageList InputImageList;
         protected ImageList OutputImageList;
         protected UltraCombo cmbSite;

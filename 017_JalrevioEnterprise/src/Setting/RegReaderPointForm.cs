@@ -124,10 +124,6 @@ namespace Jalrevio.Enterprise.Setting
         private static int iScsCnt;
 
         /// <summary>
-        /// Image lists hold GDI handles; they are released only if something disposes them, so keep
-        /// them in components or dispose them explicitly.
-        /// </summary>
-        /// <summary>
         /// Defaults to false until set elsewhere in the form.
         /// </summary>
         private bool m_flagSaveSend;
