@@ -25,13 +25,13 @@ using SYS = Jalrevio.Enterprise.SysVariable;
 
 namespace Jalrevio.Enterprise.Setting
 {
-	public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+	public partial class RegPointForm
 	{
 		/// <summary>
 		/// Runs when the controller combo changes. If the site or loop combo is still empty, it
 		/// fills them from the chosen row, then reloads the input grid for the new controller.
 		/// </summary>
-		private void cmdDevice_ValueChanged(object sender, EventArgs e)
+		protected void cmdDevice_ValueChanged(object sender, EventArgs e)
 		{
 			UltraCombo comboBoxBase = (UltraCombo)sender;
 
@@ -129,7 +129,10 @@ namespace Jalrevio.Enterprise.Setting
 			grdIn.Focus();
 			FillGridDeviceIn(m_deviceIDX);
 		}
+	}
 
+	public partial class RegReaderPointForm : RegPointForm
+	{
 		private void Form_DataInitialize(ActionArgs e)
 		{
 			InitializeControl();

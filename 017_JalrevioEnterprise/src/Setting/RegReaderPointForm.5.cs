@@ -16,7 +16,7 @@ using Jalrevio.Localization;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         /// <summary>
         /// Adds one success or failure message for a device response and bumps iScsCnt or iErrCnt.
@@ -228,7 +228,11 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void DataViewGridCombo_ValueChanged(object sender, EventArgs e)
+    }
+
+    public partial class RegPointForm
+    {
+        protected void DataViewGridCombo_ValueChanged(object sender, EventArgs e)
         {
             if (DataViewGridCombo != null && DataViewGridCombo.Value != null)
             {
@@ -271,7 +275,10 @@ namespace Jalrevio.Enterprise.Setting
                 DataViewComboChanged = true;
             }
         }
+    }
 
+    public partial class RegReaderPointForm : RegPointForm
+    {
         private void cmbType_ValueChanged(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinEditors.UltraComboEditor cmbThis = (Infragistics.Win.UltraWinEditors.UltraComboEditor)sender;

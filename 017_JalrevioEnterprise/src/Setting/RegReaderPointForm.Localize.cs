@@ -13,17 +13,11 @@ using Infragistics.Shared;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         #region 멀티국어 변수
         string strCmn_OutputTime_01 = "";
         string strCmn_OutputTime_02 = "";
-        string strCmn_OutputTime_03 = "";
-        string strCmn_OutputTime_04 = "";
-        string strCmn_OutputTime_05 = "";
-        string strCmn_OutputTime_03_P = "";
-        string strCmn_OutputTime_04_P = "";
-        string strCmn_OutputTime_05_P = "";
         string strCmn_Input = "";
         string strCmn_Input_01 = "";
         string strCmn_Input_02 = "";
@@ -205,6 +199,10 @@ namespace Jalrevio.Enterprise.Setting
 
         #region Grid
 
+    }
+
+    public partial class RegPointForm
+    {
         #region Grid 입력값 설정
         /// <summary>
         /// Builds an empty table whose column order sets the grid layout, header captions, hidden
@@ -251,7 +249,7 @@ namespace Jalrevio.Enterprise.Setting
             // caption.
             grdIn.DisplayLayout.Bands[0].Tag =
                 new string[] { "Cmn_Input"           , "Cmn_HiddenObject"  , "Cmn_InOutNo"
-                               , "Cmn_ReaderPointNm" , "Cmn_Use"          , "Cmn_PointType"  , "Cmn_SignalType"
+                               , PointNameCaption    , "Cmn_Use"          , "Cmn_PointType"  , "Cmn_SignalType"
                                , "Cmn_HiddenObject"  , "Cmn_HiddenObject" , "Cmn_HiddenObject", "Cmn_HiddenObject"
                                , "Cmn_TimeScheduleUse" , "Cmn_HiddenObject", "Cmn_TimeSchedule"
                                , "Cmn_HiddenObject"    , "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_BuildingFloor"
@@ -288,6 +286,10 @@ namespace Jalrevio.Enterprise.Setting
             grdIn.DisplayLayout.Bands[0].ScrollTipField = "INPUTINFO";
         }
         #endregion
+    }
+
+    public partial class RegReaderPointForm : RegPointForm
+    {
     
         #region  그리드 콤보박스
         /// <summary>
@@ -350,11 +352,15 @@ namespace Jalrevio.Enterprise.Setting
         }
         #endregion
 
+    }
+
+    public partial class RegPointForm
+    {
         /// <summary>
         /// Lays out the columns of the output table in order. OUTPUTTIME is at index 9, which is
         /// the position SetOutputTimeGridComboList relies on.
         /// </summary>
-        private void InitializeGridInOutTime()
+        protected void InitializeGridInOutTime()
         {
             DataTable dt = new DataTable("T_SYS_DEVICE_OUT");
 
@@ -371,7 +377,10 @@ namespace Jalrevio.Enterprise.Setting
             dt.Columns.Add("ORIGINALOUTPUTTIME", typeof(int));
             
         }
+    }
 
+    public partial class RegReaderPointForm : RegPointForm
+    {
         /// <summary>
         /// Attaches the operation-time choices to column 9 of the grid, which is OUTPUTTIME in the
         /// output table layout. Unlike the input lists, the texts are not trimmed and the list is

@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 namespace Jalrevio.Enterprise.Setting
 {
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegReaderPointForm : RegPointForm
     {
         #region Private Variable
         /// <summary>
@@ -26,11 +26,7 @@ namespace Jalrevio.Enterprise.Setting
 
         protected RadioButton rbtnBLDFLD;
         protected RadioButton rbtnDoor;
-        protected UltraGrid grdIn;
         protected Titler ttlSelectInput;
-        protected UltraCombo cmbDevice;
-        protected UltraCombo cmbLoop;
-        protected UltraCombo cmbSite;
         protected UltraLabel lblDevice;
         protected UltraLabel lblLoop;
         protected UltraLabel lblSite;
@@ -41,11 +37,8 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraTabControl tabInput;
         protected UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         protected UltraTabPageControl ultraTabPageControl1;
-        protected UltraComboEditor cmbTimeScheduleUse;
         protected Titler ttlInputTypeSignalSet;
         protected Titler ttlInputNameSet;
-        protected UltraComboEditor cmbIsUse;
-        protected UltraComboEditor cmbPlanUse;
         protected Panel panel3;
         protected UltraPictureBox picInActiveImage;
         protected UltraLabel lblInActive;
@@ -53,7 +46,6 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraPictureBox picActiveImage;
         protected Titler ttlTimeScheduleSet;
         protected UltraLabel lblIcon;
-        protected UltraCombo cmbIcon;
         protected Titler ttlMapIconSet;
         protected UltraCombo cmbBldFld;
         protected Titler ttlBuildingFloorSet;
@@ -67,16 +59,13 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraLabel ultraLabel4;
         protected UltraTextEditor tbxSerialPort;
         protected UltraLabel lblMap;
-        protected UltraComboEditor cmbSignalType;
         protected UltraLabel lblSignalType;
         protected UltraCombo cmbTimeSchedule;
         protected UltraLabel lblBLF;
         protected UltraLabel lblTimeSchedule;
         protected UltraTextEditor tbxInpDescription;
-        protected UltraComboEditor cmbItem;
         protected UltraLabel lblDescription;
         protected UltraLabel lblInputItem;
-        protected UltraComboEditor cmbType;
         protected UltraTextEditor txbInpName;
         protected UltraLabel lblInputType;
         protected UltraLabel lblUse;
@@ -90,9 +79,6 @@ namespace Jalrevio.Enterprise.Setting
         protected SplitContainer splitContainer1;
         protected UltraLabel lblOutputTime_01;
         protected UltraLabel lblOutputTime_02;
-        protected UltraLabel lblOutputTime_03;
-        protected UltraLabel lblOutputTime_04;
-        protected UltraLabel lblOutputTime_05;
         protected UltraLabel lblOutputTime_06;
         protected UltraLabel lblOutputTime_07;
         protected UltraLabel lblOutputTime_08;
@@ -120,13 +106,6 @@ namespace Jalrevio.Enterprise.Setting
         protected UltraComboEditor uCmbOutput15;
         protected Titler ttlOutput_12_15;
         protected UltraTextEditor txtDeviceType;
-        private int m_deviceIDX = 0;
-        protected int m_inputNo = 0;
-        /// <summary>
-        /// Starts as an empty string rather than null, so string comparisons on it need no null
-        /// check before a device type is known.
-        /// </summary>
-        private string DType = "";
 
         /// <summary>
         /// Held alongside m_deviceIDX and m_inputNo as form-level state; these start at zero until
@@ -144,12 +123,6 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private static int iScsCnt;
 
-        /// <summary>
-        /// Image lists hold GDI handles; they are released only if something disposes them, so keep
-        /// them in components or dispose them explicitly.
-        /// </summary>
-        private ImageList InputImageList;
-        private ImageList OutputImageList;
         /// <summary>
         /// Defaults to false until set elsewhere in the form.
         /// </summary>

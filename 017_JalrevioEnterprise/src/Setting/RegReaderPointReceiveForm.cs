@@ -20,7 +20,7 @@ namespace Jalrevio.Enterprise.Setting
     using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     #endregion
 
-    public partial class RegReaderPointForm : BaseChildAuthActionExplorableForm
+    public partial class RegPointForm
     {
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Jalrevio.Enterprise.Setting
         /// 루프 리스트 표시
         /// </summary>
         /// <param name="sSiteID"></param>
-        private void FillLoop(string sSiteID)
+        protected void FillLoop(string sSiteID)
         {
             Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
             // The loop list depends on the site, and the device list depends on both the site and
@@ -165,7 +165,7 @@ namespace Jalrevio.Enterprise.Setting
         /// 디바이스 리스트 표시
         /// </summary>
         /// <param name="sSiteID"></param>
-        private void FillDevice(string sSiteID, string sLoopID)
+        protected void FillDevice(string sSiteID, string sLoopID)
         {
             Jalrevio.Enterprise.Functions.Data.GridComboDAL _dal = new Jalrevio.Enterprise.Functions.Data.GridComboDAL();
             System.Data.DataTable dataTable = _dal.getDevice(sSiteID, sLoopID);
@@ -230,7 +230,10 @@ namespace Jalrevio.Enterprise.Setting
             DeviceProtocol _devProtocol = new DeviceProtocol();
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbSignalType, _devProtocol.GetOptionList("InputOption", "SignalType"));
         }
+    }
 
+    public partial class RegReaderPointForm : RegPointForm
+    {
         /// <summary>
         /// 이미지 가져오기
         /// </summary>
