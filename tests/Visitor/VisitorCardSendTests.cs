@@ -37,6 +37,24 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void TheHeadOfficeIsOfferedTheAccessGroupsOfTheVisitsCompany()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
+            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
+            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, 0, 0, 1)", acgId);
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+            {
+                form.Show();
+                Application.DoEvents();
+                CardHolderTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCompanyName").Value = cmpId;
+                var groups = CardHolderTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbAccessGroupList");
+                Assert.Contains(groups.Items.Cast<Infragistics.Win.ValueListItem>(), i => i.DisplayText == "Guests " + tag);
+            }
+        }
+
+        [Fact]
         public void CheckInSendsTheVisitorsCardAndCheckOutRemovesIt()
         {
             const short site = 133;

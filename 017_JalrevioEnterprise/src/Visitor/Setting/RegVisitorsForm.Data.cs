@@ -33,17 +33,25 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			cmbVisitorKind.Items.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_InnerVisitor"));
 			cmbVisitorKind.Items.Add("2", SysVariable.Localizer.GetLocalizedForm("Cmn_OuterVisitor"));
 			cmbVisitorKind.Value = "2";
-			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbVisitorType, new RegVisitorsDAL().selCompanyVstTypeInfo(SysEnv.Application.CompanyId), false);
-			if (cmbVisitorType.Items.Count > 0)
-				cmbVisitorType.SelectedIndex = 0;
-			cmbAccessGroupList.Items.Clear();
-			foreach (DataRow row in new RegVisitorsDAL().GetAccessGroupList(SysEnv.Application.CompanyId).Rows)
-				cmbAccessGroupList.Items.Add(Func.ConvInt(row["ACGID"]), Func.ConvStr(row["ACGNAME"]));
-			if (cmbAccessGroupList.Items.Count > 0)
-				cmbAccessGroupList.SelectedIndex = 0;
+			FillCompanyLists();
+			cmbCompanyName.ValueChanged += delegate { FillCompanyLists(); };
 			// The visit card's mode codes, as the check-in desk and the send read V_VISIT_CARD.CARDMODE.
 			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCardMode, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("BVCardMode", "VCardMode"), false);
 			FillUserFieldGrid();
+		}
+
+		/// <summary>The visitor types and access groups of the visit's company (the company combo, which the head office chooses).</summary>
+		private void FillCompanyLists()
+		{
+			int companyId = Func.ConvInt(cmbCompanyName.Value);
+			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbVisitorType, new RegVisitorsDAL().selCompanyVstTypeInfo(companyId), false);
+			if (cmbVisitorType.Items.Count > 0)
+				cmbVisitorType.SelectedIndex = 0;
+			cmbAccessGroupList.Items.Clear();
+			foreach (DataRow row in new RegVisitorsDAL().GetAccessGroupList(companyId).Rows)
+				cmbAccessGroupList.Items.Add(Func.ConvInt(row["ACGID"]), Func.ConvStr(row["ACGNAME"]));
+			if (cmbAccessGroupList.Items.Count > 0)
+				cmbAccessGroupList.SelectedIndex = 0;
 		}
 
 		/// <summary>The visitor's details, blacklist state, visits and user fields; the latest visit is shown.</summary>
