@@ -153,6 +153,13 @@ namespace Jalrevio.Tests
             Assert.True(held.Succeed, string.Join(" | ", messages));
             Assert.Equal(card.PadLeft(8, '0'), held.ReponsePacket.PacketResults["CardID"].Value);
             Assert.Equal(block, held.ReponsePacket.PacketResults["Finger"].Value);
+            // Reopened, the form holds the stored fingers, so a further Send or Save keeps them.
+            int psnid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT PSNID FROM C_PSN_CARDHOLDER WHERE PSNNO = 'F" + card + "'"));
+            using (var again = new RegCardHolderForm())
+            {
+                CardHolderTests.Call(again, "LoadPerson", psnid);
+                Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(again, "tbxBioMetricData").Text);
+            }
         }
 
         [Fact]

@@ -169,6 +169,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
+
+			// The person's stored fingers, which Send sends with the card and Save keeps.
+			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
+			arr_strFingerDataCodeValue = fingers.Count > 0 ? fingers.ToArray() : null;
+			tbxBioMetricData.Text = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
+			cbxBioInfoUse.Checked = fingers.Count > 0;
 		}
 
 		/// <summary>The card being entered is added to the card grid (saved with the person).</summary>
