@@ -78,7 +78,8 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public override string Text
         {
-            get { return isNull ? string.Empty : base.Text; }
+            // Mono's picker shows no text before its handle is made (an editor on a page not yet shown).
+            get { return isNull ? string.Empty : IsHandleCreated ? base.Text : base.Value.ToShortDateString(); }
             set { base.Text = value; }
         }
 
