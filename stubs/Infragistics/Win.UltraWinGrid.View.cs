@@ -456,6 +456,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal override void RefreshView()
         {
             if (box == null || IsUpdating) return;
+            int was = box.SelectedIndex;
             filling = true;
             try
             {
@@ -466,6 +467,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             finally { filling = false; }
             SelectByValue();
+            // Rows bound anew may hold the value's row at another place: that is a row selected.
+            if (box.SelectedIndex != was) RowSelected?.Invoke(this, new RowSelectedEventArgs(SelectedRow));
         }
 
         private void SelectByValue()

@@ -81,5 +81,35 @@ namespace Jalrevio.Tests
             Assert.Equal(new[] { "F0" + tag }, first);
             Assert.Equal(new[] { "F1" + tag }, LiftFloors(liftName));
         }
+
+        [Fact]
+        public void NextIsOffOnTheLastRowAfterASaveMovesTheLiftThere()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Tuple<bool, bool> lastAndNext = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new RegLiftForm { MenuId = "Menu_RegLift" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    foreach (string name in new[] { "Lift A" + tag, "Lift B" + tag })
+                    {
+                        VisitorRegistrationTests.Press(form, "Tool_New");
+                        form.Controls.Find("tbxElevatorName", true).Single().Text = name;
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                    }
+                    // Lift A picked and saved again: PostgreSQL now lists it last.
+                    form.DataViewGridCombo.Value = Scalar("SELECT LIFTID FROM SA_LIFT WHERE LIFTNAME = ?", "Lift A" + tag);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    ToolStripItem next = form.Controls.Find("_BaseForm_Toolbars_Dock_Area_Top", true).Single().Controls.OfType<ToolStrip>()
+                        .SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == SysVariable.Localizer.GetLocalizedForm("Tool_Next"));
+                    return Tuple.Create(form.DataViewGridCombo.SelectedRow.Index == form.DataViewGridCombo.Rows.Count - 1, next.Enabled);
+                }
+            });
+            Assert.True(lastAndNext.Item1);
+            Assert.False(lastAndNext.Item2);
+        }
     }
 }
