@@ -58,5 +58,24 @@ namespace Jalrevio.Tests
             Assert.Equal(1, AccessControlFixture.Count(Cards, _ac.CmpId));
             SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = " + psnid);
         }
+
+        [Fact]
+        public void EachTabShowsItsOwnControlsAndTheFingerprintChoicesHaveCaptions()
+        {
+            using (var form = new RegMasterCardForm())
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var tabs = CardHolderTests.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+                Assert.True(CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTNo").Visible);
+                Assert.False(CardHolderTests.Field<System.Windows.Forms.Control>(form, "btnFingerReceive").Visible);
+                tabs.SelectedTab = tabs.Tabs[1];
+                Assert.False(CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTNo").Visible);
+                Assert.True(CardHolderTests.Field<System.Windows.Forms.Control>(form, "btnFingerReceive").Visible);
+                Assert.False(CardHolderTests.Field<System.Windows.Forms.Control>(form, "treeDeviceB").Visible);
+                Assert.Equal("Fingerprint receive", CardHolderTests.Field<System.Windows.Forms.Control>(form, "btnFingerReceive").Text);
+                Assert.Equal("Hamster fingerprint", CardHolderTests.Field<System.Windows.Forms.Control>(form, "rbtnHamsterFingerPrint").Text);
+            }
+        }
     }
 }

@@ -38,6 +38,22 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void TheCompanyComboHasItsCaptionBesideIt()
+        {
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new RegTAHolidayForm { MenuId = "Menu_RegTAHoliday" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Control combo = Find<Control>(form, "cmbCompany");
+                    Assert.Contains(combo.Parent.Controls.Cast<Control>(), c => c.Text == "Company" && c.Top == combo.Top && c.Right <= combo.Left);
+                }
+                return 0;
+            });
+        }
+
+        [Fact]
         public void ATickedReaderBecomesTheCompanysAttendanceReader()
         {
             string tag;

@@ -214,7 +214,7 @@ namespace Jalrevio.Tests
         }
 
         // Cardholder import: the cardholders of a comma-separated file (after its heading line) are put in with their
-        // cards in the access group chosen.
+        // cards in the access group chosen; the grid shows them under their columns' captions.
         [Fact]
         public void CardholdersAreImportedFromAFileWithTheAccessGroupChosen()
         {
@@ -234,6 +234,7 @@ namespace Jalrevio.Tests
                         Find<UltraTextEditor>(form, "tbxFile").Text = file;
                         Find<UltraComboEditor>(form, "cmbAccessGroup").Value = acgId.ToString();
                         Find<UltraButton>(form, "btnImport").PerformClick();
+                        Assert.Equal("Employee number", Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridImport").DisplayLayout.Bands[0].Columns["P_STR_PSNNO"].Header.Caption);
                     }
                     return 0;
                 });

@@ -179,18 +179,15 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         #region layout
 
-        /// <summary>Starts the layout: the company combo on top.</summary>
+        /// <summary>Starts the layout: the company combo, with its caption, on top.</summary>
         protected void BeginRows()
         {
             this.cmbCompany = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this._pnlBase.SuspendLayout();
             this.SuspendLayout();
-            this.cmbCompany.Name = "cmbCompany";
             this.cmbCompany.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            this.cmbCompany.Location = new System.Drawing.Point(136, 8);
-            this.cmbCompany.Size = new System.Drawing.Size(200, 22);
-            this._pnlBase.Controls.Add(this.cmbCompany);
-            this._nextRowY = 36;
+            this._nextRowY = 8;
+            this.AddRow("Cmn_Company", this.cmbCompany, "cmbCompany", 22);
         }
 
         /// <summary>The next row: the caption (if any) on the left, the control (named) beside it, 300 wide.</summary>

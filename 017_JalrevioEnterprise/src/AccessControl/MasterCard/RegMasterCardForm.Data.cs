@@ -42,6 +42,12 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			ultraLabel10.Text = localizer.GetLocalizedForm("Cmn_Description");
 			rbtnCardNo.Text = localizer.GetLocalizedForm("Cmn_CardNo");
 			rbtnPinNo.Text = localizer.GetLocalizedForm("Cmn_PinNo");
+			rbtnHamsterFingerPrint.Text = localizer.GetLocalizedForm("Cmn_HamsterFingerPrint");
+			rbtnBioReaderFingerPrinter.Text = localizer.GetLocalizedForm("Cmn_BioReaderFingerPrint");
+			rbtnReceiveFingerPrinter.Text = localizer.GetLocalizedForm("Cmn_ReceiveFingerInfo");
+			btnHamsterCapture.Text = localizer.GetLocalizedForm("Cmn_FingerPrint");
+			btnFPCapture.Text = localizer.GetLocalizedForm("Cmn_FingerPrint");
+			btnFingerReceive.Text = localizer.GetLocalizedForm("Cmn_FingerprintReceive");
 			ultraTabPageControl1.Tab.Text = localizer.GetLocalizedForm("Cmn_Basic");
 			ultraTabPageControl2.Tab.Text = localizer.GetLocalizedForm("Cmn_BiometricManagement");
 			ultraTabPageControl3.Tab.Text = localizer.GetLocalizedForm("Cmn_SetAccessDoor");

@@ -4,7 +4,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
     {
         /// <summary>
         /// Creates the controls the form declares (the designer layout is not in the tree): tab pages on
-        /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
+        /// their tab controls, each page's controls in a scrolling flow panel on the page; wires the handlers that
         /// no code subscribes (named control_Event).
         /// </summary>
         private void InitializeComponent()
@@ -216,15 +216,22 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             ultraTabControl1Tab3.TabPage = this.ultraTabPageControl3;
             ultraTabControl1Tab3.Text = "ultraTabPageControl3";
             this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { ultraTabControl1Tab1, ultraTabControl1Tab2, ultraTabControl1Tab3 });
-            this.ultraTabControl1.Size = new System.Drawing.Size(900, 60);
+            this.ultraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.AutoScroll = true;
             this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
             this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.ultraLabel9, this.cmbCMP, this.ultraLabel4, this.tbxMSTNo,
             this.ultraLabel1, this.tbxMSTName, this.ultraLabel3, this.tbxMSTPassword,
-            this.ultraLabel10, this.tbxMSTDescription, this.ultraButton1, this.dgridMasterCard,
-            this.ultraTabControl1, this.titBioInfo, this.lblHamsterDescription, this.btnHamsterCapture,
+            this.ultraLabel10, this.tbxMSTDescription, this.rbtnPinNo, this.rbtnCardNo, this.ultraButton1, this.dgridMasterCard
+            });
+            this.ultraTabPageControl1.Controls.Add(this.pnlDesignerFlow);
+            // The biometric page's and the access door page's controls flow on their own pages.
+            System.Windows.Forms.FlowLayoutPanel pnlBioFlow = new System.Windows.Forms.FlowLayoutPanel(), pnlDoorFlow = new System.Windows.Forms.FlowLayoutPanel();
+            pnlBioFlow.AutoScroll = pnlDoorFlow.AutoScroll = true;
+            pnlBioFlow.Dock = pnlDoorFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnlBioFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.titBioInfo, this.lblHamsterDescription, this.btnHamsterCapture,
             this.lblQualityDescription, this.pbxStar2A, this.pbxStar2B, this.pbxStar2C,
             this.pbxStar2D, this.pbxStar2E, this.lblQuality, this.pbxStar1C,
             this.pbxStar1E, this.pbxStar1D, this.pbxStar1B, this.pbxStar1A,
@@ -234,22 +241,26 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.cmbFPReader, this.lblFgr006SR, this.lblSelectFingerPrintModuleType, this.lblFgr006,
             this.btnFPCapture, this.btnFingerReceive, this.lblFinger006SR, this.lblFinger006,
             this.lblBioMetricData, this.tbxBioMetricData, this.titBioInfoManagement, this.lblSelectFingerPrintReader,
-            this.cbxBioInfoUse, this.ttlAccessDoor, this.lblSelectedDoor, this.treeDeviceB,
-            this.rbtnPinNo, this.rbtnCardNo, this.pbxHamster, this.pbxStar5A,
+            this.cbxBioInfoUse, this.pbxHamster, this.pbxStar5A,
             this.pbxStar5B, this.pbxStar5C, this.pbxStar5D, this.pbxStar5E,
             this.pbxStar4A, this.pbxStar4B, this.pbxStar4C, this.pbxStar4D,
             this.pbxStar4E, this.pbxStar3A, this.pbxStar3B, this.pbxStar3C,
             this.pbxStar3D, this.pbxStar3E, this.pbxFingerprint5, this.pbxFingerprint4,
             this.pbxFingerprint3, this.dgridHiddenFingerPrint
             });
+            pnlDoorFlow.Controls.AddRange(new System.Windows.Forms.Control[] { this.ttlAccessDoor, this.lblSelectedDoor, this.treeDeviceB });
+            foreach (System.Windows.Forms.Control text in new System.Windows.Forms.Control[] { this.rbtnHamsterFingerPrint, this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.btnHamsterCapture, this.btnFPCapture, this.btnFingerReceive })
+                text.AutoSize = true;
+            this.ultraTabPageControl2.Controls.Add(pnlBioFlow);
+            this.ultraTabPageControl3.Controls.Add(pnlDoorFlow);
             // Each label stands before its box, one field a line.
-            foreach (System.Windows.Forms.Control box in new System.Windows.Forms.Control[] { this.cmbCMP, this.tbxMSTNo, this.tbxMSTName, this.tbxMSTPassword, this.tbxMSTDescription, this.dgridMasterCard })
+            foreach (System.Windows.Forms.Control box in new System.Windows.Forms.Control[] { this.cmbCMP, this.tbxMSTNo, this.tbxMSTName, this.tbxMSTPassword, this.tbxMSTDescription, this.rbtnCardNo, this.dgridMasterCard })
                 this.pnlDesignerFlow.SetFlowBreak(box, true);
             this.dgridMasterCard.Size = new System.Drawing.Size(600, 200);
             // 
             // RegMasterCardForm
             // 
-            this._pnlBase.Controls.Add(this.pnlDesignerFlow);
+            this._pnlBase.Controls.Add(this.ultraTabControl1);
             this.Name = "RegMasterCardForm";
             this.ResumeLayout(false);
         }

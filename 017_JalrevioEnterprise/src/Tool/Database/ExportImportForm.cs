@@ -30,6 +30,17 @@ namespace Jalrevio.Enterprise.Tool.Database
             }
         }
 
+        /// <summary>The caption codes of the grid's columns, one for each of ImportParams.</summary>
+        protected virtual string[] ColumnTextCodes
+        {
+            get
+            {
+                return new string[] {
+                    "Cmn_CompanyName", "Cmn_EmployeeNumber", "Cmn_EmployeeName", "Cmn_DepartmentName", "Cmn_CardNumber", "Cmn_PositionName",
+                    "Cmn_TitleName", "Cmn_Gender", "Cmn_Email", "Cmn_PhoneHome", "Cmn_PhoneMobile", "Cmn_PhoneOffice" };
+            }
+        }
+
         /// <summary>The text code of what the rows are put in with (the access group).</summary>
         protected virtual string ChoiceTextCode
         {
@@ -93,7 +104,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                 connection.Open();
                 Export(connection, rows);
             }
-            this.gridImport.DataSource = rows;
+            ShowRows(rows);
             return true;
         }
 
@@ -116,7 +127,15 @@ namespace Jalrevio.Enterprise.Tool.Database
                     row[c] = values[c].Trim();
                 rows.Rows.Add(row);
             }
+            ShowRows(rows);
+        }
+
+        /// <summary>The rows in the grid, its columns headed by their captions.</summary>
+        private void ShowRows(DataTable rows)
+        {
             this.gridImport.DataSource = rows;
+            this.gridImport.DisplayLayout.Bands[0].Tag = ColumnTextCodes;
+            Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, this.gridImport);
         }
 
         /// <summary>A line's fields; a field in double quotes (as the export writes one with a comma) keeps its commas.</summary>

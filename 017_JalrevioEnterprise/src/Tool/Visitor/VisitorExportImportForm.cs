@@ -27,6 +27,16 @@ namespace Jalrevio.Enterprise.Tool.Visitor
             }
         }
 
+        protected override string[] ColumnTextCodes
+        {
+            get
+            {
+                return new string[] {
+                    "Cmn_VisitorName", "Cmn_JuminNo", "Cmn_Email", "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_DepartmentName",
+                    "Cmn_PositionName", "Cmn_PhoneCompany", "Cmn_Fax", "Cmn_CmpHomePage", "Cmn_CmpAddress", "Cmn_PlateNumber" };
+            }
+        }
+
         protected override string ChoiceTextCode
         {
             get { return "Cmn_VisitorType"; }
