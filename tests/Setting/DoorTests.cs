@@ -97,16 +97,47 @@ namespace Jalrevio.Tests
             Assert.Equal("Door a2", Func.ConvStr(new RegDoorDAL().SelectDoorList(int.Parse(first.Split(',')[0])).Rows[0]["DOORNAME"]));
         }
 
-        // A C34 saved as the controller form saves it, on site and loop 9.
-        private static DeviceDM NewController()
+        // Door 1's out reader set to a biometric reader (a B30 saved as the controller form saves it) and saved; the form
+        // opened again shows that biometric reader, and a second save from it keeps the reader's BioReader option.
+        [Fact]
+        public void AReopenedDoorKeepsItsBiometricOutReader()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DeviceDM device = NewController();
+            DeviceDM bio = NewController("B30");
+            Func<bool, object> save = (choose) => CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (RegDoorForm form = Open(device.DeviceId))
+                {
+                    Field<UltraTextEditor>(form, "tbxDoorName1").Text = "Lobby";
+                    Field<UltraCombo>(form, "cmbBuildingFloor1").Value = "1";
+                    if (choose)
+                    {
+                        Field<UltraComboEditor>(form, "uCmb_ReaderUse_Out_1").SelectedIndex = 1;
+                        Field<UltraComboEditor>(form, "uCmb_ReaderType_Out_1").Value = "BIO";
+                        Field<UltraComboEditor>(form, "uCmb_BioReader_Out_1").Value = bio.DeviceId;
+                    }
+                    object shown = Field<UltraComboEditor>(form, "uCmb_BioReader_Out_1").Text;
+                    object door = typeof(RegDoorForm).GetMethod("GetDoorData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { device.DeviceId });
+                    Assert.True(new RegDoorDAL().Save((DoorDM)door).IsSucceed);
+                    return shown;
+                }
+            });
+            save(true);
+            Assert.Equal(bio.DeviceName, save(false));
+            Assert.Equal(bio.DeviceId, Func.ConvInt(new RegDoorDAL().GetDeviceDoorReader(device.DeviceId).Rows[0]["BioReader_2"]));
+        }
+
+        // A C34 (or the model given) saved as the controller form saves it, on site and loop 9.
+        private static DeviceDM NewController(string type = "C34")
         {
             var device = new DeviceDM();
             foreach (var property in typeof(DeviceDM).GetProperties())
                 if (property.PropertyType == typeof(string) && property.CanWrite) property.SetValue(device, "0", null);
             device.SiteId = 9;
             device.LoopId = 9;
-            device.DeviceSection = "C";
-            device.DeviceType = "C34";
+            device.DeviceSection = type.Substring(0, 1);
+            device.DeviceType = type;
             device.DoorType = "2";
             device.DeviceAddress = new Random().Next(1, 255);
             device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);

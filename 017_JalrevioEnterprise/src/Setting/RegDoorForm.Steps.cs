@@ -124,7 +124,8 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         /// <summary>Each stored door into its own tab's fields by its number, with its readers, from the first commit's
-        /// GetDeviceDoorReader (one row: door k's columns end in k, reader n's in _n; door k has readers 2k-1 and 2k).
+        /// GetDeviceDoorReader (one row: door k's columns end in k, reader n's in _n; door k has readers 2k-1 and 2k),
+        /// a reader's biometric reader before its mode, whose list that reader's model gives.
         /// FillDoorInfo gives every tab door 1's floor, plan and icon. Each stored door's id is kept in its tab, so the
         /// save updates that door in place (RegDoorDAL.Save's update path); an unstored door keeps no id and is inserted.</summary>
         protected void FillDoorsByNumber(int deviceIDX)
@@ -136,10 +137,10 @@ namespace Jalrevio.Enterprise.Setting
             FillDoorByNumber(dr, "2", unumDoorID_2, tbxDoorName2, cmbBuildingFloor2, cmbPlanUse2, cmbIcon2, tbxDescription2);
             FillDoorByNumber(dr, "3", unumDoorID_3, tbxDoorName3, cmbBuildingFloor3, cmbPlanUse3, cmbIcon3, tbxDescription3);
             FillDoorByNumber(dr, "4", unumDoorID_4, tbxDoorName4, cmbBuildingFloor4, cmbPlanUse4, cmbIcon4, tbxDescription4);
-            FillReaderByNumber(dr, "1", uCmb_ReaderUse_In_1, unumReaderID_In_1, utxt_ReaderName_In_1, uCmb_ReaderType_In_1, uCmb_OperationMode_In_1);
-            FillReaderByNumber(dr, "2", uCmb_ReaderUse_Out_1, unumReaderID_Out_1, utxt_ReaderName_Out_1, uCmb_ReaderType_Out_1, uCmb_OperationMode_Out_1);
-            FillReaderByNumber(dr, "3", uCmb_ReaderUse_In_2, unumReaderID_In_2, utxt_ReaderName_In_2, uCmb_ReaderType_In_2, uCmb_OperationMode_In_2);
-            FillReaderByNumber(dr, "4", uCmb_ReaderUse_Out_2, unumReaderID_Out_2, utxt_ReaderName_Out_2, uCmb_ReaderType_Out_2, uCmb_OperationMode_Out_2);
+            FillReaderByNumber(dr, "1", uCmb_ReaderUse_In_1, unumReaderID_In_1, utxt_ReaderName_In_1, uCmb_ReaderType_In_1, uCmb_BioReader_In_1, uCmb_OperationMode_In_1);
+            FillReaderByNumber(dr, "2", uCmb_ReaderUse_Out_1, unumReaderID_Out_1, utxt_ReaderName_Out_1, uCmb_ReaderType_Out_1, uCmb_BioReader_Out_1, uCmb_OperationMode_Out_1);
+            FillReaderByNumber(dr, "3", uCmb_ReaderUse_In_2, unumReaderID_In_2, utxt_ReaderName_In_2, uCmb_ReaderType_In_2, uCmb_BioReader_In_2, uCmb_OperationMode_In_2);
+            FillReaderByNumber(dr, "4", uCmb_ReaderUse_Out_2, unumReaderID_Out_2, utxt_ReaderName_Out_2, uCmb_ReaderType_Out_2, uCmb_BioReader_Out_2, uCmb_OperationMode_Out_2);
         }
 
         private void FillDoorByNumber(DataRow dr, string k, UltraNumericEditor doorID, UltraTextEditor doorName, Infragistics.Win.UltraWinGrid.UltraCombo floor, UltraComboEditor planUse,
@@ -155,13 +156,14 @@ namespace Jalrevio.Enterprise.Setting
         }
 
         private void FillReaderByNumber(DataRow dr, string n, UltraComboEditor readerUse, UltraNumericEditor readerID, UltraTextEditor readerName,
-                                        UltraComboEditor readerType, UltraComboEditor operationMode)
+                                        UltraComboEditor readerType, UltraComboEditor bioReader, UltraComboEditor operationMode)
         {
             if (dr["ReaderID_" + n] == DBNull.Value) return;
             readerUse.Value = Func.ConvStr(dr["ReaderUse_" + n]);
             readerID.Value = Func.ConvInt(dr["ReaderID_" + n]);
             readerName.Text = Func.ConvStr(dr["ReaderName_" + n]);
             readerType.Value = Func.ConvStr(dr["ReaderType_" + n]);
+            if (Func.ConvStr(dr["BioReader_" + n]) != string.Empty) bioReader.Value = Func.ConvInt(dr["BioReader_" + n]);
             operationMode.Value = Func.ConvStr(dr["OperationMode_" + n]);
         }
 
