@@ -98,7 +98,8 @@ namespace Jalrevio.Enterprise.Setting
 
     partial class RegInputReceiveForm
     {
-        /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
+        /// <summary>Opens the input settings of one controller (site, loop, address and index from dm) as read from the device,
+        /// sized and with its site and loop shown as the input form's start (CreateForm, InitializeForFirst) does.</summary>
         public RegInputReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
             m_siteID = Func.ConvStr(dm.SiteId);
@@ -108,8 +109,14 @@ namespace Jalrevio.Enterprise.Setting
             m_deviceType = new RegDeviceDAL().GetDeviceType(dm.DeviceIdx);
             InitializeComponent();
             base.MenuId = "Menu_RegInputReceive";
+            this.MinimumSize = new System.Drawing.Size(900, 750);
+            this.Size = new System.Drawing.Size(1000, 750);
 
             InitializeControl();
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeSiteCombo(cmbSite);
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeLoopCombo(cmbLoop, m_siteID);
+            cmbSite.Value = m_siteID;
+            cmbLoop.Value = m_loopID;
             Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceCombo(cmbDevice, "%", "%");
             cmbDevice.Value = m_deviceIDX;
             Jalrevio.Enterprise.Functions.Control.ControlData.MakeTimeScheduleHolidayCombo_Point(cmbTimeSchedule);
