@@ -61,7 +61,9 @@ namespace Infragistics.Win.UltraWinListView
 
     public partial class UltraListViewListSettings : UltraListViewListSettingsBase
     {
-        public bool MultiColumn { get; set; } = true;
+        private bool multiColumn = true;
+        /// <summary>False: the list shows its items in one column, as the single column view does.</summary>
+        public bool MultiColumn { get { return multiColumn; } set { multiColumn = value; if (Owner != null) Owner.View = Owner.View; } }
     }
 
     public partial class UltraListViewIconsSettings : UltraListViewListSettingsBase
@@ -480,12 +482,14 @@ namespace Infragistics.Win.UltraWinListView
                 view = value;
                 switch (value)
                 {
-                    case UltraListViewStyle.List: base.View = System.Windows.Forms.View.List; break;
+                    case UltraListViewStyle.List: if (ViewSettingsList.MultiColumn) { base.View = System.Windows.Forms.View.List; break; } goto default;
                     case UltraListViewStyle.Icons: case UltraListViewStyle.Thumbnails: base.View = System.Windows.Forms.View.LargeIcon; break;
                     case UltraListViewStyle.Tiles: base.View = System.Windows.Forms.View.Tile; break;
                     default: base.View = System.Windows.Forms.View.Details; break;
                 }
-                HeaderStyle = value == UltraListViewStyle.SingleColumn ? ColumnHeaderStyle.None : ColumnHeaderStyle.Clickable;
+                bool oneColumn = value == UltraListViewStyle.List && !ViewSettingsList.MultiColumn;
+                HeaderStyle = value == UltraListViewStyle.SingleColumn || oneColumn ? ColumnHeaderStyle.None : ColumnHeaderStyle.Clickable;
+                if (oneColumn) MainColumn.Width = -2;
                 ApplySettings();
             }
         }

@@ -637,8 +637,8 @@ namespace Jalrevio.Enterprise.Setting
 
         private System.Windows.Forms.FlowLayoutPanel pnlDesignerFlow;
 
-        /// <summary>Puts the controls on the page a row each: titles across, labels 150 wide, grids 620 x 150, fields 200 wide.</summary>
-        private static void LayoutRows(System.Windows.Forms.Control page, System.Windows.Forms.Control[][] rows)
+        /// <summary>Puts the controls on the page a row each (a line panel per row): titles across, labels 150 wide, grids 620 x 150, fields 200 wide.</summary>
+        protected static void LayoutRows(System.Windows.Forms.Control page, System.Windows.Forms.Control[][] rows)
         {
             System.Windows.Forms.FlowLayoutPanel flow = page as System.Windows.Forms.FlowLayoutPanel ?? new System.Windows.Forms.FlowLayoutPanel();
             flow.AutoScroll = true;
@@ -649,13 +649,16 @@ namespace Jalrevio.Enterprise.Setting
             }
             foreach (System.Windows.Forms.Control[] row in rows)
             {
+                // Each row in a line of its own, which stays a row when the code hides its last control.
+                System.Windows.Forms.FlowLayoutPanel line = new System.Windows.Forms.FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = System.Windows.Forms.Padding.Empty };
                 foreach (System.Windows.Forms.Control c in row)
                 {
                     c.Size = c is Jalrevio.Forms.StarControls.Titler ? new System.Drawing.Size(620, 22) : c is Infragistics.Win.UltraWinGrid.UltraGrid ? new System.Drawing.Size(620, 150)
                         : c is Infragistics.Win.Misc.UltraLabel ? new System.Drawing.Size(150, 22) : c is System.Windows.Forms.ListBox ? new System.Drawing.Size(250, 160) : c is Infragistics.Win.Misc.UltraButton ? new System.Drawing.Size(120, 26) : new System.Drawing.Size(200, 22);
-                    flow.Controls.Add(c);
+                    line.Controls.Add(c);
                 }
-                flow.SetFlowBreak(row[row.Length - 1], true);
+                flow.Controls.Add(line);
+                flow.SetFlowBreak(line, true);
             }
         }
     }

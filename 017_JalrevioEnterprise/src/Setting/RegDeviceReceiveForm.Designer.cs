@@ -4,7 +4,7 @@ namespace Jalrevio.Enterprise.Setting
     {
         /// <summary>
         /// Creates the controls the form declares (the designer layout is not in the tree): tab pages on
-        /// their tab controls, the other controls in one scrolling flow panel; wires the handlers that
+        /// their tab controls, the other controls laid out as the controller form lays them; wires the handlers that
         /// no code subscribes (named control_Event).
         /// </summary>
         private void InitializeComponent()
@@ -394,53 +394,65 @@ namespace Jalrevio.Enterprise.Setting
             tabDeviceTab9.TabPage = this.tabEventSetting;
             tabDeviceTab9.Text = "tabEventSetting";
             this.tabDevice.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] { tabDeviceTab1, tabDeviceTab2, tabDeviceTab3, tabDeviceTab4, tabDeviceTab5, tabDeviceTab6, tabDeviceTab7, tabDeviceTab8, tabDeviceTab9 });
-            this.tabDevice.Size = new System.Drawing.Size(900, 60);
-            this.pnlDesignerFlow.AutoScroll = true;
-            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabDevice.Dock = System.Windows.Forms.DockStyle.Fill;
+            // As the controller form lays them out: the site and loop strip above the tabs, each tab page its controls a row each.
+            this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlDesignerFlow.Height = 64;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
-            this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.tabDevice, this.cmbDeviceSection, this.cmbDeviceID, this.cmbDeviceType,
-            this.lblDeviceType, this.lblFingerModuleVersion, this.tbxFingerModuleVersion, this.tbxProductVersion,
-            this.tbxProductName, this.lblVideoModuleVersion, this.lblProductVersion, this.lblProductName,
-            this.cbxActive, this.lblActive, this.lblDeviceSection, this.lblDeviceName,
-            this.lblDescription, this.tbxDescription, this.tbxDeviceName, this.cmbReaderBoard,
-            this.ttControllerCapaCity, this.lblInputBoard, this.lblOutputTimeSchedule, this.lblReaderBoard,
-            this.cmbInputBoard, this.cmbOutputBoard, this.lblOutputBoard, this.cmbHighSecurity,
-            this.cmbAdaptiveMode, this.cmbAdaptiveMode2, this.cmbFingerprintOperationType, this.cmbReaderRegMode,
-            this.cmbAuthenticationStep, this.cmbIdentificationMode, this.cmbFingerprintTemplateMode, this.lblFingerprintStatus,
-            this.lblVerifyLevel, this.lblIdentifyLevel, this.lblHighSecurity, this.lblAdaptive,
-            this.lblVerifyQuality, this.lblRegisterQuality, this.lblExposure, this.lblFingerprintOperationType,
-            this.lblRegOpMode, this.lblAuthenticationStep, this.lblFingerprintOnly, this.lblFingerprintRegMethod,
-            this.cmbDupEventCheck, this.cmbSerialPrinterConnect, this.cmbSingleOperationMode, this.lblDupEventCheck,
-            this.lblSerialPrinterConnect, this.lblSingleOperationMode, this.lblTwoMenUse, this.ttlDeviceBasicSet,
-            this.ttlDeviceProductionInfo, this.titler9, this.titler8, this.titler10,
-            this.titler11, this.ultraTabStripControl1, this.ttlSelectSiteLoop, this.cmbLoopName,
-            this.cmbSiteName, this.lblLoopName, this.lblSiteName, this.ttOptimunFingerPrintModule,
-            this.ttlBioBasicInfoSet, this.cmbTSOutputType, this.tbxVideoModuleVersion, this.cmbLCDDisplayType,
-            this.lblLCDDisplayType, this.cmbOutputFormatType, this.lblOutputFormat, this.cmbOutputExtentionMode,
-            this.cmbKeyPadUse, this.lblOutputRunMode, this.lblKeyPadUse, this.ttlActiveSet,
-            this.ttlBioProductionInfo, this.ttOprationMode, this.ttTwoMenMode, this.lblOutputExtension,
-            this.lblDeviceAddress, this.lblDoorType, this.lblCardMemory, this.lblTransactionMemory,
-            this.uNum_CardMemory, this.tbxTransactionMemory, this.cmbAntipassback, this.lblAntipassback,
-            this.uNum_DuressPassword, this.lblDoorOpenAlamTime, this.lblVoiceMode, this.cmbDoorOpenAlarmTime,
-            this.cmbVoiceMode, this.cmbDuressMode, this.lblDuressMode, this.lblDuressPassword,
-            this.ttArmDisarm, this.lblArmDisarmUsed, this.lblArmDisamInput, this.lblArmCode,
-            this.lblDisarmCode, this.cmbArmDisarm, this.cmbArmDisarmInput, this.lblTwoMenUsed,
-            this.uNum_ArmCode, this.uNum_DisarmCode, this.lblStandAlone, this.lblLCDDisplay,
-            this.lblOutputTime, this.lblKeypadInputUsage, this.lblKeypadInputMode, this.lblKeypadInputUsageCode,
-            this.lblWiegandOutput, this.lblDuplicatedEventChecking, this.lblUserNameDisplay, this.lblTCPIPDisplay,
-            this.lblOutputTimescheduleMode, this.lblSerialPrinter, this.lblDataByteType, this.cmbOutputExtension,
-            this.cmbStandAlone, this.cmbLCDDispaly, this.cmbOutputTime, this.cmbKeypadInputUsage,
-            this.cmbKeypadInputMode, this.uNum_KeypadInputUsageCode, this.cmbWiegandOutput, this.cmbDuplicatedEventChecking,
-            this.cmbUserNameDisplay, this.cmbTCPIPDisplay, this.cmbOutputTimescheduleMode, this.cmbSerialPrinter,
-            this.cmbDataByteType, this.uNum_ExposureValue, this.uNum_RegisterQuality, this.uNum_VerifyQuality,
-            this.uNum_IdentifyLevel, this.uNum_VerifyLevel, this.cmbTwoMenUse, this.cmbDoorType,
-            this.cmbVoiceModeTimeSchedule, this.lblVoiceModeTS, this.cmbLanguageSet, this.lblLanguageSet,
-            this._ipText, this._portText, this._ipAddress
-            });
+            LayoutRows(this.pnlDesignerFlow, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlSelectSiteLoop },
+                new System.Windows.Forms.Control[] { this.lblSiteName, this.cmbSiteName, this.lblLoopName, this.cmbLoopName } });
+            LayoutRows(this.tabBasicSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlDeviceBasicSet },
+                new System.Windows.Forms.Control[] { this.lblDeviceSection, this.cmbDeviceSection, this.lblDeviceType, this.cmbDeviceType },
+                new System.Windows.Forms.Control[] { this.lblDeviceAddress, this.cmbDeviceID, this.lblDoorType, this.cmbDoorType },
+                new System.Windows.Forms.Control[] { this.lblDeviceName, this.tbxDeviceName, this.lblDescription, this.tbxDescription },
+                new System.Windows.Forms.Control[] { this.ttlActiveSet },
+                new System.Windows.Forms.Control[] { this.lblActive, this.cbxActive },
+                new System.Windows.Forms.Control[] { this.ttlDeviceProductionInfo },
+                new System.Windows.Forms.Control[] { this.lblProductName, this.tbxProductName, this.lblProductVersion, this.tbxProductVersion },
+                new System.Windows.Forms.Control[] { this.lblCardMemory, this.uNum_CardMemory, this.lblTransactionMemory, this.tbxTransactionMemory },
+                new System.Windows.Forms.Control[] { this.ttlBioProductionInfo },
+                new System.Windows.Forms.Control[] { this.lblFingerModuleVersion, this.tbxFingerModuleVersion, this.lblVideoModuleVersion, this.tbxVideoModuleVersion },
+                new System.Windows.Forms.Control[] { this.ttControllerCapaCity },
+                new System.Windows.Forms.Control[] { this.cmbInputBoard, this.cmbOutputBoard, this.cmbReaderBoard } });
+            LayoutRows(this.tabInOutSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttOprationMode },
+                new System.Windows.Forms.Control[] { this.lblAntipassback, this.cmbAntipassback, this.lblDoorOpenAlamTime, this.cmbDoorOpenAlarmTime },
+                new System.Windows.Forms.Control[] { this.lblVoiceMode, this.cmbVoiceMode, this.lblVoiceModeTS, this.cmbVoiceModeTimeSchedule },
+                new System.Windows.Forms.Control[] { this.lblDuressMode, this.cmbDuressMode, this.lblDuressPassword, this.uNum_DuressPassword },
+                new System.Windows.Forms.Control[] { this.ttArmDisarm },
+                new System.Windows.Forms.Control[] { this.lblArmDisarmUsed, this.cmbArmDisarm, this.lblArmDisamInput, this.cmbArmDisarmInput },
+                new System.Windows.Forms.Control[] { this.lblArmCode, this.uNum_ArmCode, this.lblDisarmCode, this.uNum_DisarmCode },
+                new System.Windows.Forms.Control[] { this.ttTwoMenMode },
+                new System.Windows.Forms.Control[] { this.lblTwoMenUsed, this.cmbTwoMenUse } });
+            LayoutRows(this.tabCommunicationSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.lblOutputExtension, this.cmbOutputExtension, this.lblStandAlone, this.cmbStandAlone },
+                new System.Windows.Forms.Control[] { this.lblLCDDisplay, this.cmbLCDDispaly, this.lblLCDDisplayType, this.cmbLCDDisplayType },
+                new System.Windows.Forms.Control[] { this.lblOutputTime, this.cmbOutputTime, this.lblOutputTimescheduleMode, this.cmbOutputTimescheduleMode },
+                new System.Windows.Forms.Control[] { this.lblKeypadInputUsage, this.cmbKeypadInputUsage, this.lblKeypadInputUsageCode, this.uNum_KeypadInputUsageCode },
+                new System.Windows.Forms.Control[] { this.lblKeypadInputMode, this.cmbKeypadInputMode, this.lblKeyPadUse, this.cmbKeyPadUse },
+                new System.Windows.Forms.Control[] { this.lblLanguageSet, this.cmbLanguageSet, this.lblWiegandOutput, this.cmbWiegandOutput },
+                new System.Windows.Forms.Control[] { this.lblDuplicatedEventChecking, this.cmbDuplicatedEventChecking, this.lblUserNameDisplay, this.cmbUserNameDisplay },
+                new System.Windows.Forms.Control[] { this.lblTCPIPDisplay, this.cmbTCPIPDisplay, this.lblSerialPrinter, this.cmbSerialPrinter },
+                new System.Windows.Forms.Control[] { this.lblDataByteType, this.cmbDataByteType } });
+            LayoutRows(this.tabBioSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.ttlBioBasicInfoSet },
+                new System.Windows.Forms.Control[] { this.lblRegOpMode, this.cmbReaderRegMode, this.lblFingerprintRegMethod, this.cmbFingerprintTemplateMode },
+                new System.Windows.Forms.Control[] { this.lblAdaptive, this.cmbAdaptiveMode, this.cmbAdaptiveMode2 },
+                new System.Windows.Forms.Control[] { this.lblFingerprintOnly, this.cmbIdentificationMode, this.lblAuthenticationStep, this.cmbAuthenticationStep },
+                new System.Windows.Forms.Control[] { this.lblFingerprintOperationType, this.cmbFingerprintOperationType, this.lblHighSecurity, this.cmbHighSecurity },
+                new System.Windows.Forms.Control[] { this.ttOptimunFingerPrintModule },
+                new System.Windows.Forms.Control[] { this.lblIdentifyLevel, this.uNum_IdentifyLevel, this.lblVerifyLevel, this.uNum_VerifyLevel },
+                new System.Windows.Forms.Control[] { this.lblRegisterQuality, this.uNum_RegisterQuality, this.lblVerifyQuality, this.uNum_VerifyQuality },
+                new System.Windows.Forms.Control[] { this.lblExposure, this.uNum_ExposureValue, this.lblFingerprintStatus } });
+            // The output format row, which the controller form keeps on its bio tab, on this window's output format tab.
+            LayoutRows(this.tabFormatSetting, new System.Windows.Forms.Control[][] {
+                new System.Windows.Forms.Control[] { this.lblOutputFormat, this.cmbOutputFormatType, this.lblOutputRunMode, this.cmbOutputExtentionMode } });
             // 
             // RegDeviceReceiveForm
             // 
+            this._pnlBase.Controls.Add(this.tabDevice);
             this._pnlBase.Controls.Add(this.pnlDesignerFlow);
             this.Name = "RegDeviceReceiveForm";
             this.cmbDeviceSection.ValueChanged += this.cmbDeviceSection_ValueChanged;
