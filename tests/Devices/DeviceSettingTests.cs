@@ -222,6 +222,19 @@ namespace Jalrevio.Tests
                     using (Form received = Application.OpenForms.OfType<RegDeviceReceiveForm>().Single())
                     {
                         VisitorRegistrationTests.Press(received, "Tool_Receive");
+                        // Each value stands right of its label, level with it, on its own tab (as in the controller form).
+                        foreach (string[] shown in new[] { new[] { "lblDescription", "tbxDescription", "tabBasicSetting" }, new[] { "lblDeviceType", "cmbDeviceType", "tabBasicSetting" },
+                            new[] { "lblProductName", "tbxProductName", "tabBasicSetting" }, new[] { "lblArmDisarmUsed", "cmbArmDisarm", "tabInOutSetting" }, new[] { "lblVerifyLevel", "uNum_VerifyLevel", "tabBioSetting" } })
+                        {
+                            Control label = Field<Control>(received, shown[0]), value = Field<Control>(received, shown[1]);
+                            Control page = value.Parent;
+                            while (page != null && !(page is Infragistics.Win.UltraWinTabControl.UltraTabPageControl)) page = page.Parent;
+                            Assert.Equal(shown[2], page?.Name);
+                            ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)page).Tab.Selected = true;
+                            Application.DoEvents();
+                            System.Drawing.Rectangle l = page.RectangleToClient(label.Parent.RectangleToScreen(label.Bounds)), v = page.RectangleToClient(value.Parent.RectangleToScreen(value.Bounds));
+                            Assert.True(Math.Abs(l.Top + l.Bottom - v.Top - v.Bottom) <= 8 && l.Right <= v.Left && v.Left - l.Right < 20, shown[0] + " " + l + ", " + shown[1] + " " + v);
+                        }
                         return Func.ConvStr(Field<UltraComboEditor>(received, "cmbAntipassback").Value);
                     }
                 }

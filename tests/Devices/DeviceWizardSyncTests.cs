@@ -180,6 +180,24 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void TheSyncsItemListShowsItsItemsInOneReadableColumn()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
+            {
+                form.Show();
+                Application.DoEvents();
+                ListView list = Field<UltraListView>(form, "lstDesc_C");
+                Assert.NotEmpty(list.Items);
+                foreach (ListViewItem item in list.Items)
+                {
+                    System.Drawing.Rectangle shown = list.GetItemRect(item.Index, ItemBoundsPortion.Label);
+                    Assert.True(shown.Left == list.GetItemRect(0, ItemBoundsPortion.Label).Left && shown.Width >= TextRenderer.MeasureText(item.Text, list.Font).Width, item.Text + " " + shown);
+                }
+            }
+        }
+
+        [Fact]
         public void AC35sInputConfigurationFillsTheSyncGrid()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
