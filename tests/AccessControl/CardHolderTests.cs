@@ -203,6 +203,45 @@ namespace Jalrevio.Tests
             return ((DataTable)Field<UltraGrid>(form, "dgridCardInfo").DataSource).Rows.Count;
         }
 
+        // A person stored with biometric use and two fingers, opened again, his card's access group changed: the save is
+        // taken and keeps the fingers, with nothing captured again (it was refused, "No finger data use").
+        [Fact]
+        public void APersonWithFingersOpenedAgainIsSavedWithoutCapturing()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "B" + card;
+            int group = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES ('Bio " + card + "', " + _ac.CmpId + ") RETURNING ACGID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + group + ", " + _ac.DeviceIdx + ", " + _ac.DoorIds[0] + ", " + _ac.TscId + ")");
+            Func<RegCardHolderForm, ActionResult> save = form => (ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, number, "Bob Lee");
+                    EnterCard(form, card);
+                    Assert.True(save(form).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            string finger = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE]);
+            SysVariable.QueryHelper.ExecuteNonQuery("UPDATE C_PSN_CARDHOLDER_CARD_CONFIG SET CODEVALUE = '1' WHERE POCODE = 'BIOUSE' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = " + psnid + ")");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_PSN_CARDHOLDER_CARD_CONFIG (PSCID, POCODE, CODE, CODEVALUE) SELECT PSCID, 'FINGERDATA' || N, 'G', '0' || N || '" + finger + "' FROM C_PSN_CARDHOLDER_CARD, (VALUES (1), (2)) F(N) WHERE PSNID = " + psnid);
+            ActionResult again = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
+                {
+                    var grid = Field<UltraGrid>(form, "dgridCardInfo");
+                    grid.ActiveRow = grid.Rows[0];
+                    Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = group;
+                    Call(form, "btnCardModify_Click", form, EventArgs.Empty);
+                    return save(form);
+                }
+            });
+            Assert.True(again != null && again.IsSucceed, string.Join(" | ", messages));
+            Assert.Equal(group, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
+            Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE LIKE 'FINGERDATA%' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
+        }
+
         [Fact]
         public void CardIsRefusedWithABadNumberOrValidity()
         {

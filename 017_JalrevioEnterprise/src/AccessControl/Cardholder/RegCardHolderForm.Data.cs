@@ -179,7 +179,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			// The person's stored fingers, which Send sends with the card and Save keeps.
 			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
 			arr_strFingerDataCodeValue = fingers.Count > 0 ? fingers.ToArray() : null;
-			tbxBioMetricData.Text = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
+			_strFingerDataCodeValue = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
+			tbxBioMetricData.Text = _strFingerDataCodeValue;
 			cbxBioInfoUse.Checked = fingers.Count > 0;
 		}
 
