@@ -242,6 +242,33 @@ namespace Jalrevio.Tests
             Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE LIKE 'FINGERDATA%' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
         }
 
+        // New keeps the access group shown with its doors, so the next person's card is issued without picking it again
+        // (the door list was emptied: "Not door err.").
+        [Fact]
+        public void AfterNewTheNextPersonsCardTakesTheGroupStillShown()
+        {
+            var messages = new List<string>();
+            string first = NewCardNo(), second = NewCardNo();
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, "N" + first, "Ann Cho");
+                    EnterCard(form, first);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    EnterPerson(form, "N" + second, "Ben Cho");
+                    Field<Control>(form, "tbxCardNo").Text = second;
+                    Field<Control>(form, "tbxPassWord").Text = "1234";
+                    Field<UltraDateTimeEditor>(form, "datePscIssueDate").Value = DateTime.Today;
+                    Call(form, "btnCardAdd_Click", form, EventArgs.Empty);
+                    Assert.True(CardRows(form) == 1, string.Join(" | ", messages));
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            Assert.Equal(_ac.AcgId, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
+        }
+
         [Fact]
         public void CardIsRefusedWithABadNumberOrValidity()
         {

@@ -334,7 +334,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbPositionGrd.Value = null;
 			cmbTitleGrd.Value = null;
 			((DataTable)dgridCardInfo.DataSource).Clear();
-			lvDoorList.Items.Clear();
 			FillAccessGroupElevatorGroupGrid(0);
 			DataViewGridCombo.SelectedRow = null;
 			tbxEmployeeNum.Focus();
