@@ -234,7 +234,12 @@ namespace Jalrevio.Tests
                     grid.ActiveRow = grid.Rows[0];
                     Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = group;
                     Call(form, "btnCardModify_Click", form, EventArgs.Empty);
-                    return save(form);
+                    ActionResult saved = save(form);
+                    // New leaves the next person none of these fingers.
+                    Call(form, "RegCardHolderForm_DataNew", new ActionArgs("Tool_New", null));
+                    Assert.False(Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked);
+                    Assert.Null(Field<string[]>(form, "arr_strFingerDataCodeValue"));
+                    return saved;
                 }
             });
             Assert.True(again != null && again.IsSucceed, string.Join(" | ", messages));

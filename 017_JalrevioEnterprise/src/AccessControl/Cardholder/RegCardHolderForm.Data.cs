@@ -330,6 +330,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			tbxPassWord.Text = string.Empty;
 			cbxLxNameYN.Checked = false;
 			tbxLX_NAME.Text = string.Empty;
+			// The next person starts with no fingers (the last one's would be saved under his card).
+			arr_strFingerDataCodeValue = null;
+			_strFingerDataCodeValue = string.Empty;
+			tbxBioMetricData.Text = string.Empty;
+			cbxBioInfoUse.Checked = false;
 			cmbDepartmentGrd.Value = null;
 			cmbPositionGrd.Value = null;
 			cmbTitleGrd.Value = null;
