@@ -60,7 +60,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void EachTabShowsItsOwnControlsAndTheFingerprintChoicesHaveCaptions()
+        public void EachTabShowsItsOwnControlsAndTheBiometricCaptionsBesideTheirFields()
         {
             using (var form = new RegMasterCardForm())
             {
@@ -75,6 +75,10 @@ namespace Jalrevio.Tests
                 Assert.False(CardHolderTests.Field<System.Windows.Forms.Control>(form, "treeDeviceB").Visible);
                 Assert.Equal("Fingerprint receive", CardHolderTests.Field<System.Windows.Forms.Control>(form, "btnFingerReceive").Text);
                 Assert.Equal("Hamster fingerprint", CardHolderTests.Field<System.Windows.Forms.Control>(form, "rbtnHamsterFingerPrint").Text);
+                Assert.Equal("Biometric information management", CardHolderTests.Field<System.Windows.Forms.Control>(form, "titBioInfoManagement").Text);
+                System.Windows.Forms.Control label = CardHolderTests.Field<System.Windows.Forms.Control>(form, "lblSelectFingerPrintModuleType"), box = CardHolderTests.Field<System.Windows.Forms.Control>(form, "cmbFPModuleType");
+                Assert.Equal("Select fingerprint module type", label.Text);
+                Assert.True(label.Top < box.Bottom && box.Top < label.Bottom && label.Right <= box.Left && box.Left - label.Right < 20, label.Bounds + " " + box.Bounds);
             }
         }
     }

@@ -231,26 +231,36 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             pnlBioFlow.AutoScroll = pnlDoorFlow.AutoScroll = true;
             pnlBioFlow.Dock = pnlDoorFlow.Dock = System.Windows.Forms.DockStyle.Fill;
             pnlBioFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.titBioInfo, this.lblHamsterDescription, this.btnHamsterCapture,
-            this.lblQualityDescription, this.pbxStar2A, this.pbxStar2B, this.pbxStar2C,
-            this.pbxStar2D, this.pbxStar2E, this.lblQuality, this.pbxStar1C,
-            this.pbxStar1E, this.pbxStar1D, this.pbxStar1B, this.pbxStar1A,
-            this.pbxFingerprint1, this.pbxFingerprint2, this.rbtnHamsterFingerPrint, this.titBiometricRegisterReceive,
-            this.lblFingerReaderDescription, this.pictureBox1, this.pbxFinger006, this.dgridHiddenFingerPrintReader,
-            this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.lblBioInfoUse, this.cmbFPModuleType,
-            this.cmbFPReader, this.lblFgr006SR, this.lblSelectFingerPrintModuleType, this.lblFgr006,
-            this.btnFPCapture, this.btnFingerReceive, this.lblFinger006SR, this.lblFinger006,
-            this.lblBioMetricData, this.tbxBioMetricData, this.titBioInfoManagement, this.lblSelectFingerPrintReader,
-            this.cbxBioInfoUse, this.pbxHamster, this.pbxStar5A,
-            this.pbxStar5B, this.pbxStar5C, this.pbxStar5D, this.pbxStar5E,
-            this.pbxStar4A, this.pbxStar4B, this.pbxStar4C, this.pbxStar4D,
-            this.pbxStar4E, this.pbxStar3A, this.pbxStar3B, this.pbxStar3C,
-            this.pbxStar3D, this.pbxStar3E, this.pbxFingerprint5, this.pbxFingerprint4,
-            this.pbxFingerprint3, this.dgridHiddenFingerPrint
+            this.titBiometricRegisterReceive, this.pbxFinger006, this.lblFingerReaderDescription, this.rbtnBioReaderFingerPrinter,
+            this.rbtnReceiveFingerPrinter, this.lblSelectFingerPrintReader, this.cmbFPReader, this.btnFPCapture, this.btnFingerReceive,
+            this.titBioInfo, this.pbxHamster, this.lblHamsterDescription, this.rbtnHamsterFingerPrint,
+            this.pbxFingerprint1, this.pbxFingerprint2, this.pbxFingerprint3, this.pbxFingerprint4, this.pbxFingerprint5,
+            this.pbxStar1A, this.pbxStar1B, this.pbxStar1C, this.pbxStar1D, this.pbxStar1E,
+            this.pbxStar2A, this.pbxStar2B, this.pbxStar2C, this.pbxStar2D, this.pbxStar2E,
+            this.pbxStar3A, this.pbxStar3B, this.pbxStar3C, this.pbxStar3D, this.pbxStar3E,
+            this.pbxStar4A, this.pbxStar4B, this.pbxStar4C, this.pbxStar4D, this.pbxStar4E,
+            this.pbxStar5A, this.pbxStar5B, this.pbxStar5C, this.pbxStar5D, this.pbxStar5E,
+            this.btnHamsterCapture, this.lblQuality, this.lblQualityDescription,
+            this.titBioInfoManagement, this.lblBioInfoUse, this.cbxBioInfoUse, this.lblBioMetricData, this.tbxBioMetricData,
+            this.lblSelectFingerPrintModuleType, this.cmbFPModuleType, this.pictureBox1, this.lblFinger006, this.lblFinger006SR,
+            this.lblFgr006, this.lblFgr006SR, this.dgridHiddenFingerPrintReader, this.dgridHiddenFingerPrint
             });
             pnlDoorFlow.Controls.AddRange(new System.Windows.Forms.Control[] { this.ttlAccessDoor, this.lblSelectedDoor, this.treeDeviceB });
-            foreach (System.Windows.Forms.Control text in new System.Windows.Forms.Control[] { this.rbtnHamsterFingerPrint, this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.btnHamsterCapture, this.btnFPCapture, this.btnFingerReceive })
+            foreach (System.Windows.Forms.Control text in new System.Windows.Forms.Control[] { this.rbtnHamsterFingerPrint, this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.btnHamsterCapture, this.btnFPCapture, this.btnFingerReceive,
+                this.lblFingerReaderDescription, this.lblHamsterDescription, this.lblQuality, this.lblQualityDescription, this.lblFinger006, this.lblFinger006SR, this.lblFgr006, this.lblFgr006SR, this.lblSelectedDoor })
                 text.AutoSize = true;
+            // The biometric page's titles head their own lines and its labels stand before their boxes, as on the basic page.
+            foreach (System.Windows.Forms.Control title in new System.Windows.Forms.Control[] { this.titBiometricRegisterReceive, this.titBioInfo, this.titBioInfoManagement, this.ttlAccessDoor })
+                title.Width = 600;
+            foreach (System.Windows.Forms.Control label in new System.Windows.Forms.Control[] { this.lblSelectFingerPrintReader, this.lblBioInfoUse, this.lblBioMetricData, this.lblSelectFingerPrintModuleType })
+                label.Width = 180;
+            foreach (System.Windows.Forms.Control end in new System.Windows.Forms.Control[] { this.titBiometricRegisterReceive, this.lblFingerReaderDescription, this.rbtnBioReaderFingerPrinter, this.rbtnReceiveFingerPrinter, this.cmbFPReader, this.btnFingerReceive,
+                this.titBioInfo, this.lblHamsterDescription, this.rbtnHamsterFingerPrint, this.pbxFingerprint5, this.pbxStar5E, this.btnHamsterCapture, this.lblQuality, this.lblQualityDescription,
+                this.titBioInfoManagement, this.cbxBioInfoUse, this.tbxBioMetricData, this.cmbFPModuleType, this.lblFgr006SR })
+                pnlBioFlow.SetFlowBreak(end, true);
+            foreach (System.Windows.Forms.Control star in pnlBioFlow.Controls)
+                if (star.Name.StartsWith("pbxStar")) star.Size = new System.Drawing.Size(12, 12);
+            pnlDoorFlow.SetFlowBreak(this.ttlAccessDoor, true);
             this.ultraTabPageControl2.Controls.Add(pnlBioFlow);
             this.ultraTabPageControl3.Controls.Add(pnlDoorFlow);
             // Each label stands before its box, one field a line.
