@@ -143,5 +143,28 @@ namespace Jalrevio.Tests
             // Titled by its menu row, its columns captioned.
             Assert.Equal("Visitor Card Print: Select, Visitor name", captions);
         }
+
+        [Fact]
+        public void TheStaffCardFormsListIsCaptioned()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var design = new DataTable();
+            design.Columns.Add("CMPID", typeof(int));
+            design.Columns.Add("DESIGNID", typeof(int));
+            design.Rows.Add(0, 0);
+
+            string captions = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new PrintStaffCardForm(design))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Get<DataGridView>(form, typeof(PrintCardForm), "grid");
+                    return form.Text + ": " + string.Join(", ", new[] { "SELECT", "PSNNO", "PSCCARDNO", "MAXCOUNT" }.Select(c => grid.Columns[c].HeaderText));
+                }
+            });
+
+            Assert.Equal("Staff Card Print: Select, Employee number, Card no., Print limit", captions);
+        }
     }
 }

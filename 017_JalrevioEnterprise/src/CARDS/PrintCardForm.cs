@@ -215,9 +215,11 @@ namespace Jalrevio.Enterprise.CARDS
             btnPrint.Click += (s, e) => Print(false);
             btnPreview.Click += (s, e) => Print(true);
             // The list's columns are made again whenever it is bound (also when the form shows), so they are captioned then.
-            string[] captions = employee ? null : SysVariable.Localizer.GetLocalizedForm(new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
+            string[] captions = SysVariable.Localizer.GetLocalizedForm(employee ? new string[] { "Cmn_Select", "Cmn_CompanyName", "Cmn_No", "Cmn_EmployeeNumber",
+                "Cmn_EmployeeName", "Cmn_CardNo", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_JuminNo", "Cmn_PhoneHome", "Cmn_PhoneCompany", "Cmn_PhoneMobile",
+                "Cmn_Email", "Cmn_Description", "Cmn_PrintCount", "Cmn_MaxPrintCount" } : new string[] { "Cmn_Select", "Cmn_No", "Cmn_VisitorName", "Cmn_Email",
                 "Cmn_PhoneMobile", "Cmn_CompanyName", "Cmn_Department", "Cmn_Position", "Cmn_Title", "Cmn_PhoneCompany", "Cmn_WebSite", "Cmn_PlateNumber", "Cmn_PurposeToVisit" });
-            grid.DataBindingComplete += (s, e) => { for (int i = 0; captions != null && i < grid.Columns.Count; i++) grid.Columns[i].HeaderText = captions[i]; };
+            grid.DataBindingComplete += (s, e) => { for (int i = 0; i < grid.Columns.Count; i++) grid.Columns[i].HeaderText = captions[i]; };
             Controls.AddRange(new Control[] { cmbDesign, tbxSearch, btnSearch, numCopies, btnPrint, btnPreview, grid });
 
             DataTable designs = new PrintCardDesignDAL().getPrintCardDesign(cmpId, employee ? 1 : 2);
