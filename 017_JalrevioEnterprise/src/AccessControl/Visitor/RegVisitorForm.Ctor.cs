@@ -1,6 +1,7 @@
 // The constructor of RegVisitorForm, which none of its pieces has: the toolbar actions and the
 // controls' handlers its pieces define are wired here, the desk card reader is opened and the
-// lists of the company are filled; the badge grid is bound as New binds it, so a Save before New works.
+// lists of the company are filled; the badge and history grids are bound as New binds them, so a Save before New works
+// and the history is captioned.
 using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
@@ -56,6 +57,8 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			FillCmbCardModeList();
 			InitializeControl();
 			InitVistorCardGrid();
+			InitVisitorHistoryGrid();
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, dgridVisitorHistory);
 		}
 	}
 }

@@ -121,10 +121,15 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			}
 		}
 
-		/// <summary>The visit history grid starts empty with its columns.</summary>
+		/// <summary>The visit history grid starts empty with its columns, captioned by the visit fields' codes (the ids hidden); a later binding keeps them.</summary>
 		private void InitVisitorHistoryGrid()
 		{
 			dgridVisitorHistory.DataSource = new RegVisitorDAL().SelectVisitorHistory(new VisitorDM { VisitorJumin = "\u0001" }, SysEnv.Application.CompanyId).Clone();
+			dgridVisitorHistory.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_ReserveTime", "Cmn_VisitorName", "Cmn_Company", "Cmn_JuminNo", "Cmn_DepartmentName",
+				"Cmn_PositionName", "Cmn_PhoneCompany", "Cmn_Email", "Cmn_CmpHomePage", "Cmn_CardMode", "Cmn_PhoneMobile", "Cmn_Password", "Cmn_CardNo", "Cmn_IssueDate",
+				"Cmn_UseBiometric", "Cmn_AccessGroup", "Cmn_CompanyToVisit", "Cmn_VisitorDep", "Cmn_PersonToVisit", "Cmn_PurposeToVisit", "Cmn_RegisterDate", "Cmn_Expire",
+				"Cmn_Description", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(dgridVisitorHistory, 0, 23, 24, 25, 26, 27, 28);
 		}
 
 		/// <summary>The badge items of the chosen card type.</summary>
