@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Visitor.Setting;
@@ -11,7 +12,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // Visitor registration (RegVisitorsForm) as its toolbar runs it, and the visitor opened again from a search row.
+    // Visitor registration (RegVisitorsForm) as its toolbar runs it, the visitor opened again from a search row, and the
+    // Card access tab's visit period following the Basic tab.
     [Collection("config.xml")]
     public class VisitorRegistrationTests : IClassFixture<EnterpriseFixture>
     {
@@ -69,6 +71,30 @@ namespace Jalrevio.Tests
             Assert.NotEqual(0, VisitorId(name));
             Assert.Equal(name, reopened);
             Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_DETAIL WHERE VSTNAME = ''")));
+        }
+
+        [Fact]
+        public void TheCardAccessTabsVisitPeriodShowsTheBasicTabsDates()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    string opened = form.Controls.Find("lblVisitStartDate", true).Single().Text;
+                    ((UltraDateTimeEditor)form.Controls.Find("dteVisitStartDate", true).Single()).Value = new DateTime(2027, 3, 4);
+                    ((UltraDateTimeEditor)form.Controls.Find("dteVisitStartTime", true).Single()).Value = new DateTime(2027, 3, 4, 8, 15, 0);
+                    ((UltraDateTimeEditor)form.Controls.Find("dteVisitEndDate", true).Single()).Value = new DateTime(2027, 3, 5);
+                    ((UltraDateTimeEditor)form.Controls.Find("dteVisitEndTime", true).Single()).Value = new DateTime(2027, 3, 5, 18, 45, 0);
+                    return opened + " | " + string.Join(" ", new[] { "lblVisitStartDate", "lblVisitStartTime", "lblVisitEndDate", "lblVisitEndTime" }
+                        .Select(n => form.Controls.Find(n, true).Single().Text));
+                }
+            });
+
+            // A new visit starts today; the period follows the dates set on the Basic tab.
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " | 2027-03-04 08:15 2027-03-05 18:45", shown);
         }
     }
 }

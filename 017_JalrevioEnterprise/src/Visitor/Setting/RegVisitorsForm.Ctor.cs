@@ -1,6 +1,6 @@
 // The constructor of RegVisitorsForm, which none of its pieces has: its actions and the
-// handlers its pieces define are wired here, the desk card reader is opened and the company list
-// filled.
+// handlers its pieces define are wired here (the Card access tab's visit period follows the Basic tab's
+// dates), the desk card reader is opened and the company list filled.
 using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
@@ -17,6 +17,18 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			SendToDevice += delegate(ActionArgs e) { return DataSendToDevice(e, true); };
 			btnVisitDelete.Click += btnVisitDelete_Click;
 			gridVisitHistory.CellChange += gridVisitHistory_CellChange;
+			// The Card access tab's visit period shows the Basic tab's visit start and end.
+			EventHandler visitPeriod = delegate
+			{
+				lblVisitStartDate.Text = string.Format("{0:yyyy-MM-dd}", dteVisitStartDate.Value);
+				lblVisitStartTime.Text = string.Format("{0:HH:mm}", dteVisitStartTime.Value);
+				lblVisitEndDate.Text = string.Format("{0:yyyy-MM-dd}", dteVisitEndDate.Value);
+				lblVisitEndTime.Text = string.Format("{0:HH:mm}", dteVisitEndTime.Value);
+			};
+			dteVisitStartDate.ValueChanged += visitPeriod;
+			dteVisitStartTime.ValueChanged += visitPeriod;
+			dteVisitEndDate.ValueChanged += visitPeriod;
+			dteVisitEndTime.ValueChanged += visitPeriod;
 			SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
 			SysEnv.Application.CardNumberReceived += new EventHandler(Application_CardNumberReceived);
 			_regReader = new RegReader(this);
