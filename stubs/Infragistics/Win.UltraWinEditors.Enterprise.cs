@@ -318,6 +318,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ValueListItem CheckedItem { get { return checkedIndex >= 0 ? items[checkedIndex] : null; } }
 
+        /// <summary>The checked item's display text (what the set shows as chosen).</summary>
+        public override string Text { get { return checkedIndex >= 0 ? items[checkedIndex].DisplayText : base.Text; } set { base.Text = value; } }
+
         public object Value
         {
             get { return checkedIndex >= 0 ? items[checkedIndex].DataValue : null; }

@@ -45,6 +45,7 @@ namespace Jalrevio.Tests
             if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
 
             bool typed = false;
+            string commType = null;
             string[] found = CardHolderTests.WithMessages(messages, () =>
             {
                 using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
@@ -72,6 +73,8 @@ namespace Jalrevio.Tests
                     Application.DoEvents();
                     typed = child.ContainsFocus;
                     Click(form, "btnNext_Click");
+                    // The summary names the communication type chosen in its step.
+                    commType = Field<Control>(form, "tbxCommType").Text;
                     Click(form, "btnSave_Click");
                     return types;
                 }
@@ -85,6 +88,7 @@ namespace Jalrevio.Tests
 
             Assert.Equal(new[] { "1 C34", "2 C34" }, found);
             Assert.True(typed);
+            Assert.Equal("Network", commType);
             Assert.Equal(2, written);
             Assert.True(inputs > 0);
             Assert.True(sent.Columns.Contains("LiftKeyPadUse") && sent.Columns.Contains("LiftByteType"));
