@@ -137,7 +137,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
         /// <summary>
         /// The plan item menus (door, output, input, camera), the other menus and the event and plan
-        /// grids take their texts from their Tag keys.
+        /// grids take their texts from their Tag keys; the tabbed panes their tab texts.
         /// </summary>
         public override void Localize(Jalrevio.Localization.ILocalizer localizer)
         {
@@ -147,6 +147,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, menu);
             foreach (UltraGrid grid in new UltraGrid[] { this.gridNormalEvent, this.gridAlarmEvent, this.gridApplicationEvent, this.gridPlanList })
                 Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, grid);
+            string[] paneKeys = { "Cmn_NormalEvent", "Cmn_AlarmEvent", "Cmn_ApplicationEvent", "Cmn_CameraList", "Cmn_PlanList" };
+            for (int i = 0; i < paneKeys.Length; i++)
+                this._dockManager.ControlPanes[i].Text = localizer.GetLocalizedForm(paneKeys[i]);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@
 // monitoring and plan screens. The designer already places each docked control in a DockableWindow
 // inside a WindowDockingArea on the form; the manager keeps the panes (by index, key or control),
 // closes (hides) and shows them, activates them, raises AfterPaneButtonClick and saves/loads which
-// panes are closed.
+// panes are closed; a tab group of two or more panes gets a tab strip that brings the chosen pane in front.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,14 +30,17 @@ namespace Infragistics.Win.UltraWinDock
 
     public abstract partial class DockablePaneBase
     {
+        private string text;
+
         protected DockablePaneBase() { }
         protected DockablePaneBase(Guid id) { Id = id; }
 
         public Guid Id { get; }
         public string Key { get; set; }
-        public string Text { get; set; }
+        public string Text { get { return text; } set { text = value; DockAreaPane?.ShowTabs(); } }
         public Size Size { get; set; }
         public UltraDockManager Manager { get; internal set; }
+        public DockAreaPane DockAreaPane { get; internal set; }
     }
 
     /// <summary>A pane holding one control of the form.</summary>
@@ -66,6 +69,7 @@ namespace Infragistics.Win.UltraWinDock
                 if (shown != null) shown.Visible = !value;
                 if (!value) BringIn(shown);
                 if (value && Manager != null && Manager.ActivePane == this) Manager.ActivePane = null;
+                DockAreaPane?.ShowTabs();
             }
         }
 
@@ -83,11 +87,12 @@ namespace Infragistics.Win.UltraWinDock
 
         /// <summary>Puts a shown pane's window in front of the other tabs of its area; a tab the designer
         /// parked off the area (left of it) is moved into it.</summary>
-        private static void BringIn(Control shown)
+        private void BringIn(Control shown)
         {
             if (shown == null) return;
             if (shown.Left < 0) shown.Left = 0;
             shown.BringToFront();
+            DockAreaPane?.ShowTabs();
         }
 
         public void Close()
@@ -100,6 +105,8 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>An area of docked or floating panes.</summary>
     public partial class DockAreaPane : DockablePaneBase
     {
+        private PaneTabStrip tabs;
+
         public DockAreaPane(DockedLocation location) { DockedLocation = location; Panes = new DockablePanesCollection(this); }
         public DockAreaPane(DockedLocation location, Guid id) : base(id) { DockedLocation = location; Panes = new DockablePanesCollection(this); }
 
@@ -109,6 +116,62 @@ namespace Infragistics.Win.UltraWinDock
         public Guid DockedBefore { get; set; }
         public Point FloatingLocation { get; set; }
         public int SelectedTabIndex { get; set; }
+
+        /// <summary>A tab group of two or more panes gets its tab strip along the bottom of the docking
+        /// area that holds the panes' windows.</summary>
+        internal void AddTabs()
+        {
+            if (ChildPaneStyle != ChildPaneStyle.TabGroup || Panes.Count < 2 || tabs != null) return;
+            Control holder = null;
+            foreach (DockablePaneBase p in Panes)
+            {
+                Control c = (p as DockableControlPane)?.Control;
+                if (c != null && c.Parent is DockableWindow && c.Parent.Parent is WindowDockingArea) holder = c.Parent.Parent;
+            }
+            if (holder == null) return;
+            tabs = new PaneTabStrip(this);
+            holder.Controls.Add(tabs);
+            ShowTabs();
+        }
+
+        internal void ShowTabs() { tabs?.ShowTabs(); }
+    }
+
+    /// <summary>The tabs of a tab group: one per open pane, the tab of the pane in front checked; a click
+    /// brings that pane in front. Shown while two or more panes are open.</summary>
+    internal sealed class PaneTabStrip : ToolStrip
+    {
+        internal PaneTabStrip(DockAreaPane area)
+        {
+            Dock = DockStyle.Bottom;
+            GripStyle = ToolStripGripStyle.Hidden;
+            for (int i = 0; i < area.Panes.Count; i++)
+            {
+                DockableControlPane pane = area.Panes[i] as DockableControlPane;
+                if (pane == null || !(pane.Control?.Parent is DockableWindow)) continue;
+                ToolStripButton tab = new ToolStripButton { Tag = pane };
+                tab.Click += delegate { pane.Activate(); };
+                Items.Add(tab);
+            }
+        }
+
+        internal void ShowTabs()
+        {
+            int open = 0;
+            Control front = null;
+            foreach (ToolStripButton tab in Items)
+            {
+                DockableControlPane pane = (DockableControlPane)tab.Tag;
+                Control window = pane.Control.Parent;
+                tab.Text = pane.Text;
+                tab.Available = !pane.Closed;
+                if (pane.Closed) continue;
+                open++;
+                if (window.Left >= 0 && (front == null || Parent.Controls.GetChildIndex(window) < Parent.Controls.GetChildIndex(front))) front = window;
+            }
+            foreach (ToolStripButton tab in Items) tab.Checked = ((DockableControlPane)tab.Tag).Control.Parent == front;
+            Visible = open > 1;
+        }
     }
 
     public partial class DockablePanesCollection : IEnumerable
@@ -191,6 +254,7 @@ namespace Infragistics.Win.UltraWinDock
                 foreach (DockablePaneBase p in area.Panes)
                 {
                     p.Manager = this;
+                    p.DockAreaPane = area;
                     if (p is DockableControlPane) all.Add((DockableControlPane)p);
                 }
             }
@@ -235,7 +299,11 @@ namespace Infragistics.Win.UltraWinDock
         }
 
         public void BeginInit() { }
-        public void EndInit() { Reindex(); }
+        public void EndInit()
+        {
+            Reindex();
+            foreach (DockAreaPane area in DockAreas) area.AddTabs();
+        }
     }
 
     /// <summary>The form area where docked panes stand (a panel the designer fills).</summary>

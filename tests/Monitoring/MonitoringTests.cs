@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -74,6 +75,38 @@ namespace Jalrevio.Tests
 
                 Assert.Equal(new[] { "Access granted", MonitoringRig.HolderName, "Mon Door" }, row);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_EVENT WHERE CARDNO = ? AND DEVICEIDX = 901 AND EVENTTYPE = '2' AND EVENTSTATUS = '0' AND PSNID = 901", MonitoringRig.CardNo));
+            }
+        }
+
+        // The normal, alarm and application lists share one place; their tab strip brings the normal list in front.
+        [Fact]
+        public void TheNormalEventTabShowsTheNormalListWithTheCardEvents()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                Assert.True(rig.Connect().IsConnect);
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid grid = Field<UltraGrid>(form, "gridNormalEvent");
+                        for (int i = 0; i < 2; i++) UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "0");
+                        WaitFor(() => grid.Rows.Count >= 2);
+                        Control area = grid.Parent.Parent;
+                        ToolStripItem tab = area.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).FirstOrDefault(t => t.Text == "Normal event");
+                        if (tab != null) tab.PerformClick();
+                        Application.DoEvents();
+                        Point middle = new Point(grid.Parent.Left + grid.Parent.Width / 2, grid.Parent.Top + grid.Parent.Height / 2);
+                        object[] result = { tab != null, area.GetChildAtPoint(middle) == grid.Parent, grid.Rows.Count };
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { true, true, 2 }, seen);
             }
         }
 
