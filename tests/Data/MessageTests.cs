@@ -1,7 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinSchedule;
 using Jalrevio.Data;
 using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.AccessControl.TimeSchedule;
+using Jalrevio.Enterprise.AccessControl.Visitor;
+using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Management.InitDevice;
 using Jalrevio.Localization;
 using Xunit;
 
@@ -95,6 +105,50 @@ namespace Jalrevio.Tests
             public void ClearCachedLocalizedTooltip() => throw new NotImplementedException();
             public void CacheLocalizedMessage() => throw new NotImplementedException();
             public void ClearCachedLocalizedMessage() => throw new NotImplementedException();
+        }
+    }
+
+    // Messages the program shows come whole, with no @@ piece left unfilled: a time schedule's send to a controller
+    // (the line the Action report shows), and the legacy visitor form refusing an expiry before the registration.
+    [Collection("config.xml")]
+    public class ShownMessageTests : IClassFixture<EnterpriseFixture>
+    {
+        [Fact]
+        public void AScheduleSendAndARefusedVisitorDateShowWholeMessages()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 132;
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new SetTimeScheduleForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxTimeScheduleName").Text = "Sent " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    CardHolderTests.Call(form, "SetTimeScheduleForm_DataSave", new ActionArgs("Tool_Save", null));
+                    var device = CardHolderTests.Field<DeviceCommDM>(form, "deviceCommDM");
+                    device.SiteID = site; device.LoopID = 1; device.DeviceID = 1; device.DeviceType = "C34"; device.DeviceNm = "Ctrl1";
+                    var sent = (ActionResult)CardHolderTests.Call(form, "SetTimeScheduleForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    messages.AddRange(sent.LogMessages.Select(m => m.Message));
+                }
+                using (var form = new RegVisitorForm { MenuId = "Menu_RegVisitor" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("tbxVisitorName", true).Single().Text = "Late " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    ((UltraCalendarCombo)form.Controls.Find("cmbRegisterDate", true).Single()).Value = DateTime.Today;
+                    ((UltraCalendarCombo)form.Controls.Find("cmbExpireDate", true).Single()).Value = DateTime.Today.AddDays(-1);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            SysVariable.ServerConnectionManager.Remove(site);
+
+            Assert.Equal(2, messages.Count);
+            Assert.Matches(@"^Sending to Ctrl1 \d+ completed successfully\.$", messages[0]);
+            Assert.Equal(SysVariable.Localizer.GetLocalizedMessage("Wrn_Date_Great").Message, messages[1]);
         }
     }
 }

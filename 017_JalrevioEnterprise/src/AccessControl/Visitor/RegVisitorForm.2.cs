@@ -538,13 +538,13 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
             visitorInfo.PhotoFingerCount = rbtnHamsterFingerPrint.Checked && pbxFingerprint1.Image != null ? 2 : 0;
             visitorInfo.PhotoQuality = m_PSPPhotoFingerQuality;
 
-            // Badge grid edits are committed and saved before the visitor, and the result of that
-            // save is overwritten by the visitor save that follows.
+            // Badge grid edits are committed and saved before the visitor; the result is that of
+            // the visitor save that follows (none when the visitor is refused).
             this.gridBadge.Update();
 
             // GetChanges returns null when no rows were modified, so GridBadgeSave receives null
             // in that case.
-            result = new RegVisitorDAL().GridBadgeSave(((DataTable)this.gridBadge.DataSource).GetChanges(DataRowState.Modified));
+            new RegVisitorDAL().GridBadgeSave(((DataTable)this.gridBadge.DataSource).GetChanges(DataRowState.Modified));
 
             // Modify mode uses the basic validation and passes true to Save; a new registration
             // passes false. On success the combo is refilled and reselected by the returned id
