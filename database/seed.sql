@@ -1535,7 +1535,6 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Menu_Group_Help', 1, 'Help', 'Help'),
 (1, 'Menu_SetWizard', 1, 'Setting Wizard', 'Setting Wizard'),
 (1, 'Task_SetWizard', 1, 'Setting Wizard', 'Setting Wizard'),
-(1, 'Menu_RegSite', 1, 'Site', 'Site'),
 (1, 'Menu_Wizard', 1, 'Setup Wizard', 'Setup Wizard'),
 (1, 'Task_Wizard', 1, 'Setup Wizard', 'Setup Wizard'),
 (1, 'Menu_RegLoop', 1, 'Loop', 'Loop'),

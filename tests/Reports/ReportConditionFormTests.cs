@@ -159,6 +159,37 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The Action report names each action's menu: a site saved on the start page's site form is listed under it.
+        [Fact]
+        public void ActionReportListsASiteSavedOnTheStartPage()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Site " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
+            {
+                using (var form = new Jalrevio.Enterprise.Setting.Wizzard.wizSiteForm(0) { MenuId = "Menu_RegSite" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    CardHolderTests.Field<TextBox>(form, "tbxSiteName").Text = name;
+                    CardHolderTests.Field<TextBox>(form, "tbxIpAddress").Text = "127.0.0.1";
+                    CardHolderTests.Field<TextBox>(form, "tbxPort").Text = "7002";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    return 0;
+                }
+            });
+            try
+            {
+                // What the Action report (Menu_ActionReport) lists for today.
+                var rows = new ActionReportDAL().GetReportData(new ActionReportDM(DateTime.Today, DateTime.Today.AddDays(1))).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => r["MENUNAME"].Equals(SysVariable.Localizer.GetLocalizedForm("Menu_RegSite")) && r["MESSAGE"].ToString().Contains(name));
+            }
+            finally
+            {
+                Execute("DELETE FROM T_SYS_SITE WHERE SITENAME = ?", name);
+            }
+        }
+
         [Fact]
         public void VisitorReportsListTheVisitsAndReservationsOfThePeriodWithTheirHost()
         {
