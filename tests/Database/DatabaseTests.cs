@@ -27,6 +27,9 @@ namespace Jalrevio.Tests
             Assert.Equal("Save", localizer.GetLocalizedForm("Tool_Save"));
             Assert.Equal(new[] { "New", "No_Such_Code" }, localizer.GetLocalizedForm("Tool_New", "No_Such_Code"));
             Assert.False(string.IsNullOrEmpty(localizer.GetLocalizedMessage("Card_DeleteDesign").Message));
+            // A code standing twice shows either text, and the Action report's menu name query fails on it.
+            Assert.Empty(new OleDbQueryHelper(ConnectionString).FillDataTable(
+                "SELECT CAST(LANG_CODE AS TEXT) FROM C_LANG_FORM GROUP BY SYSID, CAST(LANG_CODE AS TEXT) HAVING COUNT(*) > 1").Rows);
         }
 
         [Fact]
