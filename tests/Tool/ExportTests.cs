@@ -82,10 +82,12 @@ namespace Jalrevio.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME) VALUES (?) RETURNING CMPID", "Vis" + tag);
             int typeId = Int("INSERT INTO V_VISIT_TYPE (VSTTYPECODE, CMPID, VSTTYPENAME) VALUES ('1', ?, ?) RETURNING VSTTYPEID", cmpId, "Guests " + tag);
+            var encrypter = new Jalrevio.Enterprise.StringEncryter.StringEncrypter("Key", "Vector");
             foreach (string name in new[] { "Vera", "Otto" })
             {
                 int vstId = Int("INSERT INTO V_VISIT_HEADER (VSTTYPEID) VALUES (?) RETURNING VSTID", typeId);
-                Int("INSERT INTO V_VISIT_DETAIL (VSTID, VSTNAME, VSTEMAIL, VSTCMPNAME) VALUES (?, ?, ?, 'Acme') RETURNING VSTID", vstId, name + tag, name + "@example.org");
+                Int("INSERT INTO V_VISIT_DETAIL (VSTID, VSTNAME, VSTJUMIN, VSTEMAIL, VSTCMPNAME) VALUES (?, ?, ?, ?, 'Acme') RETURNING VSTID",
+                    vstId, name + tag, name == "Vera" ? encrypter.Encrypt("V-" + tag) : (object)DBNull.Value, name + "@example.org");
                 Int("INSERT INTO V_VISIT_COMPANY (VSTID, CMPID, VSTTYPEID) VALUES (?, ?, ?) RETURNING VSTID", vstId, cmpId, typeId);
             }
             string file = Path.Combine(Path.GetTempPath(), "jv-vexport-" + tag + ".csv");
@@ -95,11 +97,12 @@ namespace Jalrevio.Tests
 
             Assert.Equal(new[] {
                 "P_STR_VISITORNAME,P_STR_JUMINNO,P_STR_EMAIL,P_STR_PHONEMOBILE,P_STR_CMPNAME,P_STR_DEPARTMENTNAME,P_STR_POSITIONNAME,P_STR_PHONECOMPANY,P_STR_FAX,P_STR_HOMEPAGE,P_STR_COMPANYADDRESS,P_STR_PLATENUMBER",
-                "Vera" + tag + ",,Vera@example.org,,Acme,,,,,,,",
+                "Vera" + tag + ",V-" + tag + ",Vera@example.org,,Acme,,,,,,,",
                 "Otto" + tag + ",,Otto@example.org,,Acme,,,,,,," }, lines);
             Assert.Equal(new[] { "Otto" + tag, "Vera" + tag }, SysVariable.QueryHelper.FillDataTable(
                 "SELECT D.VSTNAME FROM V_VISIT_DETAIL D JOIN V_VISIT_COMPANY C ON C.VSTID = D.VSTID WHERE C.CMPID = " + cmpId + " ORDER BY D.VSTNAME")
                 .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToArray());
+            Assert.Equal(encrypter.Encrypt("V-" + tag), Convert.ToString(Scalar("SELECT VSTJUMIN FROM V_VISIT_DETAIL WHERE VSTNAME = ?", "Vera" + tag)));
         }
     }
 }

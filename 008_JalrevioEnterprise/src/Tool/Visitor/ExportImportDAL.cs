@@ -166,14 +166,20 @@ namespace Jalrevio.Enterprise.Tool.Visitor
         #endregion
 
         /// <summary>
-        /// 내보낼 방문자 목록 (the current company's, or all for company 0)
+        /// 내보낼 방문자 목록 (the current company's, or all for company 0), the resident number as typed (the
+        /// import encrypts it again)
         /// </summary>
         public DataTable ExportList()
         {
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_cmpId1", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
             paramList.Add(new OleDbParameter("p_cmpId2", OleDbType.Integer)).Value = SysEnv.Application.CompanyId;
-            return SysVariable.QueryHelper.FillDataTable(_getExportVisitor, paramList);
+            DataTable dt = SysVariable.QueryHelper.FillDataTable(_getExportVisitor, paramList);
+            Jalrevio.Enterprise.StringEncryter.StringEncrypter sEncryt =
+               new Jalrevio.Enterprise.StringEncryter.StringEncrypter("Key", "Vector");
+            foreach (DataRow dr in dt.Rows)
+                dr["VSTJUMIN"] = sEncryt.Decrypt(dr["VSTJUMIN"].ToString());
+            return dt;
         }
 
         #region Method: Select(Combobox)
