@@ -505,8 +505,8 @@ BEGIN
     INSERT INTO dbo.C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, ACCESSGROUPID, PSCISSUEDATE)
     VALUES (v_psnid, p_str_psccardno, p_int_psnaccessgroupid, now()::date)
     RETURNING PSCID INTO v_pscid;
-    INSERT INTO dbo.AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCSTARTDATE, PSCUSE, PSCAVAILABLE, PSCLOSS, LIFTGROUPID)
-    VALUES (v_pscid, v_psnid, COALESCE(NULLIF(p_dt_pscstartdate, '')::timestamp, now()::date), 1, 1, 0, p_int_psnliftaccessgroupid);
+    INSERT INTO dbo.AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCSTARTDATE, PSCENDDATE, PSCUSE, PSCAVAILABLE, PSCLOSS, PSCLOSSDATE, LIFTGROUPID)
+    VALUES (v_pscid, v_psnid, COALESCE(NULLIF(p_dt_pscstartdate, '')::timestamp, now()::date), '9999-12-31', 1, 1, 0, '9999-12-31', p_int_psnliftaccessgroupid);
   END IF;
   RETURN v_psnid;
 END $$;

@@ -221,7 +221,8 @@ namespace Jalrevio.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, 0) RETURNING ACGID", "Doors " + tag);
             string file = Path.Combine(Path.GetTempPath(), "jv-import-" + tag + ".csv");
-            File.WriteAllText(file, "Company,Number,Name,Department,Card\nALL,I" + tag + "a,Grace,,9" + new Random().Next(1000000, 9999999)
+            string card = "9" + new Random().Next(1000000, 9999999);
+            File.WriteAllText(file, "Company,Number,Name,Department,Card\nALL,I" + tag + "a,Grace,," + card
                 + "\nALL,I" + tag + "b,Alan,,\n");
             var messages = new List<string>();
             try
@@ -246,6 +247,12 @@ namespace Jalrevio.Tests
 
             Assert.Equal(new[] { "Grace", "Alan" }, new[] { "a", "b" }.Select(n => Convert.ToString(Scalar("SELECT PSNNAME FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "I" + tag + n))));
             Assert.Equal(acgId, Int("SELECT C.ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD C JOIN C_PSN_CARDHOLDER H ON H.PSNID = C.PSNID WHERE H.PSNNO = ?", "I" + tag + "a"));
+            // Opened in the cardholder form, the imported holder shows the card.
+            using (var holder = new Jalrevio.Enterprise.AccessControl.Cardholder.RegCardHolderForm())
+            {
+                CardHolderTests.Call(holder, "LoadPerson", Int("SELECT PSNID FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "I" + tag + "a"));
+                Assert.Equal(card, Convert.ToString(((System.Data.DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(holder, "dgridCardInfo").DataSource).Rows[0]["PSCCARDNO"]));
+            }
         }
 
         // Visitor import (behind the visitor licence): the file's visitors are put in as visitors of the type chosen.
