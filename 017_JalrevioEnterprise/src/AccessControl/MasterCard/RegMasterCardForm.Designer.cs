@@ -109,7 +109,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.SuspendLayout();
             this.dgridMasterCard.Name = "dgridMasterCard";
             this.ultraLabel9.Name = "ultraLabel9";
-            this.ultraButton1.Name = "ultraButton1";
+            this.ultraButton1.Name = "ultraButton1"; // declared by the form, used by none: not placed
             this.ultraLabel3.Name = "ultraLabel3";
             this.tbxMSTPassword.Name = "tbxMSTPassword";
             this.tbxMSTDescription.Name = "tbxMSTDescription";
@@ -223,7 +223,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.ultraLabel9, this.cmbCMP, this.ultraLabel4, this.tbxMSTNo,
             this.ultraLabel1, this.tbxMSTName, this.ultraLabel3, this.tbxMSTPassword,
-            this.ultraLabel10, this.tbxMSTDescription, this.rbtnPinNo, this.rbtnCardNo, this.ultraButton1, this.dgridMasterCard
+            this.ultraLabel10, this.tbxMSTDescription, this.rbtnPinNo, this.rbtnCardNo, this.dgridMasterCard
             });
             this.ultraTabPageControl1.Controls.Add(this.pnlDesignerFlow);
             // The biometric page's and the access door page's controls flow on their own pages.
