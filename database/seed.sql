@@ -4069,7 +4069,7 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Err_Schedule_Failed', 2, 'Schedule failed.', 'Schedule failed.'),
 (1, 'Err_SendResult_Failed', 2, '@@ActionName failed for @@Value1 (@@Value2).', '@@ActionName failed for @@Value1 (@@Value2).'),
 (1, 'Err_Send_Failed', 2, 'Sending failed.', 'Sending failed.'),
-(1, 'Err_SiteConnection_Failed', 2, 'Connecting to site @@Value failed.', 'Connecting to site @@Value failed.'),
+(1, 'Err_SiteConnection_Failed', 2, 'Connecting to the site failed.', 'Connecting to the site failed.'),
 (1, 'Err_TimeAttendanceReader_Failed', 2, 'Time attendance reader failed.', 'Time attendance reader failed.'),
 (1, 'INFO_ACTION_FAILED', 0, 'The action failed. @@Value', 'The action failed. @@Value'),
 (1, 'INFO_ACTION_SUCCEED', 0, 'The action completed successfully. @@Value', 'The action completed successfully. @@Value'),
