@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
@@ -41,13 +42,16 @@ namespace Jalrevio.Tests
                         // A save that went through shows the saved visitor again.
                         seen += form.Controls.Find("tbxVisitorName", true).Single().Text + " ";
                     }
-                    return seen;
+                    // The visit history, reloaded by the save, is captioned and hides its ids.
+                    ColumnsCollection columns = ((UltraGrid)form.Controls.Find("dgridVisitorHistory", true).Single()).DisplayLayout.Bands[0].Columns;
+                    return seen + columns["VSTDRESERVE"].Header.Caption + ", " + columns["VSTNAME"].Header.Caption
+                        + ", " + columns["VSTJUMINNO"].Header.Caption + ", VSTID hidden " + columns["VSTID"].Hidden;
                 }
             });
 
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p_VstName", OleDbType.VarWChar)).Value = name + "%";
-            Assert.Equal(name + "a " + name + "b ", shown);
+            Assert.Equal(name + "a " + name + "b Reserve time, Visitor name, Resident registration no., VSTID hidden True", shown);
             Assert.Equal(2, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM AC_PSN_VISITOR WHERE VSTNAME LIKE ?", p)));
         }
     }
