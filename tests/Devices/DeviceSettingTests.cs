@@ -161,41 +161,17 @@ namespace Jalrevio.Tests
                     {
                         Call(received, "GetDeviceInData", (object)5);
                         VisitorRegistrationTests.Press(received, "Tool_Delete");
-                        return new[] { received.Text, Field<Control>(received, "lblSite").Text, Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption };
+                        // The window shows the controller's site and loop, as the door Receive window does, and is no larger than
+                        // the input form (it kept its designer size, 1371x1062, off a 1280x1024 screen).
+                        return new[] { received.Text, Field<Control>(received, "lblSite").Text, Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption,
+                                       Field<UltraCombo>(received, "cmbSite").Text, Field<UltraCombo>(received, "cmbLoop").Text, (received.Width <= form.Width && received.Height <= form.Height).ToString() };
                     }
                 }
             });
             Release(site);
 
-            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedForm("Menu_RegInputReceive"), SysVariable.Localizer.GetLocalizedForm("Cmn_Site"), SysVariable.Localizer.GetLocalizedForm("Cmn_InputName") }, shown);
+            Assert.Equal(new[] { SysVariable.Localizer.GetLocalizedForm("Menu_RegInputReceive"), SysVariable.Localizer.GetLocalizedForm("Cmn_Site"), SysVariable.Localizer.GetLocalizedForm("Cmn_InputName"), "Site " + site, "Loop " + site, "True" }, shown);
             Assert.Equal(new[] { 14, 0 }, new[] { Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ?", device.DeviceIdx), Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = ? AND INPUTNO = 5", device.DeviceIdx) });
-        }
-
-        // The input form's Receive opens its window with the controller's site and loop shown, as the door Receive window
-        // shows them, and no larger than the input form (it kept its designer size, 1371x1062, off a 1280x1024 screen).
-        [Fact]
-        public void TheInputReceiveWindowShowsItsSiteAndLoopAndFitsWhereTheInputFormDoes()
-        {
-            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            const short site = 158;
-            DeviceDM device = Controller(site);
-
-            object[] shown = CardHolderTests.WithMessages(new List<string>(), () =>
-            {
-                using (var form = new RegInputForm { MenuId = "Menu_RegIn" })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Choose(form, device);
-                    VisitorRegistrationTests.Press(form, "Tool_Receive");
-                    using (Form received = Application.OpenForms.OfType<RegInputReceiveForm>().Single())
-                        return new object[] { Field<UltraCombo>(received, "cmbSite").Text, Field<UltraCombo>(received, "cmbLoop").Text,
-                                              received.Width <= form.Width && received.Height <= form.Height };
-                }
-            });
-            Release(site);
-
-            Assert.Equal(new object[] { "Site " + site, "Loop " + site, true }, shown);
         }
 
         [Fact]
