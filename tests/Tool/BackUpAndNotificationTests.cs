@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.Misc;
 using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Application;
+using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common.Notification;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Xunit;
@@ -33,6 +39,52 @@ namespace Jalrevio.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        // The form's Restore with a file that is no backup: refused, and the rows and the log-in are still there.
+        [Fact]
+        public void AFileThatIsNoBackupIsRefusedAndLeavesTheDatabaseAsItWas()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jv-tool-junk-" + SysEnv.Database.DBName + ".bak");
+            File.WriteAllText(file, "this is no backup file 123");
+            const string rows = "SELECT (SELECT COUNT(*) FROM C_AUTH_LOGIN) || '/' || (SELECT COUNT(*) FROM C_AUTH_MENU)";
+            string before = Convert.ToString(SysVariable.QueryHelper.ExecuteScalar(rows));
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
+                    using (var frame = new MainFrame())
+                    {
+                        launched.SetValue(null, frame);
+                        try
+                        {
+                            frame.Show();
+                            frame.CreateForm(new MenuExecutionData("Task_BackReDb", "Menu_BackReDb", "Jalrevio.Enterprise.Tool.Database.BackUp.BackUpForm", FormDisplayType.Default));
+                            Application.DoEvents();
+                            Form form = frame.MdiChildren.OfType<BackUpForm>().Single();
+                            CardHolderTests.Field<Control>(form, "txtRestoreFilePath").Text = file;
+                            CardHolderTests.Field<UltraButton>(form, "BN_Restore").PerformClick();
+                            form.Close();
+                            frame.Close();
+                        }
+                        finally
+                        {
+                            launched.SetValue(null, null);
+                        }
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            Assert.Equal("Restoring the database failed.", messages.Last());
+            Assert.Equal(before, Convert.ToString(SysVariable.QueryHelper.ExecuteScalar(rows)));
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
         }
 
         // The notification sender's settings, written to smscli.ini beside the program, read back (passwords encrypted).

@@ -38,7 +38,10 @@ namespace System.Data.OleDb
                 return RunTool(cmd, "pg_dump", "-Fc -f " + Quote(LocalPath(Unescape(m, "file"))), Unescape(m, "db"));
             if ((m = Restore.Match(text)).Success)
             {
-                string db = Unescape(m, "db");
+                string db = Unescape(m, "db"), file = LocalPath(Unescape(m, "file"));
+                // RESTORE reads the backup before it replaces anything: the whole file is read first, so a file that
+                // is no (whole) backup leaves the database as it was.
+                RunTool(cmd, "pg_restore", "--data-only -f " + (Path.DirectorySeparatorChar == '/' ? "/dev/null " : "NUL ") + Quote(file), null);
                 // SINGLE_USER WITH ROLLBACK IMMEDIATE: end the other sessions on the database first.
                 using (var c = new NpgsqlCommand("SELECT count(pg_terminate_backend(pid)) FROM pg_stat_activity WHERE datname = @db AND pid <> pg_backend_pid()", cmd.Connection.Inner))
                 {
@@ -57,7 +60,7 @@ namespace System.Data.OleDb
                     target.Open();
                     c.ExecuteNonQuery();
                 }
-                return RunTool(cmd, "pg_restore", "--data-only --no-owner -d " + Quote(db) + " " + Quote(LocalPath(Unescape(m, "file"))), null);
+                return RunTool(cmd, "pg_restore", "--data-only --no-owner -d " + Quote(db) + " " + Quote(file), null);
             }
             // A log shrink between recovery-model switches: PostgreSQL has no recovery model, and VACUUM gives back the
             // room of the deleted rows.
