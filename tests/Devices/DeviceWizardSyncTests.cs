@@ -209,7 +209,11 @@ namespace Jalrevio.Tests
             DeviceDM device = Controller(site, "C35");
             Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
             Scalar("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTITEM, OUTPUTNAME, OUTPUTTYPE, ISUSE, SERIALPORT, OUTPUTREALNO) VALUES (?, 1, 'LOCAL', 'Siren', '1', 1, '-1', '1')", device.DeviceIdx);
-            System.Data.DataTable bound = null, outputs = null;
+            Scalar("DELETE FROM SA_ACC_TIMECODEDETAIL WHERE TCDID = 48");
+            Scalar("DELETE FROM SA_ACC_TIMECODEHEADER WHERE TCDID = 48");
+            Scalar("INSERT INTO SA_ACC_TIMECODEHEADER (TCDID, TCDNAME) VALUES (48, 'Day shift')");
+            Scalar("INSERT INTO SA_ACC_TIMECODEDETAIL (TCDID, DIV, SHOUR, SMIN, EHOUR, EMIN) VALUES (48, 1, '08', '00', '18', '00')");
+            System.Data.DataTable bound = null, outputs = null, codes = null, inOut = null;
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
@@ -229,6 +233,19 @@ namespace Jalrevio.Tests
                     list.SelectedItems.Add(list.ActiveItem);
                     Click(form, "btnSearch_C_Click");
                     outputs = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    foreach (string key in new[] { "5", "8" })
+                    {
+                        list.SelectedItems.Clear();
+                        list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == key);
+                        list.SelectedItems.Add(list.ActiveItem);
+                        // The time schedule items are sent (PC to device) and compared again.
+                        list.ActiveItem.CheckState = CheckState.Checked;
+                        VisitorRegistrationTests.Press(form, "Tool_Send");
+                        list.ActiveItem.CheckState = CheckState.Unchecked;
+                        Click(form, "btnSearch_C_Click");
+                        if (key == "5") codes = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                        else inOut = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    }
                     return 0;
                 }
             });
@@ -236,6 +253,9 @@ namespace Jalrevio.Tests
 
             Assert.Contains(bound.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["INPUTNAME"]) == "Contact");
             Assert.Contains(outputs.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["OUTPUTNAME"]) == "Siren");
+            // The time code sent is held by the controller as the database holds it (one row marked equal).
+            Assert.Equal("0", Convert.ToString(codes.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["TCDID"]) == "48")["GUBUN"]));
+            Assert.NotNull(inOut);
         }
     }
 }

@@ -1061,11 +1061,10 @@ namespace Jalrevio.Enterprise.Setting
             p_list.Add(new OleDbParameter("p_INPIP", OleDbType.VarWChar)).Value = deviceInData.InpIp;
             p_list.Add(new OleDbParameter("p_INPPORT", OleDbType.Integer)).Value = deviceInData.InpPort;
             p_list.Add(new OleDbParameter("p_TSCUSE", OleDbType.VarWChar)).Value = deviceInData.InpTimeScheduleUse;
-            // When the time schedule is 0 it is stored as 0 here. InsertInput stores NULL for the
-            // same value.
+            // A time schedule of 0 is stored as NULL, as InsertInput stores it.
             if (deviceInData.InpTimeSchedule == 0)
             {
-                p_list.Add(new OleDbParameter("p_TIMESCHEDULE", OleDbType.Integer)).Value = 0;
+                p_list.Add(new OleDbParameter("p_TIMESCHEDULE", OleDbType.Integer)).Value = DBNull.Value;
             }
             else
             {

@@ -921,10 +921,9 @@ namespace Jalrevio.Enterprise.Setting {
       Param.Add(new OleDbParameter("p_OUTIP", OleDbType.VarWChar)).Value = deviceOutData.OutIp;
       Param.Add(new OleDbParameter("p_OUTPORT", OleDbType.Integer)).Value = deviceOutData.OutPort;
       Param.Add(new OleDbParameter("p_TIMESCHEDULEUSE", OleDbType.VarWChar)).Value = deviceOutData.TimeScheduleUse;
-      // A TimeSchedule of 0 is stored as 0 on update, which the output-point queries then pad to
-      // "00".
+      // A TimeSchedule of 0 is stored as NULL on update too.
       if (deviceOutData.TimeSchedule == 0) {
-        Param.Add(new OleDbParameter("p_TIMESCHEDULE", OleDbType.Integer)).Value = 0;
+        Param.Add(new OleDbParameter("p_TIMESCHEDULE", OleDbType.Integer)).Value = DBNull.Value;
       } else {
         Param.Add(new OleDbParameter("p_TIMESCHEDULE", OleDbType.Integer)).Value = deviceOutData.TimeSchedule;
       }

@@ -274,7 +274,11 @@ namespace Jalrevio.Enterprise.Setting
 
         public DataTable InitInputTimeScheduleConfigDataTable()
         {
-            return ConfigRecieveFile.NewTable("TABLE_INPUT_TS", "DEVICEIDX", "INPUTNO", "INPUTNAME", "TSCID", "ICNGROUPID");
+            DataTable table = ConfigRecieveFile.NewTable("TABLE_INPUT_TS", "DEVICEIDX", "INPUTNO", "INPUTNAME", "TSCID", "ICNGROUPID");
+            // Typed as the configuration sync's compare grid types them, as the input table is.
+            foreach (string column in new[] { "DEVICEIDX", "INPUTNO", "TSCID", "ICNGROUPID" })
+                table.Columns[column].DataType = typeof(int);
+            return table;
         }
 
         /// <summary>The vdio_ts.db rows with an input schedule (I_TS other than 0); NUM is the input number.</summary>
@@ -349,7 +353,11 @@ namespace Jalrevio.Enterprise.Setting
 
         public DataTable InitOutputTimeScheduleConfigDataTable()
         {
-            return ConfigRecieveFile.NewTable("TABLE_OUTPUT_TS", "DEVICEIDX", "OUTPUTNO", "OUTPUTNAME", "TSCID", "MANUAL", "ICNGROUPID");
+            DataTable table = ConfigRecieveFile.NewTable("TABLE_OUTPUT_TS", "DEVICEIDX", "OUTPUTNO", "OUTPUTNAME", "TSCID", "MANUAL", "ICNGROUPID");
+            // Typed as the configuration sync's compare grid types them, as the input table is.
+            foreach (string column in new[] { "DEVICEIDX", "OUTPUTNO", "TSCID", "ICNGROUPID" })
+                table.Columns[column].DataType = typeof(int);
+            return table;
         }
 
         /// <summary>The vdio_ts.db rows with an output schedule (O_TS other than 0); NUM is the output number, M the manual flag.</summary>

@@ -133,11 +133,13 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
 		#region received files (sync screen)
 
-		private static DataTable Table(params string[] columns)
+		// Numbers and dates are typed as the configuration sync's compare grid types them
+		// (SyncInfoDeviceForm.InitializeGridDataTable), which merges these tables' rows.
+		private static DataTable Table(string[] numbers, params string[] columns)
 		{
 			DataTable table = new DataTable();
 			foreach (string column in columns)
-				table.Columns.Add(column, typeof(string));
+				table.Columns.Add(column, column == "DATE" ? typeof(DateTime) : Array.IndexOf(numbers, column) >= 0 ? typeof(int) : typeof(string));
 			return table;
 		}
 
@@ -151,7 +153,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
 		public DataTable InitTimeCodeConfigGridDataTable()
 		{
-			return Table("TCDNAME", "DIV", "SHOUR", "SMIN", "EHOUR", "EMIN", "TCDID");
+			return Table(new[] { "DIV", "TCDID" }, "TCDNAME", "DIV", "SHOUR", "SMIN", "EHOUR", "EMIN", "TCDID");
 		}
 
 		/// <summary>The time zones of ts_day.db, one row per time code and zone.</summary>
@@ -170,7 +172,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
 		public DataTable InitTimeScheduleConfigDataTable()
 		{
-			return Table("TSCNAME", "DOW", "DAY", "TCDNAME", "TSCID", "TCDID");
+			return Table(new[] { "TSCID", "TCDID" }, "TSCNAME", "DOW", "DAY", "TCDNAME", "TSCID", "TCDID");
 		}
 
 		/// <summary>The weekdays of ts.db, one row per schedule and day.</summary>
@@ -191,7 +193,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
 		public DataTable InitTSHolidayConfigGridDataTable()
 		{
-			return Table("TSCNAME", "HOLGRPNAME", "MONTH", "DAY", "TCDNAME", "DATE", "TSCID", "HOLGRPID", "TCDID");
+			return Table(new[] { "MONTH", "DAY", "TSCID", "HOLGRPID", "TCDID" }, "TSCNAME", "HOLGRPNAME", "MONTH", "DAY", "TCDNAME", "DATE", "TSCID", "HOLGRPID", "TCDID");
 		}
 
 		/// <summary>The holidays of ts_holiday.db, one row per schedule, holiday group and date.</summary>

@@ -559,7 +559,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     dtSource.Columns.Add(new DataColumn("DIFF", typeof(string)));
 
                     dtTarget = ((InputConfigRecieveForm)new InputConfigRecieveForm(Func.ConvStr(deviceCommDM.SiteID), Func.ConvStr(deviceCommDM.LoopID), deviceCommDM.DeviceIDX, filePath)).InitInputTimeScheduleConfigDataTable();
-                    dtTarget = new DataSyncDAL().GetInputTSConfigDB(deviceCommDM.DeviceIDX);
+                    dtTarget.Load(new DataSyncDAL().GetInputTSConfigDB(deviceCommDM.DeviceIDX).CreateDataReader());
                     dtTarget.Columns.Add(new DataColumn("GUBUN", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DEVICENM", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DIFF", typeof(string)));
@@ -592,7 +592,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     dtSource.Columns.Add(new DataColumn("DIFF", typeof(string)));
 
                     dtTarget = ((OutputConfigRecieveForm)new OutputConfigRecieveForm(Func.ConvStr(deviceCommDM.SiteID), Func.ConvStr(deviceCommDM.LoopID), deviceCommDM.DeviceIDX, filePath)).InitOutputTimeScheduleConfigDataTable();
-                    dtTarget = new DataSyncDAL().GetOutputTSConfigDB(deviceCommDM.DeviceIDX);
+                    dtTarget.Load(new DataSyncDAL().GetOutputTSConfigDB(deviceCommDM.DeviceIDX).CreateDataReader());
                     dtTarget.Columns.Add(new DataColumn("GUBUN", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DEVICENM", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DIFF", typeof(string)));
