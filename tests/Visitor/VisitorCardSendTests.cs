@@ -15,7 +15,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Check-in on RegVisitorsForm sends the visitor's card to the controllers of the visitor's access group (UsClient
-    // stand-in), padded as the controller takes it, and check-out removes it.
+    // stand-in), padded as the controller takes it, and check-out removes it; the visit history is captioned.
     [Collection("config.xml")]
     public class VisitorCardSendTests : IClassFixture<EnterpriseFixture>
     {
@@ -79,6 +79,7 @@ namespace Jalrevio.Tests
             Assert.True(connection.Connect());
 
             bool sent = false;
+            string history = null;
             var messages = new List<string>();
             try
             {
@@ -94,6 +95,8 @@ namespace Jalrevio.Tests
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
                         sent = OnController(site, "aa" + card);
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckOut", true).Single()).PerformClick();
+                        var grid = CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridVisitHistory");
+                        history = grid.Rows[0].Cells["CARDNUM"].Value + ": " + grid.DisplayLayout.Bands[0].Columns["CARDNUM"].Header.Caption + ", VSID hidden " + grid.DisplayLayout.Bands[0].Columns["VSID"].Hidden;
                     }
                     return 0;
                 });
@@ -106,6 +109,7 @@ namespace Jalrevio.Tests
 
             Assert.True(sent, string.Join(" | ", messages));
             Assert.False(OnController(site, "aa" + card));
+            Assert.Equal(card + ": Card number, VSID hidden True", history);
         }
     }
 }

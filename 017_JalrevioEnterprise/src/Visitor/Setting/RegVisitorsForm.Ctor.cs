@@ -1,6 +1,6 @@
 // The constructor of RegVisitorsForm, which none of its pieces has: its actions and the
 // handlers its pieces define are wired here (the Card access tab's visit period follows the Basic tab's
-// dates), the desk card reader is opened and the company list filled.
+// dates), the desk card reader is opened, the company list filled and the visit history bound, so Localize captions it.
 using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
@@ -37,6 +37,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			FillCmbCompany();
 			WireDataActions();
 			SetVisitHistoryInfo();
+			FillGridVisitHistoryList();
 		}
 	}
 }

@@ -112,6 +112,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			// User fields and visit history
 			titUserDefineField.Text = localizer.GetLocalizedForm("Cmn_UserDefineField");
 			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, dgridUserField);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, gridVisitHistory);
 			btnVisitDelete.Text = localizer.GetLocalizedForm("Cmn_Delete");
 			lblVisitCount.Text = localizer.GetLocalizedForm("Cmn_Count1");
 		}
