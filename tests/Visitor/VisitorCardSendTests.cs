@@ -15,7 +15,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Check-in on RegVisitorsForm sends the visitor's card to the controllers of the visitor's access group (UsClient
-    // stand-in), padded as the controller takes it, and check-out removes it; the visit history is captioned.
+    // stand-in), padded as the controller takes it, and check-out removes it; the group's doors are listed and the visit history captioned.
     [Collection("config.xml")]
     public class VisitorCardSendTests : IClassFixture<EnterpriseFixture>
     {
@@ -79,7 +79,7 @@ namespace Jalrevio.Tests
             Assert.True(connection.Connect());
 
             bool sent = false;
-            string history = null;
+            string doors = null, history = null;
             var messages = new List<string>();
             try
             {
@@ -89,6 +89,7 @@ namespace Jalrevio.Tests
                     {
                         form.Show();
                         Application.DoEvents();
+                        doors = string.Join(",", CardHolderTests.Field<Infragistics.Win.UltraWinListView.UltraListView>(form, "lvDoorList").Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Select(i => i.Text));
                         form.Controls.Find("tbxVisitorName", true).Single().Text = "Guest " + tag;
                         form.Controls.Find("tbxCardNumber", true).Single().Text = card;
                         VisitorRegistrationTests.Press(form, "Tool_Save");
@@ -109,6 +110,7 @@ namespace Jalrevio.Tests
 
             Assert.True(sent, string.Join(" | ", messages));
             Assert.False(OnController(site, "aa" + card));
+            Assert.Equal("Front " + tag, doors);
             Assert.Equal(card + ": Card number, VSID hidden True", history);
         }
     }

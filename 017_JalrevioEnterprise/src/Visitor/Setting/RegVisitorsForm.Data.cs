@@ -1,10 +1,11 @@
 // The toolbar actions of RegVisitorsForm, which none of its pieces has: the visitor opened from the
 // search screen's row, New, Save (RegVisitorsDAL.Save) and Delete (RegVisitorsDAL.Remove), and the
-// visitor type, kind and access group lists they use.
+// visitor type, kind and access group lists they use, with the chosen group's doors.
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
@@ -33,6 +34,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			cmbVisitorKind.Items.Add("1", SysVariable.Localizer.GetLocalizedForm("Cmn_InnerVisitor"));
 			cmbVisitorKind.Items.Add("2", SysVariable.Localizer.GetLocalizedForm("Cmn_OuterVisitor"));
 			cmbVisitorKind.Value = "2";
+			// The doors of the chosen access group in the door list, as the cardholder form lists them.
+			cmbAccessGroupList.ValueChanged += delegate
+			{
+				lvDoorList.Items.Clear();
+				foreach (DataRow door in new CardHolderDAL().GetAccessGroupDoorList(Func.ConvInt(cmbCompanyName.Value), Func.ConvInt(cmbAccessGroupList.Value)).Rows)
+					lvDoorList.Items.Add(Func.ConvStr(door["DOORID"]), Func.ConvStr(door["DOORNAME"]));
+			};
 			FillCompanyLists();
 			cmbCompanyName.ValueChanged += delegate { FillCompanyLists(); };
 			// The visit card's mode codes, as the check-in desk and the send read V_VISIT_CARD.CARDMODE.
