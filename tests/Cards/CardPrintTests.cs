@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.CARDS;
@@ -12,7 +13,8 @@ using Xunit;
 namespace Jalrevio.Tests
 {
     // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
-    // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted,
+    // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted
+    // and lands at the same place on its page,
     // and with the company's print limit at 1 a second print is refused.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
     [Collection("config.xml")]
@@ -104,6 +106,7 @@ namespace Jalrevio.Tests
             Assert.Equal(2, previewPages);
             Assert.Equal(0, countsAfterPreview);
             Assert.Contains("%%Pages: 2", printedFile);
+            Assert.Single(Regex.Matches(printedFile, "%%PageBoundingBox: .*").Cast<Match>().Select(m => m.Value).Distinct());
             Assert.False(File.Exists(file));
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
             Assert.Equal(1, refused);

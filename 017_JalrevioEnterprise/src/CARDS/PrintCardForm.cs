@@ -350,6 +350,7 @@ namespace Jalrevio.Enterprise.CARDS
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             e.Graphics.PageUnit = GraphicsUnit.Display;
+            e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
             e.Graphics.ScaleTransform(100f / 96f, 100f / 96f);
             pages[page++](e.Graphics);
