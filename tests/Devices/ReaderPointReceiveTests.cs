@@ -39,12 +39,15 @@ namespace Jalrevio.Tests
             const short site = 144;
             DeviceDM device = Controller(site);
 
+            // The window also shows the controller's site, loop and name, as the input Receive window does (they stayed empty).
             string[] captions = InReceiveWindow(device, new List<string>(), received =>
                 new[] { Field<UltraLabel>(received, "lblSite").Text, Field<Titler>(received, "ttlSelectInput").Text,
-                    Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption });
+                    Field<UltraGrid>(received, "grdIn").DisplayLayout.Bands[0].Columns["INPUTNAME"].Header.Caption,
+                    Field<UltraCombo>(received, "cmbSite").Text, Field<UltraCombo>(received, "cmbLoop").Text, Field<UltraCombo>(received, "cmbDevice").Text });
             Release(site);
 
-            Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_Site", "Cmn_TitleSelectReaderPoint", "Cmn_ReaderPointNm" }), captions);
+            Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_Site", "Cmn_TitleSelectReaderPoint", "Cmn_ReaderPointNm" })
+                .Concat(new[] { "Site " + site, "Loop " + site, device.DeviceName }), captions);
         }
 
         [Fact]

@@ -174,7 +174,8 @@ namespace Jalrevio.Enterprise.Setting
         private readonly string InputItem_Serial = "SERIAL";
         private readonly string InputItem_Network = "NETWORK";
 
-        /// <summary>Opens the reader-point settings of one controller (site, loop, address and index from dm) as read from the device.</summary>
+        /// <summary>Opens the reader-point settings of one controller (site, loop, address and index from dm) as read from the device,
+        /// with its site, loop and controller shown as the input Receive window shows them.</summary>
         public RegReaderPointReceiveForm(DeviceDM dm) : base(dm.DeviceIdx)
         {
             m_siteID = dm.SiteId;
@@ -190,6 +191,12 @@ namespace Jalrevio.Enterprise.Setting
             // then the controller's reader points, the actions and the handlers of the input grid and the editors.
             InitializeInGrid();
             InitializeControl();
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeSiteCombo(cmbSite);
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeLoopCombo(cmbLoop, m_siteID.ToString());
+            Jalrevio.Enterprise.Functions.Control.ControlData.MakeDeviceCombo(cmbDevice, "%", "%");
+            cmbSite.Value = m_siteID;
+            cmbLoop.Value = m_loopID;
+            cmbDevice.Value = m_deviceIDX;
             FillInputUse();
             FillTimeScheduleUse();
             FillPlanUse();
