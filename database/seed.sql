@@ -4239,7 +4239,7 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Wrn_NoVisitorType', 1, 'No visitor type.', 'No visitor type.'),
 (1, 'Wrn_Nodata_Doing', 1, 'Nodata doing.', 'Nodata doing.'),
 (1, 'Wrn_NotChoice', 1, 'Select @@Value.', 'Select @@Value.'),
-(1, 'Wrn_NotChoice_PayRuleWorkScheudle', 1, 'Not choice pay rule work scheudle.', 'Not choice pay rule work scheudle.'),
+(1, 'Wrn_NotChoice_PayRuleWorkScheudle', 1, 'Not choice pay rule work schedule.', 'Not choice pay rule work schedule.'),
 (1, 'Wrn_NotChoice_PayRule_Shift', 1, 'Not choice pay rule shift.', 'Not choice pay rule shift.'),
 (1, 'Wrn_NotConnection_CameraDVR', 1, 'Not connection camera dvr.', 'Not connection camera dvr.'),
 (1, 'Wrn_NotDeleteDevice', 1, 'Not delete device.', 'Not delete device.'),
