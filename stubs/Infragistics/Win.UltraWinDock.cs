@@ -2,7 +2,8 @@
 // monitoring and plan screens. The designer already places each docked control in a DockableWindow
 // inside a WindowDockingArea on the form; the manager keeps the panes (by index, key or control),
 // closes (hides) and shows them, activates them, raises AfterPaneButtonClick and saves/loads which
-// panes are closed; a tab group of two or more panes gets a tab strip that brings the chosen pane in front.
+// panes are closed; a tab group of two or more panes gets a tab strip that brings the chosen pane in front
+// (at first the one SelectedTabIndex names).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,7 +57,7 @@ namespace Infragistics.Win.UltraWinDock
         public Rectangle OriginalControlBounds { get; set; }
 
         /// <summary>The panel around the control (its DockableWindow), else the control itself.</summary>
-        private Control Shown { get { return Control == null ? null : Control.Parent is DockableWindow ? Control.Parent : Control; } }
+        internal Control Shown { get { return Control == null ? null : Control.Parent is DockableWindow ? Control.Parent : Control; } }
 
         /// <summary>A closed pane is hidden; opening it shows it again.</summary>
         public bool Closed
@@ -87,7 +88,7 @@ namespace Infragistics.Win.UltraWinDock
 
         /// <summary>Puts a shown pane's window in front of the other tabs of its area; a tab the designer
         /// parked off the area (left of it) is moved into it.</summary>
-        private void BringIn(Control shown)
+        internal void BringIn(Control shown)
         {
             if (shown == null) return;
             if (shown.Left < 0) shown.Left = 0;
@@ -106,6 +107,7 @@ namespace Infragistics.Win.UltraWinDock
     public partial class DockAreaPane : DockablePaneBase
     {
         private PaneTabStrip tabs;
+        private int selectedTab;
 
         public DockAreaPane(DockedLocation location) { DockedLocation = location; Panes = new DockablePanesCollection(this); }
         public DockAreaPane(DockedLocation location, Guid id) : base(id) { DockedLocation = location; Panes = new DockablePanesCollection(this); }
@@ -115,7 +117,18 @@ namespace Infragistics.Win.UltraWinDock
         public ChildPaneStyle ChildPaneStyle { get; set; }
         public Guid DockedBefore { get; set; }
         public Point FloatingLocation { get; set; }
-        public int SelectedTabIndex { get; set; }
+
+        /// <summary>The index of the pane in front of a tab group; setting it brings that pane in front.</summary>
+        public int SelectedTabIndex
+        {
+            get
+            {
+                for (int i = 0; i < Panes.Count; i++)
+                    if (tabs != null && tabs.Front != null && tabs.Front == (Panes[i] as DockableControlPane)?.Shown) return i;
+                return selectedTab;
+            }
+            set { selectedTab = value; DockableControlPane pane = Panes[value] as DockableControlPane; pane?.BringIn(pane.Shown); }
+        }
 
         /// <summary>A tab group of two or more panes gets its tab strip along the bottom of the docking
         /// area that holds the panes' windows.</summary>
@@ -131,6 +144,7 @@ namespace Infragistics.Win.UltraWinDock
             if (holder == null) return;
             tabs = new PaneTabStrip(this);
             holder.Controls.Add(tabs);
+            SelectedTabIndex = selectedTab;
             ShowTabs();
         }
 
@@ -155,6 +169,9 @@ namespace Infragistics.Win.UltraWinDock
             }
         }
 
+        /// <summary>The window of the pane in front.</summary>
+        internal Control Front { get; private set; }
+
         internal void ShowTabs()
         {
             int open = 0;
@@ -170,6 +187,7 @@ namespace Infragistics.Win.UltraWinDock
                 if (window.Left >= 0 && (front == null || Parent.Controls.GetChildIndex(window) < Parent.Controls.GetChildIndex(front))) front = window;
             }
             foreach (ToolStripButton tab in Items) tab.Checked = ((DockableControlPane)tab.Tag).Control.Parent == front;
+            Front = front;
             Visible = open > 1;
         }
     }
@@ -280,9 +298,11 @@ namespace Infragistics.Win.UltraWinDock
             }
         }
 
-        /// <summary>Closes and opens the panes as the saved layout says.</summary>
+        /// <summary>Closes and opens the panes as the saved layout says; the tab in front of each group stays.</summary>
         public void LoadFromBinary(string fileName)
         {
+            List<int> selected = new List<int>();
+            foreach (DockAreaPane area in DockAreas) selected.Add(area.SelectedTabIndex);
             using (BinaryReader r = new BinaryReader(File.OpenRead(fileName)))
             {
                 int n = r.ReadInt32();
@@ -296,6 +316,7 @@ namespace Infragistics.Win.UltraWinDock
                     if (pane != null) pane.Closed = closed;
                 }
             }
+            for (int i = 0; i < DockAreas.Count; i++) if (DockAreas[i].Panes.Count > 1) DockAreas[i].SelectedTabIndex = selected[i];
         }
 
         public void BeginInit() { }

@@ -78,7 +78,8 @@ namespace Jalrevio.Tests
             }
         }
 
-        // The normal, alarm and application lists share one place; their tab strip brings the normal list in front.
+        // The normal, alarm and application lists share one place: it opens on the alarm list the form selects, also
+        // when a saved layout is read; their tab strip brings the normal list in front.
         [Fact]
         public void TheNormalEventTabShowsTheNormalListWithTheCardEvents()
         {
@@ -88,11 +89,14 @@ namespace Jalrevio.Tests
                 Assert.True(rig.Connect().IsConnect);
                 object[] seen = EnterpriseFixture.OnOwnThread(() =>
                 {
+                    using (var first = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" }) { first.Show(); WaitFor(() => false, 2500); first.Close(); }
                     using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
                     {
                         form.Show();
                         WaitFor(() => false, 2500);
                         UltraGrid grid = Field<UltraGrid>(form, "gridNormalEvent");
+                        Control alarm = Field<UltraGrid>(form, "gridAlarmEvent").Parent;
+                        bool alarmInFront = alarm.Parent.GetChildAtPoint(new Point(alarm.Left + alarm.Width / 2, alarm.Top + alarm.Height / 2)) == alarm;
                         for (int i = 0; i < 2; i++) UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "0");
                         WaitFor(() => grid.Rows.Count >= 2);
                         Control area = grid.Parent.Parent;
@@ -100,13 +104,13 @@ namespace Jalrevio.Tests
                         if (tab != null) tab.PerformClick();
                         Application.DoEvents();
                         Point middle = new Point(grid.Parent.Left + grid.Parent.Width / 2, grid.Parent.Top + grid.Parent.Height / 2);
-                        object[] result = { tab != null, area.GetChildAtPoint(middle) == grid.Parent, grid.Rows.Count };
+                        object[] result = { alarmInFront, tab != null, area.GetChildAtPoint(middle) == grid.Parent, grid.Rows.Count };
                         form.Close();
                         return result;
                     }
                 });
 
-                Assert.Equal(new object[] { true, true, 2 }, seen);
+                Assert.Equal(new object[] { true, true, true, 2 }, seen);
             }
         }
 
