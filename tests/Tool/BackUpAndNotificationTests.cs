@@ -64,6 +64,8 @@ namespace Jalrevio.Tests
                             frame.CreateForm(new MenuExecutionData("Task_BackReDb", "Menu_BackReDb", "Jalrevio.Enterprise.Tool.Database.BackUp.BackUpForm", FormDisplayType.Default));
                             Application.DoEvents();
                             Form form = frame.MdiChildren.OfType<BackUpForm>().Single();
+                            // The form refuses to restore while another window (the start page) is open, so it is closed first.
+                            foreach (Form other in frame._childForms.Where(f => f != form).ToList()) other.Close();
                             CardHolderTests.Field<Control>(form, "txtRestoreFilePath").Text = file;
                             CardHolderTests.Field<UltraButton>(form, "BN_Restore").PerformClick();
                             form.Close();
