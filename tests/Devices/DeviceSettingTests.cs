@@ -54,7 +54,7 @@ namespace Jalrevio.Tests
 
         // A site and loop of their own, a C34 controller on them saved as the controller form saves it, and the site's
         // connection to the stand-in.
-        private static DeviceDM Controller(short site, string type = "C34")
+        private static DeviceDM Controller(short site, string type = "C34", int address = 1)
         {
             Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)site);
             Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
@@ -68,7 +68,7 @@ namespace Jalrevio.Tests
             device.DeviceSection = "C";
             device.DeviceType = type;
             device.DoorType = "2";
-            device.DeviceAddress = 1;
+            device.DeviceAddress = address;
             device.DeviceName = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
             device.Active = 1;
             Assert.True(new RegDeviceDAL().Save(device).IsSucceed);

@@ -206,7 +206,7 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 148;
-            DeviceDM device = Controller(site, "C35");
+            DeviceDM first = Controller(site, "C34", 2), device = Controller(site, "C35");
             Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
             Scalar("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTITEM, OUTPUTNAME, OUTPUTTYPE, ISUSE, SERIALPORT, OUTPUTREALNO) VALUES (?, 1, 'LOCAL', 'Siren', '1', 1, '-1', '1')", device.DeviceIdx);
             Scalar("DELETE FROM SA_ACC_TIMECODEDETAIL WHERE TCDID = 48");
@@ -214,15 +214,18 @@ namespace Jalrevio.Tests
             Scalar("INSERT INTO SA_ACC_TIMECODEHEADER (TCDID, TCDNAME) VALUES (48, 'Day shift')");
             Scalar("INSERT INTO SA_ACC_TIMECODEDETAIL (TCDID, DIV, SHOUR, SMIN, EHOUR, EMIN) VALUES (48, 1, '08', '00', '18', '00')");
             System.Data.DataTable bound = null, outputs = null, codes = null, inOut = null;
+            var holidays = new List<string>();
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
                 {
                     form.Show();
                     Application.DoEvents();
-                    Func<TreeNodesCollection, UltraTreeNode> find = null;
-                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
-                    find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
+                    Func<TreeNodesCollection, int, UltraTreeNode> find = null;
+                    find = (nodes, idx) => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == idx ? n : find(n.Nodes, idx)).FirstOrDefault(n => n != null);
+                    UltraTree tree = Field<UltraTree>(form, "treeKind_C");
+                    find(tree.Nodes, device.DeviceIdx).CheckedState = CheckState.Checked;
+                    find(tree.Nodes, first.DeviceIdx).CheckedState = CheckState.Checked;
                     UltraListView list = Field<UltraListView>(form, "lstDesc_C");
                     list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "6");
                     list.SelectedItems.Add(list.ActiveItem);
@@ -245,6 +248,15 @@ namespace Jalrevio.Tests
                         Click(form, "btnSearch_C_Click");
                         if (key == "5") codes = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                         else inOut = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                        if (key != "5") continue;
+                        // Both controllers ticked keep their pages: each one's holiday page (3) is shown.
+                        foreach (DeviceDM ticked in new[] { first, device })
+                        {
+                            tree.ActiveNode = find(tree.Nodes, ticked.DeviceIdx);
+                            Click(form, "btnNext_C_Click");
+                            Click(form, "btnNext_C_Click");
+                            holidays.Add(((System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource).TableName);
+                        }
                     }
                     return 0;
                 }
@@ -256,6 +268,7 @@ namespace Jalrevio.Tests
             // The time code sent is held by the controller as the database holds it (one row marked equal).
             Assert.Equal("0", Convert.ToString(codes.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["TCDID"]) == "48")["GUBUN"]));
             Assert.NotNull(inOut);
+            Assert.Equal(new[] { "DT_" + first.DeviceIdx + "_5_3", "DT_" + device.DeviceIdx + "_5_3" }, holidays);
         }
     }
 }

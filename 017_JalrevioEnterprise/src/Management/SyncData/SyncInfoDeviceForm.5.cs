@@ -33,9 +33,10 @@ namespace Jalrevio.Enterprise.Management.SyncData
         {
             DataSyncComm dataSyncComm = new DataSyncComm();
 
-            // Drops any marker columns the caller's table already has. In the default case this
-            // stripped table is what gets returned.
-            dtRtn = dataSyncComm.RemoveCol(dtRtn, "GUBUN", "DEVICENM", "DIFF");
+            // Drops the marker columns from a copy of the caller's table: CompDataC passes the
+            // table the previous controller kept in dsSync. In the default case this stripped
+            // table is what gets returned.
+            dtRtn = dataSyncComm.RemoveCol(dtRtn.Copy(), "GUBUN", "DEVICENM", "DIFF");
 
             ConfigFileManager configFileManager = new ConfigFileManager();
 
