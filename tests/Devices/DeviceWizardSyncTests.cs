@@ -207,7 +207,7 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 148;
             DeviceDM first = Controller(site, "C34", 2), device = Controller(site, "C35");
-            Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
+            Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT, USETSC, TSCID) VALUES (?, 1, 1, 'LOCAL', 'Contact', 1, 1, '-1', '1', 48)", device.DeviceIdx);
             Scalar("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTITEM, OUTPUTNAME, OUTPUTTYPE, ISUSE, SERIALPORT, OUTPUTREALNO) VALUES (?, 1, 'LOCAL', 'Siren', '1', 1, '-1', '1')", device.DeviceIdx);
             Scalar("DELETE FROM SA_ACC_TIMECODEDETAIL WHERE TCDID = 48");
             Scalar("DELETE FROM SA_ACC_TIMECODEHEADER WHERE TCDID = 48");
@@ -267,7 +267,8 @@ namespace Jalrevio.Tests
             Assert.Contains(outputs.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["OUTPUTNAME"]) == "Siren");
             // The time code sent is held by the controller as the database holds it (one row marked equal).
             Assert.Equal("0", Convert.ToString(codes.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["TCDID"]) == "48")["GUBUN"]));
-            Assert.NotNull(inOut);
+            // The input's schedule sent is held by the controller as the database holds it.
+            Assert.Equal("0", Convert.ToString(inOut.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["INPUTNO"]) == "1")["GUBUN"]));
             Assert.Equal(new[] { "DT_" + first.DeviceIdx + "_5_3", "DT_" + device.DeviceIdx + "_5_3" }, holidays);
         }
     }

@@ -301,7 +301,7 @@ namespace Jalrevio.Enterprise.Setting
                 if (input != null)
                 {
                     row["INPUTNAME"] = Func.ConvStr(input["INPUTNAME"]);
-                    row["ICNGROUPID"] = Func.ConvStr(input["ICNGROUPID"]);
+                    row["ICNGROUPID"] = input["ICNGROUPID"];
                 }
                 dt.Rows.Add(row);
             }
@@ -382,7 +382,7 @@ namespace Jalrevio.Enterprise.Setting
                 if (output != null)
                 {
                     row["OUTPUTNAME"] = Func.ConvStr(output["OUTPUTNAME"]);
-                    row["ICNGROUPID"] = Func.ConvStr(output["ICNGROUPID"]);
+                    row["ICNGROUPID"] = output["ICNGROUPID"];
                 }
                 dt.Rows.Add(row);
             }
