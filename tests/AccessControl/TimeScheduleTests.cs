@@ -36,6 +36,11 @@ namespace Jalrevio.Tests
             Assert.True(connection.Connect());
             int tcdid = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO SA_ACC_TIMECODEHEADER (TCDID, TCDNAME) SELECT COALESCE(MAX(TCDID), 0) + 1, 'Office' FROM SA_ACC_TIMECODEHEADER RETURNING TCDID"));
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_TIMECODEDETAIL (TCDID, DIV, SHOUR, SMIN, SSEC, EHOUR, EMIN, ESEC) VALUES (" + tcdid + ", 1, '8', '0', '0', '18', '0', '0')");
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITEID = " + site);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPID = " + site);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) VALUES (" + site + ", 'Site " + site + "', 1)");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID) VALUES (" + site + ", 'Loop " + site + "', 1, " + site + ")");
+            object idx = SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE, DEVICESECTION) VALUES ('C04', 'Ctrl1', " + site + ", " + site + ", 1, 1, 'C') RETURNING DEVICEIDX");
 
             var messages = new List<string>();
             string name = "Weekdays " + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -43,6 +48,8 @@ namespace Jalrevio.Tests
             {
                 using (var form = new SetTimeScheduleForm())
                 {
+                    // An active controller (ACTIVE 1) can be picked in the device tree.
+                    Assert.True(CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(form, "treeDevice").GetNodeByKey("C" + idx).Enabled);
                     Assert.Null(Do(form, "SetTimeScheduleForm_DataSave", "Tool_Save"));
                     CardHolderTests.Field<UltraTextEditor>(form, "tbxTimeScheduleName").Text = name;
                     foreach (string day in new[] { "cmbMonday", "cmbTuesday", "cmbWednesday", "cmbThursday", "cmbFriday" })
@@ -64,6 +71,8 @@ namespace Jalrevio.Tests
                 }
             });
             SysVariable.ServerConnectionManager.Remove(site);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITEID = " + site);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPID = " + site);
         }
     }
 }

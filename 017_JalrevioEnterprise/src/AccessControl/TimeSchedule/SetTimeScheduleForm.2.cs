@@ -470,9 +470,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                     }
                 }
 
-                // ACTIVE is compared case-insensitively with "TRUE". Any other value, an empty one
-                // included, disables the node.
-                if (Jalrevio.Functions.Func.ConvStr(row["ACTIVE"]).ToUpper() == "TRUE")
+                // ACTIVE is "TRUE" (any case) or 1, as the ACTIVE columns hold it. Any other value,
+                // an empty one included, disables the node.
+                if (Jalrevio.Functions.Func.ConvStr(row["ACTIVE"]).ToUpper() == "TRUE" || Jalrevio.Functions.Func.ConvStr(row["ACTIVE"]) == "1")
                 {
                     node.Enabled = true;
                 }
