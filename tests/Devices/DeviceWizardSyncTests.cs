@@ -213,8 +213,16 @@ namespace Jalrevio.Tests
             Scalar("DELETE FROM SA_ACC_TIMECODEHEADER WHERE TCDID = 48");
             Scalar("INSERT INTO SA_ACC_TIMECODEHEADER (TCDID, TCDNAME) VALUES (48, 'Day shift')");
             Scalar("INSERT INTO SA_ACC_TIMECODEDETAIL (TCDID, DIV, SHOUR, SMIN, EHOUR, EMIN) VALUES (48, 1, '08', '00', '18', '00')");
+            // Schedule 48 takes time code 48 on the holidays of group 48 (Christmas day).
+            Scalar("DELETE FROM SA_ACC_HOL_TIMECODE WHERE HOLGRPID = 48");
+            Scalar("DELETE FROM SA_ACC_HOLIDAY WHERE HOLGRPID = 48");
+            Scalar("DELETE FROM SA_ACC_HOLIDAYGROUP WHERE HOLGRPID = 48");
+            Scalar("INSERT INTO SA_ACC_HOLIDAYGROUP (HOLGRPID, HOLGRPNAME) VALUES (48, 'Plant')");
+            Scalar("INSERT INTO SA_ACC_HOLIDAY (HOLGRPID, HOLNAME, HOLDATE) VALUES (48, 'Christmas', '2026-12-25')");
+            Scalar("INSERT INTO SA_ACC_HOL_TIMECODE (TSCID, HOLGRPID, TCDID) VALUES (48, 48, 48)");
             System.Data.DataTable bound = null, outputs = null, codes = null, inOut = null;
             var holidays = new List<string>();
+            System.Data.DataTable holidayPage = null;
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
@@ -225,7 +233,6 @@ namespace Jalrevio.Tests
                     find = (nodes, idx) => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == idx ? n : find(n.Nodes, idx)).FirstOrDefault(n => n != null);
                     UltraTree tree = Field<UltraTree>(form, "treeKind_C");
                     find(tree.Nodes, device.DeviceIdx).CheckedState = CheckState.Checked;
-                    find(tree.Nodes, first.DeviceIdx).CheckedState = CheckState.Checked;
                     UltraListView list = Field<UltraListView>(form, "lstDesc_C");
                     list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "6");
                     list.SelectedItems.Add(list.ActiveItem);
@@ -236,6 +243,8 @@ namespace Jalrevio.Tests
                     list.SelectedItems.Add(list.ActiveItem);
                     Click(form, "btnSearch_C_Click");
                     outputs = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    // A second controller of the loop is ticked for the time schedules.
+                    find(tree.Nodes, first.DeviceIdx).CheckedState = CheckState.Checked;
                     foreach (string key in new[] { "5", "8" })
                     {
                         list.SelectedItems.Clear();
@@ -246,6 +255,9 @@ namespace Jalrevio.Tests
                         VisitorRegistrationTests.Press(form, "Tool_Send");
                         list.ActiveItem.CheckState = CheckState.Unchecked;
                         Click(form, "btnSearch_C_Click");
+                        // Prev on the first page shows the first page of the controller chosen in the tree.
+                        tree.ActiveNode = find(tree.Nodes, device.DeviceIdx);
+                        Click(form, "btnPrev_C_Click");
                         if (key == "5") codes = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                         else inOut = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                         if (key != "5") continue;
@@ -255,7 +267,8 @@ namespace Jalrevio.Tests
                             tree.ActiveNode = find(tree.Nodes, ticked.DeviceIdx);
                             Click(form, "btnNext_C_Click");
                             Click(form, "btnNext_C_Click");
-                            holidays.Add(((System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource).TableName);
+                            holidayPage = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                            holidays.Add(holidayPage.TableName);
                         }
                     }
                     return 0;
@@ -270,6 +283,8 @@ namespace Jalrevio.Tests
             // The input's schedule sent is held by the controller as the database holds it.
             Assert.Equal("0", Convert.ToString(inOut.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["INPUTNO"]) == "1")["GUBUN"]));
             Assert.Equal(new[] { "DT_" + first.DeviceIdx + "_5_3", "DT_" + device.DeviceIdx + "_5_3" }, holidays);
+            // The holiday sent is held by the controller as the database holds it.
+            Assert.Equal("0", Convert.ToString(holidayPage.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["HOLGRPID"]) == "48")["GUBUN"]));
         }
     }
 }

@@ -196,16 +196,27 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			return Table(new[] { "MONTH", "DAY", "TSCID", "HOLGRPID", "TCDID" }, "TSCNAME", "HOLGRPNAME", "MONTH", "DAY", "TCDNAME", "DATE", "TSCID", "HOLGRPID", "TCDID");
 		}
 
-		/// <summary>The holidays of ts_holiday.db, one row per schedule, holiday group and date.</summary>
+		/// <summary>
+		/// The holidays of ts_holiday.db, one row per schedule, holiday group and date. The sync's send writes the
+		/// schedule as W_INDEX, the holiday group as INDEX and the time code as TS_INDEX, with MONTH and DAY; the
+		/// date is the group's holiday on that month and day.
+		/// </summary>
 		public DataTable FillTSHolidayConfigGrid(DataTable table)
 		{
 			DataTable codes = new TimeCodeDAL().GetTimeCode().Tables[0];
 			DataTable schedules = new TimeScheduleDAL().GetTimeSchedule();
-			DataTable groups = new Holiday.RegHolidayDAL().GetHolidayManagement().Tables[0];
+			Holiday.RegHolidayDAL holidays = new Holiday.RegHolidayDAL();
+			DataTable groups = holidays.GetHolidayManagement().Tables[0];
 			foreach (Dictionary<string, string> record in ConfigRecieveFile.Read(_configPath, "ts_holiday.db"))
 			{
 				DataRow row = table.NewRow();
 				ConfigRecieveFile.Copy(record, row);
+				row["TSCID"] = ConfigRecieveFile.Value(record["W_INDEX"], typeof(int));
+				row["HOLGRPID"] = ConfigRecieveFile.Value(record["INDEX"], typeof(int));
+				row["TCDID"] = ConfigRecieveFile.Value(record["TS_INDEX"], typeof(int));
+				foreach (DataRow holiday in holidays.GetHolidayToCondition(Func.ConvInt(row["HOLGRPID"])).Rows)
+					if (Convert.ToDateTime(holiday["HOLDATE"]).Month == Func.ConvInt(row["MONTH"]) && Convert.ToDateTime(holiday["HOLDATE"]).Day == Func.ConvInt(row["DAY"]))
+						row["DATE"] = holiday["HOLDATE"];
 				row["TSCNAME"] = Name(schedules, "TSCID", row["TSCID"], "TSCNAME");
 				row["HOLGRPNAME"] = Name(groups, "HOLGRPID", row["HOLGRPID"], "HOLGRPNAME");
 				row["TCDNAME"] = Name(codes, "TCDID", row["TCDID"], "TCDNAME");
