@@ -206,23 +206,33 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 148;
-            DeviceDM device = Controller(site, "C35");
-            Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT) VALUES (?, 1, 'LOCAL', 'Contact', 1, 1, '-1')", device.DeviceIdx);
+            DeviceDM first = Controller(site, "C34", 2), device = Controller(site, "C35");
+            Scalar("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTITEM, INPUTNAME, INPUTTYPE, ISUSE, SERIALPORT, USETSC, TSCID) VALUES (?, 1, 1, 'LOCAL', 'Contact', 1, 1, '-1', '1', 48)", device.DeviceIdx);
             Scalar("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTITEM, OUTPUTNAME, OUTPUTTYPE, ISUSE, SERIALPORT, OUTPUTREALNO) VALUES (?, 1, 'LOCAL', 'Siren', '1', 1, '-1', '1')", device.DeviceIdx);
             Scalar("DELETE FROM SA_ACC_TIMECODEDETAIL WHERE TCDID = 48");
             Scalar("DELETE FROM SA_ACC_TIMECODEHEADER WHERE TCDID = 48");
             Scalar("INSERT INTO SA_ACC_TIMECODEHEADER (TCDID, TCDNAME) VALUES (48, 'Day shift')");
             Scalar("INSERT INTO SA_ACC_TIMECODEDETAIL (TCDID, DIV, SHOUR, SMIN, EHOUR, EMIN) VALUES (48, 1, '08', '00', '18', '00')");
+            // Schedule 48 takes time code 48 on the holidays of group 48 (Christmas day).
+            Scalar("DELETE FROM SA_ACC_HOL_TIMECODE WHERE HOLGRPID = 48");
+            Scalar("DELETE FROM SA_ACC_HOLIDAY WHERE HOLGRPID = 48");
+            Scalar("DELETE FROM SA_ACC_HOLIDAYGROUP WHERE HOLGRPID = 48");
+            Scalar("INSERT INTO SA_ACC_HOLIDAYGROUP (HOLGRPID, HOLGRPNAME) VALUES (48, 'Plant')");
+            Scalar("INSERT INTO SA_ACC_HOLIDAY (HOLGRPID, HOLNAME, HOLDATE) VALUES (48, 'Christmas', '2026-12-25')");
+            Scalar("INSERT INTO SA_ACC_HOL_TIMECODE (TSCID, HOLGRPID, TCDID) VALUES (48, 48, 48)");
             System.Data.DataTable bound = null, outputs = null, codes = null, inOut = null;
+            var holidays = new List<string>();
+            System.Data.DataTable holidayPage = null;
             CardHolderTests.WithMessages(new List<string>(), () =>
             {
                 using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
                 {
                     form.Show();
                     Application.DoEvents();
-                    Func<TreeNodesCollection, UltraTreeNode> find = null;
-                    find = nodes => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == device.DeviceIdx ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
-                    find(Field<UltraTree>(form, "treeKind_C").Nodes).CheckedState = CheckState.Checked;
+                    Func<TreeNodesCollection, int, UltraTreeNode> find = null;
+                    find = (nodes, idx) => nodes.Cast<UltraTreeNode>().Select(n => ((DeviceCommDM)n.Tag).DeviceIDX == idx ? n : find(n.Nodes, idx)).FirstOrDefault(n => n != null);
+                    UltraTree tree = Field<UltraTree>(form, "treeKind_C");
+                    find(tree.Nodes, device.DeviceIdx).CheckedState = CheckState.Checked;
                     UltraListView list = Field<UltraListView>(form, "lstDesc_C");
                     list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Key) == "6");
                     list.SelectedItems.Add(list.ActiveItem);
@@ -233,6 +243,8 @@ namespace Jalrevio.Tests
                     list.SelectedItems.Add(list.ActiveItem);
                     Click(form, "btnSearch_C_Click");
                     outputs = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                    // A second controller of the loop is ticked for the time schedules.
+                    find(tree.Nodes, first.DeviceIdx).CheckedState = CheckState.Checked;
                     foreach (string key in new[] { "5", "8" })
                     {
                         list.SelectedItems.Clear();
@@ -243,8 +255,21 @@ namespace Jalrevio.Tests
                         VisitorRegistrationTests.Press(form, "Tool_Send");
                         list.ActiveItem.CheckState = CheckState.Unchecked;
                         Click(form, "btnSearch_C_Click");
+                        // Prev on the first page shows the first page of the controller chosen in the tree.
+                        tree.ActiveNode = find(tree.Nodes, device.DeviceIdx);
+                        Click(form, "btnPrev_C_Click");
                         if (key == "5") codes = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
                         else inOut = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                        if (key != "5") continue;
+                        // Both controllers ticked keep their pages: each one's holiday page (3) is shown.
+                        foreach (DeviceDM ticked in new[] { first, device })
+                        {
+                            tree.ActiveNode = find(tree.Nodes, ticked.DeviceIdx);
+                            Click(form, "btnNext_C_Click");
+                            Click(form, "btnNext_C_Click");
+                            holidayPage = (System.Data.DataTable)Field<UltraGrid>(form, "grdSync_C").DataSource;
+                            holidays.Add(holidayPage.TableName);
+                        }
                     }
                     return 0;
                 }
@@ -255,7 +280,11 @@ namespace Jalrevio.Tests
             Assert.Contains(outputs.Rows.Cast<System.Data.DataRow>(), r => Convert.ToString(r["OUTPUTNAME"]) == "Siren");
             // The time code sent is held by the controller as the database holds it (one row marked equal).
             Assert.Equal("0", Convert.ToString(codes.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["TCDID"]) == "48")["GUBUN"]));
-            Assert.NotNull(inOut);
+            // The input's schedule sent is held by the controller as the database holds it.
+            Assert.Equal("0", Convert.ToString(inOut.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["INPUTNO"]) == "1")["GUBUN"]));
+            Assert.Equal(new[] { "DT_" + first.DeviceIdx + "_5_3", "DT_" + device.DeviceIdx + "_5_3" }, holidays);
+            // The holiday sent is held by the controller as the database holds it.
+            Assert.Equal("0", Convert.ToString(holidayPage.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["HOLGRPID"]) == "48")["GUBUN"]));
         }
     }
 }
