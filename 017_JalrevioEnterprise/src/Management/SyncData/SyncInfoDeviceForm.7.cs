@@ -364,14 +364,15 @@ namespace Jalrevio.Enterprise.Management.SyncData
                                 // HOLDATE is written as yyyy-MM-dd text. Characters 5–6 give the
                                 // month and 8–9 the day, so "0000-07-15" gives month "07" and day
                                 // "15". Rows with no date are left out of the file.
-                                if (string.Format("{0:yyyy-MM-dd}", Row["HOLDATE"]).Length > 5)
+                                string holDate = string.Format("{0:yyyy-MM-dd}", Row["HOLDATE"]);
+                                if (holDate.Length > 5)
                                 {
                                     dr["W_INDEX"] = Row["TSCID"].ToString();//공휴일Index
                                     // "{0:00}" pads to two digits, so group 3 becomes "03". The
                                     // same applies to TS_INDEX below.
                                     dr["INDEX"] = string.Format("{0:00}", Row["HOLGRPID"]);//순서
-                                    dr["MONTH"] = Row["HOLDATE"] == null ? string.Empty : string.Format("{0:yyyy-MM-dd}", Row["HOLDATE"]).Substring(5, 2);//월
-                                    dr["DAY"] = Row["HOLDATE"] == null ? string.Empty : string.Format("{0:yyyy-MM-dd}", Row["HOLDATE"]).Substring(8, 2);//일
+                                    dr["MONTH"] = Row["HOLDATE"] == null ? string.Empty : holDate.Substring(5, 2);//월
+                                    dr["DAY"] = Row["HOLDATE"] == null ? string.Empty : holDate.Substring(8, 2);//일
                                     dr["TS_INDEX"] = string.Format("{0:00}", Row["TCDID"]);//타임코드
 
                                     dtTsHoliday.Rows.Add(dr);

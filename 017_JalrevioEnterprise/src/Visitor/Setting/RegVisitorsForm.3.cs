@@ -566,10 +566,6 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             GridControl.SetControlData(gridVisitHistory, new RegVisitorsDAL().selVisitHistoryList(
                 m_visitorID,
                 Func.ConvInt(SysEnv.Application.CompanyId)));   //지사/현장추가 시행
-            // Captions in the column order of selVisitHistoryList, with SearchVisitorsForm's visit codes; the ids and the state's code hidden.
-            gridVisitHistory.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
-                "Cmn_PurposeToVisit", "Cmn_VisitStartDT", "Cmn_VisitEndDT", "Cmn_CardNumber", "Cmn_State", "Cmn_CheckInDate", "Cmn_CheckOutDate", "Cmn_Reason", "Cmn_Description" };
-            Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridVisitHistory, 0, 1, 2, 3, 4);
 
             lblVisitNumber.Text = Func.ConvStr(gridVisitHistory.Rows.Count);
             // A fresh list has no selected rows, so deletion stays disabled until a SELECT cell is

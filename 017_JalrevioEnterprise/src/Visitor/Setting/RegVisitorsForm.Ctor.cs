@@ -38,6 +38,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			WireDataActions();
 			SetVisitHistoryInfo();
 			FillGridVisitHistoryList();
+			// Captions in the column order of selVisitHistoryList, with SearchVisitorsForm's visit codes; the ids and the state's
+			// code hidden (a later binding keeps them).
+			gridVisitHistory.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
+				"Cmn_PurposeToVisit", "Cmn_VisitStartDT", "Cmn_VisitEndDT", "Cmn_CardNumber", "Cmn_State", "Cmn_CheckInDate", "Cmn_CheckOutDate", "Cmn_Reason", "Cmn_Description" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridVisitHistory, 0, 1, 2, 3, 4);
 		}
 	}
 }
