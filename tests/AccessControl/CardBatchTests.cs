@@ -1,14 +1,19 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Setting;
+using UsClient;
 using Xunit;
 
 namespace Jalrevio.Tests
@@ -201,6 +206,63 @@ namespace Jalrevio.Tests
             });
             Assert.Equal(new[] { 1, 1 }, new[] { CardRows(cards[0]), CardRows(cards[1]) });
             Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_ACCESSDOOR WHERE PSCID = (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = ?::text)", int.Parse(cards[1])));
+        }
+
+        // "Set access door": a card with no door picked is refused; two doors of two controllers picked with ">" (one
+        // taken back with "<" and picked again, a schedule put on the other with Apply) are what the card is saved with,
+        // shown with when opened again, and sent to those controllers with.
+        [Fact]
+        public void DoorsSetOneByOneAreWhatTheCardIsSavedAndSentWith()
+        {
+            int[] devices = new int[2], doors = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                devices[i] = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", " + (5 + i) + ", 'Own', 'C04', 1) RETURNING DEVICEIDX"));
+                doors[i] = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + devices[i] + ", 1, 'Own door') RETURNING DOORID"));
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (" + devices[i] + ", " + doors[i] + ", 1)");
+            }
+            string card = NewCardNo();
+            var messages = new List<string>();
+            var people = new CardHolderTests(_ac);
+            int shown = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, "S" + card, "Own " + card);
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxAccessDoor").Checked = true;
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    Assert.Equal("Door no set.", messages.LastOrDefault());
+                    var left = CardHolderTests.Field<UltraListView>(form, "lvAcgAvailibleDoorList");
+                    var right = CardHolderTests.Field<UltraListView>(form, "lvDoorList");
+                    Action<UltraListView, string, int[]> pick = (list, button, ids) =>
+                    {
+                        list.SelectedItems.Clear();
+                        foreach (int id in ids)
+                            list.SelectedItems.Add(list.Items[id.ToString()]);
+                        CardHolderTests.Call(form, button, form, EventArgs.Empty);
+                    };
+                    pick(left, "btnAcgAdd_Click", doors);
+                    pick(right, "btnAcgRemove_Click", new[] { doors[0] });
+                    pick(left, "btnAcgAdd_Click", new[] { doors[0] });
+                    CardHolderTests.Field<UltraCombo>(form, "cmbAcgTimeScheduleList").Value = _ac.TscId;
+                    pick(right, "btnTimeApply_Click", new[] { doors[1] });
+                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    var grid = CardHolderTests.Field<UltraGrid>(form, "dgridCardInfo");
+                    grid.ActiveRow = grid.Rows[0];
+                    CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    return right.Items.Count;
+                }
+            }, SysVariable.Localizer.GetLocalizedMessage("Qst_DeviceCardId_Delete").Message);
+            Assert.Equal(2, shown);
+            Assert.Equal(devices[0] + ":" + doors[0] + ":0," + devices[1] + ":" + doors[1] + ":" + _ac.TscId + ",1", SysVariable.QueryHelper.ExecuteScalar(
+                "SELECT STRING_AGG(A.DEVICEIDX || ':' || A.DOORID || ':' || A.TSCID, ',' ORDER BY A.DOORID) || ',' || MAX(C.SETACCESSDOOR) FROM C_PSN_CARDHOLDER_CARD_ACCESSDOOR A JOIN C_PSN_CARDHOLDER_CARD C ON C.PSCID = A.PSCID WHERE C.PSCCARDNO = '" + card + "'").ToString());
+            for (int i = 0; i < 2; i++)
+            {
+                var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(Site, _loop, (short)(5 + i)));
+                List<KeyValuePair<string, string>> held = ((List<List<KeyValuePair<string, string>>>)tables["CardID"]).Single(r => r.Exists(p => p.Value == card.PadLeft(8, 'a')));
+                Assert.Equal((i == 0 ? 0 : _ac.TscId).ToString("00"), held.Single(p => p.Key == "TS").Value);
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;
@@ -16,6 +17,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
 	public partial class RegCardHolderForm
 	{
+		/// <summary>The doors set one by one on the person's cards (SETACCESSDOOR 1) with their schedules, by PSCCARDNO.</summary>
+		private DataTable _cardDoors;
+
 		/// <summary>Opened from the search form with the chosen people (search grid columns).</summary>
 		public RegCardHolderForm(DataTable selectedData)
 			: this()
@@ -37,6 +41,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			btnCardDelete.Click += new EventHandler(btnCardDelete_Click);
 			btnCardModify.Click += new EventHandler(btnCardModify_Click);
 			dgridCardInfo.AfterRowActivate += new EventHandler(dgridCardInfo_AfterRowActivate);
+			cbxAccessDoor.CheckedChanged += new EventHandler(cbxAccessDoor_CheckedChanged);
+			btnAcgAdd.Click += new EventHandler(btnAcgAdd_Click);
+			btnAcgRemove.Click += new EventHandler(btnAcgRemove_Click);
+			btnTimeApply.Click += new EventHandler(btnTimeApply_Click);
+			Jalrevio.Enterprise.Functions.Control.ControlData.MakeTimeScheduleCombo(cmbAcgTimeScheduleList);
+			_cardDoors = new CardHolderDAL().getRegAcgIndividualDoor(0);
 
 			dgridCardInfo.DataSource = NewCardTable();
 			// Card grid headers as the cardholder search's card band (codes and internal columns hidden).
@@ -108,12 +118,99 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <summary>The doors of the chosen access group in the door list.</summary>
 		private void cmbAccessGroupList_ValueChanged(object sender, EventArgs e)
 		{
+			if (cbxAccessDoor.Checked)
+				return;
 			lvDoorList.Items.Clear();
 			int acgid = Func.ConvInt(cmbAccessGroupList.Value);
 			if (acgid <= 0)
 				return;
 			foreach (DataRow door in new CardHolderDAL().GetAccessGroupDoorList(_psnCmpid, acgid).Rows)
 				lvDoorList.Items.Add(Func.ConvStr(door["DOORID"]), Func.ConvStr(door["DOORNAME"]));
+		}
+
+		private void cbxAccessDoor_CheckedChanged(object sender, EventArgs e)
+		{
+			FillDoorLists();
+		}
+
+		/// <summary>
+		/// "Set access door" ticked: the card's own doors with their schedules in the door list, the other doors to pick
+		/// on the left; unticked: the doors of the chosen access group.
+		/// </summary>
+		private void FillDoorLists()
+		{
+			lvAcgAvailibleDoorList.Items.Clear();
+			if (!cbxAccessDoor.Checked)
+			{
+				cmbAccessGroupList_ValueChanged(null, EventArgs.Empty);
+				return;
+			}
+			lvDoorList.Items.Clear();
+			foreach (DataRow door in CardDoors(tbxCardNo.Text.Trim()).Rows)
+				AddDoor(lvDoorList, door.ItemArray);
+			foreach (DataRow door in new CardHolderDAL().getCompanyDoor().Rows)
+				if (!lvDoorList.Items.Exists(Func.ConvStr(door["DOORID"])))
+					AddDoor(lvAcgAvailibleDoorList, door.ItemArray);
+		}
+
+		/// <summary>The doors set one by one on a card.</summary>
+		private DataTable CardDoors(string cardNo)
+		{
+			DataTable doors = _cardDoors.Clone();
+			foreach (DataRow door in _cardDoors.Rows)
+				if (Func.ConvStr(door["PSCCARDNO"]) == cardNo)
+					doors.ImportRow(door);
+			return doors;
+		}
+
+		/// <summary>A door (getCompanyDoor's or getRegAcgIndividualDoor's columns, which stand alike) into a door list.</summary>
+		private void AddDoor(UltraListView list, object[] values)
+		{
+			DataRow door = _cardDoors.NewRow();
+			door.ItemArray = values;
+			UltraListViewItem item = list.Items.Add(Func.ConvStr(door["DOORID"]), Func.ConvStr(door["DOORNAME"]));
+			item.SubItems[0].Value = door["BLDNAME"];
+			item.SubItems[1].Value = door["FLRNAME"];
+			if (list == lvDoorList)
+				item.SubItems[2].Value = door["TSCNAME"];
+			item.Tag = door;
+		}
+
+		/// <summary>">" gives the card the doors picked on the left; "<" takes back those picked in the door list.</summary>
+		private void btnAcgAdd_Click(object sender, EventArgs e)
+		{
+			MoveDoors(lvAcgAvailibleDoorList, lvDoorList);
+		}
+
+		private void btnAcgRemove_Click(object sender, EventArgs e)
+		{
+			MoveDoors(lvDoorList, lvAcgAvailibleDoorList);
+		}
+
+		private void MoveDoors(UltraListView from, UltraListView to)
+		{
+			if (!cbxAccessDoor.Checked)
+				return;
+			UltraListViewItem[] picked = new UltraListViewItem[from.SelectedItems.Count];
+			from.SelectedItems.CopyTo(picked, 0);
+			foreach (UltraListViewItem item in picked)
+			{
+				from.Items.Remove(item);
+				AddDoor(to, ((DataRow)item.Tag).ItemArray);
+			}
+		}
+
+		/// <summary>Apply puts the schedule chosen under the door list on the doors picked in it.</summary>
+		private void btnTimeApply_Click(object sender, EventArgs e)
+		{
+			if (!cbxAccessDoor.Checked || cmbAcgTimeScheduleList.Value == null)
+				return;
+			foreach (UltraListViewItem item in lvDoorList.SelectedItems)
+			{
+				((DataRow)item.Tag)["TSCID"] = Func.ConvInt(cmbAcgTimeScheduleList.Value);
+				((DataRow)item.Tag)["TSCNAME"] = cmbAcgTimeScheduleList.Text;
+				item.SubItems[2].Value = cmbAcgTimeScheduleList.Text;
+			}
 		}
 
 		/// <summary>A person picked in the person list is shown with his cards.</summary>
@@ -172,6 +269,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				rbtnNo.Checked = !rbtnYes.Checked;
 			}
 
+			_cardDoors = dal.getRegAcgIndividualDoor(psnid);
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
@@ -216,6 +314,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		/// <summary>The card boxes' values go into a card row of the grid.</summary>
 		private void SetCard(DataRow card)
 		{
+			// The card's doors set one by one are those of the door list now (under its number as it now stands).
+			foreach (DataRow door in _cardDoors.Select())
+				if (Func.ConvStr(door["PSCCARDNO"]) == Func.ConvStr(card["PSCCARDNO"]))
+					_cardDoors.Rows.Remove(door);
+			if (cbxAccessDoor.Checked)
+				foreach (UltraListViewItem item in lvDoorList.Items)
+				{
+					((DataRow)item.Tag)["PSCCARDNO"] = tbxCardNo.Text.Trim();
+					_cardDoors.Rows.Add(((DataRow)item.Tag).ItemArray);
+				}
 			card["PSCUSE"] = cbxUse.Checked;
 			card["PSCCARDTYPECODE"] = Func.ConvStr(cmbCardType.Value);
 			card["PSCCARDTYPE"] = cmbCardType.Text;
@@ -261,6 +369,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbElevatorGroupList.Value = card["LIFTGROUPID"];
 			tbxMemo.Text = Func.ConvStr(card["PSCDESCRIPTION"]);
 			cbxAccessDoor.Checked = Func.ConvInt(card["SETACCESSDOOR"]) == 1;
+			FillDoorLists();
 		}
 
 		/// <summary>The card chosen in the grid takes the card boxes' values (saved with the person).</summary>
@@ -335,6 +444,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			_strFingerDataCodeValue = string.Empty;
 			tbxBioMetricData.Text = string.Empty;
 			cbxBioInfoUse.Checked = false;
+			_cardDoors.Clear();
 			cmbDepartmentGrd.Value = null;
 			cmbPositionGrd.Value = null;
 			cmbTitleGrd.Value = null;
@@ -400,10 +510,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			CardHolderDAL dal = new CardHolderDAL();
 			foreach (DataRow card in chDm.PscCardInfo.Rows)
 			{
+				// A card with "Set access door" goes with the doors picked for it, any other with its access group's.
 				int acgid = Func.ConvInt(card["ACCESSGROUPID"]);
-				if (acgid <= 0)
+				bool own = Func.ConvInt(card["SETACCESSDOOR"]) == 1;
+				if (acgid <= 0 && !own)
 					continue;
-				foreach (DataRow door in dal.GetAccessGroupDoorList(chDm.CmpId, acgid).Rows)
+				foreach (DataRow door in (own ? CardDoors(Func.ConvStr(card["PSCCARDNO"])) : dal.GetAccessGroupDoorList(chDm.CmpId, acgid)).Rows)
 					doors.Rows.Add(card["PSCCARDNO"], door["DEVICEIDX"], door["DOORID"], door["TSCID"]);
 			}
 			chDm.AcgAvailibleDoorInfo = doors;

@@ -284,8 +284,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		}
 
 		/// <summary>
-		/// The doors of the access groups and the floors of the elevator groups of the person's
-		/// cards (card grid: ACCESSGROUPID, LIFTGROUPID).
+		/// The doors of the access groups (or those set one by one) and the floors of the elevator
+		/// groups of the person's cards (card grid: ACCESSGROUPID, SETACCESSDOOR, LIFTGROUPID).
 		/// </summary>
 		private void FillAccessGroupElevatorGroupGrid(int psnid)
 		{
@@ -297,7 +297,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				foreach (DataRow card in cards.Rows)
 				{
 					int acgid = Func.ConvInt(card["ACCESSGROUPID"]);
-					if (acgid > 0)
+					if (Func.ConvInt(card["SETACCESSDOOR"]) == 1)
+						doors = Merge(doors, CardDoors(Func.ConvStr(card["PSCCARDNO"])));
+					else if (acgid > 0)
 						doors = Merge(doors, dal.GetAccessGroupDoorList(_psnCmpid, acgid));
 					int liftGroupId = Func.ConvInt(card["LIFTGROUPID"]);
 					if (liftGroupId > 0)
