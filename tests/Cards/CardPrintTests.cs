@@ -14,7 +14,7 @@ namespace Jalrevio.Tests
 {
     // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
     // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted
-    // and lands at the same place on its page,
+    // and lands at the same place on its page, its texts (the cardholder's name, a plain text low on the card) each in its box,
     // and with the company's print limit at 1 a second print is refused.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
     [Collection("config.xml")]
@@ -38,10 +38,15 @@ namespace Jalrevio.Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             int cmpId = LiftOutputTests.Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Print " + tag);
             int[] psnIds = new[] { "Ann", "Ben" }.Select(name => LiftOutputTests.Int("INSERT INTO C_PSN_CARDHOLDER (PSNNO, PSNNAME, CMPID, DEPID) VALUES (?, ?, ?, 0) RETURNING PSNID", name + tag, name, cmpId)).ToArray();
-            // A one-sided staff design (USERTYPE 1) with a rectangle, as the card designer saves it.
+            // A one-sided staff design (USERTYPE 1) with a rectangle and two texts, as the card designer saves them.
             int designId = LiftOutputTests.Int("INSERT INTO B_CARD_DESIGN_HEADER (CMPID, DESIGNNAME, USERTYPE, CVSTYPE, CVSWIDTH, CVSHEIGHT) VALUES (?, ?, '1', '1', 324, 204) RETURNING DESIGNID", cmpId, "Badge " + tag);
             LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_CVS (DESIGNID, WORKSPACETYPE, CVSCOLOR) VALUES (?, 0, '255.255.255')", designId);
             LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_DETAIL (DESIGNID, WORKSPACETYPE, OBJID, OBJTYPE, OBJSEQ, OBJDRAWSEQ, OBJSTARTX, OBJSTARTY, OBJWIDTH, OBJHEIGHT, OBJLINESIZE) VALUES (?, 0, 1, '02', 1, 1, 20, 20, 200, 100, 1)", designId);
+            int[][] boxes = { new[] { 40, 40, 160, 30 }, new[] { 220, 160, 90, 30 } };
+            string[][] texts = { new[] { "1", "PSNNAME", "" }, new[] { "0", "", "TEXT" } };
+            for (int i = 0; i < 2; i++)
+                LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_DETAIL (DESIGNID, WORKSPACETYPE, OBJID, OBJTYPE, OBJSEQ, OBJDRAWSEQ, OBJSTARTX, OBJSTARTY, OBJWIDTH, OBJHEIGHT, OBJFONTTYPE, OBJFONTSIZE, OBJALIGNWIDTH, OBJALINGHEIGHT, OBJCONTENTTYPE, OBJCOLUMN, OBJCONTENT) VALUES (?, 0, ?, '04', ?, ?, ?, ?, ?, ?, 'Arial', 10, '0', '0', ?, ?, ?)",
+                    designId, i + 2, i + 2, i + 2, boxes[i][0], boxes[i][1], boxes[i][2], boxes[i][3], texts[i][0], texts[i][1], texts[i][2]);
             var design = new DataTable();
             design.Columns.Add("CMPID", typeof(int));
             design.Columns.Add("DESIGNID", typeof(int));
@@ -50,7 +55,7 @@ namespace Jalrevio.Tests
 
             Assert.True(new RegCountSetDAL().Update(cmpId, 1).IsSucceed);
             int previewPages = 0, countsAfterPreview = -1, refused = 0;
-            string printedFile = null;
+            string printedFile = null, printedText = null;
             Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
             EnterpriseFixture.OnOwnThread(() =>
             {
@@ -97,6 +102,10 @@ namespace Jalrevio.Tests
                     countsAfterPreview = Count(psnIds[0]) + Count(psnIds[1]);
                     Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
                     printedFile = File.ReadAllText(file);
+                    // The pages' letters with their places (points from the page's top left, on the baseline), as Ghostscript reads them.
+                    var gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -dTextFormat=0 -sOutputFile=- " + file) { UseShellExecute = false, RedirectStandardOutput = true });
+                    printedText = gs.StandardOutput.ReadToEnd();
+                    gs.WaitForExit();
                     File.Delete(file);
                     Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
                 }
@@ -108,6 +117,16 @@ namespace Jalrevio.Tests
             Assert.Contains("%%Pages: 2", printedFile);
             Assert.Single(Regex.Matches(printedFile, "%%PageBoundingBox: .*").Cast<Match>().Select(m => m.Value).Distinct());
             Assert.False(File.Exists(file));
+            // Each page's letters are its cardholder's name and TEXT, each inside its box (design pixels at 96 an inch,
+            // after the page's margin of an inch).
+            string[] printedPages = printedText.Split(new[] { "<page>" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "AnnTEXT", "BenTEXT" }, printedPages.Select(pg => string.Concat(Regex.Matches(pg, "c=\"(.)\"").Cast<Match>().Select(m => m.Groups[1].Value))).OrderBy(t => t).ToArray());
+            foreach (Match c in Regex.Matches(printedText, "<char bbox=\"(\\S+) (\\S+) (\\S+) \\S+\" c=\"(.)\""))
+            {
+                double[] xy = Enumerable.Range(1, 3).Select(g => double.Parse(c.Groups[g].Value)).ToArray();
+                int[] box = boxes["TEXT".Contains(c.Groups[4].Value) ? 1 : 0];
+                Assert.True(xy[0] >= 72 + box[0] * 0.75 - 1 && xy[2] <= 72 + (box[0] + box[2]) * 0.75 + 1 && xy[1] > 72 + box[1] * 0.75 && xy[1] < 72 + (box[1] + box[3]) * 0.75, c.Value + " out of its box");
+            }
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
             Assert.Equal(1, refused);
         }

@@ -349,10 +349,13 @@ namespace Jalrevio.Enterprise.CARDS
         /// <summary>One card side a page, at the card's real size (design pixels at 96 per inch).</summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.PageUnit = GraphicsUnit.Display;
+            // libgdiplus places and sizes a string in its surface's own unit whatever the page unit (a printer page's
+            // is the point, the preview's bitmap's the pixel), so a printer page is drawn in points, 72 to 100 of Display.
+            float unit = ((PrintDocument)sender).PrintController.IsPreview ? 1f : 72f / 100f;
+            e.Graphics.PageUnit = unit == 1f ? GraphicsUnit.Display : GraphicsUnit.Point;
             e.Graphics.ResetTransform();
-            e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
-            e.Graphics.ScaleTransform(100f / 96f, 100f / 96f);
+            e.Graphics.TranslateTransform(e.MarginBounds.Left * unit, e.MarginBounds.Top * unit);
+            e.Graphics.ScaleTransform(100f / 96f * unit, 100f / 96f * unit);
             pages[page++](e.Graphics);
             e.HasMorePages = page < pages.Count;
         }
