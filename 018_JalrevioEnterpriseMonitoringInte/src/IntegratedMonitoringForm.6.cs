@@ -304,7 +304,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 							// IO device, fire and sensor codes are acknowledged through AckIOEvent
 							// with source details. Every other type is acknowledged by time and
 							// reason code.
-							switch (row.Cells["TypeCode"].Value.ToString())
+							switch (row.Cells["EVENTTYPECODE"].Value.ToString())
 							{
 								case "AIDC":            // IO device connected
 								case "AODO":			// IO device disonnected
@@ -320,17 +320,17 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                     # region 화재감지, 단락감지, 개방감지
                                     bReturn = _alarmAcker.AckIOEvent(
-										Convert.ToDateTime(row.Cells["Time"].Value),
-										Func.ConvInt(row.Cells["TypeCode"].Value),
-										Func.ConvInt(row.Cells["Source"].Value),
-										Func.ConvStr(row.Cells["SourceType"].Value),
+										Convert.ToDateTime(row.Cells["DATETIME"].Value),
+										Func.ConvInt(row.Cells["EVENTTYPECODE"].Value),
+										Func.ConvInt(row.Cells["IONO"].Value),
+										new Jalrevio.Enterprise.Setting.RegDeviceDAL().GetDeviceType(Func.ConvInt(row.Cells["DEVICEIDX"].Value)),
 										strNotes,
 										arg.ActionToolKey);
 									# endregion
 
 									break;
 								default:
-									bReturn = _alarmAcker.AckAlarmEvent(Convert.ToDateTime(row.Cells["Time"].Value), Convert.ToString(row.Cells["ReasonCode"].Value), strNotes,arg.ActionToolKey);
+									bReturn = _alarmAcker.AckAlarmEvent(Convert.ToDateTime(row.Cells["DATETIME"].Value), Convert.ToString(row.Cells["EVENTTYPECODE"].Value), strNotes,arg.ActionToolKey);
 									break;
 							}
 							if(bReturn)
@@ -340,9 +340,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // counts as acknowledged because the server call succeeded.
                                 try
                                 {
-                                    row.Cells["Acknowledge"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["AcknowledgeFlag"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["Notes"].Value = strNotes;							// Alarm acknowledege Notes
+                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
                                 }
                                 catch
 								{
@@ -361,7 +361,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 						// selection.
 						foreach (UltraGridRow row in gridAlarmEvent.Rows)
 						{
-							switch (row.Cells["TypeCode"].Value.ToString())
+							switch (row.Cells["EVENTTYPECODE"].Value.ToString())
 							{
 								case "AIDC":            // IO device connected
 								case "AODO":			// IO device disonnected
@@ -377,17 +377,17 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                     # region 화재감지, 단락감지, 개방감지
                                     bReturn = _alarmAcker.AckIOEvent(
-										Convert.ToDateTime(row.Cells["Time"].Value),
-										Func.ConvInt(row.Cells["TypeCode"].Value),
-										Func.ConvInt(row.Cells["Source"].Value),
-										Func.ConvStr(row.Cells["SourceType"].Value),
+										Convert.ToDateTime(row.Cells["DATETIME"].Value),
+										Func.ConvInt(row.Cells["EVENTTYPECODE"].Value),
+										Func.ConvInt(row.Cells["IONO"].Value),
+										new Jalrevio.Enterprise.Setting.RegDeviceDAL().GetDeviceType(Func.ConvInt(row.Cells["DEVICEIDX"].Value)),
 										strNotes,
 										arg.ActionToolKey);
 									# endregion
 
 									break;
 								default:
-									bReturn = _alarmAcker.AckAlarmEvent(Convert.ToDateTime(row.Cells["Time"].Value), Convert.ToString(row.Cells["ReasonCode"].Value), strNotes,arg.ActionToolKey);
+									bReturn = _alarmAcker.AckAlarmEvent(Convert.ToDateTime(row.Cells["DATETIME"].Value), Convert.ToString(row.Cells["EVENTTYPECODE"].Value), strNotes,arg.ActionToolKey);
 									break;
 							}
 							if(bReturn)
@@ -395,9 +395,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 #region AcknowledgeTime 확인
                                 try
                                 {
-                                    row.Cells["Acknowledge"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["AcknowledgeFlag"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["Notes"].Value = strNotes;							// Alarm acknowledege Notes
+                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
                                 }
                                 catch
 								{
@@ -424,9 +424,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 #region AcknowledgeTime 확인
                                 try
                                 {
-                                    row.Cells["Acknowledge"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["AcknowledgeFlag"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["Notes"].Value = strNotes;							// Alarm acknowledege Notes
+                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
                                 }
                                 catch
 								{
