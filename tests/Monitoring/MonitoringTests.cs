@@ -184,6 +184,40 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A refused card (T_EVT_ALARM) and a forced door (T_EVT_IO), both selected, acknowledged by the toolbar's tool.
+        [Fact]
+        public void AcknowledgingSelectedAlarmsMarksTheirRowsAndTheStoredEvents()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                object[] rows = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "1");
+                        WaitFor(() => alarms.Rows.Count > 0);
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseInputEvent("ForcedDoorOpenEvent", "1", "7", "0");
+                        WaitFor(() => alarms.Rows.Count > 1);
+                        foreach (UltraGridRow row in alarms.Rows) alarms.Selected.Rows.Add(row);
+                        VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
+                        WaitFor(() => alarms.Rows.Cast<UltraGridRow>().All(r => true.Equals(r.Cells["ACKALARM"].Value)), 5000);
+                        object[] result = alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value).ToArray();
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { true, true }, rows);
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_IO WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
+            }
+        }
+
         [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {
