@@ -1360,7 +1360,6 @@ CREATE TABLE SA_LIFT (
 CREATE TABLE SA_LIFT_DEVICE (
   LIFTID integer,
   DEVICEIDX integer,
-  READERNAME citext,
   BLFNAME citext,
   DOORNAME citext,
   READERID integer

@@ -587,10 +587,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			DataTable dtList = null;
 			try
 			{
-				new AlarmEventNoAckData();
+				dtList = new AlarmEventNoAckData().GetNoAckData();
 				DataTable dt = this.gridAlarmEvent.DataSource as DataTable;
-				// dtList is never assigned, so the row-copy loop does not run and only the pane
-				// activation and first-row selection take effect.
 				if(dtList != null)
 				{
 					for(int i = 0; i < dtList.Rows.Count; i++)
@@ -606,7 +604,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 						Thread.Sleep(10);
 						dr.ItemArray = new object[]
 						{
-							_imgNotAckAlarmEvent, dtList.Rows[i]["EVENTTIME"], dtList.Rows[i]["EVENTSTATUS"], dtList.Rows[i]["STATUSTEXT"],
+							_imgNotAckAlarmEvent, dtList.Rows[i]["EVENTTIME"], dtList.Rows[i]["EVENTSTATUS"], dtList.Rows[i]["STATUSTEXT"], dtList.Rows[i]["DATATYPE"],
 							Functions.Data.Convert.BytesToBitmap(dtList.Rows[i]["PHOTO"]), dtList.Rows[i]["BLFNAME"], dtList.Rows[i]["DOORNAME"],
 							dtList.Rows[i]["READERNAME"], dtList.Rows[i]["CARDNO"], dtList.Rows[i]["PSNNAME"],
 							dtList.Rows[i]["CMPNAME"], dtList.Rows[i]["DEPNAME"], dtList.Rows[i]["TTLNAME"],

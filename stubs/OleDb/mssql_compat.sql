@@ -207,6 +207,8 @@ CREATE OR REPLACE FUNCTION ms_unionnum(bigint) RETURNS bigint LANGUAGE sql IMMUT
 CREATE OR REPLACE FUNCTION ms_unionnum(numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
 CREATE OR REPLACE FUNCTION ms_unionnum(double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS $$ SELECT $1 $$;
 CREATE OR REPLACE FUNCTION ms_unionnum(boolean) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT $1::integer $$;
+-- a text value in a UNION column that another branch gives as binary: SQL Server's binary ('' into an empty one)
+CREATE OR REPLACE FUNCTION ms_unionbin(text) RETURNS bytea LANGUAGE sql IMMUTABLE AS $$ SELECT convert_to($1, 'UTF8') $$;
 
 -- SERVERPROPERTY('...') as the backup screen reads it
 CREATE OR REPLACE FUNCTION serverproperty(text) RETURNS text LANGUAGE sql STABLE STRICT AS

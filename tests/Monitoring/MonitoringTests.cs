@@ -184,6 +184,45 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Alarms not yet acknowledged come back on the alarm list when the form is opened again, each once.
+        [Fact]
+        public void UnacknowledgedAlarmsAreListedAgainWhenTheFormIsReopened()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                string[] cards = { MonitoringRig.CardNo, "90100002", "90100003" };
+                string[] listed = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    Func<UltraGrid, string[]> ours = grid => grid.Rows.Cast<UltraGridRow>().Where(r => Convert.ToInt32(r.Cells["DEVICEIDX"].Value) == MonitoringRig.DeviceIdx)
+                                                                 .Select(r => Convert.ToString(r.Cells["PSNCARDNO"].Value)).OrderBy(c => c).ToArray();
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        // Three cards refused at the door's reader.
+                        foreach (string card in cards) UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(card, "1", "2", "1");
+                        WaitFor(() => ours(alarms).Length >= 3);
+                        form.Close();
+                    }
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        WaitFor(() => ours(alarms).Length >= 3, 10000);
+                        WaitFor(() => false, 1000);
+                        string[] result = ours(alarms);
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(cards.OrderBy(c => c).ToArray(), listed);
+            }
+        }
+
         [Fact]
         public void AnActionLoggedByTheProgramShowsInTheApplicationEventList()
         {

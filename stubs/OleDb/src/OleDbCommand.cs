@@ -131,6 +131,12 @@ namespace System.Data.OleDb
                     TSqlTranslation retry = TSqlTranslator.TranslateUnionTypes(text);
                     if (retry.Sql != tr.Sql) return Run(retry, text, behavior, closeAfter, true);
                 }
+                // Then a column where a later branch names a value of another type, one column a run.
+                if (pg != null && pg.SqlState == "42804" && pg.MessageText.StartsWith("UNION types", StringComparison.Ordinal) && pg.Position > 0)
+                {
+                    TSqlTranslation retry = TSqlTranslator.ConvertUnionColumn(tr, tx == null, pg.Position, pg.MessageText);
+                    if (retry != null) return Run(retry, text, behavior, closeAfter, true);
+                }
                 OleDbException o = OleDbException.From(ex);
                 if (o == null) throw;
                 throw o;

@@ -53,6 +53,40 @@ namespace System.Data.OleDb
             return DoTranslate(tsql ?? string.Empty, true);
         }
 
+        // A UNION column PostgreSQL refused for its value types ("UNION types integer and citext cannot be matched") at a
+        // name in a later branch: SQL Server turns that value into the earlier branches' type (a number, binary), so the
+        // name goes through ms_unionnum (ms_unionbin). position is PostgreSQL's, in a statement of tr.Sql as Npgsql sends
+        // it (split at ';', the blanks that begin a statement left out unless it begins what was sent, @pN as $N); null
+        // where no column name stands there or for another type.
+        public static TSqlTranslation ConvertUnionColumn(TSqlTranslation tr, bool sentFirst, int position, string message)
+        {
+            string sql = tr.Sql;
+            int and = message.IndexOf(" and ", StringComparison.Ordinal);
+            string type = and > 12 ? message.Substring(12, and - 12) : "";
+            string fn = type == "bytea" ? "ms_unionbin(" : type == "integer" || type == "smallint" || type == "bigint" || type == "numeric" ? "ms_unionnum(" : null;
+            for (int start = 0; fn != null && start < sql.Length; start++)
+            {
+                while ((start > 0 || !sentFirst) && start < sql.Length && char.IsWhiteSpace(sql[start])) start++;
+                int pos = 0, i = start;
+                for (; i < sql.Length && sql[i] != ';' && pos < position - 1; i++, pos++)
+                {
+                    char c = sql[i];
+                    if (c == '\'' || c == '"') { int e = sql.IndexOf(c, i + 1); if (e < 0) return null; pos += e - i; i = e; }
+                    else if (c == '@' && i + 2 < sql.Length && sql[i + 1] == 'p' && char.IsDigit(sql[i + 2])) i++;
+                }
+                if (pos == position - 1 && i < sql.Length && (char.IsLetter(sql[i]) || sql[i] == '_') && (i == 0 || !char.IsLetterOrDigit(sql[i - 1])))
+                {
+                    int to = i;
+                    while (to < sql.Length && (char.IsLetterOrDigit(sql[to]) || sql[to] == '_' || sql[to] == '.' || sql[to] == '$')) to++;
+                    if (sql.Substring(to).TrimStart().StartsWith("(", StringComparison.Ordinal)) return null;
+                    return new TSqlTranslation { Sql = sql.Substring(0, i) + fn + sql.Substring(i, to - i) + ")" + sql.Substring(to), ParamCount = tr.ParamCount, Names = tr.Names };
+                }
+                while (i < sql.Length && sql[i] != ';') i++;
+                start = i;
+            }
+            return null;
+        }
+
         private static TSqlTranslation DoTranslate(string tsql, bool unionTypes)
         {
             var names = new Dictionary<string, string>();
