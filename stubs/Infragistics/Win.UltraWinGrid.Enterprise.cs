@@ -489,6 +489,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Delete()
         {
+            if (Activated) Grid.LeaveCurrentCell();
             System.Data.DataRowView drv = ListObject as System.Data.DataRowView;
             if (drv != null) { drv.Delete(); return true; }
             IList list = Band.Index == 0 ? Grid.List : null;

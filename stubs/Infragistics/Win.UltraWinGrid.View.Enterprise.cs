@@ -197,6 +197,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (view != null && view.IsCurrentCellInEditMode) view.EndEdit();
         }
 
+        /// <summary>Ends the edit in progress and leaves the current cell, whose row is about to go.</summary>
+        internal void LeaveCurrentCell()
+        {
+            if (view != null) view.CurrentCell = null;
+        }
+
         internal bool IsEditing(UltraGridCell cell)
         {
             return view != null && view.IsCurrentCellInEditMode && view.CurrentCell != null

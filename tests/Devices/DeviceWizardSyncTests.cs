@@ -94,6 +94,62 @@ namespace Jalrevio.Tests
             Assert.True(sent.Columns.Contains("LiftKeyPadUse") && sent.Columns.Contains("LiftByteType"));
         }
 
+        // A double-click on a registered controller's name, Yes: the row goes and its edit ends with it, so Tab moves on.
+        [Fact]
+        public void ASerialControllerRemovedFromItsNameCellLeavesNoEditorBehind()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 152;
+            Release(site);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
+            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE) VALUES (?, ?, 1, ?, 'CMT1')", (int)site, "Loop " + site, (int)site);
+
+            int left = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
+                    Click(form, "btnNext_Click");
+                    Field<UltraOptionSet>(form, "optComm").Value = "CMT1";
+                    Click(form, "btnNext_Click");
+                    UltraGrid loops = Field<UltraGrid>(form, "gridSerialLoop");
+                    UltraGridCell use = loops.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["LOOPID"].Value) == site).Cells["SELECT"];
+                    use.Value = true;
+                    Call(form, "gridSerialLoop_CellChange", loops, new CellEventArgs(use));
+                    Click(form, "btnNext_Click");
+                    // Two controllers as the loop's search lists them, both registered.
+                    UltraGrid detected = Field<UltraGrid>(form, "gridSerialDetectIMDC"), registered = Field<UltraGrid>(form, "gridSerialIMDC");
+                    System.Data.DataTable found = (System.Data.DataTable)detected.DataSource;
+                    foreach (int address in new[] { 1, 2 })
+                    {
+                        System.Data.DataRow row = found.NewRow();
+                        row["DEVICEID"] = address;
+                        row["MODELNAME"] = row["DEVICETYPE"] = "C34";
+                        found.Rows.Add(row);
+                    }
+                    Application.DoEvents();
+                    foreach (UltraGridRow row in detected.Rows.Cast<UltraGridRow>().ToList())
+                    {
+                        detected.ActiveRow = row;
+                        Click(form, "btnAddSerialIMDC_Click");
+                    }
+                    // The first one's name cell double-clicked: its edit starts, and Yes removes it.
+                    DataGridView view = Field<DataGridView>(registered, "view");
+                    view.CurrentCell = view.Rows[0].Cells["DEVICENAME"];
+                    view.BeginEdit(true);
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new DataGridViewCellEventArgs(view.CurrentCell.ColumnIndex, 0) });
+                    Application.DoEvents();
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { Keys.Tab });
+                    return registered.Rows.Count;
+                }
+            });
+            Release(site);
+
+            Assert.Equal(1, left);
+        }
+
         // A module's answer to the search comes on a socket thread to every open form that listens.
         [Fact]
         public void AModuleAnswerReachesTheWizardOpenedAfterAnotherWasClosed()
