@@ -206,13 +206,16 @@ namespace Jalrevio.Tests
                         foreach (UltraGridRow row in alarms.Rows) alarms.Selected.Rows.Add(row);
                         VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
                         WaitFor(() => alarms.Rows.Cast<UltraGridRow>().All(r => true.Equals(r.Cells["ACKALARM"].Value)), 5000);
-                        object[] result = alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value).ToArray();
+                        // The icon column draws each row's picture, not its type name.
+                        DataGridView view = alarms.Controls.OfType<DataGridView>().First();
+                        object[] result = alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value)
+                            .Concat(view.Rows.Cast<DataGridViewRow>().Select(r => (object)(r.Cells["ICON"].FormattedValue is Image))).ToArray();
                         form.Close();
                         return result;
                     }
                 });
 
-                Assert.Equal(new object[] { true, true }, rows);
+                Assert.Equal(new object[] { true, true, true, true }, rows);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_IO WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
             }
