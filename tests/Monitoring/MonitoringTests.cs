@@ -149,7 +149,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AlarmsShowInTheAlarmListWithTheCardholdersPhotoAndOnThePlanOfTheirFloor()
+        public void AlarmsShowInTheAlarmListWithTheCardholdersPhotoAndOnThePlanOfTheirFloorAndAreAcknowledged()
         {
             LogInForIntegratedMonitoring();
             using (var rig = new MonitoringRig())
@@ -175,47 +175,20 @@ namespace Jalrevio.Tests
                         // The newest alarm is on top.
                         object[] result = { alarms.Rows[1].Cells["PSNNAME"].Value, alarms.Rows[1].Cells["PSNPHOTO"].Value is System.Drawing.Image,
                                             alarms.Rows[0].Cells["DORNAME"].Value, marked == null ? null : marked.Text, marked != null && marked.isAlarm };
-                        form.Close();
-                        return result;
-                    }
-                });
-
-                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true }, seen);
-            }
-        }
-
-        // A refused card (T_EVT_ALARM) and a forced door (T_EVT_IO), both selected, acknowledged by the toolbar's tool.
-        [Fact]
-        public void AcknowledgingSelectedAlarmsMarksTheirRowsAndTheStoredEvents()
-        {
-            LogInForIntegratedMonitoring();
-            using (var rig = new MonitoringRig())
-            {
-                rig.Connect();
-                object[] rows = EnterpriseFixture.OnOwnThread(() =>
-                {
-                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
-                    {
-                        form.Show();
-                        WaitFor(() => false, 2500);
-                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
-                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "1");
-                        WaitFor(() => alarms.Rows.Count > 0);
-                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseInputEvent("ForcedDoorOpenEvent", "1", "7", "0");
-                        WaitFor(() => alarms.Rows.Count > 1);
+                        // Both selected (T_EVT_ALARM and T_EVT_IO), acknowledged by the toolbar's tool.
                         foreach (UltraGridRow row in alarms.Rows) alarms.Selected.Rows.Add(row);
                         VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
                         WaitFor(() => alarms.Rows.Cast<UltraGridRow>().All(r => true.Equals(r.Cells["ACKALARM"].Value)), 5000);
                         // The icon column draws each row's picture, not its type name.
                         DataGridView view = alarms.Controls.OfType<DataGridView>().First();
-                        object[] result = alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value)
+                        result = result.Concat(alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value))
                             .Concat(view.Rows.Cast<DataGridViewRow>().Select(r => (object)(r.Cells["ICON"].FormattedValue is Image))).ToArray();
                         form.Close();
                         return result;
                     }
                 });
 
-                Assert.Equal(new object[] { true, true, true, true }, rows);
+                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true, true, true, true, true }, seen);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_IO WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
             }
