@@ -13,6 +13,7 @@ using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.Enterprise.Functions.Data;
 using Convert = System.Convert;
 using Jalrevio.Forms;
+using Infragistics.Win.UltraWinEditors;
 
 using Jalrevio.Device.Server;
 using Jalrevio.Functions;
@@ -27,45 +28,22 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
 	public partial class RegCardHolderForm:Jalrevio.Enterprise.BaseForms.BaseChildAuthActionExplorableForm, Jalrevio.Enterprise.Common.IRegReaderOwner
 	{
-        /// <summary>
-        /// An empty DataValue marks the "no reader" entry, which disables capture, receive and
-        /// module type in both reader modes. With a real reader, scanner mode enables capture and
-        /// module type, and receive mode enables only receive.
-        /// </summary>
-        private void cmbFPReader_ValueChanged(object sender,EventArgs e)
+        /// <summary>The finger jobs of the Biometric tab (FingerCapture, shared with the master card and visitor forms).</summary>
+        private FingerCapture _fingers;
+        private FingerCapture Fingers
         {
-            if (cmbFPReader.SelectedItem != null && Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
+            get
             {
-                if (rbtnBioReaderFingerPrinter.Checked)
-                {
-                    btnFPCapture.Enabled = false;
-                    btnFingerReceive.Enabled = false;
-                    cmbFPModuleType.Enabled = false;
-                }
-                else if (rbtnReceiveFingerPrinter.Checked)
-                {
-                    btnFPCapture.Enabled = false;
-                    btnFingerReceive.Enabled = false;
-                    cmbFPModuleType.Enabled = false;
-                }
-
-            }
-            else
-            {
-                if (rbtnBioReaderFingerPrinter.Checked)
-                {
-                    btnFPCapture.Enabled = true;
-                    cmbFPModuleType.Enabled = true;
-                    btnFingerReceive.Enabled = false;
-                }
-                else if (rbtnReceiveFingerPrinter.Checked)
-                {
-                    btnFPCapture.Enabled = false;
-                    cmbFPModuleType.Enabled = false;
-                    btnFingerReceive.Enabled = true;
-                }
+                return _fingers ?? (_fingers = new FingerCapture(this, "Menu_CardHolder", tbxCardNo, tbxPassWord, () => new CardHolderDAL().GetFingerPrintReader(), () => dgridCardInfo.Selected.Rows.Count > 0,
+                    cbxBioInfoUse, rbtnHamsterFingerPrint, rbtnBioReaderFingerPrinter, rbtnReceiveFingerPrinter, btnHamsterCapture, btnFPCapture, btnFingerReceive, cmbFPReader, cmbFPModuleType,
+                    dgridHiddenFingerPrintReader, tbxBioMetricData, new UltraPictureBox[] { pbxFingerprint1, pbxFingerprint2, pbxFingerprint3, pbxFingerprint4, pbxFingerprint5 },
+                    new PictureBox[][] { new PictureBox[] { pbxStar1A, pbxStar1B, pbxStar1C, pbxStar1D, pbxStar1E }, new PictureBox[] { pbxStar2A, pbxStar2B, pbxStar2C, pbxStar2D, pbxStar2E },
+                        new PictureBox[] { pbxStar3A, pbxStar3B, pbxStar3C, pbxStar3D, pbxStar3E }, new PictureBox[] { pbxStar4A, pbxStar4B, pbxStar4C, pbxStar4D, pbxStar4E },
+                        new PictureBox[] { pbxStar5A, pbxStar5B, pbxStar5C, pbxStar5D, pbxStar5E } }));
             }
         }
+
+        private void cmbFPReader_ValueChanged(object sender,EventArgs e) { Fingers.cmbFPReader_ValueChanged(sender, e); }
 
         private void cbxBioInfoUse_CheckedChanged(object sender,EventArgs e)
         {
@@ -77,292 +55,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             CheckRbtnFingerPrint();                     
         }
 
-        /// <summary>
-        /// Sets the enabled state of the capture controls for the three fingerprint modes: desktop
-        /// scanner, bio reader, and receive from reader. In the scanner mode no reader is needed,
-        /// so the reader combo is disabled.
-        /// </summary>
-        private void CheckRbtnFingerPrint()
-        {
-            if (rbtnHamsterFingerPrint.Checked)
-            {
-                btnHamsterCapture.Enabled = true;
-                cmbFPReader.Enabled = false;
-                cmbFPModuleType.Enabled = true;
-                btnFPCapture.Enabled = false;
-                btnFingerReceive.Enabled = false;
-            }
-            else
-            {
-                if (rbtnBioReaderFingerPrinter.Checked)
-                {
-                    cmbFPReader.Enabled = true;
-                    btnFingerReceive.Enabled = false;
-                    btnHamsterCapture.Enabled = true;
-                    // The reader list is reloaded for this mode before its selection is checked.
-                    // Argument 0 is used for capture readers and 1 for receive readers; the lists
-                    // are filled by FingerPrintReader.
-                    FingerPrintReader(0);
-                    
-                    if (cmbFPReader.SelectedItem != null)
-                    {
-                        if (Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
-                        {
-                            cmbFPModuleType.Enabled = false;
-                            btnFPCapture.Enabled = false;
-                        }
-                        else
-                        {
-                            cmbFPModuleType.Enabled = true;
-                            btnFPCapture.Enabled = true;
-                        }
-                    }
-                    else
-                    {
-                        cmbFPModuleType.Enabled = false;
-                        btnFPCapture.Enabled = false;
-                    }
-                }
-                else
-                {
-                    cmbFPReader.Enabled = true;
-                    FingerPrintReader(1);
-                    cmbFPModuleType.Enabled = false;
-                    btnFPCapture.Enabled = false;
-                    btnHamsterCapture.Enabled = true;
-                    if (cmbFPReader.SelectedItem != null)
-                    {
-                        if (Func.ConvStr(cmbFPReader.SelectedItem.DataValue) == string.Empty)
-                        {
-                            btnFingerReceive.Enabled = false;
-                        }
-                        else
-                        {
-                            btnFingerReceive.Enabled = true;
-                        }
-                    }
-                    else 
-                    {
-                        btnFingerReceive.Enabled = false;                    
-                    }
-                }
-            }
-        }
+        private void CheckRbtnFingerPrint() { Fingers.CheckRbtnFingerPrint(); }
 
-        private void btnFPCapture_Click(object sender,EventArgs e)
-        {
-            // Capture from a reader runs only in bio reader mode, even if the button is enabled
-            // some other way.
-            if (rbtnBioReaderFingerPrinter.Checked)
-            {
-                CaptureFingerPrinteReader();
-            }
-        }
-
-        private void btnHamsterCapture_Click(object sender,EventArgs e)
-        {
-            FPLevelForm Flf = new FPLevelForm(cmbFPModuleType.Text);
-            if (Flf.ShowDialog(this) == DialogResult.OK)
-            { 
-                // The scan is accepted only when the image, the first template and the quality
-                // data are all present. Otherwise the previously captured data stays untouched.
-                if(Flf.PSPPhotoFinger != null && Flf.ArrEncryptData[0] != null && Flf.PSPPhotoFingerQuality != null)
-                {
-                    // The old finger data is cleared, all 5 template slots are hidden, and then
-                    // only as many as the dialog captured are shown. For example, with
-                    // MaxFingerPrintCount 2, slots 1 and 2 are shown and 3 to 5 stay hidden.
-                    StarArrayClear(4);
-                    m_FpMaxCnt = Flf.MaxFingerPrintCount;
-                    FPTemplateSetHide(5);
-                    FPTemplateSetVisible(m_FpMaxCnt);
-                    m_PSPPhotoFinger = Flf.PSPPhotoFinger;
-                    m_EncryptData = Flf.ArrEncryptData[0];
-                    // Every returned template is copied into the array, while the first one alone
-                    // is shown in the text box and kept as m_EncryptData.
-                    arr_strFingerDataCodeValue = new string[Flf.ArrEncryptData.Length];
-                    for (int i = 0; i < Flf.ArrEncryptData.Length; i++)
-                    {
-                        arr_strFingerDataCodeValue[i] = Flf.ArrEncryptData[i];
-                    }
-                    m_PSPPhotoFingerQuality = Flf.PSPPhotoFingerQuality;
- 
-                    SetPicture(m_PSPPhotoFinger);
-                    tbxBioMetricData.Text = Jalrevio.Functions.Text.TrimEnd(m_EncryptData);
-                    SetFingerQuality(m_FpMaxCnt);
-                }
-            }
-        }
-
-        private void btnFingerReceive_Click(object sender,EventArgs e)
-        {
-            errorList.Clear();
-            ActionResult actionResult = null;
-            StarMessage message;
-            List<LocalizableStarMessage> slist = new List<LocalizableStarMessage>();
-
-            // A receive needs a card number of at least 4 characters and a selected card row;
-            // otherwise the user is sent back to the card number box.
-            if (tbxCardNo.Text.Length < 4 || dgridCardInfo.Selected.Rows.Count < 1)
-            {
-                message = SysVariable.Localizer.GetLocalizedMessage("Wrn_SelectCardToRecieveBio");
-                message.AddMessagePiece("@@Value", "");
-                StarMessageBox.Show(message);
-                tbxCardNo.Focus();
-                return;
-            }
-
-            message = SysVariable.Localizer.GetLocalizedMessage("Qst_Data_Receive");
-            DialogResult result = StarMessageBox.Show(message);
-
-            if (result == DialogResult.Yes)
-            {
-                _errCnt = 0;
-                _sucCnt = 0;
-                Cursor = Cursors.WaitCursor;
-                ArrayList polllist = new ArrayList();
-
-                // Polling is paused only when the global polling-stop option is on; otherwise
-                // polllist stays empty and the receive is reported as failed below, because the
-                // receive step requires polllist.Count > 0.
-                try
-                {	//수동 리시브기능 전 폴링 정지
-                    PollingDM pollDm = new PollingDM();
-                    pollDm.Succeed = true;
-                    bool isFail = false;
-
-                    if (SysVariable.gPollingStop)
-                    {//폴링정지 옵션인 경우
-                        foreach (Connection conn in SysVariable.ServerConnectionManager.Connections)
-                        {
-                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(conn.Id);
-
-                            if (conn2.IsConnect)
-                            {
-                                // Each suspended connection id is recorded so that exactly those
-                                // connections, and no others, are resumed afterwards. The loop
-                                // stops at the first suspend failure, and connections suspended
-                                // before it are still in polllist and still get resumed.
-                                pollDm = conn2.LoopPollingSuspend();
-                                if (!pollDm.Succeed)
-                                {
-                                    break;
-                                }
-                                if (!polllist.Contains(conn.Id))
-                                {
-                                    polllist.Add(conn.Id);
-                                }
-                            }
-                            else
-                            {
-                                // A disconnected site is skipped but its id, name and reason are
-                                // kept in pollDm. That reason is logged only if nothing got
-                                // suspended or a suspend failed; otherwise the later sites'
-                                // results overwrite it.
-                                pollDm.SiteID = conn.Id;
-                                pollDm.SiteName = conn.Name;
-                                pollDm.Reason = "Reason_SiteNotConnection";
-                            }
-                        }
-                    }
-                    // Users are received only when every attempted suspend succeeded and at least
-                    // one connection was actually paused.
-                    if (pollDm.Succeed == true && polllist.Count > 0)
-                    {
-                        slist = ReceiveUserData(slist);
-                    }
-                    else
-                    {
-                        isFail = true;
-                        actionResult = new ActionResult(Func.GetActionResultString(pollDm.Succeed, pollDm.Status));
-                        List<LocalizableStarMessage> sl = new List<LocalizableStarMessage>();
-                        LocalizableStarMessage m = SysVariable.Localizer.GetLocalizableMessage("Err_Action_Failed", pollDm.Reason);
-                        m.AddMessagePiece("@@Value", pollDm.SiteName);
-                        sl.Add(m);
-                        actionResult.CopyLogMessage(sl);
-                        actionResult.ActionCode = "Cmn_FingerprintReceive";
-                        actionResult.MenuId = "Menu_CardHolder";
-                        Logger.WriteLog(actionResult);
-                    }
-                    // Resume runs on both the success path and the fail path before any early
-                    // return, so a failed receive never leaves controllers with polling stopped.
-                    foreach (int connectionId in polllist)
-                    {
-                        SysVariable.ServerConnectionManager.GetConnection(connectionId).LoopPollingResume();//폴링 재시작
-                    }
-
-                    //오른쪽 클릭 메뉴가 다시 안나옴 처리
-                    Focus();
-                    Cursor = Cursors.Default;
-
-                    if (isFail == true)
-                    {
-                        return;
-                    }
-                }
-                catch
-                {
-                    // Any exception still resumes every connection paused so far and counts as one
-                    // error, so the failure message and the error list popup are shown below.
-                    foreach (int connectionId in polllist)
-                    {
-                        SysVariable.ServerConnectionManager.GetConnection(connectionId).LoopPollingResume();//폴링 재시작
-                    }
-					
-					Cursor = Cursors.Default;
-					
-                    _errCnt++;
-                }
-
-                Cursor = Cursors.Default;
-
-                // _errCnt and _sucCnt are reset before the receive and are expected to be updated
-                // by ReceiveUserData. With no error and no success, the result is reported as
-                // failure, the same as an error.
-                if (_errCnt > 0)
-                {
-                    actionResult = new ActionResult("Err_Doing_Failed"); // Action결과 처리          
-                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
-                    message = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed");
-                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
-                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
-                    StarMessageBox.Show(message);
-                }
-                else if (_sucCnt > 0)
-                {
-                    actionResult = new ActionResult("Info_Doing_Succeed"); // Action결과 처리          
-                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
-                    message = SysVariable.Localizer.GetLocalizableMessage("Info_FingerReceive_Succeed");
-                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
-                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
-                    StarMessageBox.Show(message);
-                }
-                else
-                {
-                    actionResult = new ActionResult("Err_Doing_Failed"); // Action결과 처리          
-                    actionResult.Message.AddMessagePiece("@@ActionName", "Cmn_FingerprintReceive");
-                    message = SysVariable.Localizer.GetLocalizableMessage("Err_FingerReceive_Failed");
-                    message.AddMessagePiece("@@Value1", cmbFPReader.SelectedItem.DisplayText.ConvStr());
-                    message.AddMessagePiece("@@Value2", tbxCardNo.Text.ConvStr());
-                    StarMessageBox.Show(message);
-                }
-                actionResult.CopyLogMessage(slist);
-
-                actionResult.ActionCode = "Cmn_FingerprintReceive";
-                actionResult.MenuId = "Menu_CardHolder";
-                Logger.WriteLog(actionResult);
-
-                if (_errCnt > 0)
-                {
-                    StarMessageBox.Show(actionResult.Message);
-                    PopupErrorList popup = new PopupErrorList(errorList, 2);
-                    ImageList imgList = new ImageList();
-                    imgList.ImageSize = new Size(16, 16);
-                    imgList.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
-                    popup.Icon = Icon.FromHandle(((Bitmap)imgList.Images[0]).GetHicon());
-                    popup.ShowDialog(this);
-                }
-            }
-        }
+        private void btnFPCapture_Click(object sender,EventArgs e) { Fingers.btnFPCapture_Click(sender, e); }
+        private void btnHamsterCapture_Click(object sender,EventArgs e) { Fingers.btnHamsterCapture_Click(sender, e); }
+        private void btnFingerReceive_Click(object sender,EventArgs e) { Fingers.btnFingerReceive_Click(sender, e); }
 
 		private void dgridUserField_CellChange(object sender,Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{

@@ -27,9 +27,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private CardHolderDM.ReceiveCardDataToiMDC stReceiveCardDataToiMDC;
 		private int _cmpid;
 		private string m_psnNo;
-		private int m_FpMaxCnt;
-		private byte[][] m_PSPPhotoFinger;
-		private int[] m_PSPPhotoFingerQuality;
+		private int m_FpMaxCnt { get { return Fingers.m_FpMaxCnt; } set { Fingers.m_FpMaxCnt = value; } }
+		private byte[][] m_PSPPhotoFinger { get { return Fingers.m_PSPPhotoFinger; } set { Fingers.m_PSPPhotoFinger = value; } }
+		private int[] m_PSPPhotoFingerQuality { get { return Fingers.m_PSPPhotoFingerQuality; } set { Fingers.m_PSPPhotoFingerQuality = value; } }
 		private string deviceCardIdSuccessDel;
 		private string deviceCardIdFailDel;
 
@@ -109,148 +109,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			return FDATemplate.Divide(fingerData);
 		}
 
-		#region fingerprint display
-
-		private UltraPictureBoxArray FingerPictures
-		{
-			get { return new UltraPictureBoxArray(pbxFingerprint1, pbxFingerprint2, pbxFingerprint3, pbxFingerprint4, pbxFingerprint5); }
-		}
-
-		private PictureBox[] Stars(int finger)
-		{
-			switch (finger)
-			{
-				case 0: return new PictureBox[] { pbxStar1A, pbxStar1B, pbxStar1C, pbxStar1D, pbxStar1E };
-				case 1: return new PictureBox[] { pbxStar2A, pbxStar2B, pbxStar2C, pbxStar2D, pbxStar2E };
-				case 2: return new PictureBox[] { pbxStar3A, pbxStar3B, pbxStar3C, pbxStar3D, pbxStar3E };
-				case 3: return new PictureBox[] { pbxStar4A, pbxStar4B, pbxStar4C, pbxStar4D, pbxStar4E };
-				default: return new PictureBox[] { pbxStar5A, pbxStar5B, pbxStar5C, pbxStar5D, pbxStar5E };
-			}
-		}
-
-		/// <summary>Hides the quality stars of fingers 0 to last.</summary>
-		private void StarArrayClear(int last)
-		{
-			for (int finger = 0; finger <= last && finger < 5; finger++)
-				foreach (PictureBox star in Stars(finger))
-					star.Visible = false;
-		}
-
-		/// <summary>Shows the quality of the captured fingers as 1 to 5 stars (a 0..100 score counts 20 a star).</summary>
-		private void SetFingerQuality(int count)
-		{
-			StarArrayClear(4);
-			for (int finger = 0; m_PSPPhotoFingerQuality != null && finger < count && finger < m_PSPPhotoFingerQuality.Length && finger < 5; finger++)
-			{
-				int quality = m_PSPPhotoFingerQuality[finger];
-				int stars = quality <= 4 ? quality + 1 : (quality + 19) / 20;
-				PictureBox[] row = Stars(finger);
-				for (int s = 0; s < row.Length; s++)
-					row[s].Visible = s < stars;
-			}
-		}
-
-		private void SetFingerQuality()
-		{
-			SetFingerQuality(m_PSPPhotoFingerQuality == null ? 0 : m_PSPPhotoFingerQuality.Length);
-		}
-
-		/// <summary>Hides the finger pictures 1 to count.</summary>
-		private void FPTemplateSetHide(int count)
-		{
-			FingerPictures.Show(count, false);
-		}
-
-		/// <summary>Shows the finger pictures 1 to count.</summary>
-		private void FPTemplateSetVisible(int count)
-		{
-			FingerPictures.Show(count, true);
-		}
-
-		/// <summary>Puts the captured finger images into the finger pictures.</summary>
-		private void SetPicture(byte[][] images)
-		{
-			UltraPictureBoxArray pictures = FingerPictures;
-			for (int i = 0; i < pictures.Length; i++)
-			{
-				byte[] image = images != null && i < images.Length ? images[i] : null;
-				pictures[i].Image = image == null || image.Length == 0 ? null : Image.FromStream(new MemoryStream(image));
-			}
-		}
-
-		/// <summary>Clears the captured fingerprint of fingers 1 to count: pictures, stars and template.</summary>
-		private void ClearBio(int count)
-		{
-			UltraPictureBoxArray pictures = FingerPictures;
-			for (int i = 0; i < count && i < pictures.Length; i++)
-				pictures[i].Image = null;
-			StarArrayClear(count - 1);
-			m_PSPPhotoFinger = null;
-			m_PSPPhotoFingerQuality = null;
-			arr_strFingerDataCodeValue = null;
-			tbxBioMetricData.Text = string.Empty;
-		}
-
-		/// <summary>The finger pictures of the biometric tab as one list.</summary>
-		private struct UltraPictureBoxArray
-		{
-			private readonly Infragistics.Win.UltraWinEditors.UltraPictureBox[] _items;
-
-			public UltraPictureBoxArray(params Infragistics.Win.UltraWinEditors.UltraPictureBox[] items)
-			{
-				_items = items;
-			}
-
-			public int Length { get { return _items.Length; } }
-
-			public Infragistics.Win.UltraWinEditors.UltraPictureBox this[int index] { get { return _items[index]; } }
-
-			public void Show(int count, bool visible)
-			{
-				for (int i = 0; i < count && i < _items.Length; i++)
-					_items[i].Visible = visible;
-			}
-		}
-
-		#endregion
-
-		/// <summary>The biometric controls are usable only while "use biometric" is ticked.</summary>
-		private void CheckBioInfoUse()
-		{
-			bool use = cbxBioInfoUse.Checked;
-			rbtnHamsterFingerPrint.Enabled = use;
-			rbtnBioReaderFingerPrinter.Enabled = use;
-			rbtnReceiveFingerPrinter.Enabled = use;
-			if (use)
-			{
-				CheckRbtnFingerPrint();
-			}
-			else
-			{
-				cmbFPReader.Enabled = false;
-				cmbFPModuleType.Enabled = false;
-				btnHamsterCapture.Enabled = false;
-				btnFPCapture.Enabled = false;
-				btnFingerReceive.Enabled = false;
-			}
-		}
-
-		/// <summary>
-		/// Fills the reader combo from the fingerprint readers of the company (hidden reader grid):
-		/// an empty entry first ("no reader"), then each reader by name. mode 0 lists readers to
-		/// capture on, mode 1 readers to receive from; both are the same readers.
-		/// </summary>
-		private void FingerPrintReader(int mode)
-		{
-			dgridHiddenFingerPrintReader.DataSource = new CardHolderDAL().GetFingerPrintReader();
-			cmbFPReader.Items.Clear();
-			cmbFPReader.Items.Add(string.Empty, string.Empty);
-			DataTable readers = dgridHiddenFingerPrintReader.DataSource as DataTable;
-			if (readers != null)
-				foreach (DataRow row in readers.Rows)
-					cmbFPReader.Items.Add(Func.ConvStr(row["DEVICEIDX"]), Func.ConvStr(row["DEVICENAME"]));
-			cmbFPReader.SelectedIndex = 0;
-		}
+		/// <summary>The finger pictures, stars and template of the Biometric tab (FingerCapture).</summary>
+		private void StarArrayClear(int last) { Fingers.StarArrayClear(last); }
+		private void SetFingerQuality(int count) { Fingers.SetFingerQuality(count); }
+		private void SetFingerQuality() { Fingers.SetFingerQuality(); }
+		private void FPTemplateSetHide(int count) { Fingers.FPTemplateSetHide(count); }
+		private void FPTemplateSetVisible(int count) { Fingers.FPTemplateSetVisible(count); }
+		private void SetPicture(byte[][] images) { Fingers.SetPicture(images); }
+		private void ClearBio(int count) { Fingers.ClearBio(count); }
+		private void CheckBioInfoUse() { Fingers.CheckBioInfoUse(); }
+		private void FingerPrintReader(int mode) { Fingers.FingerPrintReader(mode); }
 
 		/// <summary>A regular worker takes a work schedule; a shift worker's schedule comes from the shift plan.</summary>
 		private void CheckWorkType()

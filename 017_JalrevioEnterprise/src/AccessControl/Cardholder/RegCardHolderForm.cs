@@ -382,7 +382,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         /// </summary>
         private static int iErrCnt;
         private static int iScsCnt;
-        private string[] arr_strFingerDataCodeValue;
+        private string[] arr_strFingerDataCodeValue { get { return Fingers.arr_strFingerDataCodeValue; } set { Fingers.arr_strFingerDataCodeValue = value; } }
         /// <summary>
         /// Picture boxes for the individual fingerprint images are held in an array so they can be
         /// addressed by index, not by field name.
@@ -394,12 +394,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         /// built from.
         /// </summary>
         private System.Windows.Forms.PictureBox[][] _arrPbxStar;
-        private string _strFingerDataCodeValue;
+        private string _strFingerDataCodeValue { get { return Fingers._strFingerDataCodeValue; } set { Fingers._strFingerDataCodeValue = value; } }
         /// <summary>
         /// This field is public and writable by other classes, so its contents are not guaranteed
         /// to come from this form's own processing.
         /// </summary>
-        public string m_EncryptData;
+        public string m_EncryptData { get { return Fingers.m_EncryptData; } set { Fingers.m_EncryptData = value; } }
         /// <summary>
         /// These are static in the same way as the counters above, so they are not reset per form
         /// instance.

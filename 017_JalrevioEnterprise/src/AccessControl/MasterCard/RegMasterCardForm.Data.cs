@@ -99,6 +99,17 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			tbxMSTDescription.Text = Func.ConvStr(card["MSTDESCRIPTION"]);
 			rbtnPinNo.Checked = Func.ConvStr(card["MSTNOGUBUN"]) == "1";
 			rbtnCardNo.Checked = !rbtnPinNo.Checked;
+			// Its fingers (BIOUSE, FINGERDATA1..) as the Biometric tab shows and saves them.
+			_fingers.ClearBio(5);
+			cbxBioInfoUse.Checked = false;
+			System.Collections.Generic.List<string> fingers = new System.Collections.Generic.List<string>();
+			foreach (DataRow config in new RegMasterCardDAL().GetFingerPrintDataWithOutPhoto(m_mstNo).Rows)
+				if (Func.ConvStr(config["POCODE"]) == "BIOUSE")
+					cbxBioInfoUse.Checked = Func.ConvStr(config["CODEVALUE"]) == "1";
+				else if (Func.ConvStr(config["POCODE"]).StartsWith("FINGERDATA") && Func.ConvStr(config["CODEVALUE"]).Length > 0)
+					fingers.Add(Func.ConvStr(config["CODEVALUE"]));
+			arr_strFingerDataCodeValue = fingers.Count > 0 ? fingers.ToArray() : null;
+			tbxBioMetricData.Text = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
 		}
 
 		private void RegMasterCardForm_DataNew(ActionArgs e)
@@ -109,6 +120,8 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			tbxMSTPassword.Text = string.Empty;
 			tbxMSTDescription.Text = string.Empty;
 			rbtnCardNo.Checked = true;
+			_fingers.ClearBio(5);
+			cbxBioInfoUse.Checked = false;
 			tbxMSTNo.Focus();
 		}
 

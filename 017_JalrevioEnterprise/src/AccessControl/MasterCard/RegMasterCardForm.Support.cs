@@ -3,12 +3,16 @@
 // handler Dispose detaches.
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Functions;
 
 namespace Jalrevio.Enterprise.AccessControl.MasterCard
 {
     public partial class RegMasterCardForm
     {
+        private Cardholder.FingerCapture _fingers;
+
         public struct NGN_FDA_TEMPLATE
         {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 400)]
@@ -24,6 +28,14 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
         public RegMasterCardForm()
         {
             InitializeComponent();
+            // The Biometric tab's finger jobs are the cardholder form's (FingerCapture).
+            _fingers = new Cardholder.FingerCapture(this, "Menu_MasterCard", tbxMSTNo, tbxMSTPassword, () => new RegMasterCardDAL().GetFingerPrintReader(), () => true,
+                cbxBioInfoUse, rbtnHamsterFingerPrint, rbtnBioReaderFingerPrinter, rbtnReceiveFingerPrinter, btnHamsterCapture, btnFPCapture, btnFingerReceive, cmbFPReader, cmbFPModuleType,
+                dgridHiddenFingerPrintReader, tbxBioMetricData, new UltraPictureBox[] { pbxFingerprint1, pbxFingerprint2, pbxFingerprint3, pbxFingerprint4, pbxFingerprint5 },
+                new PictureBox[][] { new PictureBox[] { pbxStar1A, pbxStar1B, pbxStar1C, pbxStar1D, pbxStar1E }, new PictureBox[] { pbxStar2A, pbxStar2B, pbxStar2C, pbxStar2D, pbxStar2E },
+                    new PictureBox[] { pbxStar3A, pbxStar3B, pbxStar3C, pbxStar3D, pbxStar3E }, new PictureBox[] { pbxStar4A, pbxStar4B, pbxStar4C, pbxStar4D, pbxStar4E },
+                    new PictureBox[] { pbxStar5A, pbxStar5B, pbxStar5C, pbxStar5D, pbxStar5E } });
+            _fingers.Attach();
             Jalrevio.Enterprise.SysEnv.Application.CompanyChanged += Application_CompanyChanged;
             _regReader = new Jalrevio.Enterprise.Common.RegReader(this);
             Application_CompanyChanged(this, EventArgs.Empty);

@@ -139,7 +139,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 
         private byte[] m_fingerprint;
 
-        private string[] arr_strFingerDataCodeValue = null;
+        private string[] arr_strFingerDataCodeValue { get { return _fingers.arr_strFingerDataCodeValue; } set { _fingers.arr_strFingerDataCodeValue = value; } }
 
         /// <summary>
         /// Each fingerprint picture box is paired by index with one row of star pictures in

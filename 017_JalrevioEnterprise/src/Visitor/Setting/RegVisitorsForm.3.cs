@@ -44,8 +44,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
     {
 
         #region 전역변수
-        private Byte[][] m_PSPPhotoFinger;
-        private int[] m_PSPPhotoFingerQuality;
+        private Byte[][] m_PSPPhotoFinger { get { return _fingers.m_PSPPhotoFinger; } set { _fingers.m_PSPPhotoFinger = value; } }
+        private int[] m_PSPPhotoFingerQuality { get { return _fingers.m_PSPPhotoFingerQuality; } set { _fingers.m_PSPPhotoFingerQuality = value; } }
 
         #endregion
 

@@ -10,10 +10,16 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 	public partial class RegVisitorsForm
 	{
 		private RegReader _regReader;
+		private Jalrevio.Enterprise.AccessControl.Cardholder.FingerCapture _fingers;
 
 		public RegVisitorsForm()
 		{
 			InitializeComponent();
+			// The Biometric tab's finger jobs are the cardholder form's (FingerCapture).
+			_fingers = new Jalrevio.Enterprise.AccessControl.Cardholder.FingerCapture(this, "Menu_RegVisitorMgt", tbxCardNumber, tbxPassword, () => new RegVisitorsDAL().GetFingerPrintReader(), () => true,
+				chkBioInfoUse, rbtnHamsterFingerPrint, rbtnBioReaderFingerPrinter, rbtnReceiveFingerPrinter, btnHamsterCapture, btnFPCapture, btnFingerReceive, cmbFPReader, cmbFPModuleType,
+				dgridHiddenFingerPrintReader, tbxBioMetricData, FingerPictures, new System.Windows.Forms.PictureBox[][] { Stars(0), Stars(1), Stars(2), Stars(3), Stars(4) });
+			_fingers.Attach();
 			SendToDevice += delegate(ActionArgs e) { return DataSendToDevice(e, true); };
 			btnVisitDelete.Click += btnVisitDelete_Click;
 			gridVisitHistory.CellChange += gridVisitHistory_CellChange;

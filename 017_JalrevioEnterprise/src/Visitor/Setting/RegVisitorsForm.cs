@@ -417,7 +417,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting {
         bool msgfilter = false;
         int picnumber = 0;
 
-        string[] arr_strFingerDataCodeValue;
+        string[] arr_strFingerDataCodeValue { get { return _fingers.arr_strFingerDataCodeValue; } set { _fingers.arr_strFingerDataCodeValue = value; } }
 
         /// <summary>
         /// Finger image boxes, indexed in step with _arrPbxStar, so slot n pairs an image with its
