@@ -238,7 +238,7 @@ namespace Jalrevio.Tests
                     // New leaves the next person none of these fingers.
                     Call(form, "RegCardHolderForm_DataNew", new ActionArgs("Tool_New", null));
                     Assert.False(Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked);
-                    Assert.Null(Field<string[]>(form, "arr_strFingerDataCodeValue"));
+                    Assert.Null(form.GetType().GetProperty("arr_strFingerDataCodeValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                     return saved;
                 }
             });
