@@ -265,6 +265,8 @@ namespace Jalrevio.Enterprise.Visitor
         // if any row exists and inserted otherwise, so at most one row is ever added here.
         if (vsData.ByteFdb != null && vsData.ByteFid != null && vsData.NewFingerPrintRegisterFlag)
         {
+          // The new visitor's FID line names him {0}: his VSTID is given by InsertVisitHeader above.
+          vsData.ByteFid = Encoding.Default.GetBytes(string.Format(Encoding.Default.GetString(vsData.ByteFid), vsData.VisitorId));
           //지문Data가 저장되어있는위치에 들어가있다.
           if (ExistFDBFIDFile())
           {

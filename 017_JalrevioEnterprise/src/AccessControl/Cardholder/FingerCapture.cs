@@ -57,6 +57,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         private int _errCnt;
         private int _sucCnt;
 
+        /// <summary>A finger was captured (desk scanner or bio reader) into arr_strFingerDataCodeValue.</summary>
+        public event EventHandler Captured;
+
         /// <summary>
         /// The tab of owner: its controls, the menu its receive is logged under, the card number and
         /// password boxes a receive reads and fills, the readers to list and whether a card is chosen.
@@ -252,6 +255,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     SetPicture(m_PSPPhotoFinger);
                     tbxBioMetricData.Text = Jalrevio.Functions.Text.TrimEnd(m_EncryptData);
                     SetFingerQuality(m_FpMaxCnt);
+                    Captured?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -550,6 +554,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                             SetFingerQuality();
                         }
 
+                        Captured?.Invoke(this, EventArgs.Empty);
                         LocalizableStarMessage msgSucc = Localizer.GetLocalizableMessage("Info_Bio_Succeed");
                         StarMessageBox.Show(msgSucc);
                         _owner.Cursor = Cursors.Default;

@@ -1021,11 +1021,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             int width = Func.ConvInt(exportAuditData.ImageWidth);
             int height = Func.ConvInt(exportAuditData.ImageHeight);
             byte[] imgData = new byte[390000];
-            // Reads the first image of the first audit record only. The export must have produced
-            // at least one.
-            NBioAPI_ImgConvRawToBmpBuf(exportAuditData.AuditData[0].Image[0].Data, width, height, imgData, ref BMPBufLen);
             try
             {
+                // Reads the first image of the first audit record only; without an image or the
+                // NImgConv library the picture stays as it is.
+                NBioAPI_ImgConvRawToBmpBuf(exportAuditData.AuditData[0].Image[0].Data, width, height, imgData, ref BMPBufLen);
                 System.IO.MemoryStream stream = new System.IO.MemoryStream(imgData, true);
 
                 System.Drawing.Bitmap bitMap = new System.Drawing.Bitmap(stream);

@@ -20,6 +20,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				chkBioInfoUse, rbtnHamsterFingerPrint, rbtnBioReaderFingerPrinter, rbtnReceiveFingerPrinter, btnHamsterCapture, btnFPCapture, btnFingerReceive, cmbFPReader, cmbFPModuleType,
 				dgridHiddenFingerPrintReader, tbxBioMetricData, FingerPictures, new System.Windows.Forms.PictureBox[][] { Stars(0), Stars(1), Stars(2), Stars(3), Stars(4) });
 			_fingers.Attach();
+			_fingers.Captured += delegate { AddFingerToSearch(); };
 			SendToDevice += delegate(ActionArgs e) { return DataSendToDevice(e, true); };
 			btnVisitDelete.Click += btnVisitDelete_Click;
 			gridVisitHistory.CellChange += gridVisitHistory_CellChange;

@@ -1,15 +1,21 @@
 // The toolbar actions of RegVisitorsForm, which none of its pieces has: the visitor opened from the
 // search screen's row, New, Save (RegVisitorsDAL.Save) and Delete (RegVisitorsDAL.Remove), and the
-// visitor type, kind and access group lists they use, with the chosen group's doors.
+// visitor type, kind and access group lists they use, with the chosen group's doors; a finger captured
+// joins the check-in desk's search DB (FDB/FID), which Save stores.
 using System;
 using System.Data;
+using File = System.IO.File;
+using Path = System.IO.Path;
+using System.Text;
 using System.Windows.Forms;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
+using Jalrevio.Enterprise.Common;
 using Jalrevio.Data;
 using Jalrevio.Forms;
 using Jalrevio.Functions;
 using Jalrevio.Localization;
+using NITGEN.SDK.NBioBSP;
 
 namespace Jalrevio.Enterprise.Visitor.Setting
 {
@@ -105,6 +111,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		private void RegVisitorsForm_DataNew(ActionArgs e)
 		{
 			m_visitorID = 0;
+			m_NewFingerRegisterFlag = false;
 			m_visitID = 0;
 			m_isAntiVisitor = false;
 			foreach (Infragistics.Win.UltraWinEditors.UltraTextEditor tbx in new Infragistics.Win.UltraWinEditors.UltraTextEditor[] {
@@ -138,10 +145,47 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				return null;
 			}
 			visitorsDM.VisitorInfoChange = 1;
+			visitorsDM.NewFingerPrintRegisterFlag = m_NewFingerRegisterFlag;
+			visitorsDM.ByteFdb = m_Fdb;
+			visitorsDM.ByteFid = m_Fid;
 			ActionResult result = new RegVisitorsDAL().Save(visitorsDM, true);
 			if (result.IsSucceed)
+			{
+				m_NewFingerRegisterFlag = false;
 				SetVisitorInfo(visitorsDM.VisitorId);
+			}
 			return result;
+		}
+
+		/// <summary>
+		/// The finger captured joins the visitors' search DB (the FDB/FID pair stored in
+		/// V_VISIT_FINGERDATA_FDBFID) the check-in desk matches against: the stored FDB is loaded, the
+		/// finger added under a new account id, and the FID gets its line (VSTID, type 1, account id,
+		/// finger id, sample number). A new visitor's VSTID is given by the insert, so his line names
+		/// him {0} until RegVisitorsDAL fills it in. Save stores the pair.
+		/// </summary>
+		private void AddFingerToSearch()
+		{
+			m_NBioAPI = new NBioAPI();
+			m_NSearch = new NBioAPI.NSearch(m_NBioAPI);
+			m_NSearch.InitEngine();
+			string fdbPath = Path.GetTempFileName(), fid = string.Empty;
+			DataTable stored = new RegVisitorsDAL().GetFdbFidFile();
+			if (stored.Rows.Count > 0)
+			{
+				File.WriteAllBytes(fdbPath, (byte[])stored.Rows[0]["FDB"]);
+				m_NSearch.LoadDBFromFile(fdbPath);
+				fid = Encoding.Default.GetString((byte[])stored.Rows[0]["FID"]);
+			}
+			byte[] template = FDATemplate.Template(arr_strFingerDataCodeValue[0]);
+			uint accountId = (uint)fid.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length + 1;
+			new NBioAPI.Export(m_NBioAPI).FDxToNBioBSP(template, (uint)template.Length, 0, NBioAPI.Type.FIR_PURPOSE.ENROLL, out hNewFIR);
+			m_NSearch.AddFIR(hNewFIR, accountId, out fpInfo);
+			m_NSearch.SaveDBToFile(fdbPath);
+			m_Fdb = File.ReadAllBytes(fdbPath);
+			File.Delete(fdbPath);
+			m_Fid = Encoding.Default.GetBytes(string.Format("{0}{1}\t1\t{2}\t{3}\t{4}\r\n", fid, m_visitorID > 0 ? m_visitorID.ToString() : "{0}", accountId, fpInfo[0].FingerID, fpInfo[0].SampleNumber));
+			m_NewFingerRegisterFlag = true;
 		}
 
 		private ActionResult RegVisitorsForm_DataDelete(ActionArgs e)
