@@ -247,6 +247,28 @@ namespace Jalrevio.Tests
             Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE LIKE 'FINGERDATA%' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
         }
 
+        // The desk scanner's capture (Biometric tab, Hamster) takes the finger placed on it, in the readers' stored form.
+        [Fact]
+        public void TheDeskScannerCapturesTheFingerPlacedOnIt()
+        {
+            var messages = new List<string>();
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger("desk finger");
+            string shown = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                    Field<RadioButton>(form, "rbtnHamsterFingerPrint").Checked = true;
+                    Call(Field<object>(form, "btnHamsterCapture"), "OnClick", EventArgs.Empty);
+                    return Field<UltraTextEditor>(form, "tbxBioMetricData").Text;
+                }
+            });
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
+            byte[] template = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE];
+            System.Text.Encoding.UTF8.GetBytes("desk finger").CopyTo(template, 0);
+            Assert.Equal("01" + Jalrevio.Enterprise.Common.FDATemplate.Encrypt(template), shown);
+        }
+
         // New keeps the access group shown with its doors, so the next person's card is issued without picking it again
         // (the door list was emptied: "Not door err.").
         [Fact]

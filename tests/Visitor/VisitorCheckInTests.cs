@@ -11,7 +11,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // Check-in on the visitor registration form: refused while the visitor is on the refused list (V_VISIT_BAD, not cleared).
+    // Check-in on the visitor registration form: refused while the visitor is on the refused list (V_VISIT_BAD, not cleared);
+    // a visitor's finger finds him at the check-in desk.
     [Collection("config.xml")]
     public class VisitorCheckInTests : IClassFixture<EnterpriseFixture>
     {
@@ -63,6 +64,56 @@ namespace Jalrevio.Tests
                 return 0;
             });
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
+        }
+
+        // The visitor named at the check-in desk by the finger on its scanner (Capture); "" when none is found.
+        private static string FoundAtTheDesk(string finger)
+        {
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(finger);
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new CheckInOutVisitorsForm { MenuId = "Menu_ChkVisitorsMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCapture", true).Single()).PerformClick();
+                    return form.Controls.Find("lblVisitorNameValue", true).Single().Text;
+                }
+            });
+        }
+
+        // A visitor given a finger on the desk scanner, saved and checked in, is found at the check-in desk by it.
+        [Fact]
+        public void AVisitorIsFoundAtTheCheckInDeskByHisFinger()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Finger " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(name);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                    form.Controls.Find("tbxCardNumber", true).Single().Text = "8" + Environment.TickCount % 10000000;
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
+                    ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
+                    CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkPscDT", true).Single()).Checked = true;
+                    ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscStartDate", true).Single()).Value = DateTime.Today;
+                    ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscEndDate", true).Single()).Value = DateTime.Today.AddDays(1);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            CheckIn(Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name))));
+
+            Assert.Equal(name, FoundAtTheDesk(name));
+            Assert.Equal("", FoundAtTheDesk("another " + name));
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
         }
 
         [Fact]
