@@ -274,6 +274,50 @@ namespace Jalrevio.Tests
             Assert.Equal(_ac.AcgId, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
         }
 
+        // A photo opened from a file is saved, shown when the person is opened again and kept by a save that leaves it;
+        // Clear and Save remove it (a save of a person opened again removed it: nothing set the photo).
+        [Fact]
+        public void APhotoIsKeptAcrossSavesUntilCleared()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "F" + card, file = System.IO.Path.GetTempFileName() + ".png";
+            using (var bmp = new System.Drawing.Bitmap(12, 16)) bmp.Save(file);
+            Func<RegCardHolderForm, ActionResult> save = form => (ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+            Func<RegCardHolderForm> reopen = () => new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]);
+            const string Photos = "SELECT COUNT(*) FROM C_PSN_CARDHOLDER_PHOTO WHERE PHOTOTYPE = 'PICPSN' AND PSNID = ?";
+            int psnid = WithMessages(messages, () =>
+            {
+                using (Jalrevio.Tests.VisitorRegistrationTests.AnswerOpenFile(file))
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, number, "Fay Kim");
+                    EnterCard(form, card);
+                    form.Show();
+                    Field<Button>(form, "btnPhotoOpen").PerformClick();
+                    Assert.True(save(form).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            Assert.Equal(1, AccessControlFixture.Count(Photos, psnid));
+            bool shown = WithMessages(messages, () =>
+            {
+                using (var form = reopen())
+                    return Field<PictureBox>(form, "pbxEmployee").Image != null && save(form).IsSucceed;
+            });
+            Assert.True(shown);
+            Assert.Equal(1, AccessControlFixture.Count(Photos, psnid));
+            WithMessages(messages, () =>
+            {
+                using (var form = reopen())
+                {
+                    form.Show();
+                    Field<Button>(form, "btnPhotoDelete").PerformClick();
+                    return save(form);
+                }
+            });
+            Assert.Equal(0, AccessControlFixture.Count(Photos, psnid));
+        }
+
         [Fact]
         public void CardIsRefusedWithABadNumberOrValidity()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Data.QueryHelper;
@@ -30,6 +31,24 @@ namespace Jalrevio.Tests
             timer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // Picks the file in each open-file dialog that comes up, as a user types its path.
+        internal static Timer AnswerOpenFile(string file)
+        {
+            Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == dialogForm).ToList())
+                {
+                    object owner = dialogForm.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
+                }
             };
             timer.Start();
             return timer;
@@ -71,6 +90,37 @@ namespace Jalrevio.Tests
             Assert.NotEqual(0, VisitorId(name));
             Assert.Equal(name, reopened);
             Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_DETAIL WHERE VSTNAME = ''")));
+        }
+
+        // A photo opened from a file is saved with the visitor and shown when he is opened again (nothing set it).
+        [Fact]
+        public void AVisitorsPhotoIsSavedAndShownWhenOpenedAgain()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Photo " + Guid.NewGuid().ToString("N").Substring(0, 8), file = System.IO.Path.GetTempFileName() + ".png";
+            using (var bmp = new System.Drawing.Bitmap(12, 16)) bmp.Save(file);
+            bool shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                using (AnswerOpenFile(file))
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        ((Button)form.Controls.Find("btnPhotoOpen", true).Single()).PerformClick();
+                        Press(form, "Tool_Save");
+                    }
+                    DataTable row = new DataTable();
+                    row.Columns.Add("VSTID", typeof(int));
+                    row.Rows.Add(VisitorId(name));
+                    using (var form = new RegVisitorsForm(row))
+                        return ((PictureBox)form.Controls.Find("pbxVisitor", true).Single()).Image != null;
+                }
+            });
+            Assert.True(shown);
+            Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICVST' AND VSTID = " + VisitorId(name))));
         }
 
         [Fact]

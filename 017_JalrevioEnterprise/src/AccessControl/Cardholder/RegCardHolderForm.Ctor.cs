@@ -19,6 +19,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			btnFaceReceive.Click += btnFaceReceive_Click;
 			btnFingerReceive.Click += btnFingerReceive_Click;
 			btnHamsterCapture.Click += btnHamsterCapture_Click;
+			btnPhotoOpen.Click += delegate { m_photo = PhotoBox.Open(pbxEmployee) ?? m_photo; };
+			btnPhotoDelete.Click += delegate { m_photo = null; pbxEmployee.Image = null; };
+			btnWebCamCapture.Click += delegate { PhotoBox.Capture(); };
 			cbxBioInfoUse.CheckedChanged += cbxBioInfoUse_CheckedChanged;
 			cmbFPReader.ValueChanged += cmbFPReader_ValueChanged;
 			cmbPayRule.Click += cmbPayRule_Click;

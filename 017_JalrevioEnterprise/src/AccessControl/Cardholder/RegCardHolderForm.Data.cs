@@ -273,6 +273,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
+			// The stored photo, which Save keeps unless it is changed or cleared.
+			DataTable photo = dal.GetPsnPhoto(psnid);
+			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxEmployee, m_photo = photo.Rows.Count > 0 ? photo.Rows[0]["PSPPHOTO"] as byte[] : null);
 
 			// The person's stored fingers, which Send sends with the card and Save keeps.
 			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
@@ -439,6 +442,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			tbxPassWord.Text = string.Empty;
 			cbxLxNameYN.Checked = false;
 			tbxLX_NAME.Text = string.Empty;
+			m_photo = null;
+			pbxEmployee.Image = null;
 			// The next person starts with no fingers (the last one's would be saved under his card).
 			arr_strFingerDataCodeValue = null;
 			_strFingerDataCodeValue = string.Empty;
@@ -481,6 +486,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			chDm.VehicleType = tbxVehicleType.Text;
 			chDm.Vehicle = m_vehicle;
 			chDm.Photo = m_photo;
+			chDm.Extention = Jalrevio.Enterprise.Common.PhotoBox.Extention;
 			chDm.PhotoFinger = m_PSPPhotoFinger ?? new byte[0][];
 			chDm.PhotoQuality = m_PSPPhotoFingerQuality ?? new int[0];
 			chDm.ParId = Func.ConvInt(cmbPayRule.Value);

@@ -16,6 +16,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			InitializeComponent();
 			SendToDevice += delegate(ActionArgs e) { return DataSendToDevice(e, true); };
 			btnVisitDelete.Click += btnVisitDelete_Click;
+			btnPhotoOpen.Click += delegate { m_photo = PhotoBox.Open(pbxVisitor) ?? m_photo; m_Ext = PhotoBox.Extention; };
+			btnPhotoDelete.Click += delegate { m_photo = null; pbxVisitor.Image = null; };
+			btnWebCamCapture.Click += delegate { PhotoBox.Capture(); };
 			gridVisitHistory.CellChange += gridVisitHistory_CellChange;
 			// The Card access tab's visit period shows the Basic tab's visit start and end.
 			EventHandler visitPeriod = delegate

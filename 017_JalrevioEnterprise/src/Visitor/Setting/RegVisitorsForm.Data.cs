@@ -94,6 +94,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			if (m_visitorTypeID > 0)
 				cmbVisitorType.Value = m_visitorTypeID;
 			m_isAntiVisitor = new RegVisitorsDAL().getBadVisitor(visitorId) > 0;
+			// The stored photo; Save replaces it only when it is changed or cleared.
+			DataRow[] photo = new RegVisitorsDAL().getVisitorImageInfo(visitorId).Select("PHOTOTYPE = 'PICVST'");
+			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxVisitor, m_photo = m_before_photo = photo.Length > 0 ? photo[0]["VSTPHOTO"] as byte[] : null);
 
 			DataTable visits = new RegVisitorsDAL().selVisitHistoryList(visitorId, SysEnv.Application.CompanyId);
 			m_visitID = visits.Rows.Count > 0 ? Func.ConvInt(visits.Rows[0]["VSID"]) : 0;
@@ -112,6 +115,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				tbxTitleName, tbxPhoneCompany, tbxCompanyAddress, tbxCmpHomPage, tbxFaxNumber, tbxPlateNumber, tbxVSTDescription, tbxLX_NAME })
 				tbx.Text = string.Empty;
 			cbxLxNameYN.Checked = false;
+			m_photo = m_before_photo = null;
+			pbxVisitor.Image = null;
 			if (cmbAccessGroupList.Items.Count > 0)
 				cmbAccessGroupList.SelectedIndex = 0;
 			SetVisitHistoryInfo();
