@@ -26,6 +26,8 @@ namespace Jalrevio.Enterprise.Setting
         private const string _isExitDefault_InOut = " SELECT COUNT(*) FROM T_SYS_DEVICE_IN_OUT WHERE DEVICEIDX = ? ";
         private const string _isExitDefault_ReaderOut = " SELECT COUNT(*) FROM STD_SYS_DEVICE_READERPOINT_OUT WHERE DEVICEIDX = ? ";
         private const string _isExitMacEvent = " SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = ? ";
+        // The events of a controller model (the 'ARM' codes of its type, as the event queries name them), numbered by SORT.
+        private const string _selDeviceEventList = " SELECT SORT AS EVENTID, {0} AS EVENTNAME FROM C_SYS_COMMON_D WHERE CODEM = 'ARM' AND CODED = ? ORDER BY SORT ";
 
         private const string _selDeviceTrans = @"
             SELECT DEV.DEVICEIDX, DEV.SITEID, SIT.SITENAME, DEV.LOOPID, LOP.LOOPNAME, DEV.DEVICEID, DEV.DEVICESECTION,
@@ -220,6 +222,11 @@ namespace Jalrevio.Enterprise.Setting
         public DataTable getEventSaveType(int deviceIdx)
         {
             return QueryHelper.FillDataTable(_getEventSaveType, Params(deviceIdx));
+        }
+
+        public DataTable getDeviceEventList(string deviceType)
+        {
+            return QueryHelper.FillDataTable(string.Format(_selDeviceEventList, SysEnv.Application.LanguageType), Params(deviceType));
         }
 
         public DataTable SelectDeviceInOutReader(int deviceIdx)

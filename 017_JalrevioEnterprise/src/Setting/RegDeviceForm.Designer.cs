@@ -349,7 +349,9 @@ namespace Jalrevio.Enterprise.Setting
             this.uNum_VerifyQuality = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
             this.SuspendLayout();
             this.btnRight.Name = "btnRight";
+            this.btnRight.Text = ">>";
             this.btnleft.Name = "btnleft";
+            this.btnleft.Text = "<<";
             this.cbxActive.Name = "cbxActive";
             this.cmbAdaptiveMode.Name = "cmbAdaptiveMode";
             this.cmbAdaptiveMode2.Name = "cmbAdaptiveMode2";
@@ -615,9 +617,9 @@ namespace Jalrevio.Enterprise.Setting
                 new System.Windows.Forms.Control[] { this.lblExposure, this.uNum_ExposureValue, this.lblFingerprintStatus } });
             LayoutRows(this.tabMemorySetting, new System.Windows.Forms.Control[][] {
                 new System.Windows.Forms.Control[] { this.tltPriority },
-                new System.Windows.Forms.Control[] { this.lblPriority, this.lblEvent },
-                new System.Windows.Forms.Control[] { this.lbxpriorityList, this.lbxeventList },
-                new System.Windows.Forms.Control[] { this.btnleft, this.btnRight } });
+                new System.Windows.Forms.Control[] { this.lblEvent, this.lblPriority },
+                new System.Windows.Forms.Control[] { this.lbxeventList, this.lbxpriorityList },
+                new System.Windows.Forms.Control[] { this.btnRight, this.btnleft } });
             LayoutRows(this.tabLCDSetting, new System.Windows.Forms.Control[][] {
                 new System.Windows.Forms.Control[] { this.tltEventSave },
                 new System.Windows.Forms.Control[] { this.cmbSaveType },

@@ -3,6 +3,8 @@
 // through FillDeviceDetail, and the Save action, which gathers the screen into a DeviceDM (the properties
 // RegDeviceDAL's insert and update read) and stores it; Receive opens the controller's read-back form.
 using System;
+using System.Collections.Generic;
+using System.Data;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Forms;
@@ -21,6 +23,10 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbLoopName.ValueChanged += new EventHandler(cmbLoopName_ValueChanged);
             this.DataViewGridCombo.ValueChanged += new EventHandler(DataViewGridCombo_ValueChanged);
             DataSave += new ActionHandlerHavingResult(RegDeviceForm_DataSave);
+            this.btnRight.Click += new EventHandler(btnRight_Click);
+            this.btnleft.Click += new EventHandler(btnleft_Click);
+            this.gridEventSave.AfterRowActivate += new EventHandler(gridEventSave_AfterRowActivate);
+            this.cmbSaveType.ValueChanged += new EventHandler(cmbSaveType_ValueChanged);
         }
 
         private void cmbSiteName_ValueChanged(object sender, EventArgs e)
@@ -113,6 +119,12 @@ namespace Jalrevio.Enterprise.Setting
             d.LiftFloorTimeSchedule = Func.ConvInt(cmbLiftFloorTimeSchedule.Value);
             d.LiftReaderMode = Func.ConvStr(cmbLiftReaderMode.Value);
             d.LiftReaderModeTimeSchedule = Func.ConvInt(cmbLiftReaderModeTimeSchedule.Value);
+            // The model's events: priority 1 on the priority list, each with its save type in the event save grid.
+            d.DeviceEventDic = new Dictionary<int, DeviceEventDM>();
+            DataTable saveTypes = gridEventSave.DataSource as DataTable;
+            foreach (System.Windows.Forms.ListBox list in new[] { lbxeventList, lbxpriorityList })
+                foreach (DeviceEventDM ev in list.Items)
+                    d.DeviceEventDic[ev.AlarmID] = new DeviceEventDM(m_deviceIDX, ev.AlarmID, list == lbxpriorityList ? 1 : 0, Func.ConvInt(saveTypes.Select("EVENTID = " + ev.AlarmID)[0]["SAVETYPE"]));
             return d;
         }
 

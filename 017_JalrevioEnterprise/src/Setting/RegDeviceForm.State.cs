@@ -1,7 +1,9 @@
 // Working state and reset of the controller setting forms (RegDeviceForm, RegDeviceReceiveForm) that their
-// pieces use but none declares, and RegDeviceForm's event priority and save-type lists of the MAC models
-// (T_SYS_DEVICE_ALARM through RegDeviceDAL.getEventPriority/getEventSaveType).
+// pieces use but none declares, and RegDeviceForm's event priority and save-type lists of the MAC models: the
+// model's events (C_SYS_COMMON_D 'ARM') with what T_SYS_DEVICE_ALARM holds (RegDeviceDAL.getEventPriority/getEventSaveType).
 using System.Data;
+using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise.Functions.Control;
 using Jalrevio.Functions;
@@ -58,21 +60,75 @@ namespace Jalrevio.Enterprise.Setting
             ControlData.MakeDeviceDataCombo(combo);
         }
 
-        /// <summary>Events of the device with their stored priority: priority-1 events on the right list, the
-        /// others on the left.</summary>
+        /// <summary>The events of the controller's model (RegDeviceDAL.getDeviceEventList): those stored with priority 1
+        /// on the priority list, the others on the event list.</summary>
         private void FillEventList()
         {
             this.lbxeventList.Items.Clear();
             this.lbxpriorityList.Items.Clear();
+            this.lbxeventList.DisplayMember = this.lbxpriorityList.DisplayMember = "AlarmName";
             DataTable priority = new RegDeviceDAL().getEventPriority(m_deviceIDX);
-            foreach (DataRow row in priority.Rows)
-                this.lbxpriorityList.Items.Add(Func.ConvStr(row["EVENTID"]));
+            foreach (DataRow row in new RegDeviceDAL().getDeviceEventList(Func.ConvStr(this.cmbDeviceType.Value)).Rows)
+            {
+                int eventId = Func.ConvInt(row["EVENTID"]);
+                bool first = priority.Select("EVENTID = " + eventId).Length > 0;
+                (first ? this.lbxpriorityList : this.lbxeventList).Items.Add(new DeviceEventDM(eventId, Func.ConvStr(row["EVENTNAME"]), first ? 1 : 0, eventId));
+            }
         }
 
-        /// <summary>The save type of each event of the device (EVENTID, SAVETYPE) in the save grid.</summary>
+        /// <summary>The events of the controller's model with their stored save type (0 where none is stored).</summary>
         private void FillSaveTypeGrid(int deviceIDX)
         {
-            this.gridEventSave.DataSource = new RegDeviceDAL().getEventSaveType(deviceIDX);
+            DataTable events = new RegDeviceDAL().getDeviceEventList(Func.ConvStr(this.cmbDeviceType.Value));
+            events.Columns.Add("SAVETYPE", typeof(int));
+            DataTable saved = new RegDeviceDAL().getEventSaveType(deviceIDX);
+            foreach (DataRow row in events.Rows)
+            {
+                DataRow[] stored = saved.Select("EVENTID = " + Func.ConvInt(row["EVENTID"]));
+                row["SAVETYPE"] = stored.Length > 0 ? Func.ConvInt(stored[0]["SAVETYPE"]) : 0;
+            }
+            this.gridEventSave.DataSource = events;
+            UltraGridBand band = this.gridEventSave.DisplayLayout.Bands[0];
+            band.Columns["EVENTID"].Hidden = true;
+            band.Columns["EVENTNAME"].Header.Caption = SysVariable.Localizer.GetLocalizedForm("Cmn_Event");
+            band.Columns["SAVETYPE"].Header.Caption = SysVariable.Localizer.GetLocalizedForm("Cmn_EventSave");
+            ValueList saveTypes = new ValueList();
+            foreach (ValueListItem item in this.cmbSaveType.Items)
+                saveTypes.ValueListItems.Add(Func.ConvInt(item.DataValue), item.DisplayText);
+            band.Columns["SAVETYPE"].ValueList = saveTypes;
+        }
+
+        /// <summary>The chosen events go from one list to the other: btnRight gives them priority, btnleft takes it back.</summary>
+        private void btnRight_Click(object sender, System.EventArgs e)
+        {
+            MoveEvents(this.lbxeventList, this.lbxpriorityList);
+        }
+
+        private void btnleft_Click(object sender, System.EventArgs e)
+        {
+            MoveEvents(this.lbxpriorityList, this.lbxeventList);
+        }
+
+        private static void MoveEvents(ListBox from, ListBox to)
+        {
+            foreach (object item in new System.Collections.ArrayList(from.SelectedItems))
+            {
+                from.Items.Remove(item);
+                to.Items.Add(item);
+            }
+        }
+
+        /// <summary>The save type combo shows the save type of the event chosen in the grid, and sets it.</summary>
+        private void gridEventSave_AfterRowActivate(object sender, System.EventArgs e)
+        {
+            if (this.gridEventSave.ActiveRow != null)
+                this.cmbSaveType.Value = Func.ConvStr(this.gridEventSave.ActiveRow.Cells["SAVETYPE"].Value);
+        }
+
+        private void cmbSaveType_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (this.cmbSaveType.Value != null && this.gridEventSave.ActiveRow != null)
+                this.gridEventSave.ActiveRow.Cells["SAVETYPE"].Value = Func.ConvInt(this.cmbSaveType.Value);
         }
     }
 
