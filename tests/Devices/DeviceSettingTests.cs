@@ -318,5 +318,52 @@ namespace Jalrevio.Tests
 
             Assert.Equal(new[] { "1 1", "3 3" }, doors.Select(d => d["INPUTID"] + " " + d["OUTPUTID"]).ToArray());
         }
+
+        [Fact]
+        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSent()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 163;
+            // The tree's data lists no events for C10; two are given for this test and removed after it.
+            Scalar("DELETE FROM C_SYS_COMMON_D WHERE CODEM = 'ARM' AND CODED = 'C10'");
+            Scalar("INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG) VALUES ('ARM', 'C10', 'T1', 1, 'Granted', 'Granted'), ('ARM', 'C10', 'T17', 17, 'Forced', 'Forced')");
+            DeviceDM device = Controller(site, "C10");
+            Func<RegDeviceForm> open = () =>
+            {
+                var form = new RegDeviceForm { MenuId = "Menu_RegDevice" };
+                form.Show();
+                Application.DoEvents();
+                Field<UltraCombo>(form, "DataViewGridCombo").Value = device.DeviceIdx;
+                return form;
+            };
+            var messages = new List<string>();
+            string shown = CardHolderTests.WithMessages(messages, () =>
+            {
+                using (RegDeviceForm form = open())
+                {
+                    ListBox events = Field<ListBox>(form, "lbxeventList");
+                    ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)events.Parent.Parent.Parent).Tab.Selected = true;
+                    events.SelectedIndex = 1;
+                    Field<Button>(form, "btnRight").PerformClick();
+                    UltraGrid saveTypes = Field<UltraGrid>(form, "gridEventSave");
+                    saveTypes.ActiveRow = saveTypes.Rows[1];
+                    Field<UltraComboEditor>(form, "cmbSaveType").Value = "1";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                using (RegDeviceForm form = open())
+                {
+                    VisitorRegistrationTests.Press(form, "Tool_Send");
+                    return string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName));
+                }
+            });
+            Release(site);
+            Scalar("DELETE FROM C_SYS_COMMON_D WHERE CODEM = 'ARM' AND CODED = 'C10'");
+
+            Assert.Equal("Forced", shown);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
+            // Event 17 takes the controller's priority and save slot 20.
+            Assert.Contains(Kept(site, "PriorityEvent"), r => r[0].Value == new string('0', 19) + "1" + new string('0', 44));
+            Assert.Contains(Kept(site, "ImageEvent"), r => r[0].Value == new string('0', 19) + "1" + new string('0', 44));
+        }
     }
 }
