@@ -5,13 +5,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
     public abstract partial class UltraGridBase
     {
-        private DataGridView view;
+        private GridView view;
         private bool syncing;
         private string editStartText;
 
@@ -20,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal virtual void CreateView()
         {
-            view = new DataGridView
+            view = new GridView
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -175,8 +176,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (dc.Visible) lastVisible = dc;
             }
             ApplyColumnExtras(band);
-            if (lastVisible != null && (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn || layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns))
-                lastVisible.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            view.Extend(layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn || layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? lastVisible : null);
         }
 
         internal virtual void ShowActiveRow()
@@ -348,6 +348,104 @@ namespace Infragistics.Win.UltraWinGrid
             Rectangle r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, view.RowHeadersWidth, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), view.Font, r, view.RowHeadersDefaultCellStyle.ForeColor,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        /// <summary>
+        /// The DataGridView the grid shows its rows in. Its extended column takes the room the other visible columns
+        /// leave, never less than its own width, and its horizontal scroll reaches the last visible column.
+        /// </summary>
+        private sealed class GridView : DataGridView
+        {
+            // Mono's DataGridView counts hidden columns when it turns the scroll bar's value into the first column
+            // shown (its internal first_col_index), so with hidden columns it stops short of the last ones. Nothing
+            // public sets that column, so it is set here by reflection, from the visible columns' widths.
+            private static readonly FieldInfo FirstColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.Instance | BindingFlags.NonPublic);
+            private DataGridViewColumn extended;
+            private int extendedWidth, shownWidth;
+
+            public GridView()
+            {
+                HorizontalScrollBar.Scroll += delegate { ShowScrolledColumn(); };
+                VerticalScrollBar.VisibleChanged += delegate { Extend(); };
+            }
+
+            private int ColumnsRoom
+            {
+                get { return ClientSize.Width - 2 - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0); }
+            }
+
+            /// <summary>Makes the column (or none) the one extended; the one before gets its own width back.</summary>
+            internal void Extend(DataGridViewColumn column)
+            {
+                if (column == extended) { Extend(); return; }
+                DataGridViewColumn old = extended;
+                extended = null;
+                if (old != null && old.DataGridView == this && old.Width == shownWidth) old.Width = extendedWidth;
+                extended = column;
+                if (column != null) { extendedWidth = column.Width; Extend(); }
+            }
+
+            private void Extend()
+            {
+                if (extended == null || extended.DataGridView != this || !extended.Visible) return;
+                int others = 0;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && c != extended) others += c.Width;
+                shownWidth = Math.Max(extendedWidth, ColumnsRoom - others);
+                if (extended.Width != shownWidth) extended.Width = shownWidth;
+            }
+
+            protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+            {
+                // A width the extended column is given from outside is its own width from then on.
+                if (e.Column == extended && e.Column.Width != shownWidth) extendedWidth = e.Column.Width;
+                Extend();
+                base.OnColumnWidthChanged(e);
+            }
+
+            protected override void OnColumnStateChanged(DataGridViewColumnStateChangedEventArgs e)
+            {
+                base.OnColumnStateChanged(e);
+                Extend();
+            }
+
+            protected override void OnResize(EventArgs e)
+            {
+                base.OnResize(e);
+                Extend();
+                ShowScrolledColumn();
+            }
+
+            protected override void OnScroll(ScrollEventArgs e)
+            {
+                ShowScrolledColumn();
+                base.OnScroll(e);
+            }
+
+            /// <summary>
+            /// Shows first the visible column at the scroll bar's value, or at its end the first one from which
+            /// all the rest fit.
+            /// </summary>
+            private void ShowScrolledColumn()
+            {
+                if (FirstColumn == null) return;
+                List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+                int rest = 0, left = 0, v = HorizontalScrollBar.Value;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible) { shown.Add(c); rest += c.Width; }
+                shown.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+                bool atEnd = v > HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange;
+                foreach (DataGridViewColumn c in shown)
+                {
+                    if (rest <= ColumnsRoom || (!atEnd && v < left + c.Width))
+                    {
+                        if ((int)FirstColumn.GetValue(this) != c.DisplayIndex) { FirstColumn.SetValue(this, c.DisplayIndex); Invalidate(); }
+                        return;
+                    }
+                    left += c.Width;
+                    rest -= c.Width;
+                }
+            }
         }
 
         /// <summary>The element tree the layout's UIElement hands out for hit tests.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -124,6 +125,34 @@ namespace Jalrevio.Tests
                 mainFrame.SetValue(null, null);
                 DeleteTitle(name);
             }
+        }
+
+        // Integrated Monitoring's alarm grid hides some columns and has more than fit: the scroll bar dragged to its end
+        // shows the last visible column (Vehicle type) whole, no narrower than its neighbour of the same width.
+        [Fact]
+        public void AGridWithHiddenColumnsScrollsToItsLastColumnAtItsOwnWidth()
+        {
+            MonitoringTests.LogInForIntegratedMonitoring();
+            int[] seen = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new Jalrevio.Enterprise.Monitoring.IntegratedMonitoring.IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.GetType().GetField("gridAlarmEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                    var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view, null);
+                    bar.Value = bar.Maximum - bar.LargeChange + 1;
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+                    Application.DoEvents();
+                    DataGridViewColumn last = view.Columns["VEHICLETYPE"];
+                    Rectangle shown = view.GetColumnDisplayRectangle(last.Index, false);
+                    return new[] { view.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index - last.Index,
+                                   last.Width >= view.Columns["DRIVERLICENSE"].Width ? 1 : 0, shown.Right <= view.ClientSize.Width ? 1 : 0 };
+                }
+            });
+
+            Assert.Equal(new[] { 0, 1, 1 }, seen);
         }
     }
 }
