@@ -274,6 +274,48 @@ namespace Jalrevio.Tests
             Assert.Equal(_ac.AcgId, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
         }
 
+        // The user fields in use are listed for a new person; the value typed is saved, shown when he is opened again,
+        // and changed there (the grid was never bound, so each save wrote the person's values off).
+        [Fact]
+        public void UserFieldValuesAreSavedAndShownAgain()
+        {
+            var messages = new List<string>();
+            string card = NewCardNo(), number = "U" + card;
+            int fieldNo = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO AC_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE, FIELDVALUE) SELECT MAX(FIELDNO) + 1, 1, 'Locker', 1, '' FROM AC_OPT_USERFIELD RETURNING FIELDNO"));
+            Func<RegCardHolderForm, UltraGridCell> value = form => Field<UltraGrid>(form, "dgridUserField").Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FIELDNO"].Value) == fieldNo).Cells["FIELDVALUE"];
+            Func<RegCardHolderForm, ActionResult> save = form => (ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null));
+            string shown = null;
+            try
+            {
+                int psnid = WithMessages(messages, () =>
+                {
+                    using (var form = new RegCardHolderForm())
+                    {
+                        EnterPerson(form, number, "Uma Ko");
+                        EnterCard(form, card);
+                        value(form).Value = "A-17";
+                        Assert.True(save(form).IsSucceed, string.Join(" | ", messages));
+                        return Field<int>(form, "_psnid");
+                    }
+                });
+                WithMessages(messages, () =>
+                {
+                    using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = number, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
+                    {
+                        shown = Convert.ToString(value(form).Value);
+                        value(form).Value = "B-4";
+                        return save(form).IsSucceed ? 0 : -1;
+                    }
+                });
+                Assert.Equal("A-17", shown);
+                Assert.Equal("B-4", SysVariable.QueryHelper.ExecuteScalar("SELECT STRING_AGG(FIELDVALUE, ',') FROM AC_PSN_CARDHOLDER_USERFIELD WHERE PSNID = " + psnid + " AND FIELDNO = " + fieldNo).ToString());
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM AC_OPT_USERFIELD WHERE FIELDNO = " + fieldNo);
+            }
+        }
+
         [Fact]
         public void CardIsRefusedWithABadNumberOrValidity()
         {

@@ -63,6 +63,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			dateStartDate.Value = DateTime.Today;
 			dateEndDate.Value = DateTime.Today;
 			FillCmbAccessGroupList(_cmpid);
+			FillUserFieldGrid(0);
 		}
 
 		private static DataTable NewCardTable()
@@ -103,6 +104,25 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbWorkSchedule.DataSource = dal.GetWorkScheduleList(cmpid);
 			cmbWorkSchedule.DisplayMember = "WRSNAME";
 			cmbWorkSchedule.ValueMember = "WRSID";
+		}
+
+		/// <summary>The user fields in use (Tool > Option > User-defined field), with the person's values (0: a new person, the fields' defaults).</summary>
+		private void FillUserFieldGrid(int psnid)
+		{
+			DataTable fields = psnid > 0 ? new CardHolderDAL().GetUpdateUserField(psnid) : new CardHolderDAL().GetNewUserField();
+			// A check box is stored 0/1 and saved back from False/True (CardHolderDAL.InsertCardHolderUserDefineField).
+			foreach (DataRow dr in fields.Select("FIELDTYPE = 2"))
+				dr["FIELDVALUE"] = (Func.ConvStr(dr["FIELDVALUE"]) == "1").ToString();
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridUserField, fields);
+			dgridUserField.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_LabelName", "Cmn_FieldValue" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(dgridUserField, 0, 0, 1);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, dgridUserField);
+			foreach (UltraGridRow row in dgridUserField.Rows)
+			{
+				int type = Func.ConvInt(row.Cells["FIELDTYPE"].Value);
+				if (type == 2 || type == 4)
+					row.Cells["FIELDVALUE"].Style = type == 2 ? Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox : Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
+			}
 		}
 
 		private void cmbCompanyGrd_ValueChanged(object sender, EventArgs e)
@@ -273,6 +293,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
+			FillUserFieldGrid(psnid);
 
 			// The person's stored fingers, which Send sends with the card and Save keeps.
 			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
@@ -450,6 +471,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbTitleGrd.Value = null;
 			((DataTable)dgridCardInfo.DataSource).Clear();
 			FillAccessGroupElevatorGroupGrid(0);
+			FillUserFieldGrid(0);
 			DataViewGridCombo.SelectedRow = null;
 			tbxEmployeeNum.Focus();
 		}
@@ -491,6 +513,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			chDm.ConfigFingerDataCodeValue = _strFingerDataCodeValue;
 			chDm.ArrConfigFingerDataCodeValue = arr_strFingerDataCodeValue;
 
+			dgridUserField.UpdateData();
 			DataTable userFields = dgridUserField.DataSource as DataTable;
 			if (userFields == null)
 			{
