@@ -110,6 +110,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 		private void FillUserFieldGrid(int psnid)
 		{
 			DataTable fields = psnid > 0 ? new CardHolderDAL().GetUpdateUserField(psnid) : new CardHolderDAL().GetNewUserField();
+			fields.DefaultView.Sort = "FIELDNO";   // the person's query is a UNION, in no set order
+			fields = fields.DefaultView.ToTable();
 			// A check box is stored 0/1 and saved back from False/True (CardHolderDAL.InsertCardHolderUserDefineField).
 			foreach (DataRow dr in fields.Select("FIELDTYPE = 2"))
 				dr["FIELDVALUE"] = (Func.ConvStr(dr["FIELDVALUE"]) == "1").ToString();
