@@ -295,13 +295,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
-<<<<<<< HEAD
 			// The stored photo, which Save keeps unless it is changed or cleared.
 			DataTable photo = dal.GetPsnPhoto(psnid);
 			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxEmployee, m_photo = photo.Rows.Count > 0 ? photo.Rows[0]["PSPPHOTO"] as byte[] : null);
-=======
 			FillUserFieldGrid(psnid);
->>>>>>> h-userfield
 
 			// The person's stored fingers, which Send sends with the card and Save keeps.
 			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
