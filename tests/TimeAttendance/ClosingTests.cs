@@ -307,6 +307,32 @@ namespace Jalrevio.Tests
             Assert.Equal("0730", Convert.ToString(Scalar("SELECT string_agg(CCDTIMETOTAL, ',') FROM A_CC_CORRECT WHERE PSNID = ? AND PCDID IN (1, 4)", yun)));
         }
 
+        // A company that chose no exception codes (a TimePro form): the daily and weekly closing grids head every column they show
+        // in words, the exceptions under their own names.
+        [Fact]
+        public void ClosingGridsHeadEveryShownColumnInWords()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string heads = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var daily = new DailyClosingForm { MenuId = "Menu_DailyClosing" })
+                using (var weekly = new WeeklyClosingForm { MenuId = "Menu_WeeklyClosing" })
+                {
+                    daily.Show(); weekly.Show();
+                    Func<Form, string, Control> find = (form, name) => form.Controls.Find(name, true).Single();
+                    ((UltraComboEditor)find(daily, "cmbCompany")).Value = ((UltraComboEditor)find(weekly, "cmbCompany")).Value = _f.CmpId.ToString();
+                    ((UltraDateTimeEditor)find(daily, "dtpFrom")).DateTime = ((UltraDateTimeEditor)find(daily, "dtpTo")).DateTime = new DateTime(2025, 1, 6);
+                    ((UltraButton)find(daily, "btnClosing")).PerformClick();
+                    ((UltraButton)find(weekly, "btnSearch")).PerformClick();
+                    return string.Join("|", new[] { find(daily, "grdDaily"), find(weekly, "grdResult") }.SelectMany(g => ((UltraGrid)g).DisplayLayout.Bands[0].Columns
+                        .Cast<UltraGridColumn>().Where(c => !c.Hidden).Select(c => c.Header.Caption == c.Key ? "?" + c.Key : c.Header.Caption)));
+                }
+            });
+            Assert.Contains("|Lateness|", heads);
+            Assert.DoesNotContain("?", heads);
+        }
+
         [Fact]
         public void CaptionsAndRetireTypesReadDespiteTheirMixedUnions()
         {

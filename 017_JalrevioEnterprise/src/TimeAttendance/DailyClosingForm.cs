@@ -205,8 +205,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                "CCDDATEEND", "Cmn_EndDate", "CCDTIMEEND", "Cmn_CloseTime", "CCDISCHANGED", "Cmn_Correct", "CCDREASON", "Cmn_Reason",
                                "CCDNO02", "Menu_SetMealTime", "CCDNO03", "Menu_SetBreakTime" };
             foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in grid.DisplayLayout.Bands)
+            {
                 for (int i = 0; i < codes.Length; i += 2)
                     if (band.Columns.Exists(codes[i])) band.Columns[codes[i]].Header.Caption = SysVariable.Localizer.GetLocalizedForm(codes[i + 1]);
+                // the exceptions under their own names (common codes ECO n, which the closing fills CCDEX0n from)
+                for (int n = 1; n <= 7; n++)
+                    if (band.Columns.Exists("CCDEX0" + n)) band.Columns["CCDEX0" + n].Header.Caption = new DailyCCDAL().GetConvertLangCode("ECO", n.ToString());
+            }
         }
 
         private static void HideColumns(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] keys)
