@@ -689,6 +689,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			this.gridNormalEvent.KeyDown					+= new KeyEventHandler( grid_KeyDown );
 			this.gridAlarmEvent.KeyDown						+= new KeyEventHandler( grid_KeyDown );
 			this.gridApplicationEvent.KeyDown				+= new KeyEventHandler( grid_KeyDown );
+			this.gridNormalEvent.MouseUp					+= new MouseEventHandler( gridEvent_MouseUp );
+			this.gridAlarmEvent.MouseUp					+= new MouseEventHandler( gridEvent_MouseUp );
+			this.gridApplicationEvent.MouseUp				+= new MouseEventHandler( gridEvent_MouseUp );
 
 			this.LoadLayout();
 

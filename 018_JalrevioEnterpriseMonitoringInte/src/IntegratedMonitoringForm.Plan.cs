@@ -212,6 +212,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 check.BackColor = Color.Transparent;
                 menu.Items.Add(new ToolStripControlHost(check));
             }
+            // Mono's ContextMenuStrip(IContainer) does not join the container: joined here, the menu and its check
+            // boxes are disposed with the form, not finalized off the UI thread (which ends the program).
+            this.components.Add(menu);
             menu.VisibleChanged -= GridColumnSelector_VisibleChanged;
             menu.VisibleChanged += GridColumnSelector_VisibleChanged;
         }

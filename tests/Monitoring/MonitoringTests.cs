@@ -194,6 +194,61 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A right-click on an alarm row opens its menu, whose first item acknowledges the row; one on a column head opens
+        // the column chooser, and a column ticked off there is hidden when the chooser closes, shown when ticked again.
+        [Fact]
+        public void TheAlarmListsRightClickMenusAcknowledgeTheRowAndHideAndShowAColumn()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        DataGridView view = alarms.Controls.OfType<DataGridView>().First();
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "1");
+                        WaitFor(() => alarms.Rows.Count > 0);
+                        Action<Rectangle> rightClick = r =>
+                        {
+                            var e = new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                            Cursor.Position = view.PointToScreen(e.Location);
+                            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" }) typeof(DataGridView).GetMethod(m, Member).Invoke(view, new object[] { e });
+                            Application.DoEvents();
+                        };
+                        rightClick(view.GetRowDisplayRectangle(0, false));
+                        var rowMenu = Field<ContextMenuStrip>(form, "ctmArmEvtGridRow");
+                        bool rowMenuShown = rowMenu.Visible;
+                        // A click on its first item (Mono's PerformClick does not reach the menu's ItemClicked).
+                        if (rowMenuShown) typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(rowMenu, new object[] { new ToolStripItemClickedEventArgs(rowMenu.Items[0]) });
+                        WaitFor(() => true.Equals(alarms.Rows[0].Cells["ACKALARM"].Value), 5000);
+                        var chooser = Field<ContextMenuStrip>(form, "ctmArmEvtGridColumn");
+                        var check = (CheckBox)((ToolStripControlHost)chooser.Items[0]).Control;
+                        var column = alarms.DisplayLayout.Bands[0].Columns[(int)check.Tag];
+                        // The chooser lists the column by its head.
+                        var result = new System.Collections.Generic.List<object> { rowMenuShown, check.Text == column.Header.Caption };
+                        foreach (bool tick in new[] { false, true })
+                        {
+                            rightClick(view.GetCellDisplayRectangle(view.Columns["EVENTTEXT"].Index, -1, false));
+                            result.Add(chooser.Visible);
+                            check.Checked = tick;
+                            chooser.Close();
+                            result.Add(column.Hidden);
+                        }
+                        form.Close();
+                        return result.ToArray();
+                    }
+                });
+
+                Assert.Equal(new object[] { true, true, true, true, true, false }, seen);
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
+            }
+        }
+
         // Alarms not yet acknowledged come back on the alarm list when the form is opened again, each once.
         [Fact]
         public void UnacknowledgedAlarmsAreListedAgainWhenTheFormIsReopened()
