@@ -63,6 +63,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			dateStartDate.Value = DateTime.Today;
 			dateEndDate.Value = DateTime.Today;
 			FillCmbAccessGroupList(_cmpid);
+			FillUserFieldGrid(0);
 		}
 
 		private static DataTable NewCardTable()
@@ -103,6 +104,27 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbWorkSchedule.DataSource = dal.GetWorkScheduleList(cmpid);
 			cmbWorkSchedule.DisplayMember = "WRSNAME";
 			cmbWorkSchedule.ValueMember = "WRSID";
+		}
+
+		/// <summary>The user fields in use (Tool > Option > User-defined field), with the person's values (0: a new person, the fields' defaults).</summary>
+		private void FillUserFieldGrid(int psnid)
+		{
+			DataTable fields = psnid > 0 ? new CardHolderDAL().GetUpdateUserField(psnid) : new CardHolderDAL().GetNewUserField();
+			fields.DefaultView.Sort = "FIELDNO";   // the person's query is a UNION, in no set order
+			fields = fields.DefaultView.ToTable();
+			// A check box is stored 0/1 and saved back from False/True (CardHolderDAL.InsertCardHolderUserDefineField).
+			foreach (DataRow dr in fields.Select("FIELDTYPE = 2"))
+				dr["FIELDVALUE"] = (Func.ConvStr(dr["FIELDVALUE"]) == "1").ToString();
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(dgridUserField, fields);
+			dgridUserField.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_LabelName", "Cmn_FieldValue" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(dgridUserField, 0, 0, 1);
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(SysVariable.Localizer, dgridUserField);
+			foreach (UltraGridRow row in dgridUserField.Rows)
+			{
+				int type = Func.ConvInt(row.Cells["FIELDTYPE"].Value);
+				if (type == 2 || type == 4)
+					row.Cells["FIELDVALUE"].Style = type == 2 ? Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox : Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
+			}
 		}
 
 		private void cmbCompanyGrd_ValueChanged(object sender, EventArgs e)
@@ -273,6 +295,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			FillPsnCardInfoGrid(psnid);
 			SetRowColor();
 			FillAccessGroupElevatorGroupGrid(psnid);
+			// The stored photo, which Save keeps unless it is changed or cleared.
+			DataTable photo = dal.GetPsnPhoto(psnid);
+			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxEmployee, m_photo = photo.Rows.Count > 0 ? photo.Rows[0]["PSPPHOTO"] as byte[] : null);
+			FillUserFieldGrid(psnid);
 
 			// The person's stored fingers, which Send sends with the card and Save keeps.
 			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
@@ -439,6 +465,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			tbxPassWord.Text = string.Empty;
 			cbxLxNameYN.Checked = false;
 			tbxLX_NAME.Text = string.Empty;
+			m_photo = null;
+			pbxEmployee.Image = null;
 			// The next person starts with no fingers (the last one's would be saved under his card).
 			arr_strFingerDataCodeValue = null;
 			_strFingerDataCodeValue = string.Empty;
@@ -450,6 +478,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			cmbTitleGrd.Value = null;
 			((DataTable)dgridCardInfo.DataSource).Clear();
 			FillAccessGroupElevatorGroupGrid(0);
+			FillUserFieldGrid(0);
 			DataViewGridCombo.SelectedRow = null;
 			tbxEmployeeNum.Focus();
 		}
@@ -481,6 +510,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			chDm.VehicleType = tbxVehicleType.Text;
 			chDm.Vehicle = m_vehicle;
 			chDm.Photo = m_photo;
+			chDm.Extention = Jalrevio.Enterprise.Common.PhotoBox.Extention;
 			chDm.PhotoFinger = m_PSPPhotoFinger ?? new byte[0][];
 			chDm.PhotoQuality = m_PSPPhotoFingerQuality ?? new int[0];
 			chDm.ParId = Func.ConvInt(cmbPayRule.Value);
@@ -491,6 +521,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			chDm.ConfigFingerDataCodeValue = _strFingerDataCodeValue;
 			chDm.ArrConfigFingerDataCodeValue = arr_strFingerDataCodeValue;
 
+			dgridUserField.UpdateData();
 			DataTable userFields = dgridUserField.DataSource as DataTable;
 			if (userFields == null)
 			{
