@@ -119,8 +119,15 @@ namespace Jalrevio.Tests
                 });
                 using (var again = new RegMasterCardForm())
                 {
-                    CardHolderTests.Field<UltraComboEditor>(again, "cmbCMP").Value = _ac.CmpId;
+                    // Opened on screen with saved cards: the grid's first card is shown and the list is not
+                    // relisted from inside the grid's row activation (that crashed the grid).
                     UltraGrid grid = CardHolderTests.Field<UltraGrid>(again, "dgridMasterCard");
+                    int listed = grid.Rows.Count;
+                    again.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    Assert.NotEqual("", CardHolderTests.Field<UltraTextEditor>(again, "tbxMSTNo").Text);
+                    Assert.Equal(listed, grid.Rows.Count);
+                    CardHolderTests.Field<UltraComboEditor>(again, "cmbCMP").Value = _ac.CmpId;
                     UltraGridRow picked = null;
                     foreach (UltraGridRow row in grid.Rows)
                         if ((string)row.Cells["MSTNO"].Value == number)

@@ -92,7 +92,11 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			if (card == null)
 				return;
 			m_mstNo = Func.ConvStr(card["MSTNO"]);
+			// The card's company is shown without listing the grid again from inside its own row
+			// activation (the card is already in the list; a new list there breaks the grid).
+			cmbCMP.ValueChanged -= cmbCMP_ValueChanged;
 			cmbCMP.Value = Func.ConvInt(card["CMPID"]);
+			cmbCMP.ValueChanged += cmbCMP_ValueChanged;
 			tbxMSTNo.Text = m_mstNo;
 			tbxMSTName.Text = Func.ConvStr(card["MSTNAME"]);
 			tbxMSTPassword.Text = Func.ConvStr(card["MSTPASSWORD"]);
