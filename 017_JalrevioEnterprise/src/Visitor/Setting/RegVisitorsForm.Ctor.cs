@@ -34,6 +34,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			_regReader = new RegReader(this);
 			Disposed += delegate { _regReader.Dispose(); };
 			tw = new Twain();
+			btnDetailOpen.Click += btnDetailOpen_Click;
+			btnDetailDelete.Click += btnDetailDelete_Click;
+			btnDetailScan.Click += btnDetailScan_Click;
+			btnEmpSearch.Click += btnEmpSearch_Click;
+			// The Detail tab's image kinds, by the photo types RegVisitorsDAL saves them under.
+			cmbDetailScan.Items.Add("PICBC", SysVariable.Localizer.GetLocalizedForm("Cmn_BusinessCard"));
+			cmbDetailScan.Items.Add("PICID", SysVariable.Localizer.GetLocalizedForm("Cmn_Identification"));
+			cmbDetailScan.Items.Add("PICDL", SysVariable.Localizer.GetLocalizedForm("Cmn_DriverLicense"));
+			cmbDetailScan.SelectedIndex = 0;
 			FillCmbCompany();
 			WireDataActions();
 			SetVisitHistoryInfo();
@@ -43,6 +52,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			gridVisitHistory.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_Select", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject", "Cmn_HiddenObject",
 				"Cmn_PurposeToVisit", "Cmn_VisitStartDT", "Cmn_VisitEndDT", "Cmn_CardNumber", "Cmn_State", "Cmn_CheckInDate", "Cmn_CheckOutDate", "Cmn_Reason", "Cmn_Description" };
 			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridVisitHistory, 0, 1, 2, 3, 4);
+			gridEmpList.DisplayLayout.Bands[0].Tag = new string[] { "Cmn_HiddenObject", "Cmn_EmployeeName" };
+			Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridEmpList, 0, 0);
 		}
 	}
 }

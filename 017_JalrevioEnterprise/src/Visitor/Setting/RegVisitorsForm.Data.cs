@@ -94,6 +94,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			if (m_visitorTypeID > 0)
 				cmbVisitorType.Value = m_visitorTypeID;
 			m_isAntiVisitor = new RegVisitorsDAL().getBadVisitor(visitorId) > 0;
+			ShowDetailImages(visitorId);
 
 			DataTable visits = new RegVisitorsDAL().selVisitHistoryList(visitorId, SysEnv.Application.CompanyId);
 			m_visitID = visits.Rows.Count > 0 ? Func.ConvInt(visits.Rows[0]["VSID"]) : 0;
@@ -112,6 +113,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				tbxTitleName, tbxPhoneCompany, tbxCompanyAddress, tbxCmpHomPage, tbxFaxNumber, tbxPlateNumber, tbxVSTDescription, tbxLX_NAME })
 				tbx.Text = string.Empty;
 			cbxLxNameYN.Checked = false;
+			ShowDetailImages(0);
 			if (cmbAccessGroupList.Items.Count > 0)
 				cmbAccessGroupList.SelectedIndex = 0;
 			SetVisitHistoryInfo();

@@ -795,7 +795,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             this.tbxEmpName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbxEmpName.Location = new System.Drawing.Point(214, 291);
             this.tbxEmpName.Name = "tbxEmpName";
-            this.tbxEmpName.ReadOnly = true;
+            this.tbxEmpName.ReadOnly = false;
             this.tbxEmpName.Size = new System.Drawing.Size(384, 23);
             this.tbxEmpName.TabIndex = 146;
             // 

@@ -48,6 +48,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			lblDescription.Text = localizer.GetLocalizedForm("Cmn_Description");
 			ttlStaffInformation.Text = localizer.GetLocalizedForm("Cmn_Staff");
 			lblEmployeeName.Text = localizer.GetLocalizedForm("Cmn_EmployeeName");
+			Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, gridEmpList);
 
 			// Card and access
 			ttlAccessCardBasicInfo.Text = localizer.GetLocalizedForm("Cmd_CardInfo");

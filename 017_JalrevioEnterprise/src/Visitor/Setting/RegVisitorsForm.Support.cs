@@ -153,6 +153,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		/// <summary>Shows the visit m_visitID (purpose, period, card); a new visit (0) starts from now with an empty card.</summary>
 		private void SetVisitHistoryInfo()
 		{
+			gridEmpList.DataSource = new RegVisitorsDAL().selHistoryCardholderList(m_visitID);
+			m_changeCardHolder = 0;
 			DataTable dt = m_visitID > 0 ? new RegVisitorsDAL().getVisitHistoryInfo(m_visitID) : null;
 			if (dt == null || dt.Rows.Count == 0)
 			{
