@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Jalrevio.Data.QueryHelper;
@@ -12,8 +14,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 
 namespace Jalrevio.Tests
 {
-    // Visitor registration (RegVisitorsForm) as its toolbar runs it, the visitor opened again from a search row, and the
-    // Card access tab's visit period following the Basic tab.
+    // Visitor registration (RegVisitorsForm) as its toolbar runs it, the visitor opened again from a search row, the
+    // Card access tab's visit period following the Basic tab, the Detail tab's ID images and the staff member visited.
     [Collection("config.xml")]
     public class VisitorRegistrationTests : IClassFixture<EnterpriseFixture>
     {
@@ -95,6 +97,108 @@ namespace Jalrevio.Tests
 
             // A new visit starts today; the period follows the dates set on the Basic tab.
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " | 2027-03-04 08:15 2027-03-05 18:45", shown);
+        }
+
+        private static object Field(object owner, Type type, string name)
+        {
+            return type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void AnIdentificationImageOpenedOnTheDetailTabIsSavedAndShownWhenTheVisitorOpensAgain()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".png");
+            new Bitmap(30, 20).Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            // Mono's file dialog opens on the last folder or the Desktop (it stops with a message where that is missing), and
+            // rewrites its recently-used list in place (a shorter list leaves a file the next dialog cannot read).
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(home, "Desktop"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(home, ".recently-used"), "<RecentFiles />");
+            string shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The file dialog: the image file, opened.
+                    timer.Tick += delegate
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == dialogForm);
+                        if (dialog == null) return;
+                        object owner = Field(dialog, dialogForm, "owner");
+                        ((ComboBox)Field(owner, typeof(FileDialog), "fileNameComboBox")).Text = file;
+                        ((Button)Field(owner, typeof(FileDialog), "openSaveButton")).PerformClick();
+                    };
+                    timer.Start();
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Controls.Find("tabPageDetail", true).Single()).Tab.Selected = true;
+                        ((UltraComboEditor)form.Controls.Find("cmbDetailScan", true).Single()).Value = "PICID";
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnDetailOpen", true).Single()).PerformClick();
+                        Press(form, "Tool_Save");
+                    }
+                }
+                DataTable row = new DataTable();
+                row.Columns.Add("VSTID", typeof(int));
+                row.Rows.Add(VisitorId(name));
+                using (var form = new RegVisitorsForm(row))
+                    return string.Join(" ", new[] { "pbxBusinessCard", "pbxIdentification", "pbxDriverLicense" }
+                        .Select(n => ((PictureBox)form.Controls.Find(n, true).Single()).Image == null ? "-" : ((PictureBox)form.Controls.Find(n, true).Single()).Image.Size.ToString()));
+            });
+            System.IO.File.Delete(file);
+
+            Assert.Equal("- {Width=30, Height=20} -", shown);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_VstId", OleDbType.Integer)).Value = VisitorId(name);
+            Assert.Equal("PICID .png", SysVariable.QueryHelper.ExecuteScalar("SELECT PHOTOTYPE || ' ' || VSTPHOTOEXT FROM V_VISIT_IMAGE WHERE VSTID = ?", p));
+        }
+
+        [Fact]
+        public void TheStaffMemberPickedInTheSearchPopupIsSavedWithTheVisit()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8), name = "Visitor " + tag;
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_CmpName", OleDbType.VarWChar)).Value = "Host " + tag;
+            int cmpId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", p));
+            p[0].Value = "Staff " + tag;
+            p.Add(new OleDbParameter("p_CmpId", OleDbType.Integer)).Value = cmpId;
+            int psnId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO C_PSN_CARDHOLDER (PSNNAME, CMPID) VALUES (?, ?) RETURNING PSNID", p));
+            int listed = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                using (var timer = new Timer { Interval = 100 })
+                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                {
+                    // The popup lists the staff member of that name; OK picks the first row.
+                    timer.Tick += delegate
+                    {
+                        Form popup = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Jalrevio.Enterprise.Common.EmpSearchPopup);
+                        if (popup != null) ((Button)popup.Controls.Find("btnOK", true).Single()).PerformClick();
+                    };
+                    timer.Start();
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                    ((UltraComboEditor)form.Controls.Find("cmbCompanyName", true).Single()).Value = cmpId;
+                    form.Controls.Find("tbxEmpName", true).Single().Text = "Staff " + tag;
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnEmpSearch", true).Single()).PerformClick();
+                    int rows = ((Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("gridEmpList", true).Single()).Rows.Count;
+                    Press(form, "Tool_Save");
+                    return rows;
+                }
+            });
+
+            Assert.Equal(1, listed);
+            var v = new OleDbParamList();
+            v.Add(new OleDbParameter("p_VstId", OleDbType.Integer)).Value = VisitorId(name);
+            Assert.Equal(psnId, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
+                "SELECT COALESCE(MAX(C.PSNID), 0) FROM V_VISIT_CARDHOLDER C JOIN V_VISIT_HISTORY H ON H.VSID = C.VSID WHERE H.VSTID = ?", v)));
         }
     }
 }
