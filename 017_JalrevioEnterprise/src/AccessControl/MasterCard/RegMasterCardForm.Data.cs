@@ -1,9 +1,13 @@
 // The data jobs of RegMasterCardForm that none of its pieces has: its labels, the company's master
-// cards in the grid (a row picked is shown), and New, Save and Delete over RegMasterCardDAL.
+// cards in the grid (a row picked is shown), New, Save and Delete over RegMasterCardDAL, and Send to
+// the devices ticked on the Set access door tab.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Jalrevio.Device.Server;
 using Jalrevio.Data;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
@@ -24,12 +28,14 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 			DataNew += new ActionHandler(RegMasterCardForm_DataNew);
 			DataSave += new ActionHandlerHavingResult(RegMasterCardForm_DataSave);
 			DataDelete += new ActionHandlerHavingResult(RegMasterCardForm_DataDelete);
+			SendToDevice += new ActionHandlerHavingResult(RegMasterCardForm_SendToDevice);
 			dgridMasterCard.AfterRowActivate += new EventHandler(dgridMasterCard_AfterRowActivate);
 			cmbCMP.ValueChanged += new EventHandler(cmbCMP_ValueChanged);
 			rbtnCardNo.Checked = true;
 			tbxMSTNo.Appearance.BackColor = SysConstant.Colors.EssentialItemColor;
 			tbxMSTName.Appearance.BackColor = SysConstant.Colors.EssentialItemColor;
 			FillMasterCardGrid();
+			FillDeviceTree();
 		}
 
 		public override void Localize(ILocalizer localizer)
@@ -187,6 +193,92 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 				RegMasterCardForm_DataNew(e);
 			}
 			return result;
+		}
+
+		/// <summary>Sites, loops and the controllers and readers that take a master card; a device is ticked to be sent to
+		/// (the ticks stay while other master cards are picked).</summary>
+		private void FillDeviceTree()
+		{
+			treeDeviceB.Nodes.Clear();
+			foreach (DataRow row in new Jalrevio.Enterprise.Management.InitDevice.DeviceCommDAL().GetAllDeviceItems_MasterCard().Rows)
+			{
+				UltraTreeNode node = new UltraTreeNode(Func.ConvStr(row["MYKEY"]).Trim(), Func.ConvStr(row["NAME"]).Trim());
+				node.Tag = row;
+				if (Func.ConvInt(row["TYPE"]) == 1)
+				{
+					treeDeviceB.Nodes.Add(node);
+					continue;
+				}
+				if (Func.ConvInt(row["TYPE"]) == 3)
+					node.Override.NodeStyle = NodeStyle.CheckBox;
+				UltraTreeNode parent = treeDeviceB.GetNodeByKey(Func.ConvStr(row["PARENTKEY"]));
+				if (parent != null)
+					parent.Nodes.Add(node);
+			}
+			treeDeviceB.ExpandAll();
+		}
+
+		/// <summary>Sends the master card shown to each ticked device: a MAC (C10, C11) through SendMasterCardToMac with
+		/// its finger count, the others through SendMasterCardToBioDevice; its fingers then follow through SendFingerData
+		/// as the cardholder's send gives them (master flag 1; a MAC takes each finger by its index as an SDK template).</summary>
+		private ActionResult RegMasterCardForm_SendToDevice(ActionArgs e)
+		{
+			List<DataRow> devices = new List<DataRow>();
+			foreach (UltraTreeNode site in treeDeviceB.Nodes)
+				foreach (UltraTreeNode loop in site.Nodes)
+					foreach (UltraTreeNode device in loop.Nodes)
+						if (device.CheckedState == CheckState.Checked)
+							devices.Add((DataRow)device.Tag);
+			if (m_mstNo == null || devices.Count == 0)
+			{
+				StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice");
+				message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm(m_mstNo == null ? "Cmn_MasterCard" : "Cmn_Device"));
+				StarMessageBox.Show(message);
+				return null;
+			}
+			StarMessage question = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+			question.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+			if (StarMessageBox.Show(question) == DialogResult.No)
+				return null;
+
+			List<string> fingers = new List<string>();
+			if (cbxBioInfoUse.Checked && arr_strFingerDataCodeValue != null)
+				foreach (string finger in arr_strFingerDataCodeValue)
+					if (!string.IsNullOrEmpty(finger))
+						fingers.Add(finger);
+			string useFinger = fingers.Count > 0 ? "1" : "0", idDigit = Func.ConvSpecialCode(m_mstNo.Length.ToString());
+			int sent = 0;
+			List<LocalizableStarMessage> log = new List<LocalizableStarMessage>();
+			foreach (DataRow device in devices)
+			{
+				int loop = Func.ConvInt(device["LOOPID"]), address = Func.ConvInt(device["DEVICEID"]);
+				string type = Func.ConvStr(device["DEVICETYPE"]);
+				bool mac = type == "C10" || type == "C11";
+				Connection con = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(device["SITEID"]));
+				ResponseData result = null;
+				if (con != null && con.IsConnect)
+				{
+					result = mac ? con.SendMasterCardToMac(loop, address, type, idDigit, m_mstNo, tbxMSTPassword.Text, "1", useFinger, "1", fingers.Count.ToString())
+						: con.SendMasterCardToBioDevice(loop, address, type, idDigit, m_mstNo, tbxMSTPassword.Text, "1", useFinger, "1");
+					if (result.Succeed && fingers.Count > 0)
+						if (mac)
+							foreach (string finger in fingers)
+								result = con.SendFingerData(loop, address, type, idDigit, m_mstNo, Jalrevio.Enterprise.Common.FDATemplate.Index(finger), Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.ToSDKTemplate(finger));
+						else
+							result = con.SendFingerData(loop, address, type, idDigit, m_mstNo, "1", Jalrevio.Enterprise.Common.FDATemplate.Join(fingers));
+				}
+				LocalizableStarMessage line = SysVariable.Localizer.GetLocalizableMessage(result != null && result.Succeed ? "Info_ConfigSend_Succeed" : "Err_ConfigSend_Failed");
+				line.AddMessagePiece("@@Value1", Func.ConvStr(device["NAME"]));
+				line.AddMessagePiece("@@Value2", "Cmn_MasterCard", true);
+				if (result == null || !result.Succeed)
+					line.AddMessagePiece("@@Value3", result == null ? "Reason_SiteNotConnection" : result.Reason, true);
+				else
+					sent++;
+				log.Add(line);
+			}
+			ActionResult r = new ActionResult(sent == devices.Count ? "Info_Doing_Succeed" : "Err_Doing_Failed");
+			r.CopyLogMessage(log);
+			return r;
 		}
 	}
 }
