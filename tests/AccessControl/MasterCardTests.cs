@@ -137,5 +137,52 @@ namespace Jalrevio.Tests
                 SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE SITEID = " + site);
             }
         }
+
+        [Fact]
+        public void AMasterCardWithAFingerIsSentToTheTickedReaderWhichHoldsBoth()
+        {
+            const short site = 144;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT " + site + ", 'Site" + site + "', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = " + site + ")");
+            int loop = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) VALUES ('Loop', " + site + ", 1) RETURNING LOOPID"));
+            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + site + ", " + loop + ", 2, 'Bio" + site + "', 'B30', 1) RETURNING DEVICEIDX"));
+            var connection = new Jalrevio.Device.Server.Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            byte[] finger = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE * 2];
+            new Random().NextBytes(finger);
+            string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(finger), number = "4" + new Random().Next(1000000, 9999999);
+            UsClient.UsClientServer.Device(site, (short)loop, 2).PlaceFinger(block);
+            var messages = new List<string>();
+            try
+            {
+                ActionResult sent = CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new RegMasterCardForm())
+                    {
+                        CardHolderTests.Field<UltraComboEditor>(form, "cmbCMP").Value = _ac.CmpId;
+                        CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                        CardHolderTests.Field<System.Windows.Forms.RadioButton>(form, "rbtnBioReaderFingerPrinter").Checked = true;
+                        CardHolderTests.Field<UltraComboEditor>(form, "cmbFPReader").Value = bio.ToString();
+                        CardHolderTests.Call(CardHolderTests.Field<object>(form, "btnFPCapture"), "OnClick", EventArgs.Empty);
+                        Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(form, "tbxBioMetricData").Text);
+                        CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTNo").Text = number;
+                        CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTName").Text = "Sent Master";
+                        Assert.True(((ActionResult)CardHolderTests.Call(form, "RegMasterCardForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                        CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(form, "treeDeviceB").GetNodeByKey("C" + bio).CheckedState = System.Windows.Forms.CheckState.Checked;
+                        return (ActionResult)CardHolderTests.Call(form, "RegMasterCardForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    }
+                });
+                Assert.True(sent.IsSucceed, string.Join(" | ", messages));
+                var tables = (System.Collections.IDictionary)typeof(UsClient.SimDevice).GetField("_tables", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(UsClient.UsClientServer.Device(site, (short)loop, 2));
+                Assert.Contains(new KeyValuePair<string, string>("CardID", number), ((List<List<KeyValuePair<string, string>>>)tables["MasterCard"])[0]);
+                Assert.Contains(new KeyValuePair<string, string>("FingerData", block), ((List<List<KeyValuePair<string, string>>>)tables["FingerData"]).Find(r => r.Contains(new KeyValuePair<string, string>("CardID", number))));
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE SITEID = " + site);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE SITEID = " + site);
+            }
+        }
     }
 }

@@ -175,6 +175,7 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
             this.tableLayoutPanel13.Name = "tableLayoutPanel13";
             this.lblSelectedDoor.Name = "lblSelectedDoor";
             this.treeDeviceB.Name = "treeDeviceB";
+            this.treeDeviceB.Size = new System.Drawing.Size(400, 300);
             this.panel4.Name = "panel4";
             this.rbtnPinNo.Name = "rbtnPinNo";
             this.rbtnCardNo.Name = "rbtnCardNo";
