@@ -103,6 +103,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			// The stored photo; Save replaces it only when it is changed or cleared.
 			DataRow[] photo = new RegVisitorsDAL().getVisitorImageInfo(visitorId).Select("PHOTOTYPE = 'PICVST'");
 			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxVisitor, m_photo = m_before_photo = photo.Length > 0 ? photo[0]["VSTPHOTO"] as byte[] : null);
+			ShowDetailImages(visitorId);
 
 			DataTable visits = new RegVisitorsDAL().selVisitHistoryList(visitorId, SysEnv.Application.CompanyId);
 			m_visitID = visits.Rows.Count > 0 ? Func.ConvInt(visits.Rows[0]["VSID"]) : 0;
@@ -124,6 +125,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			cbxLxNameYN.Checked = false;
 			m_photo = m_before_photo = null;
 			pbxVisitor.Image = null;
+			ShowDetailImages(0);
 			if (cmbAccessGroupList.Items.Count > 0)
 				cmbAccessGroupList.SelectedIndex = 0;
 			SetVisitHistoryInfo();
