@@ -83,7 +83,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AFingerCapturedAtABioReaderIsSavedWithTheMasterCardAndShownAgain()
+        public void AFingerCapturedAtABioReaderIsSavedWithTheMasterCardShownAgainAndSentToTheTickedReader()
         {
             // A B30 bio reader on a connected site's loop, with a finger on its sensor.
             const short site = 143;
@@ -117,66 +117,28 @@ namespace Jalrevio.Tests
                         return 0;
                     }
                 });
-                using (var again = new RegMasterCardForm())
-                {
-                    // Opened on screen with saved cards: the grid's first card is shown and the list is not
-                    // relisted from inside the grid's row activation (that crashed the grid).
-                    UltraGrid grid = CardHolderTests.Field<UltraGrid>(again, "dgridMasterCard");
-                    int listed = grid.Rows.Count;
-                    again.Show();
-                    System.Windows.Forms.Application.DoEvents();
-                    Assert.NotEqual("", CardHolderTests.Field<UltraTextEditor>(again, "tbxMSTNo").Text);
-                    Assert.Equal(listed, grid.Rows.Count);
-                    CardHolderTests.Field<UltraComboEditor>(again, "cmbCMP").Value = _ac.CmpId;
-                    UltraGridRow picked = null;
-                    foreach (UltraGridRow row in grid.Rows)
-                        if ((string)row.Cells["MSTNO"].Value == number)
-                            picked = row;
-                    grid.ActiveRow = picked;
-                    Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(again, "tbxBioMetricData").Text);
-                    Assert.True(CardHolderTests.Field<UltraCheckEditor>(again, "cbxBioInfoUse").Checked);
-                }
-            }
-            finally
-            {
-                SysVariable.ServerConnectionManager.Remove(site);
-                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE SITEID = " + site);
-                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE SITEID = " + site);
-            }
-        }
-
-        [Fact]
-        public void AMasterCardWithAFingerIsSentToTheTickedReaderWhichHoldsBoth()
-        {
-            const short site = 144;
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT " + site + ", 'Site" + site + "', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = " + site + ")");
-            int loop = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) VALUES ('Loop', " + site + ", 1) RETURNING LOOPID"));
-            int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + site + ", " + loop + ", 2, 'Bio" + site + "', 'B30', 1) RETURNING DEVICEIDX"));
-            var connection = new Jalrevio.Device.Server.Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
-            SysVariable.ServerConnectionManager.Add(connection);
-            Assert.True(connection.Connect());
-            byte[] finger = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE * 2];
-            new Random().NextBytes(finger);
-            string block = Jalrevio.Enterprise.Common.FDATemplate.Encrypt(finger), number = "4" + new Random().Next(1000000, 9999999);
-            UsClient.UsClientServer.Device(site, (short)loop, 2).PlaceFinger(block);
-            var messages = new List<string>();
-            try
-            {
                 ActionResult sent = CardHolderTests.WithMessages(messages, () =>
                 {
-                    using (var form = new RegMasterCardForm())
+                    using (var again = new RegMasterCardForm())
                     {
-                        CardHolderTests.Field<UltraComboEditor>(form, "cmbCMP").Value = _ac.CmpId;
-                        CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
-                        CardHolderTests.Field<System.Windows.Forms.RadioButton>(form, "rbtnBioReaderFingerPrinter").Checked = true;
-                        CardHolderTests.Field<UltraComboEditor>(form, "cmbFPReader").Value = bio.ToString();
-                        CardHolderTests.Call(CardHolderTests.Field<object>(form, "btnFPCapture"), "OnClick", EventArgs.Empty);
-                        Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(form, "tbxBioMetricData").Text);
-                        CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTNo").Text = number;
-                        CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTName").Text = "Sent Master";
-                        Assert.True(((ActionResult)CardHolderTests.Call(form, "RegMasterCardForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
-                        CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(form, "treeDeviceB").GetNodeByKey("C" + bio).CheckedState = System.Windows.Forms.CheckState.Checked;
-                        return (ActionResult)CardHolderTests.Call(form, "RegMasterCardForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                        // Opened on screen with saved cards: the grid's first card is shown and the list is not
+                        // relisted from inside the grid's row activation (that crashed the grid).
+                        UltraGrid grid = CardHolderTests.Field<UltraGrid>(again, "dgridMasterCard");
+                        int listed = grid.Rows.Count;
+                        again.Show();
+                        System.Windows.Forms.Application.DoEvents();
+                        Assert.NotEqual("", CardHolderTests.Field<UltraTextEditor>(again, "tbxMSTNo").Text);
+                        Assert.Equal(listed, grid.Rows.Count);
+                        CardHolderTests.Field<UltraComboEditor>(again, "cmbCMP").Value = _ac.CmpId;
+                        UltraGridRow picked = null;
+                        foreach (UltraGridRow row in grid.Rows)
+                            if ((string)row.Cells["MSTNO"].Value == number)
+                                picked = row;
+                        grid.ActiveRow = picked;
+                        Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(again, "tbxBioMetricData").Text);
+                        Assert.True(CardHolderTests.Field<UltraCheckEditor>(again, "cbxBioInfoUse").Checked);
+                        CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(again, "treeDeviceB").GetNodeByKey("C" + bio).CheckedState = System.Windows.Forms.CheckState.Checked;
+                        return (ActionResult)CardHolderTests.Call(again, "RegMasterCardForm_SendToDevice", new ActionArgs("Tool_Send", null));
                     }
                 });
                 Assert.True(sent.IsSucceed, string.Join(" | ", messages));
