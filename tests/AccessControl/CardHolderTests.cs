@@ -247,9 +247,10 @@ namespace Jalrevio.Tests
             Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE LIKE 'FINGERDATA%' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
         }
 
-        // The desk scanner's capture (Biometric tab, Hamster) takes the finger placed on it, in the readers' stored form.
+        // The desk scanner's capture (Biometric tab, Hamster) takes the finger placed on it, in the readers' stored form,
+        // and Save takes it (the capture left the code value Save asks for empty: "No finger data use.").
         [Fact]
-        public void TheDeskScannerCapturesTheFingerPlacedOnIt()
+        public void TheDeskScannerCapturesTheFingerPlacedOnItAndThePersonIsSavedWithIt()
         {
             var messages = new List<string>();
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger("desk finger");
@@ -257,10 +258,15 @@ namespace Jalrevio.Tests
             {
                 using (var form = new RegCardHolderForm())
                 {
+                    string card = NewCardNo();
+                    EnterPerson(form, "D" + card, "Dee Desk");
                     Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
                     Field<RadioButton>(form, "rbtnHamsterFingerPrint").Checked = true;
                     Call(Field<object>(form, "btnHamsterCapture"), "OnClick", EventArgs.Empty);
-                    return Field<UltraTextEditor>(form, "tbxBioMetricData").Text;
+                    string captured = Field<UltraTextEditor>(form, "tbxBioMetricData").Text;
+                    EnterCard(form, card);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    return captured;
                 }
             });
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);

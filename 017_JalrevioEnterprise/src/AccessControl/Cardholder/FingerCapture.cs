@@ -250,6 +250,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     {
                         arr_strFingerDataCodeValue[i] = Flf.ArrEncryptData[i];
                     }
+                    // The fingers as one code value, which Save requires while biometric use is ticked.
+                    _strFingerDataCodeValue = FDATemplate.Join(arr_strFingerDataCodeValue);
                     m_PSPPhotoFingerQuality = Flf.PSPPhotoFingerQuality;
  
                     SetPicture(m_PSPPhotoFinger);
