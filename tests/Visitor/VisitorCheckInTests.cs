@@ -109,11 +109,21 @@ namespace Jalrevio.Tests
                 }
                 return 0;
             });
-            CheckIn(Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name))));
+            int visitorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
+            CheckIn(visitorId);
 
             Assert.Equal(name, FoundAtTheDesk(name));
             Assert.Equal("", FoundAtTheDesk("another " + name));
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
+            // Opened again, the visitor's Biometric tab shows his finger.
+            Assert.NotEqual("", EnterpriseFixture.OnOwnThread(() =>
+            {
+                var row = new System.Data.DataTable();
+                row.Columns.Add("VSTID", typeof(int));
+                row.Rows.Add(visitorId);
+                using (var form = new RegVisitorsForm(row))
+                    return form.Controls.Find("tbxBioMetricData", true).Single().Text;
+            }));
         }
 
         [Fact]

@@ -101,13 +101,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 foreach (DataRow dr in fingerPrintData.Rows)
                 {
                     // A null photo clears the picture box but still shows that slot's quality.
-                    // Convert.ToInt32 is used here, so a DBNull quality in slots 1 and 2 throws,
-                    // while slots 3 to 5 go through Func.ConvInt on this path.
                     if (dr["PSPPHOTO1"] == DBNull.Value)
                     {
                         pbxFingerprint1.Image = null;
                         m_fingerprint = null;
-                        SetFingerQuality(0, Convert.ToInt32(dr["PSPPHOTOQUALITY1"]));
+                        SetFingerQuality(0, Func.ConvInt(dr["PSPPHOTOQUALITY1"]));
 
                     }
                     else
@@ -128,7 +126,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         pbxFingerprint2.Image = null;
 
                         m_fingerprint = null;
-                        SetFingerQuality(1, Convert.ToInt32(dr["PSPPHOTOQUALITY2"]));
+                        SetFingerQuality(1, Func.ConvInt(dr["PSPPHOTOQUALITY2"]));
                     }
                     else
                     {

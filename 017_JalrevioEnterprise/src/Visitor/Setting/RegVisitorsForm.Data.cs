@@ -104,6 +104,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			DataRow[] photo = new RegVisitorsDAL().getVisitorImageInfo(visitorId).Select("PHOTOTYPE = 'PICVST'");
 			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxVisitor, m_photo = m_before_photo = photo.Length > 0 ? photo[0]["VSTPHOTO"] as byte[] : null);
 			ShowDetailImages(visitorId);
+			FillFingerPrintHiddenGrid(visitorId);
 
 			DataTable visits = new RegVisitorsDAL().selVisitHistoryList(visitorId, SysEnv.Application.CompanyId);
 			m_visitID = visits.Rows.Count > 0 ? Func.ConvInt(visits.Rows[0]["VSID"]) : 0;
