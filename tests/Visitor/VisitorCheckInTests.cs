@@ -115,14 +115,15 @@ namespace Jalrevio.Tests
             Assert.Equal(name, FoundAtTheDesk(name));
             Assert.Equal("", FoundAtTheDesk("another " + name));
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
-            // Opened again, the visitor's Biometric tab shows his finger.
-            Assert.NotEqual("", EnterpriseFixture.OnOwnThread(() =>
+            // Opened again, the visitor's Biometric tab shows his finger in use.
+            Assert.True(EnterpriseFixture.OnOwnThread(() =>
             {
                 var row = new System.Data.DataTable();
                 row.Columns.Add("VSTID", typeof(int));
                 row.Rows.Add(visitorId);
                 using (var form = new RegVisitorsForm(row))
-                    return form.Controls.Find("tbxBioMetricData", true).Single().Text;
+                    return form.Controls.Find("tbxBioMetricData", true).Single().Text != ""
+                        && ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked;
             }));
         }
 

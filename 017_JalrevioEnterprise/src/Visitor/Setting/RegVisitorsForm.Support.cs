@@ -180,6 +180,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			cmbCardMode.Value = Func.ConvStr(dr["CARDMODE"]);
 			cmbAccessGroupList.Value = Func.ConvInt(dr["ACCESSGROUPID"]);
 			chkPscDT.Checked = Func.ConvInt(dr["VALIDCHECK"]) == 1;
+			chkBioInfoUse.Checked = Func.ConvInt(dr["BIOUSE"]) == 1;
 			if (dr["VALIDSTARTDT"] != DBNull.Value)
 			{
 				dtePscStartDate.Value = dr["VALIDSTARTDT"];
