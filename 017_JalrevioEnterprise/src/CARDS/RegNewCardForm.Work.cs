@@ -1316,8 +1316,7 @@ namespace Jalrevio.Enterprise.CARDS
         /// <summary>A camera picture for the edited image; without an attached camera the user is told so.</summary>
         private void btnWebCam_Click(object sender, EventArgs e)
         {
-            if (WebCamLib.DeviceManager.GetAllDevices().Length == 0)
-                StarMessageBox.Show(Localizer.GetLocalizedMessage("Wrn_CameraListReceive_Failed"));
+            Jalrevio.Enterprise.Common.PhotoBox.Capture();
         }
 
         private void cmbBarcode_ValueChanged(object sender, EventArgs e)

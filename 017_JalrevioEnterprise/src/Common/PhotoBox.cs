@@ -9,7 +9,7 @@ namespace Jalrevio.Enterprise.Common
 	/// <summary>
 	/// The person's photo box of the cardholder and visitor forms: Open reads a picture file as the legacy
 	/// visitor form's btnAddPhoto_Click does, Show puts stored photo bytes in the box, Capture runs to the web
-	/// camera as the card designer's camera button does. A photo is kept as BMP bytes (Func.ReadBitmap2ByteArray).
+	/// camera (the card designer's camera button too). A photo is kept as BMP bytes (Func.ReadBitmap2ByteArray).
 	/// </summary>
 	public static class PhotoBox
 	{
