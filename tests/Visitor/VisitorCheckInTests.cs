@@ -47,8 +47,8 @@ namespace Jalrevio.Tests
             });
         }
 
-        // A visitor with a card, saved on the visitor registration form; returns its VSTID.
-        internal static int RegisterWithCard(string name)
+        // A visitor with a card (and what more is entered), saved on the visitor registration form; returns its VSTID.
+        internal static int RegisterWithCard(string name, Action<RegVisitorsForm> more = null)
         {
             EnterpriseFixture.OnOwnThread(() =>
             {
@@ -59,6 +59,8 @@ namespace Jalrevio.Tests
                     Application.DoEvents();
                     form.Controls.Find("tbxVisitorName", true).Single().Text = name;
                     form.Controls.Find("tbxCardNumber", true).Single().Text = "7" + Environment.TickCount % 10000000;
+                    if (more != null)
+                        more(form);
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 return 0;
@@ -90,26 +92,15 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Finger " + Guid.NewGuid().ToString("N").Substring(0, 8);
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(name);
-            EnterpriseFixture.OnOwnThread(() =>
+            int visitorId = RegisterWithCard(name, form =>
             {
-                using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                    form.Controls.Find("tbxCardNumber", true).Single().Text = "8" + Environment.TickCount % 10000000;
-                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
-                    ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
-                    CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
-                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkPscDT", true).Single()).Checked = true;
-                    ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscStartDate", true).Single()).Value = DateTime.Today;
-                    ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscEndDate", true).Single()).Value = DateTime.Today.AddDays(1);
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                }
-                return 0;
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
+                ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
+                CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkPscDT", true).Single()).Checked = true;
+                ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscStartDate", true).Single()).Value = DateTime.Today;
+                ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dtePscEndDate", true).Single()).Value = DateTime.Today.AddDays(1);
             });
-            int visitorId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
             CheckIn(visitorId);
 
             Assert.Equal(name, FoundAtTheDesk(name));
