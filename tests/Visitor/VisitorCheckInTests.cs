@@ -33,12 +33,10 @@ namespace Jalrevio.Tests
         {
             EnterpriseFixture.OnOwnThread(() =>
             {
-                DataTable row = new DataTable();
-                row.Columns.Add("VSTID", typeof(int));
-                row.Rows.Add(visitorId);
                 using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = new RegVisitorsForm(row) { MenuId = "Menu_RegVisitorMgt" })
+                using (var form = VisitorRegistrationTests.Reopened(visitorId))
                 {
+                    form.MenuId = "Menu_RegVisitorMgt";
                     form.Show();
                     Application.DoEvents();
                     ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
@@ -109,10 +107,7 @@ namespace Jalrevio.Tests
             // Opened again, the visitor's Biometric tab shows his finger in use.
             Assert.True(EnterpriseFixture.OnOwnThread(() =>
             {
-                var row = new System.Data.DataTable();
-                row.Columns.Add("VSTID", typeof(int));
-                row.Rows.Add(visitorId);
-                using (var form = new RegVisitorsForm(row))
+                using (var form = VisitorRegistrationTests.Reopened(visitorId))
                     return form.Controls.Find("tbxBioMetricData", true).Single().Text != ""
                         && ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked;
             }));

@@ -60,6 +60,15 @@ namespace Jalrevio.Tests
             return timer;
         }
 
+        // The visitor registration form opened on a saved visitor, as the visitor search opens it.
+        internal static RegVisitorsForm Reopened(int visitorId)
+        {
+            DataTable row = new DataTable();
+            row.Columns.Add("VSTID", typeof(int));
+            row.Rows.Add(visitorId);
+            return new RegVisitorsForm(row);
+        }
+
         private static int VisitorId(string name)
         {
             var p = new OleDbParamList();
@@ -85,10 +94,7 @@ namespace Jalrevio.Tests
                         form.Controls.Find("tbxVisitorName", true).Single().Text = name;
                         Press(form, "Tool_Save");
                     }
-                    DataTable row = new DataTable();
-                    row.Columns.Add("VSTID", typeof(int));
-                    row.Rows.Add(VisitorId(name));
-                    using (var form = new RegVisitorsForm(row))
+                    using (var form = Reopened(VisitorId(name)))
                         return form.Controls.Find("tbxVisitorName", true).Single().Text;
                 }
             });
@@ -118,10 +124,7 @@ namespace Jalrevio.Tests
                         ((Button)form.Controls.Find("btnPhotoOpen", true).Single()).PerformClick();
                         Press(form, "Tool_Save");
                     }
-                    DataTable row = new DataTable();
-                    row.Columns.Add("VSTID", typeof(int));
-                    row.Rows.Add(VisitorId(name));
-                    using (var form = new RegVisitorsForm(row))
+                    using (var form = Reopened(VisitorId(name)))
                         return ((PictureBox)form.Controls.Find("pbxVisitor", true).Single()).Image != null;
                 }
             });
@@ -176,10 +179,7 @@ namespace Jalrevio.Tests
                         Press(form, "Tool_Save");
                     }
                 }
-                DataTable row = new DataTable();
-                row.Columns.Add("VSTID", typeof(int));
-                row.Rows.Add(VisitorId(name));
-                using (var form = new RegVisitorsForm(row))
+                using (var form = Reopened(VisitorId(name)))
                     return string.Join(" ", new[] { "pbxBusinessCard", "pbxIdentification", "pbxDriverLicense" }
                         .Select(n => ((PictureBox)form.Controls.Find(n, true).Single()).Image == null ? "-" : ((PictureBox)form.Controls.Find(n, true).Single()).Image.Size.ToString()));
             });
