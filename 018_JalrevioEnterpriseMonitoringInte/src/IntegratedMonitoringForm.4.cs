@@ -147,12 +147,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 Jalrevio.Functions.Form.Localize.LocalizeContextMenuStrip(localizer, menu);
             foreach (UltraGrid grid in new UltraGrid[] { this.gridNormalEvent, this.gridAlarmEvent, this.gridApplicationEvent, this.gridPlanList })
                 Jalrevio.Functions.Form.Localize.LocalizeGrid(localizer, grid);
-            // The column choosers list the columns by their localized heads.
+            // The column choosers list the columns by their localized heads, each check box as wide as its head.
             UltraGrid[] eventGrids = { this.gridNormalEvent, this.gridAlarmEvent, this.gridApplicationEvent };
             ContextMenuStrip[] choosers = { this.ctmNorEvtGridColumn, this.ctmArmEvtGridColumn, this.ctmAppEvtGridColumn };
             for (int g = 0; g < choosers.Length; g++)
                 foreach (ToolStripControlHost item in choosers[g].Items)
+                {
                     item.Control.Text = eventGrids[g].DisplayLayout.Bands[0].Columns[(int)item.Control.Tag].Header.Caption;
+                    item.Control.Size = item.Control.PreferredSize;
+                }
             string[] paneKeys = { "Cmn_NormalEvent", "Cmn_AlarmEvent", "Cmn_ApplicationEvent", "Cmn_CameraList", "Cmn_PlanList" };
             for (int i = 0; i < paneKeys.Length; i++)
                 this._dockManager.ControlPanes[i].Text = localizer.GetLocalizedForm(paneKeys[i]);

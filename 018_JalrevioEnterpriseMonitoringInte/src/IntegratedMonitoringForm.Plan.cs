@@ -192,8 +192,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
         /// <summary>
         /// The column selector of a grid: one check box per column the user may show (not the
-        /// first, icon column, nor those its band's caption Tag marks Cmn_HiddenObject), checked
-        /// while the column is visible; its Tag is the column index.
+        /// first, icon column, nor those its band's caption Tag marks Cmn_HiddenObject), as wide as its
+        /// text and checked while the column is visible; its Tag is the column index.
         /// Closing the menu applies the choices (GridColumnSelector_VisibleChanged).
         /// </summary>
         private void InitGridColumnSelector(ContextMenuStrip menu, ColumnsCollection columns)
@@ -207,10 +207,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                 UltraCheckEditor check = new UltraCheckEditor();
                 check.Text = columns[i].Header.Caption;
+                check.Font = menu.Font;
+                check.AutoSize = true;
                 check.Tag = i;
                 check.Checked = !columns[i].Hidden;
                 check.BackColor = Color.Transparent;
-                menu.Items.Add(new ToolStripControlHost(check));
+                menu.Items.Add(new ToolStripControlHost(check) { ControlAlign = ContentAlignment.MiddleLeft });
             }
             // Mono's ContextMenuStrip(IContainer) does not join the container: joined here, the menu and its check
             // boxes are disposed with the form, not finalized off the UI thread (which ends the program).

@@ -229,8 +229,9 @@ namespace Jalrevio.Tests
                         var chooser = Field<ContextMenuStrip>(form, "ctmArmEvtGridColumn");
                         var check = (CheckBox)((ToolStripControlHost)chooser.Items[0]).Control;
                         var column = alarms.DisplayLayout.Bands[0].Columns[(int)check.Tag];
-                        // The chooser lists the column by its head.
-                        var result = new System.Collections.Generic.List<object> { rowMenuShown, check.Text == column.Header.Caption };
+                        // The chooser lists the column by its whole head: the check box is wider than its text.
+                        var result = new System.Collections.Generic.List<object> { rowMenuShown, check.Text == column.Header.Caption,
+                                                                                  check.Width > TextRenderer.MeasureText(check.Text, check.Font).Width };
                         foreach (bool tick in new[] { false, true })
                         {
                             rightClick(view.GetCellDisplayRectangle(view.Columns["EVENTTEXT"].Index, -1, false));
@@ -244,7 +245,7 @@ namespace Jalrevio.Tests
                     }
                 });
 
-                Assert.Equal(new object[] { true, true, true, true, true, false }, seen);
+                Assert.Equal(new object[] { true, true, true, true, true, true, false }, seen);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
             }
         }
