@@ -1,11 +1,14 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.CARDS;
 using Xunit;
@@ -15,6 +18,7 @@ namespace Jalrevio.Tests
     // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
     // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted
     // and lands at the same place on its page, its texts (the cardholder's name, a plain text low on the card) each in its box,
+    // the picture bound to the designer's "Photo" choice on the page of the one cardholder with a photo,
     // and with the company's print limit at 1 a second print is refused.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
     [Collection("config.xml")]
@@ -47,6 +51,18 @@ namespace Jalrevio.Tests
             for (int i = 0; i < 2; i++)
                 LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_DETAIL (DESIGNID, WORKSPACETYPE, OBJID, OBJTYPE, OBJSEQ, OBJDRAWSEQ, OBJSTARTX, OBJSTARTY, OBJWIDTH, OBJHEIGHT, OBJFONTTYPE, OBJFONTSIZE, OBJALIGNWIDTH, OBJALINGHEIGHT, OBJCONTENTTYPE, OBJCOLUMN, OBJCONTENT) VALUES (?, 0, ?, '04', ?, ?, ?, ?, ?, ?, 'Arial', 10, '0', '0', ?, ?, ?)",
                     designId, i + 2, i + 2, i + 2, boxes[i][0], boxes[i][1], boxes[i][2], boxes[i][3], texts[i][0], texts[i][1], texts[i][2]);
+            // Ann's photo as the cardholder form stores it, and a picture bound to the first choice of the designer's employee picture list.
+            var photo = new OleDbParamList();
+            using (var image = new Bitmap(12, 16))
+            using (var stream = new MemoryStream())
+            {
+                Graphics.FromImage(image).Clear(Color.Red);
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                photo.Add(new OleDbParameter("p", OleDbType.VarBinary)).Value = stream.ToArray();
+            }
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_PSN_CARDHOLDER_PHOTO (PSNID, PHOTOTYPE, PSPPHOTO) VALUES (" + psnIds[0] + ", 'PICPSN', ?)", photo);
+            LiftOutputTests.Scalar("INSERT INTO B_CARD_DESIGN_DETAIL (DESIGNID, WORKSPACETYPE, OBJID, OBJTYPE, OBJSEQ, OBJDRAWSEQ, OBJSTARTX, OBJSTARTY, OBJWIDTH, OBJHEIGHT, OBJCONTENTTYPE, OBJCOLUMN) VALUES (?, 0, 4, '05', 4, 4, 230, 20, 60, 80, '1', ?)",
+                designId, Convert.ToString(new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("BEmpDBimage", "EmpDBimage").Rows[0]["VALUE"]));
             var design = new DataTable();
             design.Columns.Add("CMPID", typeof(int));
             design.Columns.Add("DESIGNID", typeof(int));
@@ -119,8 +135,10 @@ namespace Jalrevio.Tests
             Assert.False(File.Exists(file));
             // Each page's letters are its cardholder's name and TEXT, each inside its box (design pixels at 96 an inch,
             // after the page's margin of an inch).
-            string[] printedPages = printedText.Split(new[] { "<page>" }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(new[] { "AnnTEXT", "BenTEXT" }, printedPages.Select(pg => string.Concat(Regex.Matches(pg, "c=\"(.)\"").Cast<Match>().Select(m => m.Groups[1].Value))).OrderBy(t => t).ToArray());
+            string[] printedPages = printedText.Split(new[] { "<page>" }, StringSplitOptions.RemoveEmptyEntries).Select(pg => string.Concat(Regex.Matches(pg, "c=\"(.)\"").Cast<Match>().Select(m => m.Groups[1].Value))).ToArray();
+            Assert.Equal(new[] { "AnnTEXT", "BenTEXT" }, printedPages.OrderBy(t => t).ToArray());
+            // The photo is drawn on Ann's page only.
+            Assert.Equal(printedPages.Select(t => t == "AnnTEXT"), printedFile.Split(new[] { "%%Page:" }, StringSplitOptions.None).Skip(1).Select(pg => pg.Contains("/ImageType")));
             foreach (Match c in Regex.Matches(printedText, "<char bbox=\"(\\S+) (\\S+) (\\S+) \\S+\" c=\"(.)\""))
             {
                 double[] xy = Enumerable.Range(1, 3).Select(g => double.Parse(c.Groups[g].Value)).ToArray();
