@@ -79,11 +79,11 @@ namespace Jalrevio.Tests
             Field<UltraCombo>(form, "cmbDepartmentGrd").Value = _ac.DepId;
         }
 
-        private void EnterCard(RegCardHolderForm form, string cardNo)
+        private void EnterCard(RegCardHolderForm form, string cardNo, bool use = true)
         {
             Field<Control>(form, "tbxCardNo").Text = cardNo;
             Field<Control>(form, "tbxPassWord").Text = "1234";
-            Field<UltraCheckEditor>(form, "cbxUse").Checked = true;
+            Field<UltraCheckEditor>(form, "cbxUse").Checked = use;
             Field<UltraComboEditor>(form, "cmbCardType").SelectedIndex = 0;
             Field<UltraComboEditor>(form, "cmbCardMode").SelectedIndex = 0;
             Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = _ac.AcgId;
@@ -248,28 +248,42 @@ namespace Jalrevio.Tests
         }
 
         // The desk scanner's capture (Biometric tab, Hamster) takes the finger placed on it, in the readers' stored form,
-        // and Save takes it (the capture left the code value Save asks for empty: "No finger data use.").
+        // and Save takes it (the capture left the code value Save asks for empty: "No finger data use."). Opened again,
+        // his card not in use, the person shows the finger and its picture and a save keeps both (the finger was read
+        // from cards in use only and the picture not at all, so the save turned BIOUSE to 0 and deleted the picture).
         [Fact]
         public void TheDeskScannerCapturesTheFingerPlacedOnItAndThePersonIsSavedWithIt()
         {
             var messages = new List<string>();
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger("desk finger");
+            string card = NewCardNo();
             string shown = WithMessages(messages, () =>
             {
                 using (var form = new RegCardHolderForm())
                 {
-                    string card = NewCardNo();
                     EnterPerson(form, "D" + card, "Dee Desk");
                     Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
                     Field<RadioButton>(form, "rbtnHamsterFingerPrint").Checked = true;
                     Call(Field<object>(form, "btnHamsterCapture"), "OnClick", EventArgs.Empty);
                     string captured = Field<UltraTextEditor>(form, "tbxBioMetricData").Text;
-                    EnterCard(form, card);
+                    EnterCard(form, card, false);
                     Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                     return captured;
                 }
             });
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm(new CardHolderDAL().SearchPsnInfo(new CardHolderDM { AccessGroupId = -1, CmpId = 0, PsnNum = "D" + card, PsnName = "", ConditionValue = "", PscCardNumStart = "", PscCardNumEnd = "" }).Tables[0]))
+                {
+                    Assert.True(Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked);
+                    Assert.NotNull(Field<UltraPictureBox>(form, "pbxFingerprint1").Image);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            Assert.Equal(1, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_PHOTO WHERE PHOTOTYPE = 'PICFG1' AND PSPPHOTO IS NOT NULL AND PSNID = ?", psnid));
+            Assert.Equal(1, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE = 'BIOUSE' AND CODEVALUE = '1' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
             byte[] template = new byte[Jalrevio.Enterprise.Common.FDATemplate.FDA_SIZE];
             System.Text.Encoding.UTF8.GetBytes("desk finger").CopyTo(template, 0);
             Assert.Equal("01" + Jalrevio.Enterprise.Common.FDATemplate.Encrypt(template), shown);

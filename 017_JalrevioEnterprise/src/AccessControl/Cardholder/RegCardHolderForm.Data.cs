@@ -300,12 +300,29 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			Jalrevio.Enterprise.Common.PhotoBox.Show(pbxEmployee, m_photo = photo.Rows.Count > 0 ? photo.Rows[0]["PSPPHOTO"] as byte[] : null);
 			FillUserFieldGrid(psnid);
 
-			// The person's stored fingers, which Send sends with the card and Save keeps.
-			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(dal.GetPsnFingerPrintInfoInSearch(psnid));
+			// The person's stored fingers, of all his cards whether in use or not, with their pictures and qualities
+			// (a person with no finger picture has no row of those), which Send sends with the card and Save keeps.
+			DataTable fingerRows = dal.GetFingerPrintData(psnid);
+			if (fingerRows.Rows.Count == 0)
+				fingerRows = dal.GetFingerPrintDataWithOutPhoto(psnid);
+			List<string> fingers = Jalrevio.Enterprise.Common.FDATemplate.CodeValues(new DataView(fingerRows, "POCODE LIKE 'FINGERDATA%'", "POCODE", DataViewRowState.CurrentRows).ToTable(true, "POCODE", "CODEVALUE"));
 			arr_strFingerDataCodeValue = fingers.Count > 0 ? fingers.ToArray() : null;
 			_strFingerDataCodeValue = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
 			tbxBioMetricData.Text = _strFingerDataCodeValue;
 			cbxBioInfoUse.Checked = fingers.Count > 0;
+			DataRow pictures = fingerRows.Columns.Contains("PSPPHOTO1") ? fingerRows.Rows[0] : null;
+			int slots = 0;
+			while (pictures != null && slots < 5 && pictures["PHOTOTYPE" + (slots + 1)] != DBNull.Value)
+				slots++;
+			m_PSPPhotoFinger = new byte[slots][];
+			m_PSPPhotoFingerQuality = new int[slots];
+			for (int i = 0; i < slots; i++)
+			{
+				m_PSPPhotoFinger[i] = pictures["PSPPHOTO" + (i + 1)] as byte[];
+				m_PSPPhotoFingerQuality[i] = Func.ConvInt(pictures["PSPPHOTOQUALITY" + (i + 1)]);
+			}
+			SetPicture(m_PSPPhotoFinger);
+			SetFingerQuality();
 		}
 
 		/// <summary>The card being entered is added to the card grid (saved with the person).</summary>
@@ -468,9 +485,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			m_photo = null;
 			pbxEmployee.Image = null;
 			// The next person starts with no fingers (the last one's would be saved under his card).
-			arr_strFingerDataCodeValue = null;
+			ClearBio(5);
 			_strFingerDataCodeValue = string.Empty;
-			tbxBioMetricData.Text = string.Empty;
 			cbxBioInfoUse.Checked = false;
 			_cardDoors.Clear();
 			cmbDepartmentGrd.Value = null;
