@@ -163,7 +163,7 @@ namespace UsClient
     public sealed class SimDevice
     {
         // Parameters that tell one stored entry of a table from another (a card, a schedule index...).
-        private static readonly string[] KeyNames = { "CardID", "IndexNo", "Reader", "Function", "FunctionNo", "FaceIndex", "OutputPortNo" };
+        private static readonly string[] KeyNames = { "CardID", "FingerIndex", "IndexNo", "Reader", "Function", "FunctionNo", "FaceIndex", "OutputPortNo" };
         private readonly SimSite _site;
         private readonly Dictionary<string, List<List<KeyValuePair<string, string>>>> _tables = new Dictionary<string, List<List<KeyValuePair<string, string>>>>();
         private int _batch = -1;
@@ -233,6 +233,9 @@ namespace UsClient
             List<KeyValuePair<string, string>> args = new List<KeyValuePair<string, string>>();
             for (int i = 0; i < request.Names.Length; i++)
                 args.Add(SimSite.Pair(request.Names[i], request.Values[i] is bool ? ((bool)request.Values[i] ? "1" : "0") : Convert.ToString(request.Values[i], CultureInfo.InvariantCulture)));
+            // A MAC reader (C10, C11) keeps each finger of a card under its index, which the write sends as MasterFlag.
+            if (request.Family == "MAC" && cmd == "FingerDataWrite")
+                args.Add(SimSite.Pair("FingerIndex", args.Find(p => p.Key == "MasterFlag").Value));
 
             switch (cmd)
             {

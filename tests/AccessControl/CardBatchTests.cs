@@ -185,6 +185,55 @@ namespace Jalrevio.Tests
             Assert.Equal("FACE-OF-" + card, held.ReponsePacket.PacketResults["FaceData"].Value);
         }
 
+        // A desk-scanner finger sent with the card to a C10 and received back from it on another person's Biometric tab
+        // is the same finger (both ways go through the template converter, the NGNConvDll stand-in; they threw
+        // DllNotFoundException).
+        [Fact]
+        public void AFingerSentToAC10IsReceivedBackTheSame()
+        {
+            int mac = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 4, 'Mac', 'C10', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + mac + ", 1, 'Mac door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + mac + ", " + door + ", " + _ac.TscId + ")");
+            string[] cards = { NewCardNo(), NewCardNo() };
+            var messages = new List<string>();
+            var people = new CardHolderTests(_ac);
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger("mac finger");
+            Func<RegCardHolderForm, bool> save = form => ((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null)))?.IsSucceed == true;
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    CardHolderTests.Call(people, "EnterPerson", form, "K" + cards[0], "Kim " + cards[0]);
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                    CardHolderTests.Field<RadioButton>(form, "rbtnHamsterFingerPrint").Checked = true;
+                    CardHolderTests.Call(CardHolderTests.Field<object>(form, "btnHamsterCapture"), "OnClick", EventArgs.Empty);
+                    CardHolderTests.Call(people, "EnterCard", form, cards[0]);
+                    Assert.True(save(form), string.Join(" | ", messages));
+                    var grid = CardHolderTests.Field<UltraGrid>(form, "dgridCardInfo");
+                    grid.ActiveRow = grid.Rows[0];
+                    CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    // The other person, his card picked, receives the finger the C10 holds for the first card.
+                    CardHolderTests.Call(people, "EnterPerson", form, "K" + cards[1], "Lee " + cards[1]);
+                    CardHolderTests.Call(people, "EnterCard", form, cards[1]);
+                    grid.Rows[0].Selected = true;
+                    CardHolderTests.Field<Control>(form, "tbxCardNo").Text = cards[0];
+                    CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
+                    CardHolderTests.Field<RadioButton>(form, "rbtnReceiveFingerPrinter").Checked = true;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbFPReader").Value = mac.ToString();
+                    CardHolderTests.Call(form, "btnFingerReceive_Click", form, EventArgs.Empty);
+                    CardHolderTests.Field<Control>(form, "tbxCardNo").Text = cards[1];
+                    Assert.True(save(form), string.Join(" | ", messages));
+                    return 0;
+                }
+            }, SysVariable.Localizer.GetLocalizedMessage("Qst_DeviceCardId_Delete").Message);
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
+            const string Finger = "SELECT MAX(F.CODEVALUE) FROM C_PSN_CARDHOLDER_CARD_CONFIG F JOIN C_PSN_CARDHOLDER_CARD C ON C.PSCID = F.PSCID WHERE F.POCODE = 'FINGERDATA1' AND C.PSCCARDNO = '{0}'";
+            object sent = SysVariable.QueryHelper.ExecuteScalar(string.Format(Finger, cards[0]));
+            Assert.True(sent is string, string.Join(" | ", messages));
+            Assert.Equal(sent, SysVariable.QueryHelper.ExecuteScalar(string.Format(Finger, cards[1])));
+        }
+
         [Fact]
         public void CardsHeldByAControllerComeBackAsCardholders()
         {

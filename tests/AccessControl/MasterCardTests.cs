@@ -82,14 +82,17 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Sent to a C10 ticked with the B30, each finger goes through the template converter (NGNConvDll stand-in;
+        // the send threw DllNotFoundException and the devices after the C10 got nothing).
         [Fact]
-        public void AFingerCapturedAtABioReaderIsSavedWithTheMasterCardShownAgainAndSentToTheTickedReader()
+        public void AFingerCapturedAtABioReaderIsSavedWithTheMasterCardShownAgainAndSentToTheTickedReaders()
         {
-            // A B30 bio reader on a connected site's loop, with a finger on its sensor.
+            // A B30 bio reader and a C10 on a connected site's loop, with a finger on the B30's sensor.
             const short site = 143;
             SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT " + site + ", 'Site" + site + "', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = " + site + ")");
             int loop = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) VALUES ('Loop', " + site + ", 1) RETURNING LOOPID"));
             int bio = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + site + ", " + loop + ", 2, 'Bio" + site + "', 'B30', 1) RETURNING DEVICEIDX"));
+            int mac = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + site + ", " + loop + ", 1, 'Mac" + site + "', 'C10', 1) RETURNING DEVICEIDX"));
             var connection = new Jalrevio.Device.Server.Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
@@ -138,6 +141,7 @@ namespace Jalrevio.Tests
                         Assert.Equal(block, CardHolderTests.Field<UltraTextEditor>(again, "tbxBioMetricData").Text);
                         Assert.True(CardHolderTests.Field<UltraCheckEditor>(again, "cbxBioInfoUse").Checked);
                         CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(again, "treeDeviceB").GetNodeByKey("C" + bio).CheckedState = System.Windows.Forms.CheckState.Checked;
+                        CardHolderTests.Field<Infragistics.Win.UltraWinTree.UltraTree>(again, "treeDeviceB").GetNodeByKey("C" + mac).CheckedState = System.Windows.Forms.CheckState.Checked;
                         return (ActionResult)CardHolderTests.Call(again, "RegMasterCardForm_SendToDevice", new ActionArgs("Tool_Send", null));
                     }
                 });
@@ -145,6 +149,10 @@ namespace Jalrevio.Tests
                 var tables = (System.Collections.IDictionary)typeof(UsClient.SimDevice).GetField("_tables", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(UsClient.UsClientServer.Device(site, (short)loop, 2));
                 Assert.Contains(new KeyValuePair<string, string>("CardID", number), ((List<List<KeyValuePair<string, string>>>)tables["MasterCard"])[0]);
                 Assert.Contains(new KeyValuePair<string, string>("FingerData", block), ((List<List<KeyValuePair<string, string>>>)tables["FingerData"]).Find(r => r.Contains(new KeyValuePair<string, string>("CardID", number))));
+                // The C10 holds each finger as the SDK template: the finger's 400 bytes in the 500.
+                var held = (List<List<KeyValuePair<string, string>>>)((System.Collections.IDictionary)typeof(UsClient.SimDevice).GetField("_tables", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(UsClient.UsClientServer.Device(site, (short)loop, 1)))["FingerData"];
+                foreach (string finger in Jalrevio.Enterprise.Common.FDATemplate.Divide(block))
+                    Assert.Contains(held, r => r.Contains(new KeyValuePair<string, string>("FingerData", Jalrevio.Enterprise.Common.FDATemplate.Encrypt(Jalrevio.Enterprise.Common.FDATemplate.Fit(Jalrevio.Enterprise.Common.FDATemplate.Template(finger), Jalrevio.Enterprise.Common.FDATemplate.SDK_SIZE)))));
             }
             finally
             {

@@ -66,11 +66,13 @@ namespace Jalrevio.Tests
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSTID) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", Params(name)));
         }
 
-        // The visitor named at the check-in desk by the finger on its scanner (Capture); "" when none is found.
-        private static string FoundAtTheDesk(string finger)
+        // The visitor named at the check-in desk by the finger on its scanner (Capture), "" when none is found, and the
+        // size of the finger's picture shown.
+        private static string FoundAtTheDesk(string finger, out System.Drawing.Size picture)
         {
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(finger);
-            return EnterpriseFixture.OnOwnThread(() =>
+            System.Drawing.Size shown = System.Drawing.Size.Empty;
+            string name = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (VisitorRegistrationTests.CloseMessageBoxes())
                 using (var form = new CheckInOutVisitorsForm { MenuId = "Menu_ChkVisitorsMgt" })
@@ -78,12 +80,17 @@ namespace Jalrevio.Tests
                     form.Show();
                     Application.DoEvents();
                     ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCapture", true).Single()).PerformClick();
+                    var image = (System.Drawing.Image)((Infragistics.Win.UltraWinEditors.UltraPictureBox)form.Controls.Find("pbxFinger", true).Single()).Image;
+                    shown = image == null ? System.Drawing.Size.Empty : image.Size;
                     return form.Controls.Find("lblVisitorNameValue", true).Single().Text;
                 }
             });
+            picture = shown;
+            return name;
         }
 
-        // A visitor given a finger on the desk scanner, saved and checked in, is found at the check-in desk by it.
+        // A visitor given a finger on the desk scanner, saved and checked in, is found at the check-in desk by it, and the
+        // finger's picture (the image converter, NImgConv stand-in) is shown in the finger box (it stayed blank).
         [Fact]
         public void AVisitorIsFoundAtTheCheckInDeskByHisFinger()
         {
@@ -101,8 +108,10 @@ namespace Jalrevio.Tests
             });
             CheckIn(visitorId);
 
-            Assert.Equal(name, FoundAtTheDesk(name));
-            Assert.Equal("", FoundAtTheDesk("another " + name));
+            System.Drawing.Size picture;
+            Assert.Equal(name, FoundAtTheDesk(name, out picture));
+            Assert.Equal(new System.Drawing.Size(64, 80), picture);
+            Assert.Equal("", FoundAtTheDesk("another " + name, out picture));
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
             // Opened again, the visitor's Biometric tab shows his finger in use.
             Assert.True(EnterpriseFixture.OnOwnThread(() =>

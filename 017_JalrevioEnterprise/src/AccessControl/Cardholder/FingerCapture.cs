@@ -653,6 +653,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                             _pictures[0].Refresh();
                             _pictures[1].Refresh();
                         }
+                        // The fingers as one code value, which Save requires while biometric use is ticked.
+                        _strFingerDataCodeValue = FDATemplate.Join(arr_strFingerDataCodeValue);
 
                         _sucCnt++;
                         LocalizableStarMessage msgSucc = Localizer.GetLocalizableMessage("Info_FingerReceive_Succeed");
