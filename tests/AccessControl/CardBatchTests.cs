@@ -75,7 +75,7 @@ namespace Jalrevio.Tests
                 using (var form = new RegCardHolderForm())
                 {
                     CardHolderTests.Call(people, "EnterPerson", form, number, "Sent " + number);
-                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Call(people, "EnterCard", form, card, true);
                     fill(form);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                 }
@@ -143,7 +143,7 @@ namespace Jalrevio.Tests
                 using (var form = new RegCardHolderForm())
                 {
                     CardHolderTests.Call(people, "EnterPerson", form, "F" + card, "Finger " + card);
-                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Call(people, "EnterCard", form, card, true);
                     CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
                     CardHolderTests.Field<RadioButton>(form, "rbtnBioReaderFingerPrinter").Checked = true;
                     CardHolderTests.Field<UltraComboEditor>(form, "cmbFPReader").Value = bio.ToString();
@@ -207,14 +207,14 @@ namespace Jalrevio.Tests
                     CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
                     CardHolderTests.Field<RadioButton>(form, "rbtnHamsterFingerPrint").Checked = true;
                     CardHolderTests.Call(CardHolderTests.Field<object>(form, "btnHamsterCapture"), "OnClick", EventArgs.Empty);
-                    CardHolderTests.Call(people, "EnterCard", form, cards[0]);
+                    CardHolderTests.Call(people, "EnterCard", form, cards[0], true);
                     Assert.True(save(form), string.Join(" | ", messages));
                     var grid = CardHolderTests.Field<UltraGrid>(form, "dgridCardInfo");
                     grid.ActiveRow = grid.Rows[0];
                     CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
                     // The other person, his card picked, receives the finger the C10 holds for the first card.
                     CardHolderTests.Call(people, "EnterPerson", form, "K" + cards[1], "Lee " + cards[1]);
-                    CardHolderTests.Call(people, "EnterCard", form, cards[1]);
+                    CardHolderTests.Call(people, "EnterCard", form, cards[1], true);
                     grid.Rows[0].Selected = true;
                     CardHolderTests.Field<Control>(form, "tbxCardNo").Text = cards[0];
                     CardHolderTests.Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = true;
@@ -279,7 +279,7 @@ namespace Jalrevio.Tests
                 {
                     CardHolderTests.Call(people, "EnterPerson", form, "S" + card, "Own " + card);
                     CardHolderTests.Field<UltraCheckEditor>(form, "cbxAccessDoor").Checked = true;
-                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Call(people, "EnterCard", form, card, true);
                     Assert.Equal("Door no set.", messages.LastOrDefault());
                     var left = CardHolderTests.Field<UltraListView>(form, "lvAcgAvailibleDoorList");
                     var right = CardHolderTests.Field<UltraListView>(form, "lvDoorList");
@@ -295,7 +295,7 @@ namespace Jalrevio.Tests
                     pick(left, "btnAcgAdd_Click", new[] { doors[0] });
                     CardHolderTests.Field<UltraCombo>(form, "cmbAcgTimeScheduleList").Value = _ac.TscId;
                     pick(right, "btnTimeApply_Click", new[] { doors[1] });
-                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Call(people, "EnterCard", form, card, true);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                     var grid = CardHolderTests.Field<UltraGrid>(form, "dgridCardInfo");
                     grid.ActiveRow = grid.Rows[0];

@@ -66,7 +66,7 @@ namespace Jalrevio.Tests
                     // The group is picked from the lift group list of the person's company.
                     var groups = CardHolderTests.Field<UltraComboEditor>(form, "cmbElevatorGroupList");
                     groups.SelectedIndex = groups.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => Equals(i.DataValue, groupId));
-                    CardHolderTests.Call(people, "EnterCard", form, card);
+                    CardHolderTests.Call(people, "EnterCard", form, card, true);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                     CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
                 }
