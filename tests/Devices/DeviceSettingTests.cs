@@ -320,13 +320,11 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSent()
+        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSentAndASecondControllerKeepsItsOwn()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 163;
-            // The tree's data lists no events for C10; two are given for this test and removed after it.
-            Scalar("DELETE FROM C_SYS_COMMON_D WHERE CODEM = 'ARM' AND CODED = 'C10'");
-            Scalar("INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG) VALUES ('ARM', 'C10', 'T1', 1, 'Granted', 'Granted'), ('ARM', 'C10', 'T17', 17, 'Forced', 'Forced')");
+            DeviceDM other = Controller(site, "C10", 2);
             DeviceDM device = Controller(site, "C10");
             Func<RegDeviceForm> open = () =>
             {
@@ -343,23 +341,27 @@ namespace Jalrevio.Tests
                 {
                     ListBox events = Field<ListBox>(form, "lbxeventList");
                     ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)events.Parent.Parent.Parent).Tab.Selected = true;
-                    events.SelectedIndex = 1;
+                    events.SelectedIndex = 16;
                     Field<Button>(form, "btnRight").PerformClick();
                     UltraGrid saveTypes = Field<UltraGrid>(form, "gridEventSave");
-                    saveTypes.ActiveRow = saveTypes.Rows[1];
+                    saveTypes.ActiveRow = saveTypes.Rows[16];
                     Field<UltraComboEditor>(form, "cmbSaveType").Value = "1";
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 using (RegDeviceForm form = open())
                 {
                     VisitorRegistrationTests.Press(form, "Tool_Send");
-                    return string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName));
+                    string first = string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName));
+                    // The second C10, picked in the same form, shows and saves its own (no) priorities and save types.
+                    Field<UltraCombo>(form, "DataViewGridCombo").Value = other.DeviceIdx;
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    return first + "|" + Field<ListBox>(form, "lbxpriorityList").Items.Count + "|" + Field<ListBox>(form, "lbxeventList").Items.Count;
                 }
             });
             Release(site);
-            Scalar("DELETE FROM C_SYS_COMMON_D WHERE CODEM = 'ARM' AND CODED = 'C10'");
 
-            Assert.Equal("Forced", shown);
+            Assert.Equal("Door forced open|0|22", shown);
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
             // Event 17 takes the controller's priority and save slot 20.
             Assert.Contains(Kept(site, "PriorityEvent"), r => r[0].Value == new string('0', 19) + "1" + new string('0', 44));

@@ -1263,24 +1263,11 @@ namespace Jalrevio.Enterprise.Setting {
                   cmbHighSecurity.Enabled = false;
 
                   #region >> C10/C11 -- ListView Setting
-                  // m_deviceType remembers which voice model's event list was last loaded. The
-                  // list and save-type grid are reloaded only when moving from nothing or C11 to
-                  // C10, or from C10 to C11. Re-selecting the same model does not reload them.
-                  if (m_deviceType == string.Empty || m_deviceType == "C11") { // new.new.
-                     if (Func.ConvStr(cmbDeviceType.SelectedItem.DataValue) == "C10") {
-                        m_deviceType = "C10"; // Change.
-                        // The event list is filled before the save-type grid, using m_deviceIDX
-                        // for the grid. m_deviceType is updated first, so these fills see the new
-                        // model.
-                        FillEventList();
-                        FillSaveTypeGrid(m_deviceIDX); // Add.
-                     }
-                  }
-                  else if (m_deviceType == "C10" && Func.ConvStr(cmbDeviceType.SelectedItem.DataValue) == "C11") { // C11
-                     m_deviceType = "C11"; // Change.
-                     FillEventList();
-                     FillSaveTypeGrid(m_deviceIDX); // Add.
-                  }
+                  // Each pick of C10 or C11 (a controller loaded sets its model too) fills the
+                  // event list and save-type grid with the model's events and what m_deviceIDX
+                  // has stored, so a second controller or a new one never keeps the last one's.
+                  FillEventList();
+                  FillSaveTypeGrid(m_deviceIDX); // Add.
                   #endregion
                   break;
                #endregion

@@ -40,7 +40,6 @@ namespace Jalrevio.Enterprise.Setting
         private int TranMemory_MinValue;
         private int TranMemory_MaxValue;
         protected int m_deviceIDX;
-        private string m_deviceType = string.Empty;
         /// <summary>Set while a save runs its send, so that the send asks no second confirmation.</summary>
         private bool m_flagSaveSend;
         protected int iQryCnt;
