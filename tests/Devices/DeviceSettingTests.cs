@@ -320,11 +320,11 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSentAndASecondControllerKeepsItsOwn()
+        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSentAndAnotherControllerKeepsItsOwn()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 163;
-            DeviceDM other = Controller(site, "C10", 2);
+            DeviceDM other = Controller(site, "C11", 2);
             DeviceDM device = Controller(site, "C10");
             Func<RegDeviceForm> open = () =>
             {
@@ -352,7 +352,7 @@ namespace Jalrevio.Tests
                 {
                     VisitorRegistrationTests.Press(form, "Tool_Send");
                     string first = string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName));
-                    // The second C10, picked in the same form, shows and saves its own (no) priorities and save types.
+                    // A C11 (which the model list leaves out), picked in the same form, shows its events and saves its own (no) priorities and save types.
                     Field<UltraCombo>(form, "DataViewGridCombo").Value = other.DeviceIdx;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                     return first + "|" + Field<ListBox>(form, "lbxpriorityList").Items.Count + "|" + Field<ListBox>(form, "lbxeventList").Items.Count;

@@ -295,6 +295,10 @@ namespace Jalrevio.Enterprise.Setting
 
                         this.cmbAuthenticationStep.Enabled = false;
                         this.cmbLanguageSet.Enabled = true;
+                        // The loaded controller's own event priorities and save types: the model list
+                        // leaves C11 out, so the model switch does not fill them for a stored C11.
+                        FillEventList();
+                        FillSaveTypeGrid(DeviceIDX);
                         break;
                     case "B30":
                     case "B97":

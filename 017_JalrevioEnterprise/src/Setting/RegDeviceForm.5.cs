@@ -1263,9 +1263,9 @@ namespace Jalrevio.Enterprise.Setting {
                   cmbHighSecurity.Enabled = false;
 
                   #region >> C10/C11 -- ListView Setting
-                  // Each pick of C10 or C11 (a controller loaded sets its model too) fills the
-                  // event list and save-type grid with the model's events and what m_deviceIDX
-                  // has stored, so a second controller or a new one never keeps the last one's.
+                  // Each pick of C10 or C11 fills the event list and save-type grid with the
+                  // model's events and what m_deviceIDX has stored, so a new controller never
+                  // keeps the last one's (a controller loaded gets its own in FillDeviceDetail).
                   FillEventList();
                   FillSaveTypeGrid(m_deviceIDX); // Add.
                   #endregion
