@@ -77,6 +77,29 @@ namespace Jalrevio.Tests
                 "SELECT COALESCE(MAX(D.VSTID), 0) FROM V_VISIT_DETAIL D JOIN V_VISIT_HISTORY H ON H.VSTID = D.VSTID WHERE D.VSTNAME = ?", p));
         }
 
+        // A new visitor of that name saved on the form with what enter opens from the file, then what read finds on him
+        // opened again.
+        private static T SavedWithFileAndReopened<T>(string name, string file, Action<RegVisitorsForm> enter, Func<RegVisitorsForm, T> read)
+        {
+            return EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                using (AnswerOpenFile(file))
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        enter(form);
+                        Press(form, "Tool_Save");
+                    }
+                    using (var form = Reopened(VisitorId(name)))
+                        return read(form);
+                }
+            });
+        }
+
         [Fact]
         public void AVisitorSavedOnTheFormOpensAgainFromItsSearchRowAndAnEmptyNameIsRefused()
         {
@@ -111,23 +134,8 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Photo " + Guid.NewGuid().ToString("N").Substring(0, 8), file = System.IO.Path.GetTempFileName() + ".png";
             using (var bmp = new System.Drawing.Bitmap(12, 16)) bmp.Save(file);
-            bool shown = EnterpriseFixture.OnOwnThread(() =>
-            {
-                using (CloseMessageBoxes())
-                using (AnswerOpenFile(file))
-                {
-                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                        ((Button)form.Controls.Find("btnPhotoOpen", true).Single()).PerformClick();
-                        Press(form, "Tool_Save");
-                    }
-                    using (var form = Reopened(VisitorId(name)))
-                        return ((PictureBox)form.Controls.Find("pbxVisitor", true).Single()).Image != null;
-                }
-            });
+            bool shown = SavedWithFileAndReopened(name, file, form => ((Button)form.Controls.Find("btnPhotoOpen", true).Single()).PerformClick(),
+                form => ((PictureBox)form.Controls.Find("pbxVisitor", true).Single()).Image != null);
             Assert.True(shown);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICVST' AND VSTID = " + VisitorId(name))));
         }
@@ -163,26 +171,14 @@ namespace Jalrevio.Tests
             string name = "Visitor " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".png");
             new Bitmap(30, 20).Save(file, System.Drawing.Imaging.ImageFormat.Png);
-            string shown = EnterpriseFixture.OnOwnThread(() =>
-            {
-                using (CloseMessageBoxes())
-                using (AnswerOpenFile(file))
+            string shown = SavedWithFileAndReopened(name, file, form =>
                 {
-                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                        ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Controls.Find("tabPageDetail", true).Single()).Tab.Selected = true;
-                        ((UltraComboEditor)form.Controls.Find("cmbDetailScan", true).Single()).Value = "PICID";
-                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnDetailOpen", true).Single()).PerformClick();
-                        Press(form, "Tool_Save");
-                    }
-                }
-                using (var form = Reopened(VisitorId(name)))
-                    return string.Join(" ", new[] { "pbxBusinessCard", "pbxIdentification", "pbxDriverLicense" }
-                        .Select(n => ((PictureBox)form.Controls.Find(n, true).Single()).Image == null ? "-" : ((PictureBox)form.Controls.Find(n, true).Single()).Image.Size.ToString()));
-            });
+                    ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)form.Controls.Find("tabPageDetail", true).Single()).Tab.Selected = true;
+                    ((UltraComboEditor)form.Controls.Find("cmbDetailScan", true).Single()).Value = "PICID";
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnDetailOpen", true).Single()).PerformClick();
+                },
+                form => string.Join(" ", new[] { "pbxBusinessCard", "pbxIdentification", "pbxDriverLicense" }
+                    .Select(n => ((PictureBox)form.Controls.Find(n, true).Single()).Image == null ? "-" : ((PictureBox)form.Controls.Find(n, true).Single()).Image.Size.ToString())));
             System.IO.File.Delete(file);
 
             Assert.Equal("- {Width=30, Height=20} -", shown);
