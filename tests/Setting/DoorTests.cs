@@ -38,12 +38,14 @@ namespace Jalrevio.Tests
 
         // A C34's two doors named in the door form, with the Plan left as it is and door 2's reader type empty, are saved
         // as the form gathers them (its Save first checks the free licence's door count, past in the shared database);
-        // opened again, the form shows each door in its own tab, and its Receive window the controller's two doors.
+        // opened again, the form shows each door in its own tab, and its Receive window the controller's two doors;
+        // then a controller with no door chosen in the device combo shows empty door tabs.
         [Fact]
         public void BothDoorsOfAControllerAreSavedAndShownAgain()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             DeviceDM device = NewController();
+            DeviceDM empty = NewController();
             string name = "Door " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] shown = CardHolderTests.WithMessages(new List<string>(), () =>
             {
@@ -62,12 +64,16 @@ namespace Jalrevio.Tests
                 using (RegDoorForm form = Open(device.DeviceId))
                 {
                     VisitorRegistrationTests.Press(form, "Tool_Receive");
+                    string received2;
                     using (Form received = Application.OpenForms.OfType<RegDoorReceiveForm>().Single())
-                        return new[] { Field<UltraTextEditor>(form, "tbxDoorName2").Text, Field<UltraTextEditor>(form, "utxt_ReaderName_In_2").Text,
-                                       Field<UltraTextEditor>(received, "tbxDoorName2").Text };
+                        received2 = Field<UltraTextEditor>(received, "tbxDoorName2").Text;
+                    string[] doors = { Field<UltraTextEditor>(form, "tbxDoorName2").Text, Field<UltraTextEditor>(form, "utxt_ReaderName_In_2").Text, received2 };
+                    Field<UltraCombo>(form, "cmbDeviceName").Value = empty.DeviceId;
+                    return doors.Concat(new[] { Field<UltraTextEditor>(form, "tbxDoorName1").Text, Field<UltraTextEditor>(form, "tbxDoorName2").Text,
+                                                Field<UltraTextEditor>(form, "utxt_ReaderName_In_1").Text, Func.ConvStr(Field<UltraCombo>(form, "cmbDeviceName").Value) }).ToArray();
                 }
             });
-            Assert.Equal(new[] { name + "b", "In b", name + "b" }, shown);
+            Assert.Equal(new[] { name + "b", "In b", name + "b", "", "", "", empty.DeviceId.ToString() }, shown);
         }
 
         // Both doors saved, then the form reopened, door 1 renamed and saved again: the stored doors are updated in place,

@@ -185,7 +185,14 @@ namespace Jalrevio.Enterprise.Setting
                 DataViewGridCombo.Value = m_deviceID.ToString();
             }
 
-            // Runs on every device choice, whether or not the site and loop had to be filled in.
+            // Runs on every device choice, whether or not the site and loop had to be filled in. The door fields are first
+            // emptied as New does (InitializeControl), the site, loop and device kept, so a controller without doors
+            // shows none of the last controller's.
+            object site = cmbSiteName.Value, loop = cmbLoopName.Value, device = cmbDeviceName.Value;
+            InitializeControl();
+            cmbSiteName.Value = site;
+            cmbLoopName.Value = loop;
+            cmbDeviceName.Value = device;
             this.FillDeviceDoorReader(m_deviceID);
             tbxDoorName1.Focus();
 
