@@ -18,8 +18,8 @@ namespace Jalrevio.Enterprise.Setting
         private int _Active;
 
         /// <summary>Empties the entry fields for a new controller: no device chosen, the selection combos
-        /// unlocked (the section list filled again after the form's combo lists were cleared), the text
-        /// fields cleared, the controller active.</summary>
+        /// unlocked (the section list filled again after the form's combo lists were cleared, the addresses
+        /// for no device), the text fields cleared, the controller active.</summary>
         private void InitializeControl()
         {
             m_deviceIDX = 0;
@@ -30,6 +30,8 @@ namespace Jalrevio.Enterprise.Setting
             this.cmbDeviceSection.Enabled = true;
             this.cmbDeviceType.Enabled = true;
             this.cmbDeviceID.Enabled = true;
+            this.cmbDeviceID.ReadOnly = false;
+            FillDeviceAddress();
             this.cmbDeviceSection.Value = null;
             this.cmbDeviceType.Value = null;
             this.cmbDeviceID.Value = null;
