@@ -42,6 +42,11 @@ namespace Jalrevio.Enterprise.Setting
             DeviceOptionList.Set(this.cmbDuressMode, "0", _Disable, "1", _Enable);
         }
 
+        protected void FillVoiceDescription()
+        {
+            DeviceOptionList.Set(this.cmbVoiceDescription, "0", _Disable, "1", _Enable);
+        }
+
         protected void FillArmDisarm()
         {
             DeviceOptionList.Set(this.cmbArmDisarm, "0", _Disable, "1", _Enable);

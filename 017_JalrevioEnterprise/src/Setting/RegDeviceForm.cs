@@ -252,6 +252,10 @@ namespace Jalrevio.Enterprise.Setting
 			FillDuressMode();
 			this.cmbDuressMode.Value = objDuressModeValue;
 
+			object objVoiceDescriptionValue = this.cmbVoiceDescription.Value;
+			FillVoiceDescription();
+			this.cmbVoiceDescription.Value = objVoiceDescriptionValue;
+
 			object objArmDisarmValue = this.cmbArmDisarm.Value;
 			FillArmDisarm();
 			this.cmbArmDisarm.Value = objArmDisarmValue;
