@@ -320,7 +320,7 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void AnEventGivenPriorityAndSaveTypeOnTheControllerFormIsStoredShownAgainAndSentAndAnotherControllerKeepsItsOwn()
+        public void AnEventsPriorityAndSaveTypeAndTheVoiceSettingsOnTheControllerFormAreStoredShownAgainAndSentAnotherControllerKeepsItsOwnAndNewOffersTheFreeAddresses()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 163;
@@ -346,26 +346,36 @@ namespace Jalrevio.Tests
                     UltraGrid saveTypes = Field<UltraGrid>(form, "gridEventSave");
                     saveTypes.ActiveRow = saveTypes.Rows[16];
                     Field<UltraComboEditor>(form, "cmbSaveType").Value = "1";
+                    Field<UltraComboEditor>(form, "cmbVoiceMode").Value = "07";
+                    Field<UltraComboEditor>(form, "cmbVoiceDescription").Value = "0";
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 using (RegDeviceForm form = open())
                 {
                     VisitorRegistrationTests.Press(form, "Tool_Send");
-                    string first = string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName));
+                    string first = string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName))
+                        + "|" + Field<UltraComboEditor>(form, "cmbVoiceMode").Text + "|" + Field<UltraComboEditor>(form, "cmbVoiceDescription").Text;
                     // A C11 (which the model list leaves out), picked in the same form, shows its events and saves its own (no) priorities and save types.
                     Field<UltraCombo>(form, "DataViewGridCombo").Value = other.DeviceIdx;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
-                    return first + "|" + Field<ListBox>(form, "lbxpriorityList").Items.Count + "|" + Field<ListBox>(form, "lbxeventList").Items.Count;
+                    string lists = first + "|" + Field<ListBox>(form, "lbxpriorityList").Items.Count + "|" + Field<ListBox>(form, "lbxeventList").Items.Count;
+                    // New after a loaded controller: the address opens again and offers the loop's free addresses only.
+                    VisitorRegistrationTests.Press(form, "Tool_New");
+                    UltraComboEditor address = Field<UltraComboEditor>(form, "cmbDeviceID");
+                    return lists + "|" + address.ReadOnly + "|" + address.Items[0].DataValue;
                 }
             });
             Release(site);
 
-            Assert.Equal("Door forced open|0|22", shown);
+            Assert.Equal("Door forced open|07|Disable|0|22|False|3", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
             // Event 17 takes the controller's priority and save slot 20.
             Assert.Contains(Kept(site, "PriorityEvent"), r => r[0].Value == new string('0', 19) + "1" + new string('0', 44));
             Assert.Contains(Kept(site, "ImageEvent"), r => r[0].Value == new string('0', 19) + "1" + new string('0', 44));
+            // The volume goes as one character under function C, the voice description under D.
+            Assert.Contains(Kept(site, "FunctionSetting"), r => r[0].Value == "C" && r[1].Value == "7");
+            Assert.Contains(Kept(site, "FunctionSetting"), r => r[0].Value == "D" && r[1].Value == "0");
         }
     }
 }
