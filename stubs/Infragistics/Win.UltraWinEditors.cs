@@ -106,7 +106,12 @@ namespace Infragistics.Win.UltraWinEditors
                 int index = IndexOfValue(value);
                 this.value = value;
                 filling = true;
-                try { SelectedIndex = index < base.Items.Count ? index : -1; }
+                try
+                {
+                    SelectedIndex = index < base.Items.Count ? index : -1;
+                    // No value shows no text (Mono's combo keeps the text of an item no longer in the list).
+                    if (value == null && SelectedIndex < 0) base.Text = string.Empty;
+                }
                 finally { filling = false; }
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             }

@@ -359,15 +359,15 @@ namespace Jalrevio.Tests
                     Field<UltraCombo>(form, "DataViewGridCombo").Value = other.DeviceIdx;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                     string lists = first + "|" + Field<ListBox>(form, "lbxpriorityList").Items.Count + "|" + Field<ListBox>(form, "lbxeventList").Items.Count;
-                    // New after a loaded controller: the address opens again and offers the loop's free addresses only.
+                    // New after a loaded controller: the address opens again, empty, and offers the loop's free addresses only.
                     VisitorRegistrationTests.Press(form, "Tool_New");
                     UltraComboEditor address = Field<UltraComboEditor>(form, "cmbDeviceID");
-                    return lists + "|" + address.ReadOnly + "|" + address.Items[0].DataValue;
+                    return lists + "|" + address.ReadOnly + "|" + address.Items[0].DataValue + "|" + address.Text;
                 }
             });
             Release(site);
 
-            Assert.Equal("Door forced open|07|Disable|0|22|False|3", shown);
+            Assert.Equal("Door forced open|07|Disable|0|22|False|3|", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
             // Event 17 takes the controller's priority and save slot 20.
