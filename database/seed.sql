@@ -4010,9 +4010,9 @@ INSERT INTO C_LANG_TOOLTIP (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Card_DBNotFind', 0, 'Dbnot find.', 'Dbnot find.'),
-(1, 'Card_DeleteDesign', 0, 'Delete design.', 'Delete design.'),
+(1, 'Card_DeleteDesign', 3, 'Delete design.', 'Delete design.'),
 (1, 'Card_DesignNameError', 0, 'Design name error.', 'Design name error.'),
-(1, 'Card_DesignUpdate', 0, 'Design update.', 'Design update.'),
+(1, 'Card_DesignUpdate', 3, 'Design update.', 'Design update.'),
 (1, 'Card_FontStyleError', 0, 'Font style error.', 'Font style error.'),
 (1, 'Card_ObjSizeError', 0, 'Obj size error.', 'Obj size error.'),
 (1, 'Card_OverImgSize', 0, 'Over img size.', 'Over img size.'),

@@ -19,7 +19,7 @@ namespace Jalrevio.Tests
     // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted
     // and lands at the same place on its page, its texts (the cardholder's name, a plain text low on the card) each in its box,
     // the picture bound to the designer's "Photo" choice on the page of the one cardholder with a photo,
-    // and with the company's print limit at 1 a second print is refused.
+    // and with the company's print limit at 1 a second print is refused. Print with nobody ticked asks for the persons.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
     [Collection("config.xml")]
     public class CardPrintTests : IClassFixture<EnterpriseFixture>
@@ -70,7 +70,8 @@ namespace Jalrevio.Tests
             string file = Path.Combine(Path.GetTempPath(), "cards-" + tag + ".ps");
 
             Assert.True(new RegCountSetDAL().Update(cmpId, 1).IsSucceed);
-            int previewPages = 0, countsAfterPreview = -1, refused = 0;
+            int previewPages = 0, countsAfterPreview = -1;
+            var refused = new System.Collections.Generic.List<string>();
             string printedFile = null, printedText = null;
             Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
             EnterpriseFixture.OnOwnThread(() =>
@@ -92,7 +93,7 @@ namespace Jalrevio.Tests
                             }
                             if (f.GetType().Name == "MessageBoxForm")
                             {
-                                refused++;
+                                refused.Add(Get<string>(f, f.GetType(), "msgbox_text"));
                                 f.Close();
                             }
                             object owner = f.GetType() == dialogForm ? Get<object>(f, dialogForm, "owner") : null;
@@ -111,6 +112,7 @@ namespace Jalrevio.Tests
                     timer.Start();
                     form.Show();
                     Application.DoEvents();
+                    Get<Button>(form, typeof(PrintCardForm), "btnPrint").PerformClick();
                     DataTable people = (DataTable)Get<DataGridView>(form, typeof(PrintCardForm), "grid").DataSource;
                     foreach (DataRow row in people.Rows)
                         row["SELECT"] = psnIds.Contains(Convert.ToInt32(row["PSNID"]));
@@ -146,7 +148,9 @@ namespace Jalrevio.Tests
                 Assert.True(xy[0] >= 72 + box[0] * 0.75 - 1 && xy[2] <= 72 + (box[0] + box[2]) * 0.75 + 1 && xy[1] > 72 + box[1] * 0.75 && xy[1] < 72 + (box[1] + box[3]) * 0.75, c.Value + " out of its box");
             }
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
-            Assert.Equal(1, refused);
+            // Print with nobody ticked asks for the persons; the second print is refused.
+            Assert.Equal("Select Persons.", refused[0]);
+            Assert.Equal(2, refused.Count);
         }
 
         [Fact]

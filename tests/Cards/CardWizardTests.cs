@@ -14,7 +14,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // The card design wizard, opened from its menu row in a main window: its steps make a design of the standard card
-    // size, which then opens in the card design editor.
+    // size, which then opens in the card design editor; there Print after a change and Delete ask Yes/No.
     [Collection("config.xml")]
     public class CardWizardTests : IClassFixture<EnterpriseFixture>
     {
@@ -24,11 +24,27 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Wizard " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string opened = null, size = null;
-            CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p", OleDbType.VarWChar)).Value = name;
+            // The designer's questions answered No, then Yes, where the box offers Yes and No as a question does; other boxes take OK.
+            var answers = new System.Collections.Generic.Queue<DialogResult>(new[] { DialogResult.No, DialogResult.Yes, DialogResult.No, DialogResult.Yes });
+            var seen = new System.Collections.Generic.List<string>();
+            EnterpriseFixture.OnOwnThread(() =>
             {
                 FieldInfo launched = typeof(Launcher).GetField("_mainFrame", BindingFlags.Static | BindingFlags.NonPublic);
+                using (var timer = new Timer { Interval = 100 })
                 using (var frame = new MainFrame())
                 {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            box.DialogResult = CardHolderTests.Field<MessageBoxButtons>(box, "msgbox_buttons") == MessageBoxButtons.YesNo ? answers.Dequeue() : DialogResult.OK;
+                            seen.Add(CardHolderTests.Field<string>(box, "msgbox_text") + " " + box.DialogResult);
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
                     launched.SetValue(null, frame);
                     try
                     {
@@ -44,6 +60,21 @@ namespace Jalrevio.Tests
                         opened = CardHolderTests.Field<Control>(editor, "tbxDesignName").Text;
                         size = CardHolderTests.Field<Control>(editor, "cmbCard").Text + " " + CardHolderTests.Field<Control>(editor, "tbxCVSWidth").Text
                             + "x" + CardHolderTests.Field<Control>(editor, "tbxCVSHeight").Text;
+                        // A changed design's Print: No leaves it unsaved and opens nothing, Yes saves it and opens Staff Card Print.
+                        foreach (string text in new[] { "v1", "v2" })
+                        {
+                            CardHolderTests.Field<Control>(editor, "tbxDescription").Text = text;
+                            CardHolderTests.Field<Button>(editor, "btnPrint").PerformClick();
+                            Application.DoEvents();
+                            seen.Add(SysVariable.QueryHelper.ExecuteScalar("SELECT CVSWIDTH || 'x' || CVSHEIGHT || ' ' || COALESCE(DESCRIPTION, '') FROM B_CARD_DESIGN_HEADER WHERE DESIGNNAME = ?", p)
+                                + " " + frame.MdiChildren.OfType<PrintStaffCardForm>().Count());
+                        }
+                        // Its delete: No keeps the design, Yes deletes it.
+                        for (int i = 0; i < 2; i++)
+                        {
+                            VisitorRegistrationTests.Press(editor, "Tool_Delete");
+                            seen.Add("" + SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM B_CARD_DESIGN_HEADER WHERE DESIGNNAME = ?", p));
+                        }
                         editor.Close();
                         wizard.Close();
                         frame.Close();
@@ -56,12 +87,10 @@ namespace Jalrevio.Tests
                 return 0;
             });
 
-            var p = new OleDbParamList();
-            p.Add(new OleDbParameter("p", OleDbType.VarWChar)).Value = name;
             Assert.Equal(name, opened);
             // The reopened design shows its card size.
             Assert.Equal("CR80 card 86x54 mm 324x204", size);
-            Assert.Equal("324x204", "" + SysVariable.QueryHelper.ExecuteScalar("SELECT CVSWIDTH || 'x' || CVSHEIGHT FROM B_CARD_DESIGN_HEADER WHERE DESIGNNAME = ?", p));
+            Assert.Equal(new[] { "Design update. No", "324x204  0", "Design update. Yes", "324x204 v2 1", "Delete design. No", "1", "Delete design. Yes", "0" }, seen.Where(t => !t.EndsWith(" OK")));
         }
     }
 }

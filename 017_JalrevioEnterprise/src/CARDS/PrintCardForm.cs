@@ -316,7 +316,9 @@ namespace Jalrevio.Enterprise.CARDS
             }
             if (pages.Count == 0)
             {
-                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Wrn_DeleteItem_NotChoice"));
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice");
+                message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_Persons"));
+                StarMessageBox.Show(message);
                 return;
             }
             using (PrintDocument doc = new PrintDocument())
