@@ -239,6 +239,59 @@ namespace Jalrevio.Tests
             }
         }
 
+        [Fact]
+        public void PositionsAndTitlesGivenToACompanyInItsFormsAreOfferedToTheCardholderFormAndShownWhenReopened()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Company");
+            Sql("INSERT INTO C_PSN_COMPANY (CMPNAME) VALUES (?)", name);
+            Sql("INSERT INTO C_PSN_POSITION (POSNAME) VALUES (?)", name);
+            Sql("INSERT INTO C_PSN_TITLE (TTLNAME) VALUES (?)", name);
+            int cmpId = Count("SELECT CMPID FROM C_PSN_COMPANY WHERE CMPNAME = ?", name);
+            int posId = Count("SELECT POSID FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+            int ttlId = Count("SELECT TTLID FROM C_PSN_TITLE WHERE TTLNAME = ?", name);
+            try
+            {
+                // The company chosen, the item of the list added (or the company's first one removed) and saved; the
+                // company's items shown before are returned.
+                Func<Func<Form>, string, int, string[]> edit = (open, tree, addId) => EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = open())
+                    using (var answers = new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        GetCombo(form).Value = cmpId;
+                        var company = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trCom" + tree);
+                        string[] shown = company.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
+                        var list = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "tr" + tree);
+                        list.ActiveNode = list.GetNodeByKey(addId.ToString());
+                        if (addId == 0) company.ActiveNode = company.Nodes[0].Nodes[0];
+                        Find<Infragistics.Win.Misc.UltraButton>(form, addId == 0 ? "btnRemove" : "btnAdd").PerformClick();
+                        ClickTool(form, "Tool_Save");
+                        return shown;
+                    }
+                });
+
+                Assert.Empty(edit(() => new SetCompPosForm { MenuId = "Menu_SetCompPos" }, "Pos", posId));
+                Assert.Empty(edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, "Title", ttlId));
+                var cardHolder = new Jalrevio.Enterprise.AccessControl.Cardholder.CardHolderDAL();
+                Assert.Contains(cardHolder.GetPositionList(cmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["POSID"]) == posId);
+                Assert.Contains(cardHolder.GetTitleList(cmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TTLID"]) == ttlId);
+
+                Assert.Equal(new[] { name }, edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, "Title", 0));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_TITLE WHERE CMPID = ?", cmpId));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE CMPID = ?", cmpId));
+            }
+            finally
+            {
+                foreach (string table in new[] { "C_PSN_COMPANY_POSITION", "C_PSN_COMPANY_TITLE", "C_PSN_COMPANY" })
+                    Sql("DELETE FROM " + table + " WHERE CMPID = ?", cmpId);
+                Sql("DELETE FROM C_PSN_POSITION WHERE POSID = ?", posId);
+                Sql("DELETE FROM C_PSN_TITLE WHERE TTLID = ?", ttlId);
+            }
+        }
+
         private static Infragistics.Win.UltraWinGrid.UltraCombo GetCombo(Form form)
         {
             return ((Jalrevio.Enterprise.BaseForms.BaseChildForm)form).DataViewGridCombo;
