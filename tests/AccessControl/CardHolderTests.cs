@@ -235,6 +235,10 @@ namespace Jalrevio.Tests
                     Field<UltraComboEditor>(form, "cmbAccessGroupList").Value = group;
                     Call(form, "btnCardModify_Click", form, EventArgs.Empty);
                     ActionResult saved = save(form);
+                    // Biometric use unticked stays so when the save shows him again (it came back ticked, fingers being stored).
+                    Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked = false;
+                    Assert.True(save(form).IsSucceed, string.Join(" | ", messages));
+                    Assert.False(Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked);
                     // New leaves the next person none of these fingers.
                     Call(form, "RegCardHolderForm_DataNew", new ActionArgs("Tool_New", null));
                     Assert.False(Field<UltraCheckEditor>(form, "cbxBioInfoUse").Checked);
@@ -245,6 +249,7 @@ namespace Jalrevio.Tests
             Assert.True(again != null && again.IsSucceed, string.Join(" | ", messages));
             Assert.Equal(group, AccessControlFixture.Count("SELECT ACCESSGROUPID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnid));
             Assert.Equal(2, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE LIKE 'FINGERDATA%' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
+            Assert.Equal(1, AccessControlFixture.Count("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE POCODE = 'BIOUSE' AND CODEVALUE = '0' AND PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?)", psnid));
         }
 
         // The desk scanner's capture (Biometric tab, Hamster) takes the finger placed on it, in the readers' stored form,

@@ -309,7 +309,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			arr_strFingerDataCodeValue = fingers.Count > 0 ? fingers.ToArray() : null;
 			_strFingerDataCodeValue = fingers.Count > 0 ? Jalrevio.Enterprise.Common.FDATemplate.Join(fingers) : string.Empty;
 			tbxBioMetricData.Text = _strFingerDataCodeValue;
-			cbxBioInfoUse.Checked = fingers.Count > 0;
+			cbxBioInfoUse.Checked = fingerRows.Select("POCODE = 'BIOUSE' AND CODEVALUE = '1'").Length > 0;
 			DataRow pictures = fingerRows.Columns.Contains("PSPPHOTO1") ? fingerRows.Rows[0] : null;
 			int slots = 0;
 			while (pictures != null && slots < 5 && pictures["PHOTOTYPE" + (slots + 1)] != DBNull.Value)
