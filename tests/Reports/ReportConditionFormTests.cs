@@ -89,12 +89,14 @@ namespace Jalrevio.Tests
             try
             {
                 Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", alice, no + "C");
+                Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDMODE) SELECT PSCID, PSNID, 2 FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", alice);
                 Execute("INSERT INTO A_OM_RETIRE (PSNID, RETTYPE, RETDATESTART, RETDESCRIPTION) VALUES (?, 2, ?, 'left')", alice + 1, new DateTime(2026, 12, 10));
                 Execute("INSERT INTO A_OM_RETIRE (PSNID, RETTYPE, RETDATESTART, RETDESCRIPTION) VALUES (?, 1, ?, 'leave')", alice, new DateTime(2026, 12, 11));
 
                 string[] all = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no);
                 Assert.True(Shows(all, no + "1", "Alice " + no));
-                Assert.True(Shows(all, no + "C"));
+                // The card's type and mode by their captions (they were shown as the codes 1 and 2).
+                Assert.True(Shows(all, no + "C", "Normal card", "Card and PIN"));
                 Assert.True(Shows(all, no + "2", "Bob " + no));
 
                 string[] byName = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no, "tbxEmpName", "Bob");
@@ -112,6 +114,7 @@ namespace Jalrevio.Tests
             finally
             {
                 Execute("DELETE FROM A_OM_RETIRE WHERE PSNID IN (?, ?)", alice, alice + 1);
+                Execute("DELETE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", alice);
                 Execute("DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", alice);
                 Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNNO LIKE ?", no + "%");
             }

@@ -46,6 +46,15 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			this.pageHeader.Visible = false;
 			
 			GetDataSource(this._subsql);
+			// The card's type and mode codes are shown by their captions in the option lists the cardholder form uses.
+			System.Data.DataView types = new System.Data.DataView(new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("CHOption", "CardType"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			System.Data.DataView modes = new System.Data.DataView(new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("CHOption", "CardMode"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			this.detail.Format += delegate
+			{
+				int type = types.Find(this.tbxCardType.Text), mode = modes.Find(this.tbxCardMode.Text);
+				this.tbxCardType.Text = type < 0 ? this.tbxCardType.Text : System.Convert.ToString(types[type]["TEXT"]);
+				this.tbxCardMode.Text = mode < 0 ? this.tbxCardMode.Text : System.Convert.ToString(modes[mode]["TEXT"]);
+			};
 
             this.lblTitle.Tag = "Task_AccessInfoReport";
             this.lblCardNo.Tag = "Cmn_CardNo";
