@@ -150,6 +150,45 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AnAccessTypeIsSavedForItsCompanyAndOfferedToTheCardholderFormAndADuplicateNameIsRefused()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int cmpId = 9150;
+            string name = Unique("Access type");
+            Sql("INSERT INTO C_PSN_COMPANY (CMPID, CMPNAME) VALUES (?, 'Test company')", cmpId);
+            try
+            {
+                List<string> shown = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegAccessTypeForm { MenuId = "Menu_RegAccessType" })
+                    using (var answers = new Answers("OK", "Yes", "OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<Infragistics.Win.UltraWinGrid.UltraCombo>(form, "cmbCompany").Value = cmpId;
+                        Find<Control>(form, "tbxAccTypeName").Text = name;
+                        ClickTool(form, "Tool_Save");
+                        // The same name again as a new access type.
+                        ClickTool(form, "Tool_New");
+                        Find<Infragistics.Win.UltraWinGrid.UltraCombo>(form, "cmbCompany").Value = cmpId;
+                        Find<Control>(form, "tbxAccTypeName").Text = name;
+                        ClickTool(form, "Tool_Save");
+                        return answers.Shown;
+                    }
+                });
+
+                Assert.Equal(SysVariable.Localizer.GetLocalizedForm("Cmn_AccessTypeName") + " already exists.", shown[2]);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM AC_PSN_ACCESSTYPE WHERE ACCTYPENAME = ? AND CMPID = ?", name, cmpId));
+                Assert.Contains(new Jalrevio.Enterprise.AccessControl.Cardholder.CardHolderDAL().GetAccType(cmpId).Rows.Cast<DataRow>(), r => (string)r["ACCTYPENAME"] == name);
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_PSN_ACCESSTYPE WHERE ACCTYPENAME = ?", name);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID = ?", cmpId);
+            }
+        }
+
+        [Fact]
         public void ADepartmentACompanyUsesIsDeletedOnlyWhenTheUserAgreesToDeleteItsLinks()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
