@@ -263,6 +263,17 @@ namespace Jalrevio.Tests
                         Find<Infragistics.Win.Misc.UltraButton>(form, "btnAdd").PerformClick();
                         ClickTool(form, "Tool_Save");
                     }
+                    // Opened from the search with this company handed over, another company being listed too.
+                    Sql("INSERT INTO C_PSN_COMPANY (CMPNAME) VALUES (?)", name + "b");
+                    var handed = new DataTable();
+                    handed.Columns.Add("CMPID", typeof(int));
+                    handed.Rows.Add(id);
+                    using (var form = new RegCompanyForm(handed) { MenuId = "Menu_RegCompany" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.Equal(new object[] { id }, GetCombo(form).Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells[0].Value).Select(v => (object)Convert.ToInt32(v)));
+                    }
                     return id;
                 });
 
@@ -274,6 +285,7 @@ namespace Jalrevio.Tests
             {
                 foreach (string table in new[] { "C_PSN_COMPANY_DEPT", "A_BS_GENERAL", "A_BS_ATT_PAYCODE", "C_PSN_COMPANY" })
                     Sql("DELETE FROM " + table + " WHERE CMPID = ? AND CMPID <> 0", cmpId);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPNAME = ?", name + "b");
                 Sql("DELETE FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId);
             }
         }

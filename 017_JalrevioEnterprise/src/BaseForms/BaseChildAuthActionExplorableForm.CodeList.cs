@@ -75,7 +75,8 @@ namespace Jalrevio.Enterprise.BaseForms
                 // The search form hands over its ticked rows; only those stay listed.
                 DataTable dt = (DataTable)this.DataViewGridCombo.DataSource;
 
-                foreach (DataRow row in dt.Rows)
+                // (over a copy of the rows: a row the list made anew, as a company's, is removed at once by Delete)
+                foreach (DataRow row in dt.Select())
                 {
                     DataRow[] dr = (SelectedData as DataTable).Select(string.Format("{0} = '{1}'", codeList.IdColumn, row[codeList.IdColumn]));
                     if (dr == null || dr.Length == 0)

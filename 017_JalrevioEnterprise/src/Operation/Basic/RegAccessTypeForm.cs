@@ -55,12 +55,9 @@ namespace Jalrevio.Enterprise.Operation.Basic
             codeList.DescriptionBox = this.tbxAccTypeDescription;
             codeList.GetList = delegate
             {
-                // In id order, so that a new access type is the last one; its rows are accepted as read rows are,
-                // so that the rows a search hands over are kept by marking the others deleted.
+                // In id order, so that a new access type is the last one.
                 m_accTypes = new AccessTypeDAL().GetAccType(0);
-                DataTable list = new DataView(m_accTypes, null, "ACCTYPEID", DataViewRowState.CurrentRows).ToTable(false, "ACCTYPEID", "ACCTYPENAME", "DESCRIPTION");
-                list.AcceptChanges();
-                return list;
+                return new DataView(m_accTypes, null, "ACCTYPEID", DataViewRowState.CurrentRows).ToTable(false, "ACCTYPEID", "ACCTYPENAME", "DESCRIPTION");
             };
             codeList.IsValid = IsValidationAccessType;
             codeList.Save = delegate(int id, string name, string description) { return new AccessTypeDAL().Save(GetAccessTypeData(id, name, description)); };
