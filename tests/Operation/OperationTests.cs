@@ -305,7 +305,7 @@ namespace Jalrevio.Tests
             {
                 // The company chosen, the item of the list added (or the company's first one removed) and saved; the
                 // company's items shown before are returned.
-                Func<Func<Form>, string, int, string[]> edit = (open, tree, addId) => EnterpriseFixture.OnOwnThread(() =>
+                Func<Func<Form>, int, string[]> edit = (open, addId) => EnterpriseFixture.OnOwnThread(() =>
                 {
                     using (var form = open())
                     using (var answers = new Answers("OK"))
@@ -313,9 +313,9 @@ namespace Jalrevio.Tests
                         form.Show();
                         Application.DoEvents();
                         GetCombo(form).Value = cmpId;
-                        var company = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trCom" + tree);
+                        var company = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trComItem");
                         string[] shown = company.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray();
-                        var list = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "tr" + tree);
+                        var list = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trItem");
                         list.ActiveNode = list.GetNodeByKey(addId.ToString());
                         if (addId == 0) company.ActiveNode = company.Nodes[0].Nodes[0];
                         Find<Infragistics.Win.Misc.UltraButton>(form, addId == 0 ? "btnRemove" : "btnAdd").PerformClick();
@@ -324,13 +324,13 @@ namespace Jalrevio.Tests
                     }
                 });
 
-                Assert.Empty(edit(() => new SetCompPosForm { MenuId = "Menu_SetCompPos" }, "Pos", posId));
-                Assert.Empty(edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, "Title", ttlId));
+                Assert.Empty(edit(() => new SetCompPosForm { MenuId = "Menu_SetCompPos" }, posId));
+                Assert.Empty(edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, ttlId));
                 var cardHolder = new Jalrevio.Enterprise.AccessControl.Cardholder.CardHolderDAL();
                 Assert.Contains(cardHolder.GetPositionList(cmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["POSID"]) == posId);
                 Assert.Contains(cardHolder.GetTitleList(cmpId).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TTLID"]) == ttlId);
 
-                Assert.Equal(new[] { name }, edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, "Title", 0));
+                Assert.Equal(new[] { name }, edit(() => new SetCompTitleForm { MenuId = "Menu_SetCompTitle" }, 0));
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_TITLE WHERE CMPID = ?", cmpId));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE CMPID = ?", cmpId));
             }

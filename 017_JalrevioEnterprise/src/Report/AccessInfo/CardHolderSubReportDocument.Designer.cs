@@ -47,8 +47,9 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			
 			GetDataSource(this._subsql);
 			// The card's type and mode codes are shown by their captions in the option lists the cardholder form uses.
-			System.Data.DataView types = new System.Data.DataView(new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("CHOption", "CardType"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
-			System.Data.DataView modes = new System.Data.DataView(new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("CHOption", "CardMode"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			Jalrevio.Enterprise.Functions.Data.DeviceProtocol options = new Jalrevio.Enterprise.Functions.Data.DeviceProtocol();
+			System.Data.DataView types = new System.Data.DataView(options.GetOptionList("CHOption", "CardType"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			System.Data.DataView modes = new System.Data.DataView(options.GetOptionList("CHOption", "CardMode"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
 			this.detail.Format += delegate
 			{
 				int type = types.Find(this.tbxCardType.Text), mode = modes.Find(this.tbxCardMode.Text);

@@ -1,16 +1,16 @@
 namespace Jalrevio.Enterprise.Operation.Basic
 {
-    partial class SetCompTitleForm
+    partial class SetCompItemForm
     {
         /// <summary>
         /// 필수 디자이너 변수입니다.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.Label lblComTitle;
-        private Infragistics.Win.UltraWinTree.UltraTree trComTitle;
-        private System.Windows.Forms.Label lblTitle;
-        private Infragistics.Win.UltraWinTree.UltraTree trTitle;
+        private System.Windows.Forms.Label lblComItem;
+        private Infragistics.Win.UltraWinTree.UltraTree trComItem;
+        private System.Windows.Forms.Label lblItem;
+        private Infragistics.Win.UltraWinTree.UltraTree trItem;
         private Infragistics.Win.Misc.UltraButton btnAdd;
         private Infragistics.Win.Misc.UltraButton btnRemove;
 
@@ -35,18 +35,18 @@ namespace Jalrevio.Enterprise.Operation.Basic
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblComTitle = new System.Windows.Forms.Label();
-            this.trComTitle = new Infragistics.Win.UltraWinTree.UltraTree();
-            this.lblTitle = new System.Windows.Forms.Label();
-            this.trTitle = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.lblComItem = new System.Windows.Forms.Label();
+            this.trComItem = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.lblItem = new System.Windows.Forms.Label();
+            this.trItem = new Infragistics.Win.UltraWinTree.UltraTree();
             this.btnAdd = new Infragistics.Win.Misc.UltraButton();
             this.btnRemove = new Infragistics.Win.Misc.UltraButton();
             ((System.ComponentModel.ISupportInitialize)(this._tbrManager)).BeginInit();
             this._pnlBase.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tabctrlBase)).BeginInit();
             this.tabctrlBase.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.trComTitle)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.trTitle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trComItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trItem)).BeginInit();
             this.SuspendLayout();
             // 
             // _tbrManager
@@ -58,10 +58,10 @@ namespace Jalrevio.Enterprise.Operation.Basic
             // 
             this._pnlBase.Controls.Add(this.btnRemove);
             this._pnlBase.Controls.Add(this.btnAdd);
-            this._pnlBase.Controls.Add(this.trTitle);
-            this._pnlBase.Controls.Add(this.lblTitle);
-            this._pnlBase.Controls.Add(this.trComTitle);
-            this._pnlBase.Controls.Add(this.lblComTitle);
+            this._pnlBase.Controls.Add(this.trItem);
+            this._pnlBase.Controls.Add(this.lblItem);
+            this._pnlBase.Controls.Add(this.trComItem);
+            this._pnlBase.Controls.Add(this.lblComItem);
             this._pnlBase.Location = new System.Drawing.Point(0, 0);
             this._pnlBase.Size = new System.Drawing.Size(632, 340);
             // 
@@ -71,31 +71,31 @@ namespace Jalrevio.Enterprise.Operation.Basic
             this.tabctrlBase.SharedControls.AddRange(new System.Windows.Forms.Control[] {
             this.btnRemove,
             this.btnAdd,
-            this.trTitle,
-            this.lblTitle,
-            this.trComTitle,
-            this.lblComTitle});
+            this.trItem,
+            this.lblItem,
+            this.trComItem,
+            this.lblComItem});
             this.tabctrlBase.Size = new System.Drawing.Size(632, 340);
             this.tabctrlBase.TabPageMargins.ForceSerialization = true;
             // 
-            // lblComTitle
+            // lblComItem
             // 
-            this.lblComTitle.BackColor = System.Drawing.Color.Transparent;
-            this.lblComTitle.Location = new System.Drawing.Point(8, 8);
-            this.lblComTitle.Name = "lblComTitle";
-            this.lblComTitle.Size = new System.Drawing.Size(260, 24);
-            this.lblComTitle.TabIndex = 10;
-            this.lblComTitle.Text = "직책";
-            this.lblComTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblComItem.BackColor = System.Drawing.Color.Transparent;
+            this.lblComItem.Location = new System.Drawing.Point(8, 8);
+            this.lblComItem.Name = "lblComItem";
+            this.lblComItem.Size = new System.Drawing.Size(260, 24);
+            this.lblComItem.TabIndex = 10;
+            this.lblComItem.Text = "";
+            this.lblComItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // trComTitle
+            // trComItem
             // 
-            this.trComTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
-            this.trComTitle.HideSelection = false;
-            this.trComTitle.Location = new System.Drawing.Point(8, 36);
-            this.trComTitle.Name = "trComTitle";
-            this.trComTitle.Size = new System.Drawing.Size(260, 296);
-            this.trComTitle.TabIndex = 11;
+            this.trComItem.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
+            this.trComItem.HideSelection = false;
+            this.trComItem.Location = new System.Drawing.Point(8, 36);
+            this.trComItem.Name = "trComItem";
+            this.trComItem.Size = new System.Drawing.Size(260, 296);
+            this.trComItem.TabIndex = 11;
             // 
             // btnAdd
             // 
@@ -113,40 +113,40 @@ namespace Jalrevio.Enterprise.Operation.Basic
             this.btnRemove.TabIndex = 13;
             this.btnRemove.Text = ">>";
             // 
-            // lblTitle
+            // lblItem
             // 
-            this.lblTitle.BackColor = System.Drawing.Color.Transparent;
-            this.lblTitle.Location = new System.Drawing.Point(364, 8);
-            this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(260, 24);
-            this.lblTitle.TabIndex = 14;
-            this.lblTitle.Text = "직책 목록";
-            this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblItem.BackColor = System.Drawing.Color.Transparent;
+            this.lblItem.Location = new System.Drawing.Point(364, 8);
+            this.lblItem.Name = "lblItem";
+            this.lblItem.Size = new System.Drawing.Size(260, 24);
+            this.lblItem.TabIndex = 14;
+            this.lblItem.Text = "";
+            this.lblItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // trTitle
+            // trItem
             // 
-            this.trTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
-            this.trTitle.HideSelection = false;
-            this.trTitle.Location = new System.Drawing.Point(364, 36);
-            this.trTitle.Name = "trTitle";
-            this.trTitle.Size = new System.Drawing.Size(260, 296);
-            this.trTitle.TabIndex = 15;
+            this.trItem.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
+            this.trItem.HideSelection = false;
+            this.trItem.Location = new System.Drawing.Point(364, 36);
+            this.trItem.Name = "trItem";
+            this.trItem.Size = new System.Drawing.Size(260, 296);
+            this.trItem.TabIndex = 15;
             // 
-            // SetCompTitleForm
+            // SetCompItemForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 393);
             this.MinimumSize = new System.Drawing.Size(648, 320);
-            this.Name = "SetCompTitleForm";
-            this.Text = "frmCompanyTitle";
+            this.Name = "SetCompItemForm";
+            this.Text = "frmCompanyItem";
             ((System.ComponentModel.ISupportInitialize)(this._tbrManager)).EndInit();
             this._pnlBase.ResumeLayout(false);
             this._pnlBase.PerformLayout();
             this.tabctrlBase.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tabctrlBase)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.trComTitle)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.trTitle)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trComItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trItem)).EndInit();
             this.ResumeLayout(false);
 
         }
