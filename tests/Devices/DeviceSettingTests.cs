@@ -362,12 +362,16 @@ namespace Jalrevio.Tests
                     // New after a loaded controller: the address opens again, empty, and offers the loop's free addresses only.
                     VisitorRegistrationTests.Press(form, "Tool_New");
                     UltraComboEditor address = Field<UltraComboEditor>(form, "cmbDeviceID");
-                    return lists + "|" + address.ReadOnly + "|" + address.Items[0].DataValue + "|" + address.Text;
+                    string opened = lists + "|" + address.ReadOnly + "|" + address.Items[0].DataValue + "|" + address.Text;
+                    // A C34 picked after the C10 and C11 offers its own door list.
+                    Field<UltraComboEditor>(form, "cmbDeviceSection").Value = "C";
+                    Field<UltraComboEditor>(form, "cmbDeviceType").Value = "C34";
+                    return opened + "|" + string.Join(",", Field<UltraComboEditor>(form, "cmbDoorType").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
                 }
             });
             Release(site);
 
-            Assert.Equal("Door forced open|07|Disable|0|22|False|3|", shown);
+            Assert.Equal("Door forced open|07|Disable|0|22|False|3||2 Door,3 Door,4 Door", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
             // Event 17 takes the controller's priority and save slot 20.

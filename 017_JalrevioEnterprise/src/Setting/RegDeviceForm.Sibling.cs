@@ -78,11 +78,11 @@ namespace Jalrevio.Enterprise.Setting
 
 		protected void SetComboList(ComboType CMBTYPE)
 		{
-			// Only the Create call leaves iQryCnt unchanged. Every model-specific call raises it,
-			// and the ITDC branch reads it.
+			// Only the Create call leaves iQryCnt unchanged. An ITDC call raises it and any other
+			// model sets it back to 0, so it counts the ITDC picks in a row; the ITDC branch reads it.
 			if(Func.ConvStr(CMBTYPE) != "Create")
 			{
-				this.iQryCnt ++;
+				this.iQryCnt = CMBTYPE == ComboType.ITDC ? this.iQryCnt + 1 : 0;
 			}
 			DataSet dsCombo = new DataSet();
 
@@ -180,9 +180,9 @@ namespace Jalrevio.Enterprise.Setting
 					break;
 
 				case ComboType.ITDC :
-					// The door list for ITDC is rebuilt only while iQryCnt is below 2. Once the
-					// count reaches 2 the list is left as it is, and only the antipassback list is
-					// filled again.
+					// The door list for ITDC is rebuilt on the first ITDC pick after another model
+					// (or in a fresh form). A later ITDC pick in a row leaves the list, and the door
+					// type chosen in it, as it is, and only the antipassback list is filled again.
 					if(iQryCnt < 2)
 					{
 						cmbDoorType.Items.Clear();
