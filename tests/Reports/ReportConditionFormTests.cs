@@ -40,6 +40,12 @@ namespace Jalrevio.Tests
         // gives back the lines of the shown document (the texts of a line separated by tabs).
         internal static string[] Run<T>(string menuId, params string[] conditions) where T : ReportViewer, new()
         {
+            return Export<T, string[]>(new DataDynamics.ActiveReports.Export.Text.TextExport(), File.ReadAllLines, menuId, conditions);
+        }
+
+        // The same, the shown document written to a file by the exporter and that file read by read.
+        internal static R Export<T, R>(DataDynamics.ActiveReports.Export.IDocumentExport export, Func<string, R> read, string menuId, params string[] conditions) where T : ReportViewer, new()
+        {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             return EnterpriseFixture.OnOwnThread(() =>
             {
@@ -63,8 +69,8 @@ namespace Jalrevio.Tests
                     string path = Path.GetTempFileName();
                     try
                     {
-                        new DataDynamics.ActiveReports.Export.Text.TextExport().Export(form.GetReportDoc, path);
-                        return File.ReadAllLines(path);
+                        export.Export(form.GetReportDoc, path);
+                        return read(path);
                     }
                     finally
                     {

@@ -19,6 +19,22 @@ namespace Jalrevio.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 7);
         }
 
+        // The share of the PDF's page, as Ghostscript draws it, in the colour of the rounded bars.
+        private static double BarShare(string pdf)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=png16m -r20 -sOutputFile=" + pdf + ".png " + pdf) { UseShellExecute = false }).WaitForExit();
+            int bar = 0, all;
+            using (var page = new System.Drawing.Bitmap(pdf + ".png"))
+            {
+                for (int x = 0; x < page.Width; x++)
+                    for (int y = 0; y < page.Height; y++)
+                        if (page.GetPixel(x, y).ToArgb() == System.Drawing.Color.LightSteelBlue.ToArgb()) bar++;
+                all = page.Width * page.Height;
+            }
+            System.IO.File.Delete(pdf + ".png");
+            return (double)bar / all;
+        }
+
         [Fact]
         public void CardholderDetailShowsThePersonalDataTheCardsAndTheUserFieldsOfTheHolder()
         {
@@ -39,6 +55,9 @@ namespace Jalrevio.Tests
                 Assert.True(Shows(lines, no + "C"));
                 Assert.True(Shows(lines, "Shoe " + no));
                 Assert.True(Shows(lines, "270"));
+                // Exported to PDF, the holder's rounded bars stay thin bars as on screen (their corners were 1440
+                // points wide and covered half the page).
+                Assert.InRange(Export<ReportCardHolderForm, double>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), BarShare, "Menu_CardHolderDetailReport", "tbxEmpNo", no), 0, 0.1);
 
                 Assert.False(Shows(Run<ReportCardHolderForm>("Menu_CardHolderDetailReport", "tbxEmpNo", no + "x"), no));
             }

@@ -236,10 +236,13 @@ namespace DataDynamics.ActiveReports.Document
 
         public override PageItem Offset(float dx, float dy) { return Moved(dx, dy); }
 
+        /// <summary>The corner's diameter d bounded by the shorter side of r (both in one unit).</summary>
+        internal static float Corner(RectangleF r, float d) { return Math.Min(d, Math.Min(r.Width, r.Height)); }
+
         private GraphicsPath Path(RectangleF r, float d)
         {
             GraphicsPath path = new GraphicsPath();
-            d = Math.Min(d, Math.Min(r.Width, r.Height));
+            d = Corner(r, d);
             if (d <= 0) { path.AddRectangle(r); return path; }
             path.AddArc(r.Left, r.Top, d, d, 180, 90);
             path.AddArc(r.Right - d, r.Top, d, d, 270, 90);

@@ -85,7 +85,8 @@ namespace DataDynamics.ActiveReports.Export.Pdf
                 XBrush brush = b.Fill.A > 0 ? new XSolidBrush(C(b.Fill)) : null;
                 if (pen != null || brush != null)
                 {
-                    if (b.Radius > 0) gfx.DrawRoundedRectangle(pen, brush, r, new XSize(b.Radius * 144, b.Radius * 144));
+                    double d = BoxItem.Corner(b.Bounds, b.Radius * 2) * 72;
+                    if (b.Radius > 0) gfx.DrawRoundedRectangle(pen, brush, r, new XSize(d, d));
                     else gfx.DrawRectangle(pen, brush, r);
                 }
                 Borders(gfx, r, b.Border);
