@@ -28,6 +28,7 @@ namespace Jalrevio.Tests
             int fieldNo = NewId("SELECT COALESCE(MAX(FIELDNO), 0) + 1 FROM AC_OPT_USERFIELD");
             Execute("INSERT INTO AC_PSN_CARDHOLDER (PSNID, PSNNATIONALITY) VALUES (?, 'Korean')", psnId);
             Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", psnId, no + "C");
+            Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDMODE) SELECT PSCID, PSNID, 2 FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
             Execute("INSERT INTO AC_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE) VALUES (?, 1, ?, 1)", fieldNo, "Shoe " + no);
             Execute("INSERT INTO AC_PSN_CARDHOLDER_USERFIELD (PSNID, FIELDNO, FIELDTYPE, FIELDVALUE) VALUES (?, ?, 1, '270')", psnId, fieldNo);
             try
@@ -36,7 +37,8 @@ namespace Jalrevio.Tests
                 Assert.True(Shows(lines, no, "Male", "010-555"));
                 Assert.True(Shows(lines, "Dora " + no));
                 Assert.True(Shows(lines, "Korean"));
-                Assert.True(Shows(lines, no + "C"));
+                // The card's type and mode by their captions, as in the Cardholder Report (they were shown as the codes 1 and 2).
+                Assert.True(Shows(lines, no + "C", "Normal card", "Card and PIN"));
                 Assert.True(Shows(lines, "Shoe " + no));
                 Assert.True(Shows(lines, "270"));
 
@@ -46,6 +48,7 @@ namespace Jalrevio.Tests
             {
                 Execute("DELETE FROM AC_PSN_CARDHOLDER_USERFIELD WHERE PSNID = ?", psnId);
                 Execute("DELETE FROM AC_OPT_USERFIELD WHERE FIELDNO = ?", fieldNo);
+                Execute("DELETE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
                 Execute("DELETE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
                 Execute("DELETE FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", psnId);
                 Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = ?", psnId);

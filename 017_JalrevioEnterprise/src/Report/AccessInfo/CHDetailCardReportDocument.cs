@@ -794,6 +794,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
             pageHeader.Visible = false;
 
             GetDataSource(_subsql);
+            CardHolderSubReportDocument.ShowCardCaptions(detail, tbxCardType, tbxCardMode);
 
             // Each label's Tag holds the key for its localised heading text.
             lblTitle.Tag = "Cmn_CardHolderReportDetail";

@@ -46,16 +46,7 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			this.pageHeader.Visible = false;
 			
 			GetDataSource(this._subsql);
-			// The card's type and mode codes are shown by their captions in the option lists the cardholder form uses.
-			Jalrevio.Enterprise.Functions.Data.DeviceProtocol options = new Jalrevio.Enterprise.Functions.Data.DeviceProtocol();
-			System.Data.DataView types = new System.Data.DataView(options.GetOptionList("CHOption", "CardType"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
-			System.Data.DataView modes = new System.Data.DataView(options.GetOptionList("CHOption", "CardMode"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
-			this.detail.Format += delegate
-			{
-				int type = types.Find(this.tbxCardType.Text), mode = modes.Find(this.tbxCardMode.Text);
-				this.tbxCardType.Text = type < 0 ? this.tbxCardType.Text : System.Convert.ToString(types[type]["TEXT"]);
-				this.tbxCardMode.Text = mode < 0 ? this.tbxCardMode.Text : System.Convert.ToString(modes[mode]["TEXT"]);
-			};
+			ShowCardCaptions(this.detail, this.tbxCardType, this.tbxCardMode);
 
             this.lblTitle.Tag = "Task_AccessInfoReport";
             this.lblCardNo.Tag = "Cmn_CardNo";
@@ -100,6 +91,23 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
             this.PrintNewWidth(this.PrintWidth);
 
 			this.HeaderVisible = false;
+		}
+
+		/// <summary>
+		/// The card's type and mode codes are shown by their captions in the option lists the cardholder form uses
+		/// (this report's and CHDetailCardReportDocument's card rows).
+		/// </summary>
+		internal static void ShowCardCaptions(Detail detail, TextBox tbxCardType, TextBox tbxCardMode)
+		{
+			Jalrevio.Enterprise.Functions.Data.DeviceProtocol options = new Jalrevio.Enterprise.Functions.Data.DeviceProtocol();
+			System.Data.DataView types = new System.Data.DataView(options.GetOptionList("CHOption", "CardType"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			System.Data.DataView modes = new System.Data.DataView(options.GetOptionList("CHOption", "CardMode"), "", "VALUE", System.Data.DataViewRowState.CurrentRows);
+			detail.Format += delegate
+			{
+				int type = types.Find(tbxCardType.Text), mode = modes.Find(tbxCardMode.Text);
+				tbxCardType.Text = type < 0 ? tbxCardType.Text : System.Convert.ToString(types[type]["TEXT"]);
+				tbxCardMode.Text = mode < 0 ? tbxCardMode.Text : System.Convert.ToString(modes[mode]["TEXT"]);
+			};
 		}
 
 		#region ActiveReport Designer generated code
