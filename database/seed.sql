@@ -4927,6 +4927,35 @@ INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM) VALUES ('C34
 INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER) VALUES ('CONFLIST', 'CONF', 'C34', 1, 1), ('CONFLIST', 'CONF', 'C51', 1, 1);
 INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
 SELECT L.POLISTCD::text, D.DEVICECODE, 'CONFLIST' FROM P_PTC_PROTOCOLOPTION_LIST L, (VALUES ('C34'), ('C51')) AS D (DEVICECODE) WHERE L.POCODE = 'CONFLIST';
+-- The other codes SendInfoForm sends by, each named by the caption its send logs (85 and 87, which log none, by those
+-- the lift output form logs for the same sends), and each model's codes: those whose branch of the send (SendProccessC
+-- for controllers, SendProccessB for biometric readers) names the model, and 35 (no model test); the lift controller
+-- C33 takes the lift codes (80 and 88 are its 35 and 32; the list shows no 84 or 86).
+INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG)
+SELECT 'CONFLIST', C.POLISTCD, 8 + row_number() OVER (ORDER BY C.POLISTCD), F.ENG_LANG, F.KOR_LANG
+FROM (VALUES (2, 'Cmn_CardMemory'), (5, 'Cmn_VoiceMode'), (7, 'Cmn_ArmDisarmUsed'), (8, 'Cmn_ArmDisamInput'), (9, 'Cmn_TwoMenUsed'),
+             (10, 'Cmn_OutputExtension'), (11, 'Cmn_StandAlone'), (12, 'Cmn_LCDDisplay'), (13, 'Cmn_KeypadInputUsage'),
+             (14, 'Cmn_KeypadInputMode'), (15, 'Cmn_OutputTime'), (16, 'Cmn_WiegandOutput'), (17, 'Cmn_DuplicatedEventChecking'),
+             (18, 'Cmn_UserNameDisplay'), (20, 'Cmn_OutputTimescheduleMode'), (21, 'Cmn_SerialPrinter'), (23, 'Cmn_FingerprintRegMethod'),
+             (24, 'Cmn_Adaptive'), (25, 'Cmn_FingerprintOnly'), (26, 'Cmn_OutputFormat'), (27, 'Cmn_OutputRunMode'),
+             (80, 'Cmn_SendSyncTime'), (81, 'Cmn_OperationMode'), (82, 'Cmn_KeypadInputUsage'), (83, 'Cmn_LiftCardType'),
+             (85, 'Cmn_OutputTimescheduleMode'), (87, 'Cmn_InputOutputTime'), (88, 'Cmn_TimeSchedule')) AS C (POLISTCD, LANG_CODE)
+JOIN C_LANG_FORM F ON F.LANG_CODE = C.LANG_CODE;
+INSERT INTO P_PTC_PROTOCOL_DEVICEOPTION_LI (POLISTCD, DEVICECODE, POCODE)
+SELECT unnest(string_to_array(D.POLISTCDS, ' ')), D.DEVICECODE, 'CONFLIST'
+FROM (VALUES ('C34', '2 7 8 13 14'), ('C51', '2 7 8 13 14'),
+             ('C04', '2 3 4 6 11 12 13 15 28 29 32 35'), ('C05', '2 3 4 6 12 13 15 28 29 32 35'),
+             ('C06', '2 3 4 6 11 12 13 15 23 24 25 28 29 32 35'), ('C07', '3 4 6 11 12 13 15 23 24 25 28 29 35'),
+             ('C10', '2 3 4 5 6 7 9 11 12 13 15 16 17 18 20 23 24 25 28 29 32 35'), ('C15', '2 3 4 6 11 13 15 28 29 32 35'),
+             ('C16', '2 3 4 6 11 13 15 28 29 35'), ('C29', '2 3 4 6 11 12 13 15 28 29 32 35'), ('C33', '80 81 82 83 85 87 88'),
+             ('C37', '2 3 4 6 13 15 28 29 32 35'), ('C54', '2 3 4 6 11 12 13 15 23 24 25 28 29 32 35'),
+             ('CN3', '2 3 4 5 6 7 9 11 12 13 15 16 17 18 20 21 28 29 32 35'), ('CN4', '2 3 4 5 6 7 9 11 12 13 15 16 17 18 20 21 23 24 25 28 29 32 35'),
+             ('CN5', '2 3 4 5 6 7 9 11 12 13 15 16 17 18 20 21 23 24 25 28 29 32 35'), ('CN6', '2 3 4 5 6 7 9 11 12 13 15 16 17 18 20 21 28 29 32 35'),
+             ('B30', '23 24 25 26 27 28 35'), ('B97', '23 24 25 26 27 28 35'), ('B62', '10 12 13 23 24 25 26 27 28 35')) AS D (DEVICECODE, POLISTCDS);
+INSERT INTO P_PTC_PROTOCOL_DEVICE (DEVICECODE, PTCCODE, PROTOCOLNM)
+SELECT DISTINCT DEVICECODE, 'CONF', 'Configuration' FROM P_PTC_PROTOCOL_DEVICEOPTION_LI WHERE POCODE = 'CONFLIST' AND DEVICECODE NOT IN ('C34', 'C51');
+INSERT INTO P_PTC_PROTOCOL_DEVICE_OPTION (POCODE, PTCCODE, DEVICECODE, PTCFLAG, SORTORDER)
+SELECT 'CONFLIST', 'CONF', DEVICECODE, 1, 1 FROM P_PTC_PROTOCOL_DEVICE WHERE PTCCODE = 'CONF' AND DEVICECODE NOT IN ('C34', 'C51');
 -- The settings the configuration sync form compares and re-sends for the IMDC models (SyncInfoDeviceForm.FillConfigList:
 -- GetAllConfigList of C35 for controllers and B45 for biometric readers, by the codes of its GetLangCodeC/GetLangCodeB).
 INSERT INTO P_PTC_PROTOCOLOPTION_LIST (POCODE, POLISTCD, SORTORDER, ENG_LANG, KOR_LANG) VALUES

@@ -289,7 +289,8 @@ namespace Jalrevio.Tests
         {
             DataTable items = new DeviceCommDAL().GetAllConfigList(new[] { "C34", "C51" });
 
-            Assert.Equal(new[] { "1", "3", "4", "6", "28", "32", "35", "29" }, items.Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["POLISTCD"])));
+            Assert.Equal(new[] { "1", "2", "3", "4", "6", "7", "8", "13", "14", "28", "32", "35", "29" }, items.Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["POLISTCD"])));
+            Assert.Superset(new HashSet<string> { "5", "6", "35" }, new HashSet<string>(new DeviceCommDAL().GetAllConfigList(new[] { "C10" }).Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["POLISTCD"]))));
             Assert.Empty(new DeviceCommDAL().GetAllConfigList(new string[0]).Rows);
         }
 
