@@ -45,6 +45,9 @@ namespace DataDynamics.ActiveReports.Document
                 }
                 int next = pd.PrinterSettings.PrintRange == PrintRange.SomePages ? pd.PrinterSettings.FromPage - 1 : 0;
                 int last = pd.PrinterSettings.PrintRange == PrintRange.SomePages ? Math.Min(pd.PrinterSettings.ToPage, _pages.Count) - 1 : _pages.Count - 1;
+                // Mono's printer page counts 72 units an inch and draws text in them whatever the page unit, shapes by
+                // the printer's dpi: at 72 dpi the two agree (at the printer's 300 the text fell outside its boxes, unseen).
+                pd.DefaultPageSettings.PrinterResolution = new PrinterResolution { Kind = PrinterResolutionKind.Custom, X = 72, Y = 72 };
                 pd.PrintPage += delegate(object sender, PrintPageEventArgs e)
                 {
                     // The page items carry their own margins, so drawing starts at the paper's corner.
@@ -82,7 +85,8 @@ namespace DataDynamics.ActiveReports.Document
         public float Height { get; private set; }
 
         /// <summary>Draws the page on g (white paper, then the items) at the given zoom, its top-left corner at
-        /// (x, y) inches of g. Drawing is done in device pixels (fonts sized in pixels), which every GDI+ renders alike.</summary>
+        /// (x, y) inches of g. Drawing is done in device pixels (fonts sized in pixels), as Mono places and sizes text
+        /// in device units whatever the page unit (so Print asks a printer for 72 dpi).</summary>
         public void Draw(Graphics g, float zoom, float x, float y)
         {
             GraphicsState state = g.Save();
