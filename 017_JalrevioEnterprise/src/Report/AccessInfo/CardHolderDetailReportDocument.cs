@@ -1160,6 +1160,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 			PictureCollection = new DataDynamics.ActiveReports.Picture[]{picture1};
 
 			PrintNewWidth(PrintWidth);
+			// PrintWidth is 10.8125 while PaperWidth is 8.27, so the report only fits in landscape.
+			LandScape = true;
 		}
 
 		/// <summary>

@@ -56,6 +56,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
 
 
 			PrintNewWidth(this.PrintWidth);
+			// PrintWidth is 10.813 while PaperWidth is 8.27, so the report only fits in landscape.
+			this.LandScape = true;
 		}
 
 		//------------------------------------------------------------------------
