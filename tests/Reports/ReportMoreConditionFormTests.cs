@@ -35,6 +35,15 @@ namespace Jalrevio.Tests
             return (double)bar / all;
         }
 
+        // The PDF's text as pdftotext reads it.
+        private static string PdfText(string pdf)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
         [Fact]
         public void CardholderDetailShowsThePersonalDataTheCardsAndTheUserFieldsOfTheHolder()
         {
@@ -60,6 +69,8 @@ namespace Jalrevio.Tests
                 // Exported to PDF, the holder's rounded bars stay thin bars as on screen (their corners were 1440
                 // points wide and covered half the page).
                 Assert.InRange(Export<ReportCardHolderForm, double>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), BarShare, "Menu_CardHolderDetailReport", "tbxEmpNo", no), 0, 0.1);
+                // Its wrapped label is drawn line by line (its words were drawn over each other: "Resieegisrrnaiton").
+                Assert.Contains("registration no.", Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_CardHolderDetailReport", "tbxEmpNo", no));
 
                 Assert.False(Shows(Run<ReportCardHolderForm>("Menu_CardHolderDetailReport", "tbxEmpNo", no + "x"), no));
             }

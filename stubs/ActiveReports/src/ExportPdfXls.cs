@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using DataDynamics.ActiveReports.Document;
 using PdfSharpCore.Drawing;
-using PdfSharpCore.Drawing.Layout;
 using PdfSharpCore.Pdf;
 using ARDocument = DataDynamics.ActiveReports.Document.Document;
 
@@ -53,19 +52,23 @@ namespace DataDynamics.ActiveReports.Export.Pdf
                     XFont font = FontOf(t.Font);
                     XBrush brush = new XSolidBrush(C(t.Color));
                     gfx.Save();
-                    gfx.IntersectClip(r);
+                    XStringFormat f = new XStringFormat();
+                    f.Alignment = t.HAlign == StringAlignment.Center ? XStringAlignment.Center : t.HAlign == StringAlignment.Far ? XStringAlignment.Far : XStringAlignment.Near;
+                    f.LineAlignment = t.VAlign == StringAlignment.Center ? XLineAlignment.Center : t.VAlign == StringAlignment.Far ? XLineAlignment.Far : XLineAlignment.Near;
                     if (t.Text.IndexOf('\n') < 0 && (!t.Wrap || gfx.MeasureString(t.Text, font).Width <= r.Width))
                     {
-                        XStringFormat f = new XStringFormat();
-                        f.Alignment = t.HAlign == StringAlignment.Center ? XStringAlignment.Center : t.HAlign == StringAlignment.Far ? XStringAlignment.Far : XStringAlignment.Near;
-                        f.LineAlignment = t.VAlign == StringAlignment.Center ? XLineAlignment.Center : t.VAlign == StringAlignment.Far ? XLineAlignment.Far : XLineAlignment.Near;
+                        gfx.IntersectClip(r);
                         gfx.DrawString(t.Text, font, brush, r, f);
                     }
                     else
                     {
-                        XTextFormatter tf = new XTextFormatter(gfx);
-                        tf.Alignment = t.HAlign == StringAlignment.Center ? XParagraphAlignment.Center : t.HAlign == StringAlignment.Far ? XParagraphAlignment.Right : XParagraphAlignment.Left;
-                        tf.DrawString(t.Text.Replace("\r", ""), font, brush, r);
+                        // Wrapped as GDI+ wraps: each line placed as one line would be, below the lines before it, the
+                        // block moved up by half its height (Center) or all of it (Far). Clipped to the box's width only:
+                        // the PDF's font may take more lines than the box was laid out for, and they run past the box.
+                        List<string> lines = Lines(gfx, t.Text, font, r.Width, t.Wrap);
+                        double h = font.GetHeight(), k = t.VAlign == StringAlignment.Center ? (lines.Count - 1) / 2.0 : t.VAlign == StringAlignment.Far ? lines.Count - 1 : 0;
+                        gfx.IntersectClip(new XRect(r.X, r.Y - k * h, r.Width, r.Height + (lines.Count - 1) * h));
+                        for (int i = 0; i < lines.Count; i++) gfx.DrawString(lines[i], font, brush, new XRect(r.X, r.Y + (i - k) * h, r.Width, r.Height), f);
                     }
                     gfx.Restore();
                 }
@@ -112,6 +115,24 @@ namespace DataDynamics.ActiveReports.Export.Pdf
                 }
                 Borders(gfx, r, im.Border);
             }
+        }
+
+        /// <summary>The lines of a text as GDI+ wraps it: at its line breaks and, wrapped, at the space before a word
+        /// that would pass the width.</summary>
+        private static List<string> Lines(XGraphics gfx, string text, XFont font, double width, bool wrap)
+        {
+            List<string> lines = new List<string>();
+            foreach (string part in text.Replace("\r", "").Split('\n'))
+            {
+                string line = null;
+                foreach (string word in part.Split(' '))
+                {
+                    if (line != null && wrap && gfx.MeasureString(line + " " + word, font).Width > width) { lines.Add(line); line = null; }
+                    line = line == null ? word : line + " " + word;
+                }
+                lines.Add(line);
+            }
+            return lines;
         }
 
         private static void Borders(XGraphics gfx, XRect r, Border b)
