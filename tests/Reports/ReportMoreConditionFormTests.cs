@@ -69,8 +69,11 @@ namespace Jalrevio.Tests
                 // Exported to PDF, the holder's rounded bars stay thin bars as on screen (their corners were 1440
                 // points wide and covered half the page).
                 Assert.InRange(Export<ReportCardHolderForm, double>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), BarShare, "Menu_CardHolderDetailReport", "tbxEmpNo", no), 0, 0.1);
-                // Its wrapped label is drawn line by line (its words were drawn over each other: "Resieegisrrnaiton").
-                Assert.Contains("registration no.", Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_CardHolderDetailReport", "tbxEmpNo", no));
+                // Its wrapped label is drawn line by line (its words were drawn over each other: "Resieegisrrnaiton"), and
+                // its landscape page holds the right-hand columns (an A4 portrait page cut them off).
+                string pdf = Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_CardHolderDetailReport", "tbxEmpNo", no);
+                Assert.Contains("registration no.", pdf);
+                Assert.Contains("Loss date", pdf);
 
                 Assert.False(Shows(Run<ReportCardHolderForm>("Menu_CardHolderDetailReport", "tbxEmpNo", no + "x"), no));
             }
