@@ -24,7 +24,7 @@ namespace Jalrevio.Tests
     [Collection("config.xml")]
     public class CardPrintTests : IClassFixture<EnterpriseFixture>
     {
-        private static T Get<T>(object owner, Type type, string field)
+        internal static T Get<T>(object owner, Type type, string field)
         {
             return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }

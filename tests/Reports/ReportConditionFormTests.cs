@@ -85,6 +85,47 @@ namespace Jalrevio.Tests
             return lines.Any(l => texts.All(t => l.Split('\t').Contains(t)));
         }
 
+        // Prints the shown document as the viewer's Print does, to a file (the print dialog's "Print to file").
+        private class PrintToFile : DataDynamics.ActiveReports.Export.IDocumentExport
+        {
+            public void Export(DataDynamics.ActiveReports.Document.Document document, string path)
+            {
+                Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic);
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == dialogForm).ToList())
+                        {
+                            object owner = CardPrintTests.Get<object>(f, dialogForm, "owner");
+                            if (owner is PrintDialog)
+                            {
+                                CardPrintTests.Get<CheckBox>(owner, typeof(PrintDialog), "chkbox_print").Checked = true;
+                                CardPrintTests.Get<Button>(owner, typeof(PrintDialog), "accept_button").PerformClick();
+                            }
+                            else if (owner is SaveFileDialog)
+                            {
+                                CardPrintTests.Get<ComboBox>(owner, typeof(FileDialog), "fileNameComboBox").Text = path;
+                                CardPrintTests.Get<Button>(owner, typeof(FileDialog), "openSaveButton").PerformClick();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    File.Delete(path);
+                    document.Print(true);
+                }
+            }
+        }
+
+        // The printed file's text as Ghostscript reads it.
+        private static string PrintedText(string path)
+        {
+            var gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -dTextFormat=3 -sOutputFile=- " + path) { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            return text;
+        }
+
         [Fact]
         public void CardholderReportsListTheHoldersOfTheConditionsWithTheirCardsAndRetirements()
         {
@@ -104,6 +145,8 @@ namespace Jalrevio.Tests
                 // The card's type and mode by their captions (they were shown as the codes 1 and 2).
                 Assert.True(Shows(all, no + "C", "Normal card", "Card and PIN"));
                 Assert.True(Shows(all, no + "2", "Bob " + no));
+                // Printed from the preview, the page carries its text (drawn by the printer's 300 dpi it was lost).
+                Assert.Contains("Alice " + no, Export<ReportCardHolderForm, string>(new PrintToFile(), PrintedText, "Menu_CardHolderReport", "tbxEmpNo", no));
 
                 string[] byName = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no, "tbxEmpName", "Bob");
                 Assert.False(Shows(byName, no + "1"));
