@@ -29,7 +29,9 @@ namespace DataDynamics.ActiveReports.Document
             using (PrintDocument pd = new PrintDocument())
             {
                 pd.DocumentName = Name;
-                pd.DefaultPageSettings.Landscape = _printer.Landscape;
+                // A landscape report is printed on a paper of its pages' (wide) size: Mono hands a landscape flag on to CUPS,
+                // which turns each page after the first once more.
+                if (_printer.Landscape) pd.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)Math.Round(_pages[0].Width * 100), (int)Math.Round(_pages[0].Height * 100));
                 pd.PrinterSettings.MinimumPage = 1;
                 pd.PrinterSettings.MaximumPage = _pages.Count;
                 pd.PrinterSettings.FromPage = 1;
