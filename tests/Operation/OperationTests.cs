@@ -258,7 +258,7 @@ namespace Jalrevio.Tests
                         form.Show();
                         Application.DoEvents();
                         GetCombo(form).Value = id;
-                        var depts = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trDept");
+                        var depts = Find<Infragistics.Win.UltraWinTree.UltraTree>(form, "trItem");
                         depts.ActiveNode = depts.GetNodeByKey(depId.ToString());
                         Find<Infragistics.Win.Misc.UltraButton>(form, "btnAdd").PerformClick();
                         ClickTool(form, "Tool_Save");

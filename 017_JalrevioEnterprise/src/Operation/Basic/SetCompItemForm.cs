@@ -12,9 +12,10 @@ using Jalrevio.Functions.Form.Data;
 namespace Jalrevio.Enterprise.Operation.Basic
 {
     /// <summary>
-    /// Sets the items of a company that a DAL links to it (SetCompPosForm: positions, SetCompTitleForm: titles):
-    /// the company is chosen in the list, its items show from the DAL under the company, items of the whole list
-    /// are added or removed, and Save writes them again.
+    /// Sets the items of a company that a DAL links to it (SetCompPosForm: positions, SetCompTitleForm: titles,
+    /// SetCompDeptForm: departments): the company is chosen in the list, its items show from the DAL under the
+    /// company, items of the whole list are added (under AddParent) or removed with their children, and Save writes
+    /// them again.
     /// </summary>
     public abstract partial class SetCompItemForm : BaseForms.BaseChildAuthActionExplorableForm
     {
@@ -60,11 +61,17 @@ namespace Jalrevio.Enterprise.Operation.Basic
         /// <summary>The whole list, each item keyed by its id.</summary>
         protected abstract void FillItemList(TreeNodesCollection nodes);
 
-        /// <summary>The company's items from the DAL, each keyed by its id.</summary>
-        protected abstract void FillCompanyItems(TreeNodesCollection nodes, int companyId);
+        /// <summary>The company's items from the DAL under the company's node, each keyed by its id.</summary>
+        protected abstract void FillCompanyItems(UltraTreeNode company, int companyId);
 
-        /// <summary>Removes the company's items and writes those of the tree again, in its order.</summary>
-        protected abstract void SaveCompanyItems(int companyId, TreeNodesCollection nodes);
+        /// <summary>Removes the company's items and writes those under the company's node again, in its order.</summary>
+        protected abstract void SaveCompanyItems(int companyId, UltraTreeNode company);
+
+        /// <summary>The node an added item goes under: the company's.</summary>
+        protected virtual UltraTreeNode AddParent(UltraTreeNode active, UltraTreeNode company)
+        {
+            return company;
+        }
 
         private int CompanyId
         {
@@ -85,7 +92,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             UltraTreeNode root = this.trComItem.Nodes.Add("_" + CompanyId, this.DataViewGridCombo.SelectedRow.Cells[1].Text);
 
-            FillCompanyItems(root.Nodes, CompanyId);
+            FillCompanyItems(root, CompanyId);
 
             this.trComItem.ExpandAll();
             this.trComItem.ActiveNode = root;
@@ -125,15 +132,16 @@ namespace Jalrevio.Enterprise.Operation.Basic
                 return;
             }
 
-            this.trComItem.Nodes[0].Nodes.Add(item.Key, item.Text);
-            this.trComItem.Nodes[0].Expanded = true;
+            UltraTreeNode parent = AddParent(this.trComItem.ActiveNode, this.trComItem.Nodes[0]);
+            parent.Nodes.Add(item.Key, item.Text);
+            parent.Expanded = true;
         }
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
             UltraTreeNode node = this.trComItem.ActiveNode;
 
-            // The company (root) stays.
+            // The company (root) stays; an item goes with its children.
             if (node != null && node.Parent != null)
             {
                 node.Remove();
@@ -151,7 +159,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             ActionResult rtn;
             try
             {
-                SaveCompanyItems(CompanyId, this.trComItem.Nodes[0].Nodes);
+                SaveCompanyItems(CompanyId, this.trComItem.Nodes[0]);
 
                 rtn = new ActionResult("Info_Action_Succeed");
             }

@@ -31,21 +31,21 @@ namespace Jalrevio.Enterprise.Operation.Basic
             }
         }
 
-        protected override void FillCompanyItems(TreeNodesCollection nodes, int companyId)
+        protected override void FillCompanyItems(UltraTreeNode company, int companyId)
         {
             foreach (ComPosDM comPos in new SetCompPosDAL().GetAllComPostTreeList(companyId))
             {
-                nodes.Add(Func.ConvStr(comPos.PosId), comPos.PosName);
+                company.Nodes.Add(Func.ConvStr(comPos.PosId), comPos.PosName);
             }
         }
 
-        protected override void SaveCompanyItems(int companyId, TreeNodesCollection nodes)
+        protected override void SaveCompanyItems(int companyId, UltraTreeNode company)
         {
             SetCompPosDAL dal = new SetCompPosDAL();
 
             // Update removes the company's positions.
             dal.Update(companyId);
-            foreach (UltraTreeNode node in nodes)
+            foreach (UltraTreeNode node in company.Nodes)
             {
                 ComPosDM comPos = new ComPosDM();
                 comPos.CmpId = companyId;

@@ -31,21 +31,21 @@ namespace Jalrevio.Enterprise.Operation.Basic
             }
         }
 
-        protected override void FillCompanyItems(TreeNodesCollection nodes, int companyId)
+        protected override void FillCompanyItems(UltraTreeNode company, int companyId)
         {
             foreach (ComTitDM comTit in new SetCompTitleDAL().GetAllComTitlTreeList(companyId))
             {
-                nodes.Add(Func.ConvStr(comTit.TitId), comTit.TitName);
+                company.Nodes.Add(Func.ConvStr(comTit.TitId), comTit.TitName);
             }
         }
 
-        protected override void SaveCompanyItems(int companyId, TreeNodesCollection nodes)
+        protected override void SaveCompanyItems(int companyId, UltraTreeNode company)
         {
             SetCompTitleDAL dal = new SetCompTitleDAL();
 
             // Update removes the company's titles.
             dal.Update(companyId);
-            foreach (UltraTreeNode node in nodes)
+            foreach (UltraTreeNode node in company.Nodes)
             {
                 ComTitDM comTit = new ComTitDM();
                 comTit.CmpId = companyId;
