@@ -2434,7 +2434,6 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Cmn_KeypadInputUsageCode', 0, 'Keypad input usage code', 'Keypad input usage code'),
 (1, 'Cmn_KeypadUse', 0, 'Keypad use', 'Keypad use'),
 (1, 'Cmn_Kind', 0, 'Kind', 'Kind'),
-(1, 'Cmn_LANGNAME', 0, 'Language name', 'Language name'),
 (1, 'Cmn_LCDDisplay', 0, 'LCD display', 'LCD display'),
 (1, 'Cmn_LCDDisplayType', 0, 'LCD display type', 'LCD display type'),
 (1, 'Cmn_LX006', 0, 'LX006', 'LX006'),
@@ -3195,6 +3194,11 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, 'Tool_Prev', 0, 'Previous', 'Previous'),
 (1, 'Tool_Print', 0, 'Print', 'Print'),
 (1, 'cmn_SearchOption', 0, 'Search option', 'Search option');
+
+-- The language form's heading, read in the column of the language picked there (ConvertLangForm.FillGridLangName),
+-- so in each language it offers.
+INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG, USER_LANG1, USER_LANG2, USER_LANG3, USER_LANG4, USER_LANG5, USER_LANG6, USER_LANG7, USER_LANG8, USER_LANG9, USER_LANG10) VALUES
+(1, 'Cmn_LANGNAME', 0, 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name', 'Language name');
 
 -- The tool tips of the screens' controls and tools.
 INSERT INTO C_LANG_TOOLTIP (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
@@ -4337,19 +4341,23 @@ INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 INSERT INTO C_LANG_MESSAGE (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
 (1, '_Qst_WorkcodeTime_Delete_Relation', 3, 'The work code time is in use. Delete it with its related data?', 'The work code time is in use. Delete it with its related data?');
 
+-- The languages the language form offers, each named in the column of every language (its grid shows the names in
+-- the picked language's column, GetLanguageNameList).
+INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG, USER_LANG1, USER_LANG2, USER_LANG3, USER_LANG4, USER_LANG5, USER_LANG6, USER_LANG7, USER_LANG8, USER_LANG9, USER_LANG10, CODELOCKFG, MODELNAME) VALUES
+('LNG', '1', 'KOR_LANG', 1, 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 'Korean', 0, NULL),
+('LNG', '2', 'ENG_LANG', 2, 'English', 'English', 'English', 'English', 'English', 'English', 'English', 'English', 'English', 'English', 'English', 'English', 0, NULL),
+('LNG', '3', 'USER_LANG1', 3, 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 'Chinese (Simplified)', 0, NULL),
+('LNG', '4', 'USER_LANG2', 4, 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 'Chinese (Traditional)', 0, NULL),
+('LNG', '5', 'USER_LANG3', 5, 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 'Thai', 0, NULL),
+('LNG', '6', 'USER_LANG4', 6, 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 'Indonesian', 0, NULL),
+('LNG', '7', 'USER_LANG5', 7, 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 'Portuguese (Brazil)', 0, NULL),
+('LNG', '8', 'USER_LANG6', 8, 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 'Spanish', 0, NULL),
+('LNG', '9', 'USER_LANG7', 9, 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 'Polish', 0, NULL),
+('LNG', '10', 'USER_LANG8', 10, 'German', 'German', 'German', 'German', 'German', 'German', 'German', 'German', 'German', 'German', 'German', 'German', 0, NULL),
+('LNG', '11', 'USER_LANG9', 11, 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 'Vietnamese', 0, NULL),
+('LNG', '12', 'USER_LANG10', 12, 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 'Russian', 0, NULL);
+
 INSERT INTO C_SYS_COMMON_D (CODEM, CODED, CODE, SORT, ENG_LANG, KOR_LANG, CODELOCKFG, MODELNAME) VALUES
-('LNG', '1', 'KOR_LANG', 1, 'Korean', 'Korean', 0, NULL),
-('LNG', '2', 'ENG_LANG', 2, 'English', 'English', 0, NULL),
-('LNG', '3', 'USER_LANG1', 3, 'Chinese (Simplified)', 'Chinese (Simplified)', 0, NULL),
-('LNG', '4', 'USER_LANG2', 4, 'Chinese (Traditional)', 'Chinese (Traditional)', 0, NULL),
-('LNG', '5', 'USER_LANG3', 5, 'Thai', 'Thai', 0, NULL),
-('LNG', '6', 'USER_LANG4', 6, 'Indonesian', 'Indonesian', 0, NULL),
-('LNG', '7', 'USER_LANG5', 7, 'Portuguese (Brazil)', 'Portuguese (Brazil)', 0, NULL),
-('LNG', '8', 'USER_LANG6', 8, 'Spanish', 'Spanish', 0, NULL),
-('LNG', '9', 'USER_LANG7', 9, 'Polish', 'Polish', 0, NULL),
-('LNG', '10', 'USER_LANG8', 10, 'German', 'German', 0, NULL),
-('LNG', '11', 'USER_LANG9', 11, 'Vietnamese', 'Vietnamese', 0, NULL),
-('LNG', '12', 'USER_LANG10', 12, 'Russian', 'Russian', 0, NULL),
 ('CMT', '1', 'CMT1', 1, 'Serial (RS-485)', 'Serial (RS-485)', 0, NULL),
 ('CMT', '2', 'CMT2', 2, 'TCP/IP', 'TCP/IP', 0, NULL),
 ('CMT', '4', 'CMT4', 3, 'Dial-up modem', 'Dial-up modem', 0, NULL),
