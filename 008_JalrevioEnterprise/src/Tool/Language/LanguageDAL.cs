@@ -29,9 +29,8 @@ namespace Jalrevio.Enterprise.Tool.Language
         private const string _selLangName = @"select code,{0} from c_Sys_common_d where codeM = 'LNG' order by sort";
 
         /// <summary>
-        /// {0} is the language column to write into. It is filled from
-        /// SysVariable.Localizer.DefaultLanguageType, so the column that gets renamed follows the
-        /// current default language.
+        /// {0} is the language column to write into: the one the names were read from, the
+        /// language picked in the form.
         /// </summary>
         private const string _updLangName = @"UPDATE C_SYS_Common_D SET {0} = ? WHERE Code = ? ";
 
@@ -1201,11 +1200,11 @@ namespace Jalrevio.Enterprise.Tool.Language
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        public ActionResult LanguageNameUpdate(DataTable dt)
+        public ActionResult LanguageNameUpdate(DataTable dt, string languageType)
         {
             // The target column is fixed once, before the loop, so every row in dt is written into
             // the same language column.
-            string _query = string.Format(_updLangName, SysVariable.Localizer.DefaultLanguageType);
+            string _query = string.Format(_updLangName, languageType);
             OleDbParamList p = new OleDbParamList();
             p.Add(new OleDbParameter("p_Lang", OleDbType.VarWChar));
             p.Add(new OleDbParameter("p_Code", OleDbType.VarWChar));

@@ -100,7 +100,7 @@ namespace Jalrevio.Enterprise.Tool.Language
                 dgridLangName.UpdateData();
                 // GetChanges returns null when no row is modified. AcceptChanges then clears the
                 // Modified state so the same rows are not sent again on the next save.
-                result = new LanguageDAL().LanguageNameUpdate(((DataTable)dgridLangName.DataSource).GetChanges(DataRowState.Modified));
+                result = new LanguageDAL().LanguageNameUpdate(((DataTable)dgridLangName.DataSource).GetChanges(DataRowState.Modified), cbxLanguage.Value.ToString());
                 ((DataTable)dgridLangName.DataSource).AcceptChanges();
             }
             return result;
