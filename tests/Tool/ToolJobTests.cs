@@ -17,6 +17,7 @@ using Jalrevio.Enterprise.Tool.Database;
 using Jalrevio.Enterprise.Tool.Database.BackUp;
 using Jalrevio.Enterprise.Tool.DelRetCardId;
 using Jalrevio.Enterprise.Tool.Icon;
+using Jalrevio.Enterprise.Tool.Language;
 using Jalrevio.Enterprise.Tool.Visitor;
 using UsClient;
 using Xunit;
@@ -211,6 +212,35 @@ namespace Jalrevio.Tests
             return SysVariable.QueryHelper.FillDataTable("SELECT I.ICNSTATE FROM SA_OPT_ICON_GROUP G JOIN SA_OPT_ICON I ON I.ICNGROUPID = G.ICNGROUPID "
                 + "JOIN SA_OPT_ICON_IMAGE M ON M.ICNIMAGEID = I.ICNIMAGEID WHERE G.ICNGROUPNAME = ? ORDER BY I.ICNSTATE", p)
                 .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        // Tool > Language: a user language picked opens its grid of language names, and a name edited there is saved in
+        // that language's column.
+        [Fact]
+        public void ANameEditedInAPickedUserLanguageIsSavedInItsColumn()
+        {
+            try
+            {
+                CardHolderTests.WithMessages(new List<string>(), () =>
+                {
+                    using (var form = new ConvertLangForm { MenuId = "Menu_ConvertLang" })
+                    {
+                        form.Show();
+                        Find<UltraComboEditor>(form, "cbxLanguage").SelectedIndex = 7; // Spanish (USER_LANG6), picked as from the list
+                        var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "dgridLangName");
+                        Infragistics.Win.UltraWinGrid.UltraGridCell german = grid.Rows[9].Cells[1];
+                        german.Value = "Aleman";
+                        CardHolderTests.Call(form, "dgridLangName_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(german));
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                    }
+                    return 0;
+                });
+                Assert.Equal("Aleman", Convert.ToString(Scalar("SELECT USER_LANG6 FROM C_SYS_COMMON_D WHERE CODEM = 'LNG' AND CODE = 'USER_LANG8'")));
+            }
+            finally
+            {
+                Scalar("UPDATE C_SYS_COMMON_D SET USER_LANG6 = 'German', ENG_LANG = 'German' WHERE CODEM = 'LNG' AND CODE = 'USER_LANG8'");
+            }
         }
 
         // Cardholder import: the cardholders of a comma-separated file (after its heading line) are put in with their
