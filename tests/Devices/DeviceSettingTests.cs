@@ -65,7 +65,7 @@ namespace Jalrevio.Tests
                 if (property.PropertyType == typeof(string) && property.CanWrite) property.SetValue(device, "0", null);
             device.SiteId = site;
             device.LoopId = site;
-            device.DeviceSection = "C";
+            device.DeviceSection = type.Substring(0, 1);
             device.DeviceType = type;
             device.DoorType = "2";
             device.DeviceAddress = address;
@@ -327,6 +327,7 @@ namespace Jalrevio.Tests
             const short site = 163;
             DeviceDM other = Controller(site, "C11", 2);
             DeviceDM device = Controller(site, "C10");
+            DeviceDM lift = Controller(site, "C33", 5), reader = Controller(site, "B30", 6);
             Func<RegDeviceForm> open = () =>
             {
                 var form = new RegDeviceForm { MenuId = "Menu_RegDevice" };
@@ -336,8 +337,12 @@ namespace Jalrevio.Tests
                 return form;
             };
             var messages = new List<string>();
+            string reopened = null;
             string shown = CardHolderTests.WithMessages(messages, () =>
             {
+                // A saved lift controller and biometric reader are in the form's list and open again.
+                using (RegDeviceForm form = open())
+                    reopened = string.Join(",", new[] { lift, reader }.Select(d => { Field<UltraCombo>(form, "DataViewGridCombo").Value = d.DeviceIdx; return Field<UltraTextEditor>(form, "tbxDeviceName").Text; }));
                 using (RegDeviceForm form = open())
                 {
                     ListBox events = Field<ListBox>(form, "lbxeventList");
@@ -372,6 +377,7 @@ namespace Jalrevio.Tests
             });
             Release(site);
 
+            Assert.Equal(lift.DeviceName + "," + reader.DeviceName, reopened);
             Assert.Equal("Door forced open|07|Disable|0|22|False|3||2 Door,3 Door,4 Door", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));

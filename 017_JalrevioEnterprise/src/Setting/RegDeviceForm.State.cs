@@ -56,10 +56,10 @@ namespace Jalrevio.Enterprise.Setting
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(this.cmbDeviceType, new RegDeviceDAL().SelectDeviceType(section), false);
         }
 
-        /// <summary>The controller list of the form's device combo (DataViewGridCombo).</summary>
+        /// <summary>The device list of the form's device combo (DataViewGridCombo): every controller, lift and biometric reader.</summary>
         private void SetDeviceGridComboList(UltraCombo combo)
         {
-            ControlData.MakeDeviceDataCombo(combo);
+            ControlData.MakeDeviceDataCombo(combo, new GridComboDAL().GetAllDeviceCombo());
         }
 
         /// <summary>The events of the controller's model (RegDeviceDAL.getDeviceEventList): those stored with priority 1

@@ -693,6 +693,18 @@ namespace Jalrevio.Enterprise.Functions.Control
             return SysVariable.QueryHelper.FillDataTable(devicelist);
         }
 
+        /// <summary>
+        /// Every device, the lift controllers (C33) and the biometric readers (section 'B') with the
+        /// other controllers: the controller form's list.
+        /// </summary>
+        public DataTable GetAllDeviceCombo()
+        {
+            Jalrevio.Data.QueryHelper.OleDbParamList paramList = new Jalrevio.Data.QueryHelper.OleDbParamList();
+            paramList.Add(new System.Data.OleDb.OleDbParameter("DEVICESECTION", System.Data.OleDb.OleDbType.VarChar)).Value = "B";
+
+            return SysVariable.QueryHelper.FillDataTable(string.Format(_selDeviceCombo + " OR DEVICESECTION = ? ", SysEnv.Application.LanguageType), paramList);
+        }
+
         public DataTable GetDeviceCombo(char deviceType)
         {
             StringBuilder sql = new StringBuilder(_selDeviceCombo);
