@@ -48,8 +48,9 @@ namespace Jalrevio.Enterprise.Setting {
             cmbVoiceDescription.Enabled = false;
 
             // The tab set is chosen before the per-model switch: C33 gets only the lift tab. Any
-            // other model gets the standard tabs only when the device section value is "C". For
-            // any other section the tab enabled states are left as they were.
+            // other model gets the standard tabs only when the device section value is "C". Any
+            // other section (the biometric readers) gets back the fingerprint page that a C33 turned
+            // off; its cases set the tabs themselves.
             if ((cmbDeviceType != null)) { 
                if(Func.ConvStr(cmbDeviceType.Value) == "C33") {
                   tabMemorySetting.Enabled = false;
@@ -70,6 +71,9 @@ namespace Jalrevio.Enterprise.Setting {
                   tabEtcSetting.Enabled = true;
                   tabEventSetting.Enabled = true;
                   tabLiftSetting.Enabled = false;
+               }
+               else {
+                  tabFormatSetting.Enabled = true;
                }
             }
 
