@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Visitor.Setting;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -45,16 +46,20 @@ namespace Jalrevio.Tests
             });
         }
 
-        // A visitor with a card (and what more is entered), saved on the visitor registration form; returns its VSTID.
-        internal static int RegisterWithCard(string name, Action<RegVisitorsForm> more = null)
+        // A visitor with a card (and what more is entered), saved on the visitor registration form (after New on the
+        // visitor given); returns its VSTID.
+        internal static int RegisterWithCard(string name, Action<RegVisitorsForm> more = null, int after = 0)
         {
             EnterpriseFixture.OnOwnThread(() =>
             {
                 using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                using (var form = after > 0 ? VisitorRegistrationTests.Reopened(after) : new RegVisitorsForm())
                 {
+                    form.MenuId = "Menu_RegVisitorMgt";
                     form.Show();
                     Application.DoEvents();
+                    if (after > 0)
+                        CardHolderTests.Call(form, "RegVisitorsForm_DataNew", new ActionArgs("Tool_New", null));
                     form.Controls.Find("tbxVisitorName", true).Single().Text = name;
                     form.Controls.Find("tbxCardNumber", true).Single().Text = "7" + Environment.TickCount % 10000000;
                     if (more != null)
@@ -137,6 +142,8 @@ namespace Jalrevio.Tests
 
             Assert.Equal(0, refused);
             Assert.Equal(1, CheckState(visitorId));
+            // The next visitor, after New, is not checked in (his visit took the last one's check state).
+            Assert.Equal(0, CheckState(RegisterWithCard("Next " + name, null, visitorId)));
         }
     }
 }

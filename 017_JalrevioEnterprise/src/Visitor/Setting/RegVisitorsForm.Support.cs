@@ -165,7 +165,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				dteVisitEndDate.Value = DateTime.Now;
 				dteVisitEndTime.Value = DateTime.Now;
 				tbxCardNumber.Text = string.Empty;
+				tbxPassword.Text = "0000";
 				chkPscDT.Checked = false;
+				m_checkStatus = 0;
 				return;
 			}
 			DataRow dr = dt.Rows[0];
