@@ -630,6 +630,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                     btnCheckIn.Enabled = false;
                     btnCheckOut.Enabled = false;
                     cmbReserveNo.Enabled = true;
+                    tbxPassword.Text = "0000";
+                    m_checkStatus = 0;
 
                     FillCmbCompany();
                     cmbAccessGroupList.SelectedIndex = 0;

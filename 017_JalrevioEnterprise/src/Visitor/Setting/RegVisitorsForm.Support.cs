@@ -165,7 +165,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 				dteVisitEndDate.Value = DateTime.Now;
 				dteVisitEndTime.Value = DateTime.Now;
 				tbxCardNumber.Text = string.Empty;
-				tbxPassword.Text = "0000";
+				tbxPassword.Text = string.Empty;
 				chkPscDT.Checked = false;
 				m_checkStatus = 0;
 				return;
