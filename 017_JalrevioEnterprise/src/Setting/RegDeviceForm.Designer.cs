@@ -14,7 +14,7 @@ namespace Jalrevio.Enterprise.Setting
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDataByteType;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDeviceID;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDeviceSection;
-        private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDeviceType;
+        protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDeviceType;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDisplayBrightness;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorOpenAlarmTime;
         protected Infragistics.Win.UltraWinEditors.UltraComboEditor cmbDoorType;
@@ -159,10 +159,10 @@ namespace Jalrevio.Enterprise.Setting
         private Jalrevio.Forms.StarControls.Titler ttlDeviceBasicSet;
         private Jalrevio.Forms.StarControls.Titler ttlDeviceProductionInfo;
         private Jalrevio.Forms.StarControls.Titler ttlSelectSiteLoop;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_ArmCode;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_ArmCode;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_CardMemory;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_DisarmCode;
-        private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_DuressPassword;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_DisarmCode;
+        protected Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_DuressPassword;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_ExposureValue;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_IdentifyLevel;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uNum_KeypadInputUsageCode;

@@ -1,6 +1,7 @@
 // Working state and reset of the controller setting forms (RegDeviceForm, RegDeviceReceiveForm) that their
-// pieces use but none declares, and RegDeviceForm's event priority and save-type lists of the MAC models: the
-// model's events (C_SYS_COMMON_D 'ARM') with what T_SYS_DEVICE_ALARM holds (RegDeviceDAL.getEventPriority/getEventSaveType).
+// pieces use but none declares, the duress and arm/disarm handlers both attach, and RegDeviceForm's event priority
+// and save-type lists of the MAC models: the model's events (C_SYS_COMMON_D 'ARM') with what T_SYS_DEVICE_ALARM
+// holds (RegDeviceDAL.getEventPriority/getEventSaveType).
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
@@ -54,6 +55,69 @@ namespace Jalrevio.Enterprise.Setting
             this.tabDevice.Tabs[2].Enabled = section == "C";
             this.tabDevice.Tabs[3].Enabled = section == "B";
             Jalrevio.Functions.Form.Data.ListControl.SetControlData(this.cmbDeviceType, new RegDeviceDAL().SelectDeviceType(section), false);
+        }
+
+        protected void cmbDuressMode_SelectionChanged(object sender, System.EventArgs e)
+        {
+            if (this.cmbDuressMode.Enabled && (this.cmbDuressMode.SelectedIndex >= 0))
+            {
+                string str = this.cmbDuressMode.SelectedItem.DataValue.ToString();
+                // Mode "1" enables the duress password and mode "0" disables it. In both cases the
+                // password is cleared to 0. Any other value leaves the field as it is.
+                if ((str != null) && (str == "1"))
+                {
+                    this.uNum_DuressPassword.Value = 0;
+                    this.uNum_DuressPassword.Enabled = true;
+                }
+                else if ((str != null) && (str == "0"))
+                {
+                    this.uNum_DuressPassword.Value = 0;
+                    this.uNum_DuressPassword.Enabled = false;
+                }
+            }
+        }
+
+        protected void cmbArmDisarm_SelectionChanged(object sender, System.EventArgs e)
+        {
+            if (this.cmbArmDisarm.Enabled && ((this.cmbArmDisarm.SelectedIndex >= 0) && (this.cmbDeviceType.SelectedIndex >= 0)))
+            {
+                string str = this.cmbArmDisarm.SelectedItem.DataValue.ToString();
+                if (str != null)
+                {
+                    // Value "0" turns arm/disarm off, and any other value except "1" changes
+                    // nothing.
+                    if (!(str == "0"))
+                    {
+                        if (str == "1")
+                        {
+                            string str2 = this.cmbDeviceType.SelectedItem.DataValue.ToString();
+                            // The arm/disarm input selector is enabled only for C34 and C51. On
+                            // other types it keeps its current state, while the arm and disarm
+                            // codes are still enabled.
+                            if ((str2 != null) && ((str2 == "C34") || (str2 == "C51")))
+                            {
+                                this.cmbArmDisarmInput.SelectedIndex = 0;
+                                this.cmbArmDisarmInput.Enabled = true;
+                            }
+                            this.uNum_ArmCode.Value = 0;
+                            this.uNum_DisarmCode.Value = 0;
+                            this.uNum_ArmCode.Enabled = true;
+                            this.uNum_DisarmCode.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        // Switching arm/disarm off resets the input selector and both codes before
+                        // locking them, so stale codes are not kept.
+                        this.cmbArmDisarmInput.SelectedIndex = 0;
+                        this.uNum_ArmCode.Value = 0;
+                        this.uNum_DisarmCode.Value = 0;
+                        this.cmbArmDisarmInput.Enabled = false;
+                        this.uNum_ArmCode.Enabled = false;
+                        this.uNum_DisarmCode.Enabled = false;
+                    }
+                }
+            }
         }
 
         /// <summary>The controller list of the form's device combo (DataViewGridCombo).</summary>

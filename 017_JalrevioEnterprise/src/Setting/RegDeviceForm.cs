@@ -250,7 +250,11 @@ namespace Jalrevio.Enterprise.Setting
 
 			object objDuressModeValue = this.cmbDuressMode.Value;
 			FillDuressMode();
+			// The duress and arm/disarm handlers are attached as the device type's is, around the value
+			// put back, so that a picked or loaded mode sets its password and codes and this restore keeps them.
+			this.cmbDuressMode.ValueChanged -= new EventHandler(cmbDuressMode_SelectionChanged);
 			this.cmbDuressMode.Value = objDuressModeValue;
+			this.cmbDuressMode.ValueChanged += new EventHandler(cmbDuressMode_SelectionChanged);
 
 			object objVoiceDescriptionValue = this.cmbVoiceDescription.Value;
 			FillVoiceDescription();
@@ -258,7 +262,9 @@ namespace Jalrevio.Enterprise.Setting
 
 			object objArmDisarmValue = this.cmbArmDisarm.Value;
 			FillArmDisarm();
+			this.cmbArmDisarm.ValueChanged -= new EventHandler(cmbArmDisarm_SelectionChanged);
 			this.cmbArmDisarm.Value = objArmDisarmValue;
+			this.cmbArmDisarm.ValueChanged += new EventHandler(cmbArmDisarm_SelectionChanged);
 
 			object objArmDisarmInputValue = this.cmbArmDisarmInput.Value;
 			FillArmDisarmInput();

@@ -137,69 +137,6 @@ namespace Jalrevio.Enterprise.Setting
             }
         }
 
-        private void cmbDuressMode_SelectionChanged(object sender, EventArgs e)
-        {
-            if (this.cmbDuressMode.Enabled && (this.cmbDuressMode.SelectedIndex >= 0))
-            {
-                string str = this.cmbDuressMode.SelectedItem.DataValue.ToString();
-                // Mode "1" enables the duress password and mode "0" disables it. In both cases the
-                // password is cleared to 0. Any other value leaves the field as it is.
-                if ((str != null) && (str == "1"))
-                {
-                    this.uNum_DuressPassword.Value = 0;
-                    this.uNum_DuressPassword.Enabled = true;
-                }
-                else if ((str != null) && (str == "0"))
-                {
-                    this.uNum_DuressPassword.Value = 0;
-                    this.uNum_DuressPassword.Enabled = false;
-                }
-            }
-        }
-
-        private void cmbArmDisarm_SelectionChanged(object sender, EventArgs e)
-        {
-            if (this.cmbArmDisarm.Enabled && ((this.cmbArmDisarm.SelectedIndex >= 0) && (this.cmbDeviceType.SelectedIndex >= 0)))
-            {
-                string str = this.cmbArmDisarm.SelectedItem.DataValue.ToString();
-                if (str != null)
-                {
-                    // Value "0" turns arm/disarm off, and any other value except "1" changes
-                    // nothing.
-                    if (!(str == "0"))
-                    {
-                        if (str == "1")
-                        {
-                            string str2 = this.cmbDeviceType.SelectedItem.DataValue.ToString();
-                            // The arm/disarm input selector is enabled only for C34 and C51. On
-                            // other types it keeps its current state, while the arm and disarm
-                            // codes are still enabled.
-                            if ((str2 != null) && ((str2 == "C34") || (str2 == "C51")))
-                            {
-                                this.cmbArmDisarmInput.SelectedIndex = 0;
-                                this.cmbArmDisarmInput.Enabled = true;
-                            }
-                            this.uNum_ArmCode.Value = 0;
-                            this.uNum_DisarmCode.Value = 0;
-                            this.uNum_ArmCode.Enabled = true;
-                            this.uNum_DisarmCode.Enabled = true;
-                        }
-                    }
-                    else
-                    {
-                        // Switching arm/disarm off resets the input selector and both codes before
-                        // locking them, so stale codes are not kept.
-                        this.cmbArmDisarmInput.SelectedIndex = 0;
-                        this.uNum_ArmCode.Value = 0;
-                        this.uNum_DisarmCode.Value = 0;
-                        this.cmbArmDisarmInput.Enabled = false;
-                        this.uNum_ArmCode.Enabled = false;
-                        this.uNum_DisarmCode.Enabled = false;
-                    }
-                }
-            }
-        }
-
         private void cmbFingerprintOperationType_SelectionChanged(object sender, EventArgs e)
         {
             if (this.cmbFingerprintOperationType.Enabled && (this.cmbFingerprintOperationType.SelectedIndex >= 0))

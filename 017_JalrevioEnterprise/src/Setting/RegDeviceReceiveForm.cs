@@ -32,7 +32,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraTabPageControl tabFormatSetting;
         private UltraTabPageControl tabMemorySetting;
         private UltraTabPageControl tabBasicSetting;
-        private UltraComboEditor cmbDeviceType;
         private UltraLabel lblDeviceType;
         private UltraLabel lblFingerModuleVersion;
         private UltraTextEditor tbxFingerModuleVersion;
@@ -123,7 +122,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraNumericEditor uNum_CardMemory;
         private UltraTextEditor tbxTransactionMemory;
         private UltraLabel lblAntipassback;
-        private UltraNumericEditor uNum_DuressPassword;
         private UltraLabel lblDoorOpenAlamTime;
         private UltraLabel lblVoiceMode;
         private UltraLabel lblDuressMode;
@@ -134,8 +132,6 @@ namespace Jalrevio.Enterprise.Setting
         private UltraLabel lblArmCode;
         private UltraLabel lblDisarmCode;
         private UltraLabel lblTwoMenUsed;
-        private UltraNumericEditor uNum_ArmCode;
-        private UltraNumericEditor uNum_DisarmCode;
         private UltraLabel lblStandAlone;
         private UltraLabel lblLCDDisplay;
         private UltraLabel lblOutputTime;
