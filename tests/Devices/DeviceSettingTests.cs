@@ -349,13 +349,16 @@ namespace Jalrevio.Tests
                     Field<UltraComboEditor>(form, "cmbSaveType").Value = "1";
                     Field<UltraComboEditor>(form, "cmbVoiceMode").Value = "07";
                     Field<UltraComboEditor>(form, "cmbVoiceDescription").Value = "0";
+                    Field<UltraComboEditor>(form, "cmbDuressMode").Value = "1";
+                    Field<UltraNumericEditor>(form, "uNum_DuressPassword").Value = 4321;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
                 }
                 using (RegDeviceForm form = open())
                 {
                     VisitorRegistrationTests.Press(form, "Tool_Send");
                     string first = string.Join(",", Field<ListBox>(form, "lbxpriorityList").Items.Cast<DeviceEventDM>().Select(e => e.AlarmName))
-                        + "|" + Field<UltraComboEditor>(form, "cmbVoiceMode").Text + "|" + Field<UltraComboEditor>(form, "cmbVoiceDescription").Text;
+                        + "|" + Field<UltraComboEditor>(form, "cmbVoiceMode").Text + "|" + Field<UltraComboEditor>(form, "cmbVoiceDescription").Text
+                        + "|" + Field<UltraNumericEditor>(form, "uNum_DuressPassword").Enabled + " " + Field<UltraNumericEditor>(form, "uNum_DuressPassword").Value;
                     // A C11 (which the model list leaves out), picked in the same form, shows its events and saves its own (no) priorities and save types.
                     Field<UltraCombo>(form, "DataViewGridCombo").Value = other.DeviceIdx;
                     VisitorRegistrationTests.Press(form, "Tool_Save");
@@ -372,7 +375,7 @@ namespace Jalrevio.Tests
             });
             Release(site);
 
-            Assert.Equal("Door forced open|07|Disable|0|22|False|3||2 Door,3 Door,4 Door", shown);
+            Assert.Equal("Door forced open|07|Disable|True 4321|0|22|False|3||2 Door,3 Door,4 Door", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));
             // Event 17 takes the controller's priority and save slot 20.
