@@ -17,7 +17,8 @@ namespace Jalrevio.Tests
 {
     // Staff cards of a saved design printed from PrintStaffCardForm for two ticked cardholders: the preview shows a
     // card a page and counts nothing; printed to a file (the print dialog's "Print to file") each card is counted
-    // and lands at the same place on its page, its texts (the cardholder's name, a plain text low on the card) each in its box,
+    // on a page of the card's own size and lands at the same place on it, its texts (the cardholder's name, a plain
+    // text low on the card) each in its box,
     // the picture bound to the designer's "Photo" choice on the page of the one cardholder with a photo,
     // and with the company's print limit at 1 a second print is refused. Print with nobody ticked asks for the persons.
     // Needs a printer known to CUPS (System.Drawing.Printing under Mono asks it for the page settings).
@@ -133,10 +134,12 @@ namespace Jalrevio.Tests
             Assert.Equal(2, previewPages);
             Assert.Equal(0, countsAfterPreview);
             Assert.Contains("%%Pages: 2", printedFile);
+            // Each page is the card's own size (324 x 204 design pixels = 243 x 153 pt), wider than tall.
+            Assert.Matches("%%DocumentMedia: \\S+ 243 153 ", printedFile);
             Assert.Single(Regex.Matches(printedFile, "%%PageBoundingBox: .*").Cast<Match>().Select(m => m.Value).Distinct());
             Assert.False(File.Exists(file));
             // Each page's letters are its cardholder's name and TEXT, each inside its box (design pixels at 96 an inch,
-            // after the page's margin of an inch).
+            // from the page's corner).
             string[] printedPages = printedText.Split(new[] { "<page>" }, StringSplitOptions.RemoveEmptyEntries).Select(pg => string.Concat(Regex.Matches(pg, "c=\"(.)\"").Cast<Match>().Select(m => m.Groups[1].Value))).ToArray();
             Assert.Equal(new[] { "AnnTEXT", "BenTEXT" }, printedPages.OrderBy(t => t).ToArray());
             // The photo is drawn on Ann's page only.
@@ -145,7 +148,7 @@ namespace Jalrevio.Tests
             {
                 double[] xy = Enumerable.Range(1, 3).Select(g => double.Parse(c.Groups[g].Value)).ToArray();
                 int[] box = boxes["TEXT".Contains(c.Groups[4].Value) ? 1 : 0];
-                Assert.True(xy[0] >= 72 + box[0] * 0.75 - 1 && xy[2] <= 72 + (box[0] + box[2]) * 0.75 + 1 && xy[1] > 72 + box[1] * 0.75 && xy[1] < 72 + (box[1] + box[3]) * 0.75, c.Value + " out of its box");
+                Assert.True(xy[0] >= box[0] * 0.75 - 1 && xy[2] <= (box[0] + box[2]) * 0.75 + 1 && xy[1] > box[1] * 0.75 && xy[1] < (box[1] + box[3]) * 0.75, c.Value + " out of its box");
             }
             Assert.Equal(new[] { 1, 1 }, psnIds.Select(Count).ToArray());
             // Print with nobody ticked asks for the persons; the second print is refused.

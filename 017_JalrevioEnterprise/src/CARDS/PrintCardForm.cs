@@ -324,6 +324,8 @@ namespace Jalrevio.Enterprise.CARDS
             using (PrintDocument doc = new PrintDocument())
             {
                 doc.DocumentName = cmbDesign.Text;
+                // The paper is the card's own size (design pixels at 96 per inch, paper in hundredths of an inch), so a card wider than tall comes out landscape.
+                doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (painter.Width * 100 + 48) / 96, (painter.Height * 100 + 48) / 96);
                 doc.BeginPrint += (s, e) => page = 0;
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
                 if (preview)
@@ -348,7 +350,7 @@ namespace Jalrevio.Enterprise.CARDS
                     new PrintCardDesignDAL().SetPrintPublish(designId, id, copies);
         }
 
-        /// <summary>One card side a page, at the card's real size (design pixels at 96 per inch).</summary>
+        /// <summary>One card side a page, at the card's real size (design pixels at 96 per inch), from the page's corner.</summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             // libgdiplus places and sizes a string in its surface's own unit whatever the page unit (a printer page's
@@ -356,7 +358,6 @@ namespace Jalrevio.Enterprise.CARDS
             float unit = ((PrintDocument)sender).PrintController.IsPreview ? 1f : 72f / 100f;
             e.Graphics.PageUnit = unit == 1f ? GraphicsUnit.Display : GraphicsUnit.Point;
             e.Graphics.ResetTransform();
-            e.Graphics.TranslateTransform(e.MarginBounds.Left * unit, e.MarginBounds.Top * unit);
             e.Graphics.ScaleTransform(100f / 96f * unit, 100f / 96f * unit);
             pages[page++](e.Graphics);
             e.HasMorePages = page < pages.Count;
