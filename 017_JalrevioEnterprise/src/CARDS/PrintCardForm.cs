@@ -324,7 +324,7 @@ namespace Jalrevio.Enterprise.CARDS
             using (PrintDocument doc = new PrintDocument())
             {
                 doc.DocumentName = cmbDesign.Text;
-                // The paper is the card's own size (design pixels at 96 per inch, paper in hundredths of an inch), so a card wider than tall comes out landscape.
+                // The paper is the card's own size (design pixels at 96 per inch, in hundredths of an inch): a wide card prints landscape.
                 doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (painter.Width * 100 + 48) / 96, (painter.Height * 100 + 48) / 96);
                 doc.BeginPrint += (s, e) => page = 0;
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
