@@ -35,6 +35,30 @@ namespace Jalrevio.Tests
             return (double)bar / all;
         }
 
+        // For each rounded bar of the PDF's page, as Ghostscript draws it, whether text stands on it (a dark pixel in its rows).
+        private static bool[] TextOnBars(string pdf)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=png16m -r72 -sOutputFile=" + pdf + ".png " + pdf) { UseShellExecute = false }).WaitForExit();
+            var bars = new System.Collections.Generic.List<bool>();
+            using (var page = new System.Drawing.Bitmap(pdf + ".png"))
+                for (int y = 0, prior = 0; y < page.Height; y++)
+                {
+                    int bar = 0;
+                    bool dark = false;
+                    for (int x = 0; x < page.Width; x++)
+                    {
+                        var c = page.GetPixel(x, y);
+                        if (c.ToArgb() == System.Drawing.Color.LightSteelBlue.ToArgb()) bar++;
+                        else dark |= c.GetBrightness() < 0.3;
+                    }
+                    if (bar > page.Width / 2 && prior <= page.Width / 2) bars.Add(false);
+                    if (bar > page.Width / 2 && dark) bars[bars.Count - 1] = true;
+                    prior = bar;
+                }
+            System.IO.File.Delete(pdf + ".png");
+            return bars.ToArray();
+        }
+
         // The PDF's text as pdftotext reads it.
         private static string PdfText(string pdf)
         {
@@ -74,6 +98,9 @@ namespace Jalrevio.Tests
                 string pdf = Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_CardHolderDetailReport", "tbxEmpNo", no);
                 Assert.Contains("registration no.", pdf);
                 Assert.Contains("Loss date", pdf);
+                // Each bar's caption stands on its bar, as designed ("Card detail information" went under its bar
+                // when the layout reordered the items of one Top).
+                Assert.DoesNotContain(false, Export<ReportCardHolderForm, bool[]>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), TextOnBars, "Menu_CardHolderDetailReport", "tbxEmpNo", no));
 
                 Assert.False(Shows(Run<ReportCardHolderForm>("Menu_CardHolderDetailReport", "tbxEmpNo", no + "x"), no));
             }

@@ -9,6 +9,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using DataDynamics.ActiveReports.Document;
 using ARDocument = DataDynamics.ActiveReports.Document.Document;
 
@@ -444,9 +445,8 @@ namespace DataDynamics.ActiveReports
                     EndPage();
                     NewPage();
                 }
-                items.Sort((a, b) => a.Bounds.Top.CompareTo(b.Bounds.Top));
                 float offset = 0;
-                foreach (PageItem i in items)
+                foreach (PageItem i in items.OrderBy(p => p.Bounds.Top))
                 {
                     if (i.Bounds.Bottom - offset > _bodyBottom - Y && i.Bounds.Top - offset > 0.001f && Y + i.Bounds.Top - offset > _bodyTop + 0.001f)
                     {
