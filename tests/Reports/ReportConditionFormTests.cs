@@ -235,6 +235,13 @@ namespace Jalrevio.Tests
                 // What the Action report (Menu_ActionReport) lists for today.
                 var rows = new ActionReportDAL().GetReportData(new ActionReportDM(DateTime.Today, DateTime.Today.AddDays(1))).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => r["MENUNAME"].Equals(SysVariable.Localizer.GetLocalizedForm("Menu_RegSite")) && r["MESSAGE"].ToString().Contains(name));
+                // Exported to PDF, its time stands whole on its row's line (the export's wider substitute face wrapped it
+                // in two, the second line drawn over the next row's).
+                System.Data.DataRow row = rows.First(r => r["MESSAGE"].ToString().Contains(name));
+                string time = ((DateTime)row["EVENTTIME"]).ToString(System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern + " HH:mm:ss");
+                string today = DateTime.Today.ToString("yyyy-MM-dd");
+                Assert.Matches(System.Text.RegularExpressions.Regex.Escape(time) + @" +\S+ +" + row["MENUNAME"],
+                    Export<ReportPeriodForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), ReportMoreConditionFormTests.PdfText, "Menu_ActionReport", "dteStartDate", today, "dteEndDate", today));
             }
             finally
             {

@@ -59,10 +59,10 @@ namespace Jalrevio.Tests
             return bars.ToArray();
         }
 
-        // The PDF's text as pdftotext reads it.
-        private static string PdfText(string pdf)
+        // The PDF's text as pdftotext reads it, laid out as on the page.
+        internal static string PdfText(string pdf)
         {
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout " + pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return text;
@@ -77,7 +77,7 @@ namespace Jalrevio.Tests
             int fieldNo = NewId("SELECT COALESCE(MAX(FIELDNO), 0) + 1 FROM AC_OPT_USERFIELD");
             Execute("INSERT INTO AC_PSN_CARDHOLDER (PSNID, PSNNATIONALITY) VALUES (?, 'Korean')", psnId);
             Execute("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO, PSCCARDTYPE) VALUES (?, ?, '1')", psnId, no + "C");
-            Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDMODE) SELECT PSCID, PSNID, 2 FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
+            Execute("INSERT INTO AC_PSN_CARDHOLDER_CARD (PSCID, PSNID, PSCCARDMODE, PSCUSE) SELECT PSCID, PSNID, 2, TRUE FROM C_PSN_CARDHOLDER_CARD WHERE PSNID = ?", psnId);
             Execute("INSERT INTO AC_OPT_USERFIELD (FIELDNO, FIELDTYPE, FIELDLABEL, ISUSE) VALUES (?, 1, ?, 1)", fieldNo, "Shoe " + no);
             Execute("INSERT INTO AC_PSN_CARDHOLDER_USERFIELD (PSNID, FIELDNO, FIELDTYPE, FIELDVALUE) VALUES (?, ?, 1, '270')", psnId, fieldNo);
             try
@@ -96,8 +96,16 @@ namespace Jalrevio.Tests
                 // Its wrapped label is drawn line by line (its words were drawn over each other: "Resieegisrrnaiton"), and
                 // its landscape page holds the right-hand columns (an A4 portrait page cut them off).
                 string pdf = Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_CardHolderDetailReport", "tbxEmpNo", no);
-                Assert.Contains("registration no.", pdf);
+                Assert.Contains("Resident registration", pdf);
                 Assert.Contains("Loss date", pdf);
+                // Its Use box ticked and its Loss box not, told apart as on screen (both were the same missing glyph).
+                Assert.Contains("\u2611", pdf);
+                Assert.Contains("\u2610", pdf);
+                // In the sans faces the screen takes, bold only where set (all was one substitute serif bold face).
+                string fonts = Export<ReportCardHolderForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), System.IO.File.ReadAllText, "Menu_CardHolderDetailReport", "tbxEmpNo", no);
+                Assert.Matches(@"/BaseFont /\w+\+\S*Sans\s", fonts);
+                Assert.Contains("Sans,Bold", fonts);
+                Assert.DoesNotContain("Serif", fonts);
                 // Each bar's caption stands on its bar, as designed ("Card detail information" went under its bar
                 // when the layout reordered the items of one Top).
                 Assert.DoesNotContain(false, Export<ReportCardHolderForm, bool[]>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), TextOnBars, "Menu_CardHolderDetailReport", "tbxEmpNo", no));

@@ -3,11 +3,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using DataDynamics.ActiveReports.Document;
 using PdfSharpCore.Drawing;
+using PdfSharpCore.Fonts;
 using PdfSharpCore.Pdf;
 using ARDocument = DataDynamics.ActiveReports.Document.Document;
 
@@ -17,6 +19,8 @@ namespace DataDynamics.ActiveReports.Export.Pdf
     public class PdfExport : Component, IDocumentExport
     {
         private readonly Dictionary<string, XFont> _fonts = new Dictionary<string, XFont>();
+
+        static PdfExport() { GlobalFontSettings.FontResolver = new FontConfig(); }
 
         public void Export(ARDocument document, string filePath)
         {
@@ -49,7 +53,7 @@ namespace DataDynamics.ActiveReports.Export.Pdf
                 if (t.BackColor.A > 0) gfx.DrawRectangle(new XSolidBrush(C(t.BackColor)), r);
                 if (t.Text.Length > 0)
                 {
-                    XFont font = FontOf(t.Font);
+                    XFont font = FontOf(t.Font, t.Text);
                     XBrush brush = new XSolidBrush(C(t.Color));
                     gfx.Save();
                     XStringFormat f = new XStringFormat();
@@ -144,10 +148,14 @@ namespace DataDynamics.ActiveReports.Export.Pdf
             if (b.RightStyle != BorderLineStyle.None) gfx.DrawLine(new XPen(C(b.RightColor), 0.75), r.Right, r.Top, r.Right, r.Bottom);
         }
 
-        /// <summary>The PDF font for a report font; a family the machine lacks falls back to the resolver's default.</summary>
-        private XFont FontOf(Font font)
+        /// <summary>The PDF font for a report font and its text: the family GDI+ took for the font, as a fontconfig
+        /// pattern that asks for the text's characters too (fontconfig gives the screen a face that has them, as for
+        /// the check boxes' marks).</summary>
+        private XFont FontOf(Font font, string text)
         {
-            string family = font == null ? "Arial" : font.Name;
+            string family = font == null ? "Arial" : font.Name, chars = "";
+            foreach (char c in text) if (c > '~') chars += " " + ((int)c).ToString("x");
+            if (chars.Length > 0) family += ":charset=" + chars.Trim();
             double size = font == null ? 10 : font.SizeInPoints;
             XFontStyle style = XFontStyle.Regular;
             if (font != null && font.Bold) style |= XFontStyle.Bold;
@@ -160,6 +168,23 @@ namespace DataDynamics.ActiveReports.Export.Pdf
             try { x = new XFont(family, size, style, options); }
             catch (Exception) { x = new XFont(PdfSharpCore.Fonts.GlobalFontSettings.FontResolver.DefaultFontName, size, style, options); }
             return _fonts[key] = x;
+        }
+
+        /// <summary>The face fontconfig matches to a pattern and style (as GDI+ does for the screen), among the TrueType
+        /// faces PdfSharpCore can load.</summary>
+        private class FontConfig : IFontResolver
+        {
+            public string DefaultFontName { get { return "sans-serif"; } }
+
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+            {
+                Process p = Process.Start(new ProcessStartInfo("fc-match", "-f %{file} \"" + familyName + ":fontformat=TrueType" + (isBold ? ":bold" : "") + (isItalic ? ":italic" : "") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                string file = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return new FontResolverInfo(file);
+            }
+
+            public byte[] GetFont(string faceName) { return File.ReadAllBytes(faceName); }
         }
     }
 }
