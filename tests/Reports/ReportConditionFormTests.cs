@@ -204,6 +204,8 @@ namespace Jalrevio.Tests
                 string[] lines = Run<ReportPeriodForm>("Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14");
                 Assert.True(Shows(lines, host, "Log-in"));
                 Assert.False(Shows(lines, host, "Log-out"));
+                // Printed, its landscape page holds the Reason column (an A4 portrait page cut it off).
+                Assert.Contains("Reason", Export<ReportPeriodForm, string>(new PrintToFile(), PrintedText, "Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14"));
             }
             finally
             {
@@ -235,6 +237,8 @@ namespace Jalrevio.Tests
                 // What the Action report (Menu_ActionReport) lists for today.
                 var rows = new ActionReportDAL().GetReportData(new ActionReportDM(DateTime.Today, DateTime.Today.AddDays(1))).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => r["MENUNAME"].Equals(SysVariable.Localizer.GetLocalizedForm("Menu_RegSite")) && r["MESSAGE"].ToString().Contains(name));
+                // Exported, its landscape page holds the whole message (an A4 portrait page cut it off).
+                Assert.Contains(name, Export<ReportPeriodForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), ReportMoreConditionFormTests.PdfText, "Menu_ActionReport", "dteStartDate", DateTime.Today.ToString("yyyy-MM-dd")));
             }
             finally
             {

@@ -36,7 +36,7 @@ namespace Jalrevio.Tests
         }
 
         // The PDF's text as pdftotext reads it.
-        private static string PdfText(string pdf)
+        internal static string PdfText(string pdf)
         {
             var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = p.StandardOutput.ReadToEnd();
@@ -114,6 +114,8 @@ namespace Jalrevio.Tests
                 string[] areas = Run<ReportSettingForm>("Menu_MusteringReport", "tbxName", name);
                 Assert.True(Shows(areas, name, "1", "hall"));
                 Assert.True(Shows(areas, name, "Eve " + name, name + "C"));
+                // Exported, its landscape page holds the read time (an A4 portrait page cut it off).
+                Assert.Contains("09:00:00", Export<ReportSettingForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), PdfText, "Menu_MusteringReport", "tbxName", name));
 
                 Assert.False(Shows(Run<ReportSettingForm>("Menu_MusteringReport", "tbxName", name + "x"), "Eve " + name));
             }

@@ -13,6 +13,8 @@ namespace Jalrevio.Enterprise.Report.Mustering
             : base("Menu_MusteringReport", Areas(areaName), new[] { null, "Cmn_AreaName", "Cmn_MusteringCount", "Cmn_Description" })
         {
             AddRowSubReport(delegate { return new MusteringSubReport(Condition(ColumnText(0))); });
+            // The people's rows are 10.764 in wide (MusteringSubReport), which only a landscape page holds.
+            LandScape = true;
         }
 
         private static SetAreaDM Condition(string areaId)

@@ -66,6 +66,7 @@ namespace Jalrevio.Enterprise.Report.Rest
 			base.TextBoxCollection = new TextBox[] {tbxEventTime, tbxCompany, tbxUserId, tbxMenuName, tbxMessage};
 
 			this.PrintNewWidth( base.PrintWidth );
+			this.LandScape = true;
 		}
 
         protected override void Dispose(bool disposing)

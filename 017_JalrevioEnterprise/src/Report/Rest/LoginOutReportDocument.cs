@@ -51,6 +51,7 @@ namespace Jalrevio.Enterprise.Report.Rest
 
 			// Runs last, once both collections are filled.
 			this.PrintNewWidth(this.PrintWidth);
+			this.LandScape = true;
 						
 		}
 
