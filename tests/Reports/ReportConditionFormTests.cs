@@ -146,7 +146,10 @@ namespace Jalrevio.Tests
                 Assert.True(Shows(all, no + "C", "Normal card", "Card and PIN"));
                 Assert.True(Shows(all, no + "2", "Bob " + no));
                 // Printed from the preview, the page carries its text (drawn by the printer's 300 dpi it was lost).
-                Assert.Contains("Alice " + no, Export<ReportCardHolderForm, string>(new PrintToFile(), PrintedText, "Menu_CardHolderReport", "tbxEmpNo", no));
+                string printed = Export<ReportCardHolderForm, string>(new PrintToFile(), PrintedText, "Menu_CardHolderReport", "tbxEmpNo", no);
+                Assert.Contains("Alice " + no, printed);
+                // The report date's caption is whole (its box held only "Report").
+                Assert.Contains("Report date", printed);
 
                 string[] byName = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no, "tbxEmpName", "Bob");
                 Assert.False(Shows(byName, no + "1"));

@@ -346,7 +346,7 @@ namespace Jalrevio.Enterprise.Report
                 "mily: Tahoma; ";
             this.lblDate.Text = "Date :";
             this.lblDate.Top = 0.625F;
-            this.lblDate.Width = 0.625F;
+            this.lblDate.Width = 1F;
             // 
             // tbxDate
             // 
@@ -360,7 +360,7 @@ namespace Jalrevio.Enterprise.Report
             this.tbxDate.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.tbxDate.CanGrow = false;
             this.tbxDate.Height = 0.1875F;
-            this.tbxDate.Left = 0.6875F;
+            this.tbxDate.Left = 1.125F;
             this.tbxDate.Name = "tbxDate";
             this.tbxDate.OutputFormat = resources.GetString("tbxDate.OutputFormat");
             this.tbxDate.Style = "";
