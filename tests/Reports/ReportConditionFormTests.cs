@@ -146,7 +146,10 @@ namespace Jalrevio.Tests
                 Assert.True(Shows(all, no + "C", "Normal card", "Card and PIN"));
                 Assert.True(Shows(all, no + "2", "Bob " + no));
                 // Printed from the preview, the page carries its text (drawn by the printer's 300 dpi it was lost).
-                Assert.Contains("Alice " + no, Export<ReportCardHolderForm, string>(new PrintToFile(), PrintedText, "Menu_CardHolderReport", "tbxEmpNo", no));
+                string printed = Export<ReportCardHolderForm, string>(new PrintToFile(), PrintedText, "Menu_CardHolderReport", "tbxEmpNo", no);
+                Assert.Contains("Alice " + no, printed);
+                // The report date's caption is whole (its box held only "Report").
+                Assert.Contains("Report date", printed);
 
                 string[] byName = Run<ReportCardHolderForm>("Menu_CardHolderReport", "tbxEmpNo", no, "tbxEmpName", "Bob");
                 Assert.False(Shows(byName, no + "1"));
@@ -204,6 +207,8 @@ namespace Jalrevio.Tests
                 string[] lines = Run<ReportPeriodForm>("Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14");
                 Assert.True(Shows(lines, host, "Log-in"));
                 Assert.False(Shows(lines, host, "Log-out"));
+                // Printed, its landscape page holds the Reason column (an A4 portrait page cut it off).
+                Assert.Contains("Reason", Export<ReportPeriodForm, string>(new PrintToFile(), PrintedText, "Menu_LoginOutReport", "dteStartDate", "2026-12-13", "dteEndDate", "2026-12-14"));
             }
             finally
             {
@@ -236,12 +241,14 @@ namespace Jalrevio.Tests
                 var rows = new ActionReportDAL().GetReportData(new ActionReportDM(DateTime.Today, DateTime.Today.AddDays(1))).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => r["MENUNAME"].Equals(SysVariable.Localizer.GetLocalizedForm("Menu_RegSite")) && r["MESSAGE"].ToString().Contains(name));
                 // Exported to PDF, its time stands whole on its row's line (the export's wider substitute face wrapped it
-                // in two, the second line drawn over the next row's).
+                // in two, the second line drawn over the next row's), and its landscape page holds the whole message (an
+                // A4 portrait page cut it off).
                 System.Data.DataRow row = rows.First(r => r["MESSAGE"].ToString().Contains(name));
                 string time = ((DateTime)row["EVENTTIME"]).ToString(System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern + " HH:mm:ss");
                 string today = DateTime.Today.ToString("yyyy-MM-dd");
-                Assert.Matches(System.Text.RegularExpressions.Regex.Escape(time) + @" +\S+ +" + row["MENUNAME"],
-                    Export<ReportPeriodForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), ReportMoreConditionFormTests.PdfText, "Menu_ActionReport", "dteStartDate", today, "dteEndDate", today));
+                string exported = Export<ReportPeriodForm, string>(new DataDynamics.ActiveReports.Export.Pdf.PdfExport(), ReportMoreConditionFormTests.PdfText, "Menu_ActionReport", "dteStartDate", today, "dteEndDate", today);
+                Assert.Matches(System.Text.RegularExpressions.Regex.Escape(time) + @" +\S+ +" + row["MENUNAME"], exported);
+                Assert.Contains(name, exported);
             }
             finally
             {
