@@ -341,9 +341,9 @@ namespace Jalrevio.Tests
             string shown = CardHolderTests.WithMessages(messages, () =>
             {
                 // A saved lift controller and biometric reader are in the form's list and open again, the reader's fingerprint
-                // page usable after the lift.
+                // page usable and the lift page off after the lift.
                 using (RegDeviceForm form = open())
-                    reopened = string.Join(",", new[] { lift, reader }.Select(d => { Field<UltraCombo>(form, "DataViewGridCombo").Value = d.DeviceIdx; return Field<UltraTextEditor>(form, "tbxDeviceName").Text + ":" + Field<Control>(form, "tabFormatSetting").Enabled; }));
+                    reopened = string.Join(",", new[] { lift, reader }.Select(d => { Field<UltraCombo>(form, "DataViewGridCombo").Value = d.DeviceIdx; return Field<UltraTextEditor>(form, "tbxDeviceName").Text + ":" + Field<Control>(form, "tabFormatSetting").Enabled + Field<Control>(form, "tabLiftSetting").Enabled; }));
                 using (RegDeviceForm form = open())
                 {
                     ListBox events = Field<ListBox>(form, "lbxeventList");
@@ -381,7 +381,7 @@ namespace Jalrevio.Tests
             });
             Release(site);
 
-            Assert.Equal(lift.DeviceName + ":False," + reader.DeviceName + ":True", reopened);
+            Assert.Equal(lift.DeviceName + ":FalseTrue," + reader.DeviceName + ":TrueFalse", reopened);
             Assert.Equal("Door forced open|07|Disable|True 4321|0|22|False|3||2 Door,3 Door,4 Door", shown);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND (PRIORITY = 1 OR SAVETYPE <> 0)", other.DeviceIdx));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM T_SYS_DEVICE_ALARM WHERE DEVICEIDX = ? AND EVENTID = 17 AND PRIORITY = 1 AND SAVETYPE = 1", device.DeviceIdx));

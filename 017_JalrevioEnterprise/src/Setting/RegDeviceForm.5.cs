@@ -50,7 +50,7 @@ namespace Jalrevio.Enterprise.Setting {
             // The tab set is chosen before the per-model switch: C33 gets only the lift tab. Any
             // other model gets the standard tabs only when the device section value is "C". Any
             // other section (the biometric readers) gets back the fingerprint page that a C33 turned
-            // off; its cases set the tabs themselves.
+            // off and loses its lift page; its cases set the tabs themselves.
             if ((cmbDeviceType != null)) { 
                if(Func.ConvStr(cmbDeviceType.Value) == "C33") {
                   tabMemorySetting.Enabled = false;
@@ -74,6 +74,7 @@ namespace Jalrevio.Enterprise.Setting {
                }
                else {
                   tabFormatSetting.Enabled = true;
+                  tabLiftSetting.Enabled = false;
                }
             }
 
