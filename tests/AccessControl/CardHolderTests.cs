@@ -129,6 +129,7 @@ namespace Jalrevio.Tests
                     return 0;
                 }
             });
+            Assert.Contains("Do you want to delete Alice Park?", messages);
             foreach (string table in new[] { Cards, AcCards, Doors, AcPerson })
                 Assert.Equal(0, AccessControlFixture.Count(table, psnid));
         }

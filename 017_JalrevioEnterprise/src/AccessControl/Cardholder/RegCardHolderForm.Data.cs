@@ -596,7 +596,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				DataViewGridCombo.Focus();
 				return null;
 			}
-			if (StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Qst_Delete_Do")) == DialogResult.No)
+			StarMessage question = SysVariable.Localizer.GetLocalizedMessage("Qst_Delete_Do");
+			question.AddMessagePiece("@@Value", tbxEmployeeName.Text);
+			if (StarMessageBox.Show(question) == DialogResult.No)
 				return null;
 
 			CardHolderDM chDm = new CardHolderDM();
