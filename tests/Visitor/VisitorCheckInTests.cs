@@ -127,6 +127,35 @@ namespace Jalrevio.Tests
             }));
         }
 
+        // A finger given to a visitor already saved is stored on Save (the update path wrote it only on a FingerStatus
+        // nothing set).
+        [Fact]
+        public void AFingerGivenToASavedVisitorIsStored()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = "Later " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int visitorId = RegisterWithCard(name);
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(name);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var form = VisitorRegistrationTests.Reopened(visitorId))
+                {
+                    form.MenuId = "Menu_RegVisitorMgt";
+                    form.Show();
+                    Application.DoEvents();
+                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
+                    ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
+                    CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
+            Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICFG1' AND VSTID = ?", Params(visitorId))));
+            Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE_CONFIG WHERE POCODE = 'FINGERDATA1' AND VSTID = ?", Params(visitorId))));
+        }
+
         [Fact]
         public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
         {

@@ -259,6 +259,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			dm.PhotoFinger = m_PSPPhotoFinger;
 			dm.PhotoQuality = m_PSPPhotoFingerQuality;
 			dm.ArrConfigFingerDataCodeValue = arr_strFingerDataCodeValue;
+			dm.FingerStatus = m_NewFingerRegisterFlag ? 1 : 0;
 
 			dm.VisitStartDT = DateAndTime(dteVisitStartDate.Value, dteVisitStartTime.Value);
 			dm.VisitEndDT = DateAndTime(dteVisitEndDate.Value, dteVisitEndTime.Value);
