@@ -229,5 +229,49 @@ namespace Jalrevio.Tests
             Assert.Equal(psnId, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
                 "SELECT COALESCE(MAX(C.PSNID), 0) FROM V_VISIT_CARDHOLDER C JOIN V_VISIT_HISTORY H ON H.VSID = C.VSID WHERE H.VSTID = ?", v)));
         }
+
+        // Each visitor picked in turn in the form's own list is the one shown and saved; New leaves the list empty.
+        [Fact]
+        public void AVisitorPickedInTheFormsListIsShownAndSavedAndNewClearsTheList()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8), alice = "Alice " + tag, bob = "Bob " + tag;
+            string shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                {
+                    foreach (string name in new[] { alice, bob })
+                        using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                            form.Controls.Find("tbxEmail", true).Single().Text = name + "@mail";
+                            Press(form, "Tool_Save");
+                        }
+                    using (var form = Reopened(VisitorId(alice)))
+                    {
+                        form.MenuId = "Menu_RegVisitorMgt";
+                        form.Show();
+                        Application.DoEvents();
+                        form.DataViewGridCombo.Value = VisitorId(bob);
+                        string picked = form.Controls.Find("tbxVisitorName", true).Single().Text + " " + form.Controls.Find("tbxEmail", true).Single().Text;
+                        form.Controls.Find("tbxEmail", true).Single().Text = "bob@" + tag;
+                        Press(form, "Tool_Save");
+                        form.DataViewGridCombo.Value = VisitorId(alice);
+                        picked += " " + form.Controls.Find("tbxEmail", true).Single().Text;
+                        Press(form, "Tool_New");
+                        return picked + " " + (form.DataViewGridCombo.SelectedRow == null);
+                    }
+                }
+            });
+
+            Assert.Equal(bob + " " + bob + "@mail " + alice + "@mail True", shown);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Alice", OleDbType.Integer)).Value = VisitorId(alice);
+            p.Add(new OleDbParameter("p_Bob", OleDbType.Integer)).Value = VisitorId(bob);
+            Assert.Equal(alice + "@mail bob@" + tag, SysVariable.QueryHelper.ExecuteScalar(
+                "SELECT STRING_AGG(VSTEMAIL, ' ' ORDER BY VSTID) FROM V_VISIT_DETAIL WHERE VSTID IN (?, ?)", p));
+        }
     }
 }

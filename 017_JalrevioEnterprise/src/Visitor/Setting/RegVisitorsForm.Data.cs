@@ -49,6 +49,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			};
 			FillCompanyLists();
 			cmbCompanyName.ValueChanged += delegate { FillCompanyLists(); };
+			// The visitor picked in the list (or by Previous/Next) is loaded; SetVisitorInfo sets the list to the one it loads.
+			DataViewGridCombo.ValueChanged += delegate { if (Func.ConvInt(DataViewGridCombo.Value) != m_visitorID) SetVisitorInfo(Func.ConvInt(DataViewGridCombo.Value)); };
 			// The visit card's mode codes, as the check-in desk and the send read V_VISIT_CARD.CARDMODE.
 			Jalrevio.Functions.Form.Data.ListControl.SetControlData(cmbCardMode, new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetOptionList("BVCardMode", "VCardMode"), false);
 			FillUserFieldGrid();
@@ -116,6 +118,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		private void RegVisitorsForm_DataNew(ActionArgs e)
 		{
 			m_visitorID = 0;
+			DataViewGridCombo.Value = null;
 			m_NewFingerRegisterFlag = false;
 			m_visitID = 0;
 			m_isAntiVisitor = false;
