@@ -230,7 +230,7 @@ namespace Jalrevio.Tests
                 "SELECT COALESCE(MAX(C.PSNID), 0) FROM V_VISIT_CARDHOLDER C JOIN V_VISIT_HISTORY H ON H.VSID = C.VSID WHERE H.VSTID = ?", v)));
         }
 
-        // Each visitor picked in turn in the form's own list is the one shown and saved; New leaves the list empty.
+        // Each visitor picked in turn in the form's own list (or by Previous/Next) is the one shown and saved; New leaves the list empty.
         [Fact]
         public void AVisitorPickedInTheFormsListIsShownAndSavedAndNewClearsTheList()
         {
@@ -260,13 +260,15 @@ namespace Jalrevio.Tests
                         Press(form, "Tool_Save");
                         form.DataViewGridCombo.Value = VisitorId(alice);
                         picked += " " + form.Controls.Find("tbxEmail", true).Single().Text;
+                        Press(form, form.DataViewGridCombo.SelectedRow.Index == 0 ? "Tool_Next" : "Tool_Prev");
+                        picked += " " + (form.Controls.Find("tbxVisitorName", true).Single().Text == Convert.ToString(form.DataViewGridCombo.SelectedRow.Cells["VSTNAME"].Value));
                         Press(form, "Tool_New");
                         return picked + " " + (form.DataViewGridCombo.SelectedRow == null);
                     }
                 }
             });
 
-            Assert.Equal(bob + " " + bob + "@mail " + alice + "@mail True", shown);
+            Assert.Equal(bob + " " + bob + "@mail " + alice + "@mail True True", shown);
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p_Alice", OleDbType.Integer)).Value = VisitorId(alice);
             p.Add(new OleDbParameter("p_Bob", OleDbType.Integer)).Value = VisitorId(bob);

@@ -15,6 +15,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 		public RegVisitorsForm()
 		{
 			InitializeComponent();
+			InitializeAddToolBar();
 			// The Biometric tab's finger jobs are the cardholder form's (FingerCapture).
 			_fingers = new Jalrevio.Enterprise.AccessControl.Cardholder.FingerCapture(this, "Menu_RegVisitorMgt", tbxCardNumber, tbxPassword, () => new RegVisitorsDAL().GetFingerPrintReader(), () => true,
 				chkBioInfoUse, rbtnHamsterFingerPrint, rbtnBioReaderFingerPrinter, rbtnReceiveFingerPrinter, btnHamsterCapture, btnFPCapture, btnFingerReceive, cmbFPReader, cmbFPModuleType,
