@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Visitor.Setting;
@@ -13,7 +14,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Check-in on the visitor registration form: refused while the visitor is on the refused list (V_VISIT_BAD, not cleared);
-    // a visitor's finger finds him at the check-in desk.
+    // a visitor's finger finds him at the check-in desk; a check-in leaves no progress box open.
     [Collection("config.xml")]
     public class VisitorCheckInTests : IClassFixture<EnterpriseFixture>
     {
@@ -125,6 +126,30 @@ namespace Jalrevio.Tests
                     return form.Controls.Find("tbxBioMetricData", true).Single().Text != ""
                         && ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked;
             }));
+        }
+
+        // A check-in with a site connected whose send has no step (no door for the visit, the device card ids kept) leaves
+        // no "Send data" progress box open (one stayed after each check-in).
+        [Fact]
+        public void ACheckInLeavesNoProgressBoxOpen()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            int visitorId = RegisterWithCard("Progress " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            var connection = new Connection(165, "Site165", "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            int open;
+            try
+            {
+                Assert.True(connection.Connect());
+                CheckIn(visitorId);
+                open = EnterpriseFixture.OnOwnThread(() => Application.OpenForms.OfType<Jalrevio.Enterprise.Common.Popup.Progressing>().Count());
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(165);
+            }
+            Assert.Equal(1, CheckState(visitorId));
+            Assert.Equal(0, open);
         }
 
         [Fact]

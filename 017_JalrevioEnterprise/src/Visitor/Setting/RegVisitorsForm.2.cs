@@ -2485,6 +2485,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                         System.Windows.Forms.Application.DoEvents();
                                     }
                                     #endregion
+
+                                    // The box closes only when Value reaches the total. A send with
+                                    // no step (no door for the visit, device card ids kept) counts 0
+                                    // and never sets Value, so the total is set once the send is done.
+                                    loopProgressing.Value = progressMaxValue;
                                 }
                                 else
                                 {
