@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Jalrevio.Data.QueryHelper;
+using Jalrevio.Device.Server;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Visitor.Setting;
@@ -13,7 +14,7 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Check-in on the visitor registration form: refused while the visitor is on the refused list (V_VISIT_BAD, not cleared);
-    // a visitor's finger finds him at the check-in desk.
+    // a visitor's finger finds him at the check-in desk; a check-in leaves no progress box open.
     [Collection("config.xml")]
     public class VisitorCheckInTests : IClassFixture<EnterpriseFixture>
     {
@@ -154,6 +155,30 @@ namespace Jalrevio.Tests
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICFG1' AND VSTID = ?", Params(visitorId))));
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE_CONFIG WHERE POCODE = 'FINGERDATA1' AND VSTID = ?", Params(visitorId))));
+        }
+
+        // A check-in with a site connected whose send has no step (no door for the visit, the device card ids kept) leaves
+        // no "Send data" progress box open (one stayed after each check-in).
+        [Fact]
+        public void ACheckInLeavesNoProgressBoxOpen()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            int visitorId = RegisterWithCard("Progress " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            var connection = new Connection(165, "Site165", "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            int open;
+            try
+            {
+                Assert.True(connection.Connect());
+                CheckIn(visitorId);
+                open = EnterpriseFixture.OnOwnThread(() => Application.OpenForms.OfType<Jalrevio.Enterprise.Common.Popup.Progressing>().Count());
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(165);
+            }
+            Assert.Equal(1, CheckState(visitorId));
+            Assert.Equal(0, open);
         }
 
         [Fact]
