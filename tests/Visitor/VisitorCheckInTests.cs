@@ -33,6 +33,12 @@ namespace Jalrevio.Tests
 
         internal static void CheckIn(int visitorId)
         {
+            OnReopened(visitorId, form => ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick());
+        }
+
+        // The visitor reopened on the visitor registration form, as the search screen opens him, and what is done there.
+        private static void OnReopened(int visitorId, Action<RegVisitorsForm> act)
+        {
             EnterpriseFixture.OnOwnThread(() =>
             {
                 using (VisitorRegistrationTests.CloseMessageBoxes())
@@ -41,7 +47,7 @@ namespace Jalrevio.Tests
                     form.MenuId = "Menu_RegVisitorMgt";
                     form.Show();
                     Application.DoEvents();
-                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                    act(form);
                 }
                 return 0;
             });
@@ -137,20 +143,12 @@ namespace Jalrevio.Tests
             string name = "Later " + Guid.NewGuid().ToString("N").Substring(0, 8);
             int visitorId = RegisterWithCard(name);
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(name);
-            EnterpriseFixture.OnOwnThread(() =>
+            OnReopened(visitorId, form =>
             {
-                using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = VisitorRegistrationTests.Reopened(visitorId))
-                {
-                    form.MenuId = "Menu_RegVisitorMgt";
-                    form.Show();
-                    Application.DoEvents();
-                    ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
-                    ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
-                    CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                }
-                return 0;
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
+                ((RadioButton)form.Controls.Find("rbtnHamsterFingerPrint", true).Single()).Checked = true;
+                CardHolderTests.Call(form.Controls.Find("btnHamsterCapture", true).Single(), "OnClick", EventArgs.Empty);
+                VisitorRegistrationTests.Press(form, "Tool_Save");
             });
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICFG1' AND VSTID = ?", Params(visitorId))));
