@@ -135,7 +135,7 @@ namespace Jalrevio.Tests
         }
 
         // A finger given to a visitor already saved is stored on Save (the update path wrote it only on a FingerStatus
-        // nothing set).
+        // nothing set); the next visitor, after New, is saved with no finger (he took the last one's).
         [Fact]
         public void AFingerGivenToASavedVisitorIsStored()
         {
@@ -153,6 +153,10 @@ namespace Jalrevio.Tests
             NITGEN.SDK.NBioBSP.NBioAPI.PlaceFinger(null);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICFG1' AND VSTID = ?", Params(visitorId))));
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE_CONFIG WHERE POCODE = 'FINGERDATA1' AND VSTID = ?", Params(visitorId))));
+            int next = RegisterWithCard("Next " + name, null, visitorId);
+            Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICFG1' AND VSTID = ?", Params(next))));
+            Assert.Equal(0, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE_CONFIG WHERE POCODE = 'FINGERDATA1' AND VSTID = ?", Params(next))));
+            Assert.Equal("0", Convert.ToString(SysVariable.QueryHelper.ExecuteScalar("SELECT VC.BIOUSE FROM V_VISIT_CARD VC JOIN V_VISIT_HISTORY VH ON VH.VSID = VC.VSID WHERE VH.VSTID = ?", Params(next))));
         }
 
         // A check-in with a site connected whose send has no step (no door for the visit, the device card ids kept) leaves
