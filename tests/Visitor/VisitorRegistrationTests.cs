@@ -231,6 +231,7 @@ namespace Jalrevio.Tests
         }
 
         // Each visitor picked in turn in the form's own list (or by Previous/Next) is the one shown and saved; New leaves the list empty.
+        // A form opened empty, as the search screen's New opens it, shows its list once it has saved a visitor.
         [Fact]
         public void AVisitorPickedInTheFormsListIsShownAndSavedAndNewClearsTheList()
         {
@@ -240,15 +241,24 @@ namespace Jalrevio.Tests
             {
                 using (CloseMessageBoxes())
                 {
-                    foreach (string name in new[] { alice, bob })
-                        using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    string listed;
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        foreach (string name in new[] { alice, bob })
                         {
-                            form.Show();
-                            Application.DoEvents();
+                            Press(form, "Tool_New");
                             form.Controls.Find("tbxVisitorName", true).Single().Text = name;
                             form.Controls.Find("tbxEmail", true).Single().Text = name + "@mail";
                             Press(form, "Tool_Save");
                         }
+                        listed = form.DataViewGridCombo.Visible + string.Concat(new[] { alice, bob }.Select(name =>
+                        {
+                            form.DataViewGridCombo.Value = VisitorId(name);
+                            return " " + form.Controls.Find("tbxVisitorName", true).Single().Text;
+                        }));
+                    }
                     using (var form = Reopened(VisitorId(alice)))
                     {
                         form.MenuId = "Menu_RegVisitorMgt";
@@ -263,12 +273,12 @@ namespace Jalrevio.Tests
                         Press(form, form.DataViewGridCombo.SelectedRow.Index == 0 ? "Tool_Next" : "Tool_Prev");
                         picked += " " + (form.Controls.Find("tbxVisitorName", true).Single().Text == Convert.ToString(form.DataViewGridCombo.SelectedRow.Cells["VSTNAME"].Value));
                         Press(form, "Tool_New");
-                        return picked + " " + (form.DataViewGridCombo.SelectedRow == null);
+                        return listed + " | " + picked + " " + (form.DataViewGridCombo.SelectedRow == null);
                     }
                 }
             });
 
-            Assert.Equal(bob + " " + bob + "@mail " + alice + "@mail True True", shown);
+            Assert.Equal("True " + alice + " " + bob + " | " + bob + " " + bob + "@mail " + alice + "@mail True True", shown);
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p_Alice", OleDbType.Integer)).Value = VisitorId(alice);
             p.Add(new OleDbParameter("p_Bob", OleDbType.Integer)).Value = VisitorId(bob);

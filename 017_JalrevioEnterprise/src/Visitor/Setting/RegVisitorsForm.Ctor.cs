@@ -1,6 +1,7 @@
 // The constructor of RegVisitorsForm, which none of its pieces has: its actions and the
 // handlers its pieces define are wired here (the Card access tab's visit period follows the Basic tab's
-// dates), the desk card reader is opened, the company list filled and the visit history bound, so Localize captions it.
+// dates), the desk card reader is opened, the company list filled and the visit history bound, so Localize captions it; the
+// visitor list is filled too, so the form shows it (as the cardholder form its list) even when opened by New.
 using System;
 using Jalrevio.Enterprise.Action;
 using Jalrevio.Enterprise.Common;
@@ -56,6 +57,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			cmbDetailScan.SelectedIndex = 0;
 			FillCmbCompany();
 			WireDataActions();
+			Jalrevio.Functions.Form.Data.GridControl.SetControlData(DataViewGridCombo, new RegVisitorsDAL().FastGridComboVisitorSearch(), "VSTID", "VSTNAME");
 			SetVisitHistoryInfo();
 			FillGridVisitHistoryList();
 			// Captions in the column order of selVisitHistoryList, with SearchVisitorsForm's visit codes; the ids and the state's
