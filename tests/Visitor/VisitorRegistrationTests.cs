@@ -275,5 +275,51 @@ namespace Jalrevio.Tests
             Assert.Equal(alice + "@mail bob@" + tag, SysVariable.QueryHelper.ExecuteScalar(
                 "SELECT STRING_AGG(VSTEMAIL, ' ' ORDER BY VSTID) FROM V_VISIT_DETAIL WHERE VSTID IN (?, ?)", p));
         }
+
+        // The visitor search: each caption stands right before its own box, and a name and an e-mail typed in the boxes
+        // after their captions list only the visitor they match.
+        [Fact]
+        public void EachVisitorSearchCaptionStandsBeforeItsBoxAndANameOrAnEmailTypedThereFiltersTheList()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8), alice = "Alice " + tag, bob = "Bob " + tag;
+            string shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                {
+                    foreach (string name in new[] { alice, bob })
+                        using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                            form.Controls.Find("tbxEmail", true).Single().Text = name.Replace(' ', '.') + "@ex.test";
+                            Press(form, "Tool_Save");
+                        }
+                    using (var form = new SearchVisitorsForm())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Control flow = form.Controls.Find("pnlDesignerFlow", true).Single();
+                        Func<string, Control> boxAfter = caption => flow.Controls[flow.Controls.GetChildIndex(flow.Controls[caption]) + 1];
+                        var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("gridSearch", true).Single();
+                        Func<string> search = () =>
+                        {
+                            ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                            return string.Join(",", grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["VSTNAME"].Value));
+                        };
+                        string boxes = string.Join(" ", new[] { "lblVSTCMPName", "lblVisitorName", "lblTitleSelectCompany", "lblVisitorDivision", "lblEmail", "lblPhoneMobile" }
+                            .Select(caption => boxAfter(caption).Name));
+                        boxAfter("lblVisitorName").Text = bob;
+                        string byName = search();
+                        boxAfter("lblVisitorName").Text = "";
+                        boxAfter("lblEmail").Text = "Alice." + tag + "@ex";
+                        return boxes + " | " + byName + " | " + search();
+                    }
+                }
+            });
+
+            Assert.Equal("tbxCompanyName tbxVisitorName cmbCompanyName cmbVisitorKind tbxEmail tbxPhoneMobile | " + bob + " | " + alice, shown);
+        }
     }
 }

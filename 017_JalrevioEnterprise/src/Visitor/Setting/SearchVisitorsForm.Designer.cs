@@ -44,8 +44,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             this.pnlDesignerFlow.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDesignerFlow.Name = "pnlDesignerFlow";
             this.pnlDesignerFlow.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.btnSearch, this.lblVSTCMPName, this.lblVisitorName, this.tbxCompanyName,
-            this.tbxVisitorName, this.cmbCompanyName, this.lblTitleSelectCompany, this.lblVisitorDivision,
+            this.btnSearch, this.lblVSTCMPName, this.tbxCompanyName, this.lblVisitorName,
+            this.tbxVisitorName, this.lblTitleSelectCompany, this.cmbCompanyName, this.lblVisitorDivision,
             this.cmbVisitorKind, this.lblEmail, this.tbxEmail, this.lblPhoneMobile,
             this.tbxPhoneMobile
             });
