@@ -293,19 +293,12 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8), alice = "Alice " + tag, bob = "Bob " + tag;
+            foreach (string name in new[] { alice, bob })
+                VisitorCheckInTests.RegisterWithCard(name, form => form.Controls.Find("tbxEmail", true).Single().Text = name.Replace(' ', '.') + "@ex.test");
             string shown = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (CloseMessageBoxes())
                 {
-                    foreach (string name in new[] { alice, bob })
-                        using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
-                        {
-                            form.Show();
-                            Application.DoEvents();
-                            form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                            form.Controls.Find("tbxEmail", true).Single().Text = name.Replace(' ', '.') + "@ex.test";
-                            Press(form, "Tool_Save");
-                        }
                     using (var form = new SearchVisitorsForm())
                     {
                         form.Show();

@@ -130,9 +130,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 			m_photo = m_before_photo = null;
 			pbxVisitor.Image = null;
 			ShowDetailImages(0);
-			// The next visitor starts with no fingers (the last one's would be saved under his card).
-			ClearBio(5);
-			chkBioInfoUse.Checked = false;
+			FillFingerPrintHiddenGrid(0);
 			if (cmbAccessGroupList.Items.Count > 0)
 				cmbAccessGroupList.SelectedIndex = 0;
 			SetVisitHistoryInfo();
