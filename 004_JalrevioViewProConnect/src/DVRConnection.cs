@@ -138,13 +138,14 @@ namespace Jalrevio.ViewPro.Connect
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			// Releases the handle, reports the last known state to the manager, then detaches the
+			// Releases the handle, reports it disconnected to the manager, then detaches the
 			// handlers. The catch repeats the detach so that a throwing ReleaseDevice or
 			// subscriber still leaves no handler on the shared control pointing at this disposed
 			// form.
 			try
 			{
 				_axXnsDevice.ReleaseDevice(m_hDevice);
+				m_bisConnect = false;
 
 				if (m_DVRConnManager != null)
 					m_DVRConnManager.OnConnectionStatusChanged(ID, m_bisConnect);
@@ -161,6 +162,7 @@ namespace Jalrevio.ViewPro.Connect
 				_axXnsDevice.OnDeviceDetected -= new _DXnsSdkDeviceEvents_OnDeviceDetectedEventHandler(_axXnsDevice_OnDeviceDetected);
 				_axXnsDevice.OnGetPresetList -= new _DXnsSdkDeviceEvents_OnGetPresetListEventHandler(_axXnsDevice_OnGetPresetList);
 			}
+			base.Dispose(disposing);
 		}
 
 		/// <summary>
@@ -265,9 +267,11 @@ namespace Jalrevio.ViewPro.Connect
 				if (m_bisConnect)
 					return 0;
 
-				// Unlike ConnectNonBlock, this creates a new SDK device on every call and
-				// overwrites m_hDevice. The device is created with m_Id, which is the value the
+				// Unlike ConnectNonBlock, this creates a new SDK device on every call, releasing
+				// any previous one, and overwrites m_hDevice. The device is created with m_Id, which is the value the
 				// event handlers compare nDeviceID against.
+				if (m_hDevice != 0)
+					_axXnsDevice.ReleaseDevice(m_hDevice);
 				int hDevice = _axXnsDevice.CreateDevice(m_Id);
 				m_hDevice = hDevice;
 				_axXnsDevice.SetConnectionInfo(m_hDevice,
@@ -506,8 +510,8 @@ namespace Jalrevio.ViewPro.Connect
 			}
 			catch
 			{
-				// An exception returns 0, which callers see as success.
-				return 0;
+				// An exception returns -1, which callers see as failure.
+				return -1;
 			}
 		}
 
