@@ -35,6 +35,7 @@ namespace DataMan
             cameraID2.CopyTo(_packetHeader.dev_id, 0);
 
             _frame          = frame;
+            _position       = 0;
         }
         
         public byte[] GetAudioBytes()
