@@ -251,6 +251,7 @@ namespace DataMan
                                         _objList.RemoveAll(obj => obj.type == (UInt32)VNPE_OBJ_TYPE.EMAIL_RECIPIENT && obj.parent_uid == email.uid);
                                         _objList.RemoveAll(obj => obj.type == (UInt32)VNPE_OBJ_TYPE.EMAIL_ASSIGN && obj.parent_uid == email.uid);
                                         _objList.RemoveAll(obj => obj.type == (UInt32)VNPE_OBJ_TYPE.EMAIL_SYSTEM && obj.parent_uid == email.uid);
+                                        _objList.RemoveAll(obj => obj.type == (UInt32)VNPE_OBJ_TYPE.EMAIL && obj.uid == email.uid);
                                     }
                                 }
 
@@ -305,9 +306,8 @@ namespace DataMan
                                             // A password-requirement change replaces the stored
                                             // camera and swaps its third-channel video objects for
                                             // those in the payload. A camera not already in the
-                                            // list is ignored. Every THIRD video in the payload is
-                                            // added, not only the ones whose parent is this
-                                            // camera.
+                                            // list is ignored. Only the THIRD videos in the payload
+                                            // whose parent is this camera are added.
                                             if (camera.event_type == (Byte)VNPE_OBJECT_UPDATE_TYPE.REQUIRE_PASSWORD_CHANGED)
                                             {
                                                 Int32 index = GetObjectIndex(camera.uid, camera.type, camera.sub_type);
@@ -315,7 +315,7 @@ namespace DataMan
                                                 {
                                                     _objList[index] = camera;
                                                     _objList.RemoveAll(obj => obj.parent_uid == camera.uid && obj.type == (Byte)VNPE_OBJ_TYPE.VIDEO && obj.sub_type == (Byte)VIDEO_CHANNEL.THIRD);
-                                                    var videos = objList.FindAll(obj => obj.type == (Byte)VNPE_OBJ_TYPE.VIDEO && obj.sub_type == (Byte)VIDEO_CHANNEL.THIRD);
+                                                    var videos = objList.FindAll(obj => obj.parent_uid == camera.uid && obj.type == (Byte)VNPE_OBJ_TYPE.VIDEO && obj.sub_type == (Byte)VIDEO_CHANNEL.THIRD);
                                                     _objList.AddRange(videos);
                                                 }
                                             }
