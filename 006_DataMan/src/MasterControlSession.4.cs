@@ -32,9 +32,8 @@ namespace DataMan
 
                 if (header.command_sub == (byte)CONTROL_COMMAND.CONTROL_CMD_ACCOUNT_SET)
                 {
-                    // Find returns null when the reply holds no user object, and user.uid below is
-                    // read without a null check. The change handler guards this case, but this one
-                    // does not.
+                    // Find returns null when the reply holds no user object. In that case
+                    // authCamera is left untouched, as the change handler also does.
                     VNP_BASE_UNIT user = (VNP_BASE_UNIT)list.Find(delegate(VNP_BASE_UNIT obj)
                     {
                         return (obj.type == (byte)OBJECT_TYPE.OBJECTTYPE_USERSRV);
@@ -49,7 +48,10 @@ namespace DataMan
                     // The user's camera set is replaced, never merged, so any camera missing from
                     // this reply loses its authorization locally. The existing List instance is
                     // kept so that holders of a reference to it see the new contents.
-                    if (authCamera.ContainsKey(user.uid))
+                    if (user == null)
+                    {
+                    }
+                    else if (authCamera.ContainsKey(user.uid))
                     {
                         authCamera[user.uid].Clear();
                         authCamera[user.uid].AddRange(cam_list);
