@@ -50,7 +50,7 @@ namespace DataMan
                                     if (num2 >= 0)
                                     {
                                         this._objList[num2] = mObj;
-                                        this._objList.RemoveAll((VNP_BASE_UNIT obj) => mObj.uid == obj.uid && mObj.type == obj.type && mObj.sub_type == obj.sub_type);
+                                        this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj) && mObj.uid == obj.uid && mObj.type == obj.type && mObj.sub_type == obj.sub_type);
                                         // Type 48 links are cast to VNP_EMAIL_CAMERA, so every
                                         // type-48 entry in objList must be that class or the cast
                                         // throws. The link set is taken from the incoming batch,
@@ -110,7 +110,7 @@ namespace DataMan
                                             if (num4 >= 0)
                                             {
                                                 this._objList[num4] = mObj2;
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => mObj2.uid == obj.uid && mObj2.type == obj.type && mObj2.sub_type == obj.sub_type);
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj2) && mObj2.uid == obj.uid && mObj2.type == obj.type && mObj2.sub_type == obj.sub_type);
                                                 List<VNP_BASE_UNIT> range2 = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj2.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj2.uid);
                                                 this._objList.AddRange(range2);
                                             }
@@ -162,7 +162,7 @@ namespace DataMan
                                             if (num6 >= 0)
                                             {
                                                 this._objList[num6] = mObj3;
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => mObj3.uid == obj.uid && mObj3.type == obj.type && mObj3.sub_type == obj.sub_type);
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj3) && mObj3.uid == obj.uid && mObj3.type == obj.type && mObj3.sub_type == obj.sub_type);
                                                 List<VNP_BASE_UNIT> range4 = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj3.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj3.uid);
                                                 this._objList.AddRange(range4);
                                             }
