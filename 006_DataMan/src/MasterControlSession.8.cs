@@ -369,8 +369,8 @@ namespace DataMan
 
 						foreach (var camera in cameras)
 						{
-							// This CAMERA node is not closed with EndNode in this branch, while
-							// the email branch closes its CAMERA node after the alarms.
+							// This CAMERA node is closed with EndNode after its alarms, as the
+							// email branch closes its CAMERA node after the alarms.
 							xml.BeginNode("CAMERA", camera);
 
 							var alarms = result.FindAll(item =>
@@ -392,6 +392,8 @@ namespace DataMan
 								xml.BeginNode("ALARM", alarm);
 								xml.EndNode();
 							}
+
+							xml.EndNode();
 						}
 					}
 					else
