@@ -220,13 +220,11 @@ namespace DataMan.Network {
 				// _sender is passed by ref and overwritten with the source of each datagram; it is
 				// reused as the remote end point for the next BeginReceiveFrom.
 				int bytesRead = _socket.EndReceiveFrom(ar, ref _sender);
-				// A zero-length datagram is treated as end of stream: the socket closes and the
-				// worker thread is joined, so no further receive is posted.
+				// A zero-length datagram carries no packet: it is skipped and the next receive is
+				// posted.
 				if(bytesRead == 0) {
-					//전송된 데이터의 크기가 0이면 소켓을 닫고, 스레드를 종료합니다.
-				    _socket?.Close();
-				    _worker.RequestStop();
-					_thread.Join();
+					//전송된 데이터의 크기가 0이면 무시하고 다시 수신합니다.
+					BeginReceive(_buf.Length);
 				} else {
 					//수신한 데이터를 패킷으로 구성합니다.
 					Packet<VNP_HEADER> packet = new Packet<VNP_HEADER>(_buf, bytesRead);
