@@ -422,7 +422,7 @@ namespace DataMan
                         if (newPassword != _password)
                         {
                             masterServer.Password = newPassword;
-                            storageServer.Password = newPassword;
+                            if (storageServer != null) storageServer.Password = newPassword;
                             _password = newPassword;
                         }
                     }
