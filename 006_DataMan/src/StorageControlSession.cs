@@ -382,7 +382,7 @@ namespace DataMan
                         {
                             byte[] body = new byte[header.length];
                             Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), body, 0, body.Length);
-                            XMLHelper xml = new XMLHelper("PTZ_GET_POS_SPEED");
+                            XMLHelper xml = new XMLHelper(body);
                             VNP_PTZ_POS r = new VNP_PTZ_POS();
                             r.uid = ObjectByteArrayConverter.ToUInt32(xml.GetAttribute("uid"));
                             r.pan = ObjectByteArrayConverter.ToInt32(xml.GetAttribute("pan"));
@@ -1034,22 +1034,28 @@ namespace DataMan
                 int len = (int)(header.length - Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT)));
 
                 ///Write to File
+                bool written = false;
                 try
                 {
                     FileInfo outFile = new FileInfo(path);
 
                     if (!outFile.Exists)
                     {
-                        FileStream fs = outFile.Create();
-                        fs.Write(result, srcPosition, len);
-                        fs.Close();
+                        using (FileStream fs = outFile.Create())
+                        {
+                            fs.Write(result, srcPosition, len);
+                            fs.Close();
+                        }
                     }
                     else
                     {
-                        FileStream fs = outFile.OpenWrite(); ;
-                        fs.Write(result, srcPosition, len);
-                        fs.Close();
+                        using (FileStream fs = outFile.Open(FileMode.Truncate, FileAccess.Write))
+                        {
+                            fs.Write(result, srcPosition, len);
+                            fs.Close();
+                        }
                     }
+                    written = true;
                 }
                 catch (Exception ex)
                 {
@@ -1058,14 +1064,14 @@ namespace DataMan
 
                 FileTransfer fileTransfer = new FileTransfer
                 {
-                    _progress = 100,
+                    _progress = written ? 100u : 0u,
                 };
                 Array.Copy(configExport.oid, fileTransfer._objectID2, configExport.oid.Length);
 
                 this.FireResponse(new DeviceEventArgs
                 {
                     Seq = header.sequence,
-                    ResponseCode = ResponseCode.ConfigExport_OK,
+                    ResponseCode = written ? ResponseCode.ConfigExport_OK : ResponseCode.ConfigExport_Failed,
                     Data = fileTransfer, 
                     Command = header.command,
                     SubCommand = header.command_sub,
@@ -1994,12 +2000,17 @@ namespace DataMan
                     path = Path.GetFullPath(path + @"\" + ObjectByteArrayConverter.ByteArrayToString(image_res.file_name));
                     if (path.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
                     {
-                        FileStream fs = new FileStream(path, FileMode.CreateNew);
-                        fs.Write(image_data, 0, image_data.Length);
-                        fs.Close();
+                        using (FileStream fs = new FileStream(path, FileMode.CreateNew))
+                        {
+                            fs.Write(image_data, 0, image_data.Length);
+                            fs.Close();
+                        }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    SolralixDebug.WriteLine("[StorageControlSession.WriteImage] " + ex.ToString());
+                }
                 nPtzImageCount++;
                 RequestGetPtzImage(unit_id, nPtzImageCount, currentTargetType, Seq.Increment());
             }
@@ -2052,7 +2063,7 @@ namespace DataMan
             {
                 throw new System.IO.FileNotFoundException("The file was not found" + flieInfo.FullName);
             }
-            FileStream fileStream = flieInfo.OpenRead();
+            byte[] file = File.ReadAllBytes(flieInfo.FullName);
 
             VNP_CMD_HEADER header = new VNP_CMD_HEADER
             {
@@ -2060,7 +2071,7 @@ namespace DataMan
                 minorversion = 0,
                 type = (byte)VNPE_PACKET_TYPE.VNP_PACKET_TYPE_REQ,
                 command = (byte)VNPE_COMMAND_ID.CMD_CONFIG_IMPORT,
-                length = (uint)(Marshal.SizeOf(typeof(VNP_CONFIG_IMPORT)) + fileStream.Length),
+                length = (uint)(Marshal.SizeOf(typeof(VNP_CONFIG_IMPORT)) + file.Length),
                 session = this.SessionID,
                 sequence = Seq.Increment(),
             };
@@ -2068,7 +2079,7 @@ namespace DataMan
             VNP_CONFIG_IMPORT configImport = new VNP_CONFIG_IMPORT
             {
                 type = obj.type,
-                file_size = (uint)fileStream.Length,
+                file_size = (uint)file.Length,
                 item = items,
             };
 
@@ -2091,11 +2102,7 @@ namespace DataMan
             Array.Copy(filePath, configImport.file_name, filePath.Length);
 
 
-            byte[] file = new byte[fileStream.Length];
-            int res = fileStream.Read(file, 0, file.Length);
-
             _socketConnection.BeginSend<VNP_CMD_HEADER, VNP_CONFIG_IMPORT>(header, configImport, file);
-            fileStream.Close();
 
         }
 
