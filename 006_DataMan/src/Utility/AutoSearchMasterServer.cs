@@ -68,8 +68,8 @@ namespace DataMan.Utility
                 EndPoint wrapEP     = localEP;
 
                 int nDataSize           = Marshal.SizeOf(typeof(SOLRALIX_DATAPACKET_IPINSTALLER));
-                byte[] abytDataBuffer   = new byte[Marshal.SizeOf(typeof(SOLRALIX_DATAPACKET_IPINSTALLER))];
-                m_RecvSock.BeginReceiveFrom(abytDataBuffer, 0, nDataSize, SocketFlags.None, ref wrapEP, new AsyncCallback(ReceiveDataPacket), abytDataBuffer);
+                abytDataBuffer          = new byte[Marshal.SizeOf(typeof(SOLRALIX_DATAPACKET_IPINSTALLER))];
+                m_RecvSock.BeginReceiveFrom(abytDataBuffer, 0, nDataSize, SocketFlags.None, ref wrapEP, new AsyncCallback(OnEvent), abytDataBuffer);
             }
             catch (SocketException e)
             {
