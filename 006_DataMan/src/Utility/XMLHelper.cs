@@ -63,10 +63,19 @@ namespace DataMan.Utility
             {
                 if (IsExtra)
                 {
-                    string extraXML = System.Text.Encoding.UTF8.GetString(data, 0, data.Length);
-                    // If "/>" is missing, IndexOf gives -1 and index2 becomes 3, so length is
+                    // The search runs over the raw bytes, so index2 is a byte offset. If "/>" is
+                    // missing, pos stays -1 and index2 becomes 3, so length is
                     // usually negative and the catch leaves doc and node null.
-                    int index2 = extraXML.IndexOf("/>") + 4;
+                    int pos = -1;
+                    for (int i = 0; i + 1 < data.Length; i++)
+                    {
+                        if (data[i] == (byte)'/' && data[i + 1] == (byte)'>')
+                        {
+                            pos = i;
+                            break;
+                        }
+                    }
+                    int index2 = pos + 4;
                     int length = index2 - index;
                     byte[] buf = new byte[length];
                     Array.Copy(data, index, buf, 0, length);
@@ -158,9 +167,6 @@ namespace DataMan.Utility
             node = newNode;
 
             Type type = item.GetType();
-            // The instance created here is not used, but it still requires the type to have a
-            // public parameterless constructor.
-            Object new_instance = Activator.CreateInstance(type);
 
             foreach (FieldInfo info in type.GetFields())
             {
@@ -173,6 +179,8 @@ namespace DataMan.Utility
                         case "byte[]":
                         case "Byte[]":
                             byte[] buf = (byte[])info.GetValue(item);
+                            if (buf == null)
+                                break;
                             // Fields whose name contains "oid" go through XMLHelperEx.oidString;
                             // other byte arrays are read as UTF-8 with NUL padding removed.
                             string temp = info.Name.Contains("oid") ? XMLHelperEx.oidString(buf) : System.Text.Encoding.UTF8.GetString(buf, 0, buf.Length).Replace("\0","");
@@ -182,9 +190,10 @@ namespace DataMan.Utility
                 }
                 else
                 {
-                    // A null non-array field throws here and stops the loop, leaving the cursor
-                    // inside the new node.
-                    node.SetAttributeValue(info.Name, info.GetValue(item).ToString());
+                    // A null non-array field gets no attribute.
+                    object value = info.GetValue(item);
+                    if (value != null)
+                        node.SetAttributeValue(info.Name, value.ToString());
                 }
             }
         }
@@ -388,9 +397,8 @@ namespace DataMan.Utility
                         string nameAttribute = findNames[1];
                         string nameValue = findNames[2];
 
-                        // This compares the whole unsplit argument with the root name, so the root
-                        // is added only when name is a single plain term.
-                        if (doc.Root.Name.LocalName.Equals(name))
+                        // The root is added when its name and attribute match the current term.
+                        if (doc.Root.Name.LocalName.Equals(nameTag) && (string)doc.Root.Attribute(nameAttribute) == nameValue)
                         {
                             xmls.Add(new XMLHelper(doc.Root));
                         }
@@ -399,16 +407,15 @@ namespace DataMan.Utility
                         foreach (XElement element in elements)
                         {
                             XElement xElement = element;
-                            // A child without the named attribute throws a NullReferenceException
-                            // here.
-                            if (xElement.Attribute(nameAttribute).Value == nameValue)
+                            // A child without the named attribute is skipped.
+                            if ((string)xElement.Attribute(nameAttribute) == nameValue)
                                 xmls.Add(new XMLHelper(xElement));
                         }
                     }
                     else
                     {
                         string nameTag = findNames[0];
-                        if (doc.Root.Name.LocalName.Equals(name))
+                        if (doc.Root.Name.LocalName.Equals(nameTag))
                         {
                             xmls.Add(new XMLHelper(doc.Root));
                         }
@@ -435,7 +442,7 @@ namespace DataMan.Utility
                         string nameAttribute = findNames[1];
                         string nameValue = findNames[2];
 
-                        if (node.Name.LocalName.Equals(name))
+                        if (node.Name.LocalName.Equals(nameTag) && (string)node.Attribute(nameAttribute) == nameValue)
                         {
                             xmls.Add(new XMLHelper(node));
                         }
@@ -444,13 +451,13 @@ namespace DataMan.Utility
                         foreach (XElement element in elements)
                         {
                             XElement xElement = element;
-                            if (xElement.Attribute(nameAttribute).Value == nameValue)
+                            if ((string)xElement.Attribute(nameAttribute) == nameValue)
                                 xmls.Add(new XMLHelper(xElement));
                         }
                     }
                     else
                     {
-                        if (node.Name.LocalName.Equals(name))
+                        if (node.Name.LocalName.Equals(findNames[0]))
                         {
                             xmls.Add(new XMLHelper(node));
                         }
@@ -605,7 +612,13 @@ namespace DataMan.Utility
                                                 try
                                                 {
                                                     MarshalAsAttribute[] attr = (MarshalAsAttribute[])info.GetCustomAttributes(typeof(MarshalAsAttribute), true);
-                                                    if (attr.Length > 0)
+                                                    if (info.FieldType == typeof(char[]))
+                                                    {
+                                                        char[] chars = new char[attr.Length > 0 ? attr[0].SizeConst : xAttr.Value.Length];
+                                                        xAttr.Value.CopyTo(0, chars, 0, Math.Min(xAttr.Value.Length, chars.Length));
+                                                        info.SetValue(instance, chars);
+                                                    }
+                                                    else if (attr.Length > 0)
                                                     {
                                                         byte[] buf = new byte[attr[0].SizeConst];
                                                         byte[] passbyte = Encoding.Default.GetBytes(xAttr.Value);
@@ -616,11 +629,10 @@ namespace DataMan.Utility
                                                             temp = temp / 2 + temp % 2 + 1;
                                                             passbyte = Encoding.Default.GetBytes(xAttr.Value.Substring(0,xAttr.Value.Length-temp));
                                                         }
-                                                        // Unlike the password branch, the length here is not
-                                                        // clamped, so an overlong result throws
-                                                        // ArgumentException. The outer catch then leaves the
-                                                        // field unset.
-                                                        Array.Copy(passbyte, buf, passbyte.Length);
+                                                        // As in the password branch, Min keeps the copy inside
+                                                        // buf when the trim still leaves more bytes than
+                                                        // SizeConst.
+                                                        Array.Copy(passbyte, buf, Math.Min(passbyte.Length, buf.Length));
                                                         info.SetValue(instance, buf);
                                                     }
                                                     else
