@@ -125,8 +125,9 @@ namespace DataMan
                             VNP_MEDIA_HEADER packetHeader = packet.PacketHeader;
                             byte[] stream = packet.PacketStream;
 
-                            Array.Copy(stream, srcLength, _frame, destPos, (int)packetHeader.length);
-                            destPos += (int)packetHeader.length;
+                            int copyLength = Math.Min((int)packetHeader.length, _frame.Length - destPos);
+                            Array.Copy(stream, srcLength, _frame, destPos, copyLength);
+                            destPos += copyLength;
                         }
                     }
                     else
