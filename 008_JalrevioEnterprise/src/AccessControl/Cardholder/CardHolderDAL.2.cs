@@ -61,6 +61,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 }
                 // The failure message names the cardholder. On insert it carries no id, because
                 // any generated id was rolled back.
+                chDm.PsnId = 0;
                 result = new ActionResult("Err_Action_Failed");
                 ((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
                 return result;
@@ -289,6 +290,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 catch(Exception ex2)
                 {
                     MessageBox.Show(ex2.ToString());
+                    throw;
                 }
 
                 // Each card row walks the whole door table and keeps only rows with the same card
