@@ -497,7 +497,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder {
             p.Add("p_pscLoss", OleDbType.Boolean).Value = chdm.PscLoss;
             p.Add("p_pscLossDate", OleDbType.Date).Value = chdm.PscLossDate;
             p.Add("p_pscUse", OleDbType.Boolean).Value = chdm.PscUse;
-            p.Add("p_liftGroupID", OleDbType.Boolean).Value = chdm.LIftGroupId;
+            p.Add("p_liftGroupID", OleDbType.Integer).Value = chdm.LIftGroupId;
             QueryHelper.ExecuteNonQuery(tran, _insBatchACCardHolderCard, p);
         }
         #endregion
