@@ -45,7 +45,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 opl.Add(new OleDbParameter("p_pscId", OleDbType.Integer)).Value = GetPscId(tran);
                 opl.Add(new OleDbParameter("p_deviceIDX", OleDbType.VarWChar)).Value = dr["DEVICEIDX"];
                 opl.Add(new OleDbParameter("p_DoorID", OleDbType.VarWChar)).Value = dr["DOORID"];
-                opl.Add(new OleDbParameter("p_tscID", OleDbType.Boolean)).Value = dr["TSCID"];
+                opl.Add(new OleDbParameter("p_tscID", OleDbType.Integer)).Value = dr["TSCID"];
                 QueryHelper.ExecuteNonQuery(tran, _insBatchCardHolderCardAccessDoor, opl);
                 // The same parameter list is reused for every row, so it is cleared here; without
                 // the clear the next row would add a second set of parameters with the same names.
