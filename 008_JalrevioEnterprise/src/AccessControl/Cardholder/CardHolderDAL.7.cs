@@ -247,11 +247,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     trans.Rollback();
                 }
+                throw;
             }
             finally
             {
                 // The transaction is disposed before its connection. The connection is closed on
-                // every path, including after a swallowed failure.
+                // every path, including after a failure.
                 if (trans != null)
                 {
                     trans.Dispose();
@@ -295,6 +296,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     trans.Rollback();
                 }
+                throw;
             }
             finally
             {
@@ -359,7 +361,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     // The card is still within its valid date, so the flag is cleared to null
                     // whatever isSuccess says.
-                    oleDbparamUpdate.Add(new OleDbParameter("p_isdeletedevicecardId", OleDbType.VarWChar)).Value = null;
+                    oleDbparamUpdate.Add(new OleDbParameter("p_isdeletedevicecardId", OleDbType.VarWChar)).Value = DBNull.Value;
                 }
 
                 // The flag must stay first in this list. All three branches above add it before
@@ -427,6 +429,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     trans.Rollback();
                 }
+                throw;
             }
             finally
             {
