@@ -1483,10 +1483,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             "                  ,B.ISDELETEDEVICECARDID ,A.SETACCESSDOOR\r\n" +
             "                 --[V2.02.01][2013.07.25] MAC1000/MAC2000 추가 - 개인별 리더1,2 운영모드 추가 [MAC 1000/2000 전용] START\r\n" +
             "                 ,B.READER1MODEM10,B.READER2MODEM10,B.READER1MODEM20,B.READER2MODEM20 \r\n" +
-            "                 ,(SELECT KOR_LANG FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER1MODEM10) AS READER1MODEM10NAME\r\n" +
-            "                 ,(SELECT KOR_LANG FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER2MODEM10) AS READER2MODEM10NAME\r\n" +
-            "                 ,(SELECT KOR_LANG FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER1MODEM20) AS READER1MODEM20NAME\r\n" +
-            "                 ,(SELECT KOR_LANG FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER2MODEM20) AS READER2MODEM20NAME\r\n" +
+            "                 ,(SELECT {0} FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER1MODEM10) AS READER1MODEM10NAME\r\n" +
+            "                 ,(SELECT {0} FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER2MODEM10) AS READER2MODEM10NAME\r\n" +
+            "                 ,(SELECT {0} FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER1MODEM20) AS READER1MODEM20NAME\r\n" +
+            "                 ,(SELECT {0} FROM P_PTC_ProtocolOption_List WHERE POCode = 'READERMODE_MAC2000' AND POListCD = B.READER2MODEM20) AS READER2MODEM20NAME\r\n" +
              "                 --[V2.02.01][2013.07.25] MAC1000/MAC2000 추가 - 개인별 리더1,2 운영모드 추가 [MAC 1000/2000 전용] END   \r\n" +
             "                  FROM C_PSN_CARDHOLDER_CARD A \r\n" +
             "                  LEFT OUTER JOIN AC_PSN_CARDHOLDER_CARD B \r\n" +
