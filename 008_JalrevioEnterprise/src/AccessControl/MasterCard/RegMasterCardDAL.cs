@@ -466,8 +466,8 @@ FROM C_PSN_COMPANY
         }
 
         /// <summary>
-        /// Writes one config row in its own transaction. Errors are swallowed, so a failed insert
-        /// goes unreported.
+        /// Writes one config row in its own transaction. Errors are rolled back and passed on to
+        /// the caller.
         /// </summary>
         public void InsertMasterCardConfigExistData(string mstNo, string poCode, string code, string codeValue)
         {
@@ -495,6 +495,7 @@ FROM C_PSN_COMPANY
                 {
                     tran.Rollback();
                 }
+                throw;
             }
             finally
             {
@@ -510,7 +511,7 @@ FROM C_PSN_COMPANY
 
         /// <summary>
         /// Writes one photo row in its own transaction. The caller supplies the length and
-        /// extension as they are. Errors are swallowed.
+        /// extension as they are. Errors are rolled back and passed on.
         /// </summary>
         public void InsertMasterCardPhotoVerticalExistData(string mstNo, string mstPhotoType, byte[] mstPhoto, int mstPhotoLength, string mstExtention, int mstPhotoQuality)
         {
@@ -540,6 +541,7 @@ FROM C_PSN_COMPANY
                 {
                     tran.Rollback();
                 }
+                throw;
             }
             finally
             {
@@ -752,7 +754,7 @@ FROM C_PSN_COMPANY
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                 {
                     tran.Rollback();
                 }
@@ -887,7 +889,7 @@ FROM C_PSN_COMPANY
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                 {
                     tran.Rollback();
                 }
@@ -1029,7 +1031,7 @@ FROM C_PSN_COMPANY
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                 {
                     tran.Rollback();
                 }
@@ -1116,6 +1118,7 @@ FROM C_PSN_COMPANY
                     result.Message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Cmn_MasterCard"));
                 }
             }
+            conn.Dispose();
             return result;
         }
         #endregion
