@@ -785,25 +785,26 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             paramList.Add(new OleDbParameter("ACGID", OleDbType.Integer)).Value = data.AccessGroupID;
             paramList.Add(new OleDbParameter("ACGNAME", OleDbType.VarWChar)).Value = data.AccessGroupName;
 
-            OleDbDataReader rs = QueryHelper.ExecuteReader(_dupAccessGroup, paramList);
-
-            // Any returned row means another group already uses this name.
-            while (rs.Read())
+            using (OleDbDataReader rs = QueryHelper.ExecuteReader(_dupAccessGroup, paramList))
             {
-                if (rs[0] == null)
+                // Any returned row means another group already uses this name.
+                while (rs.Read())
                 {
-                    result = false;
-                }
-                else
-                {
-                    result = true;
+                    if (rs[0] == null)
+                    {
+                        result = false;
+                    }
+                    else
+                    {
+                        result = true;
+                    }
                 }
             }
             return result;
         }
 
         /// <summary>
-        /// Returns 0 when the query fails or returns nothing.
+        /// Returns 0 when the query returns nothing. A failing query throws.
         /// </summary>
         private int GetAccessGroupID(OleDbTransaction transaction)
         {
@@ -813,7 +814,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             }
             catch
             {
-                return 0;
+                throw;
             }
         }
     }
