@@ -68,7 +68,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             WHERE  ACGID = ?
            ";
         private readonly string _delAccessGroupDoor = @"
-            DELETE SA_ACC_ACCESSGROUP
+            DELETE SA_ACC_ACCESSGROUPDOOR
             WHERE  ACGID = ?
             AND    DOORID = ?
            ";
