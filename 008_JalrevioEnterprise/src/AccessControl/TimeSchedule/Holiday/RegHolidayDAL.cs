@@ -443,9 +443,16 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
             OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_selHolidayManagementID);
             if (reader != null)
             {
-                while (reader.Read())
+                try
                 {
-                    list.Add(reader.GetInt32(0));
+                    while (reader.Read())
+                    {
+                        list.Add(reader.GetInt32(0));
+                    }
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
             return list;
@@ -501,9 +508,16 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
             OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_selDevice);
             if (reader != null)
             {
-                while (reader.Read())
+                try
                 {
-                    list.Add(reader.GetString(0));
+                    while (reader.Read())
+                    {
+                        list.Add(reader.GetString(0));
+                    }
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
             return list;
@@ -647,6 +661,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
                 // Group 0 is kept out of the search grid. This WHERE must be appended before the
                 // optional AND filter below.
                 sbParent.Append(" WHERE HOLGRPID NOT IN (0) ");
+                sbChild.Append(" WHERE A.HOLGRPID NOT IN (0) ");
                 if (holmanageName != null)
                 {
                     // Trailing spaces are trimmed and the text is wrapped in % for a
@@ -654,8 +669,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
                     // no filter, and an empty string matches every name.
                     string pattern = "%" + holmanageName.TrimEnd() + "%";
                     sbParent.Append(" AND HOLGRPNAME LIKE ?");
-                    // The child query has no WHERE clause, so this AND extends the JOIN's ON
-                    // condition. That still restricts holidays to groups whose name matches, and
+                    // The child query has the same group 0 WHERE, so this AND extends it. That
+                    // restricts holidays to groups whose name matches, and
                     // it reuses the same pattern through a separate parameter list.
                     sbChild.Append(" AND B.HOLGRPNAME LIKE ?");
                     parentParams.Add(new OleDbParameter("p_holgrpName", OleDbType.VarWChar)).Value = pattern;
