@@ -298,6 +298,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			catch (Exception e)
 			{
 				MessageBox.Show(e.ToString());
+				throw;
 			}
 
 			timecodeDM.UpdateTcdId(timecodeDM.TcdId);
@@ -424,10 +425,17 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
 			if (dr != null)
 			{
-				while (dr.Read())
+				try
 				{
-					list.Add(Convert.ToInt32(dr[0]));
-				}				
+					while (dr.Read())
+					{
+						list.Add(Convert.ToInt32(dr[0]));
+					}
+				}
+				finally
+				{
+					dr.Close();
+				}
 			}
 			return list;
 		}
