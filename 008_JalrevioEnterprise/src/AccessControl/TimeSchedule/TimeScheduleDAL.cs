@@ -578,9 +578,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
             }
             catch (Exception ex)
             {
-                // Errors here are shown in a message box and are not rethrown, so the caller's
-                // transaction still goes on to commit.
+                // Errors here are shown in a message box and then rethrown, so the caller's
+                // transaction is rolled back.
                 MessageBox.Show(ex.ToString());
+                throw;
             }
         }
         
@@ -614,9 +615,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
             }
             catch (Exception ex)
             {
-                // As with the detail insert, errors are shown to the user and not passed on to the
+                // As with the detail insert, errors are shown to the user and passed on to the
                 // caller.
                 MessageBox.Show(ex.ToString());
+                throw;
             }
         }
         #endregion
@@ -638,9 +640,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
             }
             catch (Exception ex)
             {
-                // A failed header delete is only shown in a message box and does not stop the
-                // Delete commit.
+                // A failed header delete is shown in a message box and then rethrown, so Delete
+                // rolls back.
                 MessageBox.Show(ex.ToString());
+                throw;
             }
         }
         
@@ -724,9 +727,16 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 
             if (reader != null)
             {
-                while (reader.Read())
+                try
                 {
-                    tscIdColArray.Add(Convert.ToInt32(reader[0]));
+                    while (reader.Read())
+                    {
+                        tscIdColArray.Add(Convert.ToInt32(reader[0]));
+                    }
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
 
