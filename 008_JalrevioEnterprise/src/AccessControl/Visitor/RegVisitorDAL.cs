@@ -419,9 +419,13 @@ WHERE CARD_TYPE =?
 
             // The reader is only used for its first Read(). Any row at all counts as "exists", and
             // its contents are ignored.
-            OleDbDataReader drVisitor = QueryHelper.ExecuteReader(_selIsVisitor, param);
+            bool exists;
+            using (OleDbDataReader drVisitor = QueryHelper.ExecuteReader(_selIsVisitor, param))
+            {
+                exists = drVisitor.Read();
+            }
 
-            if (drVisitor.Read())
+            if (exists)
             {
                 actResult = Update(visitorData, chkInfo);
             }
@@ -447,9 +451,13 @@ WHERE CARD_TYPE =?
             OleDbParamList param = new OleDbParamList();
             param.Add(new OleDbParameter("CARD_TYPE", OleDbType.VarWChar)).Value = visitorData.VCardType;
 
-            OleDbDataReader drVisitorImgSize = QueryHelper.ExecuteReader(_selImageSize, param);
+            bool exists;
+            using (OleDbDataReader drVisitorImgSize = QueryHelper.ExecuteReader(_selImageSize, param))
+            {
+                exists = drVisitorImgSize.Read();
+            }
 
-            if (drVisitorImgSize.Read())
+            if (exists)
             {
                 actResult = ImageSizeUpdate(visitorData);
             }
@@ -652,11 +660,11 @@ WHERE CARD_TYPE =?
 
             #endregion
 
-            // The connection is opened here and not wrapped in a using block. Only the transaction
-            // is disposed below.
+            // The connection is opened here and disposed together with the transaction below.
             OleDbConnection conn = new OleDbConnection(Database.ConnectString);
             conn.Open();
 
+            using (conn)
             using (OleDbTransaction trans = conn.BeginTransaction())
             {
                 try
@@ -825,6 +833,7 @@ WHERE CARD_TYPE =?
             OleDbConnection conn = new OleDbConnection(Database.ConnectString);
             conn.Open();
 
+            using (conn)
             using (OleDbTransaction trans = conn.BeginTransaction())
             {
                 try
@@ -999,6 +1008,7 @@ WHERE CARD_TYPE =?
             
             OleDbConnection conn = new OleDbConnection(Database.ConnectString);
             conn.Open();
+            using (conn)
             using (OleDbTransaction trans = conn.BeginTransaction())
             {
                 try
