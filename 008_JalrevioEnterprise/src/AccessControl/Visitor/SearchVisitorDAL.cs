@@ -47,7 +47,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
         ";
         
 		private static readonly string _getVisitorDetailInfo = @"
-SELECT VSTNAME, VSTJUMINNO, VSTDACCESSCARDNO, VSTDPHONENO, CMPNAME, DEPNAME
+SELECT VSTNAME, VSTJUMINNO, VSTDACCESSCARDNO, VSTDPHONENO, CMPNAME, DEPNAME,
 		VSTDPERSONTOVISIT, VSTDPURPOSETOVISIT, VSTDREGISTERDATE,
 		VSTDEXPIREDATE, ACGNAME, VSTDISSUE, VSTDDESCRIPTION
 FROM (
@@ -134,13 +134,13 @@ ON VST.VSTJUMINNO = VSD.VSTJUMINNO
                             sql_visitorHeader.AppendFormat("AND VST.VSTJUMINNO LIKE '%{0}%'", visitorJumin);
                             sql_visitorDetail.AppendFormat("AND VSTD.VSTJUMINNO LIKE '%{0}%'", visitorJumin);
 
-                            if (visitorData.VisitorCmp != 0)
-                            {
-                                sql_visitorHeader.AppendFormat("AND CMPID = {0}", visitorData.VisitorCmp);
-                                sql_visitorDetail.AppendFormat("AND VSTD.CMPID = {0}", visitorData.VisitorCmp);
-                            }
-
                         }//VisitorJumin
+
+                        if (visitorData.VisitorCmp != 0)
+                        {
+                            sql_visitorHeader.AppendFormat("AND CMPID = {0}", visitorData.VisitorCmp);
+                            sql_visitorDetail.AppendFormat("AND VSTD.CMPID = {0}", visitorData.VisitorCmp);
+                        }
                     }//VisitorName
                     else if (visitorData.VisitorName == null)
                     {
