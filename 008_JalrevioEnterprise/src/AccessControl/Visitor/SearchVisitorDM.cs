@@ -18,7 +18,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
         {
             this._visitorName = Text.TrimEnd(visitorName);
             this._visitorJumin = Text.TrimEnd(visitorJumin);
-            this._visitorCmp = SysEnv.Application.CompanyId;
+            this._visitorCmp = cmpId;
         }
 
         #region Property
