@@ -178,7 +178,7 @@ namespace Jalrevio.Enterprise.CARDS
                 sbSQL.Append(" AND DESIGNID = '").Append(designid).Append("' ");
             #endregion
 
-            return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(sbSQL.ToString(), paramListSearch));
+            return Func.ConvInt(SysVariable.QueryHelper.ExecuteScalar(sbSQL.ToString(), paramListSearch));
         }
         #endregion
 
@@ -191,10 +191,11 @@ namespace Jalrevio.Enterprise.CARDS
         /// <param name="print_num"></param>
         public void SetPrintPublish(int designid, int psnid, int print_num)
         {
-            // The connection is opened here and is never closed or disposed in this method.
+            // The connection is opened here and disposed when this method ends.
             OleDbConnection sqlConn = new OleDbConnection(SysEnv.Database.ConnectString);
             sqlConn.Open();
             OleDbParamList param = new OleDbParamList();
+            using (sqlConn)
             using (OleDbTransaction sqlTrans = sqlConn.BeginTransaction())
             {
                 try
@@ -217,9 +218,10 @@ namespace Jalrevio.Enterprise.CARDS
                 }
                 catch
                 {
-                    // Failures are swallowed after the rollback, so the caller never learns that
+                    // Failures are rethrown after the rollback, so the caller learns that
                     // the print run was not logged.
                     sqlTrans.Rollback();
+                    throw;
                 }
             }            
         }
