@@ -1351,7 +1351,7 @@ namespace Jalrevio.Enterprise.CARDS
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         #endregion 디자인 detail Insert 끝
@@ -1572,6 +1572,7 @@ namespace Jalrevio.Enterprise.CARDS
                     ar.Message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Card_Design"));
                 }
             }
+            conn.Close();
             return ar;
         }
         // 배열 데이타 삭제
@@ -1610,6 +1611,7 @@ namespace Jalrevio.Enterprise.CARDS
                     ar.Message.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Card_Design"));
                 }
             }
+            conn.Close();
             return ar;
         }
         #endregion 디자인 Delete 관련 끝
