@@ -262,10 +262,10 @@ namespace Jalrevio.Enterprise.CARDS
             else
             {
 
-               // With no criteria, each query's text is appended a second time after itself. The
+               // With no criteria, each query runs without filters. The
                // criteria object should not be null.
-               bufferSearchList.Append(_getPublishInfo);
-               bufferSearchList_his.Append(_getPublishInfo_History);
+               bufferSearchList.Append(" GROUP BY CMPID, CMPNAME, PSNNO, PSNID, PSNNAME, DEPNAME, POSNAME, TTLNAME, MAXCOUNT").Append(" ORDER BY CMPID, PSNID");
+               bufferSearchList_his.Append(" GROUP BY CMPID, CMPNAME, PSNID, PSNNAME, DESIGNNAME, MAXCOUNT");
             }
             #endregion
             dtGetList = SysVariable.QueryHelper.FillDataTable(bufferSearchList.ToString());
@@ -373,8 +373,7 @@ namespace Jalrevio.Enterprise.CARDS
 
         #region PRINT 개수 업데이트
         /// <summary>
-        /// The tran argument is not passed to ExecuteNonQuery, so this statement runs through the
-        /// helper's own connection.
+        /// The statement runs on the connection of the tran argument, inside that transaction.
         /// </summary>
         private void SetUpdate(OleDbTransaction tran, int CompanyID, int Count)
         {
@@ -383,13 +382,13 @@ namespace Jalrevio.Enterprise.CARDS
             paramList.Add(new OleDbParameter("p_updateid", OleDbType.VarWChar)).Value = SysEnv.Application.UserId;
             paramList.Add(new OleDbParameter("p_Company", OleDbType.Integer)).Value = CompanyID;
 
-            SysVariable.QueryHelper.ExecuteNonQuery(_setUpdate, paramList);
+            SysVariable.QueryHelper.ExecuteNonQuery(tran, _setUpdate, paramList);
         }
         #endregion
 
         #region History 등록
         /// <summary>
-        /// As in SetUpdate, tran is not passed on. The parameter order must match the positional ?
+        /// As in SetUpdate, the statement runs inside tran. The parameter order must match the positional ?
         /// marks in _setHistory.
         /// </summary>
         private void SetHistory(OleDbTransaction tran, int CompanyID, int Count, int newseq)
@@ -400,7 +399,7 @@ namespace Jalrevio.Enterprise.CARDS
             paramList.Add(new OleDbParameter("p_count", OleDbType.Integer)).Value = Count;
             paramList.Add(new OleDbParameter("p_updateid", OleDbType.VarWChar)).Value = SysEnv.Application.UserId;
 
-            SysVariable.QueryHelper.ExecuteNonQuery(_setHistory, paramList);
+            SysVariable.QueryHelper.ExecuteNonQuery(tran, _setHistory, paramList);
         }
         #endregion
 
@@ -412,7 +411,7 @@ namespace Jalrevio.Enterprise.CARDS
             paramList.Add(new OleDbParameter("p_count", OleDbType.Integer)).Value = Count;
             paramList.Add(new OleDbParameter("p_updateid", OleDbType.VarWChar)).Value = SysEnv.Application.UserId;
 
-            SysVariable.QueryHelper.ExecuteNonQuery(_setInsert, paramList);
+            SysVariable.QueryHelper.ExecuteNonQuery(tran, _setInsert, paramList);
         }
         #endregion
 
