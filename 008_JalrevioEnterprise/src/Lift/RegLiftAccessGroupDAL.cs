@@ -62,7 +62,7 @@ namespace Jalrevio.Enterprise.Lift
         /// for removal.
         /// </summary>
         private readonly string _getLiftFloorTree = "\r\n            SELECT PID, ID, NAME, LEVEL, LIFTID, BLFID, LIFTNAME, FLRNAME, LIFTGROUPID, ICON, FLAG\r\n            FROM (\r\n\t\t            SELECT '' AS PID, 'L' + CAST(OUTPUT.LIFTID AS VARCHAR) AS ID, MAX(LIFT.LIFTNAME) AS NAME, 0 AS LEVEL, OUTPUT.LIFTID, '' BLFID, MAX(LIFT.LIFTNAME) AS LIFTNAME,\r\n\t\t\t               '' FLRNAME, LIFTG.LIFTGROUPID, 'mn_ele_UseGroup.png' AS ICON,'' AS FLAG, 0 FLRSEQ\r\n\t\t            FROM SA_LIFT_GROUP LIFTG\r\n\t\t\t             LEFT OUTER JOIN SA_LIFT_GROUP_OUTPUT OUTPUT\t\r\n\t\t\t             ON LIFTG.LIFTGROUPID = OUTPUT.LIFTGROUPID\r\n\t\t\t             LEFT OUTER JOIN SA_LIFT LIFT\r\n\t\t\t             ON OUTPUT.LIFTID = LIFT.LIFTID\r\n\t\t            GROUP BY LIFTG.LIFTGROUPID, OUTPUT.LIFTID\r\n\t\t            UNION ALL\r\n\t\t            SELECT 'L' + CAST(LIFT.LIFTID AS VARCHAR) AS PID,'L' + CAST(LIFT.LIFTID AS VARCHAR) + 'B' + CAST(LIFT.BLFID AS VARCHAR) AS ID, \r\n                            CASE WHEN LEN(FLR.FLRNAME) = 2 THEN '0'+FLR.FLRNAME ELSE FLR.FLRNAME END NAME,\r\n\t\t\t\t            1 AS LEVEL, LIFTNAME.LIFTID, LIFT.BLFID, LIFTNAME.LIFTNAME, FLR.FLRNAME, LIFT.LIFTGROUPID AS VARCHAR, 'loc_building.PNG' AS ICON, 'D' AS FLAG, FLR.FLRSEQ\r\n\t\t            FROM SA_LIFT_GROUP_OUTPUT LIFT\r\n\t\t            LEFT OUTER JOIN SA_LIFT LIFTNAME\r\n\t\t            ON LIFT.LIFTID = LIFTNAME.LIFTID\r\n\t\t            LEFT OUTER JOIN SA_SYS_BUILDING_FLOOR BLF\r\n\t\t            ON LIFT.BLFID = BLF.BLFID\r\n\t\t            LEFT OUTER JOIN SA_SYS_FLOOR FLR\r\n\t\t            ON BLF.FLRID = FLR.FLRID  ) A\r\n            WHERE A.ID IS NOT NULL AND A.LIFTGROUPID = {0}\r\n            ORDER BY A.FLRSEQ\r\n        ";
-        private readonly string _getGroupMaxID = "SELECT MAX(LIFTGROUPID) FROM SA_LIFT_GROUP ";
+        private readonly string _getGroupMaxID = "SELECT CAST(@@IDENTITY AS INT) ";
 
         /// <summary>
         /// Counts card holders who still point at this group, so a caller can check before deleting
@@ -328,8 +328,8 @@ namespace Jalrevio.Enterprise.Lift
                 paramList.Add(new OleDbParameter("P_DESCRIPTION", OleDbType.VarChar)).Value = liftDM.Description;
                 paramList.Add(new OleDbParameter("P_CMPID", OleDbType.Integer)).Value = liftDM.CMPID;
                 SysVariable.QueryHelper.ExecuteNonQuery(tran, _insLIftGroup, paramList);
-                // The new ID is read as MAX(LIFTGROUPID) inside the same transaction and written
-                // back into the model.
+                // The new ID is read as the identity generated on this connection inside the same
+                // transaction and written back into the model.
                 liftDM.UpdateLiftGroupID(this.GetLiftGroupMaxID(tran));
             }
             else
