@@ -111,6 +111,12 @@ namespace Jalrevio.Enterprise.Lift
 
         private const string _delLiftOutput1 = " DELETE FROM SA_LIFT_OUTPUT WHERE LIFTID = ? ";
 
+        private const string _delLiftFloorAll = " DELETE FROM SA_LIFT_Floor WHERE LIFTID = ? ";
+
+        private const string _delLiftDeviceAll = " DELETE FROM SA_LIFT_DEVICE WHERE LIFTID = ? ";
+
+        private const string _delLiftReaderAll = " DELETE FROM SA_LIFT_Reader WHERE LIFTID = ? ";
+
         //리프트 삭제
         private const string _delLift = " DELETE FROM SA_LIFT WHERE LIFTID = ? ";
 
@@ -591,8 +597,8 @@ namespace Jalrevio.Enterprise.Lift
         }
 
         /// <summary>
-        /// The lift row is deleted first and its outputs second, both in the caller's transaction,
-        /// so either both are removed or neither is.
+        /// The lift row is deleted first and then its outputs, floor, device and reader links, all
+        /// in the caller's transaction, so either all are removed or none is.
         /// </summary>
         private void DeleteLift(OleDbTransaction tran, LiftDM liftData)
         {
@@ -602,6 +608,12 @@ namespace Jalrevio.Enterprise.Lift
             QueryHelper.ExecuteNonQuery(tran, _delLift, p);
 
             QueryHelper.ExecuteNonQuery(tran, _delLiftOutput1, p);
+
+            QueryHelper.ExecuteNonQuery(tran, _delLiftFloorAll, p);
+
+            QueryHelper.ExecuteNonQuery(tran, _delLiftDeviceAll, p);
+
+            QueryHelper.ExecuteNonQuery(tran, _delLiftReaderAll, p);
         }
 
         public DataTable GetBuildingInfo()
@@ -823,11 +835,12 @@ namespace Jalrevio.Enterprise.Lift
             {
                 conn.Open();
 
-                OleDbDataReader reader = QueryHelper.ExecuteReader(_isUseBio, p1);
-
-                if (reader.Read())
+                using (OleDbDataReader reader = QueryHelper.ExecuteReader(_isUseBio, p1))
                 {
-                    result = true;
+                    if (reader.Read())
+                    {
+                        result = true;
+                    }
                 }
             }
 
@@ -850,11 +863,12 @@ namespace Jalrevio.Enterprise.Lift
             {
                 conn.Open();
 
-                OleDbDataReader reader = QueryHelper.ExecuteReader(_isUseDoorBio, p);
-
-                if (reader.Read())
+                using (OleDbDataReader reader = QueryHelper.ExecuteReader(_isUseDoorBio, p))
                 {
-                    exists = true;
+                    if (reader.Read())
+                    {
+                        exists = true;
+                    }
                 }
             }
 
