@@ -451,7 +451,7 @@ CASE WHEN LIFTOUTPUT.TSCID IS NULL THEN 0 ELSE LIFTOUTPUT.TSCID END AS TSCID,
 
             // A floor id of 0 is the "not used" choice, so it is saved as NULL instead of as a
             // floor reference.
-            parameters.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = rows["BLFID"].Equals(0) ? null : rows["BLFID"];
+            parameters.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = rows["BLFID"].Equals(0) ? DBNull.Value : rows["BLFID"];
             parameters.Add(new OleDbParameter("P_OUTPUTTIME", OleDbType.VarChar)).Value = rows["OUTPUTTIMENO"].ToString();
             parameters.Add(new OleDbParameter("P_TSCID", OleDbType.Integer)).Value = rows["TSCID"];
             parameters.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = rows["LIFTID"];
@@ -483,7 +483,7 @@ CASE WHEN LIFTOUTPUT.TSCID IS NULL THEN 0 ELSE LIFTOUTPUT.TSCID END AS TSCID,
             parameters.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = rows["LIFTID"];
             parameters.Add(new OleDbParameter("P_DEVICEIDX", OleDbType.Integer)).Value = rows["DEVICEIDX"];
             parameters.Add(new OleDbParameter("P_OUTPUTNO", OleDbType.Integer)).Value = rows["OUTPUTNO"];
-            parameters.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = rows["BLFID"].Equals(0) ? null : rows["BLFID"];
+            parameters.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = rows["BLFID"].Equals(0) ? DBNull.Value : rows["BLFID"];
             parameters.Add(new OleDbParameter("P_OUTPUTTIME", OleDbType.VarChar)).Value = rows["OUTPUTTIMENO"].ToString();
             parameters.Add(new OleDbParameter("P_TSCID", OleDbType.Integer)).Value = rows["TSCID"];
             
