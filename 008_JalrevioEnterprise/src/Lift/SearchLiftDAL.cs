@@ -103,6 +103,7 @@ namespace Jalrevio.Enterprise.Lift
             }
             catch
             {
+                throw;
             }
 
             return retDataSet;
