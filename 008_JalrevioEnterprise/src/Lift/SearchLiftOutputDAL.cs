@@ -74,10 +74,9 @@ namespace Jalrevio.Enterprise.Lift
                 dsOutput.Tables.Add(dtDevice);
                 dsOutput.Tables.Add(dtOutput);
 
-                // Adding the relation this way also creates constraints. DEVICEIDX must be unique
-                // in TABLE_DEVICE, and every output row's DEVICEIDX must exist there. If either
-                // rule fails, the method returns null through the catch.
-                dsOutput.Relations.Add("DATASET_LIFTOUTPUT", dsOutput.Tables[0].Columns["DEVICEIDX"], dsOutput.Tables[1].Columns["DEVICEIDX"]);
+                // The relation is added without constraints, so DEVICEIDX need not be unique
+                // in TABLE_DEVICE, and an output row's DEVICEIDX need not exist there.
+                dsOutput.Relations.Add("DATASET_LIFTOUTPUT", dsOutput.Tables[0].Columns["DEVICEIDX"], dsOutput.Tables[1].Columns["DEVICEIDX"], false);
                 return dsOutput;
             }
             catch
@@ -113,8 +112,7 @@ namespace Jalrevio.Enterprise.Lift
 
                 getDevice.Append(" ORDER BY DEVICE.DEVICENAME");
                 // Both queries use the same lift-name filter. This keeps the output rows limited
-                // to devices that are also in the device table, which the relation added below
-                // requires.
+                // to devices that are also in the device table.
                 getOutput.Append(" ORDER BY DEVICEIDX, OUTPUTNO, FLR.FLRID");
 
                 // 데이터 테이블 생성
@@ -128,7 +126,7 @@ namespace Jalrevio.Enterprise.Lift
                 dsOutput.Tables.Add(dtDevice);
                 dsOutput.Tables.Add(dtOutput);
 
-                dsOutput.Relations.Add("DATASET_LIFTOUTPUT", dsOutput.Tables[0].Columns["DEVICEIDX"], dsOutput.Tables[1].Columns["DEVICEIDX"]);
+                dsOutput.Relations.Add("DATASET_LIFTOUTPUT", dsOutput.Tables[0].Columns["DEVICEIDX"], dsOutput.Tables[1].Columns["DEVICEIDX"], false);
                 return dsOutput;
             }
             catch
