@@ -71,7 +71,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                            "                                                               'dev_c.png' AS ICON\r\n" +
                                            "                                                          FROM T_SYS_DEVICE DEV\r\n" +
                                            "                                                         --WHERE DEV.DEVICETYPE IN ('B30','B62','C06','CN1','CN2','CN3','CN6','CN4','CN5')\r\n"+
-                                           "                                                         WHERE DEV.ACTIVE = 1 AND DEV.DEVICESECTION like '{0}' AND DEV.DEVICESECTION like 'C' AND DEV.DeviceType IN ('C10','C11')\r\n" +
+                                           "                                                         WHERE DEV.ACTIVE = 1 AND DEV.DEVICESECTION like '{0}' AND DEV.DeviceType IN ('C10','C11')\r\n" +
                                            "                                                         {1}\r\n" +
                                            "                                                         AND SITEID in ({2})\r\n" +
                                            "                                                         ORDER BY TYPE";
