@@ -34,7 +34,7 @@ namespace Jalrevio.Enterprise.Monitoring.InRoomMonitoring
 
         public void Delete_Evt(string cardno)
         {
-            string strQuery = string.Format(_Del_Evt, cardno);
+            string strQuery = string.Format(_Del_Evt, "'" + cardno.Replace("'", "''") + "'");
             SysVariable.QueryHelper.FillDataTable(strQuery);
         }
     }
