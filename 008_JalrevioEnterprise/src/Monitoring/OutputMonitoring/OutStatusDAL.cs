@@ -232,19 +232,26 @@ ORDER BY GRP.ICNGROUPID, ICN.ICNSTATE
 
         /// <summary>
         /// Builds one image per icon group and state, keyed by that joined text, for the grid to
-        /// look up. The reader is not closed here.
+        /// look up. The reader is closed before returning.
         /// </summary>
         public ImageList GetIconImageList()
         {
             IDataReader Reader = SysVariable.QueryHelper.ExecuteReader(_selIconImage);
             ImageList List = new ImageList();
 
-            while (Reader.Read())
+            try
             {
-                // The key is the icon group id and the state joined as text, so group 12 with
-                // state 3 gives "123". It matches group 1 with state 23 as well, so keys are
-                // unique only while states stay below ten.
-                List.Images.Add(Reader.GetString(0), (Image)Convert.BytesToBitmap(Reader.GetValue(1) as byte[]));
+                while (Reader.Read())
+                {
+                    // The key is the icon group id and the state joined as text, so group 12 with
+                    // state 3 gives "123". It matches group 1 with state 23 as well, so keys are
+                    // unique only while states stay below ten.
+                    List.Images.Add(Reader.GetString(0), (Image)Convert.BytesToBitmap(Reader.GetValue(1) as byte[]));
+                }
+            }
+            finally
+            {
+                Reader.Dispose();
             }
 
             return List;
