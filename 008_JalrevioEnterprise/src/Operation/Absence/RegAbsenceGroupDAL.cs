@@ -28,7 +28,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                    ON A.DEVICEIDX = B.DEVICEIDX
                    LEFT OUTER JOIN T_SYS_SITE C
                    ON B.SITEID = C.SITEID
-            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = {0})
+            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0 OR A.ABSENCEGROUPID = {0})
             AND    (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0)
             GROUP  BY C.SITEID
             UNION
@@ -44,7 +44,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                    ON B.LOOPID = C.LOOPID
                    LEFT OUTER JOIN T_SYS_SITE D
                    ON B.SITEID = D.SITEID
-            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = {0})
+            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0 OR A.ABSENCEGROUPID = {0})
             AND    (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0)
             GROUP  BY D.SITEID, C.LOOPID
             UNION
@@ -56,7 +56,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
             FROM   T_SYS_DEVICE_DR_RD A
                    LEFT OUTER JOIN T_SYS_DEVICE B
                    ON A.DEVICEIDX = B.DEVICEIDX
-            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = {0})
+            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0 OR A.ABSENCEGROUPID = {0})
             AND    (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0)
             GROUP  BY A.DEVICEIDX, B.LOOPID
             ORDER  BY LEV
@@ -93,7 +93,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                    ON C.BLDID = D.BLDID
                    LEFT OUTER JOIN SA_SYS_FLOOR E
                    ON C.FLRID = E.FLRID
-            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = {0})
+            WHERE  (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0 OR A.ABSENCEGROUPID = {0})
             AND    (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0)
             ORDER  BY PID, BLDID, FLRID, NAME
             ";
@@ -115,6 +115,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
         private readonly string _getAbsGroupID = @" 
             SELECT ABSENCEGROUPID
             FROM   T_SYS_ABSENCEGROUP
+            ORDER  BY ABSENCEGROUPID
             ";
 
         private readonly string _selAbsGroupID = @" 
@@ -238,10 +239,12 @@ namespace Jalrevio.Enterprise.Operation.Absence
         public IList GetArmGroupID()
         {
             ArrayList al = new ArrayList();
-            OleDbDataReader r = SysVariable.QueryHelper.ExecuteReader(_getAbsGroupID);
-            while (r.Read())
+            using (OleDbDataReader r = SysVariable.QueryHelper.ExecuteReader(_getAbsGroupID))
             {
-                al.Add(Func.ConvInt(r.GetValue(0)));
+                while (r.Read())
+                {
+                    al.Add(Func.ConvInt(r.GetValue(0)));
+                }
             }
             return al;
         }
@@ -282,10 +285,12 @@ namespace Jalrevio.Enterprise.Operation.Absence
             OleDbParamList param = new OleDbParamList();
             param.Add(new OleDbParameter("p_ABSENCEGROUPID", OleDbType.Integer)).Value = absGroupData.AbsGroupID;
 
-            OleDbDataReader r = SysVariable.QueryHelper.ExecuteReader(_selAbsGroupID, param);
-            if (r.Read())
+            using (OleDbDataReader r = SysVariable.QueryHelper.ExecuteReader(_selAbsGroupID, param))
             {
-                bFlag = true;
+                if (r.Read())
+                {
+                    bFlag = true;
+                }
             }
             return bFlag;
         }
