@@ -857,15 +857,16 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             param.Add(new OleDbParameter("APBID", OleDbType.Integer)).Value = data.APBGroupID;
             param.Add(new OleDbParameter("APBNAME", OleDbType.VarWChar)).Value = data.APBGroupName;
 
-            OleDbDataReader rd = QueryHelper.ExecuteReader(_dupAntipassBackGroup, param);
-
-            // Any row that comes back sets the result to true. No row keeps it false.
-            while (rd.Read())
+            using (OleDbDataReader rd = QueryHelper.ExecuteReader(_dupAntipassBackGroup, param))
             {
-                if (rd[0] == null)
-                    result = false;
-                else
-                    result = true;
+                // Any row that comes back sets the result to true. No row keeps it false.
+                while (rd.Read())
+                {
+                    if (rd[0] == null)
+                        result = false;
+                    else
+                        result = true;
+                }
             }
 
             return result;
