@@ -701,6 +701,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 }
             }
 
+            reader.Close();
+
             return retVal;
         }
 
