@@ -127,16 +127,18 @@ namespace Jalrevio.Enterprise.Operation.Additional.FireGroup
             OleDbParamList list = new OleDbParamList();
             list.Add(new OleDbParameter("FIRID", OleDbType.VarChar)).Value = data.FireGroupID;
             list.Add(new OleDbParameter("FIRNAME", OleDbType.VarWChar)).Value = data.FireGroupName;
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_dupFireGroup, list);
-            while (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_dupFireGroup, list))
             {
-                if (reader[0] == null)
+                while (reader.Read())
                 {
-                    exist = false;
-                }
-                else
-                {
-                    exist = true;
+                    if (reader[0] == null)
+                    {
+                        exist = false;
+                    }
+                    else
+                    {
+                        exist = true;
+                    }
                 }
             }
             return exist;
