@@ -226,15 +226,16 @@ AND		GTH.GTHID = ?
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_guard", OleDbType.VarChar)).Value = guardNo;
 
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_selGuard, paramList);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_selGuard, paramList))
             {
-                return true;
-            }
-            else
-            {
-                return false;
+                if (reader.Read())
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
             }
         }
 
@@ -245,25 +246,27 @@ AND		GTH.GTHID = ?
             paramList.Add(new OleDbParameter("p_guardTourId", OleDbType.Integer)).Value = guardTourData.GuardTourId;
             paramList.Add(new OleDbParameter("p_guardTourId", OleDbType.Integer)).Value = guardTourData.GuardTourId;
            
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
+                conn.Open();
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    QueryHelper.ExecuteNonQuery(tran, _delRegGuardTour, paramList);
-
-                    tran.Commit();
-                }
-                catch
-                {
-                    // Once a transaction has been committed or rolled back, its Connection becomes
-                    // null, so this check stops a second Rollback call from throwing.
-                    if (tran.Connection != null)
+                    try
                     {
-                        tran.Rollback();
+                        QueryHelper.ExecuteNonQuery(tran, _delRegGuardTour, paramList);
+
+                        tran.Commit();
                     }
-                    throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    catch
+                    {
+                        // Once a transaction has been committed or rolled back, its Connection becomes
+                        // null, so this check stops a second Rollback call from throwing.
+                        if (tran.Connection != null)
+                        {
+                            tran.Rollback();
+                        }
+                        throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    }
                 }
             }
             throw new StarException(SysVariable.Localizer, "INFO_ACTION_SUCCEED");
@@ -400,23 +403,25 @@ AND		GTH.GTHID = ?
         {
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_gtId", OleDbType.Integer)).Value = gtid;
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
+                conn.Open();
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    QueryHelper.ExecuteNonQuery(tran, _delGuardTourStatus, paramList);
-
-                    tran.Commit();
-                }
-                catch
-                {
-                    if (tran.Connection != null)
+                    try
                     {
-                        tran.Rollback();
+                        QueryHelper.ExecuteNonQuery(tran, _delGuardTourStatus, paramList);
+
+                        tran.Commit();
                     }
-                    throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    catch
+                    {
+                        if (tran.Connection != null)
+                        {
+                            tran.Rollback();
+                        }
+                        throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    }
                 }
             }
             string msg = Convert.ToString(SysVariable.Localizer.GetLocalizedMessage("Info_Action_TourCancel"));
@@ -428,23 +433,25 @@ AND		GTH.GTHID = ?
         /// </summary>
         public void CloseGuardTour()
         {
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
+                conn.Open();
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    QueryHelper.ExecuteNonQuery(tran, _delAllGuardTourStatus);
-
-                    tran.Commit();
-                }
-                catch
-                {
-                    if (tran.Connection != null)
+                    try
                     {
-                        tran.Rollback();
+                        QueryHelper.ExecuteNonQuery(tran, _delAllGuardTourStatus);
+
+                        tran.Commit();
                     }
-                    throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    catch
+                    {
+                        if (tran.Connection != null)
+                        {
+                            tran.Rollback();
+                        }
+                        throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    }
                 }
             }
         }
@@ -458,23 +465,25 @@ AND		GTH.GTHID = ?
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_gtId", OleDbType.Integer)).Value = gtid;
 
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
+                conn.Open();
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    QueryHelper.ExecuteNonQuery(tran, _upGuardTourComplete, paramList);
-
-                    tran.Commit();
-                }
-                catch
-                {
-                    if (tran.Connection != null)
+                    try
                     {
-                        tran.Rollback();
+                        QueryHelper.ExecuteNonQuery(tran, _upGuardTourComplete, paramList);
+
+                        tran.Commit();
                     }
-                    throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    catch
+                    {
+                        if (tran.Connection != null)
+                        {
+                            tran.Rollback();
+                        }
+                        throw new StarException(SysVariable.Localizer, "INFO_ACTION_FAILED");
+                    }
                 }
             }
             string msg = Convert.ToString(SysVariable.Localizer.GetLocalizedMessage("Info_TourComplete"));
