@@ -459,7 +459,7 @@ AND    CAH.CMPID = ?
 
             param.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value
                 = dtGuard.Rows[0][0];
-            SysVariable.QueryHelper.ExecuteNonQuery(_delGuard, param);
+            SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delGuard, param);
 
             OleDbParamList paramGd = new OleDbParamList();
 
@@ -474,7 +474,7 @@ AND    CAH.CMPID = ?
                 paramGd.Add(new OleDbParameter("p_CardNo", OleDbType.VarWChar)).Value
                         = row[1];
 
-                SysVariable.QueryHelper.ExecuteNonQuery(_insRegGuard, paramGd);
+                SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegGuard, paramGd);
                 paramGd.Clear();
             }
         }
@@ -500,6 +500,7 @@ AND    CAH.CMPID = ?
 			// Uses the first row for the company id, so the table must hold at least one row.
 			OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
 			connection.Open();
+			using(connection)
 			using(OleDbTransaction transaction = connection.BeginTransaction())
 			{
 				try
@@ -508,7 +509,7 @@ AND    CAH.CMPID = ?
 
 					param.Add(new OleDbParameter("p_cmpId", OleDbType.Integer)).Value
 						= dtGuard.Rows[0][0];
-					SysVariable.QueryHelper.ExecuteNonQuery(_delGuard, param);
+					SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delGuard, param);
 
 					OleDbParamList paramGd = new OleDbParamList();
 
@@ -522,9 +523,10 @@ AND    CAH.CMPID = ?
 						paramGd.Add(new OleDbParameter("p_CardNo", OleDbType.VarWChar)).Value
 							= row[1];
 
-						SysVariable.QueryHelper.ExecuteNonQuery(_insRegGuard, paramGd);
+						SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegGuard, paramGd);
 						paramGd.Clear();
 					}
+					transaction.Commit();
 				}				
 				catch(Exception)
 				{					
@@ -565,13 +567,14 @@ AND    CAH.CMPID = ?
 
 			OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
 			connection.Open();
+			using(connection)
 			using(OleDbTransaction transaction = connection.BeginTransaction())
 			{
 				try
 				{
-					SysVariable.QueryHelper.ExecuteNonQuery(_insRegGuardTour, param);
+					SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegGuardTour, param);
 
-					OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getMaxGuardTourId, (OleDbParamList)null);
+					using(OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(transaction, _getMaxGuardTourId, null))
 					while(reader.Read())
 					{
 						gpId = reader.GetInt32(0);
@@ -611,9 +614,12 @@ AND    CAH.CMPID = ?
 						paramGd.Add(new OleDbParameter("p_checkpointId", OleDbType.VarWChar)).Value
 							= row[12];
 
-						SysVariable.QueryHelper.ExecuteNonQuery(_insRegGuardTourD, paramGd);
+						SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegGuardTourD, paramGd);
 						paramGd.Clear();
 					}
+
+					transaction.Commit();
+					guardTourData.UpdateGuardTourID(gpId);
 				}
 				catch(Exception ex)
 				{					
@@ -676,6 +682,7 @@ AND    CAH.CMPID = ?
 			paramGd2.Add(new OleDbParameter("p_guardTourId", OleDbType.Integer)).Value
 				= guardTourData.GuardTourId;
 
+			using(connection)
 			using(OleDbTransaction transaction = connection.BeginTransaction())
 			{
 				try
@@ -718,7 +725,7 @@ AND    CAH.CMPID = ?
 						paramGd.Add(new OleDbParameter("p_checkpointId", OleDbType.VarWChar)).Value
 							= row[12];
 
-						SysVariable.QueryHelper.ExecuteNonQuery(_insRegGuardTourD, paramGd);
+						SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegGuardTourD, paramGd);
 						paramGd.Clear();
 					}
 
@@ -760,6 +767,7 @@ AND    CAH.CMPID = ?
             OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
             connection.Open();
 
+            using (connection)
             using (OleDbTransaction transaction = connection.BeginTransaction())
             {
                 try
@@ -805,6 +813,7 @@ AND    CAH.CMPID = ?
 			OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
 			connection.Open();
 
+			using(connection)
 			using(OleDbTransaction transaction = connection.BeginTransaction())
 			{
 				try
