@@ -77,8 +77,8 @@ WHERE GTID = ?
 
                 selTour.Append(@" WHERE GTNAME LIKE N'%' + ? + N'%' ");
                 #region tour W/C
-                // cmpid 0 means every company; any other value limits both tours and checkpoints
-                // to that company.
+                // cmpid 0 means every company; any other value limits tours to that company and
+                // checkpoints to those tours.
                 if (cmpid != 0)
                 {
                     selTour.AppendFormat(" AND CMPID = {0}", cmpid);
@@ -90,7 +90,7 @@ WHERE GTID = ?
                 #region tour detail W/C
                 if (cmpid != 0)
                 {
-                    selTourDetail.AppendFormat(" AND GTD.CMPID = {0}", cmpid);
+                    selTourDetail.AppendFormat(" AND GT.CMPID = {0}", cmpid);
                 }
                 #endregion
                 selTourDetail.Append(" ORDER BY GTDTOURINDEX ");
