@@ -395,10 +395,9 @@ FROM C_PSN_COMPANY
                 }
                 else
                 {
-                    // The top table is filtered by the raw company id while the sub table uses the
-                    // wildcard, so for company zero the top query matches only rows with id "0"
-                    // and the relation may find parents missing.
-                    SQL = string.Format(_SER_Top_Table, cmpid, Quote(search.InRoomName));
+                    // Both tables are filtered by the same company text, so company zero uses the
+                    // wildcard in each query.
+                    SQL = string.Format(_SER_Top_Table, m_CmpId, Quote(search.InRoomName));
                     table1 = SysVariable.QueryHelper.FillDataTable(SQL);
                     SQL = string.Format(_SER_Sub_Table, m_CmpId, Quote(search.InRoomName));
                 }
@@ -495,8 +494,8 @@ FROM C_PSN_COMPANY
                 conn.Open();
                 transaction = conn.BeginTransaction();
 
-                // Only the group row is deleted here; its room list rows are left in place, unlike
-                // the batch delete.
+                // Room list rows are removed before the group row, as in the batch delete.
+                DeleteRoomList(transaction, m_CmpID, m_RoomID);
                 DeleteRoom(transaction, m_CmpID, m_RoomID);
 
                 transaction.Commit();
