@@ -149,7 +149,7 @@ WHERE ALLPLAN.SYSID=?
 ";
 		private const string _selPlanIdentity =
 @"
-SELECT IDENT_CURRENT('{0}')
+SELECT @@IDENTITY
 ";
 		private const string _insPlan =
 @"
@@ -457,6 +457,7 @@ WHERE PLANID=?
 			}
 			catch (Exception)
 			{
+				throw;
 			}
         }
         #endregion
@@ -479,9 +480,8 @@ WHERE PLANID=?
             }
             else
             {
-				// IDENT_CURRENT reads the last identity issued for the table on any session, so
-				// the id read here belongs to the row just inserted only while no other session
-				// inserts into the same table in between.
+				// @@IDENTITY reads the last identity issued in this connection's session, which is
+				// the row just inserted by InsertPlan on the same transaction.
 				planId = Convert.ToInt32(QueryHelper.ExecuteScalar(transaction, string.Format(_selPlanIdentity, planTableName)));
             }
 
@@ -610,9 +610,11 @@ WHERE PLANID=?
 				string planTableName = GetPlanTableName(planData.RegionType);
                 if (planData.RegionTypeIsChanged)
                 {
-                    // Delete runs on its own connection and transaction and commits there, so
-                    // removing the old plan is not undone if this transaction rolls back later.
-                    Delete(planData.PreviousRegionType, planData.PlanId);
+                    // The old plan is removed on this transaction, so it is restored if this
+                    // transaction rolls back later.
+                    OleDbParamList delPrms = new OleDbParamList();
+                    delPrms.Add(new OleDbParameter("p_planId", OleDbType.Integer)).Value = planData.PlanId;
+                    QueryHelper.ExecuteNonQuery(transaction, string.Format(_delPlan, GetPlanTableName(planData.PreviousRegionType)), delPrms);
                     InsertPlan(transaction, planData, planTableName);
                 }
                 else
@@ -866,23 +868,24 @@ WHERE PLANID=?
             prms.Add(new OleDbParameter("P_Planname", OleDbType.VarWChar)).Value = setPlanDM.PlanName;
             try
             {
-                OleDbDataReader reader = QueryHelper.ExecuteReader(_selPlanName, prms);
-
-                // Only the first row with this name is read: a name counts as taken unless that
-                // row is the plan being edited. Any query error is swallowed and reports the name
-                // as free. Only building-floor table names are checked.
-                if (reader.Read())
+                using (OleDbDataReader reader = QueryHelper.ExecuteReader(_selPlanName, prms))
                 {
-                    isExitPlanName = true;
-                    if (reader.GetValue(0).ToString() == setPlanDM.PlanId.ToString())
+                    // Only the first row with this name is read: a name counts as taken unless that
+                    // row is the plan being edited. Any query error is passed to the caller.
+                    // Only building-floor table names are checked.
+                    if (reader.Read())
                     {
-                        isExitPlanName = false;
+                        isExitPlanName = true;
+                        if (reader.GetValue(0).ToString() == setPlanDM.PlanId.ToString())
+                        {
+                            isExitPlanName = false;
+                        }
                     }
                 }
             }
             catch (Exception)
             {
-
+                throw;
             }
             return isExitPlanName;
         }
@@ -1054,11 +1057,12 @@ WHERE PLANID=?
             prms.Add(new OleDbParameter("p_ItemIDX", OleDbType.Integer)).Value = ItemIDX;
 
             // Only whether one row exists matters.
-            OleDbDataReader reader = QueryHelper.ExecuteReader(query, prms);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(query, prms))
             {
-                findPlanItem = true;
+                if (reader.Read())
+                {
+                    findPlanItem = true;
+                }
             }
 
             return findPlanItem;
