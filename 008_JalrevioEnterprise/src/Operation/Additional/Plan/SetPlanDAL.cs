@@ -86,7 +86,7 @@ FROM T_SYS_DEVICE_DR_RD RDR
 INNER JOIN T_SYS_DEVICE DEV
 ON RDR.DEVICEIDX=DEV.DEVICEIDX
 INNER JOIN T_SYS_DEVICE_DR DOR
-ON RDR.DOORID = DOR.DOORID
+ON RDR.DEVICEIDX = DOR.DEVICEIDX AND RDR.DOORID = DOR.DOORID
 INNER JOIN SA_SYS_BUILDING_FLOOR BLF
 ON DOR.BLFID=BLF.BLFID
 INNER JOIN SA_SYS_BUILDING BLD
@@ -112,7 +112,7 @@ ON ZON.DEVICEIDX=RDR.DEVICEIDX AND ZON.READERIDX=RDR.READERIDX
 INNER JOIN T_SYS_DEVICE DEV
 ON RDR.DEVICEIDX=DEV.DEVICEIDX
 INNER JOIN T_SYS_DEVICE_DR DOR
-ON RDR.DOORID = DOR.DOORID
+ON RDR.DEVICEIDX = DOR.DEVICEIDX AND RDR.DOORID = DOR.DOORID
 INNER JOIN SA_SYS_BUILDING_FLOOR BLF
 ON DOR.BLFID=BLF.BLFID
 INNER JOIN SA_SYS_BUILDING BLD
@@ -396,6 +396,7 @@ AND    CAM.USEPLAN = 1
                                               new PointF(Convert.ToSingle(reader.GetValue(7)), Convert.ToSingle(reader.GetValue(8)))));
                     }
 
+                    reader.Close();
                     // 2. Draw readers.
                     reader = QueryHelper.ExecuteReader(string.Format(_selReaderPlanItem, subPlanName), paramList);
                     while (reader.Read())
@@ -411,6 +412,7 @@ AND    CAM.USEPLAN = 1
                                                 new PointF(Convert.ToSingle(reader.GetValue(7)), Convert.ToSingle(reader.GetValue(8)))));
                     }
 
+                    reader.Close();
                     // 3. Draw inputs.
                     reader = QueryHelper.ExecuteReader(string.Format(_selInputPlanItem, subPlanName), paramList);
                     while (reader.Read())
@@ -426,6 +428,7 @@ AND    CAM.USEPLAN = 1
                                                 new PointF(Convert.ToSingle(reader.GetValue(7)), Convert.ToSingle(reader.GetValue(8)))));
                     }
 
+                    reader.Close();
                     // 4. Draw outputs.
                     reader = QueryHelper.ExecuteReader(string.Format(_selOutputPlanItem, subPlanName), paramList);
                     while (reader.Read())
@@ -441,6 +444,7 @@ AND    CAM.USEPLAN = 1
                                                 new PointF(Convert.ToSingle(reader.GetValue(7)), Convert.ToSingle(reader.GetValue(8)))));
                     }
 
+                    reader.Close();
                     // 5. Draw cameras.
                     reader = QueryHelper.ExecuteReader(string.Format(_selCameraPlanItem, subPlanName), paramList);
                     while (reader.Read())
@@ -461,6 +465,7 @@ AND    CAM.USEPLAN = 1
                                                 ));
                     }
 
+                    reader.Close();
                     // 6. Draw drawings.
                     reader = QueryHelper.ExecuteReader(string.Format(_selDrawingPlanItem, subPlanName), paramList);
                     while (reader.Read())
@@ -690,6 +695,7 @@ AND    CAM.USEPLAN = 1
                     }
                     break;
                 case PlanRegionType.Zone:
+                    queryCommand = string.Format(_selFreeCameraList_Blf, string.Empty);
                     break;
             }
 
