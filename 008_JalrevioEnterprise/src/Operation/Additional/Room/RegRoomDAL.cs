@@ -155,9 +155,13 @@ FROM C_PSN_COMPANY
 
                 string wherelist = " AND ROMID IN (" + roomlist + ") ";
 
-                string query = string.Format(_selRoomCombo, strCmpid, wherelist);
+                string query = _selRoomCombo + " WHERE CMPID LIKE ?" + wherelist + " ORDER  BY BLDNAME, D.FLRID, ROMNAME";
 
-                return SysVariable.QueryHelper.FillDataTable(query, null);
+                OleDbParamList parameters = new OleDbParamList();
+
+                parameters.Add(new OleDbParameter("CMPID", OleDbType.VarWChar)).Value = strCmpid;
+
+                return SysVariable.QueryHelper.FillDataTable(query, parameters);
             }
             catch
             {
@@ -410,7 +414,7 @@ FROM C_PSN_COMPANY
             WHERE   ROMID = {0} ";
 
         private readonly string _getRoomID = @"
-            SELECT MAX(ROMID)
+            SELECT @@IDENTITY
             FROM   AC_ACC_ROOM
             ";
 
@@ -499,7 +503,7 @@ FROM C_PSN_COMPANY
 
             try
             {
-                OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_dupRoom, parameters);
+                using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_dupRoom, parameters))
 
                 //A primary key value will exist SINGLETON. 
                 while(reader.Read())
@@ -522,13 +526,13 @@ FROM C_PSN_COMPANY
             return isExist;
         }
         /// <summary>
-        /// Gets the maximum ROOMID.
+        /// Gets the ROOMID created by the last insert on this connection.
         /// </summary>
         private int getRoomID(OleDbTransaction transaction)
         {
             try
             {
-                return (int)SysVariable.QueryHelper.ExecuteScalar(transaction, _getRoomID);
+                return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(transaction, _getRoomID));
             }
             catch
             {
@@ -640,6 +644,7 @@ FROM C_PSN_COMPANY
                 {
                     transaction.Rollback();
                 }
+                throw new StarException(SysVariable.Localizer, "Err_Action_Failed");
             }
             finally
             {
@@ -732,6 +737,8 @@ FROM C_PSN_COMPANY
                 }
 
                 transaction.Commit();
+                returnValue = new ActionResult("Info_Action_Succeed", roomData.ROMID);
+                returnValue.Message.AddMessagePiece("@@Value", roomData.ROMName);
             }
             catch
             {
