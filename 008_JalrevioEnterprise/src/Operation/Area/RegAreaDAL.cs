@@ -120,8 +120,7 @@ namespace Jalrevio.Enterprise.Operation.Area
             ";
 
         private readonly string _maxAreaID = @"
-            SELECT MAX(AREAID)
-            FROM SA_ACC_AREA
+            SELECT @@IDENTITY
             ";
         
         private readonly string _selAreaname = @"
