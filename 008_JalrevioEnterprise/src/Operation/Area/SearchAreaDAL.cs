@@ -165,7 +165,7 @@ namespace Jalrevio.Enterprise.Operation.Area
                             string areaIds = areaBuilder.ToString();
                             // The same ID list fills all three IN clauses. This removes the area,
                             // its doors and its TR_EVT_AREA rows together.
-                            SysVariable.QueryHelper.ExecuteNonQuery(string.Format(_delArea, areaIds, areaIds, areaIds));
+                            SysVariable.QueryHelper.ExecuteNonQuery(tran, string.Format(_delArea, areaIds, areaIds, areaIds));
                             tran.Commit();
                         }
                     }
