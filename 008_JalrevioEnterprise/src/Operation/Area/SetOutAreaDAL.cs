@@ -269,7 +269,7 @@ namespace Jalrevio.Enterprise.Operation.Area
                             dlist.Add(new OleDbParameter("p_CARDNO", OleDbType.VarWChar)).Value = Func.ConvStr(row["CARDNO"]);
                             dlist.Add(new OleDbParameter("p_DOORID", OleDbType.Integer)).Value = Func.ConvInt(row["DOORID"]);
 
-                            SysVariable.QueryHelper.ExecuteNonQuery(_delEventArea, dlist);
+                            SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delEventArea, dlist);
                         }
 
                         transaction.Commit();
@@ -330,7 +330,7 @@ namespace Jalrevio.Enterprise.Operation.Area
 
                 // Only "AREANAME" adds an ORDER BY. Any other SORTOPTION leaves the row order to
                 // the database.
-                if (areaData.SORTOPTION == "AREANAME")
+                if (areaData != null && areaData.SORTOPTION == "AREANAME")
                 {
                     sbSQL.Append(" ORDER BY AREANAME");
 
@@ -399,25 +399,25 @@ namespace Jalrevio.Enterprise.Operation.Area
                 // chosen field, or the area name when SORTOPTION matches none of the four values.
                 sbSQL.Append(" ORDER BY AREA.AREANAME");
 
-                if (areaData.SORTOPTION == "PSNNO")
+                if (areaData != null && areaData.SORTOPTION == "PSNNO")
                 {
                     sbSQL.Append(", PSN.PSNNO");
                 }
-                else if (areaData.SORTOPTION == "PSCCARDNO")
+                else if (areaData != null && areaData.SORTOPTION == "PSCCARDNO")
                 {
                     sbSQL.Append(", EVT.CARDNO");
                 }
-                else if (areaData.SORTOPTION == "PSNNAME")
+                else if (areaData != null && areaData.SORTOPTION == "PSNNAME")
                 {
                     sbSQL.Append(", PSN.PSNNAME");
                 }
-                else if (areaData.SORTOPTION == "EVENTTIME")
+                else if (areaData != null && areaData.SORTOPTION == "EVENTTIME")
                 {
                     sbSQL.Append(", EVT.EVENTTIME");
                 }
 
                 // Any SORTORDER other than "A", including null, gives descending order.
-                if (areaData.SORTORDER == "A")
+                if (areaData != null && areaData.SORTORDER == "A")
                 {
                     sbSQL.Append(" ASC ");
                 }
