@@ -197,7 +197,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             catch
             {
                 // Rollback runs only while the transaction still holds a connection.
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                 {
                     tran.Rollback();
                 }
@@ -241,6 +241,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             {
                 cmpDM.CMPSeq = Convert.ToInt32(oReader[0]);
             }
+            oReader.Close();
 
             OleDbParamList oParam = new OleDbParamList();
 
@@ -273,6 +274,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             // The new id is taken as MAX(CMPID) inside the same transaction. It is read after the
             // insert so the new row is included. GetMaxCmpId returns 0 if the read fails.
@@ -452,7 +454,10 @@ namespace Jalrevio.Enterprise.Operation.Basic
                             conn.Close();
                         }
                     }
-                    StarMessageBox.Show(Localizer.GetLocalizedMessage("Info_CompanyLogo_Delete"));
+                    if (result)
+                    {
+                        StarMessageBox.Show(Localizer.GetLocalizedMessage("Info_CompanyLogo_Delete"));
+                    }
                 }
             }
             return result;
@@ -475,6 +480,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             conn.Open();
 
             // 트렌젝션 정의
+            using (conn)
             using (OleDbTransaction transaction = conn.BeginTransaction())
             {
                 try
@@ -645,6 +651,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
                 result.Add(byteArray);
                 result.Add(Convert.ToInt32(oReader[1]));
             }            
+            oReader.Close();
             return result;
         }
         #endregion        
@@ -736,6 +743,12 @@ namespace Jalrevio.Enterprise.Operation.Basic
             oParam.Add(new OleDbParameter("p_cmpId", OleDbType.Integer));
             foreach (CompanyDM.stCompany structActionCtrl in structCompanyData)
             {
+                OleDbParamList relParam = new OleDbParamList();
+                relParam.Add(new OleDbParameter("p_numberId", OleDbType.Integer)).Value = structActionCtrl._cmpId;
+                relParam.Add(new OleDbParameter("p_stringId", OleDbType.VarWChar)).Value = string.Empty;
+                relParam.Add(new OleDbParameter("p_type", OleDbType.VarWChar)).Value = "CMPID";
+                QueryHelper.ExecuteNonQuery(tran, _delCompanyRelationTable, relParam);
+
                 oParam[0].Value = structActionCtrl._cmpId;
                 QueryHelper.ExecuteNonQuery(tran, _delCompany, oParam);
             }
