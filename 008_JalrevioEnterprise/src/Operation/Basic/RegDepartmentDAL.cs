@@ -87,11 +87,12 @@ namespace Jalrevio.Enterprise.Operation.Basic
        
             try
             {
-                OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_checkDepId, param);
-
-                if (dr.Read())
+                using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_checkDepId, param))
                 {
-                    isRef = true;
+                    if (dr.Read())
+                    {
+                        isRef = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -131,11 +132,12 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             // The sequence is read before the insert and outside the try, so a failure here
             // reaches the caller instead of becoming a failed ActionResult.
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getDepartmentseq);
-
-            if (dr.Read())
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getDepartmentseq))
             {
-                DeptData.DepSeq = Convert.ToInt32(dr[0]);
+                if (dr.Read())
+                {
+                    DeptData.DepSeq = Convert.ToInt32(dr[0]);
+                }
             }
 
 
@@ -173,6 +175,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
 
+            using (conn)
             using (OleDbTransaction oleTran = conn.BeginTransaction())
             {
 
@@ -226,21 +229,22 @@ namespace Jalrevio.Enterprise.Operation.Basic
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
 
+            using (conn)
             using (OleDbTransaction oleTran = conn.BeginTransaction())
             {
 
                 try
                 {
                     //방문자추가정보 ,회사 부서 정보에 있는 부서 Id를 우선 NULL값으로 바꾼다.
-                    SysVariable.QueryHelper.ExecuteNonQuery(_upRegVisitorDetail, param);
-                    SysVariable.QueryHelper.ExecuteNonQuery(_upPCardHolder, param);
+                    SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _upRegVisitorDetail, param);
+                    SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _upPCardHolder, param);
                     
 
                     //회사 부서 정보를 삭제하기전에 해당 부서의 상위 부서를 , 조건에 맞는 회사데이터들 상위부서로 업데이트 한다.
-                    SysVariable.QueryHelper.ExecuteNonQuery(_upCompDept, param);
+                    SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _upCompDept, param);
                         
                     //부서를  삭제 후 
-                    SysVariable.QueryHelper.ExecuteNonQuery(_delDepartment, param);
+                    SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _delDepartment, param);
 
                  
 
@@ -334,6 +338,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
                     }
 
                 }
+                dr.Close();
             }
             catch (Exception ex)
             {
@@ -353,7 +358,11 @@ namespace Jalrevio.Enterprise.Operation.Basic
             OleDbParamList param = new OleDbParamList();
             param.Add(new OleDbParameter("P_DepName", param)).Value = depName;
 
-            depId = (int)SysVariable.QueryHelper.ExecuteScalar(_getDepId, param);
+            object value = SysVariable.QueryHelper.ExecuteScalar(_getDepId, param);
+            if (value != null && value != DBNull.Value)
+            {
+                depId = (int)value;
+            }
 
             return depId;
         }
