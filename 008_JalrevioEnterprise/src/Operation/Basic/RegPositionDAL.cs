@@ -73,11 +73,12 @@ namespace Jalrevio.Enterprise.Operation.Basic
             oleDbParameterList.Add(new OleDbParameter("P_PosId", OleDbType.Integer)).Value = posid;
             try
             {
-                OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_checkPosId, oleDbParameterList);
-
-                if (dr.Read())
+                using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_checkPosId, oleDbParameterList))
                 {
-                    bRet = true;
+                    if (dr.Read())
+                    {
+                        bRet = true;
+                    }
                 }
             }
             catch (Exception e)
@@ -109,10 +110,11 @@ namespace Jalrevio.Enterprise.Operation.Basic
         {
             ActionResult rlt;
 
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getPositionseq);
-
-            if (dr.Read())
-                PostData.PoSeq = Convert.ToInt32(dr[0]);
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getPositionseq))
+            {
+                if (dr.Read())
+                    PostData.PoSeq = Convert.ToInt32(dr[0]);
+            }
 
             try
             {
@@ -150,6 +152,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
             connection.Open();
+            using (connection)
             using (OleDbTransaction transaction = connection.BeginTransaction())
             {
                 try
@@ -186,12 +189,13 @@ namespace Jalrevio.Enterprise.Operation.Basic
             OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
 
             connection.Open();
+            using (connection)
             using (OleDbTransaction transaction = connection.BeginTransaction())
             {
                 try
                 {
-                    SysVariable.QueryHelper.ExecuteNonQuery(_upPCardHolder, oleDbParameterList);
-                    SysVariable.QueryHelper.ExecuteNonQuery(_delPosition, oleDbParameterList);
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, _upPCardHolder, oleDbParameterList);
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delPosition, oleDbParameterList);
                     transaction.Commit();
                 }
                 catch
@@ -246,13 +250,14 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             try
             {
-                OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getPosId, oleDbParameterList);
-
-                if (dr.Read())
+                using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getPosId, oleDbParameterList))
                 {
-                    bRet = true;
-                    if (dr.GetValue(0).ToString() == PostData.PoId.ToString())
-                        bRet = false;
+                    if (dr.Read())
+                    {
+                        bRet = true;
+                        if (dr.GetValue(0).ToString() == PostData.PoId.ToString())
+                            bRet = false;
+                    }
                 }
             }
             catch (Exception e)
