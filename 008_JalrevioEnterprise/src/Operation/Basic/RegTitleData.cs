@@ -106,9 +106,10 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             try
             {
-                OleDbDataReader reader = QueryHelper.ExecuteReader(_checkTitId, inputParams);
-
-                if (reader.Read()) retValue = true;
+                using (OleDbDataReader reader = QueryHelper.ExecuteReader(_checkTitId, inputParams))
+                {
+                    if (reader.Read()) retValue = true;
+                }
             }
             catch (Exception ex)
             {
@@ -148,11 +149,12 @@ namespace Jalrevio.Enterprise.Operation.Basic
             // The new sequence is one past the highest TTLSEQ, or 1 when the table is empty. For
             // example, a highest value of 7 gives 8. This places the new title at the end of
             // GetTitleList.
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_getTitleseq);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_getTitleseq))
             {
-                TitleData.TiSeq = Convert.ToInt32(reader[0]);
+                if (reader.Read())
+                {
+                    TitleData.TiSeq = Convert.ToInt32(reader[0]);
+                }
             }
 
             try
@@ -240,8 +242,8 @@ namespace Jalrevio.Enterprise.Operation.Basic
                     {
                         // The same single ID parameter list serves both statements, because each
                         // one has exactly one ? mark.
-                        QueryHelper.ExecuteNonQuery(_upPCardHolder, inputParams);
-                        QueryHelper.ExecuteNonQuery(_delTitle, inputParams);
+                        QueryHelper.ExecuteNonQuery(dbtr, _upPCardHolder, inputParams);
+                        QueryHelper.ExecuteNonQuery(dbtr, _delTitle, inputParams);
                         dbtr.Commit();
                     }
                     catch
@@ -310,16 +312,17 @@ namespace Jalrevio.Enterprise.Operation.Basic
 
             try
             {
-                OleDbDataReader reader = QueryHelper.ExecuteReader(_getTitleId, inputParams);
-
-                if (reader.Read())
+                using (OleDbDataReader reader = QueryHelper.ExecuteReader(_getTitleId, inputParams))
                 {
-                    result = true;
+                    if (reader.Read())
+                    {
+                        result = true;
 
-                    // The IDs are compared as text, so the database value and TiId must format the
-                    // same way.
-                    if (reader.GetValue(0).ToString() == TitleData.TiId.ToString())
-                        result = false;
+                        // The IDs are compared as text, so the database value and TiId must format the
+                        // same way.
+                        if (reader.GetValue(0).ToString() == TitleData.TiId.ToString())
+                            result = false;
+                    }
                 }
             }
             catch (Exception ex)
