@@ -37,8 +37,10 @@ UPDATE C_PSN_COMPANY_POSITION SET POSID=-1  WHERE  POSID= ? ";
             {
                 sqlCommand = string.Format(sqlCommand, positionDM.PositionName.Trim().Replace("'", "''"));
             }
-
-            sqlCommand = string.Format(sqlCommand, "");
+            else
+            {
+                sqlCommand = string.Format(sqlCommand, "");
+            }
 
             DataTable result = null;
 
@@ -104,6 +106,7 @@ UPDATE C_PSN_COMPANY_POSITION SET POSID=-1  WHERE  POSID= ? ";
                 {
                     paras[0].Value = m.PositionID;
                     QueryHelper.ExecuteNonQuery(tran, _upPCardHolder, paras);
+                    QueryHelper.ExecuteNonQuery(tran, _upCompanyPosition, paras);
                     QueryHelper.ExecuteNonQuery(tran, _delPosition, paras);
                 }
                 foreach (SearchPositionDM m in structPositionData)
