@@ -53,9 +53,12 @@ UPDATE C_PSN_CARDHOLDER SET TTLID=NULL  WHERE  TTLID= ? ";
             }
             #endregion
 
-            // If a name was applied, no placeholder remains and this does nothing. Otherwise the
+            // If a name was applied, this is skipped. Otherwise the
             // pattern becomes '%%', which returns every title.
-            sCmd = string.Format(sCmd, "");
+            if (object.ReferenceEquals(sCmd, _getTitle))
+            {
+                sCmd = string.Format(sCmd, "");
+            }
             DataTable dt = QueryHelper.FillDataTable(sCmd);
 
             DataTable returnvalue = null;
