@@ -81,12 +81,14 @@ ORDER BY a.CODDepth, a.CODSeq
         /// </summary>
         private void Insert(ComDepDM comDepData)
         {
-            IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getCompDeptseq);
-            if (dr.Read())
+            using (IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getCompDeptseq))
             {
-                // The cast assumes the query returns an int; a different numeric type from the
-                // provider would throw InvalidCastException here.
-                comDepData.CodSeq = (int)dr[0];
+                if (dr.Read())
+                {
+                    // The cast assumes the query returns an int; a different numeric type from the
+                    // provider would throw InvalidCastException here.
+                    comDepData.CodSeq = (int)dr[0];
+                }
             }
 
             QueryHelper.OleDbParamList paramList = new QueryHelper.OleDbParamList();
@@ -110,7 +112,7 @@ ORDER BY a.CODDepth, a.CODSeq
 
             // Removes every department mapping for the company, so that a save can rebuild the
             // tree afterwards.
-            SysVariable.QueryHelper.ExecuteReader(_delComDep, paramList);
+            SysVariable.QueryHelper.ExecuteNonQuery(_delComDep, paramList);
         }
 
         /// <summary>
@@ -184,11 +186,12 @@ ORDER BY a.CODDepth, a.CODSeq
         {
             List<ComDepDM> listComDep = new List<ComDepDM>();
 
-            IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComDeptList);
-
-            while (dr.Read())
+            using (IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComDeptList))
             {
-                listComDep.Add(new ComDepDM(Convert.ToInt32(dr[0]), Convert.ToInt32(dr[1]), Convert.ToString(dr[2])));
+                while (dr.Read())
+                {
+                    listComDep.Add(new ComDepDM(Convert.ToInt32(dr[0]), Convert.ToInt32(dr[1]), Convert.ToString(dr[2])));
+                }
             }
 
             return listComDep;
@@ -198,11 +201,12 @@ ORDER BY a.CODDepth, a.CODSeq
         {
             List<ComDepDM> listComDep = new List<ComDepDM>();
 
-            IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selCompany);
-
-            while (dr.Read())
+            using (IDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selCompany))
             {
-                listComDep.Add(new ComDepDM(Convert.ToInt32(dr[0]), Convert.ToString(dr[1])));
+                while (dr.Read())
+                {
+                    listComDep.Add(new ComDepDM(Convert.ToInt32(dr[0]), Convert.ToString(dr[1])));
+                }
             }
 
             return listComDep;
