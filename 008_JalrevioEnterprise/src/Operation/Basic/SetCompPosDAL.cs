@@ -70,8 +70,7 @@ FROM C_PSN_COMPANY
         {
             // The sequence is read separately from the insert, so two saves running at once can
             // get the same number.
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getCompPostseq);
-
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getCompPostseq))
             if (dr.Read())
                 comPosData.CopSeq = Convert.ToInt32(dr[0]);
 
@@ -94,7 +93,7 @@ FROM C_PSN_COMPANY
 
             oleDbParameterList.Add(new OleDbParameter("P_CmpId", OleDbType.Integer)).Value = cmpId;
 
-            SysVariable.QueryHelper.ExecuteReader(_delComPos, oleDbParameterList);
+            SysVariable.QueryHelper.ExecuteNonQuery(_delComPos, oleDbParameterList);
         }
 
         public List<ComPosDM> GetAllComPostTreeList(int cmpId)
@@ -103,8 +102,7 @@ FROM C_PSN_COMPANY
             OleDbParamList oleDbParameterList = new OleDbParamList();
             oleDbParameterList.Add(new OleDbParameter("P_CmpId", OleDbType.Integer)).Value = cmpId;
 
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComPostTree, oleDbParameterList);
-
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComPostTree, oleDbParameterList))
             while (dr.Read())
             {
                 listComPosInfo.Add(new ComPosDM(
@@ -126,8 +124,7 @@ FROM C_PSN_COMPANY
         {
             List<ComPosDM> listComPosInfo = new List<ComPosDM>();
 
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComPostList);
-
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selComPostList))
             while (dr.Read())
             {
                 listComPosInfo.Add(new ComPosDM(
