@@ -106,6 +106,7 @@ FROM C_PSN_COMPANY
             {
                 comTitData.CotSeq = Convert.ToInt32(dr[0]);
             }
+            dr.Close();
 
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("P_CmpId", OleDbType.Integer)).Value = comTitData.CmpId;
@@ -124,7 +125,7 @@ FROM C_PSN_COMPANY
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("P_CmpId", OleDbType.Integer)).Value = cmpId;
 
-            SysVariable.QueryHelper.ExecuteReader(_delComTit, paramList);
+            SysVariable.QueryHelper.ExecuteNonQuery(_delComTit, paramList);
         }
 
         /// <summary>
@@ -147,6 +148,7 @@ FROM C_PSN_COMPANY
                     Convert.ToInt32(dr[2]), Convert.ToString(dr[3]),
                     Convert.ToString(dr[4])));
             }
+            dr.Close();
 
             return commonCodeList;
         }
@@ -165,6 +167,7 @@ FROM C_PSN_COMPANY
             {
                 commonCodeList.Add(new ComTitDM(Convert.ToInt32(dr[0]), Convert.ToString(dr[1])));
             }
+            dr.Close();
             return commonCodeList;
         }
         #endregion
