@@ -293,8 +293,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
         /// Read inside the insert's transaction, right after the insert, to get the new group's ID.
         /// </summary>
         private readonly string _getOutputGroupID = @"
-            SELECT MAX(OUTPUTGROUPID) AS OUTPUTGROUPID
-            FROM   SA_ACC_OUTPUTGROUP
+            SELECT CAST(@@IDENTITY AS INT) AS OUTPUTGROUPID
             ";
       
         #endregion
@@ -402,9 +401,11 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             parameters.Add(new OleDbParameter("p_OUTPUTGROUPID", OleDbType.Integer)).Value = outputGroupData.OutputGroupID;
             parameters.Add(new OleDbParameter("p_OUTPUTGROUPNAME", OleDbType.VarWChar)).Value = outputGroupData.OutputGroupName;
 
-            OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isExitOutputGroupName, parameters);
-            if (reader.Read())
-                bResult = true;
+            using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isExitOutputGroupName, parameters))
+            {
+                if (reader.Read())
+                    bResult = true;
+            }
 
             return bResult;
         }
@@ -467,7 +468,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
 
            SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insOutputGroup, parameters);
 
-           // After the insert the ID is set from the largest group ID. If that read fails,
+           // After the insert the ID is set from the identity this session just created. If that read fails,
            // GetOutputGroupID returns 0.
            if (outputGroupData.OutputGroupID == 0)
                outputGroupData.UpdateOutputGroupID(GetOutputGroupID(transaction));
