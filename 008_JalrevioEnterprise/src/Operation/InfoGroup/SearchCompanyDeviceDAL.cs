@@ -65,7 +65,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                            A.DEVICEIDX,
                            A.DOORID AS DEVICEID,
                            'D' AS ID,
-                           CAST(A.CMPID AS VARCHAR) + '|'+CAST(A.DOORID AS VARCHAR) as PID,
+                           CAST(A.CMPID AS VARCHAR) + '|' + CAST(A.DEVICEIDX AS VARCHAR) + '|'+CAST(A.DOORID AS VARCHAR) as PID,
                            DOORNAME AS NAME,
                            D.BLDNAME,
                            E.FLRNAME,
@@ -84,7 +84,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                            A.DEVICEIDX,
                            A.READERIDX AS DEVICEID,
                            'E' AS ID,
-                           CAST(A.READERIDX AS VARCHAR) as PID,
+                           'E' + CAST(A.CMPID AS VARCHAR) + '|' + CAST(A.DEVICEIDX AS VARCHAR) + '|' + CAST(A.READERIDX AS VARCHAR) as PID,
                            READERNAME AS NAME,
                            NULL AS BLDNAME,
                            NULL AS FLRNAME,
@@ -134,9 +134,9 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
 
 
         /// <summary>
-        /// Sub-rows under each door, keyed by the same "CMPID|DOORID" PID as the door rows of the
+        /// Sub-rows under each door, keyed by the same "CMPID|DEVICEIDX|DOORID" PID as the door rows of the
         /// device query so the dsGroup relation can link them. Readers, inputs and outputs here
-        /// join on DOORID only, so every device row sharing that door id appears under it.
+        /// join on DEVICEIDX and DOORID, so only rows of that door's own device appear under it.
         /// </summary>
         private readonly string _selDoorSubInfo = @"
             SELECT CMPID,
@@ -146,30 +146,30 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                    ICNGROUPID
             FROM   (SELECT A.CMPID,
                            'E' AS ID,
-                           CAST(A.CMPID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.CMPID AS VARCHAR) + '|' + CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            READERNAME AS NAME,
                            B.ICNGROUPID
                     FROM   SA_ACC_COMPANYDOOR A
                            LEFT OUTER JOIN T_SYS_DEVICE_DR_RD B
-                           ON A.DOORID = B.DOORID
+                           ON A.DEVICEIDX = B.DEVICEIDX AND A.DOORID = B.DOORID
                     UNION 
                     SELECT A.CMPID,
                            'I' AS ID,
-                           CAST(A.CMPID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.CMPID AS VARCHAR) + '|' + CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            INPUTNAME,
                            B.ICNGROUPID
                     FROM   SA_ACC_COMPANYDOOR A
                            LEFT OUTER JOIN T_SYS_DEVICE_IN B
-                           ON A.DOORID = B.DOORID
+                           ON A.DEVICEIDX = B.DEVICEIDX AND A.DOORID = B.DOORID
                     UNION 
                     SELECT A.CMPID,
                            'O' AS ID,
-                           CAST(A.CMPID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.CMPID AS VARCHAR) + '|' + CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            OUTPUTNAME,
                            B.ICNGROUPID
                     FROM   SA_ACC_COMPANYDOOR A
                            LEFT OUTER JOIN T_SYS_DEVICE_OUT B
-                           ON A.DOORID = B.DOORID) A
+                           ON A.DEVICEIDX = B.DEVICEIDX AND A.DOORID = B.DOORID) A
             ";
 
         /// <summary>
@@ -334,10 +334,8 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                 dsInfo.Tables.Add(dtDoorInfo);
 
                 // Adding a relation enforces constraints by default, so any device CMPID with no
-                // matching company row makes this throw and the method return null. The device
-                // PIDs are not unique (a reader's PID is its READERIDX alone, so a reader given to
-                // two companies stands twice), so the door sub-rows are related without
-                // constraints.
+                // matching company row makes this throw and the method return null. The door
+                // sub-rows are related without constraints.
                 dsInfo.Relations.Add("dsCompanyDevice", dsInfo.Tables[0].Columns["CMPID"], dsInfo.Tables[1].Columns["CMPID"]);
                 dsInfo.Relations.Add("dsGroup", dsInfo.Tables[1].Columns["PID"], dsInfo.Tables[2].Columns["PID"], false);
 
@@ -408,22 +406,13 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
         }
 
         /// <summary>
-        /// Runs each of the four deletes with only p_CMPID bound, although each statement has three
-        /// positional markers.
+        /// Deletes all door, reader, input and output assignments of each given company id.
         /// </summary>
         private void DeleteAccessGroup(OleDbTransaction transaction, int[] deleteCompanyDevice)
         {
-            OleDbParamList param = new OleDbParamList();
             foreach (int companyID in deleteCompanyDevice)
             {
-                param.Add(new OleDbParameter("p_CMPID", OleDbType.Integer)).Value = companyID;
-                QueryHelper.ExecuteNonQuery(transaction, _delCompanyDoor, param);
-                QueryHelper.ExecuteNonQuery(transaction, _delCompanyReader, param);
-                QueryHelper.ExecuteNonQuery(transaction, _delCompanyInput, param);
-                QueryHelper.ExecuteNonQuery(transaction, _delCompanyOutput, param);
-                // The parameter list is reused, so it is cleared after each company to keep the
-                // next pass from sending stale parameters.
-                param.Clear();
+                QueryHelper.ExecuteNonQuery(transaction, string.Format(_delCompanyDevice, companyID));
             }
         }
         #endregion
