@@ -74,7 +74,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                            ZONENAME,
                            A.CMPID,
                            'D' AS ID,
-                           CAST(A.ZONEID AS VARCHAR) + '|'+CAST(A.DOORID AS VARCHAR) as PID,
+                           CAST(A.ZONEID AS VARCHAR) + '|'+CAST(A.DEVICEIDX AS VARCHAR) + '|'+CAST(A.DOORID AS VARCHAR) as PID,
                            DOORNAME AS NAME,
                            E.BLDNAME,
                            F.FLRNAME,
@@ -170,40 +170,40 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                            ZONENAME,
                            A.CMPID,
                            'E' AS ID,
-                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            READERNAME AS NAME,
                            C.ICNGROUPID
                     FROM   SA_ACC_ZONEDOOR A
                            LEFT OUTER JOIN SA_ACC_ZONE B
                            ON A.ZONEID = B.ZONEID
                            LEFT OUTER JOIN T_SYS_DEVICE_DR_RD C
-                           ON A.DOORID = C.DOORID
+                           ON A.DEVICEIDX = C.DEVICEIDX AND A.DOORID = C.DOORID
                     UNION 
                     SELECT A.ZONEID,
                            ZONENAME,
                            A.CMPID,
                            'I' AS ID,
-                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            INPUTNAME,
                            C.ICNGROUPID
                     FROM   SA_ACC_ZONEDOOR A
                            LEFT OUTER JOIN SA_ACC_ZONE B
                            ON A.ZONEID = B.ZONEID
                            LEFT OUTER JOIN T_SYS_DEVICE_IN C
-                           ON A.DOORID = C.DOORID
+                           ON A.DEVICEIDX = C.DEVICEIDX AND A.DOORID = C.DOORID
                     UNION 
                     SELECT A.ZONEID,
                            ZONENAME,
                            A.CMPID,
                            'O' AS ID,
-                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
+                           CAST(A.ZONEID AS VARCHAR) + '|'+ CAST(A.DEVICEIDX AS VARCHAR) + '|'+ CAST(A.DOORID AS VARCHAR) AS PID,
                            OUTPUTNAME,
                            C.ICNGROUPID
                     FROM   SA_ACC_ZONEDOOR A
                            LEFT OUTER JOIN SA_ACC_ZONE B
                            ON A.ZONEID = B.ZONEID
                            LEFT OUTER JOIN T_SYS_DEVICE_OUT C
-                           ON A.DOORID = C.DOORID) A
+                           ON A.DEVICEIDX = C.DEVICEIDX AND A.DOORID = C.DOORID) A
             ";
 
         /// <summary>
@@ -356,9 +356,9 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
                 // the company filter keeps the device but not the zone.
                 ds.Relations.Add("dsAccessGroup", ds.Tables[0].Columns["ZONEID"], ds.Tables[1].Columns["ZONEID"]);
                 // Devices are parents of door sub-items by PID. Only door rows build PID as
-                // "zone|door", the same form the sub query uses. Reader, input and output rows
+                // "zone|device|door", the same form the sub query uses. Reader, input and output rows
                 // build PID differently, so they get no children.
-                ds.Relations.Add("dsGroup", ds.Tables[1].Columns["PID"], ds.Tables[2].Columns["PID"]);
+                ds.Relations.Add("dsGroup", ds.Tables[1].Columns["PID"], ds.Tables[2].Columns["PID"], false);
  
                 return ds;
             }
