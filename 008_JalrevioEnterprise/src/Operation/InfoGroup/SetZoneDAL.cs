@@ -498,8 +498,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             ";
 
         private readonly string _getZoneID = @"
-            SELECT MAX(ZONEID) AS ZONEID
-            FROM   SA_ACC_ZONE
+            SELECT CAST(@@IDENTITY AS INT) AS ZONEID
             ";
 
         /// <summary>
@@ -586,8 +585,8 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
         }
 
         /// <summary>
-        /// Returns 0 if the scalar cannot be read or cast to int, for example when the table is
-        /// empty and MAX gives NULL.
+        /// Returns 0 if the scalar cannot be read or cast to int, for example when no identity
+        /// value has been generated on this connection and the query gives NULL.
         /// </summary>
         private int GetZoneID(OleDbTransaction transaction)
         {
@@ -708,8 +707,8 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             paramList.Add(new OleDbParameter("ZONENAME", OleDbType.VarWChar)).Value = zoneData.ZoneName;
             paramList.Add(new OleDbParameter("DESCRIPTION", OleDbType.VarWChar)).Value = zoneData.Description;
             SysVariable.QueryHelper.ExecuteNonQuery(transaction, this._insZone, paramList);
-            // After the insert, the new zone id is read back as MAX(ZONEID) within the same
-            // transaction. It must be in place before SaveZoneDevice, which writes zoneData.ZoneID
+            // After the insert, the new zone id is read back as the identity value generated on
+            // this connection within the same transaction. It must be in place before SaveZoneDevice, which writes zoneData.ZoneID
             // into every device row.
             if (zoneData.ZoneID == 0) zoneData.UpdateZoneID(GetZoneID(transaction));
         }
