@@ -118,7 +118,7 @@ namespace Jalrevio.Enterprise.Report.Event
         {
             string ret = "a-b";
             string query = string.Format(_get_bdf, romid);
-            OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(query);
+            using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(query))
             if (reader.Read())
             {
                 ret = reader[0].ToString() + "-" + reader[1].ToString();
@@ -192,12 +192,12 @@ namespace Jalrevio.Enterprise.Report.Event
             WHERE AA.CARDNO = BB.PSCCARDNO
             AND BB.PSNID = CC.PSNID  ";
         /// <summary>
-        /// Visitors with an unexpired pass only. Its third column is DEPNM again, so GetReportData
-        /// puts the department value in the name slot.
+        /// Visitors with an unexpired pass only. Its columns come in the same order as in types 0
+        /// and 1.
         /// </summary>
         private readonly string _PeopleList2
             = @"
-            SELECT CMPNM,DEPNM,DEPNM,POSNAME,CARDNO,EVENTTIME
+            SELECT CMPNM,DEPNM,POSNAME,PSNNAME,CARDNO,EVENTTIME
             FROM 
                 (SELECT VSTJUMINNO AS PSNID,VSTDCOMPANY AS cmpnm ,
                 '' AS depnm,
@@ -236,8 +236,8 @@ namespace Jalrevio.Enterprise.Report.Event
 
 
         /// <summary>
-        /// Copies the values by column position: the third source column goes into PSNNAME, while
-        /// type 0 and type 1 queries select POSNAME there. A row whose event time cannot be read as
+        /// Copies the values by column position, except that the third source column (POSNAME) and
+        /// the fourth (PSNNAME) go into their named columns. A row whose event time cannot be read as
         /// a DateTime is skipped without notice.
         /// </summary>
         public DataTable GetReportData(string query)
@@ -260,8 +260,8 @@ namespace Jalrevio.Enterprise.Report.Event
                         {
                             Func.ConvStr(reader.GetValue(0)),
                             Func.ConvStr(reader.GetValue(1)),
-                            Func.ConvStr(reader.GetValue(2)),
                             Func.ConvStr(reader.GetValue(3)),
+                            Func.ConvStr(reader.GetValue(2)),
                             Func.ConvStr(reader.GetValue(4)),
                             reader.GetDateTime(5)
                         });
