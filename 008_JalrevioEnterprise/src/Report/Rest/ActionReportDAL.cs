@@ -297,8 +297,8 @@ ORDER BY TASK.SORTCODE
 
             DataTable result = new DataTable();
             result.Columns.Add("EVENTTIME", typeof(DateTime));
-            result.Columns.Add("LOGINID", typeof(string));
             result.Columns.Add("CMPNAME", typeof(string));
+            result.Columns.Add("LOGINID", typeof(string));
             result.Columns.Add("MENUNAME", typeof(string));
             result.Columns.Add("MESSAGE", typeof(string));
             result.Columns.Add("REASONCODE", typeof(string));
@@ -314,16 +314,22 @@ ORDER BY TASK.SORTCODE
                         Logger.DecodeMessagePiece(message,Convert.ToString(dr.GetValue(5)));
 
                         result.Rows.Add(dr.GetDateTime(0)
-                            ,dr.GetString(1)
-                            ,dr.GetString(2)
-                            ,dr.GetString(3)
+                            ,Convert.ToString(dr.GetValue(1))
+                            ,Convert.ToString(dr.GetValue(2))
+                            ,Convert.ToString(dr.GetValue(3))
                             ,message.Message
-                            ,dr.GetString(6));
+                            ,Convert.ToString(dr.GetValue(6)));
                     }
                     catch
                     {
                         // some message was not translated or
                         // some resources were not found.
+                        result.Rows.Add(dr.GetDateTime(0)
+                            ,Convert.ToString(dr.GetValue(1))
+                            ,Convert.ToString(dr.GetValue(2))
+                            ,Convert.ToString(dr.GetValue(3))
+                            ,Convert.ToString(dr.GetValue(4))
+                            ,Convert.ToString(dr.GetValue(6)));
                     }
                 }
                 return result;
