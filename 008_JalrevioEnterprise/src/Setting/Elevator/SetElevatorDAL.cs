@@ -399,12 +399,20 @@ namespace Jalrevio.Enterprise.Setting.Elevator
             paramList.Add(new OleDbParameter("ELEVATORNAME", OleDbType.VarWChar)).Value = data.ElevatorName;
 
             OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_dupElevator, paramList);
-            while (dr.Read())
+            try
             {
-                // The result is true when any row comes back, meaning another elevator already has
-                // this name.
-                if (dr[0] == null) { flag = false; }
-                else { flag = true; }
+                while (dr.Read())
+                {
+                    // The result is true when any row comes back, meaning another elevator already has
+                    // this name.
+                    if (dr[0] == null) { flag = false; }
+                    else { flag = true; }
+                }
+            }
+            finally
+            {
+                dr.Close();
+                dr.Dispose();
             }
             return flag;
         }
