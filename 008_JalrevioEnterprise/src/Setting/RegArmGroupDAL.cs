@@ -106,6 +106,7 @@ namespace Jalrevio.Enterprise.Setting
         private readonly string _selArmGroupID = @" 
             SELECT ARMGROUPID
             FROM   T_SYS_ARMGROUP
+            ORDER  BY ARMGROUPID
             ";
 
         private readonly string _getArmGroupInfo = @" 
@@ -282,18 +283,19 @@ namespace Jalrevio.Enterprise.Setting
         public IList GetArmGroupID()
         {
             ArrayList values = new ArrayList();
-            OleDbDataReader armReader = SysVariable.QueryHelper.ExecuteReader(_selArmGroupID);
-            while (armReader.Read())
+            using (OleDbDataReader armReader = SysVariable.QueryHelper.ExecuteReader(_selArmGroupID))
             {
-                values.Add(Func.ConvInt(armReader.GetValue(0)));
+                while (armReader.Read())
+                {
+                    values.Add(Func.ConvInt(armReader.GetValue(0)));
+                }
             }
             return values;
         }
 
         /// <summary>
         /// Walks the stored IDs expecting the run 1, 2, 3… and returns the first number where the
-        /// run breaks. IDs 1, 2, 4 give 3, IDs 1, 2, 3 give 4, and no rows give 1. The result holds
-        /// only while the rows come back in ascending ID order.
+        /// run breaks. IDs 1, 2, 4 give 3, IDs 1, 2, 3 give 4, and no rows give 1.
         /// </summary>
         public int getArmGroupID()
         {
@@ -330,10 +332,12 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList parameters = new OleDbParamList();
             parameters.Add(new OleDbParameter("p_ARMGROUPID", OleDbType.Integer)).Value = armGroupData.ArmGroupID;
 
-            OleDbDataReader retrivedData = SysVariable.QueryHelper.ExecuteReader(_getArmGroupInfo, parameters);
-            if (retrivedData.Read())
+            using (OleDbDataReader retrivedData = SysVariable.QueryHelper.ExecuteReader(_getArmGroupInfo, parameters))
             {
-                isExist = true;
+                if (retrivedData.Read())
+                {
+                    isExist = true;
+                }
             }
 
             return isExist;
