@@ -173,14 +173,15 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList p = new OleDbParamList();
             p.Add(new OleDbParameter("P_BldId", OleDbType.Integer)).Value = bldId;
 
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selGetFloor, p);
-
-            while (dr.Read())
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selGetFloor, p))
             {
-                BuildingDataList.Add(new BuildingDM(
-                    Convert.ToInt32(dr[0]),
-                    Convert.ToString(dr[1]))
-                    );
+                while (dr.Read())
+                {
+                    BuildingDataList.Add(new BuildingDM(
+                        Convert.ToInt32(dr[0]),
+                        Convert.ToString(dr[1]))
+                        );
+                }
             }
             return BuildingDataList;
         }
@@ -192,17 +193,18 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList p = new OleDbParamList();
             p.Add(new OleDbParameter("P_BldId", OleDbType.Integer)).Value = bldId;
 
-            OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selGetbuildingFloor, p);
-
-            while (dr.Read())
+            using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_selGetbuildingFloor, p))
             {
-                BuildingDataList.Add(new BuildingDM(
-                    Convert.ToInt32(dr[0]),
-                    Convert.ToInt32(dr[1]),
-                    Convert.ToString(dr[2]),
-                    Convert.ToString(dr[3]),
-                    Convert.ToString(dr[4]))
-                    );
+                while (dr.Read())
+                {
+                    BuildingDataList.Add(new BuildingDM(
+                        Convert.ToInt32(dr[0]),
+                        Convert.ToInt32(dr[1]),
+                        Convert.ToString(dr[2]),
+                        Convert.ToString(dr[3]),
+                        Convert.ToString(dr[4]))
+                        );
+                }
             }
             return BuildingDataList;
         }
@@ -247,11 +249,12 @@ namespace Jalrevio.Enterprise.Setting
             p.Add(new OleDbParameter("p_BLRNAME", OleDbType.VarWChar)).Value
             = buildata.BuilName;
 
-            drd = SysVariable.QueryHelper.ExecuteReader(_chkBuildingName, p);
-
-            if (drd.Read())
+            using (drd = SysVariable.QueryHelper.ExecuteReader(_chkBuildingName, p))
             {
-                return true;
+                if (drd.Read())
+                {
+                    return true;
+                }
             }
 
             return false;
@@ -501,6 +504,7 @@ namespace Jalrevio.Enterprise.Setting
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
+                throw;
             }
 
         }
