@@ -895,7 +895,7 @@ namespace Jalrevio.Enterprise.Setting
             ";
 
         private static string _isExistRef =
-            " SELECT FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = ? ";
+            " SELECT DEVICEIDX FROM T_SYS_DEVICE_DR WHERE DEVICEIDX = ? ";
 
         /// <summary>
         /// Always returns one row; the count is zero when the device has no reader points.
