@@ -19,12 +19,13 @@ namespace Jalrevio.Enterprise.Setting
 			list.Add(new OleDbParameter( "p_DeviceIDX", OleDbType.Integer)).Value = DeviceIDX;
 			list.Add(new OleDbParameter( "p_DoorID", OleDbType.Integer)).Value = DoorID;
 			
-			// Any returned row counts as a match. The reader is not closed here.
-			OleDbDataReader dr = QueryHelper.ExecuteReader(_chkDoorID_Exist,list);
-
-			if(dr.Read())
+			// Any returned row counts as a match. The reader is closed when the check ends.
+			using(OleDbDataReader dr = QueryHelper.ExecuteReader(_chkDoorID_Exist,list))
 			{
-				retBool = true;
+				if(dr.Read())
+				{
+					retBool = true;
+				}
 			}
 			return retBool;
 		}
@@ -37,11 +38,12 @@ namespace Jalrevio.Enterprise.Setting
 			list.Add(new OleDbParameter( "p_DoorID", OleDbType.Integer)).Value = DoorID;
 			list.Add(new OleDbParameter( "p_ReaderID", OleDbType.Integer)).Value = ReaderID;
 			
-			OleDbDataReader dr = QueryHelper.ExecuteReader(_chkReaderID_Exist,list);
-
-			if(dr.Read())
+			using(OleDbDataReader dr = QueryHelper.ExecuteReader(_chkReaderID_Exist,list))
 			{
-				retBool = true;
+				if(dr.Read())
+				{
+					retBool = true;
+				}
 			}
 			return retBool;
 		}
