@@ -28,7 +28,7 @@ namespace Jalrevio.Enterprise.Setting
 
             // Each returned row adds one byte array. An empty result gives an empty list, not
             // null.
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_getDefaultIcon, (OleDbParamList)null);
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_getDefaultIcon, (OleDbParamList)null))
             while (reader.Read())
             {
                 // Column 1 holds the image length in bytes, and column 0 holds the image data. A
@@ -128,7 +128,7 @@ namespace Jalrevio.Enterprise.Setting
             paramList.Add(new OleDbParameter("p_DORID", OleDbType.Integer)).Value = DoorData.DoorId;
             paramList.Add(new OleDbParameter("p_DORName", OleDbType.VarWChar)).Value = DoorData.DoorName;
 
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_chkDoorId, paramList);
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_chkDoorId, paramList))
             // Only the presence of a first row is checked, so a match on several rows still gives
             // true.
             if (reader.Read())
@@ -158,7 +158,7 @@ namespace Jalrevio.Enterprise.Setting
             paramList.Add(new OleDbParameter("p_DORID", OleDbType.Integer)).Value = DoorData.DoorId;
 
             // True when at least one row matches the company, device and door.
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_chkCompanyDoor, paramList);
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_chkCompanyDoor, paramList))
             if (reader.Read())
             {
                 _state = true;
