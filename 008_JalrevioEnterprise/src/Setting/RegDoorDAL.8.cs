@@ -187,6 +187,7 @@ namespace Jalrevio.Enterprise.Setting
         private readonly string _chkCompanyDoor
             = @"
             SELECT DOORID
+            FROM   SA_ACC_COMPANYDOOR
             WHERE  CMPID = ?
             AND    DEVICEIDX = ?
             AND    DOORID = ?
