@@ -336,9 +336,9 @@ namespace Jalrevio.Enterprise.Setting
             UPDATE T_SYS_DEVICE_OUT
             SET    DOORID = ?,
                    BLFID = ?
-//                   USEPLAN = ?,
-//                   USEICON = ?,
-//                   ICNGROUPID = ?
+--                   USEPLAN,
+--                   USEICON,
+--                   ICNGROUPID
             WHERE  DEVICEIDX = ?
             AND    OUTPUTNO = ?
             AND	   OUTPUTITEM LIKE 'LOCAL'
