@@ -442,7 +442,8 @@ namespace Jalrevio.Enterprise.Setting
                    ,INPUTSIGNALTYPE
                    ,ISUSE
                    ,SERIALPORT
-                   ,IP AS PORT
+                   ,IP
+                   ,PORT
                    ,USETSC
                    ,TSCID
                    ,DRBFOPTION
@@ -1284,14 +1285,23 @@ namespace Jalrevio.Enterprise.Setting
             p_list.Add(new OleDbParameter("p_INPNUM", OleDbType.Integer)).Value = inOutTimeData.InpNum;
             p_list.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = inOutTimeData.OutNum;
 
-            OleDbDataReader m_drRead;
+            OleDbDataReader m_drRead = null;
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            m_drRead = SysVariable.QueryHelper.ExecuteReader(_isExistInOutTime, p_list);
-
-            if (m_drRead.Read())
+            try
             {
-                ret = true;
+                conn.Open();
+                m_drRead = SysVariable.QueryHelper.ExecuteReader(_isExistInOutTime, p_list);
+
+                if (m_drRead.Read())
+                {
+                    ret = true;
+                }
+            }
+            finally
+            {
+                if (m_drRead != null)
+                    m_drRead.Close();
+                conn.Dispose();
             }
 
             return ret;
@@ -1462,9 +1472,16 @@ namespace Jalrevio.Enterprise.Setting
 
             OleDbDataReader m_drRead = SysVariable.QueryHelper.ExecuteReader(_dulDeviceIn, p_list);
 
-            if (m_drRead.Read())
+            try
             {
-                ret = true;
+                if (m_drRead.Read())
+                {
+                    ret = true;
+                }
+            }
+            finally
+            {
+                m_drRead.Close();
             }
             return ret;
         }
