@@ -550,7 +550,7 @@ namespace Jalrevio.Enterprise.Setting {
             ";
 
     readonly string _getDoorIcon = @"
-            SELECT ICNGROUPNAME,
+            SELECT MAX(NM) AS ICNGROUPNAME,
                    ICNGROUPID,
                    (SELECT ICNIMAGE 
                     FROM   SA_OPT_ICON_IMAGE
@@ -796,17 +796,18 @@ namespace Jalrevio.Enterprise.Setting {
       OleDbParamList Param = new OleDbParamList();
       Param.Add(new OleDbParameter("p_ICNGROUPID", OleDbType.Integer)).Value = iIcnGroupID;
 
-      OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getActiveIcon, Param);
+      using (OleDbDataReader dr = SysVariable.QueryHelper.ExecuteReader(_getActiveIcon, Param)) {
 
-      // 아이콘 파일이 있을경우 파일 길이만큼 설정
-      while (dr.Read()) {
-        // Column 1 holds the stored file length and is used to size the buffer for the image in
-        // column 0. A length of 0 adds an empty array without reading any bytes.
-        arr_image1 = new byte[dr.GetInt32(1)];
-        if (arr_image1.Length > 0) {
-          dr.GetBytes(0, 0, arr_image1, 0, dr.GetInt32(1));
+        // 아이콘 파일이 있을경우 파일 길이만큼 설정
+        while (dr.Read()) {
+          // Column 1 holds the stored file length and is used to size the buffer for the image in
+          // column 0. A length of 0 adds an empty array without reading any bytes.
+          arr_image1 = new byte[dr.GetInt32(1)];
+          if (arr_image1.Length > 0) {
+            dr.GetBytes(0, 0, arr_image1, 0, dr.GetInt32(1));
+          }
+          arr.Add(arr_image1);
         }
-        arr.Add(arr_image1);
       }
       return arr;
     }
@@ -883,7 +884,7 @@ namespace Jalrevio.Enterprise.Setting {
       if (deviceOutData.TimeScheduleUse == "0") {
         Param.Add(new OleDbParameter("p_MANUAL", OleDbType.Integer)).Value = DBNull.Value;
       } else {
-        Param.Add(new OleDbParameter("p_MANUAL", OleDbType.Integer)).Value = DBNull.Value;
+        Param.Add(new OleDbParameter("p_MANUAL", OleDbType.Integer)).Value = deviceOutData.Manual;
       }
       
       Param.Add(new OleDbParameter("p_DRBFOPTION", OleDbType.Boolean)).Value = DBNull.Value;
@@ -954,7 +955,7 @@ namespace Jalrevio.Enterprise.Setting {
       // These two fill the WHERE clause, device index first and then output number, matching its
       // placeholder order.
       Param.Add(new OleDbParameter("p_DEVID", OleDbType.Integer)).Value = deviceOutData.DevId;
-      Param.Add(new OleDbParameter("p_OUTNO", OleDbType.Integer)).Value = deviceOutData.OutNo;
+      Param.Add(new OleDbParameter("p_OUTNO", OleDbType.Integer)).Value = deviceOutData.OutNum;
 
       SysVariable.QueryHelper.ExecuteNonQuery(transaction, _updDeviceOut, Param);
     }
@@ -1042,11 +1043,12 @@ namespace Jalrevio.Enterprise.Setting {
       Param.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = OutNO;
       Param.Add(new OleDbParameter("p_OUTITEM", OleDbType.VarWChar)).Value = OutItem;
 
-      OleDbDataReader rdr = SysVariable.QueryHelper.ExecuteReader(_dulDeviceOut, Param);
-      // The method returns true as soon as one matching row exists. Several matching rows give the
-      // same result as one.
-      if (rdr.Read()) {
-        bReturn = true;
+      using (OleDbDataReader rdr = SysVariable.QueryHelper.ExecuteReader(_dulDeviceOut, Param)) {
+        // The method returns true as soon as one matching row exists. Several matching rows give the
+        // same result as one.
+        if (rdr.Read()) {
+          bReturn = true;
+        }
       }
 
       return bReturn;
