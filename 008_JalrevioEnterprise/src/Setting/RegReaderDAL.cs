@@ -120,6 +120,9 @@ namespace Jalrevio.Enterprise.Setting
                 // 리더 설정
                 SaveReaderConfig(transaction, readerData);
 
+                // 리더 선택기능
+                SaveReaderOption(transaction, readerData);
+
                 // 리더 이벤트
                 if (readerOutEventTimeArrayList != null) ReaderEventSave(transaction, readerOutEventTimeArrayList);
 
@@ -182,8 +185,8 @@ namespace Jalrevio.Enterprise.Setting
 
             QueryHelper.ExecuteNonQuery(transaction, this._insRegReader, parameterList);
 
-            // The new id is read back with MAX(READERIDX) inside the same transaction, so it sees
-            // the row just inserted.
+            // The new id is read back with @@IDENTITY on the same connection, so it is the row
+            // just inserted.
             readerData.UpdateReaderId(GetReaderId(transaction));
         }
 
@@ -202,6 +205,7 @@ namespace Jalrevio.Enterprise.Setting
             {
                 isInsert = true;
             }
+            rdr.Close();
             return isInsert;
         }
 
@@ -220,6 +224,8 @@ namespace Jalrevio.Enterprise.Setting
             {
                 isInsert = true;
             }
+            rdr.Close();
+            connection.Close();
             return isInsert;
         }
 
@@ -375,7 +381,20 @@ namespace Jalrevio.Enterprise.Setting
             {
                 IsExist = true;
             }
+            rdr.Close();
+            connection.Close();
             return IsExist;
+        }
+
+        // Same check, run on the caller's transaction.
+        private bool isExistReader(OleDbTransaction transaction, InOutEventTimeDM InOutEventTimeData)
+        {
+            OleDbParamList parameterList = new OleDbParamList();
+            parameterList.Add(new OleDbParameter("p_DEVID", OleDbType.Integer)).Value = InOutEventTimeData.DevID;
+            parameterList.Add(new OleDbParameter("p_RDRID", OleDbType.Integer)).Value = InOutEventTimeData.RdrID;
+            parameterList.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = InOutEventTimeData.OutNum;
+            object result = QueryHelper.ExecuteScalar(transaction, this._isExistReader, parameterList);
+            return result != null && result != DBNull.Value;
         }
 
 
@@ -398,6 +417,8 @@ namespace Jalrevio.Enterprise.Setting
             {
                 IsExist = true;
             }
+            rdr.Close();
+            connection.Close();
             return IsExist;
         }
 
@@ -437,7 +458,7 @@ namespace Jalrevio.Enterprise.Setting
                 else
                 {
                     // 리더 이벤트 체크
-                    isExist = this.isExistReader(data);
+                    isExist = this.isExistReader(transaction, data);
 
                     // The event-time row is created once per device, reader and output. Later
                     // saves only touch its config rows.
@@ -721,6 +742,7 @@ namespace Jalrevio.Enterprise.Setting
                 }
                 arrData.Add(image);
             }
+            reader.Close();
             return arrData;
         }
 
@@ -834,7 +856,7 @@ namespace Jalrevio.Enterprise.Setting
 
         private readonly string _isExitReaderOption = "\r\n            SELECT COUNT(*)\r\n            FROM   T_SYS_DEVICE_DR_RD_OPTION\r\n            WHERE  READERIDX = ?\r\n            ";
 
-        private readonly string _insRegReader = "\r\n            INSERT INTO T_SYS_DEVICE_DR_RD\r\n            (DEVICEIDX, READERNAME, READERID, READERTYPE, REFDEVICEIDX, ICNGROUPID, USEPLAN, USEEXPIRE, ARMGROUPID, DESCRIPTION)\r\n            VALUES\r\n            (?, ?, ?, ?, ?, ?, ?, ?, ?)\r\n            ";
+        private readonly string _insRegReader = "\r\n            INSERT INTO T_SYS_DEVICE_DR_RD\r\n            (DEVICEIDX, READERNAME, READERID, READERTYPE, REFDEVICEIDX, ICNGROUPID, USEPLAN, USEEXPIRE, ARMGROUPID, DESCRIPTION)\r\n            VALUES\r\n            (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)\r\n            ";
 
         private readonly string _insRegReaderConfig = "                        \r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERMODE', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERKEYPAD', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READER2MEN', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERDURESS', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERWTS', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERH1TS', {0}, '0')\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERH2TS', {0}, '0')\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERH3TS', {0}, '0')\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERAPBUSE', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERAPB', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERAPBTIME', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERARMTIME', {0}, ?)\r\n            INSERT INTO T_SYS_DEVICE_DR_RD_CONFIG(POCODE, READERIDX, CODEVALUE) VALUES('READERSUPERVISOR', {0}, ?)\r\n            ";
 
@@ -848,7 +870,7 @@ namespace Jalrevio.Enterprise.Setting
 
         private readonly string _delRegReader = "\r\n            DELETE T_SYS_DEVICE_DR_RD\r\n            WHERE  READERIDX = ?\r\n            DELETE T_SYS_DEVICE_DR_RD_CONFIG\r\n            WHERE  READERIDX = ?\r\n            DELETE T_SYS_DEVICE_DR_RD_OPTION\r\n            WHERE  READERIDX = ?\r\n            ";
 
-        private readonly string _getReaderID = "\r\n            SELECT MAX(READERIDX)\r\n            FROM   T_SYS_DEVICE_DR_RD\r\n            ";
+        private readonly string _getReaderID = "\r\n            SELECT @@IDENTITY\r\n            ";
 
         private readonly string _selReaderType = "\r\n            SELECT DEVICENAME, \r\n                   DEVICEIDX\r\n            FROM   T_SYS_DEVICE\r\n            WHERE  DEVICETYPE LIKE 'B%'\r\n            ";
 
