@@ -624,6 +624,8 @@ namespace Jalrevio.Enterprise.Setting
             {
                 result = true;
             }
+            oleReader.Close();
+            oleConnection.Close();
 
             return result;
         }
@@ -831,6 +833,7 @@ namespace Jalrevio.Enterprise.Setting
             {
                 result = true;
             }
+            oleReader.Close();
             return result;
         }
 
@@ -1156,7 +1159,7 @@ namespace Jalrevio.Enterprise.Setting
                    INPUTSIGNALTYPE,
                    ISUSE,
                    SERIALPORT,
-                   IP
+                   IP,
                    PORT,
                    USETSC,
                    TSCID,
@@ -1222,7 +1225,7 @@ namespace Jalrevio.Enterprise.Setting
                             USEPLAN,
                             ICNGROUPID,
                             DESCRIPTION)
-                     VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?)
+                     VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)
             ";
 
         /// <summary>
