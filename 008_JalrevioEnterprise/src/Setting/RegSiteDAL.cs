@@ -200,8 +200,7 @@ namespace Jalrevio.Enterprise.Setting
             FROM   T_SYS_DEVICE 
             WHERE  SITEID =?";
         private string _getSiteID = @"
-            SELECT MAX(SITEID)
-            FROM   T_SYS_SITE
+            SELECT @@IDENTITY
             ";
 
         #endregion
@@ -394,11 +393,12 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_SITENAME", OleDbType.VarWChar)).Value = SiteName;
 
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_chkSiteName, paramList);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_chkSiteName, paramList))
             {
-                isExist = true;
+                if (reader.Read())
+                {
+                    isExist = true;
+                }
             }
 
             return isExist;
@@ -414,11 +414,12 @@ namespace Jalrevio.Enterprise.Setting
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("p_IPADDRESS", OleDbType.VarWChar)).Value = IPAddress;
 
-            OleDbDataReader reader = QueryHelper.ExecuteReader(_chkIPAddress, paramList);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = QueryHelper.ExecuteReader(_chkIPAddress, paramList))
             {
-                isExist = true;
+                if (reader.Read())
+                {
+                    isExist = true;
+                }
             }
 
             return isExist;
@@ -660,14 +661,17 @@ namespace Jalrevio.Enterprise.Setting
             paramList.Add(new OleDbParameter("p_LOPID", OleDbType.Integer)).Value = siteData.SiteId;
 
             OleDbDataReader reader;
-            OleDbConnection con = new OleDbConnection(Database.ConnectString);
-            con.Open();
-
-            reader = QueryHelper.ExecuteReader(this._isExistRef, paramList);
-
-            if (reader.Read())
+            using (OleDbConnection con = new OleDbConnection(Database.ConnectString))
             {
-                isExist = true;
+                con.Open();
+
+                using (reader = QueryHelper.ExecuteReader(this._isExistRef, paramList))
+                {
+                    if (reader.Read())
+                    {
+                        isExist = true;
+                    }
+                }
             }
             return isExist;
         }
