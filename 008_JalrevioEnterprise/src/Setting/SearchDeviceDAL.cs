@@ -400,7 +400,7 @@ namespace Jalrevio.Enterprise.Setting
                    ON DEV.SITEID = SIT.SITEID
                    LEFT OUTER JOIN T_SYS_LOOP LOP
                    ON DEV.LOOPID = LOP.LOOPID
-            WHERE  DEVNAME LIKE ?
+            WHERE  DEV.DEVICENAME LIKE ?
             ";
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace Jalrevio.Enterprise.Setting
             WHERE  DEV.DEVICEIDX = CONF.DEVICEIDX
             AND    CONF.DEVICEIDX IN (SELECT DEV.DEVICEIDX
                                    FROM   T_SYS_DEVICE DEV
-                                   WHERE  DEVNAME LIKE ?)
+                                   WHERE  DEVICENAME LIKE ?)
             UNION
             SELECT DEV.DEVICEIDX, 
                    OPT.OPTIONCONFIG CODE, 
@@ -425,7 +425,7 @@ namespace Jalrevio.Enterprise.Setting
             WHERE  DEV.DEVICEIDX = OPT.DEVICEIDX  
             AND    OPT.DEVICEIDX IN (SELECT DEV.DEVICEIDX
                                      FROM   T_SYS_DEVICE DEV
-                                     WHERE DEVNAME LIKE ?)  
+                                     WHERE DEVICENAME LIKE ?)  
             ";
 
         private static readonly string _delRegDevice = @"
