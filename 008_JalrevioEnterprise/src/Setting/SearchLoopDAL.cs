@@ -18,7 +18,7 @@ namespace Jalrevio.Enterprise.Setting
     {   
         #region 樯饜
         private readonly string _selSiteInfo = @"
-            SELECT B.SITEID,
+            SELECT A.SITEID,
                    MAX(B.SITENAME) AS SITENAME,
                    MAX(B.IPADDRESS) AS IPADDRESS,
                    MAX(B.IPPORT) AS IPPORT,
@@ -108,9 +108,9 @@ namespace Jalrevio.Enterprise.Setting
                 }
 
                 // GROUP BY adds one site row per site. Because of the LEFT JOIN, loops whose
-                // SITEID has no match end up in a single group with a null SITEID.
-                SQLSiteInfo.Append(" GROUP  BY B.SITEID ");
-                SQLSiteInfo.Append(" ORDER  BY B.SITEID ");
+                // SITEID has no match still get a row keyed by their own SITEID, with null details.
+                SQLSiteInfo.Append(" GROUP  BY A.SITEID ");
+                SQLSiteInfo.Append(" ORDER  BY A.SITEID ");
 
                 tableSite = SysVariable.QueryHelper.FillDataTable(SQLSiteInfo.ToString());
                 tableLoop = SysVariable.QueryHelper.FillDataTable(SQLLoopInfo.ToString());
