@@ -125,12 +125,12 @@ namespace Jalrevio.Enterprise.Setting
                     }
 
                     // "A" means both directions. The device query filters on the CONF join's
-                    // CODEVALUE, while the reader query filters on its INOUT column built from the
-                    // same 'INOUT' config code.
+                    // CODEVALUE, while the reader query keeps readers whose 'INOUT' config row
+                    // holds the same value, so their other config rows are kept too.
                     if (searchReaderData.InOutReader != "A")
                     {
                         stbFrame.Append(" AND CODEVALUE = '").Append(EscapeSql(searchReaderData.InOutReader)).Append("' ");
-                        stbFrameReader.Append(" AND INOUT = '").Append(EscapeSql(searchReaderData.InOutReader)).Append("' ");
+                        stbFrameReader.Append(" AND READER.READERIDX IN (SELECT READERIDX FROM T_SYS_DEVICE_DR_RD_CONFIG WHERE POCODE = 'INOUT' AND CODEVALUE = '").Append(EscapeSql(searchReaderData.InOutReader)).Append("') ");
                     }
                 }
 
