@@ -121,15 +121,15 @@ AND	BLF.BLDID = BLD.BLDID
 
         /// <summary>
         /// Each row carries BLFFLAG: "INSERT" adds the link, "UPDATE" is skipped, and any other
-        /// value deletes the link along with the floor's plans. All rows share one transaction, so
+        /// value deletes the link along with the link's plans. All rows share one transaction, so
         /// one failure rolls back every row.
         /// </summary>
         public ActionResult Save(DataTable dt)
         {
             OleDbParamList oleDbParameterList = new OleDbParamList();
-            OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
             string sqlstring="";
-
+            using (OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString))
+            {
             connection.Open();
             using (OleDbTransaction transaction = connection.BeginTransaction())
             {
@@ -149,9 +149,9 @@ AND	BLF.BLDID = BLD.BLDID
                         }
                         else if (!row["BLFFLAG"].Equals("UPDATE"))
                         {
-                            // Only the {0} part is filled here, with FLRID as the plan key; the
+                            // Only the {0} part is filled here, with BLFID as the plan key; the
                             // parameters still carry the building and floor for the final delete.
-                            sqlstring = String.Format(_delSetBuildingFloor, Convert.ToInt32(row["FLRID"]));
+                            sqlstring = String.Format(_delSetBuildingFloor, Convert.ToInt32(row["BLFID"]));
 
                             SysVariable.QueryHelper.FillDataTable(transaction
                                 , sqlstring, oleDbParameterList);
@@ -171,6 +171,7 @@ AND	BLF.BLDID = BLD.BLDID
                         transaction.Rollback();
                     return new ActionResult("ERR_ACTION_FAILED");
                 }
+            }
             }
             return new ActionResult("INFO_ACTION_SUCCEED");
         }
@@ -261,6 +262,8 @@ AND	BLF.BLDID = BLD.BLDID
  
             dr = SysVariable.QueryHelper.ExecuteReader(_chkValue, oleDbParameterList);
             
+            try
+            {
             while (dr.Read())
             {
                 // Columns are read by position: BLFID, BLDID, FLRID.
@@ -270,6 +273,11 @@ AND	BLF.BLDID = BLD.BLDID
                                         dr.GetInt32(2)); ;
 
                 _arl.Add(dm);
+            }
+            }
+            finally
+            {
+                dr.Close();
             }
 
             return _arl;
