@@ -455,6 +455,9 @@ namespace Jalrevio.Enterprise.Setting
                 retVal = true;
             }
 
+            OleReader.Close();
+            OleConn.Close();
+
             return retVal;
         }
 
@@ -498,6 +501,9 @@ namespace Jalrevio.Enterprise.Setting
             {
                 retVal = true;
             }
+
+            OleReader.Close();
+            OleConn.Close();
 
             return retVal;
         }
@@ -577,6 +583,7 @@ namespace Jalrevio.Enterprise.Setting
             // The transaction is bound to this connection; every write below goes through trans.
             OleConn.Open();
 
+            using (OleConn)
             using (OleDbTransaction trans = OleConn.BeginTransaction())
             {
                 try
