@@ -127,7 +127,7 @@ namespace Jalrevio.Enterprise.Setting
                     foreach (SetInOutTimeDM setInOutTime in arrData)
                     {
                         OleDbParamList inputParams = new OleDbParamList();
-                        bIsRef = isExistRef(setInOutTime);
+                        bIsRef = isExistRef(setInOutTime, dbTrans);
 
                         // For an existing pair, a positive time overwrites the stored value and a
                         // time of exactly 0 deletes the row, so 0 means "no hold time" rather than
@@ -193,8 +193,9 @@ namespace Jalrevio.Enterprise.Setting
         /// In and Out 리코드 유무 체크
         /// </summary>
         /// <param name="setInOutTimeData">In-Out time data</param>
+        /// <param name="dbTrans">the caller's open transaction, on which the check runs</param>
         /// <returns>true or false</returns>
-        private bool isExistRef(SetInOutTimeDM setInOutTimeData)
+        private bool isExistRef(SetInOutTimeDM setInOutTimeData, OleDbTransaction dbTrans)
         {
             // Returns true when T_SYS_DEVICE_IN_OUT has any row for this device, input and output,
             // whether or not its OUTPUTTIME is null.
@@ -205,20 +206,16 @@ namespace Jalrevio.Enterprise.Setting
             inputParams.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = setInOutTimeData.OutNum;
 
             OleDbDataReader _reader;
-            OleDbConnection sqlConn;
 
-            using (sqlConn = new OleDbConnection(SysEnv.Database.ConnectString))
+            using (_reader = QueryHelper.ExecuteReader(dbTrans, this._isExistRef, inputParams))
             {
-                sqlConn.Open();
-                _reader = QueryHelper.ExecuteReader(this._isExistRef, inputParams);
-
                 if (_reader.Read())
                 {
                     bRetVal = true;
                 }
-
-                return bRetVal;
             }
+
+            return bRetVal;
         }
 
         #endregion
