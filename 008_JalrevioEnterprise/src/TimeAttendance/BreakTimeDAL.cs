@@ -62,6 +62,15 @@ namespace Jalrevio.Enterprise.TimeAttendance
                AND BRKNO = ?
         ";
 
+        /// <summary>
+        /// Adds a slot only when no row with the same BRKID and BRKNO exists yet.
+        /// </summary>
+        private const string _insMissingBreakTimeFunction = @"
+            INSERT INTO A_BS_BREAKTIME_FUNCTION (BRKID, BRKNO, BRKTIMESTART, BRKTIMEEND, RNDID, BRKISDEDUCTION, BRKISCOMPULSORY, BRKTIMECOMPULSORY)
+            SELECT ?, ?, ?, ?, ?, ?, ?, ?
+             WHERE NOT EXISTS (SELECT 1 FROM A_BS_BREAKTIME_FUNCTION WHERE BRKID = ? AND BRKNO = ?)
+        ";
+
         // 휴게시간 조회 관련 SQL
         private const string _selBreakTimeInfo = @"
             SELECT CMPID, 
@@ -226,6 +235,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             OleDbConnection conn = null;
             OleDbTransaction tran = null;
 
+            int oldBrkID = Dm.BrkID;
+
             // The header and all of its slots are written in one transaction, so a failure leaves
             // neither behind.
             try
@@ -246,6 +257,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 // only while it is still active.
                 if (tran != null && tran.Connection != null)
                     tran.Rollback();
+                Dm.UpdateBrkID(oldBrkID);
                 // Exceptions are not rethrown. The caller learns of the failure only through the
                 // returned error result.
                 R = new ActionResult("Err_Action_Failed", Dm.BrkID);
@@ -491,6 +503,21 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     // 테이블 쿼리 실행
                     SysVariable.QueryHelper.ExecuteNonQuery(tran, _upBreakTimeFunction, param2);
                     param2.Clear();
+
+                    // A slot that has no row yet is added.
+                    OleDbParamList param3 = new OleDbParamList();
+                    param3.Add(new OleDbParameter("p_brkID", OleDbType.Integer)).Value = Dm.BrkID;
+                    param3.Add(new OleDbParameter("p_brkNo", OleDbType.Integer)).Value = FkDm[i].BrkNo;
+                    param3.Add(new OleDbParameter("p_brkTimeStart", OleDbType.VarWChar)).Value = FkDm[i].StartTime;
+                    param3.Add(new OleDbParameter("p_brkTimeEnd", OleDbType.VarWChar)).Value = FkDm[i].EndTime;
+                    param3.Add(new OleDbParameter("p_RndID", OleDbType.Integer)).Value = FkDm[i].RndID;
+                    param3.Add(new OleDbParameter("p_brkIsDeduction", OleDbType.VarWChar)).Value = FkDm[i].IsDeduction;
+                    param3.Add(new OleDbParameter("p_brkIsCompulsory", OleDbType.VarWChar)).Value = FkDm[i].IsCompulsory;
+                    param3.Add(new OleDbParameter("p_meTimeCompulsory", OleDbType.VarWChar)).Value = FkDm[i].CompDeductionTime;
+                    param3.Add(new OleDbParameter("p_brkID2", OleDbType.Integer)).Value = Dm.BrkID;
+                    param3.Add(new OleDbParameter("p_brkNo2", OleDbType.Integer)).Value = FkDm[i].BrkNo;
+                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insMissingBreakTimeFunction, param3);
+                    param3.Clear();
                 }
             }
         }
@@ -564,18 +591,20 @@ namespace Jalrevio.Enterprise.TimeAttendance
             param.Add(new OleDbParameter("BRKNAME", OleDbType.VarWChar)).Value = Dm.BrkName;
 
             // 목록 조회
-            OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_dupBrkName, param);
-            // Any returned row, even one whose value is DBNull, ends with isExist true. An empty
-            // result leaves it false.
-            while (reader.Read())
+            using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_dupBrkName, param))
             {
-                if (reader[0] == null)
+                // Any returned row, even one whose value is DBNull, ends with isExist true. An empty
+                // result leaves it false.
+                while (reader.Read())
                 {
-                    isExist = false;
-                }
-                else
-                {
-                    isExist = true;
+                    if (reader[0] == null)
+                    {
+                        isExist = false;
+                    }
+                    else
+                    {
+                        isExist = true;
+                    }
                 }
             }
 
