@@ -484,10 +484,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             ret.Tables.Add(mainTable);
             ret.Tables.Add(detailTable);
-            // This relation links only on PSNID and CCDDATE, not PCDIDSEQ1, so the header must
-            // have one row per person and day or adding the relation throws.
+            // This relation links only on PSNID and CCDDATE, not PCDIDSEQ1, so it is added without
+            // constraints because the header can have several rows per person and day.
             ret.Relations.Add("dsSearchClosingData", new DataColumn[] { ret.Tables[0].Columns["PSNID"], ret.Tables[0].Columns["CCDDATE"] },
-                                                                    new DataColumn[] { ret.Tables[1].Columns["PSNID"], ret.Tables[1].Columns["CCDDATE"] });
+                                                                    new DataColumn[] { ret.Tables[1].Columns["PSNID"], ret.Tables[1].Columns["CCDDATE"] }, false);
             return ret;
         }
 
