@@ -103,6 +103,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                                                                   
                                                                                     WHERE DEVICETYPE IN ('CN3','CN4','CN6','CN5')
                                                                                     AND DeviceIDX IN (SELECT DEVICEIDX FROM AC_ATT_TIMEATTENDANCE_READER WHERE CMPID = {0})
+                                                                                    AND SITEID = LOP.SITEID
                                                                                     GROUP BY LOOPID)
                                                                   UNION
                                                                   SELECT 'C'+CAST(DEV.DEVICEIDX AS VARCHAR) MYKEY, 
