@@ -109,6 +109,44 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ChangedSchedule_ReplacesTheCachedOne()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            DataMan.DataMan dataMan = new DataMan.DataMan();
+            BlockingCollection<DeviceEventArgs> responses = new BlockingCollection<DeviceEventArgs>();
+            dataMan.Response += (group, server, e) => { if (group == 3) responses.Add(e); };
+            try
+            {
+                dataMan.Connect(3, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "4321", VNPE_MODE.MODE_NETI, ConnectType.Connect);
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string body;
+                    Reply(stream, ReadRequest(stream, out body), (ushort)VNPE_RESPONSE_CODE.RES_OK, "<RES_LOGIN><MAC mac_addr=\"00:11:22:33:44:55\"/><TIMEZONE timezone=\"540\"/></RES_LOGIN>");
+                    Next(responses, ResponseCode.Authenticate_OK);
+                    dataMan.RequestObjectList(3, 1);
+                    Reply(stream, ReadRequest(stream, out body), (ushort)VNPE_RESPONSE_CODE.RES_OK,
+                        "<OBJECT_LIST><SCHEDULE uid=\"5\" type=\"17\" name=\"Day\"/></OBJECT_LIST>");
+                    Next(responses, ResponseCode.ObjectList_OK);
+
+                    VNP_SCHEDULE schedule = (VNP_SCHEDULE)Assert.Single(dataMan.GetAllSchedules(3));
+                    dataMan.RequestChangeObject(3, schedule, (byte)VNPE_SUB_COMMAND_ID.CMD_SUB_SCHEDULE);
+                    Reply(stream, ReadRequest(stream, out body), (ushort)RES_CODE.RES_CODE_OK,
+                        "<OBJECT_LIST><SCHEDULE uid=\"5\" type=\"17\" event_type=\"9\" name=\"Night\"/></OBJECT_LIST>");
+                    Next(responses, ResponseCode.ChangeObject_OK);
+
+                    Assert.Equal("Night", ObjectByteArrayConverter.ByteArrayToString(Assert.Single(dataMan.GetAllSchedules(3)).name));
+                }
+            }
+            finally
+            {
+                dataMan.Disconnect(3);
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void Login_RefusedPassword_ReportsPasswordInvalid()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

@@ -47,6 +47,15 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void XmlHelper_AttributeFilterSkipsChildrenWithoutTheAttribute()
+        {
+            XMLHelper list = new XMLHelper(Encoding.UTF8.GetBytes(
+                "<LIST><CAMERA uid=\"1\"/><CAMERA uid=\"2\" kind=\"ptz\"/></LIST>"));
+
+            Assert.Equal("2", Assert.Single(list.GetXmlsByNames("CAMERA:kind:ptz")).GetAttribute("uid"));
+        }
+
+        [Fact]
         public void Seq_CountsUpAndWrapsToOneNeverZero()
         {
             ushort previous = Seq.Increment();
