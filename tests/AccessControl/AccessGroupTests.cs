@@ -100,5 +100,21 @@ namespace Jalrevio.Tests
             Assert.Equal(1, AccessControlFixture.Count("SELECT COUNT(*) FROM SA_ACC_ACCESSGROUP WHERE ACGID = ?", _ac.AcgId));
             SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = " + psnid);
         }
+
+        // The search list's delete of one door row of a group (a "D" entry) unlinks that door only.
+        [Fact]
+        public void ADoorDeletedFromTheSearchListLeavesTheGroupWithItsOtherDoor()
+        {
+            var doors = new DataTable { Columns = { "FLAG", "DEVICEIDX", "DOORID", "TSCID" } };
+            foreach (int door in _ac.DoorIds) doors.Rows.Add("INSERT", _ac.DeviceIdx, door, _ac.TscId);
+            var group = new AccessGroupDM("Gate " + Guid.NewGuid().ToString("N").Substring(0, 6)) { CompanyID = _ac.CmpId };
+            Assert.True(new RegAccessGroupDAL().Save(group, doors).IsSucceed);
+
+            var entry = new DeleteAccessGroupDM { Gubun = "D", AccessGroupID = group.AccessGroupID.ToString(), DoorID = _ac.DoorIds[0].ToString() };
+            Assert.True(new SearchAccessGroupDAL().Delete(new List<DeleteAccessGroupDM> { entry }).IsSucceed);
+            Assert.Equal(1, AccessControlFixture.Count(GroupDoors, group.AccessGroupID));
+            Assert.Equal(1, AccessControlFixture.Count("SELECT COUNT(*) FROM SA_ACC_ACCESSGROUP WHERE ACGID = ?", group.AccessGroupID));
+            new SearchAccessGroupDAL().Delete(new[] { group.AccessGroupID });
+        }
     }
 }
