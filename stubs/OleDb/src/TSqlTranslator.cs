@@ -2,7 +2,8 @@
 // sends into PostgreSQL when a command runs. Only the forms the program's SQL uses: ? markers (bound by
 // position), [names] and "names", N'..', TOP n, CONVERT/CAST, DATEPART/DATEDIFF/DATEADD, CHAR(n), dbo., LIKE (which
 // SQL Server's default collation makes case-insensitive), COUNT (int),
-// DELETE without FROM, ORDER BY a.col after a UNION, EXEC proc args and batches of several statements. Functions
+// DELETE without FROM, ORDER BY a.col after a UNION, @@IDENTITY (the session's last identity: lastval()), EXEC proc args
+// and batches of several statements. Functions
 // that PostgreSQL can hold (isnull, getdate, len, str, ms_str, datepart, string +, bit = int ...) come from sql/mssql_compat.sql.
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -103,6 +104,7 @@ namespace System.Data.OleDb
                 if (t.Kind == K.Str && !inExec && IsStringAlias(list, toks, i))
                     t = new Tok(K.QIdent, t.Text.Substring(1, t.Text.Length - 2).Replace("''", "'"));
                 if (t.Is("LIKE")) t = new Tok(K.Ident, "ILIKE");
+                if (t.Is("@@IDENTITY")) t = new Tok(K.Ident, "lastval()");
                 if (t.Kind == K.Ident || t.Kind == K.QIdent)
                 {
                     string key = t.Text.ToLowerInvariant();
