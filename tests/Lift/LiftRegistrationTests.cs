@@ -83,6 +83,21 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void DeletingALiftDeletesItsFloorDeviceAndReaderLinks()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string liftName = "Lift " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_LIFT (LIFTNAME) VALUES (?)", new OleDbParamList { new OleDbParameter("p", OleDbType.VarWChar) { Value = liftName } });
+            int liftId = Scalar("SELECT LIFTID FROM SA_LIFT WHERE LIFTNAME = ?", liftName);
+            foreach (string sql in new[] { "INSERT INTO SA_LIFT_FLOOR (LIFTID, BLFID) VALUES (?, 1)", "INSERT INTO SA_LIFT_DEVICE (LIFTID, DEVICEIDX) VALUES (?, 1)", "INSERT INTO SA_LIFT_READER (LIFTID, READERID) VALUES (?, 1)" })
+                SysVariable.QueryHelper.ExecuteNonQuery(sql, new OleDbParamList { new OleDbParameter("p", OleDbType.Integer) { Value = liftId } });
+
+            Assert.True(new RegLiftDAL().Delete(new LiftDM { LiftID = liftId, LiftName = liftName }).IsSucceed);
+
+            Assert.Equal(0, Scalar("SELECT (SELECT COUNT(*) FROM SA_LIFT_FLOOR WHERE LIFTID = ?) + (SELECT COUNT(*) FROM SA_LIFT_DEVICE WHERE LIFTID = ?) + (SELECT COUNT(*) FROM SA_LIFT_READER WHERE LIFTID = ?)", liftId, liftId, liftId));
+        }
+
+        [Fact]
         public void NextIsOffOnTheLastRowAfterASaveMovesTheLiftThere()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
