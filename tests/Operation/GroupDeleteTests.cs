@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Jalrevio.Enterprise.Operation.Absence;
 using Jalrevio.Enterprise.Operation.Additional.FireGroup;
 using Jalrevio.Enterprise.Operation.InfoGroup;
 using Jalrevio.Enterprise.Operation.Additional.Room;
@@ -80,6 +84,41 @@ namespace Jalrevio.Tests
             {
                 Sql("DELETE FROM AC_ACC_ROOM_DOOR WHERE ROMID = ?", idx);
                 Sql("DELETE FROM AC_ACC_ROOM WHERE ROMID = ?", idx);
+                RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void AReaderOfADeletedAbsenceGroupCanJoinAnotherAndNewGroupsGetFreeIds()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9630;
+            string tag = Unique("Absence");
+            AddController(idx);
+            Sql("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID, READERNAME) VALUES (?, ?, 1, 'Test reader')", idx, idx);
+            int reader = Count("SELECT READERIDX FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
+            var dal = new RegAbsenceGroupDAL();
+            Func<string, DataTable, int> save = (name, readers) => (int)dal.Save(new RegAbsenceGroupDM { AbsGroupID = -1, AbsGroupName = tag + name, AbsCode = "01", DisAbsCode = "02" }, readers).ResultValue;
+            try
+            {
+                var members = new DataTable();
+                members.Columns.Add("READERIDX");
+                members.Columns.Add("FLAG");
+                members.Rows.Add(reader, "INSERT");
+                int a = save("A", members);
+                int b = save("B", null);
+                Assert.True(dal.Delete(new RegAbsenceGroupDM { AbsGroupID = a, AbsGroupName = tag + "A" }).IsSucceed);
+                Assert.Contains(dal.TreeReader(b).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["READERIDX"]) == reader);
+
+                int c = save("C", null);
+                int d = save("D", null);
+                Assert.DoesNotContain(d, new[] { b, c });
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM T_SYS_ABSENCEGROUP WHERE ABSENCEGROUPID = ?", d));
+            }
+            finally
+            {
+                Sql("DELETE FROM T_SYS_ABSENCEGROUP WHERE ABSENCEGROUPNAME LIKE ?", tag + "%");
+                Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
                 RemoveController(idx);
             }
         }

@@ -71,5 +71,27 @@ namespace Jalrevio.Tests
                 RemoveController(idx);
             }
         }
+
+        [Fact]
+        public void AGuardToursCheckPointAtAnotherCompanysDoorIsFoundWithItsTourByTheToursCompany()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int cmp = 9610;
+            string name = Unique("Guard tour");
+            Sql("INSERT INTO AC_PSN_GUARDTOUR (CMPID, GTNAME, GTSEQUENCEUSE) VALUES (?, ?, true)", cmp, name);
+            int gtId = Count("SELECT GTID FROM AC_PSN_GUARDTOUR WHERE GTNAME = ?", name);
+            Sql("INSERT INTO AC_PSN_GUARDTOUR_D (GTID, GTDTOURINDEX, CMPID) VALUES (?, 1, ?)", gtId, cmp + 1);
+            try
+            {
+                DataSet found = new SearchGuardTourDAL().Search(name, cmp);
+                Assert.Single(found.Tables[1].Rows);
+                Assert.Empty(new SearchGuardTourDAL().Search(name, cmp + 1).Tables[1].Rows);
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_PSN_GUARDTOUR_D WHERE GTID = ?", gtId);
+                Sql("DELETE FROM AC_PSN_GUARDTOUR WHERE GTID = ?", gtId);
+            }
+        }
     }
 }

@@ -10,6 +10,7 @@ using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Application;
 using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Operation.Additional.AntipassBack;
+using Jalrevio.Enterprise.Operation.Additional.InRoomManagement;
 using Jalrevio.Enterprise.Operation.Basic;
 using UsClient;
 using Xunit;
@@ -175,6 +176,30 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM AC_ACC_INROOM_LIST WHERE CMPID IN (?, ?)", cmp, cmp + 1);
                 Sql("DELETE FROM AC_ACC_INROOM WHERE INROMNAME = ?", tag);
                 Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID IN (?, ?)", cmp, cmp + 1);
+            }
+        }
+
+        [Fact]
+        public void InRoomListsSearchedByNameForAllCompaniesAreListedAndOneDeletedTakesItsRooms()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int cmp = 9620;
+            string tag = Unique("In-room");
+            Sql("INSERT INTO AC_ACC_INROOM (INROMID, INROMNAME, CMPID) VALUES (?, ?, ?), (?, ?, ?)", cmp, tag, cmp, cmp + 1, tag, cmp + 1);
+            Sql("INSERT INTO AC_ACC_INROOM_LIST (INROMID, ROMID, CMPID) VALUES (?, 1, ?), (?, 1, ?)", cmp, cmp, cmp + 1, cmp + 1);
+            try
+            {
+                DataSet found = new RegInRoomDAL().Search(0, new SearchInRoomDM(tag));
+                Assert.Equal(2, found.Tables[0].Rows.Count);
+                Assert.Equal(2, found.Tables[1].Rows.Count);
+
+                Assert.True(new RegInRoomDAL().Delete(cmp, cmp, tag).IsSucceed);
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM AC_ACC_INROOM_LIST WHERE CMPID = ?", cmp));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_INROOM_LIST WHERE CMPID IN (?, ?)", cmp, cmp + 1);
+                Sql("DELETE FROM AC_ACC_INROOM WHERE INROMNAME = ?", tag);
             }
         }
 
