@@ -8,6 +8,7 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Operation.Additional.FireGroup;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
+using Jalrevio.Enterprise.Operation.Additional.Room;
 using Jalrevio.Enterprise.Operation.Area;
 using Jalrevio.Enterprise.Operation.Basic;
 using Jalrevio.Forms.Plan;
@@ -560,6 +561,40 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM SA_ACC_AREA WHERE AREAID = ?", area);
                 Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", area);
                 RemoveController(area);
+            }
+        }
+
+        // A zone plan offers the cameras that can be placed (its list query was only an ORDER BY).
+        [Fact]
+        public void AZonePlanListsTheCamerasToPlace()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.NotNull(new SetPlanDAL().GetFreeCameraList(PlanRegionType.Zone, 0));
+        }
+
+        // The area check-out list without a filter lists every area.
+        [Fact]
+        public void TheAreaCheckOutListIsShownWithoutAFilter()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.NotNull(new SetOutAreaDAL().SelArea(null));
+        }
+
+        // A new room's save hands back the id it was stored under.
+        [Fact]
+        public void ASavedRoomGivesBackItsNewId()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Room");
+            try
+            {
+                var result = new RegRoomDAL().Save(new RoomDM { ROMName = name, Description = "" }, null, 1);
+                Assert.True(result.IsSucceed);
+                Assert.Equal(Count("SELECT ROMID FROM AC_ACC_ROOM WHERE ROMNAME = ?", name), Convert.ToInt32(result.ResultValue));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_ROOM WHERE ROMNAME = ?", name);
             }
         }
     }

@@ -307,5 +307,25 @@ namespace Jalrevio.Tests
                 Execute("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = ?", psnId);
             }
         }
+
+        // The Action report keeps each event's login under LOGINID and its company under CMPNAME, also for an event
+        // whose company is no longer stored.
+        [Fact]
+        public void ActionReportRowsKeepTheirLoginAndCompanyApart()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string login = "Act" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            Execute("INSERT INTO SA_EVT_APPLICATION (EVENTTIME, LOGINID, MENUID, CMPID, SYSID, MESSAGECODE, MESSAGEPIECE) VALUES "
+                + "(GETDATE(), ?, 'Menu_RegSite', 0, 1, 'Info_Action_Succeed', ''), (GETDATE(), ?, 'Menu_RegSite', 999999, 1, 'Info_Action_Succeed', '')", login, login);
+            try
+            {
+                var rows = new ActionReportDAL().GetReportData(new ActionReportDM(DateTime.Today, DateTime.Today.AddDays(1))).Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "", Convert.ToString(SysVariable.Localizer.GetLocalizedForm("Cmn_All")) }, rows.Where(r => r["LOGINID"].Equals(login)).Select(r => Convert.ToString(r["CMPNAME"])).OrderBy(c => c).ToArray());
+            }
+            finally
+            {
+                Execute("DELETE FROM SA_EVT_APPLICATION WHERE LOGINID = ?", login);
+            }
+        }
     }
 }

@@ -174,5 +174,25 @@ namespace Jalrevio.Tests
             Assert.Equal(new object[] { "00:08:DC:00:00:01", "127.0.0.1", 5000, 3, 0x81, "RIM", "57600" },
                 new object[] { p.rim_mac, p.rim_ip, p.rim_port, p.rim_id, p.rim_type, p.kind_loop, p.com_speed });
         }
+
+        // A loop whose site was removed is still found by the loop search, under its own site id.
+        [Fact]
+        public void ALoopWhoseSiteWasRemovedIsStillFoundByTheLoopSearch()
+        {
+            string name = "Loop " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, COMMTYPE) VALUES (?, 999999, 'T')", p);
+            try
+            {
+                DataSet found = new SearchLoopDAL().Search(new SearchLoopDM(name, "A"));
+                Assert.Equal(999999, Convert.ToInt32(found.Tables[0].Rows.Cast<DataRow>().Single()["SITEID"]));
+                Assert.Equal(name, Func.ConvStr(found.Tables[1].Rows.Cast<DataRow>().Single()["LOOPNAME"]));
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPNAME = ?", p);
+            }
+        }
     }
 }

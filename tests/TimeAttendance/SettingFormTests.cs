@@ -105,5 +105,18 @@ namespace Jalrevio.Tests
             Assert.Equal("Brk30:0:0400:0030", Row("SELECT BRKNAME, BRKTYPE, BRKTIMEMINWORK, BRKTIMEMINCOMPULSORY FROM A_BS_BREAKTIME WHERE CMPID = ?", company.CMPId));
             Assert.Equal("Brk30 04:00 00:30", shown);
         }
+
+        // A break first saved without slots and then switched to the fixed type stores the slots it is given.
+        [Fact]
+        public void ABreakSwitchedToTheFixedTypeStoresItsSlots()
+        {
+            var company = Company("BrkF");
+            var dm = new BreakTimeDM { CmpID = company.CMPId, BrkType = 0, BrkName = "BrkF", MinWorkTime = "0400", CompulsoryTime = "0030" };
+            var dal = new BreakTimeDAL();
+            Assert.True(dal.Save(dm, new BreakTimeFuncKeyDM[0]).IsSucceed);
+            dm.BrkType = 1;
+            Assert.True(dal.Save(dm, new[] { new BreakTimeFuncKeyDM(dm.BrkID, 1, "1200", "1300", 0, "1", "0", "0000") }).IsSucceed);
+            Assert.Equal("1:1200:1300", Row("SELECT F.BRKNO, F.BRKTIMESTART, F.BRKTIMEEND FROM A_BS_BREAKTIME_FUNCTION F JOIN A_BS_BREAKTIME B ON F.BRKID = B.BRKID WHERE B.CMPID = ?", company.CMPId));
+        }
     }
 }
