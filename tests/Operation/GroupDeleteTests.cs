@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using Jalrevio.Enterprise.Operation.Absence;
 using Jalrevio.Enterprise.Operation.Additional.FireGroup;
+using Jalrevio.Enterprise.Operation.Basic;
 using Jalrevio.Enterprise.Operation.InfoGroup;
 using Jalrevio.Enterprise.Operation.Additional.Room;
 using Xunit;
@@ -120,6 +121,56 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM T_SYS_ABSENCEGROUP WHERE ABSENCEGROUPNAME LIKE ?", tag + "%");
                 Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
                 RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void ACompanyDeletedFromItsSearchTakesItsAttendanceRowsWithIt()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var company = new CompanyDM { CMPName = Unique("Company"), CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
+            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
+            int cmpId = company.CMPId;
+            try
+            {
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM A_BS_GENERAL WHERE CMPID = ?", cmpId));
+
+                var delete = new List<CompanyDM.stCompany> { new CompanyDM.stCompany { _cmpId = cmpId, _cmpName = company.CMPName } };
+                Assert.True(new RegCompanyDAL().SearchDelete(delete).IsSucceed);
+
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY WHERE CMPID = ?", cmpId));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM A_BS_GENERAL WHERE CMPID = ?", cmpId));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM A_BS_ATT_PAYCODE WHERE CMPID = ?", cmpId));
+            }
+            finally
+            {
+                Sql("DELETE FROM A_BS_ATT_PAYCODE WHERE CMPID = ?", cmpId);
+                Sql("DELETE FROM A_BS_GENERAL WHERE CMPID = ?", cmpId);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID = ?", cmpId);
+            }
+        }
+
+        [Fact]
+        public void APositionDeletedFromItsSearchIsNoLongerGivenToTheCompaniesThatHadIt()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int seq = 9700;
+            string name = Unique("Position");
+            Sql("INSERT INTO C_PSN_POSITION (POSNAME, POSSEQ) VALUES (?, ?)", name, seq);
+            int posId = Count("SELECT POSID FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+            try
+            {
+                Sql("INSERT INTO C_PSN_COMPANY_POSITION (CMPID, POSID, COPSEQ) VALUES (1, ?, ?)", posId, seq);
+
+                Assert.True(new SearchPositionDAL().DelPosition(new List<SearchPositionDM> { new SearchPositionDM(posId, name) }).IsSucceed);
+
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE POSID = ?", posId));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE POSID = ?", posId));
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_COMPANY_POSITION WHERE COPSEQ = ?", seq);
+                Sql("DELETE FROM C_PSN_POSITION WHERE POSID = ?", posId);
             }
         }
     }

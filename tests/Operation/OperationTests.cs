@@ -232,6 +232,25 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void PositionsAndTitlesAreFoundByANameWithABrace()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Night {shift}");
+            Sql("INSERT INTO C_PSN_POSITION (POSNAME) VALUES (?)", name);
+            Sql("INSERT INTO C_PSN_TITLE (TTLNAME) VALUES (?)", name);
+            try
+            {
+                Assert.Single(new SearchPositionDAL().SearchPosition(new SearchPositionDM(name)).Rows);
+                Assert.Single(new SearchTitleDAL().SearchTitle(new SearchTitleDM(name)).Rows);
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+                Sql("DELETE FROM C_PSN_TITLE WHERE TTLNAME = ?", name);
+            }
+        }
+
+        [Fact]
         public void ACompanySavedInItsFormIsOfferedToTheCardholderFormWithTheDepartmentLinkedInTheCompanyDepartmentForm()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
