@@ -206,6 +206,44 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ANetworkInputAndReaderPointShowTheirAddressAndPort()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 164;
+            DeviceDM device = Controller(site);
+            var shown = new List<string>();
+
+            CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                Scalar("UPDATE T_SYS_DEVICE_IN SET INPUTITEM = 'NETWORK', IP = '10.0.0.5', PORT = 4005 WHERE DEVICEIDX = ? AND INPUTNO = 5", device.DeviceIdx);
+                using (var form = new RegInputForm { MenuId = "Menu_RegIn" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    Call(form, "GetDeviceInData", (object)5);
+                    shown.Add(Field<UltraTextEditor>(form, "tbxIP").Text);
+                    shown.Add(Field<UltraTextEditor>(form, "tbxPort").Text);
+                }
+                using (var form = new RegReaderPointForm { MenuId = "Menu_RegReader" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Choose(form, device);
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                    Scalar("UPDATE STD_SYS_DEVICE_READERPOINT SET INPUTITEM = 'NETWORK', IP = '10.0.0.16', PORT = 4016 WHERE DEVICEIDX = ? AND INPUTNO = 16", device.DeviceIdx);
+                    Call(form, "GetDeviceInData", (object)16);
+                    shown.Add(Field<UltraTextEditor>(form, "tbxIP").Text);
+                    shown.Add(Field<UltraTextEditor>(form, "tbxPort").Text);
+                }
+                return 0;
+            });
+            Release(site);
+
+            Assert.Equal(new[] { "10.0.0.5", "4005", "10.0.0.16", "4016" }, shown);
+        }
+
+        [Fact]
         public void TheControllerFormsReceiveReadsTheControllerAndKeepsWhatItRead()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
