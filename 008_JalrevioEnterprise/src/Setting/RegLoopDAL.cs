@@ -1600,6 +1600,8 @@ namespace Jalrevio.Enterprise.Setting
                 {
                     result = true;
                 }
+                rd.Close();
+                conn.Close();
             }
             return result;
         }
