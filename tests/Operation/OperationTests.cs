@@ -11,6 +11,7 @@ using Jalrevio.Enterprise.Operation.Additional.Plan;
 using Jalrevio.Enterprise.Operation.Additional.Room;
 using Jalrevio.Enterprise.Operation.Area;
 using Jalrevio.Enterprise.Operation.Basic;
+using Jalrevio.Enterprise.Operation.InfoGroup;
 using Jalrevio.Forms.Plan;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -614,6 +615,45 @@ namespace Jalrevio.Tests
             finally
             {
                 Sql("DELETE FROM AC_ACC_ROOM WHERE ROMNAME = ?", name);
+            }
+        }
+
+        // A new zone and a new output group saved while one of a higher id is stored take their own ids, and their door
+        // (output) is stored under them.
+        [Fact]
+        public void ANewZoneAndOutputGroupTakeTheirOwnIdsBesideOnesOfAHigherId()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9600;
+            AddController(idx);
+            var zone = new ZoneDM { CompanyID = 1, ZoneName = Unique("Zone") };
+            var group = new OutputGroupDM { CompanyID = 1, OutputGroupName = Unique("Output group"), Description = "" };
+            try
+            {
+                Sql("INSERT INTO SA_ACC_ZONE (ZONEID, CMPID, ZONENAME) VALUES (?, 1, 'Other zone')", idx);
+                Sql("INSERT INTO SA_ACC_OUTPUTGROUP (OUTPUTGROUPID, CMPID, OUTPUTGROUPNAME) VALUES (?, 1, 'Other group')", idx);
+                var doors = new DataTable();
+                foreach (string column in new[] { "GUBUN", "FLAG", "CMPID", "DEVICEIDX", "ID" }) doors.Columns.Add(column);
+                doors.Rows.Add("D", "INSERT", "1", idx.ToString(), idx.ToString());
+                var outputs = new DataTable();
+                foreach (string column in new[] { "FLAG", "DEVICEIDX", "OUTPUTNO" }) outputs.Columns.Add(column);
+                outputs.Rows.Add("INSERT", idx.ToString(), "1");
+
+                Assert.True(new SetZoneDAL().Save(zone, doors).IsSucceed);
+                Assert.True(new RegOutputGroupDAL().Save(group, outputs).IsSucceed);
+
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_ZONE WHERE ZONEID = ? AND ZONENAME = ?", zone.ZoneID, zone.ZoneName));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_ZONEDOOR WHERE ZONEID = ? AND DOORID = ?", zone.ZoneID, idx));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_OUTPUTGROUP WHERE OUTPUTGROUPID = ? AND OUTPUTGROUPNAME = ?", group.OutputGroupID, group.OutputGroupName));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_OUTPUTGROUP_OUTPUT WHERE OUTPUTGROUPID = ? AND DEVICEIDX = ?", group.OutputGroupID, idx));
+            }
+            finally
+            {
+                Sql("DELETE FROM SA_ACC_ZONEDOOR WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM SA_ACC_ZONE WHERE ZONEID = ? OR ZONENAME = ?", idx, zone.ZoneName);
+                Sql("DELETE FROM SA_ACC_OUTPUTGROUP_OUTPUT WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM SA_ACC_OUTPUTGROUP WHERE OUTPUTGROUPID = ? OR OUTPUTGROUPNAME = ?", idx, group.OutputGroupName);
+                RemoveController(idx);
             }
         }
     }

@@ -44,6 +44,25 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A controller is found by the device search on a part of its name.
+        [Fact]
+        public void ControllerIsFoundByTheSearchOnAPartOfItsName()
+        {
+            string name = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICENAME, DEVICETYPE, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (?, 'C34', 9, 9, 1, 1)", p);
+            try
+            {
+                DataTable found = new SearchDeviceDAL().Search("DEVICENAME", name.Substring(5)).Tables[0];
+                Assert.Equal(new[] { name }, found.Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["DEVICENAME"])).ToArray());
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE DEVICENAME = ?", p);
+            }
+        }
+
         [Fact]
         public void SiteSavedWithNoPasswordByTheSiteFormIsFoundByTheSiteLookup()
         {
