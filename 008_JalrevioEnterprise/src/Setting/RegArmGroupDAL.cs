@@ -31,7 +31,7 @@ namespace Jalrevio.Enterprise.Setting
                    ON A.DEVICEIDX = B.DEVICEIDX
                    LEFT OUTER JOIN T_SYS_SITE C
                    ON B.SITEID = C.SITEID
-            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = {0})
+            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0 OR A.ARMGROUPID = {0})
             AND    (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0)
             GROUP  BY C.SITEID
             UNION
@@ -47,7 +47,7 @@ namespace Jalrevio.Enterprise.Setting
                    ON B.LOOPID = C.LOOPID
                    LEFT OUTER JOIN T_SYS_SITE D
                    ON B.SITEID = D.SITEID
-            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = {0})
+            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0 OR A.ARMGROUPID = {0})
             AND    (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0)
             GROUP  BY D.SITEID, C.LOOPID
             UNION
@@ -59,7 +59,7 @@ namespace Jalrevio.Enterprise.Setting
             FROM   T_SYS_DEVICE_DR_RD A
                    LEFT OUTER JOIN T_SYS_DEVICE B
                    ON A.DEVICEIDX = B.DEVICEIDX
-            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = {0})
+            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0 OR A.ARMGROUPID = {0})
             AND    (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0)
             GROUP  BY A.DEVICEIDX, B.LOOPID
             ORDER  BY LEV
@@ -89,7 +89,7 @@ namespace Jalrevio.Enterprise.Setting
                    ON C.BLDID = D.BLDID
                    LEFT OUTER JOIN SA_SYS_FLOOR E
                    ON C.FLRID = E.FLRID
-            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = {0})
+            WHERE  (A.ARMGROUPID IS NULL OR A.ARMGROUPID = 0 OR A.ARMGROUPID = {0})
             AND    (A.ABSENCEGROUPID IS NULL OR A.ABSENCEGROUPID = 0)
             ORDER  BY PID, BLDID, FLRID, NAME
             ";
