@@ -151,26 +151,34 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
-        public void APositionDeletedFromItsSearchIsNoLongerGivenToTheCompaniesThatHadIt()
+        public void APositionDeletedFromItsSearchOrItsFormIsNoLongerGivenToTheCompaniesThatHadIt()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const int seq = 9700;
-            string name = Unique("Position");
-            Sql("INSERT INTO C_PSN_POSITION (POSNAME, POSSEQ) VALUES (?, ?)", name, seq);
-            int posId = Count("SELECT POSID FROM C_PSN_POSITION WHERE POSNAME = ?", name);
-            try
+            var deletes = new Func<int, string, bool>[]
             {
-                Sql("INSERT INTO C_PSN_COMPANY_POSITION (CMPID, POSID, COPSEQ) VALUES (1, ?, ?)", posId, seq);
-
-                Assert.True(new SearchPositionDAL().DelPosition(new List<SearchPositionDM> { new SearchPositionDM(posId, name) }).IsSucceed);
-
-                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE POSID = ?", posId));
-                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE POSID = ?", posId));
-            }
-            finally
+                (id, name) => new SearchPositionDAL().DelPosition(new List<SearchPositionDM> { new SearchPositionDM(id, name) }).IsSucceed,
+                (id, name) => new RegPositionDAL().Delete(new PostDM { PoId = id }).IsSucceed,
+            };
+            foreach (var delete in deletes)
             {
-                Sql("DELETE FROM C_PSN_COMPANY_POSITION WHERE COPSEQ = ?", seq);
-                Sql("DELETE FROM C_PSN_POSITION WHERE POSID = ?", posId);
+                string name = Unique("Position");
+                Sql("INSERT INTO C_PSN_POSITION (POSNAME, POSSEQ) VALUES (?, ?)", name, seq);
+                int posId = Count("SELECT POSID FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+                try
+                {
+                    Sql("INSERT INTO C_PSN_COMPANY_POSITION (CMPID, POSID, COPSEQ) VALUES (1, ?, ?)", posId, seq);
+
+                    Assert.True(delete(posId, name));
+
+                    Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE POSID = ?", posId));
+                    Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE POSID = ?", posId));
+                }
+                finally
+                {
+                    Sql("DELETE FROM C_PSN_COMPANY_POSITION WHERE COPSEQ = ?", seq);
+                    Sql("DELETE FROM C_PSN_POSITION WHERE POSID = ?", posId);
+                }
             }
         }
     }

@@ -195,6 +195,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
                 try
                 {
                     SysVariable.QueryHelper.ExecuteNonQuery(transaction, _upPCardHolder, oleDbParameterList);
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, _upCompanyPosition, oleDbParameterList);
                     SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delPosition, oleDbParameterList);
                     transaction.Commit();
                 }
