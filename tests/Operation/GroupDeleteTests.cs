@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Jalrevio.Enterprise.Operation.Absence;
 using Jalrevio.Enterprise.Operation.Additional.FireGroup;
+using Jalrevio.Enterprise.Operation.Basic;
 using Jalrevio.Enterprise.Operation.InfoGroup;
 using Jalrevio.Enterprise.Operation.Additional.Room;
 using Xunit;
@@ -81,6 +86,99 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM AC_ACC_ROOM_DOOR WHERE ROMID = ?", idx);
                 Sql("DELETE FROM AC_ACC_ROOM WHERE ROMID = ?", idx);
                 RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void AReaderOfADeletedAbsenceGroupCanJoinAnotherAndNewGroupsGetFreeIds()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9630;
+            string tag = Unique("Absence");
+            AddController(idx);
+            Sql("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID, READERNAME) VALUES (?, ?, 1, 'Test reader')", idx, idx);
+            int reader = Count("SELECT READERIDX FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
+            var dal = new RegAbsenceGroupDAL();
+            Func<string, DataTable, int> save = (name, readers) => (int)dal.Save(new RegAbsenceGroupDM { AbsGroupID = -1, AbsGroupName = tag + name, AbsCode = "01", DisAbsCode = "02" }, readers).ResultValue;
+            try
+            {
+                var members = new DataTable();
+                members.Columns.Add("READERIDX");
+                members.Columns.Add("FLAG");
+                members.Rows.Add(reader, "INSERT");
+                int a = save("A", members);
+                int b = save("B", null);
+                Assert.True(dal.Delete(new RegAbsenceGroupDM { AbsGroupID = a, AbsGroupName = tag + "A" }).IsSucceed);
+                Assert.Contains(dal.TreeReader(b).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["READERIDX"]) == reader);
+
+                int c = save("C", null);
+                int d = save("D", null);
+                Assert.DoesNotContain(d, new[] { b, c });
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM T_SYS_ABSENCEGROUP WHERE ABSENCEGROUPID = ?", d));
+            }
+            finally
+            {
+                Sql("DELETE FROM T_SYS_ABSENCEGROUP WHERE ABSENCEGROUPNAME LIKE ?", tag + "%");
+                Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", idx);
+                RemoveController(idx);
+            }
+        }
+
+        [Fact]
+        public void ACompanyDeletedFromItsSearchTakesItsAttendanceRowsWithIt()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var company = new CompanyDM { CMPName = Unique("Company"), CMPAddress = "", CMPZipCode = "", CMPPhone = "", CMPFax = "", CMPEmail = "", CMPDescription = "" };
+            Assert.True(new RegCompanyDAL().Save(company).IsSucceed);
+            int cmpId = company.CMPId;
+            try
+            {
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM A_BS_GENERAL WHERE CMPID = ?", cmpId));
+
+                var delete = new List<CompanyDM.stCompany> { new CompanyDM.stCompany { _cmpId = cmpId, _cmpName = company.CMPName } };
+                Assert.True(new RegCompanyDAL().SearchDelete(delete).IsSucceed);
+
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY WHERE CMPID = ?", cmpId));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM A_BS_GENERAL WHERE CMPID = ?", cmpId));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM A_BS_ATT_PAYCODE WHERE CMPID = ?", cmpId));
+            }
+            finally
+            {
+                Sql("DELETE FROM A_BS_ATT_PAYCODE WHERE CMPID = ?", cmpId);
+                Sql("DELETE FROM A_BS_GENERAL WHERE CMPID = ?", cmpId);
+                Sql("DELETE FROM C_PSN_COMPANY WHERE CMPID = ?", cmpId);
+            }
+        }
+
+        [Fact]
+        public void APositionDeletedFromItsSearchOrItsFormIsNoLongerGivenToTheCompaniesThatHadIt()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int seq = 9700;
+            var deletes = new Func<int, string, bool>[]
+            {
+                (id, name) => new SearchPositionDAL().DelPosition(new List<SearchPositionDM> { new SearchPositionDM(id, name) }).IsSucceed,
+                (id, name) => new RegPositionDAL().Delete(new PostDM { PoId = id }).IsSucceed,
+            };
+            foreach (var delete in deletes)
+            {
+                string name = Unique("Position");
+                Sql("INSERT INTO C_PSN_POSITION (POSNAME, POSSEQ) VALUES (?, ?)", name, seq);
+                int posId = Count("SELECT POSID FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+                try
+                {
+                    Sql("INSERT INTO C_PSN_COMPANY_POSITION (CMPID, POSID, COPSEQ) VALUES (1, ?, ?)", posId, seq);
+
+                    Assert.True(delete(posId, name));
+
+                    Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_POSITION WHERE POSID = ?", posId));
+                    Assert.Equal(0, Count("SELECT COUNT(*) FROM C_PSN_COMPANY_POSITION WHERE POSID = ?", posId));
+                }
+                finally
+                {
+                    Sql("DELETE FROM C_PSN_COMPANY_POSITION WHERE COPSEQ = ?", seq);
+                    Sql("DELETE FROM C_PSN_POSITION WHERE POSID = ?", posId);
+                }
             }
         }
     }

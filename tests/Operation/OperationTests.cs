@@ -8,8 +8,10 @@ using Jalrevio.Data.QueryHelper;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Operation.Additional.FireGroup;
 using Jalrevio.Enterprise.Operation.Additional.Plan;
+using Jalrevio.Enterprise.Operation.Additional.Room;
 using Jalrevio.Enterprise.Operation.Area;
 using Jalrevio.Enterprise.Operation.Basic;
+using Jalrevio.Enterprise.Operation.InfoGroup;
 using Jalrevio.Forms.Plan;
 using Xunit;
 using OleDbParameter = System.Data.OleDb.OleDbParameter;
@@ -227,6 +229,25 @@ namespace Jalrevio.Tests
             {
                 Sql("DELETE FROM C_PSN_COMPANY_DEPT WHERE DEPID = ?", depId);
                 Sql("DELETE FROM C_PSN_DEPARTMENT WHERE DEPID = ?", depId);
+            }
+        }
+
+        [Fact]
+        public void PositionsAndTitlesAreFoundByANameWithABrace()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Night {shift}");
+            Sql("INSERT INTO C_PSN_POSITION (POSNAME) VALUES (?)", name);
+            Sql("INSERT INTO C_PSN_TITLE (TTLNAME) VALUES (?)", name);
+            try
+            {
+                Assert.Single(new SearchPositionDAL().SearchPosition(new SearchPositionDM(name)).Rows);
+                Assert.Single(new SearchTitleDAL().SearchTitle(new SearchTitleDM(name)).Rows);
+            }
+            finally
+            {
+                Sql("DELETE FROM C_PSN_POSITION WHERE POSNAME = ?", name);
+                Sql("DELETE FROM C_PSN_TITLE WHERE TTLNAME = ?", name);
             }
         }
 
@@ -560,6 +581,79 @@ namespace Jalrevio.Tests
                 Sql("DELETE FROM SA_ACC_AREA WHERE AREAID = ?", area);
                 Sql("DELETE FROM T_SYS_DEVICE_DR_RD WHERE DEVICEIDX = ?", area);
                 RemoveController(area);
+            }
+        }
+
+        // A zone plan offers the cameras that can be placed (its list query was only an ORDER BY).
+        [Fact]
+        public void AZonePlanListsTheCamerasToPlace()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.NotNull(new SetPlanDAL().GetFreeCameraList(PlanRegionType.Zone, 0));
+        }
+
+        // The area check-out list without a filter lists every area.
+        [Fact]
+        public void TheAreaCheckOutListIsShownWithoutAFilter()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            Assert.NotNull(new SetOutAreaDAL().SelArea(null));
+        }
+
+        // A new room's save hands back the id it was stored under.
+        [Fact]
+        public void ASavedRoomGivesBackItsNewId()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string name = Unique("Room");
+            try
+            {
+                var result = new RegRoomDAL().Save(new RoomDM { ROMName = name, Description = "" }, null, 1);
+                Assert.True(result.IsSucceed);
+                Assert.Equal(Count("SELECT ROMID FROM AC_ACC_ROOM WHERE ROMNAME = ?", name), Convert.ToInt32(result.ResultValue));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_ROOM WHERE ROMNAME = ?", name);
+            }
+        }
+
+        // A new zone and a new output group saved while one of a higher id is stored take their own ids, and their door
+        // (output) is stored under them.
+        [Fact]
+        public void ANewZoneAndOutputGroupTakeTheirOwnIdsBesideOnesOfAHigherId()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9600;
+            AddController(idx);
+            var zone = new ZoneDM { CompanyID = 1, ZoneName = Unique("Zone") };
+            var group = new OutputGroupDM { CompanyID = 1, OutputGroupName = Unique("Output group"), Description = "" };
+            try
+            {
+                Sql("INSERT INTO SA_ACC_ZONE (ZONEID, CMPID, ZONENAME) VALUES (?, 1, 'Other zone')", idx);
+                Sql("INSERT INTO SA_ACC_OUTPUTGROUP (OUTPUTGROUPID, CMPID, OUTPUTGROUPNAME) VALUES (?, 1, 'Other group')", idx);
+                var doors = new DataTable();
+                foreach (string column in new[] { "GUBUN", "FLAG", "CMPID", "DEVICEIDX", "ID" }) doors.Columns.Add(column);
+                doors.Rows.Add("D", "INSERT", "1", idx.ToString(), idx.ToString());
+                var outputs = new DataTable();
+                foreach (string column in new[] { "FLAG", "DEVICEIDX", "OUTPUTNO" }) outputs.Columns.Add(column);
+                outputs.Rows.Add("INSERT", idx.ToString(), "1");
+
+                Assert.True(new SetZoneDAL().Save(zone, doors).IsSucceed);
+                Assert.True(new RegOutputGroupDAL().Save(group, outputs).IsSucceed);
+
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_ZONE WHERE ZONEID = ? AND ZONENAME = ?", zone.ZoneID, zone.ZoneName));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_ZONEDOOR WHERE ZONEID = ? AND DOORID = ?", zone.ZoneID, idx));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_OUTPUTGROUP WHERE OUTPUTGROUPID = ? AND OUTPUTGROUPNAME = ?", group.OutputGroupID, group.OutputGroupName));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM SA_ACC_OUTPUTGROUP_OUTPUT WHERE OUTPUTGROUPID = ? AND DEVICEIDX = ?", group.OutputGroupID, idx));
+            }
+            finally
+            {
+                Sql("DELETE FROM SA_ACC_ZONEDOOR WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM SA_ACC_ZONE WHERE ZONEID = ? OR ZONENAME = ?", idx, zone.ZoneName);
+                Sql("DELETE FROM SA_ACC_OUTPUTGROUP_OUTPUT WHERE DEVICEIDX = ?", idx);
+                Sql("DELETE FROM SA_ACC_OUTPUTGROUP WHERE OUTPUTGROUPID = ? OR OUTPUTGROUPNAME = ?", idx, group.OutputGroupName);
+                RemoveController(idx);
             }
         }
     }
