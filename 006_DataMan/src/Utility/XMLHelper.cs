@@ -63,19 +63,11 @@ namespace DataMan.Utility
             {
                 if (IsExtra)
                 {
-                    // The search runs over the raw bytes, so index2 is a byte offset. If "/>" is
-                    // missing, pos stays -1 and index2 becomes 3, so length is
+                    // Latin-1 gives one char per byte, so index2 is a byte offset. If "/>" is
+                    // missing, IndexOf gives -1 and index2 becomes 3, so length is
                     // usually negative and the catch leaves doc and node null.
-                    int pos = -1;
-                    for (int i = 0; i + 1 < data.Length; i++)
-                    {
-                        if (data[i] == (byte)'/' && data[i + 1] == (byte)'>')
-                        {
-                            pos = i;
-                            break;
-                        }
-                    }
-                    int index2 = pos + 4;
+                    string extraXML = Encoding.GetEncoding(28591).GetString(data, 0, data.Length);
+                    int index2 = extraXML.IndexOf("/>", StringComparison.Ordinal) + 4;
                     int length = index2 - index;
                     byte[] buf = new byte[length];
                     Array.Copy(data, index, buf, 0, length);

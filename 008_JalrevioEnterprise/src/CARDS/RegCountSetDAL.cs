@@ -224,9 +224,6 @@ namespace Jalrevio.Enterprise.CARDS
                     bufferSearchList.Append(" AND TTLNAME LIKE '%").Append(PulishEmployeeData.Title.TrimEnd().Replace("'", "''")).Append("%' ");
                 }
 
-                bufferSearchList.Append(" GROUP BY CMPID, CMPNAME, PSNNO, PSNID, PSNNAME, DEPNAME, POSNAME, TTLNAME, MAXCOUNT");
-                bufferSearchList.Append(" ORDER BY CMPID, PSNID");
-
                 //print History
                 if (PulishEmployeeData.Cmpid != 0)
                 {
@@ -255,18 +252,12 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     bufferSearchList_his.Append(" AND TTLNAME LIKE '%").Append(PulishEmployeeData.Title.TrimEnd().Replace("'", "''")).Append("%' ");
                 }
-
-                bufferSearchList_his.Append(" GROUP BY CMPID, CMPNAME, PSNID, PSNNAME, DESIGNNAME, MAXCOUNT");
             }
 
-            else
-            {
-
-               // With no criteria, each query runs without filters. The
-               // criteria object should not be null.
-               bufferSearchList.Append(" GROUP BY CMPID, CMPNAME, PSNNO, PSNID, PSNNAME, DEPNAME, POSNAME, TTLNAME, MAXCOUNT").Append(" ORDER BY CMPID, PSNID");
-               bufferSearchList_his.Append(" GROUP BY CMPID, CMPNAME, PSNID, PSNNAME, DESIGNNAME, MAXCOUNT");
-            }
+            // A null criteria object adds no filter above; both queries are grouped alike.
+            bufferSearchList.Append(" GROUP BY CMPID, CMPNAME, PSNNO, PSNID, PSNNAME, DEPNAME, POSNAME, TTLNAME, MAXCOUNT");
+            bufferSearchList.Append(" ORDER BY CMPID, PSNID");
+            bufferSearchList_his.Append(" GROUP BY CMPID, CMPNAME, PSNID, PSNNAME, DESIGNNAME, MAXCOUNT");
             #endregion
             dtGetList = SysVariable.QueryHelper.FillDataTable(bufferSearchList.ToString());
             dtGetList_his = SysVariable.QueryHelper.FillDataTable(bufferSearchList_his.ToString());

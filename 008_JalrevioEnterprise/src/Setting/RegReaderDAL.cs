@@ -360,7 +360,7 @@ namespace Jalrevio.Enterprise.Setting
         }
         #region *** 리더 이벤트
         // 리더 이벤트 DB 중복 체크
-        private bool isExistReader(InOutEventTimeDM InOutEventTimeData)
+        private bool isExistReader(OleDbTransaction transaction, InOutEventTimeDM InOutEventTimeData)
         {
             bool IsExist = false;
             OleDbParamList parameterList = new OleDbParamList();
@@ -370,31 +370,15 @@ namespace Jalrevio.Enterprise.Setting
             parameterList.Add(new OleDbParameter("p_RDRID", OleDbType.Integer)).Value = InOutEventTimeData.RdrID;
             parameterList.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = InOutEventTimeData.OutNum;
 
-            OleDbDataReader rdr;
-
-            OleDbConnection connection = new OleDbConnection(SysEnv.Database.ConnectString);
-            connection.Open();
-            // The check is run without the transaction argument.
-            rdr = QueryHelper.ExecuteReader(this._isExistReader, parameterList);
-
-            if (rdr.Read())
+            // The check runs on the caller's transaction.
+            using (OleDbDataReader rdr = QueryHelper.ExecuteReader(transaction, this._isExistReader, parameterList))
             {
-                IsExist = true;
+                if (rdr.Read())
+                {
+                    IsExist = true;
+                }
             }
-            rdr.Close();
-            connection.Close();
             return IsExist;
-        }
-
-        // Same check, run on the caller's transaction.
-        private bool isExistReader(OleDbTransaction transaction, InOutEventTimeDM InOutEventTimeData)
-        {
-            OleDbParamList parameterList = new OleDbParamList();
-            parameterList.Add(new OleDbParameter("p_DEVID", OleDbType.Integer)).Value = InOutEventTimeData.DevID;
-            parameterList.Add(new OleDbParameter("p_RDRID", OleDbType.Integer)).Value = InOutEventTimeData.RdrID;
-            parameterList.Add(new OleDbParameter("p_OUTNUM", OleDbType.Integer)).Value = InOutEventTimeData.OutNum;
-            object result = QueryHelper.ExecuteScalar(transaction, this._isExistReader, parameterList);
-            return result != null && result != DBNull.Value;
         }
 
 

@@ -53,22 +53,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         /// <summary>
         /// Only existing slots are changed, matched by BRKID and BRKNO. A BrkNo with no row here
-        /// updates nothing and adds nothing.
+        /// updates nothing; Update then adds it through _insBreakTimeFunction.
         /// </summary>
         private const string _upBreakTimeFunction = @"
             UPDATE A_BS_BREAKTIME_FUNCTION
                SET BRKTIMESTART = ?, BRKTIMEEND = ?, RNDID = ?, BRKISDEDUCTION = ?, BRKISCOMPULSORY = ?, BRKTIMECOMPULSORY = ?
              WHERE BRKID = ?
                AND BRKNO = ?
-        ";
-
-        /// <summary>
-        /// Adds a slot only when no row with the same BRKID and BRKNO exists yet.
-        /// </summary>
-        private const string _insMissingBreakTimeFunction = @"
-            INSERT INTO A_BS_BREAKTIME_FUNCTION (BRKID, BRKNO, BRKTIMESTART, BRKTIMEEND, RNDID, BRKISDEDUCTION, BRKISCOMPULSORY, BRKTIMECOMPULSORY)
-            SELECT ?, ?, ?, ?, ?, ?, ?, ?
-             WHERE NOT EXISTS (SELECT 1 FROM A_BS_BREAKTIME_FUNCTION WHERE BRKID = ? AND BRKNO = ?)
         ";
 
         // 휴게시간 조회 관련 SQL
@@ -501,10 +492,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     param2.Add(new OleDbParameter("p_brkNo", OleDbType.Integer)).Value = FkDm[i].BrkNo;
 
                     // 테이블 쿼리 실행
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _upBreakTimeFunction, param2);
+                    int updated = SysVariable.QueryHelper.ExecuteNonQuery(tran, _upBreakTimeFunction, param2);
                     param2.Clear();
 
                     // A slot that has no row yet is added.
+                    if (updated > 0)
+                        continue;
                     OleDbParamList param3 = new OleDbParamList();
                     param3.Add(new OleDbParameter("p_brkID", OleDbType.Integer)).Value = Dm.BrkID;
                     param3.Add(new OleDbParameter("p_brkNo", OleDbType.Integer)).Value = FkDm[i].BrkNo;
@@ -514,10 +507,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     param3.Add(new OleDbParameter("p_brkIsDeduction", OleDbType.VarWChar)).Value = FkDm[i].IsDeduction;
                     param3.Add(new OleDbParameter("p_brkIsCompulsory", OleDbType.VarWChar)).Value = FkDm[i].IsCompulsory;
                     param3.Add(new OleDbParameter("p_meTimeCompulsory", OleDbType.VarWChar)).Value = FkDm[i].CompDeductionTime;
-                    param3.Add(new OleDbParameter("p_brkID2", OleDbType.Integer)).Value = Dm.BrkID;
-                    param3.Add(new OleDbParameter("p_brkNo2", OleDbType.Integer)).Value = FkDm[i].BrkNo;
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insMissingBreakTimeFunction, param3);
-                    param3.Clear();
+                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insBreakTimeFunction, param3);
                 }
             }
         }
