@@ -15,9 +15,8 @@ namespace Jalrevio.Enterprise.TimeAttendance {
         #region +++++ Constants.
 
         private const string _selMaxMelID = @" 
-            SELECT MAX(MELID) 
-            FROM A_BS_MEALTIME 
-        "; // Maximum Key Value.
+            SELECT @@IDENTITY 
+        "; // Key of the row just inserted.
 
         private const string _insMealTime = @"
             INSERT INTO A_BS_MEALTIME (CMPID, MELTYPE, MELNAME, MELTIMEMINWORK, MELTIMEMINCOMPULSORY, MELDESCRIPTION)
@@ -34,13 +33,6 @@ namespace Jalrevio.Enterprise.TimeAttendance {
                SET CMPID = ?, MELTYPE = ?, MELNAME = ?, MELTIMEMINWORK = ?, MELTIMEMINCOMPULSORY = ?, MELDESCRIPTION = ?
              WHERE MELID = ?
         "; // Meal Time Main Table을 UPDATE 한다.
-
-        private const string _upMealTimeFunction = @"
-            UPDATE A_BS_MEALTIME_FUNCTION
-               SET MELTIMESTART = ?, MELTIMEEND = ?, RNDID = ?, MELISDEDUCTION = ?, MELISCOMPULSORY = ?, MELTIMECOMPULSORY = ?
-             WHERE MELID = ?
-               AND MELNO = ?
-        "; // Meal Time Function Table을 UPDATE 한다.
 
         private const string _selMealTimeInfo = @"
             SELECT CMPID, 
@@ -217,7 +209,7 @@ namespace Jalrevio.Enterprise.TimeAttendance {
                 }
             }
 
-            // Success reports Dm.MelID, which for an insert is the key just read from MAX(MELID).
+            // Success reports Dm.MelID, which for an insert is the key read back after the insert.
             result = new ActionResult("Info_Action_Succeed", Dm.MelID);
             result.Message.AddMessagePiece("@@Value", Dm.MelName);
             return result;
@@ -429,15 +421,14 @@ namespace Jalrevio.Enterprise.TimeAttendance {
             int maxKey = 0;
             try {
                 // This has to run on the same transaction as the main-table insert. A separate
-                // connection would not see the uncommitted row and could be blocked by it.
+                // connection would not see the key that insert generated.
                 maxKey = Func.ConvInt(SysVariable.QueryHelper.ExecuteScalar(tran, _selMaxMelID));
             } catch {
-                maxKey = 0;
+                throw;
             }
 
-            // Insert never sets MELID, so the key comes from MAX(MELID) read inside the same
-            // transaction just after the insert. If the read throws or is empty, the key becomes 0
-            // and the detail rows are written under MELID 0.
+            // Insert never sets MELID, so the key is the identity of this session's insert, read
+            // inside the same transaction just after it. If the read throws, the insert is rolled back.
             Dm.UpdateMelID(maxKey);
         }
 
@@ -467,28 +458,26 @@ namespace Jalrevio.Enterprise.TimeAttendance {
 
             SysVariable.QueryHelper.ExecuteNonQuery(tran, _upMealTime, parms);
 
-            // The window rows are only updated, never inserted or deleted here. Each FkDm entry
-            // must already have a row with the same MELID and MELNO, or its update changes
-            // nothing. Switching a record to type 1 on update therefore writes no windows.
+            // For type 1 the window rows of this MELID are removed and every FkDm entry is written
+            // again, so new windows and a switch to type 1 are both stored.
             if (Dm.MelType == 1) {
+                OleDbParamList parmsDel = new OleDbParamList();
+                parmsDel.Add(new OleDbParameter("p_melID", OleDbType.Integer)).Value = Dm.MelID;
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delMealTimeFunction, parmsDel);
+
                 for (int i = 0; i < FkDm.Length; i++) {
                     OleDbParamList parms2 = new OleDbParamList();
 
+                    parms2.Add(new OleDbParameter("p_melID", OleDbType.Integer)).Value = Dm.MelID;
+                    parms2.Add(new OleDbParameter("p_melNo", OleDbType.Integer)).Value = FkDm[i].MelNo;
                     parms2.Add(new OleDbParameter("p_melTimeStart", OleDbType.VarWChar)).Value = FkDm[i].StartTime;
                     parms2.Add(new OleDbParameter("p_melTimeEnd", OleDbType.VarWChar)).Value = FkDm[i].EndTime;
                     parms2.Add(new OleDbParameter("p_RndID", OleDbType.Integer)).Value = FkDm[i].RndID;
                     parms2.Add(new OleDbParameter("p_melIsDeduction", OleDbType.VarWChar)).Value = FkDm[i].IsDeduction;
                     parms2.Add(new OleDbParameter("p_melIsCompulsory", OleDbType.VarWChar)).Value = FkDm[i].IsCompulsory;
                     parms2.Add(new OleDbParameter("p_meTimeCompulsory", OleDbType.VarWChar)).Value = FkDm[i].CompDeductionTime;
-                    // Positional OLE DB parameters must follow the placeholder order in
-                    // _upMealTimeFunction. That puts the SET columns first and MELID, MELNO last,
-                    // the reverse of the insert order.
-                    parms2.Add(new OleDbParameter("p_melID", OleDbType.Integer)).Value = Dm.MelID;
-                    parms2.Add(new OleDbParameter("p_melNo", OleDbType.Integer)).Value = FkDm[i].MelNo;
 
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _upMealTimeFunction, parms2);
-
-                    parms2.Clear();
+                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insMealTimeFunction, parms2);
                 }
             }
         }
@@ -594,18 +583,18 @@ namespace Jalrevio.Enterprise.TimeAttendance {
             parms.Add(new OleDbParameter("MELID", OleDbType.Integer)).Value = Dm.MelID;
             parms.Add(new OleDbParameter("MELNAME", OleDbType.VarWChar)).Value = Dm.MelName;
 
-            // The reader is only read and is not closed or disposed here.
-            OleDbDataReader rs = SysVariable.QueryHelper.ExecuteReader(this._dupMelName, parms);
-
-            while (rs.Read()) {
-                // A reader value for SQL NULL is DBNull.Value, not null, so any returned row sets
-                // the result to true. A match means another record, other than this MELID, already
-                // has the name. On a new record MELID is 0, which every stored record differs
-                // from, so all names are checked.
-                if (rs[0] == null) {
-                    isExist = false;
-                } else {
-                    isExist = true;
+            // The reader is disposed once it has been read.
+            using (OleDbDataReader rs = SysVariable.QueryHelper.ExecuteReader(this._dupMelName, parms)) {
+                while (rs.Read()) {
+                    // A reader value for SQL NULL is DBNull.Value, not null, so any returned row sets
+                    // the result to true. A match means another record, other than this MELID, already
+                    // has the name. On a new record MELID is 0, which every stored record differs
+                    // from, so all names are checked.
+                    if (rs[0] == null) {
+                        isExist = false;
+                    } else {
+                        isExist = true;
+                    }
                 }
             }
             return isExist;
