@@ -338,9 +338,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             catch
             {
-                // If the scalar read throws, the rule is given id 0. The transaction then goes on
-                // with that value.
-                id = 0;
+                // If the scalar read throws, the error is passed on, so the caller rolls the
+                // transaction back.
+                throw;
             }
 
             payruleDm.UpdatePayRuleId(id);
