@@ -56,14 +56,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
             = @" SELECT RETID FROM A_OM_RETIRE WHERE PSNID = ? AND RETTYPE = 2 ";
 
         /// <summary>
-        /// A row matches when either the new start or the new end falls inside an existing period
+        /// A row matches when the new period overlaps any part of an existing period
         /// of RETTYPE 1 for the same company and person. The two ? markers take the start and end
         /// parameters in that order.
         /// </summary>
         private const string selDuplicateSuspend
             = @" SELECT RETID FROM A_OM_RETIRE 
 			                                  WHERE CMPID = ? AND PSNID = ? AND RETTYPE = 1		
-			                                  AND (( ? BETWEEN RETDATESTART AND RETDATEEND) OR ( ? BETWEEN RETDATESTART AND RETDATEEND)) ";
+			                                  AND ( RETDATEEND >= ? AND RETDATESTART <= ? ) ";
 
         private const string selRetireInfo
             = @" SELECT A.RETID,A.RETTYPE,A.CMPID,A.PSNID,D.{0} AS TYPE,B.PSNNO,B.PSNNAME,C.DEPNAME,A.RETDATESTART,A.RETDATEEND,A.RETDESCRIPTION
@@ -400,8 +400,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
 
         /// <summary>
-        /// The record row is always deleted, and the person's resignation date is always cleared.
-        /// Schedule rows are removed only when RetType is 2.
+        /// The record row is always deleted. The person's resignation date is cleared and
+        /// schedule rows are removed only when RetType is 2.
         /// </summary>
         private void DeleteRetire(OleDbTransaction tran, RetireDM retireDm)
         {
@@ -415,8 +415,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             if (retireDm.RetType == 2)
             {
                 QueryHelper.ExecuteNonQuery(tran, delRetireSchedule, param2);
+                QueryHelper.ExecuteNonQuery(tran, delUpdRetirePsn, param2);
             }
-            QueryHelper.ExecuteNonQuery(tran, delUpdRetirePsn, param2);
         }
 
         /// <summary>
