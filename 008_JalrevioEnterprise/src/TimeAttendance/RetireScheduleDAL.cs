@@ -105,7 +105,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             ""
             + "\r\n            SELECT PSNID, CONVERT(CHAR(10), RETDATE, 120) AS RETDATE"
             + "\r\n              FROM A_OM_RETIRE_SCHEDULE"
-            + "\r\n             WHERE RETDATE <= '{0}'"
+            + "\r\n             WHERE CONVERT(CHAR(20), RETDATE, 120) <= '{0}'"
             + "\r\n               AND ISRETIRE = 1"
             + "\r\n        ";
 
