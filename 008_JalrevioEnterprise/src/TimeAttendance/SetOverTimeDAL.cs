@@ -75,7 +75,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             " UPDATE A_BS_OVERTIME SET OTRMONTHLYSETID = ? WHERE OTRID = ? ";
 
         const string _updOverTime =
-            " UPDATE A_BS_OVERTIME SET OTRNAME = ? , OTRISBEFORE = ? , OTRISWEEKLY = ? , OTRISMONTHLY = ? , OTRDESCRIPTION = ? WHERE OTRID = ? ";
+            " UPDATE A_BS_OVERTIME SET OTRNAME = ? , OTRISBEFORE = ? , OTRISDAILY = ? , OTRISWEEKLY = ? , OTRISMONTHLY = ? , OTRDESCRIPTION = ? WHERE OTRID = ? ";
 
         /// <summary>
         /// Missing references come back as 0 rather than null, and 0 is what the update methods
@@ -100,7 +100,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             " UPDATE A_BS_OVERTIMESET SET OTSTIMERECOGMIN = ? ,OTSTIMEMIN = ?, OTSTIMEMAX = ? , OTSTIMEISDEDUCTION = ? WHERE OTSID = ? ";
 
         const string _updDailyOverTimeSet =
-            " UPDATE A_BS_OVERTIMESET SET OTSTIMERECOGMIN = ? ,OTSTIMEMIN = ?, OTSTIMEMAX = ? , OTSTIMEISDEDUCTION = ? , OTSTO1 = ? , OTSTO2 = ? , OTSTO3 = ? , OTSTO4 = ? , OTSTO5 = ?  WHERE OTSID = ? ";
+            " UPDATE A_BS_OVERTIMESET SET OTSTIMERECOGMIN = ? ,OTSTIMEMIN = ?, OTSTIMEMAX = ? , OTSTIMEISDEDUCTION = ? , OTSTIMEISCUMULATIVE = ? , OTSTO1 = ? , OTSTO2 = ? , OTSTO3 = ? , OTSTO4 = ? , OTSTO5 = ?  WHERE OTSID = ? ";
 
         const string _updWeeklyOverTimeSet =
             " UPDATE A_BS_OVERTIMESET SET OTSTIMERECOGMIN = ? ,OTSTIMEMIN = ?, OTSTIMEMAX = ? , OTSTO1 = ? , OTSTO2 = ? , OTSTO3 = ? , OTSTO4 = ? , OTSTO5 = ?  WHERE OTSID = ? ";
@@ -474,7 +474,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Parameter order matches the ? marks of _updOverTime: name, before, weekly, monthly,
+        /// Parameter order matches the ? marks of _updOverTime: name, before, daily, weekly, monthly,
         /// description, then OTRID for the WHERE clause.
         /// </summary>
         private void UpdateOverTime(OleDbTransaction tran, SetOverTimeDM overtimeDm)
@@ -483,6 +483,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             paramList.Add(new OleDbParameter("p_otrName", OleDbType.VarWChar)).Value = overtimeDm.OverTimeName;
             paramList.Add(new OleDbParameter("p_otrisBefore", OleDbType.Boolean)).Value = overtimeDm.OTBefore;
+            paramList.Add(new OleDbParameter("p_otrisDaily", OleDbType.Boolean)).Value = overtimeDm.OTDaily;
             paramList.Add(new OleDbParameter("p_otrisWeekly", OleDbType.Boolean)).Value = overtimeDm.OTWeekly;
             paramList.Add(new OleDbParameter("p_otrisMonthly", OleDbType.Boolean)).Value = overtimeDm.OTMonthly;
             paramList.Add(new OleDbParameter("p_otrDescription", OleDbType.VarWChar)).Value = overtimeDm.Description;
@@ -728,6 +729,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     paramList.Add(new OleDbParameter("p_otsTimeMin", OleDbType.VarWChar)).Value = overtimeDm.OtsTimeMin;
                     paramList.Add(new OleDbParameter("p_otsTimeMax", OleDbType.VarWChar)).Value = overtimeDm.OtsTimeMax;
                     paramList.Add(new OleDbParameter("p_otsTimeIsDeduction", OleDbType.Boolean)).Value = overtimeDm.OTIsDeductionDaily;
+                    paramList.Add(new OleDbParameter("p_otsTimeIsCumulative", OleDbType.Boolean)).Value = overtimeDm.OtsTimeisCumulative;
 
                     paramList.Add(new OleDbParameter("p_ots1", OleDbType.VarWChar)).Value = overtimeDm.Ot1;
                     paramList.Add(new OleDbParameter("p_ots2", OleDbType.VarWChar)).Value = overtimeDm.Ot2;
@@ -763,6 +765,20 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     // Must follow the insert directly so MAX(OTSID) is the daily row.
                     UpdateOverTimeDailySetId(tran, overtimeDm); // UPDATE OverTimeSetId
                 }
+            }
+            else
+            {
+                OleDbParamList paramListDel = new OleDbParamList();
+                paramListDel.Add(new OleDbParameter("p_otsId", OleDbType.Integer)).Value = overtimeDm.OverTimeSetDailyId;
+
+                QueryHelper.ExecuteNonQuery(tran, _delOverTimeSetById, paramListDel); // DELETE OverTimeSet
+
+                OleDbParamList paramListUpd = new OleDbParamList();
+                // Clears the daily reference after its setting row was deleted.
+                paramListUpd.Add(new OleDbParameter("p_otsId", OleDbType.Integer)).Value = null;
+                paramListUpd.Add(new OleDbParameter("p_otrId", OleDbType.Integer)).Value = overtimeDm.OverTimeId;
+
+                QueryHelper.ExecuteNonQuery(tran, _updOverTimeDailySetId, paramListUpd);
             }
         }
 
