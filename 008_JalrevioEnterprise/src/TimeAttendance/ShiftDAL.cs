@@ -118,7 +118,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         private const string _insShiftEmployee
             = " INSERT INTO A_OM_SHIFT_EMPLOYEE (SHFID,CMPID,PSNID) VALUES (?,?,?) ";
 
-        private const string _selMaxShfId = " SELECT MAX(SHFID) FROM A_OM_SHIFT ";
+        private const string _selMaxShfId = " SELECT @@IDENTITY ";
 
         private const string _updShift
             = " UPDATE A_OM_SHIFT SET SHFNAME = ?, SHFDESCRIPTION = ? WHERE SHFID = ? ";
@@ -155,8 +155,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 try
                 {
                     this.InsertShift(tran, shiftDm);
-                    // This must run after InsertShift and before the member steps. It reads
-                    // MAX(SHFID) inside the same transaction and writes it back into shiftDm.
+                    // This must run after InsertShift and before the member steps. It reads the
+                    // new SHFID inside the same transaction and writes it back into shiftDm.
                     // InsertShiftEmployee and UpdateWrsType then use that new id rather than 0.
                     this.UpdateShiftId(tran, shiftDm);
                     this.InsertShiftEmployee(tran, shiftDm);
@@ -360,7 +360,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 string sql = _updWrsID;
                 // Only cardholders linked to this shift with WRSTYPE 1 are reset. Links of other
                 // types are left alone.
-                sql += string.Format(" AND PSNID NOT IN ({0}) ", caSubString);
+                if (caSubString.Length > 0) sql += string.Format(" AND PSNID NOT IN ({0}) ", caSubString);
                 QueryHelper.ExecuteNonQuery(tran, sql, parameters);
             }
         }
@@ -529,6 +529,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             {
                 psnId = psnId + Func.ConvStr(Func.ConvInt(shiftDm.ShfMember[i])) + ",";
             }
+
+            if (psnId.Length == 0) return true;
 
             // SHFID != ShfId leaves out the shift being edited. For a new shift ShfId is 0, so
             // membership in any existing shift is counted.
