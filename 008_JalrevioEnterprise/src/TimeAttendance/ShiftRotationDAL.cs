@@ -35,7 +35,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         private const string _updShiftRotationSchedule = " UPDATE A_OM_ROTATION_SCHEDULE SET ROSNAME = ? , ROSDESCRIPTION = ? WHERE CMPID = ? AND ROSID = ? ";
         private const string _delRotationSchedule = " DELETE FROM A_OM_ROTATION_SCHEDULE WHERE ROSID = ? ";
         private const string _delRotationScheduleSet = " DELETE FROM A_OM_ROTATION_SCHEDULE_SET WHERE ROSID = ? ";
-        private const string _selMaxRosId = " SELECT MAX(ROSID) FROM A_OM_ROTATION_SCHEDULE ";
+        private const string _selMaxRosId = " SELECT @@IDENTITY ";
 
         #endregion
 
@@ -179,8 +179,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     try
                     {
                         InsertShiftRotationSchedule(tran, shiftRotationDm);
-                        // Reads back the key of the header row just inserted as the largest ROSID
-                        // in the table; the set rows below need it, so this must run after
+                        // Reads back the key of the header row just inserted on this connection;
+                        // the set rows below need it, so this must run after
                         // InsertShiftRotationSchedule and before InsertShiftRotationScheduleSet,
                         // inside the same transaction.
                         UpdateRosId(tran, shiftRotationDm);
@@ -407,13 +407,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             try
             {
-                // Any failure to read the maximum leaves rosId at 0, and the set rows are then
-                // inserted with ROSID 0 instead of aborting the transaction.
+                // Any failure to read the new key is passed on, so the transaction is aborted.
                 rosId = Func.ConvInt(QueryHelper.ExecuteScalar(tran, _selMaxRosId));
             }
             catch
             {
-                rosId = 0;
+                throw;
             }
 
             // Writes the new key back into the model, so the ActionResult returned by Insert
