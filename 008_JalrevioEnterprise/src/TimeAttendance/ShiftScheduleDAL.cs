@@ -189,7 +189,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     pList[0].Value = row["CMPID"].ConvInt();
                     pList[1].Value = Convert.ToDateTime(row["schdate"]);
 
-                    QueryHelper.ExecuteNonQuery(_delShiftSchedule, pList);
+                    QueryHelper.ExecuteNonQuery(tran, _delShiftSchedule, pList);
                 }
             }
         }
@@ -225,7 +225,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                         pList[4].Value = shiftScheduleDm.DtInsShiftSchedule[i][j].Rows[0]["WRCID"].ConvInt();
                         pList[5].Value = shiftScheduleDm.DtInsShiftSchedule[i][j].Rows[0]["WRCSEQ"].ConvInt();
 
-                        QueryHelper.ExecuteNonQuery(_insShiftSchedule, pList);
+                        QueryHelper.ExecuteNonQuery(tran, _insShiftSchedule, pList);
                     }
                 }
             }
