@@ -351,7 +351,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             // This reads back the highest SHWOFFID within the same transaction so the header just
             // inserted is visible, and stores it on the model for the detail inserts. If the query
-            // fails, the model receives 0.
+            // fails, the error is passed on to the caller.
             int maxShwOffId = 0;
 
             try
@@ -360,7 +360,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             catch
             {
-                maxShwOffId = 0;
+                throw;
             }
 
             shiftScheduleWorkOffDm.UpdateShwOffId(maxShwOffId);
