@@ -39,7 +39,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         // Select
         private const string _selShiftRotation = " SELECT ROTID, CMPID , ROTNAME, ROTDESCRIPTION FROM A_OM_ROTATION WHERE 1=1 ";
-        private const string _selMaxRotId = " SELECT MAX(ROTID) FROM A_OM_ROTATION ";
+        private const string _selMaxRotId = " SELECT @@IDENTITY ";
         private const string _selWorkCode = " SELECT WRCID, WRCNAME,WRCTYPE,WRCSTARTTIME,WRCSTARTRANGE,WRCENDTIME,WRCENDRANGE,WRCDESCRIPTION\r\n                                               FROM A_BS_WORKCODE\r\n                                               WHERE 1=1 ";
         /// <summary>
         /// ISHIDDEN is 1 for a shift that already appears in the steps of the given rotation and 0
@@ -117,6 +117,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             ActionResult actionResult = null;
             OleDbConnection connection = null;
             OleDbTransaction tran = null;
+            int originalRotId = shiftWorkCodeDm.RotId;
 
             try
             {
@@ -126,9 +127,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                 // Insert Shift Rotation
                 this.InsertShiftRotation( tran, shiftWorkCodeDm );
-                // This must run after the header insert and before the set insert. It reads
-                // MAX(ROTID) inside the same transaction, so the row just inserted is counted, and
-                // the id it finds is stored on the model. InsertShiftRotationSet then writes that
+                // This must run after the header insert and before the set insert. It reads the
+                // identity this connection's insert just made, and the id it finds is stored on
+                // the model. InsertShiftRotationSet then writes that
                 // RotId into every step row.
                 this.UpdateRotId( tran, shiftWorkCodeDm );
 
@@ -151,6 +152,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 // ActionResult. RotId and RotName fill the message.
                 actionResult = new ActionResult( "Err_Action_Failed", shiftWorkCodeDm.RotId );
                 actionResult.Message.AddMessagePiece( "@@Value", shiftWorkCodeDm.RotName );
+                shiftWorkCodeDm.UpdateRotId( originalRotId );
                 return actionResult;
             }
             finally
@@ -347,8 +349,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <param name="shiftWorkCodeDm">Shift Work Code Data Model</param>
         private void UpdateRotId( OleDbTransaction tran, ShiftWorkCodeDM shiftWorkCodeDm )
         {
-            // If the scalar read throws, RotId is set to 0, and the step rows are then inserted
-            // under id 0.
+            // If the scalar read throws, the error is passed on to the caller, which rolls the
+            // insert back.
             int rotId = 0;
 
             try
@@ -357,7 +359,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             catch
             {
-                rotId = 0;
+                throw;
             }
 
             shiftWorkCodeDm.UpdateRotId( rotId );
