@@ -17,7 +17,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 		private const string _insTAHoliday   = " INSERT INTO A_OM_HOLIDAY (CMPID,HOLNAME,HOLDATE,HOLDESCRIPTION) VALUES (?, ?, ?, ?) ";
 		private const string _updTAHoliday   = " UPDATE A_OM_HOLIDAY SET HOLNAME = ? , HOLDATE = ? , HOLDESCRIPTION = ? WHERE HOLID = ? ";
 		private const string _delTAHoliday   = " DELETE FROM A_OM_HOLIDAY WHERE HOLID = ? ";
-		private const string _selMaxTAHolidayId	= " SELECT MAX(HOLID) FROM A_OM_HOLIDAY ";
+		private const string _selMaxTAHolidayId	= " SELECT @@IDENTITY ";
 		private const string _selCompany	 = " SELECT CMPID,CMPNAME FROM C_PSN_COMPANY ";
 
 		private const string _getExistHoliday	 = " SELECT HOLID FROM A_OM_HOLIDAY WHERE CMPID = ? AND HOLDATE = ? ";
@@ -391,12 +391,16 @@ namespace Jalrevio.Enterprise.TimeAttendance
 					shfIdTable = QueryHelper.FillDataTable(tran, _selShfId, shfIdParams);
 					if (shfIdTable.Rows.Count == 0)
 					{
-						// This inner loop walks every row of the whole result, not just the
-						// current one, so each schedule with no shift on the old date inserts one
-						// shift per matching row; a schedule with two set rows for that weekday
-						// yields two inserted shifts.
+						// This inner loop walks the rows of the current schedule only, so a
+						// schedule with no shift on the old date inserts one shift per matching
+						// set row; a schedule with two set rows for that weekday yields two
+						// inserted shifts.
 						foreach (DataRow wrsInfoRow in wrsInfoTable.Rows)
 						{   // OldHoliday에 근무스케줄 이벤트를 삽입
+							if (!wrsInfoRow["WRSID"].Equals(wrsRow["WRSID"]))
+							{
+								continue;
+							}
 							OleDbParamList insParams = new OleDbParamList();
 							insParams.Add(new OleDbParameter("p_cmpId", OleDbType.Integer));
 							insParams.Add(new OleDbParameter("p_shfId", OleDbType.Integer));
