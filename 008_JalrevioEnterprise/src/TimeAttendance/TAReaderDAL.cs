@@ -129,7 +129,7 @@ namespace Jalrevio.Enterprise.TimeAttendance {
                                     ON C.BLDID = D.BLDID
                                     LEFT OUTER JOIN SA_SYS_FLOOR E
                                     ON C.FLRID = E.FLRID
-                                    WHERE A.CMPID LIKE {0} AND B.BLFID IS NOT NULL
+                                    WHERE A.CMPID LIKE {0} AND B.DOORID IS NOT NULL
                                     UNION
                                     SELECT 'E' PID,
                                             CONVERT(VARCHAR, A.READERIDX) READERINDEX,
