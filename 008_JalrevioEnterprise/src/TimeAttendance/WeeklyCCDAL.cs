@@ -31,7 +31,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                                      AND PARID = ? 
                                                      AND ( CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{1}',120)
                                                            OR CONVERT(VARCHAR(10),CCDDateF,120) >= CONVERT(VARCHAR(10),'{0}',120)  AND CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{1}',120)
-                                                           OR CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) )";
+                                                           OR CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) )";
 
 		const string _weeklyClosing = @" EXEC UP_WEEKLY_CLOSING ?,?,?,?,?,? ";
 		const string _resultWeeklyClosing = @" SELECT A.PSNID,B.PSNNO,B.PSNNAME,B.DEPID,C.DEPName,B.POSID,D.POSName,B.TTLID,E.TTLName,A.CCDDateF,A.CCDDateT,A.PARID,CCDTotal,CCDRegular,CCDActual,
@@ -47,12 +47,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                                         LEFT OUTER JOIN C_PSN_Title E ON B.TTLID = E.TTLID
                                                         WHERE A.CMPID = ? AND ( CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{1}',120)
                                                                                OR CONVERT(VARCHAR(10),CCDDateF,120) >= CONVERT(VARCHAR(10),'{0}',120)  AND CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{1}',120)
-                                                                               OR CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) ) ";
+                                                                               OR CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) ) ";
 
 		const string _delWeeklyNewData = @" DELETE A_CC_WEEKLY WHERE CMPID = ? AND PARID = ?
                                                                     AND ( CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{1}',120)
                                                                                OR CONVERT(VARCHAR(10),CCDDateF,120) >= CONVERT(VARCHAR(10),'{0}',120)  AND CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{1}',120)
-                                                                               OR CONVERT(VARCHAR(10),CCDDateF,120) <= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) )  ";
+                                                                               OR CONVERT(VARCHAR(10),CCDDateT,120) >= CONVERT(VARCHAR(10),'{0}',120) AND CONVERT(VARCHAR(10),CCDDateT,120) <= CONVERT(VARCHAR(10),'{1}',120) )  ";
 
 		const string _delWeeklyData = @" DELETE A_CC_WEEKLY WHERE CMPID = ? AND CONVERT(VARCHAR(10),CCDDateF,120) = ? AND CONVERT(VARCHAR(10),CCDDateT,120) = ? AND PARID = ? ";
 
