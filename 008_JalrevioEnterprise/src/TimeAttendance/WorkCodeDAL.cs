@@ -79,7 +79,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         // 근무코드 삭제
         private const string _delWorkCode = " DELETE FROM A_BS_WORKCODE WHERE WRCID = ? ";
         // 마지막 WrcId 구하기
-        private const string _selMaxWorkCodeId = " SELECT MAX(WRCID) FROM A_BS_WORKCODE ";
+        private const string _selMaxWorkCodeId = " SELECT @@IDENTITY ";
         // 회사 불러오기
         private const string _selCompany = " SELECT CMPID,CMPNAME FROM C_PSN_COMPANY ";
         // 근무코드 관련 테이블 삭제
@@ -155,7 +155,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                                 CASE WHEN LEN(WRCSHIFTCLOSINGTIME) = 4 THEN LEFT(WRCSHIFTCLOSINGTIME, 2) + ':' + RIGHT(WRCSHIFTCLOSINGTIME,2) else WRCSHIFTCLOSINGTIME end AS WRCSHIFTCLOSINGTIME,
                                                 WRCSHIFTCLOSINGPCN,
                                                 (
-                                                SELECT KOR_LANG AS NOWNAME 
+                                                SELECT {0} AS NOWNAME 
                                                 FROM C_SYS_COMMON_D 
                                                 WHERE CODEM = 'NOW' AND CODED = WRCSHIFTCLOSINGPCN
                                                 ) AS WRCSHIFTCLOSINGPCNNAME,
@@ -195,8 +195,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 {
                     try
                     {
-                        // Insert and id read-back run in one transaction so the MAX(WRCID) read
-                        // sees this insert.
+                        // Insert and id read-back run on one connection so the identity read
+                        // gives this insert's id.
                         InsertWorkCode(tran,workcodeDm);
                         UpdateWorkCodeId(tran, workcodeDm);
 
@@ -401,9 +401,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             try
             {
-                // The new WRCID is read back as MAX(WRCID) inside the same transaction right after
-                // the insert, so the id given to the caller is the highest id present, which is
-                // taken to be the row just inserted.
+                // The new WRCID is read back as the last identity value of this connection inside
+                // the same transaction right after the insert, so the id given to the caller is the
+                // row just inserted by this session.
                 keyValue = Func.ConvInt(QueryHelper.ExecuteScalar(tran, _selMaxWorkCodeId, null));
             }
             catch
