@@ -201,7 +201,7 @@ FROM   A_BS_WORKSCHEDULE A
             {
                 // After a commit or rollback, the transaction's Connection becomes null. This
                 // check skips a second rollback in that case.
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -253,7 +253,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -301,7 +301,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -402,7 +402,7 @@ FROM   A_BS_WORKSCHEDULE A
                     }
                     catch (Exception)
                     {
-
+                        throw;
                     }
                 }
 
@@ -736,7 +736,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Delete_Failed");
@@ -772,7 +772,7 @@ FROM   A_BS_WORKSCHEDULE A
             foreach (WorkScheduleDM.stWorkScheduleDM wsdata in structWorkScheduleData)
             {
                 paramList[0].Value = wsdata._wrsId;
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkSchedule, paramList);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkSchedule, paramList);
             }
         }
         /// <summary>
@@ -793,8 +793,8 @@ FROM   A_BS_WORKSCHEDULE A
             {
                 paramList[0].Value = wsdata._wrsId;
                 paramList2[0].Value = wsdata._wrsId;
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkScheduleRelationTable, paramList2);
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkScheduleSet, paramList);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkScheduleRelationTable, paramList2);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkScheduleSet, paramList);
             }
         }
 
