@@ -106,6 +106,7 @@ namespace Jalrevio.Enterprise.Tool.Authority {
                 }
 
                 tran.Commit();
+                userdataDM.UpdateSaveKey(userdataDM.LoginId);
             }
             catch
             {
@@ -153,8 +154,6 @@ namespace Jalrevio.Enterprise.Tool.Authority {
             param.Add(new OleDbParameter("p_BioUse", OleDbType.VarWChar)).Value = userdataDm.BioUse;
             
             QueryHelper.ExecuteNonQuery(tran,_insLogin, param);
-
-            userdataDm.UpdateSaveKey(userdataDm.LoginId);
         }
         #endregion
 
