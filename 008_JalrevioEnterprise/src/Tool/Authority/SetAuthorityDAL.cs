@@ -150,11 +150,18 @@ namespace Jalrevio.Enterprise.Tool.Authority
 
             if (reader != null)
             {
-                while (reader.Read())
+                try
                 {
-                    // ToolType is read as a byte, so TOOLTYPE must map to a tinyint.
-                    toolMasterDM = new ToolsDM(reader.GetString(0), reader.GetByte(1), reader.GetString(2), reader.GetString(3), reader.GetString(4));
-                    lstTols.Add(toolMasterDM);
+                    while (reader.Read())
+                    {
+                        // ToolType is read as a byte, so TOOLTYPE must map to a tinyint.
+                        toolMasterDM = new ToolsDM(reader.GetString(0), reader.GetByte(1), reader.GetString(2), reader.GetString(3), reader.GetString(4));
+                        lstTols.Add(toolMasterDM);
+                    }
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
             return lstTols;
