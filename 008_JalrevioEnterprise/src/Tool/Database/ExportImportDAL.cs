@@ -377,7 +377,7 @@ namespace Jalrevio.Enterprise.Tool.Database
 
         /// <summary>
         /// True when the query returns at least one row for the current company's scope. Card
-        /// numbers are checked across all companies. The reader is not closed here.
+        /// numbers are checked across all companies.
         /// </summary>
         public bool IsExistCardHolderValue(string gubun, string value)
         {
@@ -439,6 +439,7 @@ namespace Jalrevio.Enterprise.Tool.Database
             {
                 IsExistCardHolder = true;
             }
+            dr.Close();
             return IsExistCardHolder;
         }
 
@@ -506,6 +507,7 @@ namespace Jalrevio.Enterprise.Tool.Database
             {
                 IsExistCardHolder = true;
             }
+            dr.Close();
             return IsExistCardHolder;
         }
 
@@ -1189,6 +1191,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                 result = true;
             }
 
+            dr.Close();
             return result;
         }
 
@@ -1260,6 +1263,7 @@ namespace Jalrevio.Enterprise.Tool.Database
             {
                 IsExistCardHolder = true;
             }
+            dr.Close();
             return IsExistCardHolder;
         }
 
@@ -1299,6 +1303,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                 result = true;
             }
 
+            dr.Close();
             return result;
         }
 
@@ -1325,6 +1330,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                 result = true;
             }
 
+            dr.Close();
             return result;
         }
     }
