@@ -91,15 +91,16 @@ ac.PSCSTARTDATE,ac.PSCENDDATE,ac.PSCLOSS,ac.PSCCARDMODE,ACG.ACGNAME,ac.PSCUSE,ac
             DataTable dtCombo = new DataTable();
             DataTable dtEnd = new DataTable();
 
+            System.DateTime currentDate = System.DateTime.Now;
             Jalrevio.Data.QueryHelper.OleDbParamList paraminput = new Jalrevio.Data.QueryHelper.OleDbParamList();
-            paraminput.Add(new OleDbParameter("p_currentDate1", OleDbType.Date)).Value = System.DateTime.Now ;
-            paraminput.Add(new OleDbParameter("p_currentDate2", OleDbType.Date)).Value = System.DateTime.Now ;
+            paraminput.Add(new OleDbParameter("p_currentDate1", OleDbType.Date)).Value = currentDate ;
+            paraminput.Add(new OleDbParameter("p_currentDate2", OleDbType.Date)).Value = currentDate ;
 
             // OLE DB parameters are positional and belong to one command, so each query gets its
             // own list of two dates.
             Jalrevio.Data.QueryHelper.OleDbParamList paraminputEnd = new Jalrevio.Data.QueryHelper.OleDbParamList();
-            paraminputEnd.Add(new OleDbParameter("p_currentDate1", OleDbType.Date)).Value = System.DateTime.Now ;
-            paraminputEnd.Add(new OleDbParameter("p_currentDate2", OleDbType.Date)).Value = System.DateTime.Now ;
+            paraminputEnd.Add(new OleDbParameter("p_currentDate1", OleDbType.Date)).Value = currentDate ;
+            paraminputEnd.Add(new OleDbParameter("p_currentDate2", OleDbType.Date)).Value = currentDate ;
 
 
             dtCombo = SysVariable.QueryHelper.FillDataTable(_searchExpireCardIdHeader, paraminput);
