@@ -47,14 +47,16 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
         /// </summary>
         private const string _selRetireDetail = @"
             SELECT A.PSNID, B.PSCID, B.PSCCARDNO, B.ACCESSGROUPID, ACG.ACGNAME
-              FROM A_OM_RETIRE_SCHEDULE A
+              FROM A_OM_RETIRE_SCHEDULE S
+              INNER JOIN C_PSN_CARDHOLDER A
+                ON S.PSNID = A.PSNID
               LEFT OUTER JOIN C_PSN_CARDHOLDER_CARD B
                 ON A.PSNID = B.PSNID
               LEFT OUTER JOIN SA_ACC_ACCESSGROUP ACG 
                 ON B.ACCESSGROUPID = ACG.ACGID
               LEFT OUTER JOIN A_OM_RETIRE R
                 ON A.PSNID = R.PSNID
-             WHERE (ISNULL(A.ISRETIRE,0) NOT IN (0, 2) OR ISNULL(R.ISDELETE,'') != 'S')
+             WHERE (ISNULL(S.ISRETIRE,0) NOT IN (0, 2) OR ISNULL(R.ISDELETE,'') != 'S')
                AND CONVERT(CHAR(20), RETDATE, 120) <= '{0}'
                AND R.RETTYPE != 1
         ";
@@ -70,13 +72,12 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
         ";
 
         /// <summary>
-        /// The subquery must return at most one PSCID, so a person with the same card number twice
-        /// would make the update fail.
+        /// Every card of the person with this card number is marked unused.
         /// </summary>
         private const string _upPscUse = @"
             UPDATE AC_PSN_CARDHOLDER_CARD
                SET PSCUSE = 0
-             WHERE PSCID = (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD 
+             WHERE PSCID IN (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD 
 				             WHERE PSNID = ?
 				               AND PSCCARDNO = ?)
         ";
@@ -119,8 +120,9 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
             // {0} is the current local time as "yyyy-MM-dd HH:mm:ss", compared as text with
             // RETDATE in style 120. For example, "2024-03-05 09:00:00" includes every retirement
             // dated on or before that moment.
-            sbHeader.AppendFormat(_selRetireHeader, string.Format("{0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
-            sbDetail.AppendFormat(_selRetireDetail, string.Format("{0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
+            string now = string.Format("{0:yyyy-MM-dd HH:mm:ss}", DateTime.Now);
+            sbHeader.AppendFormat(_selRetireHeader, now);
+            sbDetail.AppendFormat(_selRetireDetail, now);
 
             // A CompanyId of 0 means all companies. Otherwise both queries are narrowed so the
             // header and detail stay consistent for the relation.
@@ -251,6 +253,7 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
             {
                 if (trans != null && trans.Connection != null)
                     trans.Rollback();
+                throw;
             }
             finally
             {
