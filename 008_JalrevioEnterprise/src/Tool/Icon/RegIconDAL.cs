@@ -695,12 +695,17 @@ namespace Jalrevio.Enterprise.Tool.Icon
 			int groupID = 0;
 			
 			// MAX returns a single row, so the loop reads one value. It keeps the last value read,
-			// and 0 if no row comes back.
-			OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getIconGroupID, null);
-			while (reader.Read())
+			// and 0 if no row comes back or the value is NULL (no group yet).
+			using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getIconGroupID, null))
 			{
-				// Column 0 is read as Int32, so the ICNGROUPID type must map to a 32-bit integer.
-				groupID = reader.GetInt32(0);
+				while (reader.Read())
+				{
+					// Column 0 is read as Int32, so the ICNGROUPID type must map to a 32-bit integer.
+					if (!reader.IsDBNull(0))
+					{
+						groupID = reader.GetInt32(0);
+					}
+				}
 			}
 			
 			return groupID;
@@ -738,12 +743,13 @@ namespace Jalrevio.Enterprise.Tool.Icon
 			// every group whose ID is not 0.
 			paramList.Add(new OleDbParameter("p_ICNGroupID", OleDbType.Integer)).Value = iconData.GroupId;
 			paramList.Add(new OleDbParameter("p_ICNGroupName", OleDbType.VarWChar)).Value = iconData.GroupName;
-			OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getGroupId, paramList);
-
-			// One matching row is enough. Only the existence of a row matters, not how many match.
-			if (reader.Read())
+			using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getGroupId, paramList))
 			{
-                exist = true;
+				// One matching row is enough. Only the existence of a row matters, not how many match.
+				if (reader.Read())
+				{
+					exist = true;
+				}
 			}
 
 			return exist;
@@ -760,13 +766,14 @@ namespace Jalrevio.Enterprise.Tool.Icon
 
 			OleDbParamList paramList = new OleDbParamList ();
 			paramList.Add(new OleDbParameter("p_ICNGroupID", OleDbType.Integer)).Value = iconData.GroupId;
-			OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isDefault, paramList);
-
-			// A row is returned only when this group has ICNDEFAULT = 1, so true means the group
-			// is a default group.
-			if (reader.Read())
+			using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isDefault, paramList))
 			{
-				result = true;
+				// A row is returned only when this group has ICNDEFAULT = 1, so true means the group
+				// is a default group.
+				if (reader.Read())
+				{
+					result = true;
+				}
 			}
 
 			return result;
