@@ -1112,7 +1112,7 @@ namespace Jalrevio.Enterprise.Tool.Language
 
             // The column comes from languageType and the row from languageCode, so the result is
             // one cell of C_LANG_FORM.
-            return (string)SysVariable.QueryHelper.ExecuteScalar(string.Format(_getLangValue, languageType), p);
+            return SysVariable.QueryHelper.ExecuteScalar(string.Format(_getLangValue, languageType), p) as string;
         }
 
         /// <summary>
@@ -1167,7 +1167,7 @@ namespace Jalrevio.Enterprise.Tool.Language
                 connection.Open();
                 tran = connection.BeginTransaction();
 
-                SysVariable.QueryHelper.ExecuteNonQuery( _updSysConfig, queryParamList);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _updSysConfig, queryParamList);
 
                 tran.Commit();
             }
