@@ -29,13 +29,12 @@ namespace Jalrevio.Enterprise.Tool.Notification
 
         /// <summary>
         /// Reads back the newest receiver id after an insert, inside the same transaction. The
-        /// result is the highest id in the whole table, not one scoped to the inserted row or
-        /// company, so a concurrent insert could return another receiver's id.
+        /// result is the last identity value generated on this connection, so inserts made by
+        /// other clients do not affect it.
         /// </summary>
         const string _selReceiverId =
 @"
-SELECT MAX(RCVRID) RCVRID 
-FROM SA_NOTIFY_RECEIVER
+SELECT @@IDENTITY RCVRID 
 ";
 
         const string _selReceiver =
@@ -237,7 +236,7 @@ WHERE RCVRID=?
             }
             catch
             {
-                // A failed read or a NULL MAX on an empty table yields 0. UpdateReceiverId ignores
+                // A failed read or a NULL result yields 0. UpdateReceiverId ignores
                 // values that are not positive, so the model keeps its old id.
                 return 0;
             }
@@ -415,15 +414,17 @@ WHERE RCVRID=?
                 // Only the first matching row is read. A match on the receiver's own id is not a
                 // duplicate, so editing a receiver without renaming it passes. Any exception is
                 // swallowed and reported as "not existing".
-                OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_getRcvrId, paramList);
-                if (dataReader.Read())
+                using (OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_getRcvrId, paramList))
                 {
-                    isExist = true;
-                    // Compared as strings because GetValue returns the provider's boxed numeric
-                    // type.
-                    if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                    if (dataReader.Read())
                     {
-                        isExist = false;
+                        isExist = true;
+                        // Compared as strings because GetValue returns the provider's boxed numeric
+                        // type.
+                        if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                        {
+                            isExist = false;
+                        }
                     }
                 }
             }
@@ -444,13 +445,15 @@ WHERE RCVRID=?
 
             try
             {
-                OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_isExistEmail, paramList);
-                if (dataReader.Read())
+                using (OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_isExistEmail, paramList))
                 {
-                    isExist = true;
-                    if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                    if (dataReader.Read())
                     {
-                        isExist = false;
+                        isExist = true;
+                        if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                        {
+                            isExist = false;
+                        }
                     }
                 }
             }
@@ -471,13 +474,15 @@ WHERE RCVRID=?
 
             try
             {
-                OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_isExistMobliePhone, paramList);
-                if (dataReader.Read())
+                using (OleDbDataReader dataReader = SysVariable.QueryHelper.ExecuteReader(_isExistMobliePhone, paramList))
                 {
-                    isExist = true;
-                    if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                    if (dataReader.Read())
                     {
-                        isExist = false;
+                        isExist = true;
+                        if (dataReader.GetValue(0).ToString() == rcvrToEvtData.ReceiverId.ToString())
+                        {
+                            isExist = false;
+                        }
                     }
                 }
             }
