@@ -142,8 +142,9 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
             catch (Exception Ex)
             {
-                // Exceptions are swallowed here, so callers cannot tell that the update failed.
+                // Exceptions are passed on, so callers can tell that the update failed.
                 DBException Ex2 = Ex as DBException;
+                throw;
             }
             finally
             {
