@@ -577,11 +577,14 @@ namespace Jalrevio.Enterprise.Tool.Option
         {
             int Count = 0;
             // The reader is read to the end and keeps the last value. MAX returns one row, and
-            // GetInt32 throws if it is null, which happens when the table is empty.
-            OleDbDataReader Reader = SysVariable.QueryHelper.ExecuteReader(_getIconGroupID, null);
-            while (Reader.Read())
+            // it is null when the table is empty, in which case 0 is returned.
+            using (OleDbDataReader Reader = SysVariable.QueryHelper.ExecuteReader(_getIconGroupID, null))
             {
-                Count = Reader.GetInt32(0);
+                while (Reader.Read())
+                {
+                    if (!Reader.IsDBNull(0))
+                        Count = Reader.GetInt32(0);
+                }
             }
 
             return Count;
@@ -615,11 +618,12 @@ namespace Jalrevio.Enterprise.Tool.Option
             p.Add(new OleDbParameter("p_ICNGroupName", OleDbType.VarWChar)).Value = iconData.GroupName;
 
             // Any returned row means the name is already taken.
-            OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getGroupId, p);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_getGroupId, p))
             {
-                isExist = true;
+                if (reader.Read())
+                {
+                    isExist = true;
+                }
             }
 
             return isExist;
@@ -637,11 +641,12 @@ namespace Jalrevio.Enterprise.Tool.Option
             p.Add(new OleDbParameter("p_ICNGroupID", OleDbType.Integer)).Value = iconData.GroupId;
 
             // This returns true when the group is a default group (ICNDEFAULT = 1).
-            OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isDefault, p);
-
-            if (reader.Read())
+            using (OleDbDataReader reader = SysVariable.QueryHelper.ExecuteReader(_isDefault, p))
             {
-                isExist = true;
+                if (reader.Read())
+                {
+                    isExist = true;
+                }
             }
 
             return isExist;
