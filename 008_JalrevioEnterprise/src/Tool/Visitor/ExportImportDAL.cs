@@ -560,12 +560,13 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                     name.Append(" WHERE  PSCCARDNO = '").Append(EscapeSqlText(value)).Append("' ");
                     break;
             }
-            // The reader is never closed here, and an unknown gubun sends an empty query.
+            // An unknown gubun sends an empty query.
             dr = SysVariable.QueryHelper.ExecuteReader(name.ToString());
             if (dr.Read())
             {
                 isExist = true;
             }
+            dr.Close();
             return isExist;
         }
 
@@ -842,6 +843,7 @@ namespace Jalrevio.Enterprise.Tool.Visitor
 
             foreach (int PSNID in PSNIDList)
             {
+                rw++;
                 // The list is cleared and rebuilt for each PSNID, so no value carries over from
                 // the previous card holder.
                 paramminfo.Clear();
@@ -858,8 +860,8 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                 {
                     result = false;
                     log = e.Message;
-                    // rw is never incremented in this loop, so every failure here is logged as
-                    // "Line 0000".
+                    // rw counts card holders from 1, so a failure is logged against its position
+                    // in the list.
                     log = string.Format("Line {0:0000} {1}", rw, log);
                     SysLog.LogWrite(SysConstant.Path.LogImportFile, log);
                 }
@@ -1027,8 +1029,8 @@ namespace Jalrevio.Enterprise.Tool.Visitor
             paramminfo.Add(new OleDbParameter("@P_STR_PSCCARDNO", OleDbType.VarWChar)).Value = DBNull.Value;
             paramminfo.Add(new OleDbParameter("@P_STR_POSNAME", OleDbType.VarWChar)).Value = DBNull.Value;
             paramminfo.Add(new OleDbParameter("@P_STR_TTLNAME", OleDbType.VarWChar)).Value = DBNull.Value;
-            // Every parameter here is declared VarWChar, but the switch below only handles
-            // Integer, Date and VarChar. As a result, matched columns keep DBNull.
+            // Every parameter here is declared VarWChar, and the switch below passes such
+            // matched columns as text.
             paramminfo.Add(new OleDbParameter("@P_DT_PSNBirth", OleDbType.VarWChar)).Value = DBNull.Value;
             paramminfo.Add(new OleDbParameter("@P_N_PSNGender", OleDbType.VarWChar)).Value = DBNull.Value;
             paramminfo.Add(new OleDbParameter("@P_STR_PSNAddress", OleDbType.VarWChar)).Value = DBNull.Value;
@@ -1058,10 +1060,10 @@ namespace Jalrevio.Enterprise.Tool.Visitor
 
                         foreach (OleDbParameter paraminfo in paramminfo)
                         {
-                            // Matching works the same way as in ImportDB: the incoming name is
-                            // uppercased, so stored names with lower-case letters, such as
-                            // @P_DT_PSNBirth, are never matched.
-                            if (paraminfo.ParameterName.Equals(paramname.ToUpper()))
+                            // The incoming name is compared with the stored name ignoring case,
+                            // so stored names with lower-case letters, such as
+                            // @P_DT_PSNBirth, are matched too.
+                            if (paraminfo.ParameterName.Equals(paramname, StringComparison.OrdinalIgnoreCase))
                             {
                                 pminfo = paraminfo;
                                 index = paramminfo.IndexOf(pminfo);
@@ -1074,6 +1076,7 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                                     case OleDbType.Date:
                                         paramminfo[index].Value = Convert.ToDateTime(dr[k]);
                                         break;
+                                    case OleDbType.VarWChar:
                                     case OleDbType.VarChar:
                                         paramminfo[index].Value = dr[k].ToString();
                                         break;
