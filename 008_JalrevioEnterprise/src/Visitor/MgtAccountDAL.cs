@@ -536,7 +536,7 @@ VALUES(?,?,?) ";
             paramList.Add(new OleDbParameter("p_PhoneMobile", OleDbType.VarWChar)).Value = vaccountDM.PhoneMobile;
             paramList.Add(new OleDbParameter("p_VisitorID", OleDbType.Integer)).Value = vaccountDM.VisitorId;
 
-            QueryHelper.ExecuteNonQuery(_updateVAccountD, paramList);
+            QueryHelper.ExecuteNonQuery(tran, _updateVAccountD, paramList);
         }
         //방문객 기본 정보 업데이트
         private void UpdateVAccountH(OleDbTransaction tran, MgtAccountDM vaccountDM)
@@ -545,7 +545,7 @@ VALUES(?,?,?) ";
             paramList.Add(new OleDbParameter("p_Password", OleDbType.VarWChar)).Value = vaccountDM.WebPassword;
             paramList.Add(new OleDbParameter("p_VisitorID", OleDbType.Integer)).Value = vaccountDM.VisitorId;
             
-            QueryHelper.ExecuteNonQuery(_updateVAccountH, paramList);
+            QueryHelper.ExecuteNonQuery(tran, _updateVAccountH, paramList);
         }
 
 		//방문객 상세 정보 업데이트
