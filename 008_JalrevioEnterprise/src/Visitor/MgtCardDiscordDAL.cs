@@ -24,7 +24,7 @@ FROM (
                     VALIDSTARTDT,
                     VALIDENDDT,
 		            CASE WHEN HISTORY.CHECKCARDSTATE IS NULL or HISTORY.CHECKCARDSTATE = 0 THEN ( SELECT {0} FROM C_LANG_FORM WHERE LANG_CODE = 'CMN_NOISSUE')   -- 미발급
-			             WHEN HISTORY.CHECKCARDSTATE IS NULL or HISTORY.CHECKCARDSTATE = 0 THEN (SELECT {0} FROM C_SYS_OPTION_D_LIST WHERE OPTIONCODEM = 'VISITOPTION' AND OPTIONCODED = 'CHECKCARDSTATE' AND OPTIONLISTCD = 0) --CheckIn
+			             WHEN HISTORY.CHECKCARDSTATE = 1 THEN (SELECT {0} FROM C_SYS_OPTION_D_LIST WHERE OPTIONCODEM = 'VISITOPTION' AND OPTIONCODED = 'CHECKCARDSTATE' AND OPTIONLISTCD = 0) --CheckIn
 			             ELSE (SELECT {0} FROM C_SYS_OPTION_D_LIST WHERE OPTIONCODEM = 'VISITOPTION' AND OPTIONCODED = 'CHECKCARDSTATE' AND OPTIONLISTCD = 1) END AS CHECKCARDSTATEtext, --공백
 	                2 AS UPDATESTATE, --CheckOut 
 		            HISTORY.CHECKCARDREASON,
@@ -72,7 +72,7 @@ FROM (
 
             if (click)
                 sbQuery.AppendFormat(" AND CONVERT(CHAR(10),STARTDATE,121) >= '{0}' AND CONVERT(CHAR(10),ENDDATE,121) <= '{1}'"
-                                    , startTime.ToString().Substring(0, 10), endTime.ToString().Substring(0, 10));
+                                    , startTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture), endTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
 
             sbQuery.Append(" group by vsid, rsvid       ORDER BY RSVID ");
 
