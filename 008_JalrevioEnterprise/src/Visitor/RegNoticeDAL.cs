@@ -67,7 +67,7 @@ namespace Jalrevio.Enterprise.Visitor
             WHERE NOTICEID = ?
             ";
         private const string _maxNoticeID = @"
-            SELECT MAX(NOTICEID) FROM V_VISIT_NOTICE
+            SELECT @@IDENTITY
             ";
         //  조회
         public DataTable FastSearch(int ICmpID)
@@ -131,6 +131,8 @@ namespace Jalrevio.Enterprise.Visitor
 
                 InsertNotice(oTran, noticeDM);
 
+                noticeDM.NoticeID = Func.ConvInt(SysVariable.QueryHelper.ExecuteScalar(oTran, _maxNoticeID));
+
                 oTran.Commit();
             }
             catch
@@ -148,7 +150,6 @@ namespace Jalrevio.Enterprise.Visitor
                 if (oTran != null) oTran.Dispose();
                 if (oConn != null) oConn.Close();
             }
-            noticeDM.NoticeID = (int)SysVariable.QueryHelper.ExecuteScalar(_maxNoticeID);
             retValue = new ActionResult("Info_Action_Succeed", noticeDM.NoticeID);
             retValue.Message.AddMessagePiece("@@Value", noticeDM.Title);
             return retValue;
@@ -226,7 +227,7 @@ namespace Jalrevio.Enterprise.Visitor
 
             params1.Add(new OleDbParameter("p_NoticeID", OleDbType.Integer)).Value = noticeDM.NoticeID;
 
-            SysVariable.QueryHelper.ExecuteNonQuery(_updateNotice, params1);
+            SysVariable.QueryHelper.ExecuteNonQuery(tran, _updateNotice, params1);
         }
 
         //  삭제
@@ -238,25 +239,27 @@ namespace Jalrevio.Enterprise.Visitor
 
             params1.Add(new OleDbParameter("p_NoticeID", OleDbType.Integer)).Value = ntcdm.NoticeID;
 
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString); 
-            conn.Open();
-
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
-                {
-                    // Data Delete
+                conn.Open();
 
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _delNotice, params1);
-                    
-                    tran.Commit();
-                }
-                catch
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    if (tran.Connection != null) tran.Rollback();
-                    retValue = new ActionResult("Err_Action_Failed");
-                    retValue.Message.AddMessagePiece("@@Value", ntcdm.Title);
-                    return retValue;
+                    try
+                    {
+                        // Data Delete
+
+                        SysVariable.QueryHelper.ExecuteNonQuery(tran, _delNotice, params1);
+                    
+                        tran.Commit();
+                    }
+                    catch
+                    {
+                        if (tran.Connection != null) tran.Rollback();
+                        retValue = new ActionResult("Err_Action_Failed");
+                        retValue.Message.AddMessagePiece("@@Value", ntcdm.Title);
+                        return retValue;
+                    }
                 }
             }
             retValue = new ActionResult("Info_Action_Succeed");
