@@ -381,7 +381,7 @@ namespace Jalrevio.Enterprise.Visitor
             // The column name is formatted into the SQL text rather than bound, because OLE DB
             // parameters can only carry values; DTColumn is only ever set to REGDT or UPDATEDT
             // just above.
-            QueryHelper.ExecuteNonQuery(string.Format(_updatePoorV, poorDM.DTColumn), param);
+            QueryHelper.ExecuteNonQuery(tran, string.Format(_updatePoorV, poorDM.DTColumn), param);
         }
 
         private ActionResult Insert(PoorVisitorsDM poorVDM)
@@ -443,27 +443,29 @@ namespace Jalrevio.Enterprise.Visitor
 
             // This method opens its connection from SysEnv.Database.ConnectString, while Insert
             // and Update use QueryHelper.DefaultConnectionString.
-            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
-            conn.Open();
-            // Disposing the transaction at the end of the using block rolls back any work that was
-            // not committed.
-            using (OleDbTransaction tran = conn.BeginTransaction())
+            using (OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString))
             {
-                try
+                conn.Open();
+                // Disposing the transaction at the end of the using block rolls back any work that was
+                // not committed.
+                using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    QueryHelper.ExecuteNonQuery(tran, _delPoorV, param);
-                    tran.Commit();
-                }
-                catch
-                {
-                    // Rollback only while the transaction still has a connection, so that an
-                    // already-ended transaction does not throw inside the catch.
-                    if (tran.Connection != null) { tran.Rollback(); }
+                    try
+                    {
+                        QueryHelper.ExecuteNonQuery(tran, _delPoorV, param);
+                        tran.Commit();
+                    }
+                    catch
+                    {
+                        // Rollback only while the transaction still has a connection, so that an
+                        // already-ended transaction does not throw inside the catch.
+                        if (tran.Connection != null) { tran.Rollback(); }
 
-                    actionResult = new ActionResult("Err_Action_Failed");
-                    actionResult.Message.AddMessagePiece("@@Value", poorVDM.VisitorName);
+                        actionResult = new ActionResult("Err_Action_Failed");
+                        actionResult.Message.AddMessagePiece("@@Value", poorVDM.VisitorName);
 
-                    return actionResult;
+                        return actionResult;
+                    }
                 }
             }
 
