@@ -270,8 +270,8 @@ namespace Jalrevio.Enterprise.Visitor
 				conn = new OleDbConnection(SysVariable.QueryHelper.DefaultConnectionString);
 				conn.Open();
 				tran = conn.BeginTransaction();
-				// UpdateVisitorType runs through the call without tran, so the update is not
-				// enlisted in this transaction, and the commit and rollback do not cover it.
+				// UpdateVisitorType runs the update in this transaction, so the commit and
+				// rollback cover it.
 				UpdateVisitorType(tran, visitorTypeDM);
 				tran.Commit();
 			}
@@ -321,7 +321,7 @@ namespace Jalrevio.Enterprise.Visitor
 			// OLE DB binds parameters by position, so this order must match the ?s in the UPDATE:
 			// code, name, description, id.
 			ps.Add(new OleDbParameter("p_TYPEID", OleDbType.Integer)).Value = visitorTypeDM.VisitorTypeID;
-			SysVariable.QueryHelper.ExecuteNonQuery(this._updVisitorType, ps);
+			SysVariable.QueryHelper.ExecuteNonQuery(tran, this._updVisitorType, ps);
 		}
 
 		/// <summary>
