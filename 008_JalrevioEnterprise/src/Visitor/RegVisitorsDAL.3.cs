@@ -139,7 +139,7 @@ namespace Jalrevio.Enterprise.Visitor
                     // The photo type comes from the shared finger table by position, so slot i in
                     // PhotoFinger always maps to the same type.
                     p[1].Value = SysConstant.TPS_PHOTO_TYPE_FINGER[i];
-                    p[2].Value = vsData.PhotoFinger[i] == null ? null : vsData.PhotoFinger[i];
+                    p[2].Value = vsData.PhotoFinger[i] == null ? (object)DBNull.Value : vsData.PhotoFinger[i];
                     // A missing finger image is still inserted as a row, with length 0 and an
                     // empty extension. This keeps one row per finger slot.
                     p[3].Value = vsData.PhotoFinger[i] == null ? 0 : vsData.PhotoFinger[i].Length;
@@ -151,6 +151,7 @@ namespace Jalrevio.Enterprise.Visitor
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
 
@@ -182,6 +183,7 @@ namespace Jalrevio.Enterprise.Visitor
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
         #endregion
