@@ -559,9 +559,10 @@ namespace Jalrevio.Enterprise.Visitor
             {
                 // After a commit or rollback the transaction's Connection becomes null. This check
                 // keeps a transaction that has already finished from being rolled back. The
-                // exception is not passed on, so the method returns normally after a rollback.
+                // exception is passed on to the caller after the rollback.
                 if (oleTran != null && oleTran.Connection != null)
                     oleTran.Rollback();
+                throw;
             }
             finally
             {
@@ -784,6 +785,7 @@ namespace Jalrevio.Enterprise.Visitor
             {
                 isResult = true;
             }
+            dr.Close();
 
             return isResult;
         }
