@@ -332,7 +332,7 @@ AND VH.CHECKCARDSTATE = 0
 		                                                    AND    SUBSTRING(P4.PHOTOTYPE, LEN(P4.PHOTOTYPE), LEN(P4.PHOTOTYPE)) = 4) AS PSPPHOTO4,	
 		                                                    MAX(VSTPHOTOQUALITY4) AS PSPPHOTOQUALITY4,
                                                     		
-		                                                    MAX(PHOTOTYPE5) AS PHOTOTYPE4,
+		                                                    MAX(PHOTOTYPE5) AS PHOTOTYPE5,
 	                                                      ( SELECT VSTPHOTO
 		                                                    FROM V_VISIT_IMAGE P5
 		                                                    WHERE P5.VSTID = AA.VSTID
@@ -868,7 +868,7 @@ group by cmpid) )
                                                             FROM T_SYS_DEVICE A
                                                             LEFT OUTER JOIN SA_ACC_ELEVATOR_DEVICE B ON A.DEVICEIDX = B.DEVICEIDX
                                                             LEFT OUTER JOIN SA_ACC_ELEVATORGROUP_OUTPUT C ON B.ELEVATORID = C.ELEVATORID
-                                                            LEFT OUTER JOIN SA_ACC_ELEVATORGROUP D ON C.ELEVATORGROUPID = C.ELEVATORGROUPID
+                                                            LEFT OUTER JOIN SA_ACC_ELEVATORGROUP D ON D.ELEVATORGROUPID = C.ELEVATORGROUPID
                                                             WHERE D.ELEVATORGROUPID = ?
                                                             GROUP BY A.DEVICEID ";
         #endregion
