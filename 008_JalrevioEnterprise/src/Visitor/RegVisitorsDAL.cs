@@ -752,11 +752,9 @@ namespace Jalrevio.Enterprise.Visitor
         public DataTable selCardHolderList(string idList)
         {
             StringBuilder query = new StringBuilder(_getGridCardHolderInfo);
-            // Only strings longer than one character are split. A single-character input such as
-            // "5" goes to the else branch and is queried as PSNID = 0, so a lone one-digit ID
-            // returns no rows rather than that cardholder. An empty idList returns no rows, and a
-            // null idList throws here.
-            if (idList.Length > 1)
+            // Any non-empty string is split, so a single-character input such as "5" is queried
+            // as that cardholder. An empty idList returns no rows, and a null idList throws here.
+            if (idList.Length > 0)
             {
                 StringBuilder ids = new StringBuilder();
                 foreach (string id in idList.Split(','))
