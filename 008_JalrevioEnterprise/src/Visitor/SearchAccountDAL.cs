@@ -222,9 +222,9 @@ namespace Jalrevio.Enterprise.Visitor
                          .Append("%' ");
                 }
 
-                // EmployeeName is read as a comma-separated list of PSNIDs. A value of two
-                // characters or fewer adds no condition, so a single short ID is ignored.
-                if (cardholderData.EmployeeName != null && !cardholderData.EmployeeName.Equals(String.Empty) && cardholderData.EmployeeName.Length > 2)
+                // EmployeeName is read as a comma-separated list of PSNIDs. A value of quotes only,
+                // as SearchStaffAccountForm sends for an empty pick, adds no condition.
+                if (cardholderData.EmployeeName != null && !cardholderData.EmployeeName.Equals(String.Empty) && cardholderData.EmployeeName.Trim('\'').Length > 0)
                 {
                     query.Append(" AND PSN.PSNID IN (").Append(QuoteIdList(cardholderData.EmployeeName))
                          .Append(") ");
@@ -256,9 +256,9 @@ namespace Jalrevio.Enterprise.Visitor
                             break;
                     }
 
-                    // The column filter is added only when a value was entered; choosing a column
-                    // alone adds nothing.
-                    if (cardholderData.EtcItemValue != null && !cardholderData.EtcItemValue.Equals(String.Empty))
+                    // The column filter is added only when a known column was chosen and a value
+                    // was entered; choosing a column alone adds nothing.
+                    if (_selectionGB.Length > 0 && cardholderData.EtcItemValue != null && !cardholderData.EtcItemValue.Equals(String.Empty))
                     {
                         query.Append(" AND ").Append(_selectionGB).Append(" LIKE '%").Append(cardholderData.EtcItemValue.TrimEnd((char[])null).Replace("'", "''"))
                              .Append("%' ");
