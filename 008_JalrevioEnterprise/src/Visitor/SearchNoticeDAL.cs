@@ -123,13 +123,13 @@ namespace Jalrevio.Enterprise.Visitor
                 //기간
                 if (!noticeData.StartDate.Equals(string.Empty))
                 {
-                    // A notice matches when either its start or its end date falls in the range;
-                    // for a range of 2024-01-10 to 2024-01-20, a notice running 2024-01-01 to
-                    // 2024-01-31 has neither date inside and is not returned.
-                    sbQuery.AppendFormat(" AND (NOTICESTARTDT BETWEEN '{0}' AND '{1}' ",
+                    // A notice matches when its active span overlaps the range; for a range of
+                    // 2024-01-10 to 2024-01-20, a notice running 2024-01-01 to 2024-01-31 is
+                    // returned.
+                    sbQuery.AppendFormat(" AND (NOTICESTARTDT <= '{1}' ",
                                 string.Format("{0:yyyy-MM-dd HH:mm:ss}", noticeData.StartDate),
                                 string.Format("{0:yyyy-MM-dd HH:mm:ss}", noticeData.EndDate));
-                    sbQuery.AppendFormat("     OR NOTICEENDDT BETWEEN '{0}' AND '{1}' )",
+                    sbQuery.AppendFormat("     AND NOTICEENDDT >= '{0}' )",
                                 string.Format("{0:yyyy-MM-dd HH:mm:ss}", noticeData.StartDate),
                                 string.Format("{0:yyyy-MM-dd HH:mm:ss}", noticeData.EndDate));
 
