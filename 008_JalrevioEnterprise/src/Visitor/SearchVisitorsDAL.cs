@@ -268,7 +268,8 @@ namespace Jalrevio.Enterprise.Visitor
 
             // Every ID is reparsed as a number before it is placed in the IN list, so no raw
             // caller text reaches the query.
-            stb.Append(" AND VSTID IN ( ").Append(BuildIdList(visitorIDList)).Append(" )");
+            string ids = BuildIdList(visitorIDList);
+            stb.Append(" AND VSTID IN ( ").Append(ids.Length > 0 ? ids : "NULL").Append(" )");
 
             return QueryHelper.FillDataTable(stb.ToString());
         }
@@ -410,7 +411,7 @@ namespace Jalrevio.Enterprise.Visitor
             ds.Tables.Add(dtHT);
 
             //Primary Key, Foreign Key
-            ds.Relations.Add("DSVISITOR", ds.Tables[0].Columns["VSTID"], ds.Tables[1].Columns["VSTID"]);
+            ds.Relations.Add("DSVISITOR", ds.Tables[0].Columns["VSTID"], ds.Tables[1].Columns["VSTID"], false);
 
             return ds;
         }
