@@ -344,9 +344,8 @@ namespace Jalrevio.Data
 			{
 				parentNode = doc.CreateElement(parentElementName);
 
-				// A missing parent is attached to the first document node, which must be the root
-				// element; a file starting with a declaration or comment puts it elsewhere.
-				doc.ChildNodes[0].AppendChild(parentNode);
+				// A missing parent is attached to the root element.
+				doc.DocumentElement.AppendChild(parentNode);
 			}
 			
 			// Elements are always appended, so calling this twice duplicates them; nothing is
@@ -389,7 +388,7 @@ namespace Jalrevio.Data
 			{
 				parentNode = doc.CreateElement(parentElementName);
 
-				doc.ChildNodes[0].AppendChild(parentNode);
+				doc.DocumentElement.AppendChild(parentNode);
 			}
 
 			XmlElement targetElement = doc.CreateElement(elementName);
