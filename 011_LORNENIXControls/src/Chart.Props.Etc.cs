@@ -44,7 +44,9 @@ namespace LORNENIX.Controls
                     {
                         if (value)
                         {
-                            // Setting true twice hooks the handlers twice.
+                            // Unhook first so that setting true again keeps a single subscription.
+                            pnl_Graph.Controls["ValueBar_" + i.ToString() + "_" + y.ToString()].MouseEnter -= new EventHandler(ValueBar_MouseEnter);
+                            pnl_Graph.Controls["ValueBar_" + i.ToString() + "_" + y.ToString()].MouseLeave -= new EventHandler(ValueBar_MouseLeave);
                             pnl_Graph.Controls["ValueBar_"+i.ToString()+"_"+y.ToString()].MouseEnter += new EventHandler(ValueBar_MouseEnter);
                             pnl_Graph.Controls["ValueBar_" + i.ToString() + "_" + y.ToString()].MouseLeave += new EventHandler(ValueBar_MouseLeave);
 
