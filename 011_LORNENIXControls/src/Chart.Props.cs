@@ -307,15 +307,24 @@ namespace LORNENIX.Controls
         /// </summary>
         public void DeleteValueBar(int Verticalindex, int HorizontalIndex)
         {
-            // After this the row's count is reduced by one even when a middle bar was removed, so
-            // the count-based loops can then look up a number with no bar and miss the highest
-            // bar.
+            // After this the row's count is reduced by one and the bars numbered above the removed
+            // one are renumbered down by one, so the numbers stay continuous from 1.
             pnl_Graph.Controls["ValueBar_" + Verticalindex.ToString() + "_" + HorizontalIndex.ToString()].Dispose();
 
             HT_ValueBarCnt[Verticalindex] = Convert.ToInt32(HT_ValueBarCnt[Verticalindex]) - 1;
             HT_Graph_Value.Remove("ValueBar_" + Verticalindex.ToString() + "_" + HorizontalIndex.ToString() + "_StartPoint");
             HT_Graph_Value.Remove("ValueBar_" + Verticalindex.ToString() + "_" + HorizontalIndex.ToString() + "_EndPoint");
 
+            for (int i = HorizontalIndex + 1; i <= Convert.ToInt32(HT_ValueBarCnt[Verticalindex]) + 1; i++)
+            {
+                string oldName = "ValueBar_" + Verticalindex.ToString() + "_" + i.ToString();
+                string newName = "ValueBar_" + Verticalindex.ToString() + "_" + (i - 1).ToString();
+                pnl_Graph.Controls[oldName].Name = newName;
+                HT_Graph_Value[newName + "_StartPoint"] = HT_Graph_Value[oldName + "_StartPoint"];
+                HT_Graph_Value[newName + "_EndPoint"] = HT_Graph_Value[oldName + "_EndPoint"];
+                HT_Graph_Value.Remove(oldName + "_StartPoint");
+                HT_Graph_Value.Remove(oldName + "_EndPoint");
+            }
         }
     }
 }
