@@ -1091,10 +1091,10 @@ namespace DataManInterop
                     Marshal.FreeHGlobal(pData);
                 }
             }
-            else if (e.ResponseCode == ResponseCode.OK_DaySearch ||
+            else if ((e.ResponseCode == ResponseCode.OK_DaySearch ||
                      e.ResponseCode == ResponseCode.OK_TimeSearch ||
                      e.ResponseCode == ResponseCode.OK_EventSearch ||
-                     e.ResponseCode == ResponseCode.Error_Search)
+                     e.ResponseCode == ResponseCode.Error_Search) && (e.Data as List<VNP_RESULT_TIME>).Count > 0)
             {
                 // Only the first search result in the list is forwarded. The block handed out is
                 // one EX_VNP_RESULT_TIME header followed directly by count VNP_TIMELINE records.
@@ -1623,7 +1623,7 @@ namespace DataManInterop
                 objList._count = data.Count;
                 if (data.Count > 0)
                 {
-                    objList._objs = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * data.Count);
+                    objList._objs = Marshal.AllocHGlobal(Math.Max(Marshal.SizeOf(typeof(VNP_BASE_UNIT)) * data.Count, Marshal.SizeOf(typeof(VNP_NVR))));
                 }
                 IntPtr pData = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ObjectList)));
                 IntPtr pAD = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ResponseParams)));
