@@ -48,6 +48,7 @@ namespace Jalrevio.Functions.Form.Data
             }
             catch
             {
+                throw;
             }
             finally
             {
