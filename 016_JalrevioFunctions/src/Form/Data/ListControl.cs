@@ -240,7 +240,7 @@ namespace Jalrevio.Functions.Form.Data
             // Reset to 0 first so the list shrinks back when no item overflows after a resize or a
             // rebind.
             combo.DropDownListWidth = 0;
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(combo.Handle);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(combo.Handle))
             for (int i = 0; i <= combo.Items.Count - 1; i++)
             {
                 int length = (int)g.MeasureString(combo.Items[i].DisplayText, combo.Font).Width;
