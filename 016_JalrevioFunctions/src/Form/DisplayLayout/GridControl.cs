@@ -436,7 +436,7 @@ namespace Jalrevio.Functions.Form.DisplayLayout
             // Resizes each column to fit its content; the arguments follow the library's
             // PerformAutoResize signature.
             foreach (int columnIndex in columnIndexes)
-                grid.DisplayLayout.Bands[bandIndex].Columns[columnIndex].PerformAutoResize(PerformAutoSizeType.None, false);
+                grid.DisplayLayout.Bands[bandIndex].Columns[columnIndex].PerformAutoResize(PerformAutoSizeType.AllRowsInBand, true);
         }
 
         /// <summary>
