@@ -100,12 +100,15 @@ namespace Jalrevio.Functions.Form
       }
 
     /// <summary>
-    /// Scales each pixel's colour channels in place, capping at 255; alpha and any bytes past the
+    /// Scales each pixel's colour channels in place (an indexed-colour bitmap is first replaced by
+    /// a 32-bit copy), capping at 255; alpha and any bytes past the
     /// third per pixel are left as they were. A null bitmap is ignored.
     /// </summary>
     public static void TintBitmap(ref Bitmap bitmap,double redFactor,double greenFactor,double blueFactor)
       {
       if(bitmap==null) return;
+      if((bitmap.PixelFormat&PixelFormat.Indexed)!=0)
+        bitmap=new Bitmap(bitmap);
       int height=bitmap.Height,width=bitmap.Width,red,green,blue;
       Color color;
       BitmapData bitmapData=null;
@@ -114,9 +117,9 @@ namespace Jalrevio.Functions.Form
         bitmapData=new BitmapData();
         Rectangle rectangle=new Rectangle(0,0,width,height);
         bitmapData=bitmap.LockBits(rectangle,System.Drawing.Imaging.ImageLockMode.ReadWrite,bitmap.PixelFormat);
-        // Bytes per pixel come from the row width, so a 24-pixel-wide row with stride 96 gives 4.
+        // Bytes per pixel come from the pixel format, so a 32-bit format gives 4.
         // The first three bytes of each pixel are read as blue, green, red.
-        int stride=bitmapData.Stride,bpp=stride/bitmap.Width;
+        int stride=bitmapData.Stride,bpp=Image.GetPixelFormatSize(bitmapData.PixelFormat)/8;
         byte[] buffer=new byte[stride*height];
         IntPtr intPtr=bitmapData.Scan0;
         System.Runtime.InteropServices.Marshal.Copy(intPtr,buffer,0,buffer.Length);
@@ -141,7 +144,7 @@ namespace Jalrevio.Functions.Form
       finally
         {
         // Releases the lock even when copying or tinting throws, so the bitmap stays usable.
-        if(bitmapData!=null)
+        if(bitmapData!=null && bitmapData.Scan0!=IntPtr.Zero)
           bitmap.UnlockBits(bitmapData);
         }
       }
@@ -166,6 +169,7 @@ namespace Jalrevio.Functions.Form
         {
         Graphics graphics=drawParams.Graphics;
         Bitmap bitmap=(imageUIElement.Image as Bitmap);
+        if(bitmap==null) return false;
         // The picture is tinted on a clone so the list view's own image keeps its original
         // colours.
         bitmapClone=bitmap.Clone() as Bitmap;
