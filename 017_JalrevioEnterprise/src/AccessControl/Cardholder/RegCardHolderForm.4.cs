@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
@@ -25,6 +26,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
     #region Form Class
     public partial class RegCardHolderForm
     {
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         /// <summary>
         /// Sends the selected cardholder's cards to every device they are assigned to. It first
         /// asks for confirmation and for whether revoked card numbers should be removed. It then
@@ -37,7 +40,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             ActionResult r = null;
 
             // Passed to UpdateDeleteDeviceCardIdAfterSend once a revoked number has been sent to
-            // every device, so the stored revoked card number is cleared.
+            // every device: true when every device deleted it, false when one did not.
             bool _after_cardno_del = true;
 
             #region local variable
@@ -240,6 +243,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // send summary.
             bool flagSuspendFalure = false;
 
+            try
+            {
             // When global polling stop is off, no site is suspended. suspendSites then stays empty
             // and the send falls into the failure branch.
             if (SysVariable.gPollingStop == true)
@@ -335,6 +340,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                         #endregion
 
+                        _after_cardno_del = true;
                         dtFiSCONBioDevice = new CardHolderDAL().selDeviceList();
                         foreach (DataRow row in dtFiSCONBioDevice.Rows)
                         {
@@ -397,12 +403,17 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                 {
                                     dtsArr = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(site_id)).UnregisterCard(Func.ConvInt(logic_device_id), Func.ConvInt(logic_device_x), device_type, card_len, strTempCardNo);
                                 }
+                                if ((dtsArr.ReponsePacket.ProtocolError).ToString() != "eZ" && (dtsArr.ReponsePacket.ProtocolError).ToString() != "C")
+                                {
+                                    _after_cardno_del = false;
+                                }
                             }
                             else
                             {
                                 // A device on a disconnected site is logged and still counted as
                                 // one progress step, which keeps the bar in step with iPbarMax.
                                 logMessageList = LogMessageSetting_DISCONN(false, logMessageList, device_name, "Information", "Reason_SiteNotConnection", "Tool_Send");
+                                _after_cardno_del = false;
                             }
 
                             progressCount++;
@@ -412,9 +423,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                             System.Windows.Forms.Application.DoEvents();
                         }
 
-                        // The stored revoked number is cleared and the grids are refreshed after
-                        // each revoked card. This happens whether or not the device deletes
-                        // succeeded.
+                        // The stored revoked number is marked deleted when every device delete
+                        // succeeded, else failed. The grids are refreshed after each revoked card.
                         new CardHolderDAL().UpdateDeleteDeviceCardIdAfterSend(_psnid, cardno, _after_cardno_del);//장치에 전송되었슴으로 지장에도 해지카드의 미등록카드번호를 null처리해준다.
                         FillPsnCardInfoGrid(_psnid);	//카드정보 재정렬(해지카드번호 제거)
                         FillAccessGroupElevatorGroupGrid(_psnid);
@@ -443,6 +453,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     // lift_device_type is armed with "C33". The lift block further down consumes
                     // this and clears it. A row without lift devices keeps the arrays from an
                     // earlier row.
+                    lift_device_type = string.Empty;
                     dt_LiftDevice = new CardHolderDAL().GetLiftDevice(_liftGroupId);
                     if (dt_LiftDevice != null && dt_LiftDevice.Rows.Count > 0)
                     {
@@ -1093,7 +1104,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                     ErrorListDM errDM2 = new ErrorListDM(Func.ConvInt(ps_c_id), Func.ConvInt(strPsnId), ((DataViewGridCombo.SelectedRow.Cells["PSNNAME"].Value)).ToString(),
                                                                            Func.ConvStr(DataViewGridCombo.SelectedRow.Cells["PSNNO"].Value), cardno,
                                                                           ((DataViewGridCombo.SelectedRow.Cells["CMPNAME"].Value)).ToString(), ((DataViewGridCombo.SelectedRow.Cells["DEPNAME"].Value)).ToString(),
-                                                                          ((DataViewGridCombo.SelectedRow.Cells["POSNAME"].Value)).ToString(), Func.ConvInt(bio_device_x), Func.ConvInt(logic_device_x), dev_name_bio, dev_type_bio);
+                                                                          ((DataViewGridCombo.SelectedRow.Cells["POSNAME"].Value)).ToString(), Func.ConvInt(device_idx), Func.ConvInt(bio_device_x), dev_name_bio, dev_type_bio);
 
                                     Connection bioConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(site_id_bio));
                                     if (bioConn != null && bioConn.IsConnect == true)
@@ -1907,11 +1918,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // The counts are refreshed before polling resumes, while the suspended sites are still
             // known.
             CheckCardCount();
+            }
+            finally
+            {
             // Every site that was suspended is resumed, including after a partial suspend failure.
             // Sites that failed or were skipped were never suspended.
             foreach (int siteId in suspendSites)
             {
                 SysVariable.ServerConnectionManager.GetConnection(siteId).LoopPollingResume();
+            }
+            Cursor = Cursors.Default;
             }
             #endregion
 
@@ -1973,8 +1989,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 ImageList imageList = new ImageList();
                 imageList.ImageSize = new Size(16, 16);
                 imageList.Images.Add(SysResource.GetBitmapByName("mn_popuplist" + ".png"));
-                popup.Icon = System.Drawing.Icon.FromHandle((imageList.Images[0] as Bitmap).GetHicon());
+                IntPtr hIcon = (imageList.Images[0] as Bitmap).GetHicon();
+                popup.Icon = System.Drawing.Icon.FromHandle(hIcon);
                 popup.ShowDialog(this);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                imageList.Dispose();
             }
             #endregion
 
