@@ -84,10 +84,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 				///<수신>
 				int statusCnt = this.getReceiveFaceCount();
 
-				// Returns before any resume, so sites suspended above keep polling stopped when
-				// nothing is checked.
+				// Resumes the suspended sites before returning when nothing is checked.
 				if(statusCnt == 0)
 				{
+					foreach(int stopSiteId in pollingStopSiteIds)
+					{
+						SysVariable.ServerConnectionManager.GetConnection(stopSiteId).LoopPollingResume();
+					}
 					return;
 				}
 
@@ -280,10 +283,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 return false;
             }
             
-            // Length is taken before trimming, so trailing spaces count here but not in the checks
-            // below.
-            if (Func.ConvStr(this.tbxCardNo.Text).Length != 8 &&
-                Func.ConvStr(this.tbxCardNo.Text).Length != 10)
+            // Length is taken after trimming trailing spaces, as in the checks below.
+            if (Func.ConvStr(this.tbxCardNo.Text).TrimEnd().Length != 8 &&
+                Func.ConvStr(this.tbxCardNo.Text).TrimEnd().Length != 10)
             {
                 StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_CardNo_Length");
                 string fieldName = SysVariable.Localizer.GetLocalizedForm(Func.ConvStr(this.tbxCardNo.Text));
