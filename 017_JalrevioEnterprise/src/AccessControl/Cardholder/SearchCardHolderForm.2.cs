@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise.Common.Popup;
@@ -23,6 +24,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
     public partial class SearchCardHolderForm : BaseSearchForm
     {
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyPopupIconHandle(IntPtr hIcon);
+
         #region EventHandler
 
         /// <summary>
@@ -182,6 +186,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     {
 
                         int cntGoNext = 0;
+                        str_FaceData = string.Empty;
 
                         System.Windows.Forms.Application.DoEvents();
 
@@ -331,8 +336,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                         {
                             // The card number is worked out again for the record to be saved. An
                             // empty iddigit strips 'a' and one leading "0000". For example,
-                            // "00001234" becomes "1234". This Substring is not guarded, so a
-                            // cardno shorter than the digit count throws here.
+                            // "00001234" becomes "1234". A cardno shorter than the digit count
+                            // is kept whole.
                             if (batchReceiveData.iddigit.Equals(string.Empty))
                             {
                                 strCardNumber = batchReceiveData.cardno.Replace("a", "");
@@ -351,7 +356,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                 {
                                     int cnt;
                                     cnt = batchReceiveData.iddigit.Equals(":") ? 10 : Func.ConvInt(batchReceiveData.iddigit);
-                                    strCardNumber = batchReceiveData.cardno.Substring(batchReceiveData.cardno.Length - cnt);
+                                    strCardNumber = batchReceiveData.cardno.Substring(Math.Max(0, batchReceiveData.cardno.Length - cnt));
                                 }
                             }
 
@@ -521,6 +526,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 // message box below.
                 if (EndOfPrecess)
                 {
+                    this.Cursor = Cursors.Default;
                     return ar;
                 }
                 // Both counts above zero give a partial-failure result with both numbers. If
@@ -578,8 +584,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 ImageList il = new ImageList();
                 il.ImageSize = new System.Drawing.Size(16, 16);
                 il.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
-                pop.Icon = System.Drawing.Icon.FromHandle((il.Images[0] as Bitmap).GetHicon());
+                IntPtr hPopupIcon = (il.Images[0] as Bitmap).GetHicon();
+                pop.Icon = System.Drawing.Icon.FromHandle(hPopupIcon);
                 pop.ShowDialog(this);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyPopupIconHandle(hPopupIcon);
+                il.Dispose();
             }
             //카운팅 초기화
             _RerrCnt = 0;
