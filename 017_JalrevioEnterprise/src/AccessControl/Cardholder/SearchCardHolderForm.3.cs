@@ -26,6 +26,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
     public partial class SearchCardHolderForm : BaseSearchForm
     {
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyBatchSendIcon(IntPtr hIcon);
+
         /// <summary>
         /// Sends every cardholder row in the search grid to the access-control devices and lift
         /// controllers, after confirming with the operator. Device polling stays suspended for the
@@ -198,6 +201,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // not taken.
             pollingParam.Succeed = true;
             bool skipSend = false;
+            try
+            {
             // Only when polling stop is enabled are loops suspended. Only the connections
             // suspended successfully go into connIds, and those are the ones resumed at the end.
             if (SysVariable.gPollingStop == true)
@@ -363,6 +368,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     {
                         int m_LiftGroupId = Func.ConvInt(drPsn["LIFTGROUPID"]);
                         dtLiftList = new CardHolderDAL().GetLiftDevice(m_LiftGroupId);
+                        liftCode = string.Empty;
                         // liftInfo and liftCode are filled only when the row's lift group has lift
                         // devices. liftInfo is declared outside the loop, so it keeps the previous
                         // arrays when a later row has none.
@@ -1153,10 +1159,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                     // with the same PSCID only clear liftCode.
                                     if (psnLiftGroupId != Func.ConvInt(sPscId))
                                     {
-                                        // Each lift may be on a different site. GetConnection is
-                                        // called without a null or IsConnect check here.
+                                        // Each lift may be on a different site. A lift on a
+                                        // disconnected site is logged and skipped.
                                         for (int i = 0; i < liftInfo.liftId.Length; i++)
                                         {
+                                            Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[i]));
+                                            if (liftConn == null || !liftConn.IsConnect)
+                                            {
+                                                logMessage = LogMessageSetting_DISCONN(false, logMessage, Func.ConvStr(liftInfo.deviceName[i]), "Information", "Reason_SiteNotConnection", "Tool_Send");
+                                                continue;
+                                            }
                                             regist = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[i])).RegisterCardToLift(Func.ConvInt(liftInfo.loopId[i]), Func.ConvInt(liftInfo.deviceId[i]), liftCode, CardNcL, sPassword, Func.ConvStr(liftInfo.tscId[i]), Func.ConvStr(liftInfo.output[i]));
                                             for (int z = 0; regist.ReponsePacket.ProtocolError.ToString() != "eZ" && z < 2; z++)
                                             {
@@ -1427,12 +1439,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                             short fileId = 134;
                                             string returnMenu = "1";
 
-                                            regist = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sSiteId)).SendFileToMac(Func.ConvInt(sLoopId), Func.ConvInt(sDevId), sDeviceId, fileName, fileSize, sCardNo_Len, CardFace, fileId, returnMenu);
+                                            ResponseData fileRegist = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sSiteId)).SendFileToMac(Func.ConvInt(sLoopId), Func.ConvInt(sDevId), sDeviceId, fileName, fileSize, sCardNo_Len, CardFace, fileId, returnMenu);
 
                                             // The device answers the file request with the address
                                             // and port to upload to, and the photo bytes are then
                                             // pushed there directly.
-                                            UsClient.IPacketResults photoPacket = regist.ReponsePacket.PacketResults;
+                                            UsClient.IPacketResults photoPacket = fileRegist.ReponsePacket.PacketResults;
                                             string sPhotoIpAddr = string.Empty;
                                             string sPhotoPort = string.Empty;
                                             foreach (UsClient.IPacketResult pr in photoPacket)
@@ -1450,9 +1462,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                             Func.UserImageSend(photo, sPhotoIpAddr, Func.ConvInt(sPhotoPort));
                                         }
 
-                                        // Because regist now holds the SendFileToMac response, the
-                                        // retry test checks that response rather than the
-                                        // registration response.
+                                        // The retry test checks the registration response.
                                         for (int z = 0; regist.ReponsePacket.ProtocolError.ToString() != "eZ" && z < 2; z++)
                                         {
                                             if (sDeviceId == "C10")
@@ -1636,6 +1646,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 Application.DoEvents();
             }
 
+            }
+            finally
+            {
             // Every connection that was suspended is resumed, both after a send and when a later
             // suspend failed.
             foreach (int connId in connIds)
@@ -1645,6 +1658,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
             this.Focus();
             Cursor = Cursors.Default;
+            }
             
             if (skipSend)
             {
@@ -1694,8 +1708,14 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 ImageList listImage = new ImageList();
                 listImage.ImageSize = new System.Drawing.Size(16, 16);
                 listImage.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
-                pel.Icon = System.Drawing.Icon.FromHandle((listImage.Images[0] as Bitmap).GetHicon());
+                Bitmap listBitmap = listImage.Images[0] as Bitmap;
+                IntPtr hIcon = listBitmap.GetHicon();
+                pel.Icon = System.Drawing.Icon.FromHandle(hIcon);
                 pel.ShowDialog(this);
+                pel.Dispose();
+                listBitmap.Dispose();
+                listImage.Dispose();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyBatchSendIcon(hIcon);
             }
             // The counters are form fields, so they are zeroed for the next run. null is returned
             // because the result has already been logged and shown.
