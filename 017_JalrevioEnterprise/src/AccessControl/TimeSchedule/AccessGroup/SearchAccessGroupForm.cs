@@ -93,7 +93,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
             // Column indexes here follow the Columns.Add order: band 0 hides ACGID, and band 1
             // hides ACGID, DOORID and ICNGROUPID.
             GridControl.HideColumns(grid, 0, 1);
-            GridControl.HideColumns(grid, 1, 0, 1, 2, 6);
+            GridControl.HideColumns(grid, 1, 1, 2, 6);
             GridControl.SetLayout(grid);
             
             // Only the SELECT checkbox column (index 0) is made editable in each band.
