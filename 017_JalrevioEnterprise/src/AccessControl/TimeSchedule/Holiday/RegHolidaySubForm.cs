@@ -37,6 +37,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
         #endregion
         #region Private Variable
 
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
  
         #endregion
 
@@ -61,7 +63,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
                 _imageList.Images.Add("holidayicon", SysResource.GetBitmapByName("mn_holiday.png"));
                 // The icon is built from a bitmap handle taken from the image list, so the image
                 // must be added under the same key first.
-                Icon = System.Drawing.Icon.FromHandle(((Bitmap)_imageList.Images["holidayicon"]).GetHicon());
+                IntPtr hIcon = ((Bitmap)_imageList.Images["holidayicon"]).GetHicon();
+                Icon = (Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
              
            
             this.DataSave += new ActionHandlerHavingResult(endWorkForm_DataSave);
@@ -216,8 +220,8 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
         {
            ActionResult returnValue = null;
 
-           // The check counts whitespace, so a name of only spaces passes here.
-           if (Func.ConvStr(tbxHolidayName.Text).Length > 0)
+           // The check ignores whitespace, so a name of only spaces does not pass here.
+           if (Func.ConvStr(tbxHolidayName.Text).Trim().Length > 0)
            {
 
           
