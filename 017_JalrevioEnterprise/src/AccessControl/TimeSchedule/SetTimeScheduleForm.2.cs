@@ -199,7 +199,6 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                         else
                         {
                             this.Cursor = Cursors.Default;
-                            _errCnt++;
                             // The failure result is built but is not returned or shown here. Only
                             // the message that LogMessageSettingRcv added above reaches the
                             // caller.
@@ -291,7 +290,6 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                         else
                         {
                             this.Cursor = Cursors.Default;
-                            _errCnt++;
                             result = new Jalrevio.Enterprise.Action.ActionResult("ERR_ACTION_FAILED");
                             result.Message.AddMessagePiece("@@Value", strDeviceName);
                         }
@@ -340,12 +338,17 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                 }
             }
 
-            catch
+            catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
                 _errCnt++;
                 result = new Jalrevio.Enterprise.Action.ActionResult("ERR_ACTION_FAILED");
                 result.Message.AddMessagePiece("@@Value", strDeviceName);
+
+                LocalizableStarMessage errMsg = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Err_ConfigSend_Failed", ex.Message);
+                errMsg.AddMessagePiece("@@Value1", strDeviceName); //[장치명 : @@Value1]
+                errMsg.AddMessagePiece("@@Value2", string.Empty); //(번호 @@Value2)
+                msgList.Add(errMsg);
 
                 return msgList;
             }
