@@ -163,9 +163,9 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                 GetWidth(grp, value, cmbBFont.Text, fSize);
                 float fA4Height = GetHeight(grp, value, cmbBFont.Text, fSize);
 
-                // With alignment code "3" the outline is drawn to the left of iX, extending from
+                // With alignment code "2" the outline is drawn to the left of iX, extending from
                 // iX - width to iX.
-                if (Func.ConvStr(gridBadge.Rows[gridBadge.ActiveRow.Index].Cells["BODY_SORT"].Value) == "3")
+                if (Func.ConvStr(gridBadge.Rows[gridBadge.ActiveRow.Index].Cells["BODY_SORT"].Value) == "2")
                 {
                     grp.DrawRectangle(myRed, iX - iWidth, iY, iWidth, fA4Height);
                 }
@@ -173,6 +173,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                 {
                     grp.DrawRectangle(myRed, iX, iY, iWidth, fA4Height);
                 }
+                myRed.Dispose();
             }
             catch { }
         }
@@ -201,6 +202,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                 objFont = new Font(strFont, fSize, goFontStyle);
                 printTextWrite(grp, strSort,
                     iHori, iVert, iWidth, strValue, objFont, Brushes.Black, strSame);
+                objFont.Dispose();
             }
         }
 
@@ -352,9 +354,12 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                     || cont.GetType().ToString() == "System.Windows.Forms.TabPage"
                     || cont.GetType().ToString() == "System.Windows.Forms.ToolStrip")
                 {
-                    // The value found in a nested container is not returned to the caller, so only
-                    // direct children can produce a result.
-                    GetTextValue(cont.Controls, strCd);
+                    // A value found in a nested container is returned to the caller.
+                    strResult = GetTextValue(cont.Controls, strCd);
+                    if (strResult != "")
+                    {
+                        break;
+                    }
                 }
                 else if (Func.GetSubstring(cont.Name, 0, 3) == "txt"
                         || Func.GetSubstring(cont.Name, 0, 3) == "cbo")
@@ -624,29 +629,28 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
             visitorInfo.VCardType = System.Convert.ToString(this.cmbBCardType.Value);
 
-            // TextBox.Text is never null, so these checks always pass; empty or non-numeric text
-            // makes ToInt32 throw.
-            if (this.tbxPicHori.Text != null)
+            // Empty positions are skipped; non-numeric text makes ToInt32 throw.
+            if (!string.IsNullOrEmpty(this.tbxPicHori.Text))
             {
                 visitorInfo.PicHori = System.Convert.ToInt32(this.tbxPicHori.Text);
             }
-            if (this.tbxPicVerti.Text != null)
+            if (!string.IsNullOrEmpty(this.tbxPicVerti.Text))
             {
                 visitorInfo.PicVerti = System.Convert.ToInt32(this.tbxPicVerti.Text);
             }
-            if (this.tbxLogoHori.Text != null)
+            if (!string.IsNullOrEmpty(this.tbxLogoHori.Text))
             {
                 visitorInfo.LogoHori = System.Convert.ToInt32(this.tbxLogoHori.Text);
             }
-            if (this.tbxLogoVerti.Text != null)
+            if (!string.IsNullOrEmpty(this.tbxLogoVerti.Text))
             {
                 visitorInfo.LogoVerti = System.Convert.ToInt32(this.tbxLogoVerti.Text);
             }
-            if (this.tbxEtcHori.Text != null)
+            if (!string.IsNullOrEmpty(this.tbxEtcHori.Text))
             {
                 visitorInfo.EtcHori = System.Convert.ToInt32(this.tbxEtcHori.Text);
             }
-            if (this.tbxEtcVerti.Text != null)
+            if (!string.IsNullOrEmpty(this.tbxEtcVerti.Text))
             {
                 visitorInfo.EtcVerti = System.Convert.ToInt32(this.tbxEtcVerti.Text);
             }
@@ -773,16 +777,22 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                // OpenFile returns a stream that is never closed; the image is read again from the
-                // file name.
-                if (dlg.OpenFile() != null)
+                // The stream from OpenFile is only checked and closed; the image is read again
+                // from the file name.
+                Stream fileCheck = dlg.OpenFile();
+                if (fileCheck != null)
                 {
+                    fileCheck.Close();
                     int iFileIndex = dlg.FileName.LastIndexOf("\\");
                     this._Imagejumincard = ReadBitmap2ByteArray(dlg.FileName);
-                    // The bitmap is built from a copy of the bytes, and the stream is closed after
-                    // the image is assigned.
+                    // The bitmap is copied from an image decoded from a copy of the bytes, and the
+                    // stream is closed after the image is assigned.
                     MemoryStream m_Stream = new MemoryStream(this._Imagejumincard);
-                    System.Drawing.Bitmap imgReadBitmap = new Bitmap(m_Stream);
+                    System.Drawing.Bitmap imgReadBitmap;
+                    using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(m_Stream))
+                    {
+                        imgReadBitmap = new Bitmap(tmpImage);
+                    }
                     this._fileName1 = dlg.FileName.Substring(iFileIndex + 1);
                     this.pbxJumin.Image = imgReadBitmap;
                     m_Stream.Close();
@@ -800,12 +810,18 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                if (dlg.OpenFile() != null)
+                Stream fileCheck = dlg.OpenFile();
+                if (fileCheck != null)
                 {
+                    fileCheck.Close();
                     int iFileIndex = dlg.FileName.LastIndexOf("\\");
                     this._ImageVisitingCard = ReadBitmap2ByteArray(dlg.FileName);
                     MemoryStream m_Stream = new MemoryStream(this._ImageVisitingCard);
-                    System.Drawing.Bitmap imgReadBitmap = new Bitmap(m_Stream);
+                    System.Drawing.Bitmap imgReadBitmap;
+                    using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(m_Stream))
+                    {
+                        imgReadBitmap = new Bitmap(tmpImage);
+                    }
                     this._fileName2 = dlg.FileName.Substring(iFileIndex + 1);
                     this.pbxVisitingCard.Image = imgReadBitmap;
                     m_Stream.Close();
@@ -817,12 +833,14 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
         private void btnRemoveJuminCard_Click(object sender, EventArgs e)
         {
             this.pbxJumin.Image = null;
+            this._Imagejumincard = null;
         }
 
         // 방문증 이미지 삭제
         private void btnRemoveVisitingCard_Click(object sender, EventArgs e)
         {
             this.pbxVisitingCard.Image = null;
+            this._ImageVisitingCard = null;
         }
 
         // 주민 스캔 버튼
