@@ -269,6 +269,8 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 
 			// Column 0 of the selected combo row is the visitor id; the lookup expects at least
 			// one row back, with id, name and resident number in columns 0, 1 and 2.
+			if (DataViewGridCombo.SelectedRow == null) { _visitorId = -1; return; }
+
 			var datas = new RegVisitorDAL().GetVisitorInfo(Convert.ToInt32(DataViewGridCombo.SelectedRow.Cells[0].Value));
 
 			tbxJuminNo.Text = datas.Rows[0][2].ToString();
@@ -391,7 +393,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			fileDailog.Filter = "All image files (*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico)|*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico";
 			fileDailog.Multiselect = false;
 
-			if (fileDailog.ShowDialog() == DialogResult.OK && fileDailog.OpenFile() != null)
+			if (fileDailog.ShowDialog() == DialogResult.OK && CanOpenFile(fileDailog))
 			{
 				// The file name kept for saving is the part after the last backslash, and the
 				// image is read into memory first so the picture box does not hold the file open.
@@ -416,7 +418,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			fileDailog.Filter = "All image files (*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico)|*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico";
 			fileDailog.Multiselect = false;
 
-			if (fileDailog.ShowDialog() == DialogResult.OK && fileDailog.OpenFile() != null)
+			if (fileDailog.ShowDialog() == DialogResult.OK && CanOpenFile(fileDailog))
 			{
 				int lastIdx = fileDailog.FileName.LastIndexOf("\\");
 				_logoBImage = ReadBitmap2ByteArray(fileDailog.FileName);
@@ -437,7 +439,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 			fileDailog.Filter = "All image files (*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico)|*.bmp; *.gif; *.jpg; *.jpeg; *.png; *.emf; *.exif; *.tiff; *.wmf; *.ico";
 			fileDailog.Multiselect = false;
 
-			if (fileDailog.ShowDialog() == DialogResult.OK && fileDailog.OpenFile() != null)
+			if (fileDailog.ShowDialog() == DialogResult.OK && CanOpenFile(fileDailog))
 			{
 				int lastIdx = fileDailog.FileName.LastIndexOf("\\");
 				_etcBImage = ReadBitmap2ByteArray(fileDailog.FileName);
@@ -449,6 +451,14 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 				_fileName5 = fileDailog.FileName.Substring(lastIdx + 1);
 				pbxEtc.Appearance.ImageBackground = bmp;
 				memoryStream.Close();
+			}
+		}
+
+		private static bool CanOpenFile(OpenFileDialog dialog)
+		{
+			using (Stream stream = dialog.OpenFile())
+			{
+				return stream != null;
 			}
 		}
 
