@@ -374,9 +374,9 @@ namespace Jalrevio.Enterprise.Application
             // the version text is set.
             object attribute = objArray[0];
             
-            // The shown version is a fixed string and replaces the designer text on every load; it
-            // does not come from the attribute read above.
-            this.txtVersion.Text = "v3.001_20140722";
+            // The shown version replaces the designer text on every load; it comes from the
+            // attribute read above.
+            this.txtVersion.Text = ((System.Reflection.AssemblyFileVersionAttribute)attribute).Version;
         }
 
 
