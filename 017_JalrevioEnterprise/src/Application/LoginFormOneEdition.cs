@@ -130,7 +130,7 @@ namespace Jalrevio.Enterprise.Application
                 RegUserDAL regUserDAL = new RegUserDAL();
                 UserDataDM dm = regUserDAL.SearchLogin(tbxUserID.Text.Trim());
 
-                if (dm.Password.Trim().Equals(tbxPassword.Text.Trim()))
+                if (dm != null && dm.Password.Trim().Equals(tbxPassword.Text.Trim()))
                 {
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -199,8 +199,9 @@ namespace Jalrevio.Enterprise.Application
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        StarMessageBox.Show(ex.Message);
                     }
                 }
             }
