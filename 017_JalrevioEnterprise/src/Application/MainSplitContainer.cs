@@ -35,11 +35,11 @@ namespace Jalrevio.Enterprise.Application
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle clip = e.ClipRectangle;
-            // Only a clip that starts at Panel1's right edge and is exactly one splitter wide is
-            // treated as the splitter; it is filled and nothing else is drawn.
+            // The splitter bar is always filled. A clip that starts at Panel1's right edge and is
+            // exactly one splitter wide is treated as the splitter only; nothing else is drawn.
+            e.Graphics.FillRectangle(this._backcolorBrush, this.SplitterRectangle);
             if (clip.X == this.Panel1.Width && clip.Width == this.SplitterWidth)
             {
-                e.Graphics.FillRectangle(this._backcolorBrush, e.ClipRectangle.X, e.ClipRectangle.Y, this.SplitterWidth, e.ClipRectangle.Height);
                 return;
             }
 
