@@ -349,19 +349,13 @@ namespace Jalrevio.Enterprise.BaseForms
             // Detaches from the application-wide event so a disposed form is not refreshed on a
             // company change.
             SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
+            SysEnv.Application.ToolTipDelayTimeChanged -= new EventHandler(Application_ToolTipDelayTimeChanged);
             if (disposing && components != null)
             {
                 components.Dispose();
             }
 
-            try
-            {
-                if (!disposing) 
-                    base.Dispose(disposing);
-            }
-            catch
-            {
-            }
+            base.Dispose(disposing);
         }
 
         #endregion
