@@ -31,6 +31,14 @@ namespace Jalrevio.Enterprise.BaseForms
 				{
 					components.Dispose();
 				}
+				if(_titleFont != null)
+				{
+					_titleFont.Dispose();
+				}
+				if(_backgroundImage != null)
+				{
+					_backgroundImage.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -171,6 +179,7 @@ namespace Jalrevio.Enterprise.BaseForms
 		
 		protected override void OnSizeChanged(EventArgs e)
 		{
+			base.OnSizeChanged(e);
 		}
 
 		protected override void OnFontChanged(EventArgs e)
