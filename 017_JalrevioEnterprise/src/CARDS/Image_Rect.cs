@@ -53,7 +53,8 @@ namespace Jalrevio.Enterprise.CARDS {
 		/// </summary>
 		public void Draw_Rectangle(Graphics g)		{
 
-			// A new Pen is created on every call and the previous one is not disposed.
+			// A new Pen is created on every call; the previous one is disposed first.
+			if (penBlack != null) penBlack.Dispose();
 			penBlack = new Pen(this.setLineColor, this.setLineSize);
 			penBlack.Alignment = System.Drawing.Drawing2D.PenAlignment.Outset;
 			penBlack.DashStyle = this.setLineStyle ;
