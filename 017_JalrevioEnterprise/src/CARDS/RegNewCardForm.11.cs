@@ -2160,6 +2160,8 @@ namespace Jalrevio.Enterprise.CARDS
                             chkFontI.CheckedChanged -= new System.EventHandler(chkFontI_CheckedChanged);
                             chkFontU.CheckedChanged -= new System.EventHandler(chkFontU_CheckedChanged);
 
+                            try
+                            {
                             if (ot.space_state == 1)//판영역선택한것이normal일 경우.
                             {
                                 #region First_Shape.
@@ -3339,11 +3341,15 @@ namespace Jalrevio.Enterprise.CARDS
                             }
 
 
-                            // Handlers are re-attached only on this path. An exception before this
-                            // point leaves the checkboxes without them.
+                            }
+                            finally
+                            {
+                            // Handlers are re-attached on every path, including when an exception
+                            // is thrown above.
                             chkFontB.CheckedChanged += new System.EventHandler(chkFontB_CheckedChanged);
                             chkFontI.CheckedChanged += new System.EventHandler(chkFontI_CheckedChanged);
                             chkFontU.CheckedChanged += new System.EventHandler(chkFontU_CheckedChanged);
+                            }
                         }
                         #endregion
                         //
