@@ -54,7 +54,7 @@ namespace Jalrevio.Enterprise.CARDS
                 try
                 {
                     // The entry leaves Redo before its contents are checked. An empty list throws
-                    // at objSet[0]. Any exception from here down jumps to the empty catch, so the
+                    // at objSet[0]. Any exception from here down jumps to the catch, so the
                     // rest of the try is skipped, including undo_in and the canvas refreshes. The
                     // button updates after the try still run.
                     objSet = Redo.Pop();
@@ -1636,7 +1636,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             CIRCLE_SET_LEFT.space_state = 2;
                                             CIRCLE_SET_LEFT.obj_state = "Left_1";
                                             objSetS.Add(CIRCLE_SET_LEFT);
-                                            _ShCircle.Left = SSS.Left - 1;
+                                            _ShCircle.Left = _ShCircle.Left - 1;
                                             _ShCircle.Refresh();
 
                                             break;
@@ -1831,7 +1831,7 @@ namespace Jalrevio.Enterprise.CARDS
                             // setting chkFontB/I/U.Checked while restoring the text does not run
                             // them. Removing a newly built EventHandler works because delegates
                             // compare equal by target and method. Every path from here must reach
-                            // those += lines; the outer catch does not add the handlers back.
+                            // those += lines or the outer catch, which adds the handlers back.
                             ActiveObject_Text(SSS);
                             // 폰트 체크박스 관련 메소드 OFF
                             chkFontB.CheckedChanged -= new EventHandler(chkFontB_CheckedChanged);
@@ -3996,7 +3996,7 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
                                             Shape_Image IMAGE_SET_ALIGN = new Shape_Image(B._total_index, B.zoomValue, B.Left, B.Top, B.Right, B.Bottom, this, B._simg, B._Copystate, B._imgContentType, B._ContentValue, B._columnm);
                                             IMAGE_SET_ALIGN.Key = B.Key;
-                                            IMAGE_SET_ALIGN.space_state = 1;
+                                            IMAGE_SET_ALIGN.space_state = 2;
                                             IMAGE_SET_ALIGN.obj_state = "Align";
                                             objSetS.Add(IMAGE_SET_ALIGN);
                                             _ShImage.Left = SSS.intXPos;
@@ -4487,6 +4487,12 @@ namespace Jalrevio.Enterprise.CARDS
                 }
                 catch (System.Exception)
                 {
+                    chkFontB.CheckedChanged -= new EventHandler(chkFontB_CheckedChanged);
+                    chkFontI.CheckedChanged -= new EventHandler(chkFontI_CheckedChanged);
+                    chkFontU.CheckedChanged -= new EventHandler(chkFontU_CheckedChanged);
+                    chkFontB.CheckedChanged += new EventHandler(chkFontB_CheckedChanged);
+                    chkFontI.CheckedChanged += new EventHandler(chkFontI_CheckedChanged);
+                    chkFontU.CheckedChanged += new EventHandler(chkFontU_CheckedChanged);
                 }
 
 
