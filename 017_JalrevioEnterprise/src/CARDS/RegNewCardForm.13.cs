@@ -571,8 +571,19 @@ namespace Jalrevio.Enterprise.CARDS
                 if (this.tbxCardImgFile.Text != "" && this.tbxCardImgFile.Text != " ")
                 {
                     // Image.FromFile throws if the path is missing or the file is not a readable
-                    // image. GDI+ also keeps the file open for as long as this image is alive.
-                    _ShImage._simg = Image.FromFile(this.tbxCardImgFile.Text);
+                    // image; the current picture is then kept. A copy is stored so the file is not
+                    // held open.
+                    try
+                    {
+                        using (Image loaded = Image.FromFile(this.tbxCardImgFile.Text))
+                        {
+                            _ShImage._simg = new Bitmap(loaded);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The path may still be incomplete while it is being typed.
+                    }
                 }
                 else if (this.tbxCardImgFile.Text == "")
                 {
