@@ -394,9 +394,20 @@ namespace Jalrevio.Enterprise.CARDS
                         btnImgFile.Enabled = false;
                         btnWebCam.Enabled = false;
 
-                        // The visitor combo is filled only when the shape already has a column.
-                        // For a shape without one, the default is taken from whatever the combo
-                        // currently holds.
+                        // The visitor combo is filled before the column is read. For a shape
+                        // without a column, the default is taken from the first option.
+                        cmbVisit_Img.Items.Clear();
+                        DataTable dtVisit = new DeviceProtocol().GetOptionList("BVisitDBimage", "VisitDBimage");
+                        for (int a = dtVisit.Rows.Count - 1; a >= 0; a--)
+                        {
+                            if (Func.ConvStr(dtVisit.Rows[a]["VALUE"]).Equals("PICSIGN"))
+                            {
+                                dtVisit.Rows[a].Delete();
+                            }
+                        }
+                        ListControl.SetControlData(cmbVisit_Img, dtVisit, false);
+                        cmbVisit_Img.SelectedIndex = 0;
+
                         if (ShImage._columnm == "")
                         {
                             ShImage._ContentValue = cmbVisit_Img.Value.ToString();
