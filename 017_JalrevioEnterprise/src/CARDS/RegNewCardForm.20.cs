@@ -693,16 +693,16 @@ namespace Jalrevio.Enterprise.CARDS
                 // init_Height. The field must hold an integer, or Convert.ToInt32 throws.
                 if (Line_null_position == 2)
                 {
-                    // init_Top is divided by zoom but Top is multiplied by zoom from the same
-                    // difference. With a field of 100, init_Height 20 and zoom 2, init_Top is 40
+                    // init_Top is the unzoomed difference and Top is that difference multiplied by
+                    // zoom. With a field of 100, init_Height 20 and zoom 2, init_Top is 80
                     // and Top is 160.
-                    ShLine.init_Top = System.Convert.ToInt32(((System.Convert.ToInt32(txtCardStartY.Text)) - ShLine.init_Height) / zoom);
+                    ShLine.init_Top = System.Convert.ToInt32(txtCardStartY.Text) - ShLine.init_Height;
                     ShLine.Top = System.Convert.ToInt32(((System.Convert.ToInt32(txtCardStartY.Text)) - ShLine.init_Height) * zoom);
                     txtCardStartY.Text = System.Convert.ToString(ShLine.init_Top + ShLine.init_Height);
                 }
                 else if (Line_null_position == 3)
                 {
-                    ShLine.init_Top = System.Convert.ToInt32(((System.Convert.ToInt32(txtCardStartY.Text)) - ShLine.init_Height) / zoom);
+                    ShLine.init_Top = System.Convert.ToInt32(txtCardStartY.Text) - ShLine.init_Height;
                     ShLine.Top = System.Convert.ToInt32(((System.Convert.ToInt32(txtCardStartY.Text)) - ShLine.init_Height) * zoom);
                 }
                 else
