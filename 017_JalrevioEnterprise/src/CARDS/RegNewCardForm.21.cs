@@ -1430,6 +1430,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                         else
                         {
+                            if (bSelectObject == false)
+                            {
+                                break;
+                            }
                             if (_ShCircle != null)
                             {
                                 int pk = 0;
@@ -1449,9 +1453,9 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 _ShCircle.Left = _ShCircle.Left + 1;
 
+                                SetPosition_Circle(_ShCircle);
+                                setVisible_Circle(_ShCircle);
                             }
-                            SetPosition_Circle(_ShCircle);
-                            setVisible_Circle(_ShCircle);
 
                             Invalidate();
 
