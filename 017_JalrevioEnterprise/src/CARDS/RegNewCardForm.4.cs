@@ -262,15 +262,16 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 intContentType = Convert.ToInt32(ntcDetaildt.Rows[i]["OBJCONTENTTYPE"]);
                             }
-                            // An empty OBJCONTENT leaves strContent as the previous row held it.
+                            // An empty OBJCONTENT leaves strContent empty.
                             // Type 0 keeps the stored text as it is.
+                            strContent = "";
                             if (ntcDetaildt.Rows[i]["OBJCONTENT"].ToString() != "")
                             {
-                                if (Convert.ToInt32(ntcDetaildt.Rows[i]["OBJCONTENTTYPE"]) == 0)//定型
+                                if (intContentType == 0)//定型
                                 {
                                     strContent = Convert.ToString(ntcDetaildt.Rows[i]["OBJCONTENT"]);
                                 }
-                                else if (Convert.ToInt32(ntcDetaildt.Rows[i]["OBJCONTENTTYPE"]) == 1)//従業員   
+                                else if (intContentType == 1)//従業員   
                                 {
                                     // Barcodes ("06") and images ("05") keep the column name
                                     // itself as their content. Other objects show a sample value
@@ -297,7 +298,7 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                     }
                                 }
-                                else if (Convert.ToInt32(ntcDetaildt.Rows[i]["OBJCONTENTTYPE"]) == 2)//来訪者
+                                else if (intContentType == 2)//来訪者
                                 {
                                     if (strType == "06" || strType == "05")
                                     {
@@ -336,11 +337,12 @@ namespace Jalrevio.Enterprise.CARDS
                                 bartype = Convert.ToInt32(ntcDetaildt.Rows[i]["BARCODETYPE"]);
                             }
                             symb = (Neodynamic.WinControls.BarcodeProfessional.Symbology)bartype;
-                            // When OBJIMAGE is empty, img becomes null but bm still holds the
-                            // bitmap from an earlier row. Image objects take bm, not img.
+                            // When OBJIMAGE is empty, both img and bm become null. Image objects
+                            // take bm, not img.
                             if (ntcDetaildt.Rows[i]["OBJIMAGE"].ToString() == "")
                             {
                                 img = null;
+                                bm = null;
                             }
                             else
                             {
