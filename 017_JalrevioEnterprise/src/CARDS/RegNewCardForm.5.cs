@@ -201,7 +201,7 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndY.TextChanged += new System.EventHandler(this.txtEndY_TextChanged);
 
             // All six position and size textboxes share one KeyPress filter, so only digit keys
-            // reach them.
+            // and Backspace reach them.
             txtCardStartX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCardStartX_KeyPress);
             txtCardStartY.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCardStartX_KeyPress);
             txtCardEndX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCardStartX_KeyPress);
@@ -319,12 +319,12 @@ namespace Jalrevio.Enterprise.CARDS
         }
 
         /// <summary>
-        /// char.IsNumber rejects minus signs, decimal points and control keys, Backspace included,
-        /// so these boxes accept only non-negative whole numbers typed digit by digit.
+        /// char.IsNumber rejects minus signs, decimal points and control keys, so Backspace is let
+        /// through separately and these boxes accept only non-negative whole numbers.
         /// </summary>
         private void txtCardStartX_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar))
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -465,12 +465,11 @@ namespace Jalrevio.Enterprise.CARDS
                 if (result == DialogResult.Yes)
                 {
                     // The save goes through the same action as the Save tool. modify_state is
-                    // cleared even when the save fails, so a second Print click takes the branch
-                    // below.
+                    // cleared only when the save succeeds.
                     ActionResult ar = RegNewCardForm_DataSave(new ActionArgs("Tool_Save", null));
-                    modify_state = false;
                     if (ar != null && ar.IsSucceed == true)
                     {
+                        modify_state = false;
                         // Employee designs open the staff card print form and visitor designs open
                         // the visitor one. Both receive Designdt as their argument.
                         if (rdoEmployee.Checked)
