@@ -202,6 +202,7 @@ namespace Jalrevio.Enterprise.CARDS
 						// any value not listed draws nothing.
 						g.DrawLine(p, s.Left, s.Top, s.Right, s.Bottom);
 					}					
+					p.Dispose();
 				}
                 //Shape_Rect
                 else if (ITEM.GetType().Name == "Shape_Rect") 
@@ -218,6 +219,8 @@ namespace Jalrevio.Enterprise.CARDS
 					// The fill is drawn before the border so the border stays on top.
 					g.FillRectangle(myBrush, s.Left, s.Top, s.Width - 1,s.Height - 1);
 					g.DrawRectangle(p, s.Left, s.Top, s.Width - 1, s.Height - 1);
+					p.Dispose();
+					myBrush.Dispose();
 				}
                 //Shape_Circle
                 else if (ITEM.GetType().Name == "Shape_Circle")
@@ -232,6 +235,8 @@ namespace Jalrevio.Enterprise.CARDS
 					// not clipped by the box.
 					g.FillEllipse(myBrush, s.Left  + 1 , s.Top + 1 , s.Width - 2, s.Height - 2);
 					g.DrawEllipse(p, s.Left + 1 , s.Top + 1, s.Width - 2, s.Height - 2);
+					p.Dispose();
+					myBrush.Dispose();
 				}
                 //Shape_Text
 				else if (ITEM.GetType().Name == "Shape_Text")
@@ -281,6 +286,10 @@ namespace Jalrevio.Enterprise.CARDS
 					Rectangle rect = new Rectangle(s.Left, s.Top, s.Width, s.Height);
 
 					g.DrawString(s.textContents, myFont2, TextBackColor, (RectangleF)rect, alig);
+					myFont2.Dispose();
+					myFont.Dispose();
+					TextBackColor.Dispose();
+					TextlineBackColor.Dispose();
 				}
                 //Shape_Img
                 else if (ITEM.GetType().Name == "Shape_Image")               
@@ -303,7 +312,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							// A new bitmap is scaled to the box on every paint, so large images
 							// cost memory and time each redraw.
-							g.DrawImage(new Bitmap(s._simg, s.Width - 1, s.Height - 1), s.Left, s.Top);
+							using (Bitmap scaled = new Bitmap(s._simg, s.Width - 1, s.Height - 1)) g.DrawImage(scaled, s.Left, s.Top);
 						}
 					}
 				}
@@ -405,6 +414,7 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         g.DrawLine(p, s.Left, s.Top, s.Right, s.Bottom);
                     }
+                    p.Dispose();
                 }
                     //Shape_Rect
                 else if (ITEM.GetType().Name == "Shape_Rect")
@@ -417,6 +427,8 @@ namespace Jalrevio.Enterprise.CARDS
                     SolidBrush myBrush = new SolidBrush(s.setFillColor);
                     g.FillRectangle(myBrush, s.Left, s.Top, s.Width - 1, s.Height - 1);
                     g.DrawRectangle(p, s.Left, s.Top, s.Width - 1, s.Height - 1);
+                    p.Dispose();
+                    myBrush.Dispose();
                 }
                     //Shape_Circle
                 else if (ITEM.GetType().Name == "Shape_Circle")
@@ -429,6 +441,8 @@ namespace Jalrevio.Enterprise.CARDS
                     SolidBrush myBrush = new SolidBrush(s.setFillColor);
                     g.FillEllipse(myBrush, s.Left + 1, s.Top + 1, s.Width - 2, s.Height - 2);
                     g.DrawEllipse(p, s.Left + 1, s.Top + 1, s.Width - 2, s.Height - 2);
+                    p.Dispose();
+                    myBrush.Dispose();
                 }
                     //Shape_Text
                 else if (ITEM.GetType().Name == "Shape_Text")
@@ -475,6 +489,10 @@ namespace Jalrevio.Enterprise.CARDS
                     Rectangle rect = new Rectangle(s.Left, s.Top, s.Width, s.Height);
 
                     g.DrawString(s.textContents, myFont2, TextBackColor, (RectangleF)rect, alig);
+                    myFont2.Dispose();
+                    myFont.Dispose();
+                    TextBackColor.Dispose();
+                    TextlineBackColor.Dispose();
                 }
                     //Shape_Img
                 else if (ITEM.GetType().Name == "Shape_Image")
@@ -492,7 +510,7 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         if (s.Width != 1 && s.Height != 1)
                         {
-                            g.DrawImage(new Bitmap(s._simg, s.Width - 1, s.Height - 1), s.Left, s.Top);
+                            using (Bitmap scaled = new Bitmap(s._simg, s.Width - 1, s.Height - 1)) g.DrawImage(scaled, s.Left, s.Top);
                         }
                     }
                 }
