@@ -167,6 +167,7 @@ namespace Jalrevio.Enterprise.CARDS {
                             CVSFrontImg_copy = CVSFrontImg;
                             picCanvas1.Refresh();
                         }
+                        f.Dispose();
                     } else if (SpaceSet == 2) {
                         ImageEdit f = new ImageEdit(
                             CVSWidth,
@@ -187,6 +188,7 @@ namespace Jalrevio.Enterprise.CARDS {
                             CVSBackImg_copy = CVSBackImg;
                             picCanvas2.Refresh();
                         }
+                        f.Dispose();
                     }
                 }
             }
@@ -226,12 +228,13 @@ namespace Jalrevio.Enterprise.CARDS {
                 tbxCVSHeight.Text = "1";
             }
             // Each box is trimmed and checked for empty first, so Convert.ToInt32 sees "1" rather
-            // than blank text. Non-numeric text still reaches the conversion. Zero or negative
+            // than blank text. Non-numeric text is reset to 1 as well. Zero or negative
             // sizes are clamped to 1 so the canvas never gets a zero dimension.
-            if (System.Convert.ToInt32(tbxCVSWidth.Text) <= 0) {
+            int cvsWidth, cvsHeight;
+            if (!int.TryParse(tbxCVSWidth.Text, out cvsWidth) || cvsWidth <= 0) {
                 tbxCVSWidth.Text = "1";
             }
-            if (System.Convert.ToInt32(tbxCVSHeight.Text) <= 0) {
+            if (!int.TryParse(tbxCVSHeight.Text, out cvsHeight) || cvsHeight <= 0) {
                 tbxCVSHeight.Text = "1";
             }
             // Setting either text box above raises this handler again. The inner call then sees
@@ -268,7 +271,10 @@ namespace Jalrevio.Enterprise.CARDS {
                 // Start X only moves the line: Left is the typed value times zoom, so at zoom 1.5
                 // a start of 40 puts the line at 60 on screen. Width is left as it was and is
                 // changed only from the End X box.
-                _ShLine.Left = System.Convert.ToInt32(System.Convert.ToInt32(txtCardStartX.Text) * zoom);
+                int startX;
+                if (int.TryParse(txtCardStartX.Text, out startX)) {
+                    _ShLine.Left = System.Convert.ToInt32(startX * zoom);
+                }
                 SetPosition_Line(_ShLine);
             } else if (_ShRect != null) {
                 if (txtCardStartX.Focused == true) {
@@ -367,13 +373,12 @@ namespace Jalrevio.Enterprise.CARDS {
                         // applied.
                         if (_ShLine.Top < 0) {
                             Line_null_position = 3;//가로형일때 위치조절
-                            // The zoom multiplies the sum of the current on-screen Top and the
-                            // typed value. Top is already scaled, so at any zoom other than 1 the
-                            // old offset is scaled a second time.
-                            _ShLine.Top = System.Convert.ToInt32((_ShLine.Top + System.Convert.ToInt32(txtCardStartY.Text)) * zoom);
+                            // Only the typed value is scaled by zoom and added to the current
+                            // on-screen Top, which is already scaled.
+                            _ShLine.Top = _ShLine.Top + System.Convert.ToInt32(System.Convert.ToInt32(txtCardStartY.Text) * zoom);
                         } else {
                             Line_null_position = 2;
-                            _ShLine.Top = System.Convert.ToInt32((System.Convert.ToInt32(txtCardStartY.Text) - _ShLine.Height) * zoom);
+                            _ShLine.Top = System.Convert.ToInt32(System.Convert.ToInt32(txtCardStartY.Text) * zoom) - _ShLine.Height;
                         }
                     } else {
                         _ShLine.Top = System.Convert.ToInt32(System.Convert.ToInt32(txtCardStartY.Text) * zoom);
