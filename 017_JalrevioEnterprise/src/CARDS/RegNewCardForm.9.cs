@@ -399,14 +399,14 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
 
-            // Writes the raw Left/Top/Right/Bottom/Width/Height with no division by zoom, unlike
-            // the width and height handlers, which divide by zoom when they restore a field.
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            // Writes Left/Top/Right/Bottom/Width/Height divided by zoom, like the width and
+            // height handlers do when they restore a field.
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
 
             txtCardStartX.TextChanged += new EventHandler(txtStartX_TextChanged);
             txtCardStartY.TextChanged += new EventHandler(txtStartY_TextChanged);
@@ -424,12 +424,12 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
 
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
 
             txtCardStartX.TextChanged += new EventHandler(txtStartX_TextChanged);
             txtCardStartY.TextChanged += new EventHandler(txtStartY_TextChanged);
@@ -447,12 +447,12 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
 
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
 
             txtCardStartX.TextChanged += new EventHandler(txtStartX_TextChanged);
             txtCardStartY.TextChanged += new EventHandler(txtStartY_TextChanged);
@@ -470,12 +470,12 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
 
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
 
             txtCardStartX.TextChanged += new EventHandler(txtStartX_TextChanged);
             txtCardStartY.TextChanged += new EventHandler(txtStartY_TextChanged);
@@ -493,12 +493,12 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
 
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
 
             txtCardStartX.TextChanged += new EventHandler(txtStartX_TextChanged);
             txtCardStartY.TextChanged += new EventHandler(txtStartY_TextChanged);
