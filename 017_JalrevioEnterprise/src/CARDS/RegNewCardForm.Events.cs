@@ -243,14 +243,16 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     RegNewCardForm_DataSave(new ActionArgs("Tool_Save", null));
 
-                    // Unlike the application-level handler, a failed save cancels the close but
-                    // still clears modify_state, so a second close attempt goes through without
-                    // asking again.
+                    // As in the application-level handler, a failed save cancels the close and
+                    // keeps modify_state set, so a second close attempt asks again.
                     if (SaveYN == false)
                     {
                         e.Cancel = true;
                     }
-                    modify_state = false;
+                    else
+                    {
+                        modify_state = false;
+                    }
                 }
             }
         }
@@ -289,11 +291,11 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                // The filtered table is handed back to the grid; tempts.Rows.Count below still
-                // counts rows marked deleted.
+                // The filtered table is handed back to the grid; the grid's row count below
+                // leaves out rows marked deleted.
                 FillGridSearch(tempts);
 
-                if (tempts.Rows.Count > 0)
+                if (DataViewGridCombo.Rows.Count > 0)
                 {
                     // The first remaining design is selected, and focus moves to focusBox, away
                     // from the combo.
