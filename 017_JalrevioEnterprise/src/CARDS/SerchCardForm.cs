@@ -51,6 +51,10 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
+            }
             base.Dispose(disposing);
         }
 
@@ -231,8 +235,8 @@ namespace Jalrevio.Enterprise.CARDS
             this.gridSearch.Layout += new LayoutEventHandler(gridSearch_Layout);
             this.btnSearch.Click += new EventHandler(btnSearch_Click);
             DataRefresh += new ActionHandler(SearchCardForm_DataRefresh);
-            // Handler is attached to an application-wide event and is never detached in Dispose,
-            // so the event source keeps this form reachable.
+            // Handler is attached to an application-wide event and is detached in Dispose,
+            // so the event source does not keep this form reachable.
             SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
             DataDelete += new ActionHandlerHavingResult(SearchCardForm_DataDelete);
 
