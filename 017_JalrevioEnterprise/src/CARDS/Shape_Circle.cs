@@ -191,6 +191,7 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 g.DrawEllipse(p, intXPos, intYPos, intWidth, intHeight);
             }
+            p.Dispose();
         }
 
         public void Shape_Circle_Paint(object sender, PaintEventArgs e)
@@ -208,6 +209,8 @@ namespace Jalrevio.Enterprise.CARDS
             // The fill is painted before the outline so that the fill cannot cover the line.
             g.FillEllipse(brush, 1, 1, this.Width - 2, this.Height - 2);
             g.DrawEllipse(p, 1, 1, this.Width - 2, this.Height - 2);
+            p.Dispose();
+            brush.Dispose();
 
             // The parent form is told about the current bounds on every paint, before any undo
             // recording happens.
@@ -230,8 +233,8 @@ namespace Jalrevio.Enterprise.CARDS
 
                     intlinestyle = frmParent.Line_Style_Change(this);
 
-                    int X = downWidth - downLeft;
-                    int Y = downHeight - downTop;
+                    int X = downLeft + downWidth;
+                    int Y = downTop + downHeight;
 
 
                     int L0 = 0;
