@@ -6,6 +6,7 @@ using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Localization;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using Jalrevio.Enterprise;
 using Jalrevio.Functions;
 using Jalrevio.Data;
@@ -56,6 +57,9 @@ namespace Jalrevio.Enterprise.Common
 
         private System.Data.DataTable _dtDVR = null;
         private int _dtCount;
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         protected override void Dispose(bool disposing)
         {
@@ -265,19 +269,35 @@ namespace Jalrevio.Enterprise.Common
                 // looked up.
                 for (int i = 0; i < keyCollect.Length - 1; ++i)
                 {
-                    // Every key in treeKey must match a node added by FillAllDVRTree. Otherwise
-                    // GetNodeByKey returns no node and setting CheckedState throws.
-                    trDVRSearch.GetNodeByKey(keyCollect[i].ToString()).CheckedState = CheckState.Checked;
+                    // Keys in treeKey that match no node added by FillAllDVRTree are skipped.
+                    UltraTreeNode savedNode = trDVRSearch.GetNodeByKey(keyCollect[i].ToString());
+                    if (savedNode != null)
+                    {
+                        savedNode.CheckedState = CheckState.Checked;
+                    }
                 }
             }
 
-            ImageList imgList = new ImageList();
-            imgList.ImageSize = new Size(16, 16);
-            string ImageFilePath = string.Format("{0}{1}", Path.ImageFolder, "tl_search.png");
-            imgList.Images.Add(new Bitmap(ImageFilePath));
-            
-            // The form icon is built from the search image file on disk.
-            this.Icon = Icon.FromHandle((imgList.Images[0] as Bitmap).GetHicon());
+            using (ImageList imgList = new ImageList())
+            {
+                imgList.ImageSize = new Size(16, 16);
+                string ImageFilePath = string.Format("{0}{1}", Path.ImageFolder, "tl_search.png");
+                using (Bitmap srcBitmap = new Bitmap(ImageFilePath))
+                {
+                    imgList.Images.Add(srcBitmap);
+
+                    // The form icon is built from the search image file on disk.
+                    using (Bitmap iconBitmap = imgList.Images[0] as Bitmap)
+                    {
+                        IntPtr hIcon = iconBitmap.GetHicon();
+                        using (Icon tmpIcon = Icon.FromHandle(hIcon))
+                        {
+                            this.Icon = (Icon)tmpIcon.Clone();
+                        }
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -397,6 +417,7 @@ namespace Jalrevio.Enterprise.Common
 
                     DVRDAL dal = new DVRDAL();
                     _dtDVR = dal.SearchDVR(tbxDVRName.Text);
+                    _dtCount = 0;
                 }
 
                 if (_dtDVR == null)
