@@ -124,11 +124,26 @@ namespace Jalrevio.Enterprise.Common
             ImageList tblist = new ImageList();
             tblist.ImageSize = new Size(16, 16);
             string imagePath = string.Format("{0}{1}", SysConstant.Path.ImageFolder, "tl_search.png");
-            tblist.Images.Add(new Bitmap(imagePath));
-            // The form icon is built from the same search bitmap, loaded from the image folder on
-            // disk.
-            this.Icon = System.Drawing.Icon.FromHandle(((System.Drawing.Bitmap)tblist.Images[0]).GetHicon());
+            using (Bitmap srcBitmap = new Bitmap(imagePath))
+            {
+                tblist.Images.Add(srcBitmap);
+                // The form icon is built from the same search bitmap, loaded from the image folder on
+                // disk.
+                using (System.Drawing.Bitmap iconBitmap = (System.Drawing.Bitmap)tblist.Images[0])
+                {
+                    IntPtr hIcon = iconBitmap.GetHicon();
+                    using (System.Drawing.Icon tmpIcon = System.Drawing.Icon.FromHandle(hIcon))
+                    {
+                        this.Icon = (System.Drawing.Icon)tmpIcon.Clone();
+                    }
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                }
+            }
+            tblist.Dispose();
         }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
 
         #region tab_index
@@ -227,6 +242,7 @@ namespace Jalrevio.Enterprise.Common
                         }
 
                         this._dtDept = new DeptTreeDAL().SearchDepartment(tbxDeptName.Text, this._CmpId);
+                        _dtCount = 0;
                     }
 
                     if (this._dtDept == null)
@@ -259,8 +275,8 @@ namespace Jalrevio.Enterprise.Common
                 if (_dtDept.Rows.Count > 0)
                 {
                     // _dtCount is the index of the next match to show; each search press advances
-                    // it, and it wraps to 0 after the last row. It is not reset when the search
-                    // text changes, so a new result set may start past its first row.
+                    // it, and it wraps to 0 after the last row. It is reset when the search
+                    // text changes, so a new result set starts at its first row.
                     if (_dtCount > _dtDept.Rows.Count - 1)
                     {
                         _dtCount = 0;
@@ -344,8 +360,9 @@ namespace Jalrevio.Enterprise.Common
         private void btnOk_Click(object sender, EventArgs e)
         {
             // Clears the previous result so pressing OK twice does not add duplicate keys.
-            // _treeKey is not cleared here, so it keeps growing across presses.
+            // _treeKey is cleared here too, so it does not grow across presses.
             _deptData.Clear();
+            _treeKey = null;
             function(trDeptSearch.Nodes);
 
             this.DialogResult = DialogResult.OK;
