@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.InteropServices;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -299,7 +300,11 @@ namespace Jalrevio.Enterprise.Common
                     {
                         // Each tick raises AfterCheck, which also ticks the node's children and
                         // recomputes its parents. A key with no matching node returns null here.
-                        trDeviceTypeSearch.GetNodeByKey(Arr[i].ToString()).CheckedState = CheckState.Checked;
+                        UltraTreeNode restoredNode = trDeviceTypeSearch.GetNodeByKey(Arr[i].ToString());
+                        if (restoredNode != null)
+                        {
+                            restoredNode.CheckedState = CheckState.Checked;
+                        }
                     }
                 }
             }
@@ -310,9 +315,22 @@ namespace Jalrevio.Enterprise.Common
             imgList.ImageSize = new Size(16, 16);
             string iconPath = string.Format("{0}{1}", SysConstant.Path.ImageFolder, "tl_search.png");
 
-            imgList.Images.Add(new Bitmap(iconPath));
-            this.Icon = System.Drawing.Icon.FromHandle(((Bitmap)imgList.Images[0]).GetHicon());
+            Bitmap iconBitmap = new Bitmap(iconPath);
+            imgList.Images.Add(iconBitmap);
+            Bitmap listBitmap = (Bitmap)imgList.Images[0];
+            IntPtr hIcon = listBitmap.GetHicon();
+            using (System.Drawing.Icon tempIcon = System.Drawing.Icon.FromHandle(hIcon))
+            {
+                this.Icon = (System.Drawing.Icon)tempIcon.Clone();
+            }
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            listBitmap.Dispose();
+            iconBitmap.Dispose();
+            imgList.Dispose();
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         private void InitializeTabControl()
         {
@@ -503,7 +521,7 @@ namespace Jalrevio.Enterprise.Common
 
         /// <summary>
         /// Walks the whole tree depth-first and collects ticked reader and input nodes. Root,
-        /// building and floor nodes are skipped, as are "R"/"I" keys of exactly two characters.
+        /// building and floor nodes are skipped, as are the "R"/"I" group nodes directly under a floor.
         /// Each collected key is appended to _treeKey with a trailing '='. Dictionary.Add throws if
         /// the same key is reached twice.
         /// </summary>
@@ -517,8 +535,8 @@ namespace Jalrevio.Enterprise.Common
                     && !node.Key.Substring(0, 1).Equals("B") && !node.Key.Substring(0, 1).Equals("F"))
                 {
                     // Reader
-                    if ((node.Key.Substring(0, 1).Equals("R") && node.Key.Length != 2)
-                        || (node.Key.Substring(0, 1).Equals("I") && node.Key.Length != 2))
+                    if ((node.Key.Substring(0, 1).Equals("R") || node.Key.Substring(0, 1).Equals("I"))
+                        && node.Parent != null && !node.Parent.Key.Substring(0, 1).Equals("F"))
                     {
                         _deviceData.Add(node.Key, new DeviceDM(node.Key, node.Text));
                         _treeKey = _treeKey + node.Key + "=";
@@ -574,6 +592,7 @@ namespace Jalrevio.Enterprise.Common
                         _dtDevice.Clear();
                     }
                     _dtDevice = new DeviceTypeTreeDAL().SearchDevice(tbxDeviceTypeName.Text, 0);
+                    _dtCount = 0;
                 }
 
                 if (_dtDevice == null)
