@@ -11,6 +11,7 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Localization;
 using System.IO;
+using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Jalrevio.Enterprise.Common
@@ -93,9 +94,13 @@ namespace Jalrevio.Enterprise.Common
                 {
                     for (int i = 0; i < arrTreeKeys.Length - 1; i++)
                     {
-                        // The keys must be door keys that exist in the tree built above, so
-                        // FillAllDoorTree has to run before this.
-                        trEmpSearch.GetNodeByKey(arrTreeKeys[i].ToString()).CheckedState = CheckState.Checked;
+                        // The keys are looked up in the tree built above, so FillAllDoorTree
+                        // has to run before this. Keys not found in the tree are skipped.
+                        UltraTreeNode savedNode = trEmpSearch.GetNodeByKey(arrTreeKeys[i].ToString());
+                        if (savedNode != null)
+                        {
+                            savedNode.CheckedState = CheckState.Checked;
+                        }
                     }
                 }
             }
@@ -103,12 +108,22 @@ namespace Jalrevio.Enterprise.Common
             ImageList img = new ImageList();
             img.ImageSize = new Size(16, 16);
             string imgPath = string.Format("{0}{1}", SysConstant.Path.ImageFolder, "tl_search.png");
-            img.Images.Add(new Bitmap(imgPath));
-            this.Icon = Icon.FromHandle(((Bitmap)img.Images[0]).GetHicon());
+            Bitmap bmp = new Bitmap(imgPath);
+            img.Images.Add(bmp);
+            Bitmap icoBmp = (Bitmap)img.Images[0];
+            IntPtr hIcon = icoBmp.GetHicon();
+            this.Icon = (Icon)Icon.FromHandle(hIcon).Clone();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            icoBmp.Dispose();
+            bmp.Dispose();
+            img.Dispose();
 
 
 
         }
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
+
         private void InitializeTabControl()
         {
             trEmpSearch.TabIndex = 1;
@@ -244,6 +259,7 @@ namespace Jalrevio.Enterprise.Common
                         _dtDoor.Clear();
                     }
                     _dtDoor = new DoorTreeDAL().SearchEmployee(tbxEmployeeName.Text, _CmpId);
+                    _dtCount = 0;
                 }
                 if (_dtDoor == null)
                 {
@@ -330,6 +346,8 @@ namespace Jalrevio.Enterprise.Common
         private void btnOk_Click(object sender, EventArgs e)
         {
             _employeeData.Clear();
+            _doorData.Clear();
+            _treeKey = null;
             // Fills _doorData and _treeKey from the current check states before the dialog closes
             // with OK.
             function(trEmpSearch.Nodes);
