@@ -279,6 +279,7 @@ namespace Jalrevio.Enterprise.Common
             {
                 this.PsnId = Func.ConvInt(dgridEmpInfo.Selected.Rows[0].Cells["PSNID"].Value);
                 this.PsnNo= Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["PSNNO"].Value);
+                this.DepId = Func.ConvInt(dgridEmpInfo.Selected.Rows[0].Cells["DEPID"].Value);
                 this.PsnName = Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["PSNName"].Value);
                 this.DepName = Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["DEPName"].Value);
 
@@ -299,6 +300,7 @@ namespace Jalrevio.Enterprise.Common
             {
                 this.PsnId = Func.ConvInt(dgridEmpInfo.Selected.Rows[0].Cells["PSNID"].Value);
                 this.PsnNo = Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["PSNNO"].Value);
+                this.DepId = Func.ConvInt(dgridEmpInfo.Selected.Rows[0].Cells["DEPID"].Value);
                 this.PsnName = Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["PSNName"].Value);
                 this.DepName = Func.ConvStr(dgridEmpInfo.Selected.Rows[0].Cells["DEPName"].Value);
 
