@@ -97,6 +97,9 @@ namespace Jalrevio.Enterprise.Common
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, EmployeeDM> _employeeData;
 
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
@@ -381,7 +384,9 @@ namespace Jalrevio.Enterprise.Common
                     {
                         // Each check raises AfterCheck and cascades both ways, so checking every
                         // employee of a department also checks the department.
-                        trEmpSearch.GetNodeByKey(keyValue[i].ToString()).CheckedState = CheckState.Checked;
+                        UltraTreeNode keyNode = trEmpSearch.GetNodeByKey(keyValue[i].ToString());
+                        if (keyNode != null)
+                            keyNode.CheckedState = CheckState.Checked;
                     }
                 }
             }
@@ -389,10 +394,18 @@ namespace Jalrevio.Enterprise.Common
             ImageList imageList1 = new ImageList();
             imageList1.ImageSize = new System.Drawing.Size(16, 16);
             string strPath = string.Format("{0}{1}", SysConstant.Path.ImageFolder, @"tl_search.png");
-            imageList1.Images.Add(new System.Drawing.Bitmap(strPath));
+            System.Drawing.Bitmap bmpFile = new System.Drawing.Bitmap(strPath);
+            imageList1.Images.Add(bmpFile);
             // The window icon comes from the search image file in the image folder, loaded from
             // disk at construction.
-            this.Icon = System.Drawing.Icon.FromHandle(((System.Drawing.Bitmap)imageList1.Images[0]).GetHicon());
+            using (System.Drawing.Bitmap bmpIcon = (System.Drawing.Bitmap)imageList1.Images[0])
+            {
+                IntPtr hIcon = bmpIcon.GetHicon();
+                this.Icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            }
+            bmpFile.Dispose();
+            imageList1.Dispose();
         }
 
         /// <summary>
@@ -409,7 +422,7 @@ namespace Jalrevio.Enterprise.Common
         /// </summary>
         public EmployeeTree(string treeKey, int cmpid, bool isNotRetire)
         {
-            _CmpId = SysEnv.Application.CompanyId;
+            _CmpId = cmpid;
             _tbxText = string.Empty;
             _isFirstCheck = true;
             _employeeData = new System.Collections.Generic.Dictionary<int, EmployeeDM>();
@@ -448,7 +461,9 @@ namespace Jalrevio.Enterprise.Common
                 {
                     for (int i = 0; i < keyValue.Length - 1; i++)
                     {
-                        trEmpSearch.GetNodeByKey(keyValue[i].ToString()).CheckedState = CheckState.Checked;
+                        UltraTreeNode keyNode = trEmpSearch.GetNodeByKey(keyValue[i].ToString());
+                        if (keyNode != null)
+                            keyNode.CheckedState = CheckState.Checked;
                     }
                 }
             }
@@ -456,8 +471,16 @@ namespace Jalrevio.Enterprise.Common
             ImageList imageList1 = new ImageList();
             imageList1.ImageSize = new System.Drawing.Size(16, 16);
             string strPath = string.Format("{0}{1}", SysConstant.Path.ImageFolder, @"tl_search.png");
-            imageList1.Images.Add(new System.Drawing.Bitmap(strPath));
-            this.Icon = System.Drawing.Icon.FromHandle(((System.Drawing.Bitmap)imageList1.Images[0]).GetHicon());
+            System.Drawing.Bitmap bmpFile = new System.Drawing.Bitmap(strPath);
+            imageList1.Images.Add(bmpFile);
+            using (System.Drawing.Bitmap bmpIcon = (System.Drawing.Bitmap)imageList1.Images[0])
+            {
+                IntPtr hIcon = bmpIcon.GetHicon();
+                this.Icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            }
+            bmpFile.Dispose();
+            imageList1.Dispose();
         }
         #endregion
 
@@ -653,8 +676,8 @@ namespace Jalrevio.Enterprise.Common
                 if (_dtEmp.Rows.Count > 0)
                 {
                     // The index wraps after the last match, so repeated searches cycle: with 3
-                    // matches the rows go 0, 1, 2, 0. It is not reset when the text changes, only
-                    // wrapped here.
+                    // matches the rows go 0, 1, 2, 0. SearchEmployeer resets it to 0 when the
+                    // text changes.
                     if (_dtCount > _dtEmp.Rows.Count - 1)
                     {
                         _dtCount = 0;
@@ -711,6 +734,7 @@ namespace Jalrevio.Enterprise.Common
                 {
                     if (_dtEmp != null) _dtEmp.Clear();
                     _dtEmp = new EmployeeTreeDAL().SearchEmployee(tbxEmployeeName.Text, _CmpId, _isNotInRetire);
+                    _dtCount = 0;
                 }
 
                 if (_dtEmp == null)
@@ -736,6 +760,7 @@ namespace Jalrevio.Enterprise.Common
         {
 
             _employeeData.Clear();
+            _treeKey = null;
             function(trEmpSearch.Nodes);
             // Setting DialogResult closes a modal dialog. The caller reads EmployeeData
             // afterwards.
