@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
@@ -38,6 +39,9 @@ namespace Jalrevio.Enterprise.Common
 		private string _tbxText=string.Empty;
 		public string _treeKey=null;
 		private bool _isFirstCheck = true;
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
         
         #region Dispose, Initialize
 
@@ -247,8 +251,18 @@ namespace Jalrevio.Enterprise.Common
 			System.Windows.Forms.ImageList imglstButton = new System.Windows.Forms.ImageList();
 			imglstButton.ImageSize = new System.Drawing.Size(16, 16);			
 			string imagepath = string.Format("{0}{1}",SysConstant.Path.ImageFolder ,"tl_search.png");			
-			imglstButton.Images.Add(new Bitmap(imagepath));
-			this.Icon = System.Drawing.Icon.FromHandle(((Bitmap)imglstButton.Images[0]).GetHicon());				
+			Bitmap bmpSource = new Bitmap(imagepath);
+			imglstButton.Images.Add(bmpSource);
+			Bitmap bmpIcon = (Bitmap)imglstButton.Images[0];
+			IntPtr hIcon = bmpIcon.GetHicon();
+			using (System.Drawing.Icon tmpIcon = System.Drawing.Icon.FromHandle(hIcon))
+			{
+				this.Icon = (System.Drawing.Icon)tmpIcon.Clone();
+			}
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+			bmpIcon.Dispose();
+			bmpSource.Dispose();
+			imglstButton.Dispose();
 		}	
 
 		#region Property
@@ -415,6 +429,7 @@ namespace Jalrevio.Enterprise.Common
 						_dtEvent.Clear();
 					}
 					_dtEvent= new EventTreeDAL().SearchEvt(this.tbxEventName.Text);
+					_dtCount = 0;
 				}
 				if (_dtEvent == null)
 				{
