@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -47,6 +48,9 @@ namespace Jalrevio.Enterprise.Common
         private Infragistics.Win.Misc.UltraButton btnCancel;
         private Infragistics.Win.Misc.UltraButton btnClear;
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public LiftTree() : this(null) { }
         public LiftTree(string treeKey)
         {
@@ -85,8 +89,19 @@ namespace Jalrevio.Enterprise.Common
             ImageList imgList = new ImageList();
             imgList.ImageSize = new System.Drawing.Size(16, 16);
             String strTmp = String.Format("{0}{1}", SysConstant.Path.ImageFolder, "tl_search.png");
-            imgList.Images.Add(new Bitmap(strTmp));
-            this.Icon = Icon.FromHandle( ((Bitmap)imgList.Images[0]).GetHicon());
+            using (Bitmap bmpFile = new Bitmap(strTmp))
+            {
+                imgList.Images.Add(bmpFile);
+                using (Bitmap bmpIcon = (Bitmap)imgList.Images[0])
+                {
+                    IntPtr hIcon = bmpIcon.GetHicon();
+                    using (Icon tmpIcon = Icon.FromHandle(hIcon))
+                    {
+                        this.Icon = (Icon)tmpIcon.Clone();
+                    }
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                }
+            }
         }
 
         void tbxLiftName_KeyPress(object sender, KeyPressEventArgs e)
@@ -143,6 +158,7 @@ namespace Jalrevio.Enterprise.Common
         {
             // The selection is rebuilt from the current check states on every OK.
             _liftData.Clear();
+            _treeKey = null;
 
             Function(trLiftSearch.Nodes);
 
@@ -280,8 +296,8 @@ namespace Jalrevio.Enterprise.Common
                     // so each lift is added once.
                     _liftData.Add(Func.ConvInt(node.Key), new LiftDM(Func.ConvInt(node.Key), node.Text));
 
-                    // Appends "id=", so lifts 3 and 7 give "3=7=". _treeKey is not reset here, so
-                    // a second OK press keeps appending to the earlier value.
+                    // Appends "id=", so lifts 3 and 7 give "3=7=". _treeKey is reset by
+                    // btnOk_Click before each rebuild.
                     _treeKey = _treeKey + node.Key + "=";
                 }
                 Function(node.Nodes);
@@ -320,6 +336,7 @@ namespace Jalrevio.Enterprise.Common
                 // same text only advances _dtCount to the next hit.
                 if (_tbxText != tbxLiftName.Text)
                 {
+                    _dtCount = 0;
                     if (_dtLift != null)
                         _dtLift.Clear();
 
