@@ -130,9 +130,9 @@ namespace Jalrevio.Enterprise.Common
             for (int i = 1; i <= m_sqlServer.JobServer.Jobs.Count; i++)
             {
                 Job job = m_sqlServer.JobServer.Jobs.Item(i);
-                // Matches by substring, so this also removes jobs whose number only starts with
-                // this id, e.g. cmpId 1 also matches a job named with 12.
-                if (job.Name.Trim().IndexOf("STARWATCH_ENTERPRISE_CLOSING_" + cmpId.ToString()) > -1)
+                // The id is matched with the "_" that follows it in the job name, so cmpId 1 does
+                // not match a job named with 12.
+                if (job.Name.Trim().IndexOf("STARWATCH_ENTERPRISE_CLOSING_" + cmpId.ToString() + "_") > -1)
                 {
                     m_sqlServer.JobServer.Jobs.Remove(i);
                     // Step back one index after a removal because the collection is 1-based and
@@ -206,6 +206,7 @@ namespace Jalrevio.Enterprise.Common
             schedule.Schedule.ActiveStartTimeOfDay = int.Parse(Convert.ToDateTime("12:00").ToString("HHmmss"));
             schedule.Schedule.ActiveEndDate = 99991231; //9999.12.31
             schedule.Schedule.ActiveEndTimeOfDay = 235959;
+            job.JobSchedules.Add(schedule);
             job.DoAlter();
             job.ApplyToTargetServer("(local)");
         }
