@@ -129,7 +129,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
             SysConstant.RimRevicePacket RecvStructure = new SysConstant.RimRevicePacket();
 
             // A null array leaves the structure at its default values.
-            if (ReceivePacket != null)
+            if (ReceivePacket != null && ReceivePacket[0] != null)
             {
                 RecvStructure.rim_mac = ReceivePacket[0].Split(new char[] { '\0' })[0];
                 RecvStructure.rim_ip = ReceivePacket[1].Split(new char[] { '\0' })[0];
@@ -213,7 +213,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
         {
             SysConstant.IMDCRevicePacket RecvStructure = new SysConstant.IMDCRevicePacket();
 
-            if(ReceivePacket != null)
+            if(ReceivePacket != null && ReceivePacket[0] != null)
             {
                 RecvStructure.imdc_mac = ReceivePacket[0].Split(new char[] { '\0' })[0];
                 RecvStructure.imdc_ip = ReceivePacket[1].Split(new char[] { '\0' })[0];
