@@ -57,10 +57,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
              "VALUES (?,?,?,?,?,?,?) ";
 
         const string _selMaxOverTime =
-            " SELECT MAX(OTRID) FROM A_BS_OVERTIME ";
+            " SELECT @@IDENTITY ";
 
         const string _selMaxOverTimeSet =
-            " SELECT MAX(OTSID) FROM A_BS_OVERTIMESET ";
+            " SELECT @@IDENTITY ";
 
         const string _updOverTimeDailySetId =
             " UPDATE A_BS_OVERTIME SET OTRDAILYSETID = ? WHERE OTRID = ? ";
@@ -191,8 +191,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                 using (OleDbTransaction tran = conn.BeginTransaction())
                 {
-                    // The insert and set-id steps share this transaction, and the MAX reads see
-                    // rows written earlier in it only because the same transaction is passed to
+                    // The insert and set-id steps share this transaction, and the id reads return
+                    // the keys of its own inserts only because the same transaction is passed to
                     // every call.
                     try
                     {
@@ -337,9 +337,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Runs inside the same transaction right after the rule insert, so MAX(OTRID) includes the
+        /// Runs inside the same transaction right after the rule insert, so the last identity is the
         /// row just written and becomes the id that the setting rows and their back-references use.
-        /// If the scalar read throws, the id falls back to 0 rather than failing the save.
+        /// If the scalar read throws, the save fails and is rolled back.
         /// </summary>
         private void UpdateOverTimeId(OleDbTransaction tran, SetOverTimeDM overtimeDm)
         {
@@ -351,7 +351,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             catch
             {
-                id = 0;
+                throw;
             }
 
             // Must happen before InsertOverTimeSet, because every setting insert and every set-id
@@ -361,7 +361,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         /// <summary>
         /// Must be called straight after the daily setting insert and before any other setting
-        /// insert on this transaction, because MAX(OTSID) is taken as the id of the row just added.
+        /// insert on this transaction, because the last identity is taken as the id of the row just added.
         /// For example, if the before-shift insert produced OTSID 41 and the daily insert 42,
         /// calling this after the weekly insert would store 43 instead of 42.
         /// </summary>
@@ -377,7 +377,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Same ordering rule as the daily version: read MAX(OTSID) immediately after the
+        /// Same ordering rule as the daily version: read the last identity immediately after the
         /// before-shift insert so the rule points at that row.
         /// </summary>
         private void UpdateOverTimeBeforSetId(OleDbTransaction tran, SetOverTimeDM overtimeDm)
@@ -392,7 +392,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Same ordering rule as the daily version: read MAX(OTSID) immediately after the weekly
+        /// Same ordering rule as the daily version: read the last identity immediately after the weekly
         /// insert.
         /// </summary>
         private void UpdateOverTimeWeeklySetId(OleDbTransaction tran, SetOverTimeDM overtimeDm)
@@ -407,7 +407,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Same ordering rule as the daily version: read MAX(OTSID) immediately after the monthly
+        /// Same ordering rule as the daily version: read the last identity immediately after the monthly
         /// insert.
         /// </summary>
         private void UpdateOverTimeMonthlySetId(OleDbTransaction tran, SetOverTimeDM overtimeDm)
@@ -554,7 +554,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                     QueryHelper.ExecuteNonQuery(tran, _insBeforeOverTimeSet, paramList); // INSERT OverTimeSetBefore
 
-                    // The new row's id is only known from MAX(OTSID), so this must follow the
+                    // The new row's id is only known from the last identity, so this must follow the
                     // insert directly.
                     UpdateOverTimeBeforSetId(tran, overtimeDm); // UPDATE OverTimeSetId
                 }
@@ -762,7 +762,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     paramList.Add(new OleDbParameter("p_ots5", OleDbType.VarWChar)).Value = overtimeDm.Ot5;
 
                     QueryHelper.ExecuteNonQuery(tran, _insDailyOverTimeSet, paramList);
-                    // Must follow the insert directly so MAX(OTSID) is the daily row.
+                    // Must follow the insert directly so the last identity is the daily row.
                     UpdateOverTimeDailySetId(tran, overtimeDm); // UPDATE OverTimeSetId
                 }
             }
