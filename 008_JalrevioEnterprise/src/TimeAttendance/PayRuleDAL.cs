@@ -26,7 +26,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                                                         "VALUES (?,?,?,?,?,?,?,?,?) ";
         
         private const string _insPayRuleWrcOff =        " INSERT INTO A_BS_PAYRULE_WRCOFF (PARID,CMPID,WRCID,WRCSEQ) VALUES (?,?,?,?) ";
-        private const string _selMaxPayRuleId =         " SELECT MAX(PARID) FROM A_BS_PAYRULE ";
+        private const string _selMaxPayRuleId =         " SELECT @@IDENTITY ";
 
         private const string _delPayRule =              " DELETE FROM A_BS_PAYRULE WHERE PARID = ? ";
         private const string _delPayRuleWrcOff =        " DELETE FROM A_BS_PAYRULE_WRCOFF WHERE PARID = ? ";
@@ -126,8 +126,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 tran = conn.BeginTransaction();
 
                 this.InsertPayRule(tran, payruleDm);
-                // Must run after InsertPayRule and before InsertPayRuleWrcOff. It reads MAX(PARID)
-                // inside the same transaction, so it sees the row just inserted. It then writes
+                // Must run after InsertPayRule and before InsertPayRuleWrcOff. It reads the last identity
+                // inside the same transaction, so it is the row just inserted. It then writes
                 // that id into payruleDm, and the off-day row below is keyed on it.
                 this.UpdatePayRuleId(tran, payruleDm);
 
