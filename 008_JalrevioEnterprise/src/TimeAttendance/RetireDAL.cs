@@ -50,7 +50,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             = @" UPDATE AC_PSN_CARDHOLDER SET PSNRETIREDATE = ? WHERE PSNID = ? ";
 
         private const string selMaxRetireId
-            = @" SELECT MAX(RETID) FROM A_OM_RETIRE ";
+            = @" SELECT @@IDENTITY ";
 
         private const string selDuplicateRetire
             = @" SELECT RETID FROM A_OM_RETIRE WHERE PSNID = ? AND RETTYPE = 2 ";
@@ -302,8 +302,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     InsertRetire(tran, retireDm);
                     UpdatePsnRetireDate(tran, retireDm);
                 }
-                // This runs after the insert so the caller's model gets an id from MAX(RETID) that
-                // includes the new row. The success result below then reports that id.
+                // This runs after the insert so the caller's model gets the id of the new row. The
+                // success result below then reports that id.
                 UpdateRetireId(tran, retireDm);
 
 
@@ -509,14 +509,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
             int retId = 0;
             try
             {
-                // This reads the highest RETID inside the same transaction, after the insert, so
-                // the row just written is visible to it. If the query throws, the id handed back
-                // becomes 0.
+                // This reads the last identity inside the same transaction, after the insert, so
+                // it is the row just written. If the query throws, the save is rolled back.
                 retId = Func.ConvInt(QueryHelper.ExecuteScalar(tran, selMaxRetireId, null));
             }
             catch
             {
-                retId = 0;
+                throw;
             }
             retireDm.UpdateRetireId(retId);
         }
