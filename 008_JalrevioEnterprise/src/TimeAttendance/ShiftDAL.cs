@@ -289,13 +289,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         private void UpdateShiftId(OleDbTransaction tran, ShiftDM shiftDm)
         {
-            // If the scalar read fails, the id falls back to 0. Later steps then run with ShfId 0.
             int shfId = 0;
             try
             {
                 shfId = Func.ConvInt(QueryHelper.ExecuteScalar(tran, _selMaxShfId));
             }
-            catch { shfId = 0; }
+            catch { throw; }
             // This changes the caller's ShiftDM, so the result returned from Insert carries the
             // new id.
             shiftDm.UpdateShfId(shfId);
