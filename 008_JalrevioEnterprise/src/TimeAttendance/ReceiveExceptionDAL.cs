@@ -299,13 +299,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
             try
             {
                 // This runs after InsertAbnomal in the same transaction, so the session's last
-                // identity is the new row's id. If the read throws, the model receives 0, which Save
-                // would later treat as a new record.
+                // identity is the new row's id. If the read throws, the insert is rolled back.
                 newAbnId = Func.ConvInt(QueryHelper.ExecuteScalar(tran, selMaxAbnomalId, null));
             }
             catch
             {
-                newAbnId = 0;
+                throw;
             }
             receiveExceptionDm.UpdateAbnId(newAbnId);
         }
