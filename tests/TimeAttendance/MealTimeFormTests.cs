@@ -51,5 +51,16 @@ namespace Jalrevio.Tests
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray();
             Assert.Equal(new[] { "Lunch" + tag + ":0:0500:0100" }, rows);
         }
+
+        [Fact]
+        public void AMealTimeChangedToBreakWindowsKeepsItsWindows()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var meal = new MealTimeDM { CmpID = 1, MelType = 0, MelName = "Win" + Guid.NewGuid().ToString("N").Substring(0, 6), MinWorkTime = "0400", CompulsoryTime = "0100", Description = "" };
+            Assert.True(new MealTimeDAL().Save(meal, new MealTimeFuncKeyDM[0]).IsSucceed);
+            meal.MelType = 1;
+            Assert.True(new MealTimeDAL().Save(meal, new[] { new MealTimeFuncKeyDM(meal.MelID, 1, "1200", "1300", 0, "1", "0", "") }).IsSucceed);
+            Assert.Equal("1200", Convert.ToString(ClosingFixture.Scalar("SELECT MELTIMESTART FROM A_BS_MEALTIME_FUNCTION WHERE MELID = ?", meal.MelID)));
+        }
     }
 }

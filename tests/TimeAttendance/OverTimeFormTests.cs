@@ -51,5 +51,21 @@ namespace Jalrevio.Tests
             Assert.Equal(name, shown[0]);
             Assert.Contains("04", shown[1]);
         }
+
+        [Fact]
+        public void ARuleChangedKeepsItsCumulativeOptionAndLosesItsDailySettingWhenDailyIsOff()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var rule = new SetOverTimeDM { CmpId = 1, OverTimeName = "OT" + Guid.NewGuid().ToString("N").Substring(0, 6), Description = "", OTDaily = true, OtDailyOtsType = 2,
+                                           OtsRecogMin = "0030", OtsTimeMin = "0030", OtsTimeMax = "0400" };
+            Assert.True(new SetOverTimeDAL().Save(rule).IsSucceed);
+            rule.OtsTimeisCumulative = true;
+            Assert.True(new SetOverTimeDAL().Save(rule).IsSucceed);
+            Assert.True(Convert.ToBoolean(Scalar("SELECT B.OTSTIMEISCUMULATIVE FROM A_BS_OVERTIME A JOIN A_BS_OVERTIMESET B ON B.OTSID = A.OTRDAILYSETID WHERE A.OTRID = ?", rule.OverTimeId)));
+            rule.OTDaily = false;
+            Assert.True(new SetOverTimeDAL().Save(rule).IsSucceed);
+            Assert.False(Convert.ToBoolean(Scalar("SELECT OTRISDAILY FROM A_BS_OVERTIME WHERE OTRID = ?", rule.OverTimeId)));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM A_BS_OVERTIMESET WHERE OTRID = ?", rule.OverTimeId)));
+        }
     }
 }

@@ -94,6 +94,21 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ALeaveEnclosingAnotherIsFoundAndDeletingALeaveKeepsTheRetireDate()
+        {
+            string tag;
+            int kim, lee;
+            var company = Company(out tag, out kim, out lee);
+            var retire = new RetireDM { CmpId = company.CMPId, PsnId = kim, RetType = 2, RetDate = new DateTime(2025, 6, 30), RetDescription = "" };
+            Assert.True(new RetireDAL().Save(retire).IsSucceed);
+            var leave = new RetireDM { CmpId = company.CMPId, PsnId = kim, RetType = 1, RetSuspendDateStart = new DateTime(2025, 3, 1), RetSuspendDateEnd = new DateTime(2025, 3, 10), RetDescription = "" };
+            Assert.True(new RetireDAL().Save(leave).IsSucceed);
+            Assert.False(new RetireDAL().CheckDuplicateSuspendDate(new RetireDM { CmpId = company.CMPId, PsnId = kim, RetSuspendDateStart = new DateTime(2025, 2, 1), RetSuspendDateEnd = new DateTime(2025, 4, 30) }));
+            Assert.True(new RetireDAL().Delete(leave).IsSucceed);
+            Assert.Equal(new DateTime(2025, 6, 30), Convert.ToDateTime(Scalar("SELECT PSNRETIREDATE FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", kim)));
+        }
+
+        [Fact]
         public void ARetireScheduleIsKeptOnceAPersonAndNotOfferedForOneRetired()
         {
             string tag;

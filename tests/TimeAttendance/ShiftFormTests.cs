@@ -58,6 +58,21 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AShiftWhoseLastMemberIsTakenOffIsSavedAndReleasesHim()
+        {
+            string tag;
+            var company = Company(out tag);
+            Scalar("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME, PSNSTARTDATE) VALUES (?, ?, ?, '2024-01-01')", company.CMPId, "Kim" + tag, "Kim" + tag);
+            int kim = Convert.ToInt32(Scalar("SELECT MAX(PSNID) FROM C_PSN_CARDHOLDER WHERE CMPID = ?", company.CMPId));
+            Scalar("INSERT INTO AC_PSN_CARDHOLDER (PSNID, PSNISAPPLY) VALUES (?, 1)", kim);
+            var shift = new ShiftDM { CmpId = company.CMPId, ShfName = "B" + tag, ShfDescription = "", ShfMember = new[] { kim } };
+            Assert.True(new ShiftDAL().Save(shift).IsSucceed);
+            shift.ShfMember = new int[0];
+            Assert.True(new ShiftDAL().Save(shift).IsSucceed);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT WRSID FROM AC_PSN_CARDHOLDER WHERE PSNID = ?", kim)));
+        }
+
+        [Fact]
         public void ARotationIsSavedWithItsStepsInOrderAndANamelessOneIsRefused()
         {
             string tag;
