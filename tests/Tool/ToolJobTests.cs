@@ -166,6 +166,34 @@ namespace Jalrevio.Tests
             Assert.Equal(new[] { 0, 1 }, psnIds.Select(p => Int("SELECT PSCUSE FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?", p)));
         }
 
+        // A cardholder moved to another company after his retirement was scheduled: the users of his company see his
+        // card among the retired ones to delete, and those of the schedule's company can still open the list.
+        [Fact]
+        public void TheCardsOfARetiredHolderAreListedToHisCompany()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int oldCmp = Int("INSERT INTO C_PSN_COMPANY (CMPNAME) VALUES (?) RETURNING CMPID", "Old" + tag);
+            int newCmp = Int("INSERT INTO C_PSN_COMPANY (CMPNAME) VALUES (?) RETURNING CMPID", "New" + tag);
+            int psnId = Int("INSERT INTO C_PSN_CARDHOLDER (CMPID, PSNNO, PSNNAME) VALUES (?, ?, ?) RETURNING PSNID", newCmp, "M" + tag, "Moved " + tag);
+            Scalar("INSERT INTO C_PSN_CARDHOLDER_CARD (PSNID, PSCCARDNO) VALUES (?, ?)", psnId, "6" + psnId.ToString("D7"));
+            Scalar("INSERT INTO A_OM_RETIRE_SCHEDULE (CMPID, PSNID, RETDATE, ISRETIRE) VALUES (?, ?, CURRENT_DATE - 1, 2)", oldCmp, psnId);
+            Scalar("INSERT INTO A_OM_RETIRE (CMPID, PSNID, RETTYPE, RETDATESTART) VALUES (?, ?, 2, CURRENT_DATE - 1)", oldCmp, psnId);
+            int oldId = SysEnv.Application.CompanyId;
+            string oldName = SysEnv.Application.CompanyName;
+            try
+            {
+                SysEnv.Application.SetCompany(newCmp, "New" + tag);
+                System.Data.DataRow holder = new DeleteRetireCardIdDAL().SearchRetireCardId().Tables[0].Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToInt32(r["PSNID"]) == psnId);
+                Assert.Equal("6" + psnId.ToString("D7"), holder.GetChildRows("dsRetireCardId").Single()["PSCCARDNO"]);
+                SysEnv.Application.SetCompany(oldCmp, "Old" + tag);
+                Assert.Empty(new DeleteRetireCardIdDAL().SearchRetireCardId().Tables[1].Select("PSNID = " + psnId));
+            }
+            finally
+            {
+                SysEnv.Application.SetCompany(oldId, oldName);
+            }
+        }
+
         // Icon registration: an empty name is refused; an input icon with a picture for each state is saved, found
         // again in the list and deleted.
         [Fact]
