@@ -418,6 +418,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
 					// Err_Action_Failed.
 					al.Add(dr.GetString(0));
 				}
+				dr.Close();
 			}
 			catch
 			{
