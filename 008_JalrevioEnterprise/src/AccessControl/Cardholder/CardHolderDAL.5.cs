@@ -689,12 +689,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             }
             catch
             {
-                // Failures are swallowed after rollback, so the caller cannot tell whether the
-                // finger data was converted.
+                // The failure is passed on to the caller after the rollback.
                 if (tran != null && tran.Connection != null)
                 {
                     tran.Rollback();
                 }
+                throw;
             }
             finally
             {
