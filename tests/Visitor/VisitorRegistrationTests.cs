@@ -324,5 +324,30 @@ namespace Jalrevio.Tests
 
             Assert.Equal("tbxCompanyName tbxVisitorName cmbCompanyName cmbVisitorKind tbxEmail tbxPhoneMobile | " + bob + " | " + alice, shown);
         }
+
+        // The visitor search by kind lists an inner visitor alone, though an outer one of the same name has visits.
+        [Fact]
+        public void ASearchByVisitorKindListsThatKindOnly()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8), inner = "Inner " + tag;
+            VisitorCheckInTests.RegisterWithCard(inner, form => CardHolderTests.Field<UltraComboEditor>(form, "cmbVisitorKind").Value = "1");
+            VisitorCheckInTests.RegisterWithCard("Outer " + tag);
+            string shown = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (CloseMessageBoxes())
+                using (var form = new SearchVisitorsForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("tbxVisitorName", true).Single().Text = tag;
+                    CardHolderTests.Field<UltraComboEditor>(form, "cmbVisitorKind").Value = "1";
+                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("gridSearch", true).Single();
+                    return string.Join(",", grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["VSTNAME"].Value));
+                }
+            });
+            Assert.Equal(inner, shown);
+        }
     }
 }
