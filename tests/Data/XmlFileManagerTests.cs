@@ -81,6 +81,20 @@ namespace Jalrevio.Tests
             Assert.Null(_xml.GetChildElementList(missingFile, "sites"));
             Assert.ThrowsAny<SystemException>(() => _xml.GetAttribute(missingFile, "database", "host"));
         }
+        // A settings file that starts with an XML declaration (as config.xml and client.xml do) gets a missing
+        // parent under its root element.
+        [Fact]
+        public void AMissingParentIsAddedUnderTheRootOfAFileWithADeclaration()
+        {
+            File.WriteAllText(_path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><config><setup /></config>");
+
+            _xml.CreateElement(_path, "bio", "reader");
+            _xml.SetElement(_path, "fonts", new XmlFileManager.StarXmlElementList { new XmlFileManager.StarXmlElement("font", new XmlFileManager.StarXmlAttributeList { { "id", "1" } }) });
+
+            Assert.NotNull(_xml.GetElement(_path, "reader"));
+            Assert.Equal("1", Assert.Single(_xml.GetChildElementList(_path, "fonts")).AttributeList["id"]);
+        }
+
             [Fact]
         public void ElementsAreCreatedRemovedFromTheirParentAndCleared()
         {

@@ -71,6 +71,22 @@ namespace Jalrevio.Tests
             Assert.Equal("True 18:30", shown);
         }
 
+        // Replacing the closing jobs of company 9001 leaves the closing job of company 90012 (whose id starts alike).
+        [Fact]
+        public void ReplacingACompanysClosingJobsKeepsTheOtherCompanysJob()
+        {
+            var jobs = new Jalrevio.Enterprise.Common.SQLJob();
+            jobs.CreateAutoClosing("STARWATCH_ENTERPRISE_CLOSING_90012_0300", SysEnv.Database.DBName, 90012, DateTime.Today.AddHours(3));
+            jobs.CreateAutoClosing("STARWATCH_ENTERPRISE_CLOSING_9001_0300", SysEnv.Database.DBName, 9001, DateTime.Today.AddHours(3));
+            jobs.DeleteAllAutoClosing(9001);
+            var agent = new SQLDMO.SQLServer2Class();
+            agent.Connect(SysEnv.Database.HostName, SysEnv.Database.UserName, SysEnv.Database.Password);
+            List<string> names = Enumerable.Range(1, agent.JobServer.Jobs.Count).Select(i => agent.JobServer.Jobs.Item(i).Name).ToList();
+            jobs.DeleteAllAutoClosing(90012);
+            Assert.Contains("STARWATCH_ENTERPRISE_CLOSING_90012_0300", names);
+            Assert.DoesNotContain("STARWATCH_ENTERPRISE_CLOSING_9001_0300", names);
+        }
+
         [Fact]
         public void ABreakTimeIsSavedAndShownAgainAndANamelessOneIsRefused()
         {
