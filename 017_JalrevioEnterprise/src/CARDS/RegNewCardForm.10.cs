@@ -38,12 +38,12 @@ namespace Jalrevio.Enterprise.CARDS
             txtCardHeight.TextChanged -= new EventHandler(txtHeight_TextChanged);
             txtCardEndX.TextChanged -= new EventHandler(txtEndX_TextChanged);
             txtCardEndY.TextChanged -= new EventHandler(txtEndY_TextChanged);
-            txtCardStartX.Text = Convert.ToString(Obj.Left);
-            txtCardStartY.Text = Convert.ToString(Obj.Top);
-            txtCardEndX.Text = Convert.ToString(Obj.Right);
-            txtCardEndY.Text = Convert.ToString(Obj.Bottom);
-            txtCardWidth.Text = Convert.ToString(Obj.Width);
-            txtCardHeight.Text = Convert.ToString(Obj.Height);
+            txtCardStartX.Text = Convert.ToString(Convert.ToInt32(Obj.Left / zoom));
+            txtCardStartY.Text = Convert.ToString(Convert.ToInt32(Obj.Top / zoom));
+            txtCardEndX.Text = Convert.ToString(Convert.ToInt32(Obj.Right / zoom));
+            txtCardEndY.Text = Convert.ToString(Convert.ToInt32(Obj.Bottom / zoom));
+            txtCardWidth.Text = Convert.ToString(Convert.ToInt32(Obj.Width / zoom));
+            txtCardHeight.Text = Convert.ToString(Convert.ToInt32(Obj.Height / zoom));
             // Reattach in the same six pairs that were removed. An exception between the detach
             // and this point would leave the fields without handlers, and the form would no longer
             // react to user input.
