@@ -33,7 +33,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
         private const string _delWorkScheduleWrcOff = @" DELETE FROM A_BS_WORKSCHEDULE_WRCOFF WHERE CMPID = ? AND WRSID = ? AND WRCID = ? AND WRCSEQ = ? AND ISHOLIDAY = ? AND SHFID = ? ";
         
-        private const string _selMaxShwOffId = @" SELECT MAX(SHWOFFID) FROM A_OM_SHIFT_WRCOFF ";
+        private const string _selMaxShwOffId = @" SELECT @@IDENTITY ";
 
         private const string _selWekHolidayName = @" SELECT CODED VALUE , {0} TEXT FROM C_SYS_COMMON_D WHERE CODEM = 'WKD' ORDER BY SORT ";
 
@@ -349,9 +349,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <param name="shiftScheduleWorkOffDm"></param>
         private void UpdateShwOffId(OleDbTransaction tran, ShiftScheduleWorkOffDM shiftScheduleWorkOffDm)
         {
-            // This reads back the highest SHWOFFID within the same transaction so the header just
-            // inserted is visible, and stores it on the model for the detail inserts. If the query
-            // fails, the error is passed on to the caller.
+            // This reads back the SHWOFFID this connection's header insert just made, and stores
+            // it on the model for the detail inserts. If the query fails, the error is passed on
+            // to the caller.
             int maxShwOffId = 0;
 
             try
