@@ -64,7 +64,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// </summary>
         private const string _delWorkScheduleWrcOff = " DELETE FROM A_BS_WORKSCHEDULE_WRCOFF WHERE CMPID = ? AND WRSID = ? AND SHFID IS NULL ";
 
-        private const string _selMaxWorkScheduleId = " SELECT MAX(WRSID) FROM A_BS_WORKSCHEDULE ";
+        private const string _selMaxWorkScheduleId = " SELECT @@IDENTITY ";
         private const string _selWorkSchedule = @" SELECT WRSID,CMPID,WRSNAME,WRSISBIWEEKLYOFF,WRSBIWEEKLY1,WRSBIWEEKLY2,WRSBIWEEKLY3,WRSBIWEEKLY4,WRSBIWEEKLY5,WRSISHOLIDAYOFF,WRSDESCRIPTION
                                                    FROM A_BS_WORKSCHEDULE WHERE 1=1 ";
         /// <summary>
@@ -474,8 +474,8 @@ FROM   A_BS_WORKSCHEDULE A
         }
 
         /// <summary>
-        /// MAX(WRSID) is read through the open transaction, so it sees the header row that was just
-        /// inserted. If the scalar query throws, 0 is passed on as the id.
+        /// The identity of the header row this connection just inserted is read through the open
+        /// transaction. If the scalar query throws, the error is passed on to the caller.
         /// </summary>
         private void UpdateWorkScheduleId(System.Data.OleDb.OleDbTransaction tran, WorkScheduleSetDM wssdm)
         {
@@ -486,7 +486,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                maxId = 0;
+                throw;
             }
             wssdm.UpdateWorkScheduleSetId(maxId);
         }
