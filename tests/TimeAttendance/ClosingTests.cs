@@ -228,6 +228,20 @@ namespace Jalrevio.Tests
 
         private static object Scalar(string sql, params object[] values) { return ClosingFixture.Scalar(sql, values); }
 
+        // Cancelling one week's closing leaves the pay rule's earlier week, which does not overlap the next one either.
+        [Fact]
+        public void CancellingAWeeklyClosingKeepsTheEarlierWeek()
+        {
+            Close("2025-02-03", "2025-02-16");
+            var weekly = new WeeklyCCDAL();
+            Assert.True(weekly.WeeklyClosing(_f.CmpId, "2025-02", 1, _f.Weekly, "2025-02-03", "2025-02-09"));
+            Assert.Equal(0, weekly.ExistWeeklyClosingNew(_f.CmpId, "2025-02-10", "2025-02-16", _f.Weekly));
+            Assert.True(weekly.WeeklyClosing(_f.CmpId, "2025-02", 2, _f.Weekly, "2025-02-10", "2025-02-16"));
+            Assert.True(weekly.WeeklyNewCancel(_f.CmpId, "2025-02-10", "2025-02-16", _f.Weekly));
+            Assert.Equal(0, weekly.ExistWeeklyClosing(_f.CmpId, "2025-02-10", "2025-02-16", _f.Weekly));
+            Assert.NotEqual(0, weekly.ExistWeeklyClosing(_f.CmpId, "2025-02-03", "2025-02-09", _f.Weekly));
+        }
+
         [Fact]
         public void AbsenceDayIsNotAbsentWithoutNoticeAndClosesUnderItsCode()
         {
@@ -268,6 +282,25 @@ namespace Jalrevio.Tests
             DataRow[] rows = Close("2025-01-06", "2025-01-07").Where(r => Convert.ToInt32(r["PSNID"]) == shin).ToArray();
             Assert.Equal(new[] { "0730", "0030" }, Values(Day(rows, shin, "2025-01-06"), "CCDREGULAR", "CCDEX03"));
             Assert.Single(rows);
+        }
+
+        // A shift schedule save that fails on a later row (no date) is undone whole: the day keeps the work code saved before.
+        [Fact]
+        public void ShiftScheduleSaveFailingOnALaterRowKeepsTheDaysSchedule()
+        {
+            var day = new DataTable();
+            foreach (string c in new[] { "CMPID", "SHFID", "SCHDATE", "WRCID", "WRCSEQ" }) day.Columns.Add(c);
+            day.Rows.Add(_f.CmpId, _f.CmpId, "2025-03-03", _f.DayCode, 0);
+            var dm = new ShiftScheduleDM { CmpId = _f.CmpId, DtDelShiftSchedule = new[] { day }, DtInsShiftSchedule = new[] { new[] { day } } };
+            Assert.True(new ShiftScheduleDAL().Save(dm).IsSucceed);
+
+            DataTable night = day.Clone(), bad = day.Clone();
+            night.Rows.Add(_f.CmpId, _f.CmpId, "2025-03-03", _f.NightCode, 0);
+            bad.Rows.Add(_f.CmpId, _f.CmpId, null, _f.NightCode, 1);
+            dm.DtInsShiftSchedule = new[] { new[] { night, bad } };
+            Assert.False(new ShiftScheduleDAL().Save(dm).IsSucceed);
+            Assert.Equal(_f.DayCode, Convert.ToInt32(Scalar("SELECT MAX(WRCID) FROM A_OM_SCHEDULE_SHIFT WHERE CMPID = ? AND WRSTYPE = 1 AND SCHDATE = '2025-03-03'", _f.CmpId)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM A_OM_SCHEDULE_SHIFT WHERE CMPID = ? AND WRSTYPE = 1 AND SCHDATE = '2025-03-03'", _f.CmpId)));
         }
 
         // On the form: a correction typed as the grids show times (0900) is read as hours, not days; the corrected row's total
