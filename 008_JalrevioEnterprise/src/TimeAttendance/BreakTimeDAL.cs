@@ -22,8 +22,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         
         // 휴게시간 추가 관련 SQL
         private const string _selMaxBrkID = @" 
-            SELECT MAX(BRKID) 
-            FROM A_BS_BREAKTIME 
+            SELECT @@IDENTITY 
         ";
 
         /// <summary>
@@ -434,8 +433,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// The highest BRKID is taken as the ID of the row just inserted. It is read inside the
-        /// same transaction so the new row is visible.
+        /// The identity this connection's header insert just made is taken as the ID of the new
+        /// row; it is read inside the same transaction.
         /// </summary>
         private void UpdateBrkID(OleDbTransaction tran, BreakTimeDM Dm)
         {
@@ -443,13 +442,12 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             try
             {
-                // A failed or non-numeric result falls back to 0. In that case the slots are
-                // written under BRKID 0.
+                // A failed read is passed on, so no slot is written under BRKID 0.
                 newBrkID = Func.ConvInt(SysVariable.QueryHelper.ExecuteScalar(tran, _selMaxBrkID));
             }
             catch
             {
-                newBrkID = 0;
+                throw;
             }
 
             Dm.UpdateBrkID(newBrkID);
