@@ -153,10 +153,10 @@ namespace Jalrevio.Enterprise.Visitor
             ";
 
 		/// <summary>
-		/// Reads the largest id in the table rather than the id of the row just inserted, so a
-		/// concurrent insert by another client can be picked up instead.
+		/// Reads the identity this connection's insert just made (lastval() under PostgreSQL), so
+		/// another client's insert is not picked up.
 		/// </summary>
-		private const string _getMaxVisitorTypeId = " SELECT MAX(VSTTYPEID) FROM V_VISIT_TYPE ";
+		private const string _getMaxVisitorTypeId = " SELECT @@IDENTITY ";
 
 		/// <summary>
 		/// '전체'에 해당하는 명칭 취득
@@ -385,8 +385,7 @@ namespace Jalrevio.Enterprise.Visitor
 			ps.Add(new OleDbParameter("p_TYPENAME", OleDbType.VarChar)).Value = visitorTypeDM.VisitorTypeName;
 			ps.Add(new OleDbParameter("p_DESCRIPTION", OleDbType.VarChar)).Value = visitorTypeDM.Description;
 			SysVariable.QueryHelper.ExecuteNonQuery(tran, this._insVisitorType, ps);
-			// The MAX query runs in the same transaction, so the uncommitted row just inserted is
-			// visible to it.
+			// The identity query runs on the same connection, right after this insert.
 			visitorTypeDM.UpdateVisitorTypeId(this.GetVisitorTypeId(tran));
 		}
 
@@ -527,10 +526,10 @@ namespace Jalrevio.Enterprise.Visitor
 		}
 
 		/// <summary>
-		/// 신규 저장된 최대의 방문자분류 아이디 취득
+		/// 신규 저장된 방문자분류 아이디 취득
 		/// </summary>
 		/// <param name="tran">OLE DB TRANSACTION</param>
-		/// <returns>최대의 방문자분류 아이디</returns>
+		/// <returns>신규 방문자분류 아이디</returns>
 		private int GetVisitorTypeId(OleDbTransaction tran)
 		{
 			try
@@ -539,8 +538,8 @@ namespace Jalrevio.Enterprise.Visitor
 			}
 			catch
 			{
-				// Any failure gives 0, which Save would later treat as a new record.
-				return 0;
+				// A failed read is passed on, so the insert is rolled back rather than kept under id 0.
+				throw;
 			}
 		}
 	}
