@@ -465,6 +465,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 		private void btnRemovePhoto_Click(object sender, EventArgs e)
 		{
 			picPhoto1.Image = null;
+			_photoImage = null;
 		}
 
 		private void cmbAccessGroup_ValueChanged(object sender, EventArgs e)
