@@ -1250,12 +1250,21 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                                                               ((DataViewGridCombo.SelectedRow.Cells["CMPNAME"].Value)).ToString(), ((DataViewGridCombo.SelectedRow.Cells["DEPNAME"].Value)).ToString(),
                                                                               ((DataViewGridCombo.SelectedRow.Cells["POSNAME"].Value)).ToString(), Func.ConvInt(device_idx), Func.ConvInt(logic_device_x), reader_firstdevicename, "C33");
 
-                                        dtsArr = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(lift.siteId[i])).RegisterCardToLift(Func.ConvInt(lift.loopId[i]), Func.ConvInt(lift.deviceId[i]), lift_device_type, strCardNo10a, password, Func.ConvStr(lift.tscId[i]), Func.ConvStr(lift.output[i]));
-                                        for (int j = 0; (dtsArr.ReponsePacket.ProtocolError).ToString() != "eZ" && j < 2; j++)
+                                        // A lift on a disconnected site is logged and its registration skipped.
+                                        Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(lift.siteId[i]));
+                                        if (liftConn == null || !liftConn.IsConnect)
+                                        {
+                                            logMessageList = LogMessageSetting_DISCONN(false, logMessageList, Func.ConvStr(lift.deviceName[i]), "Information", "Reason_SiteNotConnection", "Tool_Send");
+                                        }
+                                        else
                                         {
                                             dtsArr = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(lift.siteId[i])).RegisterCardToLift(Func.ConvInt(lift.loopId[i]), Func.ConvInt(lift.deviceId[i]), lift_device_type, strCardNo10a, password, Func.ConvStr(lift.tscId[i]), Func.ConvStr(lift.output[i]));
+                                            for (int j = 0; (dtsArr.ReponsePacket.ProtocolError).ToString() != "eZ" && j < 2; j++)
+                                            {
+                                                dtsArr = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(lift.siteId[i])).RegisterCardToLift(Func.ConvInt(lift.loopId[i]), Func.ConvInt(lift.deviceId[i]), lift_device_type, strCardNo10a, password, Func.ConvStr(lift.tscId[i]), Func.ConvStr(lift.output[i]));
+                                            }
+                                            logMessageList = LogMessageSetting(dtsArr, logMessageList, Func.ConvStr(lift.deviceName[i]), cardno, "1", errDM1);
                                         }
-                                        logMessageList = LogMessageSetting(dtsArr, logMessageList, Func.ConvStr(lift.deviceName[i]), cardno, "1", errDM1);
 
                                         if (reader1 == "1" && biodata1.Length > 0)// 1 dir entry
                                         {
@@ -1732,9 +1741,9 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                         // image transfer.
                                         short fileLenRecord = 134;
                                         string fileType = "1";
-                                        dtsArr = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(site_id)).SendFileToMac(Func.ConvInt(logic_device_id), Func.ConvInt(logic_device_x), device_type, fileName, fileData, card_len, strCardNo16b, fileLenRecord, fileType);
+                                        ResponseData fileRes = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(site_id)).SendFileToMac(Func.ConvInt(logic_device_id), Func.ConvInt(logic_device_x), device_type, fileName, fileData, card_len, strCardNo16b, fileLenRecord, fileType);
 
-                                        IPacketResults pr = dtsArr.ReponsePacket.PacketResults;
+                                        IPacketResults pr = fileRes.ReponsePacket.PacketResults;
                                         string ipaddr = string.Empty;
                                         string portNo = string.Empty;
                                         foreach (IPacketResult item in pr)
