@@ -1159,17 +1159,25 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 										{
 											for (int i = 0; i < _liftInfo.liftId.Length; i++)
 											{
-												// GetConnection is called here without a null or
-												// IsConnect check, unlike the other send paths. The
-												// lift path also depends on _liftInfo arrays filled
-												// in the current row's lift block; they are rebuilt
-												// only when that row's lift group has devices.
-												_response = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(_liftInfo.siteId[i])).RegisterCardToLift(Func.ConvInt(_liftInfo.loopId[i]), Func.ConvInt(_liftInfo.deviceId[i]), _tmpLiftDeviceType, _tmpSPId, _tmpPsnPw, Func.ConvStr(_liftInfo.tscId[i]), Func.ConvStr(_liftInfo.output[i]));
-												for (int j = 0; _response.ReponsePacket.ProtocolError.ToString() != "eZ" && j < 2; j++) //재 전송
+												// A lift on a disconnected site is logged and its
+												// registration skipped. The lift path also depends on
+												// _liftInfo arrays filled in the current row's lift
+												// block; they are rebuilt only when that row's lift
+												// group has devices.
+												Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(_liftInfo.siteId[i]));
+												if (liftConn == null || !liftConn.IsConnect)
+												{
+													_localMsg = LogMessageSetting_DISCONN(false, _localMsg, Func.ConvStr(_liftInfo.deviceName[i]), "Information", "Reason_SiteNotConnection", "Tool_Send");
+												}
+												else
 												{
 													_response = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(_liftInfo.siteId[i])).RegisterCardToLift(Func.ConvInt(_liftInfo.loopId[i]), Func.ConvInt(_liftInfo.deviceId[i]), _tmpLiftDeviceType, _tmpSPId, _tmpPsnPw, Func.ConvStr(_liftInfo.tscId[i]), Func.ConvStr(_liftInfo.output[i]));
+													for (int j = 0; _response.ReponsePacket.ProtocolError.ToString() != "eZ" && j < 2; j++) //재 전송
+													{
+														_response = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(_liftInfo.siteId[i])).RegisterCardToLift(Func.ConvInt(_liftInfo.loopId[i]), Func.ConvInt(_liftInfo.deviceId[i]), _tmpLiftDeviceType, _tmpSPId, _tmpPsnPw, Func.ConvStr(_liftInfo.tscId[i]), Func.ConvStr(_liftInfo.output[i]));
+													}
+													_localMsg = LogMessageSetting(_response, _localMsg, Func.ConvStr(_liftInfo.deviceName[i]), _tmpPsnCardNo, "1", _errorListDM);
 												}
-												_localMsg = LogMessageSetting(_response, _localMsg, Func.ConvStr(_liftInfo.deviceName[i]), _tmpPsnCardNo, "1", _errorListDM);
 
 												#region 리더1 Bio 설정
 												if (_tmpReader1 == "1" && _tmpReader1Bio.Length > 0)

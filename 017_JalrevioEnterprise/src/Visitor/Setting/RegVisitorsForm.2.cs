@@ -1420,15 +1420,24 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             DataViewGridCombo.SelectedRow.Cells["VSTCMPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTDEPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTPOSNAME"].Value.ToString(),
                                                             Func.ConvInt(m_DeviceIDX), Func.ConvInt(m_DeviceID), sBeforeIPAddress, "C33");
 
-                                                        res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfoList.siteId[index])).
-                                                            RegisterCardToLift(Func.ConvInt(liftInfoList.loopId[index]), Func.ConvInt(liftInfoList.deviceId[index]), liftDevice_DType, hDevCard, m_CardPwd, Func.ConvStr(liftInfoList.tscId[index]), Func.ConvStr(liftInfoList.output[index]));
-                                                        for (int i = 0; ((ResponseData)res).ReponsePacket.ProtocolError.ToString() != "eZ" && i < 2; i++)
+                                                        // A lift on a disconnected site is logged and its registration skipped.
+                                                        Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfoList.siteId[index]));
+                                                        if (liftConn == null || !liftConn.IsConnect)
+                                                        {
+                                                            messageList = LogMessageSetting_DISCONN(false, messageList, Func.ConvStr(liftInfoList.deviceName[index]), "Information", "Reason_SiteNotConnection", "Tool_Send");
+                                                        }
+                                                        else
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfoList.siteId[index])).
                                                                 RegisterCardToLift(Func.ConvInt(liftInfoList.loopId[index]), Func.ConvInt(liftInfoList.deviceId[index]), liftDevice_DType, hDevCard, m_CardPwd, Func.ConvStr(liftInfoList.tscId[index]), Func.ConvStr(liftInfoList.output[index]));
-                                                        }
+                                                            for (int i = 0; ((ResponseData)res).ReponsePacket.ProtocolError.ToString() != "eZ" && i < 2; i++)
+                                                            {
+                                                                res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfoList.siteId[index])).
+                                                                    RegisterCardToLift(Func.ConvInt(liftInfoList.loopId[index]), Func.ConvInt(liftInfoList.deviceId[index]), liftDevice_DType, hDevCard, m_CardPwd, Func.ConvStr(liftInfoList.tscId[index]), Func.ConvStr(liftInfoList.output[index]));
+                                                            }
 
-                                                        messageList = LogMessageSetting(res, messageList, Func.ConvStr(liftInfoList.deviceName[index]), m_CardID, "1", itemErrorObjectSetChildren);
+                                                            messageList = LogMessageSetting(res, messageList, Func.ConvStr(liftInfoList.deviceName[index]), m_CardID, "1", itemErrorObjectSetChildren);
+                                                        }
 
                                                         // 개별 리더
                                                         if (m_Reader1Use == "1" && m_Reader1Bio.Length > 0)

@@ -1302,20 +1302,29 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     // string.
                                                     for (int temp3i = 0; temp3i < stLift.liftId.Length; temp3i++)
                                                     {
-                                                        // The lift card uses the 10-character 'a'-padded id,
-                                                        // with up to three calls per device.
-                                                        res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[temp3i])).RegisterCardToLift(Func.ConvInt(stLift.loopId[temp3i]),
-                                                            Func.ConvInt(stLift.deviceId[temp3i]), sLiftDeviceType, sCARDID_LX, sPSCPASSWORD, Func.ConvStr(stLift.tscId[temp3i]), Func.ConvStr(stLift.output[temp3i]));
-
-                                                        for (TryCount = 0; ((UsClient.IUsPacket)res.ReponsePacket).ProtocolError.ToString() != "eZ"; TryCount++)
+                                                        // A lift on a disconnected site is logged and its registration skipped.
+                                                        Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[temp3i]));
+                                                        if (liftConn == null || !liftConn.IsConnect)
                                                         {
-                                                            if (TryCount >= 2)
-                                                                break;
-                                                            res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[temp3i])).RegisterCardToLift(Func.ConvInt(stLift.loopId[temp3i]),
-                                                            Func.ConvInt(stLift.deviceId[temp3i]), sLiftDeviceType, sCARDID_LX, sPSCPASSWORD, Func.ConvStr(stLift.tscId[temp3i]), Func.ConvStr(stLift.output[temp3i]));
+                                                            TransResult = LogMessageSetting_DISCONN(false, TransResult, Func.ConvStr(stLift.deviceName[temp3i]), "Information", "Reason_SiteNotConnection", "Tool_Send");
                                                         }
+                                                        else
+                                                        {
+                                                            // The lift card uses the 10-character 'a'-padded id,
+                                                            // with up to three calls per device.
+                                                            res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[temp3i])).RegisterCardToLift(Func.ConvInt(stLift.loopId[temp3i]),
+                                                                Func.ConvInt(stLift.deviceId[temp3i]), sLiftDeviceType, sCARDID_LX, sPSCPASSWORD, Func.ConvStr(stLift.tscId[temp3i]), Func.ConvStr(stLift.output[temp3i]));
 
-                                                        TransResult = LogMessageSetting(res, TransResult, Func.ConvStr(stLift.deviceName[temp3i]), sPSCCARDNO, "1", dmet);
+                                                            for (TryCount = 0; ((UsClient.IUsPacket)res.ReponsePacket).ProtocolError.ToString() != "eZ"; TryCount++)
+                                                            {
+                                                                if (TryCount >= 2)
+                                                                    break;
+                                                                res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[temp3i])).RegisterCardToLift(Func.ConvInt(stLift.loopId[temp3i]),
+                                                                Func.ConvInt(stLift.deviceId[temp3i]), sLiftDeviceType, sCARDID_LX, sPSCPASSWORD, Func.ConvStr(stLift.tscId[temp3i]), Func.ConvStr(stLift.output[temp3i]));
+                                                            }
+
+                                                            TransResult = LogMessageSetting(res, TransResult, Func.ConvStr(stLift.deviceName[temp3i]), sPSCCARDNO, "1", dmet);
+                                                        }
 
 
                                                         // Bio readers of the row are sent once more for each

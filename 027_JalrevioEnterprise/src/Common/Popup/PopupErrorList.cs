@@ -2208,6 +2208,12 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             {
                                                 for (int k = 0; k < liftInfo.liftId.Length; k++)
                                                 {
+                                                    // The lift list comes from the previous device's site
+                                                    // (see above); on a site with no live connection, as
+                                                    // for the parent device, nothing is sent or logged.
+                                                    Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k]));
+                                                    if (liftConn == null || !liftConn.IsConnect)
+                                                        continue;
                                                     result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
                                                         RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                     strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
