@@ -867,10 +867,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 
                                                         // Announces the file to the device. The reply
                                                         // carries the IP and port that the image bytes are
-                                                        // then pushed to. This resData also replaces the
-                                                        // registration result, so the retry loop below and
-                                                        // the log test the file-announce response.
-                                                        resData = ServerConnectionManager.GetConnection(Func.ConvInt(siteID)).SendFileToMac(Func.ConvInt(loopID), Func.ConvInt(iDeviceID), deviceType
+                                                        // then pushed to. The retry loop below and the log
+                                                        // test the registration response.
+                                                        ResponseData fileRes = ServerConnectionManager.GetConnection(Func.ConvInt(siteID)).SendFileToMac(Func.ConvInt(loopID), Func.ConvInt(iDeviceID), deviceType
                                                             , saveFileName, strFileSize, sCardLen, strCardNo5, fileKind, lastPacket);
 
                                                         string strIp = string.Empty;
@@ -879,7 +878,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                                         // Missing PortNo or IPAddress results leave the
                                                         // values empty, and the port then converts through
                                                         // ConvInt.
-                                                        foreach (UsClient.IPacketResult ir in resData.ReponsePacket.PacketResults)
+                                                        foreach (UsClient.IPacketResult ir in fileRes.ReponsePacket.PacketResults)
                                                         {
                                                             if (ir.Name.Equals("PortNo"))
                                                                 strPort = Func.ConvStr(ir.Value);

@@ -1770,14 +1770,13 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                         short protocol = 134;
                                                         string ver_Type = "1";
 
-                                                        // The upload replaces result1, so the retry loop and
-                                                        // the log below act on the upload response, not the
-                                                        // registration response.
-                                                        result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(iSiteID)).
+                                                        // The retry loop and the log below act on the
+                                                        // registration response, not the upload response.
+                                                        ResponseData fileResult = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(iSiteID)).
                                                             SendFileToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType,
                                                             sExtnm, strSize, strMacCardNo, strDataEnc, protocol, ver_Type);
 
-                                                        UsClient.IPacketResults packageResults = result1.ReponsePacket.PacketResults;
+                                                        UsClient.IPacketResults packageResults = fileResult.ReponsePacket.PacketResults;
 
                                                         String strDevIP = "";
                                                         String strDevport = "";
@@ -2298,11 +2297,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                         short protocol = 134;
                                                         string ver_Type = "1";
 
-                                                        result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(iSiteID)).
+                                                        ResponseData fileResult = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(iSiteID)).
                                                             SendFileToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType,
                                                             sExtnm, strSize, strMacCardNo, strDataEnc, protocol, ver_Type);
 
-                                                        UsClient.IPacketResults packageResults = result1.ReponsePacket.PacketResults;
+                                                        UsClient.IPacketResults packageResults = fileResult.ReponsePacket.PacketResults;
 
                                                         String strDevIP = "";
                                                         String strDevport = "";
