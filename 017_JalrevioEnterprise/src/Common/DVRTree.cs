@@ -537,9 +537,8 @@ namespace Jalrevio.Enterprise.Common
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // _treeKey is not reset here, so pressing OK again appends the same keys a second
-            // time.
             _DVRData.Clear();
+            _treeKey = null;
             function(trDVRSearch.Nodes);
 
             this.DialogResult = DialogResult.OK;

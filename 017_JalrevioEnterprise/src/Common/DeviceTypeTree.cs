@@ -622,6 +622,7 @@ namespace Jalrevio.Enterprise.Common
             // Cleared first so the result holds exactly what is ticked at the moment OK is
             // pressed.
             this._deviceData.Clear();
+            _treeKey = null;
             function(trDeviceTypeSearch.Nodes);
             #endregion
 

@@ -449,6 +449,7 @@ namespace Jalrevio.Enterprise.Common
 			// Cleared first so a second OK rebuilds the result and does not hit a duplicate-key
 			// error in Add.
 			_eventData.Clear();
+			_treeKey = null;
 
 			function(trEventSearch.Nodes);			
 
