@@ -108,15 +108,16 @@ namespace Jalrevio.Enterprise.Common
             {
                 // The key string ends with "=", so Split leaves an empty last element. The loop
                 // stops at Length - 1 to skip it, e.g. "12=40=" splits to {"12","40",""} and
-                // checks two nodes. A key with no node in the tree makes GetNodeByKey return null,
-                // which then throws here.
+                // checks two nodes. A key with no node in the tree is skipped.
                 string[] tmpKey = treeKey.Split('=');
 
                 if (treeKey != null)
                 {
                     for (int i = 0; i < tmpKey.Length - 1; i++)
                     {
-                        trDeptSearch.GetNodeByKey(Func.ConvStr(tmpKey[i])).CheckedState = CheckState.Checked;
+                        UltraTreeNode keyNode = trDeptSearch.GetNodeByKey(Func.ConvStr(tmpKey[i]));
+                        if (keyNode != null)
+                            keyNode.CheckedState = CheckState.Checked;
                     }
                 }
             }

@@ -242,7 +242,9 @@ namespace Jalrevio.Enterprise.Common
 				{
 					if (treeKey != null)
 					{
-						trEventSearch.GetNodeByKey(chkKey[i].ToString()).CheckedState = CheckState.Checked;
+						UltraTreeNode keyNode = trEventSearch.GetNodeByKey(chkKey[i].ToString());
+						if (keyNode != null)
+							keyNode.CheckedState = CheckState.Checked;
 					}
 				}
 			}

@@ -81,7 +81,9 @@ namespace Jalrevio.Enterprise.Common
                     {
                         // Checking a lift node fires AfterCheck, which pushes the state down to
                         // its floors and up to building and root.
-                        trLiftSearch.GetNodeByKey(Func.ConvStr(key[i])).CheckedState = CheckState.Checked;
+                        UltraTreeNode keyNode = trLiftSearch.GetNodeByKey(Func.ConvStr(key[i]));
+                        if (keyNode != null)
+                            keyNode.CheckedState = CheckState.Checked;
                     }
                 }
             }
