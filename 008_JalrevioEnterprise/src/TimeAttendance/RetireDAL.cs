@@ -50,20 +50,20 @@ namespace Jalrevio.Enterprise.TimeAttendance
             = @" UPDATE AC_PSN_CARDHOLDER SET PSNRETIREDATE = ? WHERE PSNID = ? ";
 
         private const string selMaxRetireId
-            = @" SELECT MAX(RETID) FROM A_OM_RETIRE ";
+            = @" SELECT @@IDENTITY ";
 
         private const string selDuplicateRetire
             = @" SELECT RETID FROM A_OM_RETIRE WHERE PSNID = ? AND RETTYPE = 2 ";
 
         /// <summary>
-        /// A row matches when either the new start or the new end falls inside an existing period
+        /// A row matches when the new period overlaps any part of an existing period
         /// of RETTYPE 1 for the same company and person. The two ? markers take the start and end
         /// parameters in that order.
         /// </summary>
         private const string selDuplicateSuspend
             = @" SELECT RETID FROM A_OM_RETIRE 
 			                                  WHERE CMPID = ? AND PSNID = ? AND RETTYPE = 1		
-			                                  AND (( ? BETWEEN RETDATESTART AND RETDATEEND) OR ( ? BETWEEN RETDATESTART AND RETDATEEND)) ";
+			                                  AND ( RETDATEEND >= ? AND RETDATESTART <= ? ) ";
 
         private const string selRetireInfo
             = @" SELECT A.RETID,A.RETTYPE,A.CMPID,A.PSNID,D.{0} AS TYPE,B.PSNNO,B.PSNNAME,C.DEPNAME,A.RETDATESTART,A.RETDATEEND,A.RETDESCRIPTION
@@ -302,8 +302,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     InsertRetire(tran, retireDm);
                     UpdatePsnRetireDate(tran, retireDm);
                 }
-                // This runs after the insert so the caller's model gets an id from MAX(RETID) that
-                // includes the new row. The success result below then reports that id.
+                // This runs after the insert so the caller's model gets the id of the new row. The
+                // success result below then reports that id.
                 UpdateRetireId(tran, retireDm);
 
 
@@ -400,8 +400,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
 
         /// <summary>
-        /// The record row is always deleted, and the person's resignation date is always cleared.
-        /// Schedule rows are removed only when RetType is 2.
+        /// The record row is always deleted. The person's resignation date is cleared and
+        /// schedule rows are removed only when RetType is 2.
         /// </summary>
         private void DeleteRetire(OleDbTransaction tran, RetireDM retireDm)
         {
@@ -415,8 +415,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             if (retireDm.RetType == 2)
             {
                 QueryHelper.ExecuteNonQuery(tran, delRetireSchedule, param2);
+                QueryHelper.ExecuteNonQuery(tran, delUpdRetirePsn, param2);
             }
-            QueryHelper.ExecuteNonQuery(tran, delUpdRetirePsn, param2);
         }
 
         /// <summary>
@@ -509,14 +509,13 @@ namespace Jalrevio.Enterprise.TimeAttendance
             int retId = 0;
             try
             {
-                // This reads the highest RETID inside the same transaction, after the insert, so
-                // the row just written is visible to it. If the query throws, the id handed back
-                // becomes 0.
+                // This reads the last identity inside the same transaction, after the insert, so
+                // it is the row just written. If the query throws, the save is rolled back.
                 retId = Func.ConvInt(QueryHelper.ExecuteScalar(tran, selMaxRetireId, null));
             }
             catch
             {
-                retId = 0;
+                throw;
             }
             retireDm.UpdateRetireId(retId);
         }

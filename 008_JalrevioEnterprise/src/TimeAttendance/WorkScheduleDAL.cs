@@ -64,7 +64,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// </summary>
         private const string _delWorkScheduleWrcOff = " DELETE FROM A_BS_WORKSCHEDULE_WRCOFF WHERE CMPID = ? AND WRSID = ? AND SHFID IS NULL ";
 
-        private const string _selMaxWorkScheduleId = " SELECT MAX(WRSID) FROM A_BS_WORKSCHEDULE ";
+        private const string _selMaxWorkScheduleId = " SELECT @@IDENTITY ";
         private const string _selWorkSchedule = @" SELECT WRSID,CMPID,WRSNAME,WRSISBIWEEKLYOFF,WRSBIWEEKLY1,WRSBIWEEKLY2,WRSBIWEEKLY3,WRSBIWEEKLY4,WRSBIWEEKLY5,WRSISHOLIDAYOFF,WRSDESCRIPTION
                                                    FROM A_BS_WORKSCHEDULE WHERE 1=1 ";
         /// <summary>
@@ -201,7 +201,7 @@ FROM   A_BS_WORKSCHEDULE A
             {
                 // After a commit or rollback, the transaction's Connection becomes null. This
                 // check skips a second rollback in that case.
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -253,7 +253,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -301,7 +301,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Action_Failed");
@@ -402,7 +402,7 @@ FROM   A_BS_WORKSCHEDULE A
                     }
                     catch (Exception)
                     {
-
+                        throw;
                     }
                 }
 
@@ -474,8 +474,8 @@ FROM   A_BS_WORKSCHEDULE A
         }
 
         /// <summary>
-        /// MAX(WRSID) is read through the open transaction, so it sees the header row that was just
-        /// inserted. If the scalar query throws, 0 is passed on as the id.
+        /// The identity of the header row this connection just inserted is read through the open
+        /// transaction. If the scalar query throws, the error is passed on to the caller.
         /// </summary>
         private void UpdateWorkScheduleId(System.Data.OleDb.OleDbTransaction tran, WorkScheduleSetDM wssdm)
         {
@@ -486,7 +486,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                maxId = 0;
+                throw;
             }
             wssdm.UpdateWorkScheduleSetId(maxId);
         }
@@ -736,7 +736,7 @@ FROM   A_BS_WORKSCHEDULE A
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 ar = new ActionResult("Err_Delete_Failed");
@@ -772,7 +772,7 @@ FROM   A_BS_WORKSCHEDULE A
             foreach (WorkScheduleDM.stWorkScheduleDM wsdata in structWorkScheduleData)
             {
                 paramList[0].Value = wsdata._wrsId;
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkSchedule, paramList);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkSchedule, paramList);
             }
         }
         /// <summary>
@@ -793,8 +793,8 @@ FROM   A_BS_WORKSCHEDULE A
             {
                 paramList[0].Value = wsdata._wrsId;
                 paramList2[0].Value = wsdata._wrsId;
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkScheduleRelationTable, paramList2);
-                SysVariable.QueryHelper.ExecuteNonQuery(_delWorkScheduleSet, paramList);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkScheduleRelationTable, paramList2);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, _delWorkScheduleSet, paramList);
             }
         }
 
