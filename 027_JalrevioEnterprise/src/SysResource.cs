@@ -59,9 +59,7 @@ namespace Jalrevio.Enterprise
                 bitmap = GetBitmapByName(filename);
                 if (bitmap != null)
                 {
-                    // Icon.FromHandle does not take ownership of the HICON made by GetHicon, so
-                    // that handle is not released when the Icon is disposed.
-                    return Icon.FromHandle(bitmap.GetHicon());
+                    return GetIconFromBitmap(bitmap);
                 }
 
                 return null;
@@ -77,6 +75,22 @@ namespace Jalrevio.Enterprise
                     bitmap.Dispose();
                 }
             }
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        /// <summary>
+        /// An icon of its own made from the bitmap. Icon.FromHandle does not take ownership of the
+        /// HICON made by GetHicon, so the icon is cloned and the handle released; DestroyIcon runs on
+        /// Windows only (Mono has no user32 DestroyIcon).
+        /// </summary>
+        public static Icon GetIconFromBitmap(Bitmap bitmap)
+        {
+            IntPtr hIcon = bitmap.GetHicon();
+            Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            return icon;
         }
 
         public static Icon GetIconByName(string filename)

@@ -404,6 +404,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
             // row is keyed by the ID it reads back.
             UpdateBrkID(tran, Dm);
 
+            InsertBreakTimeFunction(tran, Dm, FkDm);
+        }
+
+        /// <summary>
+        /// Writes the slots of FkDm under Dm.BrkID (insert, and update for a slot that has no row yet).
+        /// </summary>
+        private void InsertBreakTimeFunction(OleDbTransaction tran, BreakTimeDM Dm, BreakTimeFuncKeyDM[] FkDm)
+        {
             // 정액제일 경우에만 실행
             if (Dm.BrkType == 1)
             {
@@ -494,18 +502,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     param2.Clear();
 
                     // A slot that has no row yet is added.
-                    if (updated > 0)
-                        continue;
-                    OleDbParamList param3 = new OleDbParamList();
-                    param3.Add(new OleDbParameter("p_brkID", OleDbType.Integer)).Value = Dm.BrkID;
-                    param3.Add(new OleDbParameter("p_brkNo", OleDbType.Integer)).Value = FkDm[i].BrkNo;
-                    param3.Add(new OleDbParameter("p_brkTimeStart", OleDbType.VarWChar)).Value = FkDm[i].StartTime;
-                    param3.Add(new OleDbParameter("p_brkTimeEnd", OleDbType.VarWChar)).Value = FkDm[i].EndTime;
-                    param3.Add(new OleDbParameter("p_RndID", OleDbType.Integer)).Value = FkDm[i].RndID;
-                    param3.Add(new OleDbParameter("p_brkIsDeduction", OleDbType.VarWChar)).Value = FkDm[i].IsDeduction;
-                    param3.Add(new OleDbParameter("p_brkIsCompulsory", OleDbType.VarWChar)).Value = FkDm[i].IsCompulsory;
-                    param3.Add(new OleDbParameter("p_meTimeCompulsory", OleDbType.VarWChar)).Value = FkDm[i].CompDeductionTime;
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insBreakTimeFunction, param3);
+                    if (updated == 0)
+                        InsertBreakTimeFunction(tran, Dm, new BreakTimeFuncKeyDM[] { FkDm[i] });
                 }
             }
         }

@@ -386,6 +386,13 @@ namespace Jalrevio.Enterprise.TimeAttendance {
             // Executes the queries for updating key ID.
             UpdateMelID(tran, Dm);
 
+            InsertMealTimeFunction(tran, Dm, FkDm);
+        }
+
+        /// <summary>
+        /// Writes the break windows of FkDm under Dm.MelID (insert, and update after the old rows are deleted).
+        /// </summary>
+        private void InsertMealTimeFunction(OleDbTransaction tran, MealTimeDM Dm, MealTimeFuncKeyDM[] FkDm) {
             // Break windows exist only for meal type 1. For any other type FkDm is never read, so
             // it may be empty. Insert does not dereference a null FkDm in that case either.
             if (Dm.MelType == 1) {
@@ -464,22 +471,8 @@ namespace Jalrevio.Enterprise.TimeAttendance {
                 OleDbParamList parmsDel = new OleDbParamList();
                 parmsDel.Add(new OleDbParameter("p_melID", OleDbType.Integer)).Value = Dm.MelID;
                 SysVariable.QueryHelper.ExecuteNonQuery(tran, _delMealTimeFunction, parmsDel);
-
-                for (int i = 0; i < FkDm.Length; i++) {
-                    OleDbParamList parms2 = new OleDbParamList();
-
-                    parms2.Add(new OleDbParameter("p_melID", OleDbType.Integer)).Value = Dm.MelID;
-                    parms2.Add(new OleDbParameter("p_melNo", OleDbType.Integer)).Value = FkDm[i].MelNo;
-                    parms2.Add(new OleDbParameter("p_melTimeStart", OleDbType.VarWChar)).Value = FkDm[i].StartTime;
-                    parms2.Add(new OleDbParameter("p_melTimeEnd", OleDbType.VarWChar)).Value = FkDm[i].EndTime;
-                    parms2.Add(new OleDbParameter("p_RndID", OleDbType.Integer)).Value = FkDm[i].RndID;
-                    parms2.Add(new OleDbParameter("p_melIsDeduction", OleDbType.VarWChar)).Value = FkDm[i].IsDeduction;
-                    parms2.Add(new OleDbParameter("p_melIsCompulsory", OleDbType.VarWChar)).Value = FkDm[i].IsCompulsory;
-                    parms2.Add(new OleDbParameter("p_meTimeCompulsory", OleDbType.VarWChar)).Value = FkDm[i].CompDeductionTime;
-
-                    SysVariable.QueryHelper.ExecuteNonQuery(tran, _insMealTimeFunction, parms2);
-                }
             }
+            InsertMealTimeFunction(tran, Dm, FkDm);
         }
 
         #endregion +++++ UpdateMealTime

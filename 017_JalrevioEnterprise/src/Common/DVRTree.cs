@@ -6,7 +6,6 @@ using Jalrevio.Enterprise.BaseForms;
 using Infragistics.Win.UltraWinTree;
 using Jalrevio.Localization;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using Jalrevio.Enterprise;
 using Jalrevio.Functions;
 using Jalrevio.Data;
@@ -57,9 +56,6 @@ namespace Jalrevio.Enterprise.Common
 
         private System.Data.DataTable _dtDVR = null;
         private int _dtCount;
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
 
         protected override void Dispose(bool disposing)
         {
@@ -289,12 +285,7 @@ namespace Jalrevio.Enterprise.Common
                     // The form icon is built from the search image file on disk.
                     using (Bitmap iconBitmap = imgList.Images[0] as Bitmap)
                     {
-                        IntPtr hIcon = iconBitmap.GetHicon();
-                        using (Icon tmpIcon = Icon.FromHandle(hIcon))
-                        {
-                            this.Icon = (Icon)tmpIcon.Clone();
-                        }
-                        if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                        this.Icon = SysResource.GetIconFromBitmap(iconBitmap);
                     }
                 }
             }

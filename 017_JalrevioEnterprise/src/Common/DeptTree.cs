@@ -132,19 +132,11 @@ namespace Jalrevio.Enterprise.Common
                 // disk.
                 using (System.Drawing.Bitmap iconBitmap = (System.Drawing.Bitmap)tblist.Images[0])
                 {
-                    IntPtr hIcon = iconBitmap.GetHicon();
-                    using (System.Drawing.Icon tmpIcon = System.Drawing.Icon.FromHandle(hIcon))
-                    {
-                        this.Icon = (System.Drawing.Icon)tmpIcon.Clone();
-                    }
-                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                    this.Icon = SysResource.GetIconFromBitmap(iconBitmap);
                 }
             }
             tblist.Dispose();
         }
-
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
 
         #region tab_index

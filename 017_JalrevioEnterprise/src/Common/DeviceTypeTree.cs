@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Runtime.InteropServices;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -318,19 +317,11 @@ namespace Jalrevio.Enterprise.Common
             Bitmap iconBitmap = new Bitmap(iconPath);
             imgList.Images.Add(iconBitmap);
             Bitmap listBitmap = (Bitmap)imgList.Images[0];
-            IntPtr hIcon = listBitmap.GetHicon();
-            using (System.Drawing.Icon tempIcon = System.Drawing.Icon.FromHandle(hIcon))
-            {
-                this.Icon = (System.Drawing.Icon)tempIcon.Clone();
-            }
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            this.Icon = SysResource.GetIconFromBitmap(listBitmap);
             listBitmap.Dispose();
             iconBitmap.Dispose();
             imgList.Dispose();
         }
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
 
         private void InitializeTabControl()
         {

@@ -11,7 +11,6 @@ using Jalrevio.Enterprise.BaseForms;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Localization;
 using System.IO;
-using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Jalrevio.Enterprise.Common
@@ -111,9 +110,7 @@ namespace Jalrevio.Enterprise.Common
             Bitmap bmp = new Bitmap(imgPath);
             img.Images.Add(bmp);
             Bitmap icoBmp = (Bitmap)img.Images[0];
-            IntPtr hIcon = icoBmp.GetHicon();
-            this.Icon = (Icon)Icon.FromHandle(hIcon).Clone();
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+            this.Icon = SysResource.GetIconFromBitmap(icoBmp);
             icoBmp.Dispose();
             bmp.Dispose();
             img.Dispose();
@@ -121,9 +118,6 @@ namespace Jalrevio.Enterprise.Common
 
 
         }
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr handle);
-
         private void InitializeTabControl()
         {
             trEmpSearch.TabIndex = 1;

@@ -97,9 +97,6 @@ namespace Jalrevio.Enterprise.Common
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, EmployeeDM> _employeeData;
 
-		[System.Runtime.InteropServices.DllImport("user32.dll")]
-		private static extern bool DestroyIcon(IntPtr hIcon);
-
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
@@ -400,9 +397,7 @@ namespace Jalrevio.Enterprise.Common
             // disk at construction.
             using (System.Drawing.Bitmap bmpIcon = (System.Drawing.Bitmap)imageList1.Images[0])
             {
-                IntPtr hIcon = bmpIcon.GetHicon();
-                this.Icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                this.Icon = SysResource.GetIconFromBitmap(bmpIcon);
             }
             bmpFile.Dispose();
             imageList1.Dispose();
@@ -475,9 +470,7 @@ namespace Jalrevio.Enterprise.Common
             imageList1.Images.Add(bmpFile);
             using (System.Drawing.Bitmap bmpIcon = (System.Drawing.Bitmap)imageList1.Images[0])
             {
-                IntPtr hIcon = bmpIcon.GetHicon();
-                this.Icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                this.Icon = SysResource.GetIconFromBitmap(bmpIcon);
             }
             bmpFile.Dispose();
             imageList1.Dispose();

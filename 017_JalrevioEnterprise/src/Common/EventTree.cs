@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
@@ -39,9 +38,6 @@ namespace Jalrevio.Enterprise.Common
 		private string _tbxText=string.Empty;
 		public string _treeKey=null;
 		private bool _isFirstCheck = true;
-
-		[DllImport("user32.dll")]
-		private static extern bool DestroyIcon(IntPtr hIcon);
         
         #region Dispose, Initialize
 
@@ -256,12 +252,7 @@ namespace Jalrevio.Enterprise.Common
 			Bitmap bmpSource = new Bitmap(imagepath);
 			imglstButton.Images.Add(bmpSource);
 			Bitmap bmpIcon = (Bitmap)imglstButton.Images[0];
-			IntPtr hIcon = bmpIcon.GetHicon();
-			using (System.Drawing.Icon tmpIcon = System.Drawing.Icon.FromHandle(hIcon))
-			{
-				this.Icon = (System.Drawing.Icon)tmpIcon.Clone();
-			}
-			if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+			this.Icon = SysResource.GetIconFromBitmap(bmpIcon);
 			bmpIcon.Dispose();
 			bmpSource.Dispose();
 			imglstButton.Dispose();

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -47,9 +46,6 @@ namespace Jalrevio.Enterprise.Common
         private Infragistics.Win.Misc.UltraButton btnOk;
         private Infragistics.Win.Misc.UltraButton btnCancel;
         private Infragistics.Win.Misc.UltraButton btnClear;
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
 
         public LiftTree() : this(null) { }
         public LiftTree(string treeKey)
@@ -96,12 +92,7 @@ namespace Jalrevio.Enterprise.Common
                 imgList.Images.Add(bmpFile);
                 using (Bitmap bmpIcon = (Bitmap)imgList.Images[0])
                 {
-                    IntPtr hIcon = bmpIcon.GetHicon();
-                    using (Icon tmpIcon = Icon.FromHandle(hIcon))
-                    {
-                        this.Icon = (Icon)tmpIcon.Clone();
-                    }
-                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                    this.Icon = SysResource.GetIconFromBitmap(bmpIcon);
                 }
             }
         }

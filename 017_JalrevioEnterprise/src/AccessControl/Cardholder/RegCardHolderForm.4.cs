@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
@@ -26,8 +25,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
     #region Form Class
     public partial class RegCardHolderForm
     {
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
         /// <summary>
         /// Sends the selected cardholder's cards to every device they are assigned to. It first
         /// asks for confirmation and for whether revoked card numbers should be removed. It then
@@ -1998,10 +1995,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 ImageList imageList = new ImageList();
                 imageList.ImageSize = new Size(16, 16);
                 imageList.Images.Add(SysResource.GetBitmapByName("mn_popuplist" + ".png"));
-                IntPtr hIcon = (imageList.Images[0] as Bitmap).GetHicon();
-                popup.Icon = System.Drawing.Icon.FromHandle(hIcon);
+                popup.Icon = SysResource.GetIconFromBitmap(imageList.Images[0] as Bitmap);
                 popup.ShowDialog(this);
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
                 imageList.Dispose();
             }
             #endregion

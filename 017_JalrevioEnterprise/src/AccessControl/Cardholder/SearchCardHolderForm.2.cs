@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using Jalrevio.Enterprise.Common;
 using Jalrevio.Forms;
 using Jalrevio.Enterprise.Common.Popup;
@@ -24,9 +23,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 {
     public partial class SearchCardHolderForm : BaseSearchForm
     {
-        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
-        private static extern bool DestroyPopupIconHandle(IntPtr hIcon);
-
         #region EventHandler
 
         /// <summary>
@@ -584,10 +580,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 ImageList il = new ImageList();
                 il.ImageSize = new System.Drawing.Size(16, 16);
                 il.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
-                IntPtr hPopupIcon = (il.Images[0] as Bitmap).GetHicon();
-                pop.Icon = System.Drawing.Icon.FromHandle(hPopupIcon);
+                pop.Icon = SysResource.GetIconFromBitmap(il.Images[0] as Bitmap);
                 pop.ShowDialog(this);
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyPopupIconHandle(hPopupIcon);
                 il.Dispose();
             }
             //카운팅 초기화

@@ -26,9 +26,6 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
     public partial class SearchCardHolderForm : BaseSearchForm
     {
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "DestroyIcon")]
-        private static extern bool DestroyBatchSendIcon(IntPtr hIcon);
-
         /// <summary>
         /// Sends every cardholder row in the search grid to the access-control devices and lift
         /// controllers, after confirming with the operator. Device polling stays suspended for the
@@ -1709,13 +1706,11 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 listImage.ImageSize = new System.Drawing.Size(16, 16);
                 listImage.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
                 Bitmap listBitmap = listImage.Images[0] as Bitmap;
-                IntPtr hIcon = listBitmap.GetHicon();
-                pel.Icon = System.Drawing.Icon.FromHandle(hIcon);
+                pel.Icon = SysResource.GetIconFromBitmap(listBitmap);
                 pel.ShowDialog(this);
                 pel.Dispose();
                 listBitmap.Dispose();
                 listImage.Dispose();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyBatchSendIcon(hIcon);
             }
             // The counters are form fields, so they are zeroed for the next run. null is returned
             // because the result has already been logged and shown.

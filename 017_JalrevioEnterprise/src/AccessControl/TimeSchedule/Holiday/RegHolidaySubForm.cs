@@ -37,8 +37,6 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
         #endregion
         #region Private Variable
 
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
  
         #endregion
 
@@ -63,9 +61,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
                 _imageList.Images.Add("holidayicon", SysResource.GetBitmapByName("mn_holiday.png"));
                 // The icon is built from a bitmap handle taken from the image list, so the image
                 // must be added under the same key first.
-                IntPtr hIcon = ((Bitmap)_imageList.Images["holidayicon"]).GetHicon();
-                Icon = (Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT) DestroyIcon(hIcon);
+                Icon = SysResource.GetIconFromBitmap((Bitmap)_imageList.Images["holidayicon"]);
              
            
             this.DataSave += new ActionHandlerHavingResult(endWorkForm_DataSave);
