@@ -22,10 +22,17 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
         private RegDeviceForm gform;
 	    private readonly int _PORT = _ServerPort;
         /// <summary>
-        /// Takes the first address the host resolves to, which can be IPv6 or a different adapter
+        /// Takes the first IPv4 address the host resolves to, which can still be a different adapter
         /// than the one replies arrive on.
         /// </summary>
-        private readonly string _ServerIP = Dns.GetHostAddresses(Dns.GetHostName())[0].ToString();
+        private readonly string _ServerIP = GetLocalIPv4();
+
+        private static string GetLocalIPv4()
+        {
+            IPAddress[] addresses = Dns.GetHostAddresses(Dns.GetHostName());
+            IPAddress ipv4 = Array.Find(addresses, a => a.AddressFamily == AddressFamily.InterNetwork);
+            return (ipv4 ?? addresses[0]).ToString();
+        }
 
         
 	    private UltraTextEditor textEditor;
@@ -137,9 +144,11 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
                 packet.Write(BitConverter.GetBytes(_PORT),0, 2);
 
                 CRC16Lib.CRCClass crc = new CRC16Lib.CRCClass();
-                crc.update_crc(packet.ToArray(), (UInt16)packet.Length);
 
-                packet.Write(BitConverter.GetBytes(0xD83A), 0, 2);
+                // The CRC is sent high byte first, as the other discovery frames send it.
+                ushort code = crc.update_crc(packet.ToArray(), (UInt16)packet.Length);
+                packet.WriteByte((byte)(code >> 8));
+                packet.WriteByte((byte)code);
 
                 PacketBuilder PacketStat = new PacketBuilder();
                 MemoryStream SPacket = new MemoryStream();
@@ -201,9 +210,10 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
                 packet.Write(BitConverter.GetBytes(_PORT),0, 2);
 
                 CRC16Lib.CRCClass crc = new CRC16Lib.CRCClass();
-                crc.update_crc(packet.ToArray(), (UInt16)packet.Length);
 
-                packet.Write(BitConverter.GetBytes(0xD83A), 0, 2);
+                ushort code = crc.update_crc(packet.ToArray(), (UInt16)packet.Length);
+                packet.WriteByte((byte)(code >> 8));
+                packet.WriteByte((byte)code);
 
                 PacketBuilder PacketStat = new PacketBuilder();
                 MemoryStream SPacket = new MemoryStream();
@@ -235,9 +245,14 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
             
             try
             {
-                check = false;
+                _socket.EndSendTo(iar);
 
-                _receiveSocket.BeginReceiveFrom(RIMReceivePacket, 0, size, SocketFlags.None, ref remoteEP, new AsyncCallback(ReceiveData), _receiveSocket);
+                if (check)
+                {
+                    check = false;
+
+                    _receiveSocket.BeginReceiveFrom(RIMReceivePacket, 0, size, SocketFlags.None, ref remoteEP, new AsyncCallback(ReceiveData), _receiveSocket);
+                }
         
             }
             catch (Exception ex)
@@ -293,7 +308,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
                         // 0x17 give 6005; fields 6 and 7 are single bytes shown as decimals.
                         if ((i == 5) || (i == 9) || (i == 11))
                         {
-                            short value = (short)(RIMReceivePacket[nPointer + 1] << 8 | RIMReceivePacket[nPointer]);
+                            ushort value = (ushort)(RIMReceivePacket[nPointer + 1] << 8 | RIMReceivePacket[nPointer]);
                             tmpConfig[i] = value.ToString();
                         }
                         else if ((i == 6) || (i == 7))
@@ -307,13 +322,21 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
                         i++;
                     }
 
-                    // Runs on a socket callback thread, so these control updates happen outside
+                    // Runs on a socket callback thread, so these control updates are passed to
                     // the UI thread.
-                    textEditor.Tag = tmpConfig;
+                    UltraTextEditor editor = textEditor;
                     
                     // The identifier is field 0, the 18 bytes right after the 6-byte header.
                     string devID = strData.Substring(6, 18);
-                    textEditor.Text = devID;
+                    MethodInvoker update = delegate
+                    {
+                        editor.Tag = tmpConfig;
+                        editor.Text = devID;
+                    };
+                    if (editor.InvokeRequired)
+                        editor.BeginInvoke(update);
+                    else
+                        update();
                 }
 
                 // Re-arms the receive after every datagram so later replies are read; an exception
@@ -324,6 +347,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
             {
                 MessageBox.Show(ex.ToString());
                 System.Windows.Forms.MessageBox.Show("Connection is corrupted.", "Failure", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                check = true;
             }
         }
 
