@@ -25,11 +25,26 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 		private readonly int _IMDCPORT = 6006;
 
 		/// <summary>
-		/// This is the first address the resolver returns for the host. Every request carries it as
+		/// This is the first IPv4 address the resolver returns for the host. Every request carries it as
 		/// the reply address, so on a multi-adapter host the adapter order decides where replies
 		/// go.
 		/// </summary>
-		private readonly string _ServerIP = Dns.GetHostAddresses(Dns.GetHostName())[0].ToString();
+		private readonly string _ServerIP = GetLocalIPv4();
+
+		private static string GetLocalIPv4()
+		{
+			IPAddress[] addrs = Dns.GetHostAddresses(Dns.GetHostName());
+			foreach(IPAddress a in addrs)
+			{
+				if(a.AddressFamily == AddressFamily.InterNetwork)
+				{
+					return a.ToString();
+				}
+			}
+			return addrs[0].ToString();
+		}
+
+		private int _receiveArmed = 0;
 		private Socket _socket = null;
 		private Socket _settingSock = null;
 		private Socket _receiveSocket = null;
@@ -103,6 +118,10 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 			if(this._receiveSocket != null) 
 			{
 				this._receiveSocket.Close();
+			}
+			if(this._settingSock != null) 
+			{
+				this._settingSock.Close();
 			}
 		}
 
@@ -448,15 +467,27 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 		{
 			try
 			{
+				((Socket) iar.AsyncState).EndSendTo(iar);
+			}
+			catch(Exception e)
+			{
+				MessageBox.Show(e.ToString());
+			}
+			try
+			{
 				// Receiving is armed only after a send completes, so nothing is read before the
 				// first request.
-				this._receiveSocket.BeginReceiveFrom(this.SockReceivePacket, 0, this.size,
-					SocketFlags.None, ref this.remoteEP,
-					new AsyncCallback(this.ReceiveData),this._receiveSocket);
+				if(System.Threading.Interlocked.CompareExchange(ref this._receiveArmed, 1, 0) == 0)
+				{
+					this._receiveSocket.BeginReceiveFrom(this.SockReceivePacket, 0, this.size,
+						SocketFlags.None, ref this.remoteEP,
+						new AsyncCallback(this.ReceiveData),this._receiveSocket);
+				}
 
 			}
 			catch(Exception e)
 			{
+				System.Threading.Interlocked.Exchange(ref this._receiveArmed, 0);
 				MessageBox.Show(e.ToString());
 			}
 		}
@@ -488,6 +519,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 			}
 			catch(Exception e)
 			{
+				System.Threading.Interlocked.Exchange(ref this._receiveArmed, 0);
 				MessageBox.Show(e.ToString());
                 MessageBox.Show("Connection is corrupted.", "Failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
