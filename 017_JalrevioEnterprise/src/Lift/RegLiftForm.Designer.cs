@@ -283,7 +283,7 @@ namespace Jalrevio.Enterprise.Lift
                     }
                 }
 
-                if (liftData.RefDeviceIdx1 != 0 && liftData.ReaderUse2 == 1)
+                if (liftData.RefDeviceIdx2 != 0 && liftData.ReaderUse2 == 1)
                 {
                     if (liftDal.IsExistRef(this.m_liftID, liftData.RefDeviceIdx2) || liftDal.IsExistDoorRef(liftData.RefDeviceIdx2)
                         || ((liftData.ReaderUse3 == 1 && liftData.RefDeviceIdx2 == liftData.RefDeviceIdx3)
@@ -297,7 +297,7 @@ namespace Jalrevio.Enterprise.Lift
                     }
                 }
 
-                if (liftData.RefDeviceIdx1 != 0 && liftData.ReaderUse3 == 1)
+                if (liftData.RefDeviceIdx3 != 0 && liftData.ReaderUse3 == 1)
                 {
                     if (liftDal.IsExistRef(this.m_liftID, liftData.RefDeviceIdx3) || liftDal.IsExistDoorRef(liftData.RefDeviceIdx3)
                         || (liftData.ReaderUse4 == 1 && liftData.RefDeviceIdx3 == liftData.RefDeviceIdx4))
@@ -310,7 +310,7 @@ namespace Jalrevio.Enterprise.Lift
                     }
                 }
 
-                if (liftData.RefDeviceIdx1 != 0 && liftData.ReaderUse4 == 1)
+                if (liftData.RefDeviceIdx4 != 0 && liftData.ReaderUse4 == 1)
                 {
                     if (liftDal.IsExistRef(this.m_liftID, liftData.RefDeviceIdx4) || liftDal.IsExistDoorRef(liftData.RefDeviceIdx4))
                     {
