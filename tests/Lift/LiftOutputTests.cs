@@ -58,6 +58,37 @@ namespace Jalrevio.Tests
             return form;
         }
 
+        // A send while the site's server is not connected (no polling could be stopped) reports the failure under the
+        // send's action code, not a success.
+        [Fact]
+        public void ASendWhileTheSitesServerIsNotConnectedReportsAFailure()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 139;
+            // The only site is this one, never connected.
+            var connections = SysVariable.ServerConnectionManager;
+            SysVariable.ServerConnectionManager = new ConnectionManager();
+            SysVariable.ServerConnectionManager.Add(new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test"));
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Jalrevio.Enterprise.Action.ActionResult result = null;
+            CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new RegLiftOutputForm { MenuId = "Menu_RegLiftOutput" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    typeof(RegLiftOutputForm).GetField("m_flagSaveSend", flags).SetValue(form, true);
+                    result = (Jalrevio.Enterprise.Action.ActionResult)typeof(RegLiftOutputForm).GetMethod("RegLiftOutputForm_SendToDevice", flags)
+                        .Invoke(form, new object[] { new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null) });
+                }
+                return 0;
+            });
+            SysVariable.ServerConnectionManager = connections;
+
+            Assert.False(result.IsSucceed, result.Message.MessageCode);
+            Assert.Equal("Tool_Send", result.ActionCode);
+        }
+
         [Fact]
         public void RelaysAreMappedToTheLiftsFloorsSavedAndSentAndAFloorIsNotMappedTwice()
         {

@@ -213,11 +213,10 @@ namespace Jalrevio.Enterprise.Lift
 
                 if (this.DataViewGridCombo.Value != null)
                 {
-                    this.m_LiftId = Convert.ToInt32(this.DataViewGridCombo.Value);
-                    this.m_LiftName = this.DataViewGridCombo.Text;
+                    int liftId = Convert.ToInt32(this.DataViewGridCombo.Value);
                     
                     // Lift id 0 means no lift is chosen, so the existence check is skipped.
-                    if (this.m_LiftId != 0)
+                    if (liftId != 0)
                     {
                         Jalrevio.Enterprise.Application.CommonDAL dal = new Jalrevio.Enterprise.Application.CommonDAL();
                         Dictionary<string, System.Data.OleDb.OleDbType> typeInfo = new Dictionary<string, System.Data.OleDb.OleDbType>();
@@ -225,7 +224,7 @@ namespace Jalrevio.Enterprise.Lift
 
                         // This checks that the lift still exists in SA_LIFT. If it does not, the
                         // screen keeps its previous state.
-                        bool result = dal.IsDataCount("SA_LIFT", typeInfo, new string[] { this.m_LiftId.ToString() });
+                        bool result = dal.IsDataCount("SA_LIFT", typeInfo, new string[] { liftId.ToString() });
 
                         if (result == false)
                         {
@@ -234,6 +233,8 @@ namespace Jalrevio.Enterprise.Lift
                         }
                         
                     }
+                    this.m_LiftId = liftId;
+                    this.m_LiftName = this.DataViewGridCombo.Text;
                     cmbLiftName.Value = this.m_LiftId;
                     this.cmbLiftName.Text = this.m_LiftName;
                     this.ultraGrid1.Selected.Rows.Clear();
@@ -405,8 +406,8 @@ namespace Jalrevio.Enterprise.Lift
                 }
                 else
                 {
-                    // On the failure branch this result is replaced by the one built from the
-                    // counters below, and only its messages are lost.
+                    // On the failure branch this result is returned as is, without the counters
+                    // below.
                     result = new Enterprise.Action.ActionResult(Jalrevio.Functions.Func.GetActionResultString(pollingInfo.Succeed, pollingInfo.Status));
 
                     List<Jalrevio.Localization.LocalizableStarMessage> msgs = new List<Jalrevio.Localization.LocalizableStarMessage>();
@@ -431,13 +432,17 @@ namespace Jalrevio.Enterprise.Lift
             catch
             {
                 // If any step throws, polling is still resumed for the sites that were suspended.
-                // The counters collected so far then decide the result.
+                // The exception counts as one error, and the counters then decide the result.
+                iErrCnt++;
+                this.Cursor = System.Windows.Forms.Cursors.Default;
                 foreach (int tempSiteId in siteIdList)
                 {
                     Enterprise.SysVariable.ServerConnectionManager.GetConnection(tempSiteId).LoopPollingResume();
                 }
             }
 
+
+            if (result != null) return result;
 
             // Mixed outcomes give a partial-failure result, for example 3 successes and 1 error
             // give Err_SendResult_Failed with @@Value1=3 and @@Value2=1. When nothing was counted,
@@ -467,7 +472,7 @@ namespace Jalrevio.Enterprise.Lift
 
             result.CopyLogMessage(msgList);
             result.MenuId = base.MenuId;
-            result.ActionCode = "Toll_Send";
+            result.ActionCode = "Tool_Send";
 
             return result;
         }
@@ -581,7 +586,7 @@ namespace Jalrevio.Enterprise.Lift
         {
             // Keeps the active row in step with the first selected row, so editing follows the
             // selection.
-            if (this.ultraGrid1.Selected.Rows.Count > 0 && this.ultraGrid1.ActiveRow != null && this.ultraGrid1.ActiveRow != this.ultraGrid1.Selected.Rows[0]) this.ultraGrid1.ActiveRow = this.ultraGrid1.Selected.Rows[0];
+            if (this.ultraGrid1.Selected.Rows.Count > 0 && this.ultraGrid1.ActiveRow != this.ultraGrid1.Selected.Rows[0]) this.ultraGrid1.ActiveRow = this.ultraGrid1.Selected.Rows[0];
             this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
