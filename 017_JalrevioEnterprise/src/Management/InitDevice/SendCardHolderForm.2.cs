@@ -659,9 +659,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 
                                                 // On the first tab with rdoChoice2 checked, all four
                                                 // reader rights are forced to "1". The retry loop
-                                                // below sends the row's actual reader rights, so a
-                                                // retry can register different rights from the first
-                                                // attempt.
+                                                // below sends the same rights as the first attempt.
                                                 if ((tabDevice.ActiveTab.Index == 0) && rdoChoice2.Checked)
                                                 {
                                                     resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
@@ -676,8 +674,16 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                                 #region iTDC예외처리
                                                 for (int i2 = 0; ((resData.ReponsePacket).ProtocolError).ToString() != "eZ" && i2 < 2; i2++)
                                                 {
-                                                    resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
-                                                    sPw, timeSch1, timeSch2, timeSch3, timeSch4, reader1, reader2, reader3, reader4, cardMode);
+                                                    if ((tabDevice.ActiveTab.Index == 0) && rdoChoice2.Checked)
+                                                    {
+                                                        resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
+                                                        sPw, timeSch1, timeSch2, timeSch3, timeSch4, "1", "1", "1", "1", cardMode);
+                                                    }
+                                                    else
+                                                    {
+                                                        resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
+                                                        sPw, timeSch1, timeSch2, timeSch3, timeSch4, reader1, reader2, reader3, reader4, cardMode);
+                                                    }
                                                 }
                                                 #endregion
 
@@ -689,11 +695,17 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                                 #region LIH Express
                                                 // The C33 type sends to every lift entry, each
                                                 // through its own site connection. The result is
-                                                // logged under the lift device's name. GetConnection
-                                                // is not null-checked here, unlike DevConn.
+                                                // logged under the lift device's name. A lift entry
+                                                // whose site has no connection is logged as such.
                                                 for (int iLift = 0; iLift < stLift.liftId.Length; iLift++)
                                                 {
-                                                    resData = ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[iLift])).RegisterCardToLift(
+                                                    Connection liftConn = ServerConnectionManager.GetConnection(Func.ConvInt(stLift.siteId[iLift]));
+                                                    if (liftConn == null || !liftConn.IsConnect)
+                                                    {
+                                                        msgList = LogMessageSetting_DISCONN(false, msgList, Func.ConvStr(stLift.deviceName[iLift]), "Information", "Reason_SiteNotConnection", "Tool_Send");
+                                                        continue;
+                                                    }
+                                                    resData = liftConn.RegisterCardToLift(
                                                         Func.ConvInt(stLift.loopId[iLift]),
                                                         Func.ConvInt(stLift.deviceId[iLift]),
                                                         deviceType,
