@@ -216,16 +216,14 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                     {
                         CheckAccGroup(Node.Nodes, dicDeviceComm); // Recursive call.
                     }
-                    if (Node.Selected)
+                    if (Node.Selected && Node.Tag is DeviceCommDM)
                     {
-                        // Assumes every selected node carries a DeviceCommDM in its Tag. A null
-                        // Tag throws here, and any other Tag type fails the cast.
+                        // Selected nodes without a DeviceCommDM in their Tag are skipped.
                         DeviceCommDM MyData = (DeviceCommDM)Node.Tag;
-                        // Dictionary.Add throws on a DeviceIDX that is already present, as it does
-                        // on a bad Tag above. The empty catch swallows the exception and stops the
-                        // walk at that level, so the nodes after it in the same collection are
-                        // skipped and the dictionary keeps only what was added up to that point.
-                        dicDeviceComm.Add(MyData.DeviceIDX, MyData);
+                        // A DeviceIDX that is already present keeps its first entry, so the walk
+                        // continues over the remaining nodes.
+                        if (!dicDeviceComm.ContainsKey(MyData.DeviceIDX))
+                            dicDeviceComm.Add(MyData.DeviceIDX, MyData);
                     }
                 }
             }
