@@ -434,6 +434,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             GridControl.HideColumns(grid, 0, new string[] { "ACCESSGROUPID" });
             GridControl.HideColumns(grid, 0, new string[] { "BIOUSE" });
             GridControl.HideColumns(grid, 0, new string[] { "PSCID" });
+            GridControl.HideColumns(grid, 0, new string[] { "PSNID" });
 
             GridControl.SetLayout(grid);
             // PSCCK is made editable so rows can be ticked for sending.
