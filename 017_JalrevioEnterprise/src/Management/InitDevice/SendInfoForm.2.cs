@@ -494,6 +494,10 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                     actionResult.CopyLogMessage(localizeMessageList);
                     actionResult.MenuId = MenuId;
                     actionResult.ActionCode = "Tool_Send";
+                    foreach (int sitID in arrayPool)
+                    {
+                        (SysVariable.ServerConnectionManager.GetConnection(sitID)).LoopPollingResume();
+                    }
                     this.Cursor = Cursors.Default;
                     return actionResult;
                 }
