@@ -1418,6 +1418,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 													if (holiday == null || Convert.ToInt32(holiday) == 0)
 													{
 														holidayCode = "0";
+														holiday = "00";
 													}
 													else if (Convert.ToInt32(holiday) < 10)
 													{
@@ -1454,6 +1455,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 													if (holiday == null || Convert.ToInt32(holiday) == 0)
 													{
 														holidayCode = "0";
+														holiday = "00";
 													}
 													else if (Convert.ToInt32(holiday) < 10)
 													{
