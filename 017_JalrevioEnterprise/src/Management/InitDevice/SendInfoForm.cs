@@ -165,9 +165,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             {
                 chkControllerCnt = chkControllerCnt - 1;
             }
-            // The array is sized by the running checked count, which assumes each AfterCheck fires
-            // once per node and only for leaf devices; if chkDeviceTypeInfo finds more checked
-            // nodes than this count, SetValue throws IndexOutOfRangeException.
+            // The array is sized by counting every checked node in the tree, so it matches the
+            // number of entries chkDeviceTypeInfo writes, including checked floor and in/out nodes.
+            chkControllerCnt = CountCheckedNodes(treeKind_C.Nodes);
             string[] chkDeviceType = new string[chkControllerCnt];
             // chkDeviceIndex is a shared field used as the write cursor by the recursive walk, so
             // it must be reset to zero before every walk or entries land past the end of the new
@@ -180,6 +180,20 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             // The latest array replaces the previous selection; later steps that send controller
             // settings read m_conDeviceType rather than walking the tree again.
             m_conDeviceType = chkDeviceType;
+        }
+
+        private int CountCheckedNodes(Infragistics.Win.UltraWinTree.TreeNodesCollection trNode)
+        {
+            int cnt = 0;
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode unode in trNode)
+            {
+                cnt = cnt + CountCheckedNodes(unode.Nodes);
+                if (unode.CheckedState == CheckState.Checked)
+                {
+                    cnt = cnt + 1;
+                }
+            }
+            return cnt;
         }
 
         /// <summary>
@@ -234,6 +248,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
             }
             // Same sizing rule as the controller tree, using chkBioCnt; the two counters are
             // separate so checking in one tree does not shift the other tree's array.
+            chkBioCnt = CountCheckedNodes(treeKind_B.Nodes);
             string[] chkDeviceType = new string[chkBioCnt];
             // The cursor is shared with the controller tree and is reset here for the same reason.
             chkDeviceIndex = 0;
