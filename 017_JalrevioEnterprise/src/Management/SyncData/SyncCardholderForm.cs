@@ -1306,10 +1306,6 @@ namespace Jalrevio.Enterprise.Management.SyncData
             catch
             {
                 iErrCnt++;
-                // One failed insert sets the success count back to zero. That discards the
-                // successes from earlier rows in the same run, and the result message then reports
-                // pure failure.
-                iScsCnt = 0;
 
                 // The check on Connection keeps Rollback from running on a transaction that has
                 // already committed. After a commit the connection is cleared, and Rollback would
@@ -1347,8 +1343,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
         /// <summary>
         /// Only the card configuration is updated. The name, personnel number and other fields of
-        /// an existing cardholder are left as they are. Unlike BatchInsert, this method changes
-        /// neither count.
+        /// an existing cardholder are left as they are. A failure increments the error count; a
+        /// success changes neither count.
         /// </summary>
         private List<LocalizableStarMessage> BatchUpdate(CardHolderDM chdm, List<LocalizableStarMessage> msgList)
         {
@@ -1370,6 +1366,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
             }
             catch
             {
+                iErrCnt++;
+
                 if (objTransaction != null && objTransaction.Connection != null)
                     objTransaction.Rollback();
 
@@ -1503,8 +1501,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
         /// <summary>
         /// The rows are built first, then the grid is laid out and bound, then the kind combo list
         /// is attached, then rows are coloured. The combo list needs the GUBUN column to exist, so
-        /// it must come after binding. Any exception only resets the cursor, and the grid is left
-        /// unbound.
+        /// it must come after binding. Any exception resets the cursor and shows an error message,
+        /// and the grid is left unbound.
         /// </summary>
         void btnSearch_B_Click(object sender, EventArgs e)
         {
@@ -1533,6 +1531,9 @@ namespace Jalrevio.Enterprise.Management.SyncData
             catch
             {
                 this.Cursor = Cursors.Default;
+                StarMessage errMessage = SysVariable.Localizer.GetLocalizedMessage("Err_Doing_Failed");
+                errMessage.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm("Cmn_Search"));
+                StarMessageBox.Show(errMessage);
             }
 
         }
