@@ -205,7 +205,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
 					for (int i = 0; i <= dtRtn.Rows.Count - 1; i++)
 					{
                         lstItem.ValueListItems.Add(dtRtn.Rows[i][0].ToString().Trim(), dtRtn.Rows[i][1].ToString().Trim());
-                        grdSync_C.DisplayLayout.Bands[0].Columns["READERAPBTIME"].ValueList = valueLists["lstReaderARMTime"];
+                        grdSync_C.DisplayLayout.Bands[0].Columns["READERARMTIME"].ValueList = valueLists["lstReaderARMTime"];
 					}		
 		
 					// 리더기 슈퍼바이저리더
@@ -496,7 +496,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
 
 				// Any exception ends in the catch below. There the cursor is reset, the grid stays
-				// unbound, and no message is shown.
+				// unbound, and the error message is shown.
 				this.Cursor = Cursors.WaitCursor;
 				// Unbinding before the compare keeps the grid from showing the old rows while the
 				// new table is built.
@@ -534,9 +534,10 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
 				this.Cursor = Cursors.Default;
 			}
-			catch
+			catch (Exception ex)
 			{
 				this.Cursor = Cursors.Default;
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -570,9 +571,10 @@ namespace Jalrevio.Enterprise.Management.SyncData
 
 				this.Cursor = Cursors.Default;
 			}
-			catch
+			catch (Exception ex)
 			{
 				this.Cursor = Cursors.Default;
+				MessageBox.Show(ex.Message);
 			}
 		}
  
