@@ -324,9 +324,9 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     dtTarget.Columns.Add(new DataColumn("DEVICENM", typeof(string)));
                     dtTarget.Columns.Add(new DataColumn("DIFF", typeof(string)));
                     
-                    // Input times are merged on OUTPUTNO, while the result is sorted by INPUTNO
-                    // and then OUTPUTNO.
-                    dtMerge = dataSyncComm.DataTableMerge(dtSource, dtTarget, "OUTPUTNO");
+                    // Input times are merged on INPUTNO and OUTPUTNO, and the result is sorted by
+                    // INPUTNO and then OUTPUTNO.
+                    dtMerge = dataSyncComm.DataTableMerge(dtSource, dtTarget, "INPUTNO", "OUTPUTNO");
                     dtMerge = dataSyncComm.SetColValue(dtMerge, "DEVICENM", deviceCommDM.DeviceNm);
                     dtMerge = dataSyncComm.SortColumns(dtMerge, "GUBUN", "DEVICENM");
                     dtMerge = dataSyncComm.DataTableSort(dtMerge, "INPUTNO ASC, OUTPUTNO ASC");
