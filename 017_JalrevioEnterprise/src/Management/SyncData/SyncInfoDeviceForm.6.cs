@@ -274,7 +274,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
             response = SysVariable.ServerConnectionManager.GetConnection(deviceCommDM.SiteID).FGRFunctionReading
                 (deviceCommDM.DeviceType, deviceCommDM.LoopID, deviceCommDM.DeviceID, "F");
 
-            if (response.ReponsePacket.PacketResults.Strings != null && response.ReponsePacket.PacketResults.Strings.Length > 1)
+            if (response.ReponsePacket.PacketResults.Strings != null && response.ReponsePacket.PacketResults.Strings.Length > 4)
             {
                 DataRow newRow = sensorTable.NewRow();
                 newRow["CONFIGTYPE"] = "7";
