@@ -239,6 +239,43 @@ namespace Jalrevio.Tests
             Assert.DoesNotContain(messages, m => m.Contains("failed"));
         }
 
+        // Two differing settings of a fingerprint reader sent from the PC to the reader: both reach it.
+        [Fact]
+        public void TheSyncSendsEveryDifferingSettingOfAFingerprintReader()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 138;
+            DeviceDM device = Controller(site, "B45");
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var sent = new List<Jalrevio.Localization.LocalizableStarMessage>();
+
+            CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new SyncInfoDeviceForm { MenuId = "Menu_SyncInfoDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // The rows the reader's search leaves for it: authentication step and fingerprint registration.
+                    var table = (System.Data.DataTable)typeof(SyncInfoDeviceForm).GetMethod("InitializeGridBioDataTable", flags).Invoke(form, null);
+                    table.TableName = "DT_" + device.DeviceIdx;
+                    foreach (string[] row in new[] { new[] { "1", "2" }, new[] { "2", "1" } })
+                        table.Rows.Add(new object[] { "1", device.DeviceName, row[0], row[1], row[0] + row[1], "" });
+                    var dsSync = (System.Data.DataSet)typeof(SyncInfoDeviceForm).GetField("dsSync", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                    if (dsSync.Tables.Contains(table.TableName)) dsSync.Tables.Remove(table.TableName);
+                    dsSync.Tables.Add(table);
+                    Field<UltraOptionSet>(form, "optDirection_B").CheckedIndex = 0;
+                    var deviceComm = new DeviceCommDM { SiteID = site, LoopID = site, DeviceID = 1, DeviceIDX = device.DeviceIdx, DeviceNm = device.DeviceName, DeviceType = "B45" };
+                    sent = (List<Jalrevio.Localization.LocalizableStarMessage>)typeof(SyncInfoDeviceForm).GetMethod("SendExecuteB", flags)
+                        .Invoke(form, new object[] { deviceComm, new List<Jalrevio.Localization.LocalizableStarMessage>(), "" });
+                    dsSync.Tables.Remove(table.TableName);
+                }
+                return 0;
+            });
+            Release(site);
+
+            Assert.Equal(2, sent.Count(m => m.MessageCode == "Info_ConfigSend_Succeed"));
+        }
+
         [Fact]
         public void TheSyncsItemListShowsItsItemsInOneReadableColumn()
         {

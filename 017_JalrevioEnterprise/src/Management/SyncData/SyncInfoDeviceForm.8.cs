@@ -137,7 +137,7 @@ namespace Jalrevio.Enterprise.Management.SyncData
                 Jalrevio.Enterprise.Functions.Data.ConfigFileManager cfm = new Enterprise.Functions.Data.ConfigFileManager();
                                
                 // 전송용 로그제목 
-                string strLangCode = GetLangCodeB(strSysGubun);//전송로그제목
+                string strLangCode = "";//전송로그제목
 
                 // 설정값
                 string strConfigValue = "";
@@ -182,6 +182,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
                     // name. Types outside 1 to 9 do nothing and leave bTranResult unchanged.
                     strSysGubun = Func.ConvStr(dt.Rows[i]["CONFIGTYPE"]);
                     strConfigValue = Func.ConvStr(dt.Rows[i]["CONFIGVALUE"]);
+                    strLangCode = GetLangCodeB(strSysGubun);
+                    bTranResult = true;
                     switch (strSysGubun)
                     {
                         case "1":
@@ -384,8 +386,8 @@ namespace Jalrevio.Enterprise.Management.SyncData
                             #endregion
                             break;
                     }
-                    // Stops at the first row that leaves bTranResult false. Only the database
-                    // branches set it, so a failed save ends the batch and the rollback below
+                    // Stops at the first row that leaves bTranResult false. Each row starts true
+                    // and only the database branches can clear it, so a failed save ends the batch and the rollback below
                     // undoes the rows already saved.
                     if (!bTranResult)
                         break;
