@@ -133,6 +133,8 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             PollingDM result = new PollingDM();
             result.Succeed = true;
 
+            try
+            {
             if (SysVariable.gPollingStop)
             {
                 foreach (Connection item in Jalrevio.Enterprise.SysVariable.ServerConnectionManager.Connections)
@@ -160,7 +162,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 }
             }
             
-            if (result.Succeed && arrConn.Count > 0)
+            if (result.Succeed && (!SysVariable.gPollingStop || arrConn.Count > 0))
             {
                 string strLangCode = "Cmn_Output";
 
@@ -196,16 +198,14 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                     {
                         FIREGROUP_IN = new RegDoorDAL().getFIREGROUP_IN(eventStatus.Site, eventStatus.Loop, eventStatus.Device, eventStatus.Equipment);
 
-                        DoorOpenProgress.Minimum = 0;
-                        DoorOpenProgress.Value = 0;
-                        DoorOpenProgress.Maximum = 0;
+                        SetProgress(0, 0);
 
                         i = 0;
                         foreach (DataRow dr in FIREGROUP_IN.Rows)
                         {
                             i++;
                         }
-                        DoorOpenProgress.Maximum = i;
+                        SetProgress(i, 0);
 
                         j = 0;
                         foreach (DataRow dr in FIREGROUP_IN.Rows) //화재입력기가 여러개가 될 수 있기 때문에
@@ -336,11 +336,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                             }
                             else
                             {
-                                msgList = LogMessageSetting(false, Convert.ToString(eventStatus.StatusCode), msgList, strLangCode, "Reason_SiteNotConnection", "");
+                                msgList = LogMessageSetting(false, strDevId, msgList, strLangCode, "Reason_SiteNotConnection", "");
                             }
                             #endregion
                             j++;
-                            DoorOpenProgress.Value = j;
+                            SetProgress(i, j);
                         }
                     }
                     else //화재그룹이 0개일때 출력제어를 전체로 실행 --------
@@ -348,15 +348,13 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         FIREGROUP_NOT = new RegDoorDAL().getFIREGROUP_NOT();
 
                         i = 0;
-                        DoorOpenProgress.Minimum = 0;
-                        DoorOpenProgress.Value = 0;
-                        DoorOpenProgress.Maximum = 0;
+                        SetProgress(0, 0);
 
                         foreach (DataRow dr in FIREGROUP_NOT.Rows)
                         {
                             i++;
                         }
-                        DoorOpenProgress.Maximum = i;
+                        SetProgress(i, 0);
 
                         j = 0;
                         foreach (DataRow dr in FIREGROUP_NOT.Rows) //화재입력기가 여러개가 될 수 있기 때문에
@@ -466,11 +464,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                             }
                             else
                             {
-                                msgList = LogMessageSetting(false, Convert.ToString(eventStatus.StatusCode), msgList, strLangCode, "Reason_SiteNotConnection", "");
+                                msgList = LogMessageSetting(false, strDevId, msgList, strLangCode, "Reason_SiteNotConnection", "");
                             }
                             #endregion
                             j++;
-                            DoorOpenProgress.Value = j;
+                            SetProgress(i, j);
                         }
                     }
                 }                
@@ -496,9 +494,13 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 #endregion
             }
 
-            foreach (int id in arrConn)
+            }
+            finally
             {
-                Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(id).LoopPollingResume();
+                foreach (int id in arrConn)
+                {
+                    Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(id).LoopPollingResume();
+                }
             }
         }        
 
@@ -526,6 +528,18 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             }
 
             return msgList;
+        }
+
+        private void SetProgress(int maximum, int value)
+        {
+            if (DoorOpenProgress.InvokeRequired)
+            {
+                DoorOpenProgress.Invoke(new MethodInvoker(delegate { SetProgress(maximum, value); }));
+                return;
+            }
+            DoorOpenProgress.Minimum = 0;
+            DoorOpenProgress.Maximum = maximum;
+            DoorOpenProgress.Value = value;
         }
 		
         #region Windows Form Designer generated code
