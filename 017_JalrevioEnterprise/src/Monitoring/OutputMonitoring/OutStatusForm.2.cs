@@ -389,7 +389,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             int deviceidIndex = dataSource.Columns.IndexOf("DEVID");
             int ioIndex = dataSource.Columns.IndexOf("INOUTNO");
 
-            listview.Update();
+            listview.BeginUpdate();
             listview.View = UltraListViewStyle.Details;
 
             if (dataSource != null)
@@ -563,9 +563,9 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 }
                 else if (tabctrlStatus.ActiveTab.Index == 2)
                 {
-                    ctmRelayAction.Show(grid, grid.PointToClient(Cursor.Position));
-                    ctmRelayAction.Capture = true;
-                    ctmRelayAction.Capture = false;
+                    ctmInputAction.Show(grid, grid.PointToClient(Cursor.Position));
+                    ctmInputAction.Capture = true;
+                    ctmInputAction.Capture = false;
                 }
 
                 // These flags record whether the grid or the list opened the menu. Only one of
@@ -606,9 +606,9 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 }
                 else if (tabctrlStatus.ActiveTab.Index == 2)
                 {
-                    ctmRelayAction.Show(listview, listview.PointToClient(Cursor.Position));
-                    ctmRelayAction.Capture = true;
-                    ctmRelayAction.Capture = false;
+                    ctmInputAction.Show(listview, listview.PointToClient(Cursor.Position));
+                    ctmInputAction.Capture = true;
+                    ctmInputAction.Capture = false;
                 }
 
                 // Marks the list view, not the grid, as the source of the open menu.
