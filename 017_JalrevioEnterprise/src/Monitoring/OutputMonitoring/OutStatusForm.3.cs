@@ -252,16 +252,16 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                     if (tabctrlStatus.ActiveTab.Index == 0)
                     {
                         // The action code only tells close from anything else, so every timed or
-                        // permanent open on the door tab is logged as an unlock. On other tabs the
-                        // relay command never equals the close command, so relay actions are
-                        // always logged as activation.
+                        // permanent open on the door tab is logged as an unlock. On the relay tab
+                        // set and clear share one command, so a clear is told apart by its status
+                        // flag.
                         _actionResult.ActionCode = sendDoorNum == (int)COMMAND_DOOR.CMD_ALL_CLOSE ? "Cmn_Lock" : "Cmn_Unlock";
                     }
                     else
                     {
                         // On the input tab a close is logged as inactivation and any bypass as
-                        // activation.
-                        _actionResult.ActionCode = sendDoorNum == (int)COMMAND_DOOR.CMD_ALL_CLOSE ? "Cmn_InActivation" : "Cmn_Activation";
+                        // activation; on the relay tab a clear is logged as inactivation.
+                        _actionResult.ActionCode = (sendDoorNum == (int)COMMAND_DOOR.CMD_ALL_CLOSE || (tabctrlStatus.ActiveTab.Index == 1 && setStaus == "0")) ? "Cmn_InActivation" : "Cmn_Activation";
                     }
                     Logger.WriteLog(_actionResult);
 
@@ -601,11 +601,13 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         int _loopCount = 0;
 
 
-                        // These text boxes are written from the worker thread, not marshalled to
-                        // the UI thread.
-                        textBox1.Text = Convert.ToString(statusArguments.Site);
-                        textBox2.Text = Convert.ToString(statusArguments.Loop);
-                        textBox3.Text = Convert.ToString(statusArguments.Device);
+                        // These text boxes are written on the UI thread.
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            textBox1.Text = Convert.ToString(statusArguments.Site);
+                            textBox2.Text = Convert.ToString(statusArguments.Loop);
+                            textBox3.Text = Convert.ToString(statusArguments.Device);
+                        });
 
 
                         dt = new RegOutDAL().getOutputPointDeviceType(statusArguments.Site, statusArguments.Loop, statusArguments.Device);
@@ -658,16 +660,16 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                                     {
                                         if (Func.GetSubstring(statusArguments.Input, i, 1) == "0")
                                         {
-                                            // The length check skips replacement when the input
-                                            // string is empty.
-                                            if (_inputdataReverse.Length > 0)
+                                            // The length check skips replacement when the position
+                                            // is past the end of the input string.
+                                            if (_inputdataReverse.Length > i)
                                             {
                                                 _inputdataReverse.Replace("0", "1", i, 1);
                                             }
                                         }
                                         else
                                         {
-                                            if (_inputdataReverse.Length > 0)
+                                            if (_inputdataReverse.Length > i)
                                             {
                                                 _inputdataReverse.Replace("1", "0", i, 1);
                                             }
@@ -683,18 +685,22 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 
                         // All three tabs are updated from the same status, each followed by a
                         // refresh, whichever tab is active.
-                        SetImageUpdateChkRtn(gridDoor, lvDoor, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
-                        gridDoor.Refresh();
-                        SetImageUpdateOutputRtn(gridRelay, lvRelay, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
-                        gridRelay.Refresh();
-                        SetImageUpdateInputRtn(gridInput, lvInput, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
-                        gridInput.Refresh();
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            SetImageUpdateChkRtn(gridDoor, lvDoor, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
+                            gridDoor.Refresh();
+                            SetImageUpdateOutputRtn(gridRelay, lvRelay, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
+                            gridRelay.Refresh();
+                            SetImageUpdateInputRtn(gridInput, lvInput, statusArguments.Site, statusArguments.Loop, statusArguments.Device, statusArguments.Input, statusArguments.Output, _deviceType, _deviceDoorType, _inOutNo, _doorId1, _doorId2, _doorId3, _doorId4);
+                            gridInput.Refresh();
+                        });
 
                         _operationCheck = true;
                     }
                 }
-                catch
+                catch (Exception exc)
                 {
+                    Func.WriteWinEvtlog(exc, "OutStatusForm.SetOutputStatus");
                     _operationCheck = true;
                 }
             }
