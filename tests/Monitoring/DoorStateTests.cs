@@ -38,5 +38,39 @@ namespace Jalrevio.Tests
                 Assert.Equal("4", state);
             }
         }
+
+        [Fact]
+        public void TheDoorStatesOfAC34WithDoorType3FollowTheirOwnBitsInOutputMonitoring()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (var rig = new MonitoringRig())
+            {
+                // The rig's C34 with three doors (door type 3), each with its contact input and lock output.
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("UPDATE STD_SYS_DEVICE_OPTION SET OPTIONVALUE = '3' WHERE DEVICEIDX = 901 AND OPTIONCODE = 'Door Type'");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR (DOORID, DOORNAME, DEVICEIDX, BLFID, ICNGROUPID, DOORNO, USEPLAN) VALUES (902, 'Mon Door 2', 901, 901, 901, 2, 1), (903, 'Mon Door 3', 901, 901, 901, 3, 1)");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, DOORID, INPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 9, 9, 'Mon Contact 2', 2, 1, 901, 1, 1, 1), (901, 11, 11, 'Mon Contact 3', 3, 1, 901, 1, 1, 1)");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTREALNO, OUTPUTNAME, DOORID, OUTPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 8, '8', 'Mon Lock 2', 2, '1', 901, 1, 1, 1), (901, 10, '10', 'Mon Lock 3', 3, '1', 901, 1, 1, 1)");
+                Assert.True(rig.Connect().IsConnect);
+                SimDevice device = UsClientServer.Device(MonitoringRig.Site, 1, 1);
+                device.RaiseIOStatus("000000000000", "000000000000");
+                string[] states = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        UltraGridRow[] doors = new[] { "Mon Door 2", "Mon Door 3" }.Select(name => Field<UltraGrid>(form, "gridDoor").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == name)).ToArray();
+                        // Door 2's lock output (8) goes on with its contact (9) closed; door 3's contact (11) opens with its lock (10) off.
+                        device.RaiseIOStatus("000000000010", "000000010000");
+                        WaitFor(() => Convert.ToString(doors[0].Cells["DESCRIPTION"].Value) == "4" && Convert.ToString(doors[1].Cells["DESCRIPTION"].Value) == "1", 5000);
+                        string[] codes = doors.Select(d => Convert.ToString(d.Cells["DESCRIPTION"].Value)).ToArray();
+                        form.Close();
+                        return codes;
+                    }
+                });
+
+                Assert.Equal(new[] { "4", "1" }, states);
+            }
+        }
     }
 }

@@ -49,8 +49,8 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 					Outbit1 = Func.GetSubstring(Output_data,0,1);//Out1 autolock
 					Outbit2 = Func.GetSubstring(Output_data,2,1);//Out 2 Strike
 				}
-				// DoorType "3" leaves Outbit2 empty, so door 2's Inbit2 is read but never produces
-				// a status change; doors 1, 3 and 4 are updated.
+				// DoorType "3" fills doors 1, 2 and 3; doors 2 and 3 sit at the bits of doors 3
+				// and 4 of type "4".
 				if(DoorType =="3")
 				{
 					Inbit1= Func.GetSubstring(Input_data,1,1);
@@ -58,8 +58,8 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 					Inbit3= Func.GetSubstring(Input_data,10,1);
 
 					Outbit1 = Func.GetSubstring(Output_data,0,1);
-					Outbit3 = Func.GetSubstring(Output_data,7,1);
-					Outbit4 = Func.GetSubstring(Output_data,9,1);
+					Outbit2 = Func.GetSubstring(Output_data,7,1);
+					Outbit3 = Func.GetSubstring(Output_data,9,1);
 				}
 				// DoorType "4" reads all four pairs; each input bit sits one character after its
 				// output bit, e.g. door 3 is output index 7 and input index 8.
@@ -160,18 +160,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 						if(Outbit2 == "1" & Inbit2 =="1")
 						{
 							row.Cells[0].Value = (this._imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "3"] == null) ? new System.Drawing.Bitmap(10, 10) : this._imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "3"];
-							// Overwrites the group-keyed icon just set with the fixed key "23", so
-							// door 2 in state 3 shows that icon whatever its group; if the key is
-							// absent the cell ends up null rather than the blank bitmap.
-							row.Cells[0].Value = (Image)this._imlIcon.Images["23"];
 							row.Cells[12].Value="3";
 						}
 						if(Outbit2 == "1" & Inbit2 =="0")
 						{
 							row.Cells[0].Value = (this._imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "4"] == null) ? new System.Drawing.Bitmap(10, 10) : this._imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "4"];
-							// Likewise replaces the group-keyed icon with the fixed key "24" for
-							// door 2 in state 4.
-							row.Cells[0].Value = (Image)this._imlIcon.Images["24"];
 							row.Cells[12].Value="4";
 						}
 						// The pause follows every matched row, even one whose bits matched no
