@@ -119,6 +119,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             // file cannot be loaded, which stops the refresh before any row changes.
             string fName = string.Format("{0}{1}", SysConstant.Path.ImageFolder, "dev_io_discon.png");
             Image dis_gif = new Bitmap(fName);
+            dis_gif.Dispose();
 
             // Rows are visited in grid order. Each row's icon is read from _imlIcon every time, so
             // a change to the image list shows up on the next refresh.
@@ -142,7 +143,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                                 // image. When the image list has no entry under that key, a blank
                                 // 10x10 bitmap is shown instead, so a missing icon leaves an empty
                                 // cell rather than throwing.
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 // Cell 12 keeps the state as "1" or "2", mirroring the icon key
                                 // suffix. It is the same value whether the image was found or
                                 // replaced by the blank bitmap.
@@ -153,31 +154,31 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                                 // Any character other than "1" counts as off and uses the
                                 // ICNGROUPID + "2" image, including "0", a space, or an empty
                                 // string from a short Output_data.
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "2":
                             if (OUTPUT2 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "3":
                             if (OUTPUT3 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 // This "Unlock" value is replaced straight away by the "2" on the
                                 // next line, so cell 12 ends up as "2" as in every other off
                                 // branch.
@@ -188,12 +189,12 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         case "4":
                             if (OUTPUT4 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
@@ -201,132 +202,132 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         case "5":
                             if (OUTPUT5 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "6":
                             if (OUTPUT6 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "7":
                             if (OUTPUT7 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "8":
                             if (OUTPUT8 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "9":
                             if (OUTPUT9 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "10":
                             if (OUTPUT10 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "11":
                             if (OUTPUT11 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "12":
                             if (OUTPUT12 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "13":
                             if (OUTPUT13 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "14":
                             if (OUTPUT14 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
                         case "15":
                             if (OUTPUT15 == "1")
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "1") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "1"];
                                 row.Cells[12].Value = "1";
                             }
                             else
                             {
-                                row.Cells[0].Value = _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"] == null ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
+                                row.Cells[0].Value = !_imlIcon.Images.ContainsKey(row.Cells["ICNGROUPID"].Value.ToString() + "2") ? new Bitmap(10, 10) : _imlIcon.Images[row.Cells["ICNGROUPID"].Value.ToString() + "2"];
                                 row.Cells[12].Value = "2";
                             }
                             break;
