@@ -82,7 +82,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             // This image is loaded once per call, and the same Image instance goes into cell 0 of
             // every row found in a wiring-fault state. The constructor throws if the file cannot
             // be opened, and that happens before any row is touched.
-            Image img1 = new Bitmap(strImageFile);
+            Image img1;
+            using (Image imgFile = new Bitmap(strImageFile))
+            {
+                img1 = new Bitmap(imgFile);
+            }
 
             // The loop does not stop at the first match. Every row with the same site and loop is
             // updated, each by its own point number.
@@ -808,6 +812,19 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                             break;
                     }
                 }
+            }
+            bool blnImgInUse = false;
+            foreach (UltraGridRow rowImg in grid.Rows)
+            {
+                if (ReferenceEquals(rowImg.Cells[0].Value, img1))
+                {
+                    blnImgInUse = true;
+                    break;
+                }
+            }
+            if (!blnImgInUse)
+            {
+                img1.Dispose();
             }
             // DoEvents runs the queued window messages, so the grid repaints before this call
             // returns. Any other handlers waiting in the queue also run here, inside this call.
