@@ -357,7 +357,15 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
                 if (result.Succeed && siteList.Count > 0) {
                     // The activate or deactivate work runs on a thread pool thread and receives
                     // the tool id as its state argument.
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.ActionContextToolForGrid), e.ActionId);
+                    ThreadPool.QueueUserWorkItem(delegate(object state) {
+                        try {
+                            this.ActionContextToolForGrid(state);
+                        } finally {
+                            foreach (int siteKey in siteList) {
+                                SysVariable.ServerConnectionManager.GetConnection(siteKey).LoopPollingResume();
+                            }
+                        }
+                    }, e.ActionId);
                 }
                 else {
                     noAction = true;
@@ -381,11 +389,12 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
                     Logger.WriteLog(log);
                 }
                 //Polling 재시작
-                foreach (int siteKey in siteList) {
-                    // Polling is resumed for every suspended site, even when the action was not
-                    // queued. This runs right after queuing, without waiting for the queued work
-                    // to finish.
-                    SysVariable.ServerConnectionManager.GetConnection(siteKey).LoopPollingResume();
+                if (noAction) {
+                    foreach (int siteKey in siteList) {
+                        // Polling is resumed here for every suspended site when the action was not
+                        // queued. Queued work resumes polling itself once it has finished.
+                        SysVariable.ServerConnectionManager.GetConnection(siteKey).LoopPollingResume();
+                    }
                 }
 
                 if (noAction) {
