@@ -220,10 +220,10 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
 						}
 					}
 				}
-				// A command is queued only if every connected site suspended and at least one did;
-				// an unconnected site sets Reason but not Succeed, so with no connected sites the
-				// error path runs with that reason.
-				if (objPollingDM.Succeed && alSuspendSiteID.Count > 0)
+				// With polling stop on, a command is queued only if every connected site suspended
+				// and at least one did; an unconnected site sets Reason but not Succeed, so with no
+				// connected sites the error path runs with that reason.
+				if (objPollingDM.Succeed && (!SysVariable.gPollingStop || alSuspendSiteID.Count > 0))
 				{
 					// The menu item's Tag carries the chosen action to the worker; the cast
 					// assumes the sender is a ToolStripMenuItem.
@@ -301,7 +301,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
           }
         }
 
-        if (objPollingDM.Succeed && alSuspendSiteID.Count > 0)
+        if (objPollingDM.Succeed && (!SysVariable.gPollingStop || alSuspendSiteID.Count > 0))
         {
           ThreadPool.QueueUserWorkItem(ActionContextToolForListview, (sender as ToolStripMenuItem).Tag);
         }
