@@ -329,9 +329,8 @@ namespace Jalrevio.Enterprise.Operation.Absence
 
             // Each selected row becomes one delete item. A group row ("A") deletes the whole
             // group, and a reader row ("R") removes one reader from its group. A reader row is
-            // skipped when its parent is the group row seen just before it, since deleting that
-            // group already covers it. This check depends on selection order: the parent must come
-            // before its children, and only the most recent group row is remembered.
+            // skipped when its parent group row is also selected, since deleting that group
+            // already covers it.
             for (int i = 0; i < this.SelectedRows.Length; i++)
             {
                 DeleteArmGroupDM tmp = new DeleteArmGroupDM();
@@ -344,7 +343,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                     deleteDataDMs.Add(tmp);
                 }
                 else if (this.SelectedRows[i].Band.Index == 1
-                    && this.SelectedRows[i].ParentRow != tmpRow)
+                    && Array.IndexOf(this.SelectedRows, this.SelectedRows[i].ParentRow) < 0)
                 {
                     tmp.Gubun = "R";
                     tmp.ArmGroupID = this.SelectedRows[i].Cells["ABSENCEGROUPID"].Value.ToString();
