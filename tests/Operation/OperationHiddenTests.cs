@@ -95,6 +95,55 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A door group added under another in the set is saved at its level, also while its parent node is collapsed.
+        [Fact]
+        public void AnAntipassbackGroupSavesADoorGroupUnderACollapsedOne()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            string tag = Unique("APB");
+            int[] groups = new int[2];
+            for (int i = 0; i < 2; i++)
+                groups[i] = Count("INSERT INTO AC_ACC_ANTIPASSBACKDOORGROUP (APBDOORGROUPNAME) VALUES (?) RETURNING APBDOORGROUPID", tag + " door group " + i);
+            try
+            {
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new RegAntipassBackForm(null) { MenuId = "Menu_SetAPB" })
+                    using (new Answers("OK"))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<Control>(form, "tbxAntipassBackGroupName").Text = tag;
+                        var doorList = Find<UltraTree>(form, "tvDoorList");
+                        var set = Find<UltraTree>(form, "tvAntipassBackSet");
+                        // The first group goes under the set's root, the second under the first.
+                        string parent = "0";
+                        foreach (int group in groups)
+                        {
+                            doorList.SelectedNodes.Clear();
+                            doorList.GetNodeByKey(group.ToString()).Selected = true;
+                            set.SelectedNodes.Clear();
+                            set.GetNodeByKey(parent).Selected = true;
+                            Find<Button>(form, "btnAdd").PerformClick();
+                            parent = group.ToString();
+                        }
+                        set.GetNodeByKey(groups[0].ToString()).Expanded = false;
+                        ClickTool(form, "Tool_Save");
+                        return 0;
+                    }
+                });
+
+                int apbId = Count("SELECT APBID FROM AC_ACC_ANTIPASSBACKGROUP WHERE APBNAME = ?", tag);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM AC_ACC_ANTIPASSBACKSET WHERE APBID = ? AND APBDOORGROUPID = ? AND APBLEVEL = 2 AND PARENTAPBID = ?", apbId, groups[1], groups[0]));
+            }
+            finally
+            {
+                Sql("DELETE FROM AC_ACC_ANTIPASSBACKSET WHERE APBDOORGROUPID IN (?, ?)", groups[0], groups[1]);
+                Sql("DELETE FROM AC_ACC_ANTIPASSBACKGROUP WHERE APBNAME = ?", tag);
+                Sql("DELETE FROM AC_ACC_ANTIPASSBACKDOORGROUP WHERE APBDOORGROUPNAME LIKE ?", tag + "%");
+            }
+        }
+
         // Opens a task the menu query hides, as its menu row would (its search screen embedded, in a main window of its
         // own), runs the action on the search, and hands back what the action showed.
         private static T WithSearch<T>(string taskId, string menuId, string searchMenuId, string className, Func<MainFrame, BaseSearchForm, T> action)

@@ -958,6 +958,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             {
                 UltraTreeNode un = tvAntipassBackSet.Nodes[0];     
                 DataTable dT = new RegAntipassBackDAL().compareAntipassBackTree(m_AntipassBackID);
+                tvAntipassBackSet.ExpandAll();
                 // Walk the set tree in display order through NextVisibleNode. Only nodes under
                 // expanded parents are visited, so this relies on the tree having been fully
                 // expanded (ExpandAll) before saving. The level-0 root is the first node and is
@@ -1374,9 +1375,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
         {
             foreach (UltraTreeNode node in e.NewSelections)
             {
-                // Cancel is overwritten on each pass, so the last node in NewSelections decides
-                // whether the whole selection is refused.
-                e.Cancel = (node.Level == 0);
+                // Any level-0 node in NewSelections refuses the whole selection.
+                e.Cancel = e.Cancel || (node.Level == 0);
             }
         } 
 
@@ -1415,7 +1415,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             {
                 for (int i = tvAntipassBackSet.SelectedNodes.Count - 1; i >= 0; i--)
                 {
-                    tvAntipassBackSet.SelectedNodes[i].Remove();
+                    if (!tvAntipassBackSet.SelectedNodes[i].IsRootLevelNode)
+                    {
+                        tvAntipassBackSet.SelectedNodes[i].Remove();
+                    }
                 }
             }  
             // Reset so a later cancelled drag leaves the set tree untouched.
@@ -1430,7 +1433,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             node = tvDoorList.GetNodeFromPoint(point);
             SelectedNodesCollection SelectedNodes = (SelectedNodesCollection)e.Data.GetData(typeof(SelectedNodesCollection));
             //현재 tree에서 Drag되어온 Node가 RootNode
-            if (SelectedNodes[0].Control.Name == tvDoorList.Name)
+            if (SelectedNodes == null || SelectedNodes[0].Control.Name == tvDoorList.Name)
             {
                 e.Effect = DragDropEffects.None;
             }
@@ -1449,7 +1452,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 node = tvAntipassBackSet.GetNodeFromPoint(point);
                 SelectedNodesCollection SelectedNodes = (SelectedNodesCollection)e.Data.GetData(typeof(SelectedNodesCollection));
 
-                if (SelectedNodes[0].Control.Name == tvDoorList.Name)
+                if (SelectedNodes == null)
+                {
+                    e.Effect = DragDropEffects.None;
+                }
+                else if (SelectedNodes[0].Control.Name == tvDoorList.Name)
                 {
                     //Anti Pass Back 도어 그룹 선택
                     if (node == null)
@@ -1479,9 +1486,12 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                         for (int i = 0; i < SelectedNodes.Count; i++)
                         {
                             //Anti Pass Back 도어 그룹 선택 항목 + Anti Pass Back 도어 그룹 드래그 항목 중 중복 한개
-                            if (node.Key == SelectedNodes[i].Key)
+                            for (UltraTreeNode p = node; p != null; p = p.Parent)
                             {
-                                count += 1;
+                                if (p.Key == SelectedNodes[i].Key)
+                                {
+                                    count += 1;
+                                }
                             }
                         }
                         //Anti Pass Back 도어 그룹의 도어 그룹 단계간 위치 이동
@@ -1606,6 +1616,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             //SelectedNodes는 SysConstants.TreeList에 TreeView에 적용된 Node만 없앰 
             for (int i = 0; i <= SelectedNodes.Count - 1; i++)
             {
+                // The set tree's root stays in the set; only the groups under it are returned.
+                if (SelectedNodes[i].IsRootLevelNode)
+                {
+                    continue;
+                }
                 UltraTreeNode newNode = new UltraTreeNode();
                 {
                     newNode.Key = SelectedNodes[i].Key;
@@ -1797,7 +1812,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                                 // The details are shown in ultraTree1, and its group box caption
                                 // takes the hovered group's name.
                                 ultraGroupBox2.Text = node.Text; 
-                                tvDoorDetailList.Nodes.Clear();
+                                ultraTree1.Nodes.Clear();
                                
                                 List<AntipassBackTree> antipassBackTreeq = (List<AntipassBackTree>)node.Tag;
                                 foreach (AntipassBackTree aap in antipassBackTreeq)
