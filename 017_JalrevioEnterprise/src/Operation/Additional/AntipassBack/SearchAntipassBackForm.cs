@@ -233,7 +233,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 			dx.Columns.Add("BLFNAME", typeof(string));
 			dx.Columns.Add("DOORNAME", typeof(string));
 			dx.Columns.Add("ENTRYREADER", typeof(string));
-			dx.Columns.Add("EXITREADER", typeof(int));
+			dx.Columns.Add("EXITREADER", typeof(string));
 
 			ds.Tables.Add(dt);
 			ds.Tables.Add(dx);
