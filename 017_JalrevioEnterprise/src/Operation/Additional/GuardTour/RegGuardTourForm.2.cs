@@ -40,8 +40,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 
                 DialogResult DResult = StarMessageBox.Show(msg);
 
-                // Anything other than No, such as Yes or Cancel, goes ahead with the delete.
-                if (DResult != DialogResult.No)
+                // Only Yes goes ahead with the delete.
+                if (DResult == DialogResult.Yes)
                 {
                     GuardTourDM item = new GuardTourDM(_guardTourId, DataViewGridCombo.SelectedRow.Cells[3].Value.ToString());
                     result = new RegGuardTourDAL().Delete(item);
@@ -69,7 +69,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                 msg.AddMessagePiece("@@Value", GT);
 
                 DialogResult DResult = StarMessageBox.Show(msg);
-                if (DResult != DialogResult.No)
+                if (DResult == DialogResult.Yes)
                 {
                     result = new RegGuardTourDAL().DeleteGuard(Convert.ToInt32(cmbCompany.SelectedRow.Cells[1].Value));
                 }
@@ -378,10 +378,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 
                 }
                 SquenceSort();
-                // Index is old active + 1, so it equals 0 only when no item was active. The moved
-                // item is therefore not reselected.
+                // Index is old active + 1, the row the moved item now occupies, and it is
+                // reselected when that row is still in the list.
                 int index = Convert.ToInt16(lvwSelectedCheckPoint.Tag) + 1;
-                if (index == 0)
+                if (index < lvwSelectedCheckPoint.Items.Count)
                 {
                     lvwSelectedCheckPoint.SelectedItems.Add(lvwSelectedCheckPoint.Items[index]);
                     lvwSelectedCheckPoint.Focus();
