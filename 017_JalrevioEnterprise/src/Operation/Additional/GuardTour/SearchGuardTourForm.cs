@@ -36,8 +36,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
             this.DataRefresh += new ActionHandler(this.SearchGuardTourForm_DataRefresh);
             this.DataDelete += new ActionHandlerHavingResult(SearchGuardTourForm_DataDelete);
             this.gridSearch.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(gridSearch_DoubleClickRow);
-            // This handler is on an application-wide event and is not removed in Dispose, so the
-            // event keeps this form alive.
+            // This handler is on an application-wide event and is removed in Dispose, so the
+            // event does not keep this form alive.
             SysEnv.Application.CompanyChanged += new EventHandler(Application_CompanyChanged);
 
             this.InitSearchGrid(this.gridSearch);
@@ -224,6 +224,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
