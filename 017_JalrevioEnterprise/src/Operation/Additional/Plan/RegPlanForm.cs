@@ -891,10 +891,14 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
 					// Draw the image.
 					if ((st = dlg.OpenFile()) != null)
 					{
-						// A Bitmap built from a stream needs that stream open for the bitmap's
-						// lifetime, so the stream is not closed here. Any failure to read the file
-						// as an image ends in the Err_NotImage message.
-						pbxPlanImagePreview.Image = new Bitmap(st);
+						// The file is copied into a separate bitmap, so the stream can be closed
+						// once it is read. Any failure to read the file as an image ends in the
+						// Err_NotImage message.
+						System.Drawing.Image oldImage = pbxPlanImagePreview.Image as System.Drawing.Image;
+						using (Bitmap loaded = new Bitmap(st))
+							pbxPlanImagePreview.Image = new Bitmap(loaded);
+						if (oldImage != null)
+							oldImage.Dispose();
 
 						// The plan information is cleared.
 						_planItems.Clear();
@@ -911,6 +915,8 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
 			}
 			finally
 			{
+				if (st != null)
+					st.Close();
 				if (dlg != null)
 					dlg.Dispose();
 			}
@@ -945,11 +951,15 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
 				frm.TaskId = "Task_SetPlan";
 				frm.MenuId = "Menu_SetPlan";
 
-				ImageList il = new ImageList();
-				il.ImageSize = new Size(16, 16);
 				string icon = string.Format("{0}{1}", Path.ImageFolder, "mn_plan.png");
-				il.Images.Add(new Bitmap(icon));
-				frm.Icon = Icon.FromHandle((il.Images[0]as Bitmap).GetHicon());
+				using (ImageList il = new ImageList())
+				using (Bitmap source = new Bitmap(icon))
+				{
+					il.ImageSize = new Size(16, 16);
+					il.Images.Add(source);
+					using (Bitmap small = il.Images[0] as Bitmap)
+						frm.Icon = SysResource.GetIconFromBitmap(small);
+				}
 
 				// The editor reuses the last size set through SizeOfSetPlanForm, unless a new
 				// image has reset it to empty.
