@@ -1356,7 +1356,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
                         lstimage.Images.Add(SysResource.GetBitmapByName("mn_regcamera.png"));
                     }
 
-                    ip_cctvview.Icon = Icon.FromHandle((lstimage.Images[0] as Bitmap).GetHicon());
+                    using (Bitmap iconBitmap = lstimage.Images[0] as Bitmap)
+                    {
+                        ip_cctvview.Icon = SysResource.GetIconFromBitmap(iconBitmap);
+                    }
+                    lstimage.Dispose();
                     ip_cctvview.Tag = idx + "|" + itm;
                     ip_cctvview.Text = Func.ConvStr(this.gridCamera.Selected.Rows[0].Cells["NAME"].Value);
                     ip_cctvview.Show(this);
@@ -1432,7 +1436,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.Plan
                             lstimage.Images.Add(SysResource.GetBitmapByName("mn_regcamera.png"));
                         }
 
-                        ip_cctvview.Icon = Icon.FromHandle((lstimage.Images[0] as Bitmap).GetHicon());
+                        using (Bitmap iconBitmap = lstimage.Images[0] as Bitmap)
+                        {
+                            ip_cctvview.Icon = SysResource.GetIconFromBitmap(iconBitmap);
+                        }
+                        lstimage.Dispose();
                         ip_cctvview.Tag = idx + "|" + itm;
                         ip_cctvview.Text = camItem.Text;
                         ip_cctvview.Show(this);
