@@ -174,6 +174,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.Room
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.CompanyChanged -= new EventHandler(Application_CompanyChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
