@@ -675,7 +675,7 @@ namespace Jalrevio.Enterprise.Operation.Area
             // A fresh filter object is built on each search, so a filter whose box is now empty is
             // not carried over from the last search.
             areaData = new SetAreaDM();
-            areaData.AREAID = this.cmbAreaName.Value.ToString();
+            areaData.AREAID = Func.ConvStr(this.cmbAreaName.Value);
             areaData.CARDNO = Func.ConvStr(this.tbxCardNo.Value);
 
             // The filters are applied only while the box shows a name. The stored list is ignored
