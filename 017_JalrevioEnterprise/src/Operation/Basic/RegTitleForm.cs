@@ -138,7 +138,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
         {
             DataTable dt = new DataTable("PostList");
             dt.Columns.Add("TTLID", typeof(Int32));
-            dt.Columns.Add("TTLNAME", typeof(Int32));
+            dt.Columns.Add("TTLNAME", typeof(String));
             dt.Columns.Add("TTLDESCRIPTION", typeof(String));
 
             this.DataViewGridCombo.DataSource = dt;
