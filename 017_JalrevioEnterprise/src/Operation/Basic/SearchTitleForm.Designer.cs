@@ -63,7 +63,7 @@ namespace Jalrevio.Enterprise.Operation.Basic
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.tbxTitleName, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.tbxTitleName, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.lblTitleName, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.btnSearch, 6, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
