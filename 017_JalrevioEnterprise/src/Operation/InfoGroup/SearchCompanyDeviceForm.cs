@@ -156,6 +156,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             "Cmn_DeviceName" ,
             "Cmn_Building" ,
             "Cmn_Floor" ,
+            "Cmn_HiddenObject" ,
             "Cmn_HiddenObject"
             };
 
