@@ -182,9 +182,16 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
 
         private void Application_CompanyChanged(object sender, EventArgs e)
         {
-            // A company change reads the text box as it is now, not the last condition that was
-            // run.
-            FillSearchGrid(new SearchOutputGroupDM(this.tbxAccessGroupName.Text));
+            // A company change reads the text box as it is now. An unaccepted word falls back to
+            // the last condition that was run.
+            if (Jalrevio.Functions.Func.SearchWordValidate(Jalrevio.Functions.Func.ConvStr(this.tbxAccessGroupName.Text)))
+            {
+                FillSearchGrid(new SearchOutputGroupDM(this.tbxAccessGroupName.Text));
+            }
+            else
+            {
+                FillSearchGrid(_searchedOutputGroupData);
+            }
         }
 
         public ActionResult SearchOutputGroupForm_DataDelete(ActionArgs e)
