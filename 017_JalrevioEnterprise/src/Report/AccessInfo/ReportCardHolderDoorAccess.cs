@@ -338,6 +338,8 @@ namespace Jalrevio.Enterprise.Report.AccessInfo
                     tbxCardHolder.Text = name_List;
                 }
             }
+
+            empTree.Dispose();
         }
 
         /// <summary>
