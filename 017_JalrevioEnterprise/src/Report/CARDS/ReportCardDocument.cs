@@ -518,6 +518,7 @@ namespace Jalrevio.Enterprise.Report.CARDS
 		/// </summary>
 		private void detail_Format(object sender, System.EventArgs eArgs)
 		{
+			subReport1.Report = null;
 			// Rows with a blank employee number get no sub-report.
 			if (!Jalrevio.Functions.Func.ConvStr(tbxPSNNo.Text.TrimEnd().Replace("'", "''")).Equals(string.Empty))
 			{
