@@ -372,6 +372,11 @@ namespace Jalrevio.Enterprise.Report {
 		/// format changes. The grid edits the same instance that btnOk_Click exports.
 		/// </summary>
 		private void cboExportFormat_SelectionChanged(object sender, System.EventArgs e) {
+			if (cboExportFormat.SelectedItem == null) {
+				exportComponent = null;
+				pgOptions.SelectedObject = null;
+				return;
+			}
 			switch(cboExportFormat.SelectedItem.DataValue.ToString()) 
             {
                 case "0":
