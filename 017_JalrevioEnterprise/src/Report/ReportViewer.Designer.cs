@@ -214,6 +214,7 @@ namespace Jalrevio.Enterprise.Report {
                 form.SetComboBox(0);
 
             form.ShowDialog();
+            form.Dispose();
 	    }
         #endregion
 
