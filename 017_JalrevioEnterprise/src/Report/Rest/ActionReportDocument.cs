@@ -158,7 +158,7 @@ namespace Jalrevio.Enterprise.Report.Rest
             this.tbxCompany.Style = "text-align: left; font-size: 10pt; font-family: Tahoma; vertical-align: bottom; ";
             this.tbxCompany.Text = "tbxCompany";
             this.tbxCompany.Top = 0F;
-            this.tbxCompany.Width = 1.25F;
+            this.tbxCompany.Width = 0.9375F;
             // 
             // tbxMessage
             // 
