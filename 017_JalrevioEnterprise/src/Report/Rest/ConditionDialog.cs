@@ -93,7 +93,8 @@ namespace Jalrevio.Enterprise.Report.Rest
                 {
                     // Checking a key raises no cascade here, because the AfterCheck handler is
                     // wired further down.
-                    this.trItem.GetNodeByKey(key).CheckedState = CheckState.Checked;
+                    var selectedNode = this.trItem.GetNodeByKey(key);
+                    if (selectedNode != null) selectedNode.CheckedState = CheckState.Checked;
                 }
 
             }
@@ -114,9 +115,13 @@ namespace Jalrevio.Enterprise.Report.Rest
             ImageList imgList = new ImageList();
             imgList.ImageSize = new System.Drawing.Size(16, 16);
             string tempImgName = string.Format("{0}{1}", SysConstant.Path.ImageFolder, "tl_search.png");
-            imgList.Images.Add(new System.Drawing.Bitmap(tempImgName));
+            System.Drawing.Bitmap fileImage = new System.Drawing.Bitmap(tempImgName);
+            imgList.Images.Add(fileImage);
             System.Drawing.Bitmap tempImage = imgList.Images[0] as System.Drawing.Bitmap;
-            this.Icon = System.Drawing.Icon.FromHandle(tempImage.GetHicon());
+            this.Icon = SysResource.GetIconFromBitmap(tempImage);
+            tempImage.Dispose();
+            imgList.Dispose();
+            fileImage.Dispose();
             #endregion
         }
 
