@@ -134,8 +134,10 @@ namespace Jalrevio.Enterprise.Report.Rest {
 			// Checking then unchecking the root forces a state change even when the root is
 			// already unchecked, because BeforeCheck cancels no-op changes; the cascade then
 			// clears every node.
-			this.trItem.Nodes[0].CheckedState = CheckState.Checked;
-			this.trItem.Nodes[0].CheckedState = CheckState.Unchecked;
+			if (this.trItem.Nodes.Count > 0) {
+				this.trItem.Nodes[0].CheckedState = CheckState.Checked;
+				this.trItem.Nodes[0].CheckedState = CheckState.Unchecked;
+			}
 		}
 
 		/// <summary>
@@ -153,7 +155,9 @@ namespace Jalrevio.Enterprise.Report.Rest {
 			this._selectedKey.Clear();
 			// Results are rebuilt from the tree on each OK, so earlier confirmations leave nothing
 			// behind.
-			this.SetSelectedNode(this.trItem.TopNode);
+			foreach (UltraTreeNode rootNode in this.trItem.Nodes) {
+				this.SetSelectedNode(rootNode);
+			}
 
 			this.DialogResult = DialogResult.OK;
 		}
