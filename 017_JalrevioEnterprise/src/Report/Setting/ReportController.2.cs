@@ -1938,6 +1938,7 @@ namespace Jalrevio.Enterprise.Report.Setting
             this.PageSettings.PaperWidth = 8.27F;
             this.PrintWidth = 7.26F;
             this.Sections.Add(this.groupHeader1);
+            this.Sections.Add(this.detail);
             this.Sections.Add(this.groupFooter1);
             this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Arial; font-style: normal; text-decoration: none; font-weight: normal; font" +
                         "-size: 10pt; color: Black; ", "Normal"));
