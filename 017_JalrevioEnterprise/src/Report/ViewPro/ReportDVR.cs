@@ -142,6 +142,7 @@ namespace Jalrevio.Enterprise.Report.ViewPro
 
 		private void detail_Format(object sender, System.EventArgs e)
 		{
+			subDVRCameraReport.Report			= null;
 			// An empty or whitespace-free blank DVR ID leaves the sub-report unset, so the detail
 			// band prints no camera list for that row.
 			if ( !Func.ConvStr( tbxDVRID.Text ).Equals( string.Empty ) )
