@@ -46,8 +46,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
 		}
         private void detail_Format(object sender, EventArgs e)
         {
-            // Rows whose VSTID is blank get no subreport, and subReport1 then keeps whatever
-            // report it last held.
+            // Rows whose VSTID is blank get no subreport, and subReport1 is then cleared.
             if (!Func.ConvStr(this.tbxVSTID.Text).Equals(string.Empty))
             {
                 // _date is set in the constructor before any row formats, so every subreport gets
@@ -57,6 +56,10 @@ namespace Jalrevio.Enterprise.Report.Visitor
                 {
                     this.subReport1.Report = srp;
                 }
+            }
+            else
+            {
+                this.subReport1.Report = null;
             }
         }
 	}
