@@ -286,6 +286,44 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The visit status chart (per hour, bars) counts the check-ins of the period, also where the culture writes
+        // dates day first (here German): one visit draws one bar.
+        [Fact]
+        public void VisitStatusChartDrawsABarForAVisitOfThePeriod()
+        {
+            int vstId = NewId("SELECT COALESCE(MAX(VSTID), 0) + 1000 FROM V_VISIT_DETAIL");
+            Execute("INSERT INTO V_VISIT_HISTORY (VSTID, CHECKINDT) VALUES (?, ?)", vstId, new DateTime(2026, 12, 14, 9, 10, 0));
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                int barPixels = Export<ReportVisitStatusChartForm, int>(new BarPixels(), path => int.Parse(File.ReadAllText(path)),
+                    "Menu_VisitorStaticReport", "dteVisitStartDate", "2026-12-13", "dteVisitEndDate", "2026-12-14");
+                Assert.True(barPixels > 100);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+                Execute("DELETE FROM V_VISIT_HISTORY WHERE VSTID = ?", vstId);
+            }
+        }
+
+        // Writes the number of the first page's pixels in the chart's bar colour.
+        private class BarPixels : DataDynamics.ActiveReports.Export.IDocumentExport
+        {
+            public void Export(DataDynamics.ActiveReports.Document.Document document, string path)
+            {
+                int count = 0;
+                using (System.Drawing.Bitmap page = document.Pages[0].ToBitmap(96f))
+                    for (int x = 0; x < page.Width; x++)
+                        for (int y = 0; y < page.Height; y++)
+                        {
+                            System.Drawing.Color c = page.GetPixel(x, y);
+                            if (Math.Abs(c.R - 70) < 8 && Math.Abs(c.G - 130) < 8 && Math.Abs(c.B - 180) < 8) count++;
+                        }
+                File.WriteAllText(path, count.ToString());
+            }
+        }
+
         [Fact]
         public void AttendanceReportListsTheDailyClosingResultsOfThePeriodPerPerson()
         {

@@ -333,30 +333,32 @@ namespace Jalrevio.Enterprise.Report.Visitor
             {
                 visitStartDT = dteVisitStartDate.Value;
                 visitEndDT = dteVisitEndDate.Value;
+                string startText = visitStartDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                string endText = visitEndDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
                 int SelectedIdx = rbtnOptionVisitDivision.CheckedIndex;
 
                 switch (SelectedIdx)
                 {
                     case 0:
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodTime, visitStartDT, visitEndDT, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodTime, startText, endText, sqlWhere.ToString()));
                         break;
                     case 1:
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodDay, visitStartDT, visitEndDT, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodDay, startText, endText, sqlWhere.ToString()));
                         break;
                     case 2:
                         // The weekday query takes the language column as {2} and the company
                         // condition as {3}, so its argument list differs from the other cases.
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodDayOfWeek, visitStartDT, visitEndDT, SysEnv.Application._languageType, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodDayOfWeek, startText, endText, SysEnv.Application._languageType, sqlWhere.ToString()));
                         break;
                     case 3:
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodMonth, visitStartDT, visitEndDT, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodMonth, startText, endText, sqlWhere.ToString()));
                         break;
                     case 4:
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodQuarter, visitStartDT, visitEndDT, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodQuarter, startText, endText, sqlWhere.ToString()));
                         break;
                     case 5:
-                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodYear, visitStartDT, visitEndDT, sqlWhere.ToString()));
+                        sqlStatus = new StringBuilder(string.Format(_sqlPeriodYear, startText, endText, sqlWhere.ToString()));
                         break;
                 }
 
