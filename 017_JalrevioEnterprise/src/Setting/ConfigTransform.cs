@@ -157,7 +157,7 @@ namespace Jalrevio.Enterprise.Setting
 		public override void Localize(Jalrevio.Localization.ILocalizer localizer)
 		{
 			base.Localize (localizer);
-			this.Name = localizer.GetLocalizedForm("Menu_ConfigTrans");
+			this.Text = localizer.GetLocalizedForm("Menu_ConfigTrans");
 		}
 
 		#region 초기화
