@@ -159,7 +159,10 @@ namespace Jalrevio.Enterprise.Setting
 					ultraGrid1.DataSource = dt;
 				}
 			}
-			catch { }
+			catch (System.Exception ex)
+			{
+				MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 		#endregion
 	}
