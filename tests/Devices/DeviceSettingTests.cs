@@ -358,6 +358,30 @@ namespace Jalrevio.Tests
             Assert.Equal(new[] { "1 1", "3 3" }, doors.Select(d => d["INPUTID"] + " " + d["OUTPUTID"]).ToArray());
         }
 
+        // A controller's stored keypad input mode and usage code shown by the controller form each in its own field.
+        [Fact]
+        public void TheControllerFormShowsTheStoredKeypadInputModeAndUsageCodeInTheirOwnFields()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 171;
+            DeviceDM device = Controller(site);
+            Scalar("UPDATE STD_SYS_DEVICE_OPTION SET OPTIONVALUE = '2' WHERE DEVICEIDX = ? AND OPTIONCODE = 'Keypad Input Mode'", device.DeviceIdx);
+            Scalar("UPDATE STD_SYS_DEVICE_OPTION SET OPTIONVALUE = '7' WHERE DEVICEIDX = ? AND OPTIONCODE = 'Keypad Input Usage Code'", device.DeviceIdx);
+            string[] shown = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new RegDeviceForm { MenuId = "Menu_RegDevice" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Field<UltraCombo>(form, "DataViewGridCombo").Value = device.DeviceIdx;
+                    return new[] { Func.ConvStr(Field<UltraComboEditor>(form, "cmbKeypadInputMode").Value), Func.ConvStr(Field<UltraNumericEditor>(form, "uNum_KeypadInputUsageCode").Value) };
+                }
+            });
+            Release(site);
+
+            Assert.Equal(new[] { "2", "7" }, shown);
+        }
+
         [Fact]
         public void AnEventsPriorityAndSaveTypeAndTheVoiceSettingsOnTheControllerFormAreStoredShownAgainAndSentAnotherControllerKeepsItsOwnAndNewOffersTheFreeAddresses()
         {

@@ -457,10 +457,10 @@ namespace Jalrevio.Enterprise.Setting
                 this.cmbOutputTime.Value = row["OutputTime"].ToString();
                 this.cmbKeypadInputUsage.Value = row["KeypadInputUsage"].ToString();
                 this.cmbLanguageSet.Value = row["LanguageSet"].ToString();
-                this.cmbKeypadInputMode.Value = row["KeypadInputUsageCode"].ToString();
-                if (row["KeypadInputMode"].ToString() != "")
+                this.cmbKeypadInputMode.Value = row["KeypadInputMode"].ToString();
+                if (row["KeypadInputUsageCode"].ToString() != "")
                 {
-                    this.uNum_KeypadInputUsageCode.Value = Func.ConvInt(row["KeypadInputMode"].ToString());
+                    this.uNum_KeypadInputUsageCode.Value = Func.ConvInt(row["KeypadInputUsageCode"].ToString());
                 }
                 this.cmbWiegandOutput.Value = row["WiegandOutput"].ToString();
                 this.cmbDuplicatedEventChecking.Value = row["DuplicatedEventChecking"].ToString();
