@@ -123,6 +123,7 @@ namespace Jalrevio.Enterprise.Setting
             Cursor = Cursors.WaitCursor;
 
             ArrayList arrPollPause = new ArrayList();
+            Progressing progressing = null;
 
             try
             {
@@ -334,7 +335,7 @@ namespace Jalrevio.Enterprise.Setting
                         // nothing for this device type still advance the bar, so it always
                         // finishes full.
                         iProgressMaxValue = 39;
-                        Progressing progressing
+                        progressing
                            = new Progressing(iProgressMaxValue, Text, "Cmn_SendData");
                         progressing.Show(this);
                         iProgressCurValue = 0;
@@ -1224,6 +1225,7 @@ namespace Jalrevio.Enterprise.Setting
                         {
                             _response = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(strSiteID)).SetDataTypeType(strDeviceType, Func.ConvInt(strLoopID), Func.ConvInt(strDeviceID), strLiftByteType);
                             strFailParam = SysVariable.Localizer.GetLocalizedForm("Cmn_LiftByteType");
+                            logMessage = LogMessageSetting(_response, logMessage, strFailParam, strDeviceName);
                         }
                         iProgressCurValue = 36;
                         progressing.Value = iProgressCurValue;
@@ -1312,6 +1314,11 @@ namespace Jalrevio.Enterprise.Setting
                 foreach (int id in arrPollPause)
                 {
                     SysVariable.ServerConnectionManager.GetConnection(id).LoopPollingResume();
+                }
+
+                if (progressing != null)
+                {
+                    progressing.Dispose();
                 }
 
                 Cursor = Cursors.Default;
