@@ -242,9 +242,9 @@ namespace Jalrevio.Enterprise.Setting
             FillOutputFormatType();
             cmbOutputFormatType.Value = objOutputFormat;
 
-            Object objLCDDisplayType = cmbLCDDispaly.Value;
+            Object objLCDDisplayType = cmbLCDDisplayType.Value;
             FillLCDDisplayType();
-            cmbLCDDispaly.Value = objLCDDisplayType;
+            cmbLCDDisplayType.Value = objLCDDisplayType;
 
             Object objKeypadUse = cmbKeyPadUse.Value;
             FillKeypadUse();
