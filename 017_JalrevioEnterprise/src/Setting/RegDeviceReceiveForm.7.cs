@@ -285,12 +285,16 @@ namespace Jalrevio.Enterprise.Setting
             this.m_BackGround = this.ReadBitmap2ByteArray(fileName);
             if (this.m_BackGround != null)
             {
-                MemoryStream stream = new MemoryStream(this.m_BackGround);
-                // Constructing a Bitmap from the buffer makes the stream decode as an image. A
-                // buffer that is not an image throws here.
-                new Bitmap(stream);
-                this.m_openFileLength = Convert.ToInt32(stream.Length);
-                stream.Close();
+                using (MemoryStream stream = new MemoryStream(this.m_BackGround))
+                {
+                    // Constructing a Bitmap from the buffer makes the stream decode as an image. A
+                    // buffer that is not an image throws here.
+                    using (new Bitmap(stream))
+                    {
+                    }
+                    this.m_openFileLength = Convert.ToInt32(stream.Length);
+                    stream.Close();
+                }
             }
         }
 
