@@ -633,10 +633,21 @@ namespace Jalrevio.Enterprise.Setting
             // leaves the previous door's image visible.
             DataTable dt = new RegDoorDAL().SelectIcon(iconGroupID);
             
+            object[] oldImages = new object[] { picLockClose1.Image, picUnlockClose1.Image, picLockOpen1.Image, picUnlockOpen1.Image };
+
             picLockClose1.Image = null;
             picUnlockClose1.Image = null;
             picLockOpen1.Image = null;
             picUnlockOpen1.Image = null;
+
+            foreach (object oldImage in oldImages)
+            {
+                IDisposable disposableImage = oldImage as IDisposable;
+                if (disposableImage != null)
+                {
+                    disposableImage.Dispose();
+                }
+            }
 
             // Only the first row of the icon query is used.
             if (dt.Rows.Count > 0)
@@ -705,6 +716,15 @@ namespace Jalrevio.Enterprise.Setting
             // Same steps as SetImage1, for the second tab's picture boxes.
             DataTable dt = new RegDoorDAL().SelectIcon(iconGroupID);
             
+            foreach (object oldImage in new object[] { picLockClose2.Image, picUnlockClose2.Image, picLockOpen2.Image, picUnlockOpen2.Image })
+            {
+                IDisposable disposableImage = oldImage as IDisposable;
+                if (disposableImage != null)
+                {
+                    disposableImage.Dispose();
+                }
+            }
+
             picLockClose2.Image = null;
             picUnlockClose2.Image = null;
             picLockOpen2.Image = null;
