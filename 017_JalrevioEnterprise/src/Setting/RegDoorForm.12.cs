@@ -50,6 +50,10 @@ namespace Jalrevio.Enterprise.Setting
 
             // All four previews are cleared before the query result is read. A group that lacks an
             // image therefore never keeps the picture of the group chosen before it.
+            if (this.picLockClose3.Image != null) ((Image)this.picLockClose3.Image).Dispose();
+            if (this.picUnlockClose3.Image != null) ((Image)this.picUnlockClose3.Image).Dispose();
+            if (this.picLockOpen3.Image != null) ((Image)this.picLockOpen3.Image).Dispose();
+            if (this.picUnlockOpen3.Image != null) ((Image)this.picUnlockOpen3.Image).Dispose();
             this.picLockClose3.Image = null;
             this.picUnlockClose3.Image = null;
             this.picLockOpen3.Image = null;
@@ -140,6 +144,10 @@ namespace Jalrevio.Enterprise.Setting
 
             // Cleared first for the same reason as in SetImage3, so a group without an image shows
             // nothing.
+            if (this.picLockClose4.Image != null) ((Image)this.picLockClose4.Image).Dispose();
+            if (this.picUnlockClose4.Image != null) ((Image)this.picUnlockClose4.Image).Dispose();
+            if (this.picLockOpen4.Image != null) ((Image)this.picLockOpen4.Image).Dispose();
+            if (this.picUnlockOpen4.Image != null) ((Image)this.picUnlockOpen4.Image).Dispose();
             this.picLockClose4.Image = null;
             this.picUnlockClose4.Image = null;
             this.picLockOpen4.Image = null;
