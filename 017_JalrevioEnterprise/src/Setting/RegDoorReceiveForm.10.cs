@@ -52,15 +52,15 @@ namespace Jalrevio.Enterprise.Setting
 
                 if (con != null && con.IsConnect == true)
                 {
-                    // Starts as success so that, when no suspend is attempted, the check below
-                    // depends only on whether any site was suspended.
+                    // Starts as success so that, when no suspend is attempted, the read below
+                    // goes ahead.
                     PollingDM pdm = new PollingDM();
                     pdm.Succeed = true;
 
                     bool isSucceed = false;
 
                     // Polling is suspended only when gPollingStop is set. Otherwise lShortTerm
-                    // stays empty, no reader is queried, and the else branch below runs.
+                    // stays empty and the readers are queried while polling keeps running.
                     if (SysVariable.gPollingStop == true)
                     {
                         foreach (Connection item in SysVariable.ServerConnectionManager.Connections)
@@ -95,9 +95,9 @@ namespace Jalrevio.Enterprise.Setting
                         }
                     }
 
-                    // Reads only when every attempted suspend succeeded and at least one site was
-                    // actually suspended.
-                    if (pdm.Succeed && lShortTerm.Count > 0)
+                    // Reads only when every attempted suspend succeeded and, if polling must stop,
+                    // at least one site was actually suspended.
+                    if (pdm.Succeed && (lShortTerm.Count > 0 || SysVariable.gPollingStop == false))
                     {
                         // "0" marks a reader slot that is not configured. Each slot whose value
                         // stays "0" is never queried.
@@ -703,8 +703,7 @@ namespace Jalrevio.Enterprise.Setting
 
                             List<LocalizableStarMessage> msg = new List<LocalizableStarMessage>();
                             // The reason and site name come from the last site that failed to
-                            // suspend or was found offline. When gPollingStop is off, both may
-                            // still be at their initial values.
+                            // suspend or was found offline.
                             LocalizableStarMessage lsm = SysVariable.Localizer.GetLocalizableMessage("Err_Action_Failed", pdm.Reason);
                             lsm.AddMessagePiece("@@Value", pdm.SiteName);
                             msg.Add(lsm);
@@ -745,10 +744,14 @@ namespace Jalrevio.Enterprise.Setting
             catch (Exception ex)
             {
                 // Any exception during the reads still resumes polling on the sites already
-                // suspended, so none is left paused. The exception itself is neither shown nor
-                // logged here.
+                // suspended, so none is left paused. The failure is then logged and shown.
                 foreach (int item in lShortTerm)
                     SysVariable.ServerConnectionManager.GetConnection(item).LoopPollingResume();//Polling 계속진행 
+
+                result = new ActionResult("Err_Receive_Failed");
+                result.MenuId = MenuId;
+                Logger.WriteLog(result);
+                StarMessageBox.Show(ex.Message);
             }
             finally
             {
