@@ -191,8 +191,8 @@ namespace Jalrevio.Enterprise.Setting
                 }
                 else
                 {
-                    // Output 5's label and combo are not made visible in this branch. If a C33 was
-                    // shown before, they stay hidden.
+                    // Output 5's label and combo are made visible again, since a C33 shown before
+                    // hides them.
                     lblOutputTime_03.Text  = strCmn_OutputTime_03;
                     lblOutputTime_04.Text  = strCmn_OutputTime_04;
                     lblOutputTime_05.Text  = strCmn_OutputTime_05;
@@ -200,6 +200,8 @@ namespace Jalrevio.Enterprise.Setting
                     ttlOutput_08_11.Visible = false;
                     ttlOutput_12_15.Visible = false;
 
+                    lblOutputTime_05.Visible = true;
+                    uCmbOutput05.Visible = true;
 
                     lblOutputTime_06.Visible = false;
                     lblOutputTime_07.Visible = false;
@@ -356,10 +358,10 @@ namespace Jalrevio.Enterprise.Setting
         private void grdIn_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            // The row is looked up from the mouse position, not from the event args. A selection
-            // change made from the keyboard can therefore load the row under the pointer, or
-            // nothing if the pointer is not over a row.
-            UltraGridRow row = Jalrevio.Functions.Form.Data.GridControl.GetRowAtPoint(sender as UltraGrid);
+            // The row is taken from the grid's selection, falling back to the active row, so
+            // mouse and keyboard changes both load the selected row.
+            UltraGrid grid = sender as UltraGrid;
+            UltraGridRow row = grid.Selected.Rows.Count > 0 ? grid.Selected.Rows[0] : grid.ActiveRow;
 
             if (row != null)
             {
