@@ -27,6 +27,8 @@ namespace Jalrevio.Enterprise.Setting
 		protected void SetImage( int iIcnGroupID )
 		{
 			DataTable dtMapIcon = new RegInDAL().SelectIcon( iIcnGroupID );
+			Image oldActiveImage = picActiveImage.Image as Image;
+			Image oldInActiveImage = picInActiveImage.Image as Image;
 			
 			// When the icon group has no row, both pictures are cleared. A length column of 0 or
 			// less clears only that picture without reading its image column.
@@ -62,6 +64,10 @@ namespace Jalrevio.Enterprise.Setting
 				picInActiveImage.Image = null;
 			}
 			
+			if( oldActiveImage != null && oldActiveImage != picActiveImage.Image )
+				oldActiveImage.Dispose();
+			if( oldInActiveImage != null && oldInActiveImage != picInActiveImage.Image )
+				oldInActiveImage.Dispose();
 		}
 	}
 
@@ -317,6 +323,10 @@ namespace Jalrevio.Enterprise.Setting
                             if(p.Name.Equals("EOut8")) { uCmbOutput15.Value = ConvertLength(Func.ConvStr(Func.ConvInt(p.Value)), 2); }
                         }
                     }
+                    else
+                    {
+                        StarMessageBox.Show( SysVariable.Localizer.GetLocalizedMessage( "Err_Receive_Failed" ) );
+                    }
 
 					ActionResult resultSDK = new ActionResult( "Info_Rsv_Succeed" );
 					
@@ -330,6 +340,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 			catch
 			{
+				StarMessageBox.Show( SysVariable.Localizer.GetLocalizedMessage( "Err_Receive_Failed" ) );
 			}
 			finally
 			{
