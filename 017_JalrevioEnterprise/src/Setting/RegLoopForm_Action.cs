@@ -138,10 +138,18 @@ namespace Jalrevio.Enterprise.Setting
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
 				this.Cursor = Cursors.Default;
 				actionResult = new ActionResult("Err_Action_Failed");
+
+				LocalizableStarMessage exceptionMessage = Localizer.GetLocalizableMessage("Err_ConfigSend_Failed");
+				exceptionMessage.AddMessagePiece("@@Value1", string.Empty);
+				exceptionMessage.AddMessagePiece("@@Value2", "Cmn_IpListConfig", true);
+				exceptionMessage.AddMessagePiece("@@Value3", ex.Message);
+				localMessageList.Add(exceptionMessage);
+
+				actionResult.CopyLogMessage(localMessageList);
 
 				return actionResult;
 			}
@@ -220,10 +228,9 @@ namespace Jalrevio.Enterprise.Setting
 						var connection = SysVariable.ServerConnectionManager.GetConnection(siteId);
 						if (connection != null && connection.IsConnect)
 						{
-							// The receive is made with the form's current m_siteID and m_loopID,
-							// not with the values from the row. The row supplies only deviceId,
-							// while its site is used for the connection check above.
-							var resultData = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_siteID)).IMDCFileReceive(Func.ConvInt(m_loopID), deviceId, new DeviceProtocol().GetCommType(Func.ConvInt(m_loopID)), sendFileName);
+							// The receive is made with the site, loop and device of the row, the
+							// same site that is used for the connection check above.
+							var resultData = SysVariable.ServerConnectionManager.GetConnection(siteId).IMDCFileReceive(loopId, deviceId, new DeviceProtocol().GetCommType(loopId), sendFileName);
 							if (resultData.Succeed == true)
 								receiveSuccess = true;
 						}
@@ -620,7 +627,7 @@ namespace Jalrevio.Enterprise.Setting
 	                if (Func.ConvStr(loopData.DialupEndTime).Equals(string.Empty))
 	                {
 	                    sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-	                    string text = Localizer.GetLocalizedForm("Cmn_Dia lupEndTime").ToString();    // 다이얼업종료시간
+	                    string text = Localizer.GetLocalizedForm("Cmn_DialupEndTime").ToString();    // 다이얼업종료시간
 	                    sm.AddMessagePiece("@@Value", text);
 	                    StarMessageBox.Show(sm);
 	                    dteDialupEndTime.Focus();
