@@ -410,9 +410,10 @@ namespace Jalrevio.Enterprise.Setting
             // the load leaves it shown.
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-            // The row is taken from the mouse position, not from the event arguments; when nothing
-            // is under the pointer the load is skipped.
-            UltraGridRow ultraGridRow = GridControl.GetRowAtPoint(sender as UltraGrid);
+            // The row is taken from the grid's current selection; when no row is selected the
+            // load is skipped.
+            UltraGrid ultraGrid = sender as UltraGrid;
+            UltraGridRow ultraGridRow = (ultraGrid != null && ultraGrid.Selected.Rows.Count > 0) ? ultraGrid.Selected.Rows[0] : null;
 
             if (ultraGridRow != null)
             {
