@@ -30,7 +30,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void GetDeviceInData_Receive(string deviceType, int siteID, int loopID, int DeviceID, int deviceIDX, string IndexNo)
         {
-            // Any exception thrown during the receive is swallowed by the empty catch. The finally
+            // Any exception thrown during the receive is reported to the user by the catch. The finally
             // block still restores the cursor, so the UI never stays in the wait state.
             UsClient.IPacketResults packetResult = null;
             try
@@ -129,6 +129,7 @@ namespace Jalrevio.Enterprise.Setting
             }
             catch
             {
+                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_Receive_Failed"));
             }
             finally
             {
@@ -278,9 +279,9 @@ namespace Jalrevio.Enterprise.Setting
                 readerPointData.InpIp = this.tbxIP.Text;                
                 readerPointData.InpPort = this.tbxPort.Text.Equals(string.Empty) ? -1 : Func.ConvInt(this.tbxPort.Text);
             }
-            // Unlike the neighbouring combos, this one has no null check, so an empty schedule-use
-            // combo throws here.
-            readerPointData.InpTimeScheduleUse = this.cmbTimeScheduleUse.Value.ToString();
+            // As with the neighbouring combos, an empty schedule-use combo becomes an empty
+            // string here.
+            readerPointData.InpTimeScheduleUse = this.cmbTimeScheduleUse.Value == null ? string.Empty : this.cmbTimeScheduleUse.Value.ToString();
             if (this.cmbTimeSchedule.Value == null)
             {
                 readerPointData.InpTimeSchedule = 0;
