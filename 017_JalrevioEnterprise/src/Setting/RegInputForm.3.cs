@@ -113,7 +113,7 @@ namespace Jalrevio.Enterprise.Setting
                 // SetImage again with the same id, so the image is drawn twice.
                 SetImage(m_IcnGroupID);
 
-                cmbIcon.Value   = m_IcnGroupID;
+                cmbIcon.Value   = m_IcnGroupID.ToString();
                 tbxInpDescription.Text = dr["DESCRIPTION"].ToString();
 
                 // Output links are stored as text. ConvertLength is given a length of 2 so the

@@ -176,7 +176,7 @@ namespace Jalrevio.Enterprise.Setting
 					m_IcnGroupID = 0;
 				
 				SetImage( m_IcnGroupID );
-				cmbIcon.Value                     = m_IcnGroupID;
+				cmbIcon.Value                     = m_IcnGroupID.ToString();
 				
 				tbxInpDescription.Text                   = dr[ "DESCRIPTION" ].ToString();
 

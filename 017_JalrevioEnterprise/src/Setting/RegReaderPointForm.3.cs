@@ -82,7 +82,7 @@ namespace Jalrevio.Enterprise.Setting
                 }
 
                 SetImage(m_IcnGroupID);
-                cmbIcon.Value = m_IcnGroupID;
+                cmbIcon.Value = m_IcnGroupID.ToString();
                 tbxInpDescription.Text = dr["DESCRIPTION"].ToString();
 
                 #region Output or Input 처리루틴

@@ -354,7 +354,7 @@ namespace Jalrevio.Enterprise.Setting
                 // the icon combo's row data. This way they still show even when the group is not
                 // among the combo's rows.
                 this.SetImage(m_IcnGroupID);
-                this.cmbIcon.Value = m_IcnGroupID;
+                this.cmbIcon.Value = m_IcnGroupID.ToString();
                 this.tbxInpDescription.Text = dr["DESCRIPTION"].ToString();
                 this.txtDeviceType.Text = dr["DEVICE_TYPE"].ToString();
 
