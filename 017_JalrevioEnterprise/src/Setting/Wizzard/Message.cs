@@ -13,7 +13,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     /// </summary>
     public partial class Message : BaseForm
     {
-        private WizardForm wizForm = new WizardForm();
+        private WizardForm wizForm;
         
         /// <summary> 
         /// Constructor
