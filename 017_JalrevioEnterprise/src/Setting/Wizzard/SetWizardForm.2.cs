@@ -276,9 +276,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             // EndUpdate sits outside the try so the tree resumes painting even when filling stops
             // on a failing row.
             tvWizMenu.EndUpdate();
-            // This selects the first child of the first top-level node. It requires at least one
-            // top-level row that has at least one child row.
-            tvWizMenu.Nodes[0].Nodes[0].Selected = true;
+            // This selects the first child of the first top-level node, when the tree has one.
+            if (tvWizMenu.Nodes.Count > 0 && tvWizMenu.Nodes[0].Nodes.Count > 0)
+                tvWizMenu.Nodes[0].Nodes[0].Selected = true;
         }
         #endregion
         #region 사이트 등록
@@ -316,7 +316,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             string[] sTitleKey = { "Cmn_IsUse", "Cmn_HiddenObject", "Cmn_SiteName", "Cmn_IpAddress", "Cmn_Port", "Cmn_Password", "Cmn_Use", "Cmn_HiddenObject", "Cmn_Description" };
 
             gridSite.DisplayLayout.Bands[0].Tag = sTitleKey;
-            // Positions 0, 1, 5, 6 and 7 hide SELECT, SITEID, PASSWORD, USEABLE and CONNECT from
+            // In band 0, positions 1, 5, 6 and 7 hide SITEID, PASSWORD, USEABLE and CONNECT from
             // view while keeping their values in the rows.
             Jalrevio.Functions.Form.DisplayLayout.GridControl.HideColumns(gridSite, 0, 1, 5, 6, 7);
             Jalrevio.Functions.Form.DisplayLayout.GridControl.InitCols(gridSite, 0, 5, HAlign.Center, HAlign.Center);
