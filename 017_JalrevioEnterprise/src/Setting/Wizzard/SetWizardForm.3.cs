@@ -148,9 +148,10 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             settingMessageList = new List<LocalizableStarMessage>();
             try {
                 // Rows are sent one at a time, and each send is followed by a wait for its reply.
-                // One try block wraps the whole loop, so the first exception stops every row after
-                // it without any message.
+                // Each row has its own try block, so an exception stops only that row and its
+                // message is shown.
                 for (int i = 0; i < gridTcpIpLoop.Rows.Count; i++) {
+                    try {
                     if (((bool)gridTcpIpLoop.Rows[i].Cells["SETTINGCHECK"].Value) == true) {
                         // A checked row with an empty MAC address is skipped, but it was still
                         // counted in _SettingCount above.
@@ -191,6 +192,11 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                             SysVariable.g_SocketManager.ReceivePacketILAN(SysConstant.Commands.Order_Reply, SysConstant.States.ack, SysVariable.ILANPORT.ToString());
                         }
 
+                    }
+                    }
+                    catch (Exception ex) {
+                        _SettingFailed++;
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -394,7 +400,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 // right after "SETT".
                 int iseq = 3;
                 // The MAC must have exactly six colon-separated hex parts. More parts would
-                // overrun the 49-byte array, and the exception is swallowed.
+                // overrun the 49-byte array, and the exception is passed to the caller.
                 strsplit = gridTcpIpLoop.Rows[iRow].Cells["MACADDRESS"].Value.ToString().Split(':');
                 for (int i = 0; i < strsplit.Length; i++)
                 {
@@ -469,7 +475,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             }
             catch
             {
-
+                throw;
             }
         }
 
