@@ -25,8 +25,8 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
     {
         /// <summary>
         /// Builds the 38-byte (0x26) settings packet for the network module in the given
-        /// gridTcpIpLoop row and sends it. Any parse or index error is swallowed, so nothing is
-        /// sent and the caller is not told.
+        /// gridTcpIpLoop row and sends it. Any parse or index error is shown to the user, and
+        /// nothing is sent.
         /// </summary>
         private void ILANSetting(int iRow)
         {
@@ -60,7 +60,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 b[0x12] = ASCIIEncoding.ASCII.GetBytes("\0")[0];
                 b[0x13] = ASCIIEncoding.ASCII.GetBytes("\0")[0];
                 // The MAC must be six ':'-separated hex pairs. A seventh part would run past the
-                // gateway slot, and any extra parts overall throw IndexOutOfRange into the empty
+                // gateway slot, and any extra parts overall throw IndexOutOfRange into the
                 // catch.
                 string[] strArray = this.gridTcpIpLoop.Rows[iRow].Cells["MACADDRESS"].Value.ToString().Split(new char[] { ':' });
                 // Every write uses pre-increment, so the first MAC byte lands at 0x14. The four
@@ -92,8 +92,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 }
                 SysVariable.g_SocketManager.SendPacket_ILANRegister(b, SysConstant.SocketGubun.SET_TCPIP_LOOP);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
