@@ -169,9 +169,10 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                             drDeviceIMDC["DOORTYPE"] = "1";//양문열림부 2,단문열림부 1
                         }
 
-                        // The row is added to the table, but the grid is rebound only in the
+                        // The row is added to the table and the grid is rebound, as in the
                         // unknown-device branch below.
                         dtDeviceIMDC.Rows.Add(drDeviceIMDC);
+                        grd.DataSource = dtDeviceIMDC;
                     }
                     else
                     {
@@ -276,9 +277,8 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                     {
                         foreach (UltraGridRow grdchildRow in grdRow.ChildBands[0].Rows)
                         {
-                            // Only the first child row is compared; the else branch leaves the
-                            // inner loop after one row, so a duplicate further down this loop is
-                            // not seen.
+                            // Every child row is compared; the else branch moves on to the next
+                            // row, so a duplicate anywhere in this loop is seen.
                             if (grdDetect.ActiveRow.Cells["DEVICEID"].Value.ToString() == grdchildRow.Cells["DEVICEID"].Value.ToString())
                             {
                                 nResult = true;
@@ -297,14 +297,14 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
 
                                     if (deviceidx.Count > 0)
                                     {
-                                        // The refresh writes to the first child row, which is the
-                                        // only row the comparison above can have matched.
-                                        grdRow.ChildBands[0].Rows[0].Cells["DEVICEIDX"].Value = Func.ConvInt(deviceidx[0].ToString());
-                                        grdRow.ChildBands[0].Rows[0].Cells["DEVICETYPE"].Value = deviceType[0].ToString();
+                                        // The refresh writes to the child row that the comparison
+                                        // above matched.
+                                        grdchildRow.Cells["DEVICEIDX"].Value = Func.ConvInt(deviceidx[0].ToString());
+                                        grdchildRow.Cells["DEVICETYPE"].Value = deviceType[0].ToString();
                                     }
-                                    grdRow.ChildBands[0].Rows[0].Cells["DEVICEID"].Value = grdDetect.ActiveRow.Cells["DEVICEID"].Value;
-                                    grdRow.ChildBands[0].Rows[0].Cells["MODELNAME"].Value = grdDetect.ActiveRow.Cells["MODELNAME"].Value;
-                                    grdRow.ChildBands[0].Rows[0].Cells["MODELVERSION"].Value = grdDetect.ActiveRow.Cells["MODELVERSION"].Value;
+                                    grdchildRow.Cells["DEVICEID"].Value = grdDetect.ActiveRow.Cells["DEVICEID"].Value;
+                                    grdchildRow.Cells["MODELNAME"].Value = grdDetect.ActiveRow.Cells["MODELNAME"].Value;
+                                    grdchildRow.Cells["MODELVERSION"].Value = grdDetect.ActiveRow.Cells["MODELVERSION"].Value;
 
                                     grd.ActiveRow = grdRow;
                                 }
@@ -313,7 +313,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                             }
                             else
                             {
-                                break;
+                                continue;
                             }
                         }
                     }
@@ -448,9 +448,16 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 return;
 
             // A row with a child band is a loop row, and loop rows are never removed here.
-            if (gridNetworkIMDC.ActiveRow.ChildBands != null)
+            if (gridNetworkIMDC.ActiveRow != null && gridNetworkIMDC.ActiveRow.ChildBands != null)
             {
                 return;
+            }
+            foreach (UltraGridRow selRow in gridNetworkIMDC.Selected.Rows)
+            {
+                if (selRow.ChildBands != null)
+                {
+                    return;
+                }
             }
 
             for (int i = 0; i < gridNetworkIMDC.Selected.Rows.Count; i++)
