@@ -421,12 +421,13 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             _isDraggingEntryNetwork = false;
         }
         /// <summary>
-        /// DragOver always sets Move, which replaces the effect chosen in DragEnter while the
-        /// cursor moves. A foreign payload can therefore still show Move, and it reaches DragDrop.
+        /// DragOver sets Move only for the broadcasting payload, matching the effect chosen in
+        /// DragEnter while the cursor moves. A foreign payload shows None and does not reach DragDrop.
         /// </summary>
         private void gridTcpIpLoop_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Move;
+            string data = (string)e.Data.GetData(typeof(string));
+            e.Effect = data == "NetworkBroadCasting" ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void gridTcpIpLoop_DragEnter(object sender, DragEventArgs e)
