@@ -208,6 +208,38 @@ namespace Jalrevio.Tests
             Assert.Equal(5035, port);
         }
 
+        // One loop picked and another one active: Remove takes the picked one only.
+        [Fact]
+        public void RemovingThePickedLoopOfTheWizardKeepsTheActiveLoopNotPicked()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
+            object[] left = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "tabWizzard").SelectedTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabPageControl>(form, "tabPageTcpIpSetting").Tab;
+                    UltraGrid grid = Field<UltraGrid>(form, "gridTcpIpLoop");
+                    System.Data.DataTable loops = (System.Data.DataTable)grid.DataSource;
+                    foreach (string mac in new[] { "00:08:DC:00:02:01", "00:08:DC:00:02:02", "00:08:DC:00:02:03" })
+                    {
+                        System.Data.DataRow row = loops.NewRow();
+                        row["SETTINGCHECK"] = true;
+                        row["MACADDRESS"] = mac;
+                        loops.Rows.Add(row);
+                    }
+                    Application.DoEvents();
+                    grid.Rows[1].Selected = true;
+                    grid.ActiveRow = grid.Rows[2];
+                    Call(form, "RemoveIMDCBoard");
+                    return grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["MACADDRESS"].Value).ToArray();
+                }
+            });
+
+            Assert.Equal(new object[] { "00:08:DC:00:02:01", "00:08:DC:00:02:03" }, left);
+        }
+
         [Fact]
         public void TheSyncSendsAControllersSystemInformationBackAndRestartsIt()
         {

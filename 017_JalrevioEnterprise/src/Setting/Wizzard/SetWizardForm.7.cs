@@ -154,7 +154,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 }
 
                 //100개를 초과할 경우
-                if (iLoopCnt >= 100)
+                if (!bMatch && iLoopCnt >= 100)
                 {
                     StarMessage Msg = SysVariable.Localizer.GetLocalizedMessage("Wrn_OverLoopCnt");
                     Msg.AddMessagePiece("@@Value", (100).ToString());
@@ -252,8 +252,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 btnNext.Enabled = true;
                 btnLoopSetting.Enabled = true;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -296,16 +297,20 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 _isMouseDownNetworkBroadCastingList = false;
 
                 // 브로드 캐스팅 리스트에서 변경 처리 (만약 설정 화면에서 넘어왔다면 브로드 캐스팅으로 변경처리 하지 않도록) 수정 2012-06-25
-                foreach (UltraGridRow r in grdLoopBroadcasting.Rows)
+                foreach (UltraGridRow sel in gridTcpIpLoop.Selected.Rows)
                 {
-                    // Only the active row's MAC is cleared in the broadcast list, not every
-                    // selected row's.
-                    if (gridTcpIpLoop.ActiveRow.Cells["MACADDRESS"].Value.ToString() == r.Cells["MACADDRESS"].Value.ToString())
+                    foreach (UltraGridRow r in grdLoopBroadcasting.Rows)
                     {
-                        r.Cells["ACTIVE"].Value = false;
-                        break;
+                        // Each selected row's MAC is cleared in the broadcast list.
+                        if (sel.Cells["MACADDRESS"].Value.ToString() == r.Cells["MACADDRESS"].Value.ToString())
+                        {
+                            r.Cells["ACTIVE"].Value = false;
+                            break;
+                        }
                     }
                 }
+
+                int removedCnt = gridTcpIpLoop.Selected.Rows.Count;
 
                 // 배치된 IMCD 리스트에서 IMDC의 정보를 삭제
                 for (int i = (gridTcpIpLoop.Selected.Rows.Count - 1); i >= 0; i--)
@@ -313,17 +318,17 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                     gridTcpIpLoop.Selected.Rows[i].Delete(false);
                 }
 
-                // After the selected rows are gone, any row still active is deleted too, so more
-                // rows can go than were selected.
-                if (gridTcpIpLoop.ActiveRow != null)
+                // After the selected rows are gone, a row still active is deleted only if it is
+                // itself selected.
+                if (gridTcpIpLoop.ActiveRow != null && gridTcpIpLoop.ActiveRow.Selected)
                 {
                     gridTcpIpLoop.ActiveRow.Delete(false);
                 }
 
                 btnNext.Enabled = gridTcpIpLoop.Rows.Count <= 0 ? false : true;
 
-                // Lowered by one per removal however many rows were deleted.
-                iLoopCnt--;
+                // Lowered by the number of rows removed.
+                iLoopCnt -= removedCnt;
 
                 // 루프 정보를 배치하기 위한 수정하기 버튼 활성화/비활성화 처리
                 int chkCount = 0;
