@@ -173,7 +173,7 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
             {
                 _parentForm.TcpipEnabled = true;
             }
-            else
+            else if (this.rdoDialup.Checked == true)
             {
                 _parentForm.DialupEnabled = true;
             }
