@@ -576,8 +576,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                     cmbCommPort.Items.Add(PortNames[i]);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -588,8 +589,13 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         {
             DataTable dtInfo = new RegLoopDAL().GetLoopInfo(m_SiteID, m_LoopID);
 
-            // This assumes GetLoopInfo returns at least one row. With an empty table Rows[0]
-            // throws, and this runs from the constructor.
+            // An empty table means the loop no longer exists, so the user is told and nothing is
+            // filled. This runs from the constructor.
+            if (dtInfo.Rows.Count == 0)
+            {
+                StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_AlreadyDelete"));
+                return;
+            }
             tbxLoopName.Text = dtInfo.Rows[0]["LOOPNAME"].ToString();
             // The stored port holds only the number, so "COM" is prepended to match the names
             // returned by SerialPort.GetPortNames in the combo. If that port is not attached now,
@@ -833,8 +839,8 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                     result = new RegLoopDAL().Save(loopDM);
 
                     // The dialog closes with OK only on success. On failure it stays open and
-                    // shows no message, and any exception in the try block is swallowed the same
-                    // way.
+                    // shows no message, and any exception in the try block is shown in a message
+                    // box.
                     if (result.IsSucceed)
                     {
                         // The action code and menu id are set on the result before logging, so the
@@ -850,9 +856,9 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-                ;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion 저장
