@@ -91,8 +91,8 @@ namespace Jalrevio.Enterprise.TaskFlow
             // The delay setting is in seconds and AutoPopDelay takes milliseconds, so 5 becomes
             // 5000.
             _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
-            // This handler is never detached in Dispose, so the shared settings object keeps a
-            // reference to this page for as long as it exists.
+            // This handler is detached in Dispose, so the shared settings object holds a
+            // reference to this page only while the page is alive.
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
 
             ComponentResourceManager resource = new ComponentResourceManager(typeof(TaskButtonIcons));
@@ -200,6 +200,10 @@ namespace Jalrevio.Enterprise.TaskFlow
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.ToolTipDelayTimeChanged -= new EventHandler(Application_ToolTipDelayTimeChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
