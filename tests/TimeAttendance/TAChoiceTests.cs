@@ -39,6 +39,38 @@ namespace Jalrevio.Tests
             Assert.Equal(ClosingFixture.Scalar("SELECT OVTID FROM A_BS_WORKCODE WHERE WRCID = ?", _f.DayCode).ToString(), shown[2]);
         }
 
+        // A code that is the first (S0) of two codes planned on one future day is checked against the second one's
+        // hours, not its own: Early (06-10) next to Late (13-17) saves.
+        [Fact]
+        public void TheFirstOfTwoPlannedCodesIsSavedBesideTheOther()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            var codes = new[] { "0600", "1300" }.Select(start =>
+            {
+                var dm = new WorkCodeDM { CmpId = _f.CmpId, WrcName = "Pair" + start + "_" + _f.CmpId, WrcType = 1, WrcStartTime = start, WrcStartPcn = 1,
+                                          WrcEndTime = (int.Parse(start) + 400).ToString("0000"), WrcEndPcn = 1, ShiftClosingTime = "0300", ShiftClosingPcn = 2, WrcDescription = "" };
+                Assert.True(new WorkCodeDAL().Save(dm).IsSucceed);
+                return dm.WrcId;
+            }).ToArray();
+            for (int seq = 0; seq < 2; seq++)
+                ClosingFixture.Scalar("INSERT INTO A_OM_SCHEDULE_SHIFT (CMPID, SHFID, WRSTYPE, SCHDATE, WRCID, WRCSEQ) VALUES (?, ?, 0, '2099-01-05', ?, ?)", _f.CmpId, 7000 + _f.CmpId, codes[seq], seq);
+            var messages = new System.Collections.Generic.List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new RegWorkCodeForm { MenuId = "Menu_RegWorkCode" })
+                {
+                    form.Show();
+                    form.DataViewGridCombo.Value = codes[0];
+                    Application.DoEvents();
+                    form.Controls.Find("tbxDescription", true).Single().Text = "early";
+                    VisitorRegistrationTests.Press(form, "Tool_Save");
+                }
+                return 0;
+            });
+            Assert.DoesNotContain(Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Duplication_Work_Multi").Message, messages);
+            Assert.Equal("early", ClosingFixture.Scalar("SELECT WRCDESCRIPTION FROM A_BS_WORKCODE WHERE WRCID = ?", codes[0]).ToString());
+        }
+
         [Fact]
         public void TheCardholderFormOffersTheCompanysPayRulesAndWorkSchedules()
         {

@@ -1680,8 +1680,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                 foreach (DataRow dr in ddTable.Rows)
                 {
-                    // A row may hold this code in either S1WRCID or S0WRCID. Both branches read
-                    // the S0 times. If neither matches, the values from the previous row (or 0)
+                    // A row may hold this code in either S1WRCID or S0WRCID. Each branch reads
+                    // the partner's times. If neither matches, the values from the previous row (or 0)
                     // remain in chkTime3 and chkTime4.
                     if ((workcodeDm.WrcId == Func.ConvInt(dr["S1WRCID"])))//근무타입1
                     {
@@ -1690,8 +1690,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     }
                     else if ((workcodeDm.WrcId == Func.ConvInt(dr["S0WRCID"])))//근무타입2
                     {
-                        chkTime3 = (Func.ConvInt(dr["S0WRCSTARTPCN"]) * 2400) + Func.ConvInt(dr["S0WRCSTARTTIME"]);  //기존에 등록된 근무시간 출근시간
-                        chkTime4 = (Func.ConvInt(dr["S0WRCENDPCN"]) * 2400) + Func.ConvInt(dr["S0WRCENDTIME"]);       //기존에 등록된 근무시간 퇴근시간
+                        chkTime3 = (Func.ConvInt(dr["S1WRCSTARTPCN"]) * 2400) + Func.ConvInt(dr["S1WRCSTARTTIME"]);  //기존에 등록된 근무시간 출근시간
+                        chkTime4 = (Func.ConvInt(dr["S1WRCENDPCN"]) * 2400) + Func.ConvInt(dr["S1WRCENDTIME"]);       //기존에 등록된 근무시간 퇴근시간
                     }
 
                     // This counts as overlap if the new start lies inside the stored span, the new
