@@ -607,7 +607,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                 }
 
-                this.cmbCompany.Text = Func.ConvStr(this._wrccmpId);
+                this.cmbCompany.Value = Func.ConvStr(this._wrccmpId);
                 // The company of an existing code cannot be changed from this form.
                 this.cmbCompany.Enabled = false;
                 this.tbxWorkCodeName.Text = this._wrcname; //Name

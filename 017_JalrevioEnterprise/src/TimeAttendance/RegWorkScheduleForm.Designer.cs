@@ -854,7 +854,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 cbxFifthWeek.Checked = Convert.ToBoolean(DataViewGridCombo.SelectedRow.Cells["WRSBIWEEKLY5"].Value);
                 cbxHolidayOff.Checked = Convert.ToBoolean(DataViewGridCombo.SelectedRow.Cells["WRSISHOLIDAYOFF"].Value);
 
-                cmbCompany.Text = Jalrevio.Functions.Func.ConvStr(_wrscmpId);
+                cmbCompany.Value = Jalrevio.Functions.Func.ConvStr(_wrscmpId);
 
                 cmbCompany.Enabled = false;
 
