@@ -261,10 +261,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in gridSearch.Rows)
             {
                 // Only even-index rows are tinted, which gives alternating colours in the top
-                // band; rows whose index is odd keep the default back colour.
+                // band; rows whose index is odd are reset to the default back colour.
                 if (row.Index % 2 == 0)
                 {
                     row.Appearance.BackColor = Color.Lavender;
+                }
+                else
+                {
+                    row.Appearance.BackColor = Color.Empty;
                 }
             }
         }
