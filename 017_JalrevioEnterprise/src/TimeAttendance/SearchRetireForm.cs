@@ -414,6 +414,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 {
                     row.Appearance.BackColor = Color.Lavender;
                 }
+                else
+                {
+                    row.Appearance.BackColor = Color.Empty;
+                }
             }
         }
         
@@ -476,8 +480,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             rtDm.RetSuspendDateEnd = Convert.ToDateTime(dateEnd.Value);
 
             // These criteria are kept as the ones that refresh, delete and task-form saves reload
-            // with. They are stored before the range check below, so a reversed range is kept too.
-            _lastRetireDM = rtDm;
+            // with. They are stored only after the range check below passes.
             
 
             if (!ValidatationDataAction())
@@ -485,6 +488,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 return;
             }
 
+            _lastRetireDM = rtDm;
             FillGridSearch(rtDm);
         }
         
