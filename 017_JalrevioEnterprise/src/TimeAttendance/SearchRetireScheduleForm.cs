@@ -407,11 +407,14 @@ namespace Jalrevio.Enterprise.TimeAttendance
 			foreach (UltraGridRow row in gridSearch.Rows)
 			{
 				// Even indexes (0, 2, 4…) are shaded, so the first, third and fifth rows are
-				// Lavender. Odd rows are never reset here, so they keep whatever colour they
-				// already had.
+				// Lavender. Odd rows are reset to the default colour.
 				if (row.Index % 2 == 0)
 				{
 					row.Appearance.BackColor = System.Drawing.Color.Lavender;
+				}
+				else
+				{
+					row.Appearance.BackColor = System.Drawing.Color.Empty;
 				}
 			}
 		}
