@@ -143,7 +143,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0 || e.RowIndex >= Rows.Count || !Rows[e.RowIndex].HasAppearance) return;
             Infragistics.Win.Appearance app = Rows[e.RowIndex].Appearance;
             DataGridViewCellStyle style = view.Rows[e.RowIndex].DefaultCellStyle;
-            if (!app.BackColor.IsEmpty) style.BackColor = app.BackColor;
+            style.BackColor = app.BackColor;   // an empty colour returns the row to the grid's default
             if (!app.ForeColor.IsEmpty) style.ForeColor = app.ForeColor;
         }
 
