@@ -292,6 +292,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 {
                     currentRow.Appearance.BackColor = System.Drawing.Color.Lavender;
                 }
+                else
+                {
+                    currentRow.Appearance.BackColor = System.Drawing.Color.Empty;
+                }
             }
         }
         #endregion
