@@ -409,6 +409,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             }
             catch
             {
+                throw;
             }
         }
 
