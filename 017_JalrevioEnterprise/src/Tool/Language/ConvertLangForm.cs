@@ -80,9 +80,10 @@ namespace Jalrevio.Enterprise.Tool.Language
             ActionResult result = null;
             if (flag == 0)
             {
-                // The application language is switched before SetOption runs. If the database
-                // update fails, the in-memory language stays changed while the database and config
-                // file keep the old value.
+                // The application language is switched before SetOption runs, so its message comes
+                // in the new language. If the database update fails, the old language is put back,
+                // so memory, database and config file keep the same value.
+                LanguageType oldLanguage = SysEnv.Application.LanguageType;
                 SysEnv.Application.LanguageType = (LanguageType)cbxLanguage.Value; 
                 result = SetOption(cbxLanguage.Value.ToString());
                 if (result != null && result.IsSucceed)
@@ -91,6 +92,10 @@ namespace Jalrevio.Enterprise.Tool.Language
                     // language. The value is then restored because the refill clears the items.
                     FillCmbLangName(new LanguageDAL().GetLanguageNameList());
                     cbxLanguage.Value = SysEnv.Application.LanguageType;
+                }
+                else
+                {
+                    SysEnv.Application.LanguageType = oldLanguage;
                 }
             }
             else if (flag == 1)
@@ -101,7 +106,10 @@ namespace Jalrevio.Enterprise.Tool.Language
                 // GetChanges returns null when no row is modified. AcceptChanges then clears the
                 // Modified state so the same rows are not sent again on the next save.
                 result = new LanguageDAL().LanguageNameUpdate(((DataTable)dgridLangName.DataSource).GetChanges(DataRowState.Modified), cbxLanguage.Value.ToString());
-                ((DataTable)dgridLangName.DataSource).AcceptChanges();
+                if (result != null && result.IsSucceed)
+                {
+                    ((DataTable)dgridLangName.DataSource).AcceptChanges();
+                }
             }
             return result;
 
