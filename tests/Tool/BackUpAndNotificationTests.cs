@@ -119,5 +119,33 @@ namespace Jalrevio.Tests
                 File.Delete(file);
             }
         }
+
+        // The location the settings file holds (the shipped file: in Korea) is what the form saves again.
+        [Fact]
+        public void TheNotificationFormSavesTheLocationTheFileHolds()
+        {
+            string file = Path.Combine(Application.StartupPath, "smscli.ini");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "smscli.ini"), file, true);
+            MonitoringTests.LogInForIntegratedMonitoring();
+            try
+            {
+                Assert.True(new NotificationSettingFileManager().ReadEmailSmsSetting().Value.IsInKorea);
+                CardHolderTests.WithMessages(new List<string>(), () =>
+                {
+                    using (var form = new Jalrevio.Enterprise.Tool.Notification.SetNotificationSendForm { MenuId = "Menu_NotificationSend" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        return CardHolderTests.Call(form, "SetMailSmsSendForm_DataSave", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Save", null));
+                    }
+                });
+
+                Assert.True(new NotificationSettingFileManager().ReadEmailSmsSetting().Value.IsInKorea);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

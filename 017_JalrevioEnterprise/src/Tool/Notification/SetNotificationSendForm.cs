@@ -681,7 +681,7 @@ namespace Jalrevio.Enterprise.Tool.Notification
                 this.tbxMailPwd.Text = ret.Value.MailPassword;
 
                 this.cbxUseSms.Checked = ret.Value.UseSms;
-                this.rbtnLocation.CheckedIndex = ret.Value.IsInKorea ? 1 : 1;
+                this.rbtnLocation.CheckedIndex = ret.Value.IsInKorea ? 0 : 1;
                 this.tbxSmsServerHost.Text = ret.Value.SmsHost;
                 this.tbxSmsServerPort.Text = Convert.ToString(ret.Value.SmsPort);
                 this.tbxSmsUser.Text = ret.Value.SmsUserId;
