@@ -104,15 +104,15 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             HAVING MAX(ACTIVEID) IS NOT NULL
             ";
 
-        private const string _selMaxDVRId = "SELETE MAX(DVRID) FROM SA_Video_DVR";
+        private const string _selMaxDVRId = "SELECT MAX(DVRID) FROM SA_Video_DVR";
 
         /// <summary>
         /// The parameter order in InsertCamera must match the column list here.
         /// </summary>
         private const string _insRegCamera =
             @"
-            INSERT INTO SA_Video_DVR_Camera (CAMERANAME, ISUSE, ISPTZ, BLFID, USEPLAN, ICNGROUPID, DESCRIPTION)
-            VALUES(?,?,?,?,?,?,?)
+            INSERT INTO SA_Video_DVR_Camera (CAMERANAME, ISUSE, ISPTZ, BLFID, USEPLAN, ICNGROUPID, DESCRIPTION, DVRID)
+            VALUES(?,?,?,?,?,?,?,?)
             ";
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         SELECT b.ICNGROUPID , b.ICNGROUPNAME, a.ICNIMAGE AS CAMERAIMAGE ,a.ICNFILELENGTH AS CAMERAIMAGELENGTH
         FROM  SA_OPT_ICON_IMAGE a, SA_OPT_ICON_GROUP b
         WHERE a.ICNIMAGEID = (
-                                SELECT ICNIMAGEID 
+                                SELECT MAX(ICNIMAGEID) 
                                 FROM SA_OPT_ICON 
                                 WHERE ICNGROUPID = ? and ICNGROUPID = b.ICNGROUPID)
 ";
@@ -296,6 +296,8 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                 else
                     param.Add(new OleDbParameter("P_ICNGROUPID", OleDbType.Integer)).Value = cameradm.CameraICNGroupId;
                 param.Add(new OleDbParameter("P_DESCRIPTION", OleDbType.VarWChar)).Value = cameradm.CameraDescript;
+
+                param.Add(new OleDbParameter("P_DVRID", OleDbType.Integer)).Value = cameradm.DVRId;
 
                 SysVariable.QueryHelper.ExecuteNonQuery(transaction, _insRegCamera, param);
 
@@ -391,9 +393,9 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                 // it no longer appears in those mappings.
                 if (!cameradm.CameraIsUse)
                 {
-                    SysVariable.QueryHelper.ExecuteNonQuery(string.Format(_delDoorMapping, cameradm.DVRId, cameradm.CameraId));
-                    SysVariable.QueryHelper.ExecuteNonQuery(string.Format(_delInputMapping, cameradm.DVRId, cameradm.CameraId));
-                    SysVariable.QueryHelper.ExecuteNonQuery(string.Format(_delReaderMapping, cameradm.DVRId, cameradm.CameraId));
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, string.Format(_delDoorMapping, cameradm.DVRId, cameradm.CameraId), new OleDbParamList());
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, string.Format(_delInputMapping, cameradm.DVRId, cameradm.CameraId), new OleDbParamList());
+                    SysVariable.QueryHelper.ExecuteNonQuery(transaction, string.Format(_delReaderMapping, cameradm.DVRId, cameradm.CameraId), new OleDbParamList());
                 }
 
                 transaction.Commit();
