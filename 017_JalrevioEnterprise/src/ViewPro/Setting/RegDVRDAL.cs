@@ -287,6 +287,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             oleDbParam.Add(new OleDbParameter("P_DVRID", OleDbType.Integer)).Value = dvrdm.DVRId;
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
+            using (conn)
             using (OleDbTransaction tran = conn.BeginTransaction())
             {
                 try
@@ -381,9 +382,9 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             }
             catch
             {
-                // If the connection failed to open, tran is still null here and this check itself
-                // throws.
-                if (tran.Connection != null)
+                // If the connection failed to open, tran is still null here and no rollback is
+                // attempted.
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 actRtn = new ActionResult("Err_Action_Failed");
@@ -469,12 +470,19 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             }
             catch
             {
-                if (tran.Connection != null)
+                if (tran != null && tran.Connection != null)
                     tran.Rollback();
 
                 actRtn = new ActionResult("Err_Action_Failed");
                 actRtn.Message.AddMessagePiece("@@Value", dvrdm.DVRName);
                 return actRtn;
+            }
+            finally
+            {
+                if (tran != null)
+                    tran.Dispose();
+                if (conn != null)
+                    conn.Close();
             }
             actRtn = new ActionResult("Info_Action_Succeed", dvrdm.DVRId);
             actRtn.Message.AddMessagePiece("@@Value", dvrdm.DVRName);
@@ -506,6 +514,13 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             {
                 if (tran.Connection != null)
                     tran.Rollback();
+            }
+            finally
+            {
+                if (tran != null)
+                    tran.Dispose();
+                if (conn != null)
+                    conn.Close();
             }
         }
         #endregion
@@ -624,6 +639,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             sb.Append(_delDVR1);
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
+            using (conn)
             using (OleDbTransaction tran = conn.BeginTransaction())
             {
                 try
@@ -693,7 +709,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
             oleDbParam.Add(new OleDbParameter("P_DVRNAME", OleDbType.VarChar)).Value = dvrName;
 
-            if (SysVariable.QueryHelper.ExecuteNonQuery(_getselDVRModel, oleDbParam).Equals(null))
+            if (SysVariable.QueryHelper.ExecuteScalar(_getselDVRModel, oleDbParam) == null)
                 return false;
 
             return true;
@@ -725,6 +741,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                     dvrCheck = true;
                 }
             }
+            DvR.Close();
             return dvrCheck;
         }
         #endregion
