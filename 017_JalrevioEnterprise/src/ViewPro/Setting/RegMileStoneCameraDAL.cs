@@ -459,8 +459,8 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
             return result;
         }
         /// <summary>
-        /// Two parameters are created once, and their values are replaced for each camera. Only
-        /// input, reader and camera rows are deleted here, not plan, door, company or zone links.
+        /// Two parameters are created once, and their values are replaced for each camera. Input,
+        /// reader and camera rows are deleted here, together with plan, door, company and zone links.
         /// </summary>
         private void DeleteSearchMileStoneCamera(OleDbTransaction tran, List<RegMileStoneCameraDM.stMileStoneCameraDM> structMileStoneCamera)
         {
@@ -475,6 +475,11 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                 SysVariable.QueryHelper.ExecuteNonQuery(tran, _delMileStoneCameraIn, paramList);
                 SysVariable.QueryHelper.ExecuteNonQuery(tran, _delMileStoneCameraReader, paramList);
                 SysVariable.QueryHelper.ExecuteNonQuery(tran, _delMileStoneCamera, paramList);
+
+                new RegPlanDAL().DeletePlanAllItem(tran, 'M', Func.ConvInt(item._MileStoneServerId), Func.ConvInt(item._CameraId));
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, string.Format(_delDoorMapping, item._MileStoneServerId, item._CameraId));
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, string.Format(_delCompanyCamera, item._MileStoneServerId, item._CameraId));
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, string.Format(_delZoneCamera, item._MileStoneServerId, item._CameraId));
             }
         }
         #endregion
