@@ -254,7 +254,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         /// Saves every checked row in turn and stops at the first row that fails. Rows saved before
         /// that failure stay saved. Afterwards the grid is reloaded from the database and the
         /// communication module is restarted. This happens even after a failure, and then the
-        /// failure result is replaced by a success message.
+        /// failure result is kept.
         /// </summary>
         private Jalrevio.Enterprise.Action.ActionResult RegMileStoneCameraForm_DataSave(ActionArgs e)
         {
@@ -335,14 +335,14 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
                 Launcher.MainFrame.ReStartMilestonCommServerModule();//REST카메라정보다시가져오기
 
-                if (_saveCnt == 1)
+                if (result == null && _saveCnt == 1)
                 {
                     result = new ActionResult("Info_Action_Succeed");
                     result.Message.AddMessagePiece("@@Value", regMileStoneCameraDM.CameraName);
                     result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
 
                 }
-                else
+                else if (result == null)
                 {
                     result = new ActionResult("Info_Doing_Succeed");
                     result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
@@ -406,13 +406,13 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
                     Launcher.MainFrame.ReStartMilestonCommServerModule();//REST카메라정보다시가져오기
 
-                    if (_delCnt == 1)
+                    if (result == null && _delCnt == 1)
                     {
                         result = new ActionResult("Info_Action_Succeed");
                         result.Message.AddMessagePiece("@@Value", m_registerDM.CameraName);
                         result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
                     }
-                    else
+                    else if (result == null)
                     {
                         result = new ActionResult("Info_Doing_Succeed");
                         result.Message.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
@@ -447,6 +447,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                     if (!isExist)
                     {
                         StarMessageBox.Show(SysVariable.Localizer.GetLocalizedMessage("Err_AlreadyDelete"));
+                        _mileStoneServerId = 0;
 
                         return;
                     }
@@ -906,10 +907,12 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
             //도면 연결정보가 있는 카메라의 사용/도면연동사용/아이콘을 해제하거나 건물층을 변경하는 경우 체크
             bool isPlanItemDelete = false;
-            // This loop looks at every row, not only the checked ones. It uses the same rules as
+            // This loop looks only at the checked rows. It uses the same rules as
             // the save loop to ask once whether plan links may be lost.
             foreach (DataRow dr in dtLocal.Rows)
             {
+                if (!Convert.ToBoolean(dr["SELECT"]))
+                    continue;
                 if (Convert.ToBoolean(dr["ISUSE"]) == false || Convert.ToBoolean(dr["ISUSEMAP"]) == false || Func.ConvInt(dr["ICONGROUPID"]) == 0)
                 {
                     bool isExistPlanItem  = new RegPlanDAL().isExitPlanItem('M', _mileStoneServerId, Func.ConvInt(dr["CAMERAID"]));
