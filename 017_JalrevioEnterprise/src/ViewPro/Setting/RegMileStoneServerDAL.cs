@@ -395,7 +395,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                     if (dr != null && dr.Length > 0)
                     {
                         dr[0]["ISUSE"] = starXml.AttributeList["isuse"];
-                        dr[0]["MILESTONESERVERID"] = starXml.AttributeList["ID"];
+                        dr[0]["MILESTONESERVERID"] = starXml.AttributeList["id"];
                         // This copies the password attribute into the row exactly as stored in the
                         // configuration file, with no decryption.
                         dr[0]["PASSWORD"] = starXml.AttributeList["password"];
