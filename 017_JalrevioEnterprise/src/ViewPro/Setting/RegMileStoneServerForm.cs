@@ -933,8 +933,7 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
            
             // Matching is by user, decrypted password and IP, not by id, so an element left from
             // an earlier id with the same credentials is removed before the new one is written. A
-            // removal removes every milestone with that IP, so other entries sharing the IP go
-            // too.
+            // removal targets the matched element's id, so other entries sharing the IP stay.
             foreach (XmlFileManager.StarXmlElement currElement in currElementList) //Config.xml에 계속 ID,PW,IP가 중복해서 들어있음 한번 Delete처리 해줘야함
             {
                 // A malformed or undecryptable element is skipped so one bad entry does not stop
@@ -947,8 +946,8 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
                     if (currId == mssDm.LoginId && currPw == mssDm.Password && currIp == mssDm.IpAddress)
                     {
-                        
-                        xmlFileManager.RemoveElement(_configFile, "milestones", "milestone", "ip", currIp); 
+                        string currElementId = currElement.AttributeList["id"] == null ? string.Empty : Func.ConvStr(currElement.AttributeList["id"]);
+                        xmlFileManager.RemoveElement(_configFile, "milestones", "milestone", "id", currElementId); 
                     }
                 }
                 catch
@@ -1036,9 +1035,9 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
 
             int milestoneServerCount = (new RegMileStoneServerDAL()).CountMileStoneServerId();
 
-            // The count check runs before the field checks and also applies to edits, so once five
-            // servers exist even an update of an existing one is refused.
-            if (milestoneServerCount >= 5)
+            // The count check runs before the field checks and applies only to new records, so
+            // existing servers can still be updated once five exist.
+            if (milestoneServerCount >= 5 && mssDm.MileStoneServerId == 0)
             {
              
                     StarMessage mg_With = SysVariable.Localizer.GetLocalizedMessage("Wrn_MileStoneServer_Save_Over");
