@@ -3202,7 +3202,7 @@ INSERT INTO C_LANG_FORM (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG, USER_LANG1,
 
 -- The tool tips of the screens' controls and tools.
 INSERT INTO C_LANG_TOOLTIP (SYSID, LANG_CODE, TYPE, ENG_LANG, KOR_LANG) VALUES
-(1, '''Ctrl_btnCheckIn', 0, 'Check the visitor in.', 'Check the visitor in.'),
+(1, 'Ctrl_btnCheckIn', 0, 'Check the visitor in.', 'Check the visitor in.'),
 (1, '??', 0, 'Select the run mode.', 'Select the run mode.'),
 (1, 'Card_btnBack', 0, 'Back.', 'Back.'),
 (1, 'Card_btnBarColor', 0, 'Bar color.', 'Bar color.'),

@@ -183,6 +183,31 @@ namespace Jalrevio.Tests
             Assert.Equal(0, open);
         }
 
+        // A visitor saved with an ID number (kept as entered) and checked in shows at the check-in desk with his ID number
+        // and card, and may be checked out (the ID number was decrypted, which threw: the rest stayed blank and check-out
+        // stayed off).
+        [Fact]
+        public void AVisitorWithAnIdNumberShowsAtTheDeskReadyToCheckOut()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            int visitorId = RegisterWithCard("Id " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                form => form.Controls.Find("tbxJuminNo", true).Single().Text = "800101");
+            CheckIn(visitorId);
+            int visitId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSID) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId)));
+            string shown = CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
+            {
+                using (var form = new CheckInOutVisitorsForm { MenuId = "Menu_ChkVisitorsMgt" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    CardHolderTests.Call(form, "SetOneVisitorCardInfo", visitId);
+                    return form.Controls.Find("lblJuminNoValue", true).Single().Text + "|" + (form.Controls.Find("lblCardNumberValue", true).Single().Text != "")
+                        + "|" + form.Controls.Find("btnCheckOut", true).Single().Enabled;
+                }
+            });
+            Assert.Equal("800101|True|True", shown);
+        }
+
         [Fact]
         public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
         {

@@ -594,8 +594,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
         #region RederID CheckInOut Nethods area
         /// <summary>
-        /// Fills every visitor and card label for one visit. The stored id number is always
-        /// decrypted here. m_checkState, m_visitID and m_visitorID are set from the row, and
+        /// Fills every visitor and card label for one visit. The stored id number is decrypted
+        /// here, or shown as stored when it cannot be decrypted. m_checkState, m_visitID and m_visitorID are set from the row, and
         /// check-out later uses m_visitID. Any exception is shown in a message box, and labels
         /// filled before it remain on screen.
         /// </summary>
@@ -611,7 +611,14 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                     lblCompanyNameValue.Text = Func.ConvStr(dt.Rows[0]["VSTCMPNAME"]);
                     lblPhoneMobileValue.Text = Func.ConvStr(dt.Rows[0]["VSTPHONEMOBILE"]);
                     lblEmailValue.Text = Func.ConvStr(dt.Rows[0]["VSTEMAIL"]);
-                    lblJuminNoValue.Text = _encrypter.Decrypt(Func.ConvStr(dt.Rows[0]["VSTJUMIN"]));
+                    try
+                    {
+                        lblJuminNoValue.Text = _encrypter.Decrypt(Func.ConvStr(dt.Rows[0]["VSTJUMIN"]));
+                    }
+                    catch
+                    {
+                        lblJuminNoValue.Text = Func.ConvStr(dt.Rows[0]["VSTJUMIN"]);
+                    }
                     lblVisitorTypeValue.Text = Func.ConvStr(dt.Rows[0]["VSTTYPENAME"]);
                     lblReserveNoValue.Text = Func.ConvStr(dt.Rows[0]["RSVNAME"]);
                     lblPurposeToVisitValue.Text = Func.ConvStr(dt.Rows[0]["VSPURPOSE"]);
@@ -685,6 +692,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // capture, so newly enrolled visitors can be matched without reopening the form.
             LoadingDbToFile();
             LoadingFileToMemory();
+            dgridSearchId.EndUpdate();
 
             InitializeCardInfo(false);
             pbxFinger.Image = null;
@@ -1017,6 +1025,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             if (ret != NITGEN.SDK.NBioBSP.NBioAPI.Error.NONE)
             {
                 DisplayErrorMsg(ret);
+                return;
             }
             int width = Func.ConvInt(exportAuditData.ImageWidth);
             int height = Func.ConvInt(exportAuditData.ImageHeight);
@@ -1342,17 +1351,19 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         progress.Value = pProgress;
                         System.Windows.Forms.Application.DoEvents();
                     }
-                    // 3. Polling Resume
-                    foreach (int susSite in beforeSusSiteList)
-                    {
-                        SysVariable.ServerConnectionManager.GetConnection(susSite).LoopPollingResume();
-                    }
 
                     // for IE Working
                     SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(SITE_ID)).ApplicationProcessMessages(500);
                     this.Focus();
                     this.Cursor = Cursors.Default;
                 }
+                progress.Close();
+                // 3. Polling Resume
+                foreach (int susSite in beforeSusSiteList)
+                {
+                    SysVariable.ServerConnectionManager.GetConnection(susSite).LoopPollingResume();
+                }
+                beforeSusSiteList.Clear();
             }
             else
             {
@@ -1375,10 +1386,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             this.Focus();
             this.Cursor = Cursors.Default;
             this.Focus();
-            // The result is replaced here, so the caller always receives an ActionResult holding
-            // only msgList. The failure result built in the else branch is not returned.
-            result = new ActionResult("");
-            result.CopyLogMessage(msgList);
+            // Unless the else branch built a failure result, the caller receives an ActionResult
+            // holding only msgList.
+            if (null == result)
+            {
+                result = new ActionResult("");
+                result.CopyLogMessage(msgList);
+            }
             return result;
         }
 
@@ -1607,7 +1621,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             _tooltipMgr.SetUltraToolTip(tbxRCardNumber, ControlData.GetLocalizedToolTipInfo("Ctrl_tbxRCardNumber"));
             _tooltipMgr.SetUltraToolTip(btnCapture, ControlData.GetLocalizedToolTipInfo("Ctrl_btnCapture"));
             _tooltipMgr.SetUltraToolTip(tbxBarCode, ControlData.GetLocalizedToolTipInfo("Ctrl_tbxBarCode"));
-            _tooltipMgr.SetUltraToolTip(btnCheckIn, ControlData.GetLocalizedToolTipInfo("'Ctrl_btnCheckIn"));
+            _tooltipMgr.SetUltraToolTip(btnCheckIn, ControlData.GetLocalizedToolTipInfo("Ctrl_btnCheckIn"));
             _tooltipMgr.SetUltraToolTip(btnCheckOut, ControlData.GetLocalizedToolTipInfo("Ctrl_btnCheckOut"));
             _tooltipMgr.SetUltraToolTip(btnInfoInit, ControlData.GetLocalizedToolTipInfo("Ctrl_btnInfoInit"));
             _tooltipMgr.SetUltraToolTip(cmbSearchType, ControlData.GetLocalizedToolTipInfo("Ctrl_cmbVisitorType"));
