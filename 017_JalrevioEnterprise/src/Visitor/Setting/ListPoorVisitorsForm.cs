@@ -250,11 +250,12 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
             data.Rows.Add(row);
 
-            // The handler is invoked without a null check, so opening this dialog with no
-            // AutoScanRequest subscriber makes a double-click throw. Subscribers receive the
+            // The handler is invoked only when AutoScanRequest has a subscriber. Subscribers receive the
             // one-row table through AutoScanData; the VSTID and VSTTYPECODE properties stay 0 and
             // empty on this path.
-            autoScanRequestHandler(new AutoScanEventArgs(data));
+            AutoScanEventHandler handler = autoScanRequestHandler;
+            if (handler != null)
+                handler(new AutoScanEventArgs(data));
 
             // Setting DialogResult on a modal form closes it, so this must run after the handler
             // returns; the caller sees OK only once the event has been delivered.
