@@ -227,7 +227,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
         public void SetSelectedData()
         {
-            this.SetVisitDataInfo(new RegPoorVisitorsDAL().GetVisitorVisitDetailInfo(this.m_visitorID));
+            if ((m_vstTypeCode != null) && (!m_vstTypeCode.Equals("1")))
+                this.SetVisitDataInfo(new RegPoorVisitorsDAL().GetCardHolderVisitDetailInfo(this.m_visitorID));
+            else
+                this.SetVisitDataInfo(new RegPoorVisitorsDAL().GetVisitorVisitDetailInfo(this.m_visitorID));
         }
 
         private void SetVisitDataInfo(DataTable dtInfo)
@@ -246,8 +249,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         m_photo = (byte[])dtInfo.Rows[0]["VSTPHOTO"];
                         System.IO.MemoryStream memStream = new System.IO.MemoryStream(m_photo);
                         System.Drawing.Bitmap bit = new System.Drawing.Bitmap(memStream);
-                        picVisitorImg.Image = bit;
-                        // Closing the stream while the Bitmap still uses it is not guarded here.
+                        picVisitorImg.Image = new System.Drawing.Bitmap(bit);
+                        bit.Dispose();
+                        // The picture box holds its own copy, so the stream can be closed here.
                         // Any failure in this block is caught below and shown as a message box.
                         memStream.Close();
                     }
@@ -314,6 +318,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             form.AutoScanRequest += new ListPoorVisitorsForm.AutoScanEventHandler(ListPoorVisitorsForm_AutoScanRequest);
             form.ShowDialog(this);
             form.AutoScanRequest -= new ListPoorVisitorsForm.AutoScanEventHandler(ListPoorVisitorsForm_AutoScanRequest);
+            form.Dispose();
         }
 
         private void ListPoorVisitorsForm_AutoScanRequest(ListPoorVisitorsForm.AutoScanEventArgs e)
