@@ -239,7 +239,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         {
                             // Polling is paused on every connected site before anything is sent,
                             // and resumed after the send for each site that was paused. If polling
-                            // is not enabled globally, the list stays empty and nothing is sent.
+                            // is not enabled globally, the list stays empty and sending goes ahead.
                             if (SysVariable.gPollingStop == true)
                             {
                                 // 사이트 모두 일시정지
@@ -275,9 +275,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                             }
 
                             {
-                                // Sending needs at least one paused site. Otherwise the failure
-                                // reason from dm is returned to the caller with no send.
-                                if (dm.Succeed && pausingLoopIDList.Count > 0)
+                                // When the global flag is on, sending needs at least one paused site.
+                                // Otherwise the failure reason from dm is returned to the caller with
+                                // no send.
+                                if (dm.Succeed && (pausingLoopIDList.Count > 0 || SysVariable.gPollingStop == false))
                                 {
                                     var loopProgressing = new Progressing(progressMaxValue, this.Text, "Cmn_SendData");
                                     loopProgressing.Show(this);
@@ -1404,11 +1405,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                             #region Lift
                                             if (liftDevice_DType == "C33")
                                             {
-                                                // Lift registration runs only when both the lift
-                                                // group and the schedule row differ from the last
-                                                // row sent. Rows repeating the previous lift group
-                                                // or PSCID are not sent to the lift again.
-                                                if (beforeLiftID != iLiftID && beforePscID != Func.ConvInt(m_PSCID))
+                                                // Lift registration runs when the lift group or the
+                                                // schedule row differs from the last row sent. Rows
+                                                // repeating both the previous lift group and PSCID
+                                                // are not sent to the lift again.
+                                                if (beforeLiftID != iLiftID || beforePscID != Func.ConvInt(m_PSCID))
                                                 {
                                                     for (int index = 0; index < liftInfoList.liftId.Length; index++)
                                                     {
@@ -1736,7 +1737,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                 m_DeviceType == "CN4" ||
                                                 m_DeviceType == "C10" ||
                                                 m_DeviceType == "C11" ||
-                                                m_DeviceType == "CN5")
+                                                m_DeviceType == "CN5" ||
+                                                m_DeviceType == "BN2" ||
+                                                m_DeviceType == "BN7")
                                             {
                                                 #region 사이트에 전송할 이름 구성
                                                 // 방문자성명[최대 16]
@@ -1745,11 +1748,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                 // if Legnt of name is more than 16 , truncate 
                                                 if (m_LxName.Length > 16)
                                                 {
-                                                    // A name longer than 16 characters is cut here. The
-                                                    // pad below then brings it back to exactly 16
-                                                    // characters, so the device always gets a
+                                                    // A name longer than 16 characters is cut here to
+                                                    // 16. The pad below brings shorter names to exactly
+                                                    // 16 characters, so the device always gets a
                                                     // fixed-width name field.
-                                                    m_LxName = m_LxName.Substring(0, 15);
+                                                    m_LxName = m_LxName.Substring(0, 16);
                                                 }
                                                 // Padding uses '<' and is then swapped for spaces.
                                                 // For example, "Kim" becomes "Kim" followed by 13
@@ -2309,12 +2312,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                                 else
                                                                 {
                                                                     // Non-MAC readers on these devices get the finger
-                                                                    // string sent to the controller's own site and loop,
-                                                                    // not to the reader's.
-                                                                    res1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_SiteID)).
-                                                                    SendFingerData(Func.ConvInt(m_LoopID),
-                                                                    Func.ConvInt(m_DeviceID),
-                                                                    m_DeviceType, m_CardIDLen, bioEp02DevCard, "0", _strFingerDataCodeValue);
+                                                                    // string sent to the reader's own site and loop.
+                                                                    res1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
+                                                                    SendFingerData(Func.ConvInt(m_BioLoopID),
+                                                                    Func.ConvInt(m_BioDeviceID),
+                                                                    m_BioDeviceType, m_CardIDLen, bioCardID, "0", _strFingerDataCodeValue);
                                                                 }
 
                                                                 messageList = LogMessageSetting(res1, messageList, m_BioDeviceName, m_CardID, "1", itemErrorObjectSetChildren);
@@ -2587,8 +2589,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         ImageList popuList = new ImageList();
                         popuList.ImageSize = new Size(16, 16);
                         popuList.Images.Add(SysResource.GetBitmapByName("mn_popuplist.png"));
-                        popupErrorList.Icon = Icon.FromHandle((popuList.Images[0] as Bitmap).GetHicon());
+                        popupErrorList.Icon = SysResource.GetIconFromBitmap(popuList.Images[0] as Bitmap);
                         popupErrorList.ShowDialog(this);
+                        popupErrorList.Dispose();
+                        popuList.Dispose();
                     }
                 }
                 // The counters are reset so the next call starts from zero.
