@@ -59,8 +59,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-            this.tableLayoutPanel3.Controls.Add(this.tbxVisitorName, 0, 1);
-            this.tableLayoutPanel3.Controls.Add(this.btnSearch, 7, 1);
+            this.tableLayoutPanel3.Controls.Add(this.tbxVisitorName, 1, 1);
+            this.tableLayoutPanel3.Controls.Add(this.btnSearch, 6, 1);
             this.tableLayoutPanel3.Controls.Add(this.lblVisitorName, 0, 1);
             this.tableLayoutPanel3.Controls.Add(this.tbxPhoneMobile, 4, 1);
             this.tableLayoutPanel3.Controls.Add(this.lblPhoneMobile, 3, 1);
