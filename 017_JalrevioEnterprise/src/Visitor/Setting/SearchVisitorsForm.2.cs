@@ -213,8 +213,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // suspend.
             pollingResult.Succeed = true;
 
-            // When gPollingStop is off no site is suspended, PollingSiteList stays empty and the
-            // send block below does not run.
+            // When gPollingStop is off no site is suspended and PollingSiteList stays empty.
             if (SysVariable.gPollingStop)
             {
 
@@ -245,9 +244,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 }
             }
 
-            // Cards are sent only when every connected site was suspended and at least one site
-            // was suspended.
-            if (pollingResult.Succeed && PollingSiteList.Count > 0)
+            // Cards are sent only when every connected site was suspended and, with polling stop
+            // on, at least one site was suspended.
+            if (pollingResult.Succeed && (PollingSiteList.Count > 0 || !SysVariable.gPollingStop))
             {
                 dataCount = 0;
 
@@ -1293,9 +1292,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                 ErrorListDM dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                     Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTposNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sDEVICEID), sLiftId, "C33");
 
-                                                // The lift step runs only when both the lift group
-                                                // and the holder differ from the previous lift send.
-                                                if (nOldLift != lifttable_GRID && nOldDtGId != Func.ConvInt(sPSCID))
+                                                // The lift step runs only when the lift group or the
+                                                // holder differs from the previous lift send.
+                                                if (nOldLift != lifttable_GRID || nOldDtGId != Func.ConvInt(sPSCID))
                                                 {
                                                     // Every lift device found for the group is written,
                                                     // each with its own site, loop, TSC id and output
@@ -1902,9 +1901,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             TransResult = LogMessageSetting(res1, TransResult, sPCMNAME, sPSCCARDNO, "1", dmet);
                                                         }
 
-                                                        // res1 here is the face result when face data was
-                                                        // sent, otherwise the last fingerprint result.
-                                                        if (((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
+                                                        // When face data was not sent, res1 here is the
+                                                        // last fingerprint result; the face result is
+                                                        // already logged above.
+                                                        if (!(sDEVICEMODE == "C11" && sFaceIsUse == "1") && ((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
                                                         {
                                                             TransResult = LogMessageSetting(res1, TransResult, sPCMNAME, sPSCCARDNO, "1", dmet);
                                                         }
