@@ -273,6 +273,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             if (dtReciver != null)
             {
                 Connection conn;
+                List<int[]> saveTargets = new List<int[]>();
                 //// 처리할 디바이스의 설정값을 읽는다
                 DataTable dtDeviceConfig = visitdal.GetAllDeviceConfigiMDC(m_visitID);
                 DataTable dtDeviceConfigBio = visitdal.GetAllBioReaderIniMDC(m_visitID);
@@ -332,14 +333,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                 deviceconfig.devicetype = Func.ConvStr(drow["DEVICETYPE"]);
 
                                 conn = SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid);
-                                // conn is used without a null check here, unlike in
-                                // DeleteUserData. A site with no connection throws, and the catch
-                                // below logs one generic failure that skips the rest of the
-                                // devices for this card.
-                                if (conn.IsConnect)
+                                // As in DeleteUserData, a site with no connection is reported as
+                                // not connected, and the loop moves on to the next device.
+                                if (conn != null && conn.IsConnect)
                                 {
                                     //// 소켓서버로 전송
                                     rspData = SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid).RegisterCard(deviceconfig.loopid, deviceconfig.deviceid, "C35", chdm.CardId, chdm.CardIdLength, chdm.CardPassword, chdm.TimescheduleIndex, chdm.HolidayTsIndex, chdm.AccessReader, chdm.PrivilegeCode, chdm.LostCard, chdm.ValidStartTime, chdm.ValidEndTime, chdm.ReaderId, chdm.ReaderNo);
+                                    AddSaveTarget(saveTargets, deviceconfig.siteid, deviceconfig.loopid, deviceconfig.deviceid);
                                     
                                     if (rspData.Succeed)
                                     {
@@ -381,7 +381,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                 deviceconfig.devicetype = Func.ConvStr(drow["DEVICETYPE"]);
 
                                 conn = SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid);
-                                if (conn.IsConnect)
+                                if (conn != null && conn.IsConnect)
                                 {
                                     VisitorsDM.FingerDataInfo fpdata = new VisitorsDM.FingerDataInfo();
                                     // When no fingerprint usage row exists, the bcode, cardno and
@@ -483,7 +483,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                         deviceconfig.devicetype = Func.ConvStr(drow["DEVICETYPE"]);
 
                                         conn = SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid);
-                                        if (conn.IsConnect)
+                                        if (conn != null && conn.IsConnect)
                                         {
                                             // TYPE "C" marks a door controller, which is
                                             // registered directly. TYPE "B" marks a biometric
@@ -494,6 +494,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                             {
                                                 //// 소켓서버로 전송
                                                 rspData = SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid).RegisterCard(deviceconfig.loopid, deviceconfig.deviceid, "C35", chdm.CardId, chdm.CardIdLength, chdm.CardPassword, chdm.TimescheduleIndex, chdm.HolidayTsIndex, chdm.AccessReader, chdm.PrivilegeCode, chdm.LostCard, chdm.ValidStartTime, chdm.ValidEndTime, chdm.ReaderId, chdm.ReaderNo);
+                                                AddSaveTarget(saveTargets, deviceconfig.siteid, deviceconfig.loopid, deviceconfig.deviceid);
 
                                                 if (rspData.Succeed)
                                                 {
@@ -573,12 +574,31 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                         }
                     }
                 }
-                // This runs once per visit, after all cards are processed. It uses deviceconfig as
-                // the last loop left it, so only the last device touched gets the save call. When
-                // no device row was read, it uses the default values of deviceconfig.
-                SysVariable.ServerConnectionManager.GetConnection(deviceconfig.siteid).CardIdDataFileSaveToIMDC(deviceconfig.loopid, deviceconfig.deviceid);
+                // This runs once per visit, after all cards are processed. Every controller that
+                // received a card gets the save call once. When no device row was read, nothing is
+                // saved.
+                foreach (int[] target in saveTargets)
+                {
+                    Connection saveConn = SysVariable.ServerConnectionManager.GetConnection(target[0]);
+                    if (saveConn != null && saveConn.IsConnect)
+                    {
+                        saveConn.CardIdDataFileSaveToIMDC(target[1], target[2]);
+                    }
+                }
             }
             return msgList;
+        }
+
+        private static void AddSaveTarget(List<int[]> targets, int siteid, int loopid, int deviceid)
+        {
+            foreach (int[] t in targets)
+            {
+                if (t[0] == siteid && t[1] == loopid && t[2] == deviceid)
+                {
+                    return;
+                }
+            }
+            targets.Add(new int[] { siteid, loopid, deviceid });
         }
 
         /// <summary>
