@@ -105,7 +105,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting {
             // state as the first load, without rebuilding the combo list.
             if (SysEnv.Application.CompanyId == 0) {
                 cmbCompanyName.Enabled         = true;
-                cmbCompanyName.Value            = SysEnv.Application.CompanyId;
+                cmbCompanyName.SelectedIndex    = 0;
             } else {
                 cmbCompanyName.Value = SysEnv.Application.CompanyId;
                 this.cmbCompanyName.Enabled = false;
@@ -123,9 +123,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting {
             string result = "";
 
             foreach (UltraGridRow row in gridSearch.Rows) {
-                // Convert.ToBoolean returns false for a null or DBNull cell, so an unset checkbox
+                // A null or DBNull cell is treated as false, so an unset checkbox
                 // counts as unticked.
-                if (Convert.ToBoolean(row.Cells["SELECT"].Value)) {
+                if (row.Cells["SELECT"].Value != DBNull.Value && Convert.ToBoolean(row.Cells["SELECT"].Value)) {
                     result = result + Jalrevio.Functions.Func.ConvStr(row.Cells["VSTID"].Value) + ",";
                 }
             }
