@@ -268,12 +268,11 @@ namespace Jalrevio.Enterprise.Visitor.Setting
 
         private void Application_CompanyChanged(object sender, EventArgs e)
         {
-            // Mirrors FillCmbCompany, but it assigns Value, which is 0 here, instead of selecting
-            // the first item.
+            // Mirrors FillCmbCompany: with no active company the first item is selected.
             if (SysEnv.Application.CompanyId == 0)
             {
                 cmbCompanyName.Enabled = true;
-                cmbCompanyName.Value = SysEnv.Application.CompanyId;
+                cmbCompanyName.SelectedIndex = 0;
             }
             else
             {
