@@ -658,7 +658,10 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 list.Images.Add(SysResource.GetBitmapByName("mn_regcamera.png"));
 
             // The icon comes from the first image in the list, which is always the one just added.
-            popForm.Icon = System.Drawing.Icon.FromHandle((list.Images[0] as System.Drawing.Bitmap).GetHicon());
+            System.Drawing.Bitmap iconBitmap = list.Images[0] as System.Drawing.Bitmap;
+            popForm.Icon = SysResource.GetIconFromBitmap(iconBitmap);
+            iconBitmap.Dispose();
+            list.Dispose();
             popForm.Text = tag.CameraName;
             popForm.Tag = tag.DVRID + "|" + tag.CameraID;
             // Showing the view with this form as owner puts it in OwnedForms, which is where the
