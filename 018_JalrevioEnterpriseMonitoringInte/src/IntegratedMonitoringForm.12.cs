@@ -397,7 +397,7 @@ WHERE APPEVT.SYSID=? AND APPEVT.EVENTTIME > ?
                     commandText.Append(" AND APPEVT.CMPID=?");
                     // This becomes the third parameter, matching the '?' appended just above,
                     // which is why it is set through index 2.
-                    _command.Parameters.Add(new OleDbParameter("P_SYSID", OleDbType.TinyInt));
+                    _command.Parameters.Add(new OleDbParameter("P_SYSID", OleDbType.Integer));
                     _command.Parameters[2].Value = SysEnv.Application.CompanyId;
                 }
                 // ORDER BY must come after every WHERE condition, so it is appended last.
