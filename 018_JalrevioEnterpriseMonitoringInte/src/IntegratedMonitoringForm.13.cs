@@ -82,7 +82,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                        INNER JOIN SA_Video_DVR_Camera B
                        ON A.DVRID = B.DVRID AND A.CAMERAID = B.CAMERAID
 	                   LEFT JOIN SA_OPT_ICON ICN
-	                   ON B.ICNGROUPID=ICN.ICNGROUPID
+	                   ON B.ICNGROUPID=ICN.ICNGROUPID AND ICN.ICNSTATE=1
 	                   LEFT JOIN SA_OPT_ICON_IMAGE ICNIMG
 	                   ON ICN.ICNIMAGEID=ICNIMG.ICNIMAGEID AND ICN.ICNSTATE=1
                 WHERE  READERIDX = (SELECT READERIDX
@@ -109,7 +109,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                        INNER JOIN SA_Video_DVR_Camera B
                        ON A.DVRID = B.DVRID AND A.CAMERAID = B.CAMERAID
 					   LEFT JOIN SA_OPT_ICON ICN
-					   ON B.ICNGROUPID=ICN.ICNGROUPID
+					   ON B.ICNGROUPID=ICN.ICNGROUPID AND ICN.ICNSTATE=1
 					   LEFT JOIN SA_OPT_ICON_IMAGE ICNIMG
 					   ON ICN.ICNIMAGEID=ICNIMG.ICNIMAGEID AND ICN.ICNSTATE=1
                 WHERE  DEVICEIDX = (SELECT MAX(DEVICEIDX)

@@ -429,6 +429,35 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void ACameraOfAReaderIsListedOnceWhateverIconsItsIconGroupHolds()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (new MonitoringRig())
+            {
+                // A camera of the rig's reader 1 whose icon group has an icon for each of two states.
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGEID, ICNFILENAME) VALUES (901, 'mon.png')");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) VALUES (901, 901, 1), (901, 901, 2)");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR (DVRID, DVRNAME, MODELNAME, ISUSE) VALUES (901, 'mon-dvr', 'XNS', 1)");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR_CAMERA (DVRID, CAMERAID, CAMERANAME, ISUSE, ISPTZ, ICNGROUPID) VALUES (901, 901, 'Lobby', 1, false, 901)");
+                SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_CAMERAREADER (DVRID, CAMERAID, READERIDX) VALUES (901, 901, 901)");
+                try
+                {
+                    Type type = typeof(IntegratedMonitoringForm).GetNestedType("RecordView", BindingFlags.NonPublic);
+                    object view = Activator.CreateInstance(type, true);
+                    DataTable cameras = (DataTable)type.GetMethod("CameraList").Invoke(view, new object[] { 'R', (int)MonitoringRig.Site, 1, 1, 1 });
+
+                    Assert.Equal(new[] { "Lobby" }, cameras.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["CAMERANAME"])).ToArray());
+                }
+                finally
+                {
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_CAMERAREADER WHERE DVRID = 901");
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR_CAMERA WHERE DVRID = 901");
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR WHERE DVRID = 901");
+                }
+            }
+        }
+
+        [Fact]
         public void OnlyEventsSetToMonitoredInClientXmlAreInUse()
         {
             Type type = typeof(IntegratedMonitoringForm).GetNestedType("DeviceEventAppData", BindingFlags.NonPublic);
