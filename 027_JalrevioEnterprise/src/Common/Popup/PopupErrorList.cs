@@ -1656,8 +1656,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 for (int k = 0; k < liftInfo.liftId.Length; k++)
                                                 {
                                                     // This connection is looked up by the lift's own
-                                                    // site and is not checked for null or connected
-                                                    // state.
+                                                    // site; a lift site with no live connection is
+                                                    // skipped, as the parent device's site is.
+                                                    Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k]));
+                                                    if (liftConn == null || !liftConn.IsConnect)
+                                                        continue;
                                                     result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
                                                         RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                     strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
