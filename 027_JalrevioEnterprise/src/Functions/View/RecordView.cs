@@ -24,7 +24,7 @@ namespace Jalrevio.Enterprise.Functions.View
                    INNER JOIN SA_VIDEO_DVR_CAMERA B
                    ON A.DVRID = B.DVRID AND A.CAMERAID = B.CAMERAID
                    LEFT JOIN SA_OPT_ICON ICN
-                   ON B.ICNGROUPID = ICN.ICNGROUPID
+                   ON B.ICNGROUPID = ICN.ICNGROUPID AND ICN.ICNSTATE = 1
                    LEFT JOIN SA_OPT_ICON_IMAGE ICNIMG
                    ON ICN.ICNIMAGEID = ICNIMG.ICNIMAGEID AND ICN.ICNSTATE = 1
             WHERE  READERIDX IN (SELECT A.READERIDX
@@ -46,7 +46,7 @@ namespace Jalrevio.Enterprise.Functions.View
                    INNER JOIN SA_VIDEO_DVR_CAMERA B
                    ON A.DVRID = B.DVRID AND A.CAMERAID = B.CAMERAID
                    LEFT JOIN SA_OPT_ICON ICN
-                   ON B.ICNGROUPID = ICN.ICNGROUPID
+                   ON B.ICNGROUPID = ICN.ICNGROUPID AND ICN.ICNSTATE = 1
                    LEFT JOIN SA_OPT_ICON_IMAGE ICNIMG
                    ON ICN.ICNIMAGEID = ICNIMG.ICNIMAGEID AND ICN.ICNSTATE = 1
             WHERE  DEVICEIDX = (SELECT MAX(DEVICEIDX)
