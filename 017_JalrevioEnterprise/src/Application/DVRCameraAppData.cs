@@ -53,7 +53,7 @@ namespace Jalrevio.Enterprise.Application
                        -- [V3.00.02][2014.07.09] MileStone AddOn END 
                        ON A.DVRID = B.DVRID
 					   LEFT JOIN SA_OPT_ICON ICN
-					   ON A.ICNGROUPID=ICN.ICNGROUPID
+					   ON A.ICNGROUPID=ICN.ICNGROUPID AND ICN.ICNSTATE=1
 					   LEFT JOIN SA_OPT_ICON_IMAGE ICNIMG
 					   ON ICN.ICNIMAGEID=ICNIMG.ICNIMAGEID AND ICN.ICNSTATE=1
                 ";
