@@ -50,8 +50,7 @@ namespace Jalrevio.Enterprise.Report.Visitor
 		}
         private void detail_Format(object sender, EventArgs e)
         {
-            // Format fires for each detail row. A blank VSTID assigns nothing, so subReport1 keeps
-            // the report it last held.
+            // Format fires for each detail row. A blank VSTID clears subReport1.
             if (!Func.ConvStr(this.tbxVSTID.Text).Equals(string.Empty))
             {
                 // A new subreport is built for every row, keyed on that row's VSTID and the date
@@ -61,6 +60,10 @@ namespace Jalrevio.Enterprise.Report.Visitor
                 {
                     this.subReport1.Report = srp;
                 }
+            }
+            else
+            {
+                this.subReport1.Report = null;
             }
         }
 	}
