@@ -571,7 +571,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
                 "n: middle; ";
             this.lblSchedule.Text = "lblSchedule";
             this.lblSchedule.Top = 0.5625F;
-            this.lblSchedule.Width = 1.2F;
+            this.lblSchedule.Width = 1.1875F;
             // 
             // lblStartTime
             // 
@@ -805,7 +805,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
             this.tbxSchedule.Style = "ddo-char-set: 0; font-size: 8.25pt; vertical-align: middle; ";
             this.tbxSchedule.Text = "tbxSchedule";
             this.tbxSchedule.Top = 0F;
-            this.tbxSchedule.Width = 1.2F;
+            this.tbxSchedule.Width = 1.1875F;
             // 
             // tbxStartTime
             // 
