@@ -216,13 +216,10 @@ namespace Jalrevio.Enterprise.Setting
                 cmbOutputTime.Value = dr["OutputTime"].ToString();
                 cmbKeypadInputUsage.Value = dr["KeypadInputUsage"].ToString();
                 cmbLanguageSet.Value = dr["LanguageSet"].ToString();
-                // The KeypadInputUsageCode column feeds the mode combo, and KeypadInputMode feeds
-                // the code number. These are crossed compared with the control names, so keep them
-                // paired this way so existing data still shows in the same places.
-                cmbKeypadInputMode.Value = dr["KeypadInputUsageCode"].ToString();
-                if (dr["KeypadInputMode"].ToString() != "")
+                cmbKeypadInputMode.Value = dr["KeypadInputMode"].ToString();
+                if (dr["KeypadInputUsageCode"].ToString() != "")
                 {
-                    uNum_KeypadInputUsageCode.Value = Func.ConvInt(dr["KeypadInputMode"].ToString()); 
+                    uNum_KeypadInputUsageCode.Value = Func.ConvInt(dr["KeypadInputUsageCode"].ToString()); 
                 }
                 
                 cmbWiegandOutput.Value = dr["WiegandOutput"].ToString();
