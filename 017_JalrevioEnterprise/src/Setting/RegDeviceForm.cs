@@ -353,12 +353,9 @@ namespace Jalrevio.Enterprise.Setting
 			FillOutputFormatType();
 			this.cmbOutputFormatType.Value = objOutputFormatType;
 
-			// This saves and restores cmbLCDDispaly around FillLCDDisplayType, the same control
-			// whose value was restored after FillLCDDisplay above. cmbLCDDisplayType itself gets
-			// no save and restore here.
-			object objLCDDispalyValue = this.cmbLCDDispaly.Value;
+			object objLCDDispalyValue = this.cmbLCDDisplayType.Value;
 			FillLCDDisplayType();
-			this.cmbLCDDispaly.Value = objLCDDispalyValue;
+			this.cmbLCDDisplayType.Value = objLCDDispalyValue;
 
 			object objKeyPadUse = this.cmbKeyPadUse.Value;
 			FillKeypadUse();
