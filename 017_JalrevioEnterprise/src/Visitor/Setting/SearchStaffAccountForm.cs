@@ -331,7 +331,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             if (Jalrevio.Enterprise.SysEnv.Application.CompanyId == 0)
             {
                 this.cmbCompanyName.Enabled = true;
-                this.cmbCompanyName.Value = SysEnv.Application.CompanyId;
+                this.cmbCompanyName.SelectedIndex = 0;
             }
             else
             {
