@@ -579,7 +579,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 tbxDescription.Text = Func.ConvStr(DataViewGridCombo.SelectedRow.Cells["OTRDESCRIPTION"].Value);
 
                 cbxBeforeOT.Checked = Convert.ToBoolean(DataViewGridCombo.SelectedRow.Cells["OTRISBEFORE"].Value);
-                cmbCompany.Text = Func.ConvStr(_ovtcmpId);
+                cmbCompany.Value = Func.ConvStr(_ovtcmpId);
                 // A saved rule's company cannot be changed; only a new rule lets the user choose
                 // it.
                 cmbCompany.Enabled = false;
