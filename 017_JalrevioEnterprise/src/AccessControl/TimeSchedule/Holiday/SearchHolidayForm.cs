@@ -161,6 +161,10 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.Holiday
                 {
                     row.Appearance.BackColor = Color.Lavender;
                 }
+                else
+                {
+                    row.Appearance.BackColor = Color.Empty;
+                }
             }
         }
 
