@@ -349,6 +349,7 @@ namespace Jalrevio.Enterprise.CARDS
             foreach (UltraGridRow row in this.gridSearch.Rows)
             {
                 if (row.Index % 2 == 0) row.Appearance.BackColor = Color.Lavender;
+                else row.Appearance.BackColor = Color.Empty;
             }
         }
 
