@@ -331,6 +331,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
 				{
 					row.Appearance.BackColor = System.Drawing.Color.Lavender;
 				}
+				else
+				{
+					row.Appearance.BackColor = System.Drawing.Color.Empty;
+				}
 			}
 		}	   
 
