@@ -276,8 +276,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
         }
 
         /// <summary>
-        /// Tints every even-indexed top-level row, so rows 0, 2, 4 and so on are Lavender. Colours
-        /// are only set, never cleared, so a row that moves to an odd index keeps its tint.
+        /// Tints every even-indexed top-level row, so rows 0, 2, 4 and so on are Lavender. Odd rows
+        /// are reset to the default colour.
         /// </summary>
         private void gridSearch_Layout(object sender, LayoutEventArgs e)
         {
@@ -287,6 +287,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 if (row.Index % 2 == 0)
                 {
                     row.Appearance.BackColor = Color.Lavender;
+                }
+                else
+                {
+                    row.Appearance.BackColor = Color.Empty;
                 }
             }
         }
