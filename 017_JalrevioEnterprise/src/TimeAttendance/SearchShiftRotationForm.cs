@@ -192,6 +192,10 @@ namespace Jalrevio.Enterprise.TimeAttendance
 				{
 					row.Appearance.BackColor = Color.Lavender;
 				}
+				else
+				{
+					row.Appearance.BackColor = Color.Empty;
+				}
 			}
 		}
 
