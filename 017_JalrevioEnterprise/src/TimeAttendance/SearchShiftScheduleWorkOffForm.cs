@@ -140,6 +140,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 // rows are not iterated here.
                 if (row.Index % 2 == 0)
                     row.Appearance.BackColor = System.Drawing.Color.Lavender;
+                else
+                    row.Appearance.BackColor = System.Drawing.Color.Empty;
             }
         }
 
