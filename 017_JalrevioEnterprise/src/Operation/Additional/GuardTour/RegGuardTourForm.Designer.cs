@@ -7,6 +7,10 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.CompanyChanged -= new System.EventHandler(Application_CompanyChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
