@@ -407,6 +407,12 @@ namespace Jalrevio.Enterprise.Setting
         #region [HOUSEKEEPING]
         protected override void Dispose( bool disposing )
         {
+            // RegDoorReceiveForm adds this handler to the application-wide CompanyChanged event.
+            if( disposing )
+            {
+                SysEnv.Application.CompanyChanged -= new System.EventHandler(Application_CompanyChanged);
+            }
+
             // Owned components are disposed only when disposing is true, which is the explicit
             // Dispose call. On the finalizer path, managed objects may already have been collected
             // and must not be touched.
