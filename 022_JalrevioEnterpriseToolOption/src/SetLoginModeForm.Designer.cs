@@ -367,6 +367,10 @@ namespace Jalrevio.Enterprise.Tool.Option
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.ToolTipDelayTimeChanged -= new EventHandler(Application_ToolTipDelayTimeChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -248,6 +248,7 @@ namespace Jalrevio.Enterprise.Tool.Option
         {
             if (disposing)
             {
+                SysEnv.Application.ToolTipDelayTimeChanged -= new EventHandler(this.Application_ToolTipDelayTimeChanged);
                 if (components != null)
                 {
                     components.Dispose();

@@ -262,6 +262,10 @@ namespace Jalrevio.Enterprise.Tool.Option
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SysEnv.Application.ToolTipDelayTimeChanged -= Application_ToolTipDelayTimeChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
