@@ -208,6 +208,39 @@ namespace Jalrevio.Tests
             Assert.Equal("800101|True|True", shown);
         }
 
+        // A check-out at the desk while a site is connected and no device of the list belongs to a connected site is
+        // recorded once the operator agrees (the site's connection was looked up without a check and threw).
+        [Fact]
+        public void ACheckOutWithNoDeviceOfAConnectedSiteIsRecorded()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            int visitorId = RegisterWithCard("Out " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            var connection = new Connection(166, "Site166", "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            try
+            {
+                Assert.True(connection.Connect());
+                CheckIn(visitorId);
+                int visitId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSID) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId)));
+                CardHolderTests.WithMessages(new System.Collections.Generic.List<string>(), () =>
+                {
+                    using (var form = new CheckInOutVisitorsForm { MenuId = "Menu_ChkVisitorsMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        CardHolderTests.Call(form, "SetOneVisitorCardInfo", visitId);
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckOut", true).Single()).PerformClick();
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(166);
+            }
+            Assert.Equal(2, CheckState(visitorId));
+        }
+
         [Fact]
         public void AVisitorOnTheRefusedListIsNotCheckedInAndIsOnceCleared()
         {

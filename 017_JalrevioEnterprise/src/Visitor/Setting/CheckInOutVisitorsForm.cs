@@ -1353,7 +1353,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                     }
 
                     // for IE Working
-                    SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(SITE_ID)).ApplicationProcessMessages(500);
+                    Connection siteConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(SITE_ID));
+                    if (null != siteConnection)
+                        siteConnection.ApplicationProcessMessages(500);
                     this.Focus();
                     this.Cursor = Cursors.Default;
                 }
