@@ -657,33 +657,19 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                                 if (timeSch4.Length == 1)
                                                     timeSch4 = "0" + timeSch4;
 
-                                                // On the first tab with rdoChoice2 checked, all four
-                                                // reader rights are forced to "1". The retry loop
-                                                // below sends the same rights as the first attempt.
-                                                if ((tabDevice.ActiveTab.Index == 0) && rdoChoice2.Checked)
-                                                {
-                                                    resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
-                                                    sPw, timeSch1, timeSch2, timeSch3, timeSch4, "1", "1", "1", "1", cardMode);
-                                                }
-                                                else
-                                                {
-                                                    resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
-                                                    sPw, timeSch1, timeSch2, timeSch3, timeSch4, reader1, reader2, reader3, reader4, cardMode);
-                                                }
+                                                // On the first tab with rdoChoice2 checked, all four reader rights are forced
+                                                // to "1", on the first attempt and on the retries below.
+                                                bool allReaders = (tabDevice.ActiveTab.Index == 0) && rdoChoice2.Checked;
+                                                string right1 = allReaders ? "1" : reader1, right2 = allReaders ? "1" : reader2,
+                                                    right3 = allReaders ? "1" : reader3, right4 = allReaders ? "1" : reader4;
+                                                resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
+                                                sPw, timeSch1, timeSch2, timeSch3, timeSch4, right1, right2, right3, right4, cardMode);
 
                                                 #region iTDC예외처리
                                                 for (int i2 = 0; ((resData.ReponsePacket).ProtocolError).ToString() != "eZ" && i2 < 2; i2++)
                                                 {
-                                                    if ((tabDevice.ActiveTab.Index == 0) && rdoChoice2.Checked)
-                                                    {
-                                                        resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
-                                                        sPw, timeSch1, timeSch2, timeSch3, timeSch4, "1", "1", "1", "1", cardMode);
-                                                    }
-                                                    else
-                                                    {
-                                                        resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
-                                                        sPw, timeSch1, timeSch2, timeSch3, timeSch4, reader1, reader2, reader3, reader4, cardMode);
-                                                    }
+                                                    resData = DevConn.RegisterCardToiTDC(loopID, iDeviceID, deviceType, strCardNo1,
+                                                    sPw, timeSch1, timeSch2, timeSch3, timeSch4, right1, right2, right3, right4, cardMode);
                                                 }
                                                 #endregion
 

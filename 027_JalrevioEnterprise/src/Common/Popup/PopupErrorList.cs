@@ -1661,12 +1661,12 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k]));
                                                     if (liftConn == null || !liftConn.IsConnect)
                                                         continue;
-                                                    result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
+                                                    result1 = liftConn.
                                                         RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                     strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
                                                     for (int h = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && h < 2; h++)
                                                     {
-                                                        result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
+                                                        result1 = liftConn.
                                                             RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                         strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
                                                     }
@@ -2216,12 +2216,12 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k]));
                                                     if (liftConn == null || !liftConn.IsConnect)
                                                         continue;
-                                                    result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
+                                                    result1 = liftConn.
                                                         RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                     strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
                                                     for (int h = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && h < 2; h++)
                                                     {
-                                                        result1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k])).
+                                                        result1 = liftConn.
                                                             RegisterCardToLift(Func.ConvInt(liftInfo.loopId[k]), Func.ConvInt(liftInfo.deviceId[k]), sDeviceType, strDataEncCardNo,
                                                         strPassword, Func.ConvStr(liftInfo.tscId[k]), Func.ConvStr(liftInfo.output[k]));
                                                     }
