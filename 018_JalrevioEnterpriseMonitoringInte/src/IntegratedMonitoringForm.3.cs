@@ -141,13 +141,14 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 		void IntegratedMonitoringForm_FormClosing(object sender, EventArgs e)
 		{
 			// These handlers are removed so the connection manager, which outlives this form, no
-			// longer pushes events into it after it closes; IOStatusChanged is added in Timer_Tick
-			// but is not removed here.
+			// longer pushes events into it after it closes.
 			SysVariable.ServerConnectionManager.CardRead				-= new CardEventHandler(ServerConnectionManager_CardHolderEvent);
 			SysVariable.ServerConnectionManager.DoorStatusChanged		-= new InputEventHandler(ServerConnectionManager_DoorEvent);
 			SysVariable.ServerConnectionManager.DoorForceOpened			-= new InputEventHandler(ServerConnectionManager_DoorEvent);
 			SysVariable.ServerConnectionManager.DoorOverTimeOpened		-= new InputEventHandler(ServerConnectionManager_DoorEvent);
 			SysVariable.ServerConnectionManager.InputEventOccurred		-= new InputEventHandler(ServerConnectionManager_InputEvent);
+			SysVariable.ServerConnectionManager.IOStatusChanged			-= new IOStatusEventHandler(ServerConnectionManager_IOStatusChanged);
+			SysEnv.Application.ConnectionStatusChanged					-= new SysEnv.ConnectionStatusChangeEventHandler(this.Application_ConnectionStatusChanged);
 			_appEventManager.ExistsNewEvent								-= new EventHandler<ApplicationEventArgs>( this.FillApplicationEvent_Thread );
 
 			m_Timer.Tick							-= new EventHandler(Timer_Tick);
@@ -295,11 +296,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 								}
 							}
 						}
-						catch
+						catch(Exception exception)
 						{
-							// A failure while handling one element sets the state to 2 but the
-							// loop keeps running, so the flag no longer shows that the worker is
-							// alive.
+							// A failure while handling one element is logged and the loop keeps
+							// running with the next element; the state 2 keeps FormClosing from
+							// aborting and joining this worker.
+							Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.AlarmThread");
 							m_nAlarmThreadStateFlag = 2;
 						}
 					}
@@ -588,6 +590,30 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			try
 			{
 				dtList = new AlarmEventNoAckData().GetNoAckData();
+				// The rows are added on the UI thread, where the alarm events are added as well.
+				this.BeginInvoke(new Action<DataTable>(this.InsertNoAckAlarmEventGrid), dtList);
+			}
+			catch(Exception exception)
+			{
+				Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.InsertAlarmEventGrid(noAckData)");
+			}
+			finally
+			{
+				// After the initial alarm load the timer is enabled again unless Timer_Tick has
+				// already started the threads, since a second tick would start the same threads
+				// again and subscribe the server handlers twice.
+				Thread.Sleep(500);
+				if(m_AlarmThread.ThreadState == System.Threading.ThreadState.Unstarted)
+				{
+					m_Timer.Enabled = true;
+					m_Timer.Start();
+				}
+			}
+		}
+		private void InsertNoAckAlarmEventGrid(DataTable dtList)
+		{
+			try
+			{
 				DataTable dt = this.gridAlarmEvent.DataSource as DataTable;
 				if(dtList != null)
 				{
@@ -601,7 +627,6 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 							dtList.Rows[i]["READERNAME"] = string.Empty;
 						}
 				
-						Thread.Sleep(10);
 						dr.ItemArray = new object[]
 						{
 							_imgNotAckAlarmEvent, dtList.Rows[i]["EVENTTIME"], dtList.Rows[i]["EVENTSTATUS"], dtList.Rows[i]["STATUSTEXT"], dtList.Rows[i]["DATATYPE"],
@@ -650,15 +675,6 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 				Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.InsertAlarmEventGrid(noAckData)");
 				Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.InsertAlarmEventGrid(noAckData)");
 			}
-			finally
-			{
-				// After the initial alarm load the timer is enabled again; if Timer_Tick has
-				// already run once, a second tick would start the same threads again and subscribe
-				// the server handlers twice.
-				Thread.Sleep(500);
-				m_Timer.Enabled = true;
-				m_Timer.Start();
-			}
 		}
 		protected override void OnLoad(EventArgs e) {
 			// 툴바 클릭 이벤트 핸들러
@@ -677,8 +693,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			this.gridAlarmEvent.MouseEnterElement			+= new UIElementEventHandler(this.gridEvent_MouseEnterElement);
 			this.gridAlarmEvent.MouseLeaveElement			+= new UIElementEventHandler(this.gridEvent_MouseLeaveElement);
 			
-			// The initial alarm load runs on its own thread so OnLoad is not blocked; it touches
-			// grid controls from that thread.
+			// The initial alarm load reads the database on its own thread so OnLoad is not blocked;
+			// its rows are added to the grid on the UI thread.
 			Thread th = new Thread(new ThreadStart(InsertAlarmEventGridThread));
 			th.Start();
 
