@@ -531,6 +531,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
             //====== 초기 정렬 설정
             grid.DisplayLayout.Bands[0].SortedColumns.Add(grid.DisplayLayout.Bands[0].Columns[1], true, false);
+            grid.DisplayLayout.Bands[0].SortedColumns.Add(grid.DisplayLayout.Bands[0].Columns["SORTDATETIME"], true, false);
             //======
         }
         #endregion
