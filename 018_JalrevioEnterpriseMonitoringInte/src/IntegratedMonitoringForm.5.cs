@@ -85,8 +85,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 newTab.Text = tabctrlCardholderData.Tabs.Count.ToString();
                 newTab.Selected = true;
             }
-            catch
+            catch (Exception err)
             {
+                Func.WriteWinEvtlog(err, "IntegratedMonitoringForm.InsertCardholderData");
             }
         }
 
