@@ -253,7 +253,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // list. The try block and its catch make sure that list always
                                 // holds one bitmap, either the stored camera icon or the default
                                 // camera picture.
-                                recordView.Icon = System.Drawing.Icon.FromHandle((iListTemp.Images[0] as System.Drawing.Bitmap).GetHicon());
+                                using (System.Drawing.Bitmap bmpIcon = iListTemp.Images[0] as System.Drawing.Bitmap)
+                                    recordView.Icon = SysResource.GetIconFromBitmap(bmpIcon);
+                                iListTemp.Dispose();
 
                                 lstRecordView.Add(recordView);
                             }
@@ -690,7 +692,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
 
                                 
-                                recordView.Icon = System.Drawing.Icon.FromHandle((iListTemp.Images[0] as System.Drawing.Bitmap).GetHicon());
+                                using (System.Drawing.Bitmap bmpIcon = iListTemp.Images[0] as System.Drawing.Bitmap)
+                                    recordView.Icon = SysResource.GetIconFromBitmap(bmpIcon);
+                                iListTemp.Dispose();
 
                                 lstRecordView.Add(recordView);
                             }
