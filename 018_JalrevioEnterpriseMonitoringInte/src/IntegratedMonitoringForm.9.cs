@@ -105,10 +105,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                     }
                 }
                 #region -> 장치제어 or 출력주기 설정
-                // The command is sent only when every suspend attempted succeeded and at least one
-                // site was suspended. If gPollingStop is off, arrPolling stays empty and the
-                // failure branch runs instead.
-                if (polling.Succeed && arrPolling.Count > 0) //첫 커멘드 실행전 Polling 모두 중단
+                // The command is sent only when every suspend attempted succeeded and, when
+                // gPollingStop is on, at least one site was suspended.
+                if (polling.Succeed && (!SysVariable.gPollingStop || arrPolling.Count > 0)) //첫 커멘드 실행전 Polling 모두 중단
                 {
                     string StrParaActionCode = "Cmn_Output";
 
@@ -242,7 +241,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 il.Images.Add(item.cameraIcon);
                             else
                                 il.Images.Add(SysResource.GetBitmapByName("mn_regcamera.png"));
-                            frm.Icon = Icon.FromHandle((il.Images[0] as Bitmap).GetHicon());
+                            frm.Icon = SysResource.GetIconFromBitmap(il.Images[0] as Bitmap);
+                            il.Dispose();
                             frm.Text = item.Text;
                             frm.Tag = item.DeviceIndex + "|" + item.ItemIndex.ToString();
                             frm.Show(this);
@@ -336,7 +336,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                     }
                 }
                 #region -> 장치제어 or 출력주기 설정
-                if (polling.Succeed && arrPolling.Count > 0) //첫 커멘드 실행전 Polling 모두 중단
+                if (polling.Succeed && (!SysVariable.gPollingStop || arrPolling.Count > 0)) //첫 커멘드 실행전 Polling 모두 중단
                 {
                     string StrParaActionCode = "Cmn_Output";
 
@@ -508,9 +508,10 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
         private void ServerConnectionManager_IOStatusChanged(IOEventArgs e)
         {
-            // Status events are handed to the thread pool, so the table lookup and the per-door
-            // sleeps do not hold up the thread that raises the event.
-            ThreadPool.QueueUserWorkItem(SetOutputStatus, new StatusArgs(e.Site, e.Loop, e.Device, e.Status, e.Input, e.Output));
+            // Status events are posted to the UI thread in the order they arrive, so the plan
+            // items are only touched from that thread and the thread raising the event is not held up.
+            if (IsHandleCreated)
+                BeginInvoke(new WaitCallback(SetOutputStatus), new StatusArgs(e.Site, e.Loop, e.Device, e.Status, e.Input, e.Output));
         }
 
         private void SetOutputStatus(object state)
@@ -557,14 +558,14 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                             {
                                 if (Func.GetSubstring(args.Input, index, 1) == "0")
                                 {
-                                    // The length check keeps Replace from being called on an empty
-                                    // input string.
-                                    if (sb.Length != 0)
+                                    // The length check keeps Replace from being called past the end
+                                    // of the input string.
+                                    if (index < sb.Length)
                                         sb.Replace("0", "1", index, 1);
                                 }
                                 else
                                 {
-                                    if (sb.Length != 0)
+                                    if (index < sb.Length)
                                         sb.Replace("1", "0", index, 1);
                                 }
                             }
@@ -680,7 +681,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                         { item.State = DoorState.UnlockOpen; }
 
 
-                                        // Pauses the worker thread for 25 ms after each door icon
+                                        // Pauses for 25 ms after each door icon
                                         // that matches.
                                         System.Threading.Thread.Sleep(25);
                                     }
