@@ -185,7 +185,12 @@ namespace Infragistics.UltraGauge.Design
 						// The bitmap is rendered at the gauge's own size and then shown in a 250
 						// by 250 box.
 						gauge.SaveTo(stream, GaugeImageType.Bitmap, gauge.Size);
-						System.Drawing.Image img = System.Drawing.Image.FromStream(stream);
+						stream.Position = 0;
+						System.Drawing.Image img;
+						using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(stream))
+						{
+							img = new System.Drawing.Bitmap(loaded);
+						}
 
 						resource.PictureBox.Image = img;
 						stream.Close();
