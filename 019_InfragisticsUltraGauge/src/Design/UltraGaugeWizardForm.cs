@@ -79,7 +79,10 @@ namespace Infragistics.UltraGauge.Design
                 this.GaugeComponent.Gauges.Clear();
                 if (e.EmbeddedResource)
                 {
-                    this.GaugeComponent.LoadPreset(typeof(UltraGaugeWizardForm).Assembly.GetManifestResourceStream(e.Preset), true);
+                    using (System.IO.Stream presetStream = typeof(UltraGaugeWizardForm).Assembly.GetManifestResourceStream(e.Preset))
+                    {
+                        this.GaugeComponent.LoadPreset(presetStream, true);
+                    }
                 }
                 else
                 {
