@@ -154,6 +154,7 @@ namespace Infragistics.UltraGauge.Design
 				changeService = null;
 
 			this.ShowDialog(dialog);
+			dialog.Dispose();
 
 			if (changeService != null)
 				changeService.ComponentChanging -= 
@@ -235,6 +236,7 @@ namespace Infragistics.UltraGauge.Design
 			wizardForm.Size = new Size(800, 600);
 			wizardForm.Text = SR.GetString("SR_UltraGauge_Wizard");
 			this.ShowDialog(wizardForm);
+			wizardForm.Dispose();
 		}
 		#endregion //ShowWizard
 
