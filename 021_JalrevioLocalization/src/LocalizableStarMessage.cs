@@ -27,12 +27,13 @@ namespace Jalrevio.Localization
 
 		public bool AddMessagePiece(string key, string value, bool needLocalize)
 		{
-			if (needLocalize)
+			bool added = base.AddMessagePiece(key, value);
+			if (needLocalize && added && !_needLocalizePieces.Contains(key))
 			{
 				// A flagged value is treated as a form code, not as literal text.
 				_needLocalizePieces.Add(key);
 			}
-			return base.AddMessagePiece(key, value);
+			return added;
 		}
 
 		public bool RemoveMessagePiece(string key)
