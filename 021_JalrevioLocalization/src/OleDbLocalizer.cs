@@ -105,10 +105,11 @@ namespace Jalrevio.Localization
 			string text = null;
 			// A null code returns null and is not cached. A code with no translation is cached as
 			// itself.
-			if (languageCode != null && !_cachedLocalizedForm.TryGetValue(languageCode, out text))
+			if (languageCode != null && !(languageType.Equals(DefaultLanguageType) && _cachedLocalizedForm.TryGetValue(languageCode, out text)))
 			{
 				text = this.GetNotCachedText(TBLNAME_FORM, 0, languageType, languageCode);
-				_cachedLocalizedForm[languageCode] = text;
+				if (text == null) text = languageCode;
+				else if (languageType.Equals(DefaultLanguageType)) _cachedLocalizedForm[languageCode] = text;
 			}
 			return text;
 		}
@@ -132,7 +133,7 @@ namespace Jalrevio.Localization
 		{
 			// " :" is added only when a translation was found. An untranslated code comes back
 			// unchanged, e.g. "NAME" stays "NAME".
-			string text = GetLocalizedForm(languageCode);
+			string text = GetLocalizedForm(languageType, languageCode);
 			if (text != languageCode)
 			{
 				text += " :";
@@ -153,10 +154,11 @@ namespace Jalrevio.Localization
 		public string GetLocalizedTooltip(LanguageType languageType, string languageCode)
 		{
 			string text = null;
-			if (languageCode != null && !_cachedLocalizedTooltip.TryGetValue(languageCode, out text))
+			if (languageCode != null && !(languageType.Equals(DefaultLanguageType) && _cachedLocalizedTooltip.TryGetValue(languageCode, out text)))
 			{
 				text = this.GetNotCachedText(TBLNAME_TOOLTIP, 0, languageType, languageCode);
-				_cachedLocalizedTooltip[languageCode] = text;
+				if (text == null) text = languageCode;
+				else if (languageType.Equals(DefaultLanguageType)) _cachedLocalizedTooltip[languageCode] = text;
 			}
 			return text;
 		}
@@ -179,12 +181,12 @@ namespace Jalrevio.Localization
 		public StarMessage GetLocalizedMessage(LanguageType languageType, string languageCode)
 		{
 			StarMessage msg = null;
-			if (languageCode != null && !_cachedLocalizedMessage.TryGetValue(languageCode, out msg))
+			if (languageCode != null && !(languageType.Equals(DefaultLanguageType) && _cachedLocalizedMessage.TryGetValue(languageCode, out msg)))
 			{
 				// Unlike the text lookups, a database error here propagates to the caller. A
 				// missing row gives an empty message of the default type.
 				msg = this.GetNotCachedTextAndType(TBLNAME_MESSAGE, languageType, languageCode);
-				_cachedLocalizedMessage[languageCode] = msg;
+				if (languageType.Equals(DefaultLanguageType)) _cachedLocalizedMessage[languageCode] = msg;
 			}
 			return msg;
 		}
@@ -351,6 +353,7 @@ namespace Jalrevio.Localization
 				{
 					cached = _cachedLocalizedTooltip;
 				}
+				if (!languageType.Equals(DefaultLanguageType)) cached = new Dictionary<string, string>();
 
 				List<string> nonlocalized = new List<string>();
 				Dictionary<string, string> localized = new Dictionary<string, string>();
@@ -405,12 +408,12 @@ namespace Jalrevio.Localization
 				paramList.Add(new OleDbParameter("p_SysID", OleDbType.UnsignedTinyInt)).Value = _defaultSystemId;
 				paramList.Add(new OleDbParameter("p_LangCode", OleDbType.VarWChar)).Value = languageCode;
 				rdr = _queryHelper.ExecuteReader(string.Format(OleDbLocalizer._selLocalizeText, languageType.ToString(), tableName), paramList);
-				// Falls back to the code itself when no row matches or when any error occurs.
-				return rdr.Read() ? rdr.GetString(1) : languageCode;
+				// Falls back to the code itself when no row or no text matches; returns null when any error occurs.
+				return rdr.Read() && !rdr.IsDBNull(1) ? rdr.GetString(1) : languageCode;
 			}
 			catch
 			{
-				return languageCode;
+				return null;
 			}
 			finally
 			{
