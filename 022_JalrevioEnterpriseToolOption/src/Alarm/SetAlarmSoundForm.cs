@@ -152,6 +152,7 @@ namespace Jalrevio.Enterprise.Tool.Option.Alarm
             InitializeComponent();
 
             // Created on the designer container so it is disposed with the form's components.
+            components = new Container();
             _tooltipMgr = new UltraToolTipManager(components);
             _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
             SysEnv.Application.ToolTipDelayTimeChanged += Application_ToolTipDelayTimeChanged;
