@@ -64,6 +64,10 @@ namespace Jalrevio.Enterprise.Tool.Option
             // runs even for a page that never loaded, which is harmless.
             SysEnv.Application.FontChanged -= new System.EventHandler(Application_FontChanged);
             SysEnv.Application.ToolTipDelayTimeChanged -= new System.EventHandler(Application_ToolTipDelayTimeChanged);
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion
