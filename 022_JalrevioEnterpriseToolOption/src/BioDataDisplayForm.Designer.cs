@@ -115,15 +115,16 @@ namespace Jalrevio.Enterprise.Tool.Option
             InitializeComponent();
 
             // 툴팁을 초기화 합니다.
+            this.components = new System.ComponentModel.Container();
             _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             _tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
 
-            // 이벤트를 초기화 합니다.
-            this.cbxBioDisplay.CheckedChanged += new EventHandler(cbxBioDisplay_CheckedChanged);
-
             // 첫화면 초기화 
             InitializeForFirst();
+
+            // 이벤트를 초기화 합니다.
+            this.cbxBioDisplay.CheckedChanged += new EventHandler(cbxBioDisplay_CheckedChanged);
         }
 
         private void InitializeForFirst()
@@ -185,7 +186,8 @@ namespace Jalrevio.Enterprise.Tool.Option
             this.lblBioDisplay.Text = localizer.GetLocalizedForm("Cmn_BioDataDisplay");
 
             //툴팁 설정
-            _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
+            if (_tooltipMgr == null)
+                _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             _tooltipMgr.SetUltraToolTip(cbxBioDisplay, ControlData.GetLocalizedToolTipInfo("Ctrl_Option_cbxBioDisplay"));
         }
         #endregion
