@@ -107,8 +107,8 @@ namespace Jalrevio.Enterprise.Tool.Option
             GridControl.InitCols(grid, 0, 1, 230, HAlign.Left, HAlign.Center);
             GridControl.SetLayout(grid);
             GridControl.SetColumnEditable(true, grid, 0, 4);
-            // Column index 3 gets the colour-picker style.
-            grid.DisplayLayout.Bands[0].Columns[3].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Color;
+            // Column index 4 gets the colour-picker style.
+            grid.DisplayLayout.Bands[0].Columns[4].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Color;
             // A click selects the row. With SelectTypeRow None and transparent selected-row
             // colours, no highlight appears, so each TEXT cell's own ForeColor stays visible.
             grid.DisplayLayout.Bands[0].Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
@@ -185,9 +185,19 @@ namespace Jalrevio.Enterprise.Tool.Option
             foreach (UltraGridRow row in this.grdEventFontColor.Rows)
             {
                 // Each row's ID selects the matching <event id="..."> element in the client file.
-                // Apply assumes that element exists, because the result is dereferenced without a
-                // null check.
+                // A row without a matching element gets a new one with the settings of an event
+                // without one (not monitored, no alarm, no popup), so its colour is kept too.
                 xElement = xmlFile.GetElement( SysConstant.Path.ClientFile, "event", "id", row.Cells["ID"].Value.ToString() );
+                if (xElement == null)
+                {
+                    XmlFileManager.StarXmlAttributeList attList = new XmlFileManager.StarXmlAttributeList();
+                    attList.Add("id", row.Cells["ID"].Value.ToString());
+                    attList.Add("mon", "0");
+                    attList.Add("alm", "0");
+                    attList.Add("almfile", string.Empty);
+                    attList.Add("popup", "0");
+                    xElement = new XmlFileManager.StarXmlElement("event", attList);
+                }
 
                 color = (Color)row.Cells["COLOR"].Value;
                 // Saved in the same "R,G,B" text form that FillFontColorGrid parses. Changing
@@ -371,6 +381,10 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
