@@ -113,10 +113,10 @@ public class EventMapMonitoringUseForm : BaseSettingForm
             this.btnReload.Click += new System.EventHandler(this.btnReload_Click);
             this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
             this.btnSelectRemove.Click += new System.EventHandler(this.btnSelectRemove_Click);
-            this.lvMapMornitoringAlarm.ItemCheckStateChanged +=new Infragistics.Win.UltraWinListView.ItemCheckStateChangedEventHandler( this.lvMornitoringAlarm_ItemCheckStateChanged );
-            // Runs after the handlers are attached, so the first load also raises
-            // ItemCheckStateChanged.
+            // Runs before the check handler is attached, so the first load does not mark the
+            // page as changed.
             InitializeForFirst();
+            this.lvMapMornitoringAlarm.ItemCheckStateChanged +=new Infragistics.Win.UltraWinListView.ItemCheckStateChangedEventHandler( this.lvMornitoringAlarm_ItemCheckStateChanged );
         }
 
         private void InitializeForFirst() {
@@ -174,19 +174,14 @@ public class EventMapMonitoringUseForm : BaseSettingForm
 			{
 				foreach(UltraListViewItem vItem in this.lvMapMornitoringAlarm.Items)
 				{
-                    // Saved ids are matched in a single forward pass, so they must appear in the
-                    // same order as the list items. For example, with items A, B, C and saved ids
-                    // C then A, C is checked but A is never reached, because the loop has already
-                    // passed it.
-                    if (vItem.Key.ToString() == _elementList[index].AttributeList[m_Id])
+                    // Each item is compared with every saved id, so the saved order does not
+                    // matter and ids missing from the list are skipped.
+                    for (index = 0; index < _elementList.Count; index++)
 					{
-						vItem.CheckState = CheckState.Checked;
-						index ++;	
-						// Stops once every saved id has been matched, so index never reads past
-						// the end of the element list.
-						if (_elementList.Count == index)
+						if (vItem.Key.ToString() == _elementList[index].AttributeList[m_Id])
 						{
-							return;
+							vItem.CheckState = CheckState.Checked;
+							break;
 						}
 					}
 				}
@@ -241,8 +236,8 @@ public class EventMapMonitoringUseForm : BaseSettingForm
 
         private void lvMornitoringAlarm_ItemCheckStateChanged(object sender, Infragistics.Win.UltraWinListView.ItemCheckStateChangedEventArgs e)
         {
-            // Any check change marks the page as changed, including changes from Reload and the
-            // select-all and clear-all buttons, and the initial fill.
+            // Any check change after the initial fill marks the page as changed, including changes
+            // from Reload and the select-all and clear-all buttons.
             base.IsChanged = true;
         }
 
