@@ -55,6 +55,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             // The tooltip manager is created after InitializeComponent so it can join the
             // designer's component container and be disposed with it; AutoPopDelay is in
             // milliseconds, so a setting of 5 seconds becomes 5000.
+            this.components = new System.ComponentModel.Container();
             this._tooltipMgr = new UltraToolTipManager(this.components);
             this._tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
 
