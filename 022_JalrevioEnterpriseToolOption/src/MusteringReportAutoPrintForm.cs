@@ -98,9 +98,8 @@ namespace Jalrevio.Enterprise.Tool.Option
         #region Constructors
 
         /// <summary>
-        /// The CheckedChanged handler is attached before InitializeForFirst. When the stored value
-        /// turns the box on, this raises CheckedChanged, so the page opens already marked as
-        /// changed.
+        /// The CheckedChanged handler is attached after InitializeForFirst, so loading the stored
+        /// value does not mark the page as changed.
         /// </summary>
         public MusteringReportAutoPrintForm()
         {
@@ -115,9 +114,9 @@ namespace Jalrevio.Enterprise.Tool.Option
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
 
             // 초기값 설정 
-            cbxMusteringReportAutoPrint.CheckedChanged += new EventHandler(MusteringReportAutoPrintForm_CheckedChanged);
-
             InitializeForFirst();
+
+            cbxMusteringReportAutoPrint.CheckedChanged += new EventHandler(MusteringReportAutoPrintForm_CheckedChanged);
 
             #endregion Custom Code...
         }
@@ -207,7 +206,8 @@ namespace Jalrevio.Enterprise.Tool.Option
             this.lblBioDisplay.Text = localizer.GetLocalizedForm("Cmn_AutoPrintMusteringPrint");
 
             // 정보 세팅 
-            _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(components);
+            if (_tooltipMgr == null)
+                _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(components);
             _tooltipMgr.SetUltraToolTip(cbxMusteringReportAutoPrint, Jalrevio.Enterprise.Functions.Control.ControlData.GetLocalizedToolTipInfo("Ctrl_Option_cbxAutoPrintMusteringPrint"));
         }
 
