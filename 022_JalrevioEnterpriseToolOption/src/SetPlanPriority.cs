@@ -35,6 +35,10 @@ namespace Jalrevio.Enterprise.Tool.Option
         {
             InitializeComponent();
 
+            if (this.components == null)
+            {
+                this.components = new System.ComponentModel.Container();
+            }
             this._tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(components);
             this._tooltipMgr.AutoPopDelay = SysEnv.Application.ToolTipDelayTime * 1000;
             SysEnv.Application.ToolTipDelayTimeChanged += new EventHandler(Application_ToolTipDelayTimeChanged);
