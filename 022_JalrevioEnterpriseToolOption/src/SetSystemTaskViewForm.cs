@@ -126,6 +126,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             : base()
         {
             InitializeComponent();
+            this.components = new System.ComponentModel.Container();
             // Replaces the base class's tooltip manager with one owned by this page's components
             // container, so it is disposed together with the page's controls.
             this._tooltipMgr = new UltraToolTipManager(this.components);
