@@ -163,7 +163,7 @@ ORDER BY FieldNo
             columns = fieldGrid.DisplayLayout.Bands[0].Columns;
 
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(gridField);
-            // Column indexes 0 to 4 cover all five columns, including FieldNo.
+            // The first 0 is the band index; column indexes 1 to 4 cover every column except FieldNo.
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetColumnEditable(true, fieldGrid, 0, 1, 2, 3, 4);
 
             // FieldValue stays in the table so it is saved back unchanged, but it cannot be edited
@@ -253,7 +253,7 @@ ORDER BY FieldNo
             // Only modified rows are sent; added or deleted rows would be ignored. GetChanges
             // returns null when nothing was modified.
             bool isSaveSuccess = new UserDefineFieldDAL().Save(((DataTable)gridField.DataSource).GetChanges(DataRowState.Modified));
-            ((DataTable)gridField.DataSource).AcceptChanges();
+            if (isSaveSuccess) ((DataTable)gridField.DataSource).AcceptChanges();
 
             if (isSaveSuccess)
             {
