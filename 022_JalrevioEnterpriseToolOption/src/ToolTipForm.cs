@@ -44,6 +44,7 @@ namespace Jalrevio.Enterprise.Tool.Option
         {
             // Hooked only here so that only user edits after loading set IsChanged.
             cmbDelayTime.ValueChanged += new EventHandler(cmbDelayTime_ValueChanged);
+            base.OnLoad(e);
         }
 
         /// <summary>
