@@ -44,6 +44,7 @@ namespace Jalrevio.Forms.Plan
     /// 항목의 경고횟수
     /// </summary>
     public int _attentionCount;
+    private readonly object _attentionLock = new object();
     /// <summary>
     /// 항목의 회전각도
     /// </summary>
@@ -129,6 +130,8 @@ namespace Jalrevio.Forms.Plan
     /// </summary>
     public void Attention()
     {
+      lock (_attentionLock)
+      {
       // Stops and throws away a running blink cycle, so a new alarm starts again from count 0 and
       // does not add a second timer.
       if (_attentionTimer != null)
@@ -145,6 +148,7 @@ namespace Jalrevio.Forms.Plan
                                        _attentionCount,
                                        0,
                                        500);
+      }
     }
 
     /// <summary>
@@ -153,6 +157,10 @@ namespace Jalrevio.Forms.Plan
     /// <param name="state"></param>
     private void AttentionTimer_Callback(Object state)
     {
+      lock (_attentionLock)
+      {
+      if (_attentionTimer == null)
+        return;
       // Even counts show the item and odd counts hide it. The sixth tick ends visible, and the
       // seventh resets the count and disposes the timer.
       if (++_attentionCount <= CONST_MAX_COUNT_ATTENTION)
@@ -166,6 +174,7 @@ namespace Jalrevio.Forms.Plan
           _attentionTimer.Dispose();
           _attentionTimer = null;
         }
+      }
       }
     }
     #endregion
