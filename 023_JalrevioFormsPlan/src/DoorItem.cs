@@ -7,7 +7,7 @@ namespace Jalrevio.Forms.Plan
 	public sealed class DoorItem : DeviceItemBase
 	{
 		private DoorState _state;
-		private System.Windows.Forms.ImageList _icons = new System.Windows.Forms.ImageList();
+		private System.Collections.Generic.Dictionary<string, System.Drawing.Image> _icons = new System.Collections.Generic.Dictionary<string, System.Drawing.Image>();
 
 		public DoorItem(int siteId, int loopId, int controllerId, int deviceIndex, int itemIndex, string text, System.Drawing.Image icon, System.Drawing.PointF actualCenterPoint)
 			: base(siteId, loopId, controllerId, deviceIndex, itemIndex, text, icon, actualCenterPoint)
@@ -42,7 +42,7 @@ namespace Jalrevio.Forms.Plan
 					_state = value;
 					// A state with no icon of its own falls back to the LockClose icon, so the
 					// item never goes blank while that icon is set.
-					this.Icon = _icons.Images.ContainsKey(_state.ToString()) ? _icons.Images[_state.ToString()] : this.LockCloseIcon;
+					this.Icon = _icons.ContainsKey(_state.ToString()) ? _icons[_state.ToString()] : this.LockCloseIcon;
 				}
 			}
 		}
@@ -52,18 +52,18 @@ namespace Jalrevio.Forms.Plan
 			get
 			{
 				// Returns null when no LockClose icon has been set.
-				return _icons.Images.ContainsKey(DoorState.LockClose.ToString()) ? _icons.Images[DoorState.LockClose.ToString()] : null;
+				return _icons.ContainsKey(DoorState.LockClose.ToString()) ? _icons[DoorState.LockClose.ToString()] : null;
 			}
 			set
 			{
 				// An existing image is removed first so that setting an icon twice replaces it
 				// rather than adding a second entry under the same key.
-				if (_icons.Images.ContainsKey(DoorState.LockClose.ToString()))
-					_icons.Images.RemoveByKey(DoorState.LockClose.ToString());
+				if (_icons.ContainsKey(DoorState.LockClose.ToString()))
+					_icons.Remove(DoorState.LockClose.ToString());
 
 				// Setting null only removes the icon, and State then falls back to LockClose.
 				if (value != null)
-					_icons.Images.Add(DoorState.LockClose.ToString(), value);
+					_icons.Add(DoorState.LockClose.ToString(), value);
 			}
 		}
 
@@ -71,15 +71,15 @@ namespace Jalrevio.Forms.Plan
 		{
 			get
 			{
-				return _icons.Images.ContainsKey(DoorState.LockOpen.ToString()) ? _icons.Images[DoorState.LockOpen.ToString()] : null;
+				return _icons.ContainsKey(DoorState.LockOpen.ToString()) ? _icons[DoorState.LockOpen.ToString()] : null;
 			}
 			set
 			{
-				if (_icons.Images.ContainsKey(DoorState.LockOpen.ToString()))
-					_icons.Images.RemoveByKey(DoorState.LockOpen.ToString());
+				if (_icons.ContainsKey(DoorState.LockOpen.ToString()))
+					_icons.Remove(DoorState.LockOpen.ToString());
 
 				if (value != null)
-					_icons.Images.Add(DoorState.LockOpen.ToString(), value);
+					_icons.Add(DoorState.LockOpen.ToString(), value);
 			}
 		}
 
@@ -87,15 +87,15 @@ namespace Jalrevio.Forms.Plan
 		{
 			get
 			{
-				return _icons.Images.ContainsKey(DoorState.UnlockClose.ToString()) ? _icons.Images[DoorState.UnlockClose.ToString()] : null;
+				return _icons.ContainsKey(DoorState.UnlockClose.ToString()) ? _icons[DoorState.UnlockClose.ToString()] : null;
 			}
 			set
 			{
-				if (_icons.Images.ContainsKey(DoorState.UnlockClose.ToString()))
-					_icons.Images.RemoveByKey(DoorState.UnlockClose.ToString());
+				if (_icons.ContainsKey(DoorState.UnlockClose.ToString()))
+					_icons.Remove(DoorState.UnlockClose.ToString());
 
 				if (value != null)
-					_icons.Images.Add(DoorState.UnlockClose.ToString(), value);
+					_icons.Add(DoorState.UnlockClose.ToString(), value);
 			}
 		}
 
@@ -103,15 +103,15 @@ namespace Jalrevio.Forms.Plan
 		{
 			get
 			{
-				return _icons.Images.ContainsKey(DoorState.UnlockOpen.ToString()) ? _icons.Images[DoorState.UnlockOpen.ToString()] : null;
+				return _icons.ContainsKey(DoorState.UnlockOpen.ToString()) ? _icons[DoorState.UnlockOpen.ToString()] : null;
 			}
 			set
 			{
-				if (_icons.Images.ContainsKey(DoorState.UnlockOpen.ToString()))
-					_icons.Images.RemoveByKey(DoorState.UnlockOpen.ToString());
+				if (_icons.ContainsKey(DoorState.UnlockOpen.ToString()))
+					_icons.Remove(DoorState.UnlockOpen.ToString());
 
 				if (value != null)
-					_icons.Images.Add(DoorState.UnlockOpen.ToString(), value);
+					_icons.Add(DoorState.UnlockOpen.ToString(), value);
 			}
 		}
 	}
