@@ -189,6 +189,8 @@ namespace Jalrevio.Forms.Plan
 
 					if (this.TextBoundsIncludePadding.X < left)
 						left = this.TextBoundsIncludePadding.X;
+
+					width = System.Math.Max(width, this.Location.X + this.Size.Width + CONST_SELECT_OUTER_RECT_LENGTH / 2 - left);
 				}
 
 				// Floor on the origin and Ceiling on the size, plus 2 pixels, make sure fractional
