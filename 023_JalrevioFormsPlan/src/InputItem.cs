@@ -24,9 +24,8 @@ namespace Jalrevio.Forms.Plan
             // The constructor's icon becomes the Inactive icon, which is also the fallback for any
             // state that has no icon of its own.
             this.InactiveIcon = icon;
-            // _state starts at 0, which matches no IOState, so this always passes the change
-            // check; Active has no icon yet and falls back to the Inactive one.
-            this.State = IOState.Active;
+            // Start in the declared default state, which shows the Inactive icon.
+            this.State = IOState.Inactive;
         }
 
         public override char DeviceTypeCode
