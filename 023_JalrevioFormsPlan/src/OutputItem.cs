@@ -13,9 +13,8 @@ namespace Jalrevio.Forms.Plan
 			: base(siteId, loopId, controllerId, deviceIndex, itemIndex, text, icon, actualCenterPoint)
 		{
 			this.InactiveIcon = icon;
-			// _state starts at 0, so this always runs the setter; Active falls back to the
-			// Inactive icon until ActiveIcon is set.
-			this.State = IOState.Active;
+			// Start in the declared default state, which shows the Inactive icon.
+			this.State = IOState.Inactive;
 		}
 
 		public override char DeviceTypeCode
