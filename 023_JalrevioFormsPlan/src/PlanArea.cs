@@ -308,12 +308,12 @@ namespace Jalrevio.Forms.Plan
     {
       Point dblclickItemPosition = this.PointToClient(Cursor.Position);
 
-      // Moves the point by the scroll offset before the item lookup. The point is not divided by
-      // the scale ratio.
-      dblclickItemPosition.Offset(this.AutoScrollOffset.X, this.AutoScrollOffset.Y);
+      // Converts the point into unscaled plan coordinates before the item lookup, as the other
+      // mouse handlers do.
+      PointF dblclickPlanPoint = this.ConvertAbsolutePoint(dblclickItemPosition);
 
 
-      DrawingItemBase dblclickItem = this.Canvas.GetItemAtPoint(dblclickItemPosition) as DrawingItemBase;
+      DrawingItemBase dblclickItem = this.Canvas.GetItemAtPoint(dblclickPlanPoint) as DrawingItemBase;
       // A zone id of 0 means there is no zone to open.
       if (dblclickItem != null && dblclickItem.ZoneId != 0)
         this.Canvas.OnZoneRequested(dblclickItem);
