@@ -22,8 +22,8 @@ public sealed partial class Connection
             // example, a loop of 40000 goes straight to the catch block.
             var loopId = Convert.ToInt16(loop);
             var deviceId = Convert.ToInt16(device);
-            // A model code that matches no case builds no new request. ExecutePacket then runs on
-            // the packet object as it already stands.
+            // A model code that matches no case builds no new request and returns an empty
+            // response.
             switch (deviceType)
             {
                 // C06, C54, CN1 and CN2 use the STAR packet and send only the card ID. idDigit is
@@ -105,16 +105,17 @@ public sealed partial class Connection
                     RequestPacket.PacketLX.Timeouts = 5000;
                     RequestPacket.PacketLX.FingerDataRead(idDigit, cardID);
                     break;
+                default:
+                    return new ResponseData(null);
             }
             return new ResponseData(ExecutePacket());
         }
         catch
         {
-            // The catch sends the packet again instead of failing. That send can act on whatever
-            // packet state was built before the throw, or on state left by an earlier call if
-            // MakeInit never ran. Any change to these catch blocks changes what callers get when
-            // conversion or setup throws.
-            return new ResponseData(ExecutePacket());
+            // The catch returns an empty response instead of sending the packet, whose state may
+            // be half-built or left by an earlier call. Any change to these catch blocks changes
+            // what callers get when conversion or setup throws.
+            return new ResponseData(null);
         }
     }
 
@@ -179,7 +180,7 @@ public sealed partial class Connection
         }
         catch
         {
-            return new ResponseData(ExecutePakcet());
+            return new ResponseData(null);
         }
     }
 
@@ -314,13 +315,13 @@ public sealed partial class Connection
                     break;
             }
 
-            // Unlike the Recv methods below, this catch sends the packet again instead of
-            // returning an empty response.
+            // Like the Recv methods below, this catch returns an empty response instead of
+            // sending the packet again.
             return new ResponseData(ExecutePacket());
         }
         catch
         {
-            return new ResponseData(ExecutePacket());
+            return new ResponseData(null);
         }
     }
 
