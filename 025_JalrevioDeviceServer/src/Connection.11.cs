@@ -50,6 +50,8 @@ namespace Jalrevio.Device.Server
                         this._requestPacket.PacketLX.MakeInit(convertedLoopId, convertedDeviceId, enumDeviceType.DSC);
                         this._requestPacket.PacketLX.FunctionSettingRead("5");
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 // Sends whatever request the builder last prepared and returns the device's reply.
