@@ -3,7 +3,7 @@ namespace Jalrevio.Device.Server
     /// <summary>
     /// Waits (ms) that a Connection keeps after a command before the next one, so the controllers
     /// can settle: short after polling suspend/stop/status, mid after downloads, long after a
-    /// reload of every loop. ApplicationProcessMessages counts them in whole seconds.
+    /// reload of every loop. ApplicationProcessMessages counts them in milliseconds.
     /// </summary>
     public static class CfgSettings
     {

@@ -46,10 +46,9 @@ namespace Jalrevio.Device.Server
                 {
                     this._usClient.ApplicationProcessMessage(200);
                     time2 = DateTime.Now;
-                    // The cast applies before the multiplication, so num is whole seconds times
-                    // 1000. After 1.9 s num is 1000, and after 2.1 s it is 2000. DelayTime is
-                    // compared in milliseconds but is only reached in one-second steps.
-                    num = (long)(time2 - now).TotalSeconds * 1000L;
+                    // num is the elapsed time in whole milliseconds, so DelayTime is compared
+                    // in milliseconds and is reached without rounding to whole seconds.
+                    num = (long)(time2 - now).TotalMilliseconds;
                 }
                 catch
                 {
