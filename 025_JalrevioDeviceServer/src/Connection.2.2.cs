@@ -50,6 +50,8 @@ namespace Jalrevio.Device.Server
                         this._requestPacket.PacketLX.MakeInit(convertedLoopId, convertedDeviceId, enumDeviceType.DLDC320);
                         this._requestPacket.PacketLX.FunctionSettingRead("G");
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 // Sends the request prepared by whichever builder the matching case initialised.
