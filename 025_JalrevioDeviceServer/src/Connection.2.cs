@@ -97,11 +97,14 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketSTAR.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtSTAR_Q_PRO); 
 						_requestPacket.PacketSTAR.AntiPassbackWrite(strStatus);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
-				// ExecutePacket is still called when controllerTypeCode matches no case, so the
-				// packet then sent is whatever _requestPacket already holds from earlier calls on
-				// this connection.
+				// A controllerTypeCode that matches no case returns a response built from null
+				// without calling ExecutePacket, so no packet left in _requestPacket from earlier
+				// calls on this connection is sent.
 				return new ResponseData(ExecutePacket());
 
 			}
@@ -262,6 +265,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.LanguageWrite(strLanguageCode);
 
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 				return new ResponseData(ExecutePacket());
@@ -503,6 +509,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtLC88);
 						_requestPacket.PacketLX.ArmDisarmWrite(strArmCode, strDisarmCode);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
