@@ -416,8 +416,8 @@ namespace Jalrevio.Device.Server
         
         /// <summary>
         /// Uploads one time schedule together with its holiday set. This covers fewer models than
-        /// the other methods. B30, B97, B45, B62, BN2 and BN7 have no branch here, so they fall
-        /// through to ExecutePacket without a schedule being prepared. The three strings are passed
+        /// the other methods. B30, B97, B45, B62, BN2 and BN7 have no branch here, so they get a
+        /// null reply and nothing is sent. The three strings are passed
         /// through unchanged, and this method does not check them.
         /// </summary>
         public ResponseData SendTimescheduleData(string controllerTypeCode, int loopId, int deviceId, string strIndexNo, string strTimeschedultData, string strHolidayNo)
@@ -534,6 +534,11 @@ namespace Jalrevio.Device.Server
                 {
                     _requestPacket.PacketSTAR.MakeInit(shortLoopId, shortDeviceId, enumDeviceType.US_CN2);
                     _requestPacket.PacketSTAR.TimscheduleWrite(strIndexNo, strTimeschedultData, strHolidayNo);
+                }
+
+                else
+                {
+                    return new ResponseData(null);
                 }
 
                 // This is the single send point. Any exception thrown while preparing or sending
