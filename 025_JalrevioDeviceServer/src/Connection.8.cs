@@ -10,8 +10,8 @@ namespace Jalrevio.Device.Server
 
 		/// <summary>
 		/// This is the LX/MAC subset of SendFingerData, without any timeout setting. Device types
-		/// outside CN4, C10, C11, CN5, BN2 and BN7 still reach ExecutePacket with no new packet
-		/// built.
+		/// outside CN4, C10, C11, CN5, BN2 and BN7 get an empty result without any packet being
+		/// executed.
 		/// </summary>
 		public ResponseData SendFingerDataToLX(int loop, int device, string devicetype, string idDigit, string cardId, string masterflag, string fingerdata)
 		{
@@ -27,6 +27,8 @@ namespace Jalrevio.Device.Server
 				// matches nothing.
 				switch (devicetype)
 				{
+                    default:
+                        return new ResponseData(null);
                     case "CN4":
                         this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN4);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
@@ -141,10 +143,9 @@ namespace Jalrevio.Device.Server
             }
             catch
             {
-                // This catch does not return an empty result. It runs ExecutePakcet again on
-                // whatever packet state the failed step left behind, and any exception thrown in
-                // there propagates to the caller.
-                return new ResponseData(this.ExecutePakcet());
+                // Any exception while preparing or executing the packet is reported as an empty
+                // result.
+                return new ResponseData(null);
             }
             
         }
@@ -244,8 +245,10 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
+                    default:
+                        // An unlisted device type gets an empty result without any packet being executed.
+                        return new ResponseData(null);
                 }
-                // An unlisted device type reaches this call without a freshly built packet.
                 return new ResponseData(this.ExecutePacket());
             }
             catch
@@ -424,10 +427,12 @@ namespace Jalrevio.Device.Server
                 Int16 _Loop = Convert.ToInt16(loop);
                 Int16 _Device = Convert.ToInt16(device);
 
-                // Unlisted device types do not build a packet, yet ExecutePacket still runs and
-                // returns that response.
+                // Unlisted device types do not build a packet and get an empty result without any
+                // packet being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     // The STAR and FGR models take only the card number and password. Digit
                     // marker, master flag, finger use and index are not sent to them.
                     case "C04":
