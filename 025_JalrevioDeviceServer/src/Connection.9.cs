@@ -390,19 +390,19 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C15":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
-					RequestPacket.PacketSTAR.CardIDRead(cardid);
-					break;
-				case "C37":
 					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC15);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
+				case "C37":
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
+					RequestPacket.PacketSTAR.CardIDRead(cardid);
+					break;
 				case "C06":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C54":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "CN1":
@@ -443,7 +443,7 @@ namespace Jalrevio.Device.Server
 			}
 			catch
 			{
-				return new ResponseData(ExecutePacket());
+				return new ResponseData(null);
 			}
 		}
 
@@ -479,7 +479,7 @@ namespace Jalrevio.Device.Server
 			}
 			catch
 			{
-				return new ResponseData(ExecutePacket());
+				return new ResponseData(null);
 			}
 		}
 	}
