@@ -144,6 +144,8 @@ namespace Jalrevio.Device.Server
                         _requestPacket.PacketEL.Timeouts = 1000;
                         _requestPacket.PacketEL.ControllerInfomationRead();
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 // Only the packet prepared in the matching case above is executed.
@@ -195,6 +197,8 @@ namespace Jalrevio.Device.Server
                         _requestPacket.PacketLX.MakeInit(loop, device, enumDeviceType.FGR312T_PRODUCT_ID);
                         _requestPacket.PacketLX.ControllerInfomationRead();
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 return new ResponseData(ExecutePacket());
@@ -246,6 +250,8 @@ namespace Jalrevio.Device.Server
                         if (strMode == "K") _requestPacket.PacketSTAR.MakeInit(loop, device, enumDeviceType.FGR311T_PRODUCT_ID);
                         else _requestPacket.PacketFGR.MakeInit(loop, device, enumDeviceType.FGR311T_PRODUCT_ID);
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 switch (strMode)
@@ -314,6 +320,8 @@ namespace Jalrevio.Device.Server
                         if (strMode == "K") _requestPacket.PacketSTAR.MakeInit(loop, device, enumDeviceType.FGR311T_PRODUCT_ID);
                         else _requestPacket.PacketFGR.MakeInit(loop, device, enumDeviceType.FGR311T_PRODUCT_ID);
                         break;
+                    default:
+                        return new ResponseData(null);
                 }
 
                 switch (strMode)
@@ -569,10 +577,10 @@ namespace Jalrevio.Device.Server
                         break;
                     case "C10":
                         RequestPacket.PacketMAC.MakeInit(loopId, deviceId, enumDeviceType.C1_PRODUCT_ID);
-                        break;
+                        return new ResponseData(null);
                     case "C11":
                         RequestPacket.PacketMAC.MakeInit(loopId, deviceId, enumDeviceType.C2_PRODUCT_ID);
-                        break;
+                        return new ResponseData(null);
                     case "CN5":
                         RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.CNM4_PRODUCT_ID);
                         RequestPacket.PacketLX.CardIDWriteEx(idDigit, cardNumber, password, tsDoor1, tsDoor2, reader, mode1, mode2, level, useFinger, code, strName);
