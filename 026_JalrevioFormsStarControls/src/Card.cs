@@ -11,15 +11,15 @@ namespace Jalrevio.Forms.StarControls
 		/// Kept separately so the getter returns the value last set through BackColor.
 		/// </summary>
 		private Color backColor = Color.White;
-		private static Color borderColor = Color.Black;
+		private Color borderColor = Color.Black;
 		private static float penWidth = 2;
 		int edge = 30;
 
 		/// <summary>
-		/// The static colour and width are initialised before this instance field, so the pen
+		/// The static width is initialised before this instance field, so the pen
 		/// starts black and 2 wide.
 		/// </summary>
-		Pen pen = new Pen(borderColor, penWidth);
+		Pen pen = new Pen(Color.Black, penWidth);
 		int gridSpacing = 10;
 		[Browsable(true)]
 		public Color BorderColor
@@ -28,6 +28,7 @@ namespace Jalrevio.Forms.StarControls
 			set
 			{
 				borderColor = value;
+				pen.Dispose();
 				pen = new Pen(borderColor, penWidth);
 				this.Invalidate();
 			}
@@ -105,7 +106,10 @@ namespace Jalrevio.Forms.StarControls
 
 			path.CloseFigure();
 
+			Region oldRegion = this.Region;
 			this.Region = new Region(path);
+			path.Dispose();
+			if (oldRegion != null) oldRegion.Dispose();
 		}
 
 		private void DrawSingleBorder(Graphics g)
@@ -113,7 +117,7 @@ namespace Jalrevio.Forms.StarControls
 			// The -1 offsets keep the arcs inside the client area, since pixels at Width or Height
 			// are not visible.
 			g.DrawArc(		pen, new Rectangle(	0,						0,						Edge,	Edge), 180,	90);
-			g.DrawArc(		pen, new Rectangle(	this.Width - Edge - 1,	-1,						Edge,	Edge), 270,	90);
+			g.DrawArc(		pen, new Rectangle(	this.Width - Edge - 1,	0,						Edge,	Edge), 270,	90);
 			g.DrawArc(		pen, new Rectangle(	this.Width - Edge - 1,	this.Height - Edge - 1,	Edge,	Edge),   0,	90);
 			g.DrawArc(		pen, new Rectangle(	0,						this.Height - Edge- 1,	Edge,	Edge),  90,	90);
 			// Width-1 and Height-1 because DrawRectangle draws the right and bottom edges at
@@ -166,6 +170,7 @@ namespace Jalrevio.Forms.StarControls
 
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing ) pen.Dispose();
 			if( disposing && components != null ) 
 			{
 				components.Dispose();
