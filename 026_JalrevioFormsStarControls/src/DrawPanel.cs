@@ -33,7 +33,7 @@ namespace Jalrevio.Forms.StarControls
 		}
 		#endregion
 
-		[DefaultValue(typeof(bool), "False"),Description("Drawing grid at runtime")]
+		[DefaultValue(typeof(bool), "True"),Description("Drawing grid at runtime")]
 		public bool RuntimeDrawGrid
 		{
 			get{return bDrawGridRuntime;}
