@@ -44,12 +44,16 @@ namespace Jalrevio.Forms.StarControls
 		{
 			base.OnForeColorChanged (e);
 			// Recreated so the text is drawn in the current ForeColor.
+			if(_textBrush != null)
+				_textBrush.Dispose();
 			_textBrush = new SolidBrush(this.ForeColor);
 		}
 		protected override void OnTextChanged(EventArgs e)
 		{
+			base.OnTextChanged (e);
 			// Cached so OnPaint can place the text by its measured height.
-			_textSize = this.CreateGraphics().MeasureString(this.Text, this.Font);
+			using(Graphics g = this.CreateGraphics())
+				_textSize = g.MeasureString(this.Text, this.Font);
 			Invalidate();
 		}
 
