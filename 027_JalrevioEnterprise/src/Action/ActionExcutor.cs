@@ -79,7 +79,7 @@ namespace Jalrevio.Enterprise.Action
                     
                     return actionResult.IsSucceed;
                 }
-                return false;
+                return actionResult != null && actionResult.IsSucceed;
 			}
 			catch (Exception)
 			{
