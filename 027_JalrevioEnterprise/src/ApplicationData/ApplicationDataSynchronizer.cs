@@ -54,12 +54,15 @@ FROM SA_SYS_SYNCMETA
         public void AddSynchronizeObject(IDbSynchronizable synchronizableObject)
         {
             // Registering a second object with the same key replaces the first.
-            if (_syncTargetObjects.ContainsKey(synchronizableObject.Key))
+            lock (typeof(ApplicationDataSynchronizer))
             {
-                _syncTargetObjects.Remove(synchronizableObject.Key);
-            }
+                if (_syncTargetObjects.ContainsKey(synchronizableObject.Key))
+                {
+                    _syncTargetObjects.Remove(synchronizableObject.Key);
+                }
 
-            _syncTargetObjects.Add(synchronizableObject.Key, synchronizableObject);
+                _syncTargetObjects.Add(synchronizableObject.Key, synchronizableObject);
+            }
 
             // Each add restarts the timer with an immediate first tick.
             this.StartSynchronization();
@@ -83,9 +86,12 @@ FROM SA_SYS_SYNCMETA
         /// <param name="synchronizableObject">The object to be removed.</param>
         public void RemoveSynchronizeObject(IDbSynchronizable synchronizableObject)
         {
-            if (_syncTargetObjects.ContainsKey(synchronizableObject.Key))
+            lock (typeof(ApplicationDataSynchronizer))
             {
-                _syncTargetObjects.Remove(synchronizableObject.Key);
+                if (_syncTargetObjects.ContainsKey(synchronizableObject.Key))
+                {
+                    _syncTargetObjects.Remove(synchronizableObject.Key);
+                }
             }
 
             // The timer stops once nothing is left to synchronize.
