@@ -182,13 +182,16 @@ namespace Jalrevio.Enterprise.ApplicationData
                         reader.GetString(23) //PHONECMP
                         ));
 
-                        // Assigned after each added row, so the field always holds the dictionary
-                        // being filled.
-                        _cardholderDataCollection = cardholderDataCollection;
-                        _modifiedTime = modifiedtime;
-
                     }
                     catch { }
+                }
+
+                // Assigned once reading is done, so readers never see the dictionary while it is
+                // being filled.
+                if (cardholderDataCollection.Count > 0)
+                {
+                    _cardholderDataCollection = cardholderDataCollection;
+                    _modifiedTime = modifiedtime;
                 }
             }
             catch { }
