@@ -239,7 +239,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
                     // returns -1.
                     byte[] bCamID = enc.GetBytes(cameraObjectID);
                     Array.Copy(bCamID, 0, sendBuffer, idx, bCamID.Length);
-                    idx = idx + bCamID.Length;
+                    idx = idx + PacketCommand.CAMERA_OBJECT_ID_LENGTH;
 
                     // Titles longer than the field are cut at the field's byte length, which can
                     // split a multi-byte UTF-8 character. Shorter titles are padded with spaces
@@ -281,6 +281,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
@@ -338,7 +339,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
 
                     byte[] bCamID = enc.GetBytes(cameraObjectID);
                     Array.Copy(bCamID, 0, sendBuffer, idx, bCamID.Length);
-                    idx = idx + bCamID.Length;
+                    idx = idx + PacketCommand.CAMERA_OBJECT_ID_LENGTH;
 
                     byte[] formTitle = enc.GetBytes(title);
                     if (formTitle.Length > PacketCommand.FORMTITLE_LENGTH)
@@ -480,11 +481,17 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
                     // allocation throw, which returns null.
                     int totalDataLen = BitConverter.ToInt32(len, 0);
                     byte[] buffer = new byte[totalDataLen];
-                    iRet = ns.Read(buffer, 0, buffer.Length);
-
-                    if (iRet <= 0)
+                    int readTotal = 0;
+                    while (readTotal < buffer.Length)
                     {
-                        return null;
+                        iRet = ns.Read(buffer, readTotal, buffer.Length - readTotal);
+
+                        if (iRet <= 0)
+                        {
+                            client.Close();
+                            return null;
+                        }
+                        readTotal += iRet;
                     }
 
                     MemoryStream ms = new MemoryStream(buffer);
