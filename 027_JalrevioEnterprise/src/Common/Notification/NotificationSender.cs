@@ -53,7 +53,7 @@ namespace Jalrevio.Enterprise.Common.Notification
         #region Public Methods
 
         /// <summary>
-        /// Only detaches the device event handlers. The flag makes a second call do nothing.
+        /// Detaches the device event handlers and closes the SMS socket. The flag makes a second call do nothing.
         /// </summary>
         public void Dispose()
         {
@@ -64,6 +64,12 @@ namespace Jalrevio.Enterprise.Common.Notification
                 SysVariable.ServerConnectionManager.DoorForceOpened -= new InputEventHandler(ServerConnectionManager_InputEvent);
                 SysVariable.ServerConnectionManager.DoorOverTimeOpened -= new InputEventHandler(ServerConnectionManager_InputEvent);
                 SysVariable.ServerConnectionManager.InputEventOccurred -= new InputEventHandler(ServerConnectionManager_InputEvent);
+
+                if (_tcpClient != null)
+                {
+                    _tcpClient.Close();
+                    _tcpClient = null;
+                }
 
                 _isDisposed = true;
             }
@@ -102,10 +108,15 @@ namespace Jalrevio.Enterprise.Common.Notification
 
                 if (_settingData.UseSms && !_settingData.IsInKorea)
                 {
+                    if (_tcpClient != null)
+                    {
+                        _tcpClient.Close();
+                    }
                     _tcpClient = new TcpClient();
                 }
                 else if (_tcpClient != null)
                 {
+                    _tcpClient.Close();
                     _tcpClient = null;
                 }
 
@@ -244,14 +255,19 @@ namespace Jalrevio.Enterprise.Common.Notification
 
         private void SendMail(String address, AlarmMessage message)
         {
-            SmtpClient smtpClient = new SmtpClient(_settingData.SmtpHost, _settingData.SmtpPort);
-
-            System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
-            mail.From = new MailAddress(_settingData.MailAddress);
-            mail.To.Add(address);
-            mail.Subject = message.Subject;
-            mail.Body = message.GetMessage();
-            smtpClient.Send(mail);
+            using (SmtpClient smtpClient = new SmtpClient(_settingData.SmtpHost, _settingData.SmtpPort))
+            using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage())
+            {
+                if (!String.IsNullOrEmpty(_settingData.MailPassword))
+                {
+                    smtpClient.Credentials = new System.Net.NetworkCredential(_settingData.MailAddress, _settingData.MailPassword);
+                }
+                mail.From = new MailAddress(_settingData.MailAddress);
+                mail.To.Add(address);
+                mail.Subject = message.Subject;
+                mail.Body = message.GetMessage();
+                smtpClient.Send(mail);
+            }
         }
 
         /// <summary>
