@@ -124,26 +124,26 @@ namespace Jalrevio.Enterprise.Common.Notification
 			{
 				// The read-only flag is cleared first because the profile writes would fail on a
 				// read-only file.
-				fileInfo.Attributes &= ~FileAttributes.ReadOnly;
+				if (fileInfo.Exists) fileInfo.Attributes &= ~FileAttributes.ReadOnly;
 				ICM.CTriDESClass _tempTriDes = new ICM.CTriDESClass();
 
-				WritePrivateProfileString("EMAIL", "USE", mailSmsSettingData.UseMail ? "1" : "0", PATH_FILE);
-				WritePrivateProfileString("EMAIL", "SMTP", mailSmsSettingData.SmtpHost, PATH_FILE);
-				WritePrivateProfileString("EMAIL", "SMTPPORT", Convert.ToString(mailSmsSettingData.SmtpPort), PATH_FILE);
-				WritePrivateProfileString("EMAIL", "MAIL", mailSmsSettingData.MailAddress, PATH_FILE);
+				bool saved = WritePrivateProfileString("EMAIL", "USE", mailSmsSettingData.UseMail ? "1" : "0", PATH_FILE);
+				saved &= WritePrivateProfileString("EMAIL", "SMTP", mailSmsSettingData.SmtpHost, PATH_FILE);
+				saved &= WritePrivateProfileString("EMAIL", "SMTPPORT", Convert.ToString(mailSmsSettingData.SmtpPort), PATH_FILE);
+				saved &= WritePrivateProfileString("EMAIL", "MAIL", mailSmsSettingData.MailAddress, PATH_FILE);
 				// The password is encrypted with the same empty key argument that the read path
 				// uses to decrypt it.
-				WritePrivateProfileString("EMAIL", "MAILPW", _tempTriDes.EncryptStr2BaseStr(mailSmsSettingData.MailPassword, string.Empty), PATH_FILE);
-				WritePrivateProfileString("ADDITIONAL_SMS", "USE", mailSmsSettingData.UseSms ? "1" : "0", PATH_FILE);
+				saved &= WritePrivateProfileString("EMAIL", "MAILPW", _tempTriDes.EncryptStr2BaseStr(mailSmsSettingData.MailPassword, string.Empty), PATH_FILE);
+				saved &= WritePrivateProfileString("ADDITIONAL_SMS", "USE", mailSmsSettingData.UseSms ? "1" : "0", PATH_FILE);
 				// LOCATION is written inverted, "0" for in Korea, to match the read side.
-				WritePrivateProfileString("ADDITIONAL_SMS", "LOCATION", mailSmsSettingData.IsInKorea ? "0" : "1", PATH_FILE);
-				WritePrivateProfileString("ADDITIONAL_SMS", "PHONENUM", mailSmsSettingData.PhoneNumber, PATH_FILE);
-				WritePrivateProfileString("ADDITIONAL_SMS", "SENDOPTION", mailSmsSettingData.SmsSendOption, PATH_FILE);
-				WritePrivateProfileString("KIDC", "IP_ADDR", mailSmsSettingData.SmsHost, PATH_FILE);
-				WritePrivateProfileString("KIDC", "PORT", Convert.ToString(mailSmsSettingData.SmsPort), PATH_FILE);
-				WritePrivateProfileString("KIDC", "USER_ID", mailSmsSettingData.SmsUserId, PATH_FILE);
-				WritePrivateProfileString("KIDC", "PASSWD", _tempTriDes.EncryptStr2BaseStr(mailSmsSettingData.SmsPassword, string.Empty), PATH_FILE);
-				return true;
+				saved &= WritePrivateProfileString("ADDITIONAL_SMS", "LOCATION", mailSmsSettingData.IsInKorea ? "0" : "1", PATH_FILE);
+				saved &= WritePrivateProfileString("ADDITIONAL_SMS", "PHONENUM", mailSmsSettingData.PhoneNumber, PATH_FILE);
+				saved &= WritePrivateProfileString("ADDITIONAL_SMS", "SENDOPTION", mailSmsSettingData.SmsSendOption, PATH_FILE);
+				saved &= WritePrivateProfileString("KIDC", "IP_ADDR", mailSmsSettingData.SmsHost, PATH_FILE);
+				saved &= WritePrivateProfileString("KIDC", "PORT", Convert.ToString(mailSmsSettingData.SmsPort), PATH_FILE);
+				saved &= WritePrivateProfileString("KIDC", "USER_ID", mailSmsSettingData.SmsUserId, PATH_FILE);
+				saved &= WritePrivateProfileString("KIDC", "PASSWD", _tempTriDes.EncryptStr2BaseStr(mailSmsSettingData.SmsPassword, string.Empty), PATH_FILE);
+				return saved;
 			}
 
 			return false;
