@@ -176,8 +176,7 @@ namespace Jalrevio.Enterprise.Common.Popup {
                 DVRGetPresetListEventHandler d = new DVRGetPresetListEventHandler(DVRConnectionManager_DVRGetPresetList);
                 this.Invoke(d, new object[] { e });
             } else {
-                // Any failure while reading the list is swallowed, so the grid keeps its previous
-                // contents.
+                // Any failure while reading the list is shown to the user.
                 try {
                     DataTable GridCombo = new DataTable();
                     GridCombo.Columns.Add("INDEX", typeof(int));
@@ -207,7 +206,10 @@ namespace Jalrevio.Enterprise.Common.Popup {
                         grdPresetList.Selected.Rows.Add(grdPresetList.Rows[0]);
                     }
                 }
-                catch{}
+                catch (Exception ex) {
+                    // A closed window's handler stays attached; it has no window to show it in.
+                    if (!IsDisposed) MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
         #region 버튼 Click Event
