@@ -291,6 +291,10 @@ namespace Jalrevio.Enterprise.Common.Popup
         private static int iErrCnt;
         private static int iScsCnt;
         /// <summary>
+        /// Rows with at least one failed send in the current run.
+        /// </summary>
+        private List<UltraGridRow> _failedRows = new List<UltraGridRow>();
+        /// <summary>
         /// 1 means device mode and 2 means card mode. getSendMaxValue and ClearGrid return nothing
         /// for any other value, while the send handler treats it as card mode.
         /// </summary>
@@ -753,8 +757,8 @@ namespace Jalrevio.Enterprise.Common.Popup
                 {
                     iScsCnt++;
                     // Setting ISSUCCEED to true is what makes ClearGrid delete this row after the
-                    // run. A later failure on the same row does not reset it to false.
-                    gridRow.Cells["ISSUCCEED"].Value = true;
+                    // run. A row that already failed in this run stays false.
+                    gridRow.Cells["ISSUCCEED"].Value = !_failedRows.Contains(gridRow);
 
                     // PackGB "0" selects the unregistration message; any other value selects the
                     // registration message. Every caller here passes "1".
@@ -780,6 +784,8 @@ namespace Jalrevio.Enterprise.Common.Popup
                     // The failure reason is shown localized on the row, and each later failure
                     // overwrites it.
                     gridRow.Cells["REASON"].Value = SysVariable.Localizer.GetLocalizedForm(responseConfigData.Reason);
+                    gridRow.Cells["ISSUCCEED"].Value = false;
+                    _failedRows.Add(gridRow);
 
                     msgList.Add(msg);
                 }
@@ -912,60 +918,9 @@ namespace Jalrevio.Enterprise.Common.Popup
         /// </summary>
         private String EncryptBioData2DeviceWithOutMac1000(int psnid)
         {
-            DataTable dtFingerInfo = this.GetPsnFingerPrintInfoInSearch(psnid);
-            String RetVal = string.Empty;
-            ICM.CTriDES tridesBlue;
-
-            tridesBlue = new ICM.CTriDES();
-            byte[] totalEncData = null;
-            try
-            {
-                // When the person has no finger rows, totalEncData stays null and the null is
-                // passed to the encrypt call below.
-                if (dtFingerInfo.Rows.Count > 0)
-                {
-                    string[] fpBaseCode = new string[2];
-                    string strTotalFpData = string.Empty; 
-
-                    // Exactly two rows are read. If fewer than two exist, the exception is caught
-                    // and swallowed, and totalEncData may still be null.
-                    for (int i = 0; i < 2; i++)
-                    {
-                        strTotalFpData = Jalrevio.Functions.Func.ConvStr(dtFingerInfo.Rows[i]["CODEVALUE"]);
-                        // 2바이트를 제거한 base 64 로 인코딩된 지문 데이터
-                        fpBaseCode[i] = strTotalFpData.Substring(2,strTotalFpData.Length - 2);  
-                    }
-
-                    byte[][] arr_FpDataEnc = new byte[2][];
-
-                    for (int i = 0; i < 2; i++)
-                    {
-                        // 지문데이터 디코드
-                        Object objFpDec = tridesBlue.DecryptBaseStr2Byte(fpBaseCode[i], "");
-                        arr_FpDataEnc[i] = (byte[])objFpDec;
-                    }
-
-                    totalEncData = new byte[arr_FpDataEnc[0].Length + arr_FpDataEnc[0].Length];
-                    int baseIndex = 0;
-
-                    for (int idx_arr = 0; idx_arr < 2; idx_arr++)
-                    {
-                        // Copies a fixed 400 bytes per template. A decrypted template shorter than
-                        // 400 bytes throws here, and the catch hides it.
-                        for (int j = 0; j < 400; j++)
-                        {
-                            totalEncData[baseIndex] = arr_FpDataEnc[idx_arr][j];
-                            baseIndex++;
-                        }
-                    }
-                }
-            }
-            catch
-            {
-            }
-
-            return tridesBlue.EncryptByte2BaseStr(totalEncData, "");
-
+            // As the card-holder send step: a missing second finger or a short template is sent
+            // as zero bytes, and no finger rows give an all-zero block.
+            return FDATemplate.Join(FDATemplate.CodeValues(this.GetPsnFingerPrintInfoInSearch(psnid)));
         }
 
 
@@ -986,9 +941,8 @@ namespace Jalrevio.Enterprise.Common.Popup
             string[] fpBaseCode = new string[dtFingerInfo.Rows.Count];
             string strTotalFpData = string.Empty;
 
-            // Only the first two rows get an index and a base string. Later rows in the arrays
-            // stay null, and the decode loop below would then throw outside any try.
-            for (int i = 0; i < 2; i++)
+            // Every row gets an index and a base string.
+            for (int i = 0; i < dtFingerInfo.Rows.Count; i++)
             {
                     strTotalFpData = Jalrevio.Functions.Func.ConvStr(dtFingerInfo.Rows[i]["CODEVALUE"]);
                     fpBaseCode[i] = strTotalFpData.Substring(2, strTotalFpData.Length - 2);  // 2바이트를 제거한 base 64 로 인코딩된 지문 데이터
@@ -1181,6 +1135,7 @@ namespace Jalrevio.Enterprise.Common.Popup
             List<LocalizableStarMessage> lstMessage = new List<LocalizableStarMessage>();
             iErrCnt = 0;
             iScsCnt = 0;
+            _failedRows.Clear();
 
             DataTable dtBdgeDat;
             string strCardNo = "";
@@ -1953,9 +1908,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                         strDataEncCardNo = ""; strDataEnc = ""; strMACdata = "";
 
                                         int liftGroupID = Func.ConvInt(dr["LIFTGROUPID"]);
-                                        // Site, loop and address here still hold the previous
-                                        // device's values, or zero on the first row, because they
-                                        // are set from gridRow02 further down.
+                                        // Site, loop and address are taken from this device's
+                                        // row before the lift lookup.
+                                        iDeviceID = Func.ConvInt(gridRow02.Cells["DEVICEID"].Value);
+                                        iSiteID = Func.ConvInt(gridRow02.Cells["SITEID"].Value);
+                                        iLoopID = Func.ConvInt(gridRow02.Cells["LOOPID"].Value);
                                         dtLift = GetLiftDevice(iSiteID, iLoopID, iDeviceID, liftGroupID);
                                         liftInfo.liftId = new int[dtLift.Rows.Count];
                                         liftInfo.tscId = new string[dtLift.Rows.Count];
@@ -2210,7 +2167,7 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             {
                                                 for (int k = 0; k < liftInfo.liftId.Length; k++)
                                                 {
-                                                    // The lift list comes from the previous device's site
+                                                    // The lift list comes from this device's site
                                                     // (see above); on a site with no live connection, as
                                                     // for the parent device, nothing is sent or logged.
                                                     Connection liftConn = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(liftInfo.siteId[k]));
@@ -2398,12 +2355,14 @@ namespace Jalrevio.Enterprise.Common.Popup
                     }
                     else
                     {
-                        // The failure message is built but not added to lstMessage, so it does not
-                        // reach the summary log.
+                        // The failure message is added to lstMessage and counted as an error, so it
+                        // reaches the summary log.
                         List<LocalizableStarMessage> lstmsg = new List<LocalizableStarMessage>();
                         LocalizableStarMessage msg1 = SysVariable.Localizer.GetLocalizableMessage("Err_Action_Failed", pollingDM.Reason);
                         msg1.AddMessagePiece("@@Value", pollingDM.SiteName);
                         lstmsg.Add(msg1);
+                        lstMessage.Add(msg1);
+                        iErrCnt++;
                     }
 
                     if (frm != null)
