@@ -43,11 +43,13 @@ namespace Jalrevio.Enterprise.Common.Popup
                 if (!DVRConn.IsConnect)
                 {
                     // When the recorder is not connected, the second tab is shown and the buttons
-                    // are drawn disabled. The constructor then returns before SDK setup, event
-                    // subscription and playback.
+                    // are drawn disabled. The constructor then wires FormClosed and returns before
+                    // SDK setup, the other event subscriptions and playback.
                     this.ultraTabControl1.SelectedTab = ultraTabControl1.Tabs[1];
 
                     SetButtonImage(false);
+
+                    FormClosed += new FormClosedEventHandler(RecordView_FormClosed);
 
                     return;
                 }
@@ -286,11 +288,21 @@ namespace Jalrevio.Enterprise.Common.Popup
             else
             {
                 m_LastErrorCode = (XErrorCode)DVRConn.DVRAcquireMediaAuthority(DVRConn.hDevice);
+
+                if (m_LastErrorCode != XErrorCode.NOERROR)
+                {
+                    return;
+                }
             }
 
             // The open fills m_nPlaybackMediaSource with the source handle. The window Start call
             // and the close in FormClosed both depend on that handle.
             m_LastErrorCode = (XErrorCode)DVRConn.DVROpenMedia(DVRConn.hDevice, m_CameraID, 2, uiStart, uiEnd, ref m_nPlaybackMediaSource);
+
+            if (m_LastErrorCode != XErrorCode.NOERROR || m_nPlaybackMediaSource == 0)
+            {
+                return;
+            }
 
             m_LastErrorCode = (XErrorCode)axXnsWindow.Start(m_nPlaybackMediaSource);
             m_dbPlaySpeed = 1;
@@ -363,7 +375,7 @@ namespace Jalrevio.Enterprise.Common.Popup
         {
             try
             {
-                // Cleanup runs only when a media source is open. The ActiveX window is stopped
+                // Media cleanup runs only when a media source is open. The ActiveX window is stopped
                 // before its source is closed.
                 if (m_nPlaybackMediaSource != 0)
                 {
@@ -375,16 +387,16 @@ namespace Jalrevio.Enterprise.Common.Popup
                     {
                         m_nPlaybackMediaSource = 0;
                     }
-
-                    // Added For Popup Management
-                    SysVariable.CloseViewForm(this);
-
-                    // Ping 체크 후 접속 Close
-                    SysVariable.DVRConnectionManager.DVRConnStatusChanged -= DVRConnectionManager_DVRConnStatusChanged;
-
-                    // Ping Time Out 체크 후 접속 Close
-                    SysVariable.DVRConnectionManager.DVRConnectFailed -= DVRConnectionManager_DVRConnectFailed;
                 }
+
+                // Added For Popup Management
+                SysVariable.CloseViewForm(this);
+
+                // Ping 체크 후 접속 Close
+                SysVariable.DVRConnectionManager.DVRConnStatusChanged -= DVRConnectionManager_DVRConnStatusChanged;
+
+                // Ping Time Out 체크 후 접속 Close
+                SysVariable.DVRConnectionManager.DVRConnectFailed -= DVRConnectionManager_DVRConnectFailed;
             }
             catch
             {
