@@ -955,13 +955,14 @@ namespace Jalrevio.Enterprise.Common.Popup
                 {
                     // Tab 1 is the disconnect picture and tab 0 the live video. When disconnected,
                     // the form stops here, before the SDK window is initialised and before any
-                    // handlers are attached, so none of the buttons react.
+                    // button handlers are attached, so none of the buttons react.
                     tabLiveViewer.SelectedTab = this.tabLiveViewer.Tabs[1];
                     // The images have to be set while m_bDisabled is still false, because the
                     // image helpers return early once it is true.
                     SetbtnImage(false);
                     SetPtzImage(4);
                     m_bDisabled = true;
+                    this.FormClosed += new FormClosedEventHandler(TestLiveView_FormClosed);
                     return;
                 }
             }
@@ -1920,7 +1921,7 @@ namespace Jalrevio.Enterprise.Common.Popup
                         if (Convert.ToBoolean(m_DVRConn.DVRGetControlCapability(this.m_DVRConn.hDevice, this.m_nCameraID, (int)DVR_KEYCODE.PTZ_MENU)) == false)
                         {
                             strValue = "Menu";
-                            bSucceed = true;
+                            bSucceed = false;
                         }
                         break;
                     case "picIrisOpen":
