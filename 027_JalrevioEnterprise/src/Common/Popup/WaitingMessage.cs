@@ -118,10 +118,19 @@ namespace Jalrevio.Enterprise.Common.Popup
         {
             while (true)
             {
-                // Cross-thread checks are turned off because Refresh is called from the background
-                // thread rather than the UI thread.
-                Control.CheckForIllegalCrossThreadCalls = false;
-                this.Refresh();    
+                // Refresh is marshalled to the UI thread, since the form belongs to that thread.
+                try
+                {
+                    this.Invoke(new MethodInvoker(this.Refresh));
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
             }
         }
     }
