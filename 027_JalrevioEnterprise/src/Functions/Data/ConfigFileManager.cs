@@ -48,10 +48,12 @@ namespace Jalrevio.Enterprise.Functions.Data
         {
             if (!File.Exists(strFileName)) return "";
 
-            StreamReader sr = File.OpenText(strFileName);
-
-            string str = sr.ReadToEnd();
-            sr.Close();
+            string str;
+            using (StreamReader sr = File.OpenText(strFileName))
+            {
+                str = sr.ReadToEnd();
+                sr.Close();
+            }
 
             return str;
         }
@@ -175,14 +177,15 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                 string strFullFileName = _strPath + "\\" + strFileName;
 
-                FileStream fs = new FileStream(strFullFileName, FileMode.Create);
-                StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                using (FileStream fs = new FileStream(strFullFileName, FileMode.Create))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.Default))
+                {
+                    sw.BaseStream.Seek(0, SeekOrigin.Begin);
+                    sw.Write(strData);
 
-                sw.BaseStream.Seek(0, SeekOrigin.Begin);
-                sw.Write(strData);
-
-                sw.Close();
-                fs.Close();
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch
             {
@@ -259,14 +262,15 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                 string fullFileName = _strPath + "\\" + sFileName;
 
-                FileStream fs = new FileStream(fullFileName, FileMode.Create);
-                StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                using (FileStream fs = new FileStream(fullFileName, FileMode.Create))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.Default))
+                {
+                    sw.BaseStream.Seek(0, SeekOrigin.Begin);
+                    sw.Write(_data);
 
-                sw.BaseStream.Seek(0, SeekOrigin.Begin);
-                sw.Write(_data);
-
-                sw.Close();
-                fs.Close();
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch
             {
@@ -379,14 +383,15 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                 string fullFileName = _strPath + "\\" +  sFileName;
 
-                FileStream fs = new FileStream(fullFileName, FileMode.Create);
-                StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                using (FileStream fs = new FileStream(fullFileName, FileMode.Create))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.Default))
+                {
+                    sw.BaseStream.Seek(0, SeekOrigin.Begin);
+                    sw.Write(sData);
 
-                sw.BaseStream.Seek(0, SeekOrigin.Begin);
-                sw.Write(sData);
-
-                sw.Close();
-                fs.Close();
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch
             {
