@@ -712,9 +712,16 @@ namespace Jalrevio.Enterprise.Functions.Data
                 throw new StarException(SysVariable.Localizer, "Err_Action_Failed");
             }
 
-            if (oleDbDataReader.Read())
+            try
             {
-                iResult = Func.ConvInt(oleDbDataReader[0].ToString());
+                if (oleDbDataReader.Read())
+                {
+                    iResult = Func.ConvInt(oleDbDataReader[0].ToString());
+                }
+            }
+            finally
+            {
+                oleDbDataReader.Close();
             }
             return iResult;
         }
