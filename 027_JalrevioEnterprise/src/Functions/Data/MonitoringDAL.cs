@@ -30,12 +30,12 @@ namespace Jalrevio.Enterprise.Functions.Data
                 paramlist.Add(new System.Data.OleDb.OleDbParameter("p_DeviceID", System.Data.OleDb.OleDbType.Integer)).Value = nDevice;
                 paramlist.Add(new System.Data.OleDb.OleDbParameter("p_InputNo", System.Data.OleDb.OleDbType.Integer)).Value = nInputNo;
 
-                // A missing row gives a null scalar, which converts to 0. Any exception also
-                // returns 0, so callers cannot tell "not found" from "failed".
+                // A missing row gives a null scalar, which converts to 0. Any exception is
+                // passed on to the caller.
                 return System.Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(_getInputType, paramlist));
             }
             catch (Exception ex)
-            { return 0;}
+            { throw;}
         }
         //---------------------------------------------------------------
     }
