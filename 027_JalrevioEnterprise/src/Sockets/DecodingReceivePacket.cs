@@ -347,11 +347,11 @@ namespace Jalrevio.Enterprise.Sockets
                                 {
                                     // Ports (fields 5, 9 and 11) are 16-bit little-endian: the low
                                     // byte comes first. For example, bytes 0x90 0x1F give 0x1F90 =
-                                    // 8080. The short cast makes values above 32767 negative, so
-                                    // 0xFF 0xFF gives "-1".
-                                    short bytConvert9 = (short)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (short)(bytConvert9 << 8);
-                                    bytConvert9 = (short)(bytConvert9 | (receivePacket[index] & 0xff));
+                                    // 8080. Values run from 0 to 65535, so
+                                    // 0xFF 0xFF gives "65535".
+                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
+                                    bytConvert9 = (ushort)(bytConvert9 << 8);
+                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
                                     TempPacket[j] = Convert.ToString(bytConvert9);
                                     index += i;
                                     j++;
@@ -427,7 +427,7 @@ namespace Jalrevio.Enterprise.Sockets
         public static SysConstant.RimRevicePacket RIMBroadCastingRecvDecoder(string[] ReceivePacket)
         {
             SysConstant.RimRevicePacket packet = new SysConstant.RimRevicePacket();
-            if (ReceivePacket != null)
+            if (ReceivePacket != null && ReceivePacket[0] != null)
             {
                 // Fields that are read as text are NUL-padded. Every NUL is removed before
                 // trimming.
@@ -553,7 +553,7 @@ namespace Jalrevio.Enterprise.Sockets
         public static SysConstant.IMDCRevicePacket IMDCBroadCastingRecvDecoder(string[] ReceivePacket)
         {
             SysConstant.IMDCRevicePacket packet = new SysConstant.IMDCRevicePacket();
-            if (ReceivePacket != null)
+            if (ReceivePacket != null && ReceivePacket[0] != null)
             {
                 // The text up to the first NUL is kept and the rest is dropped. This differs from
                 // the RIM mapping, which removes all NULs and then trims.
