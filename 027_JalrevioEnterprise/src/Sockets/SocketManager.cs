@@ -156,7 +156,7 @@ namespace Jalrevio.Enterprise.Sockets
         /// <summary>
         /// Closing a receive socket makes its blocked ReceiveFrom throw. That exception lands in
         /// the outer catch of the loop and ends the thread, so this is the only way the receive
-        /// threads stop. _handSocket is not closed here.
+        /// threads stop. _handSocket is closed here as well.
         /// </summary>
         public void udpSocketStop()
         {
@@ -175,6 +175,10 @@ namespace Jalrevio.Enterprise.Sockets
             if (_socketILAN != null)
             {
                 _socketILAN.Close();
+            }
+            if (_handSocket != null)
+            {
+                _handSocket.Close();
             }
             if (_receiveSocketMAC != null)
             {
@@ -1112,7 +1116,19 @@ namespace Jalrevio.Enterprise.Sockets
                 {
                     count++;
                     byte[] data = new byte[256];
-                    int recv = _receiveSocket.ReceiveFrom(data, ref remoteEP);
+                    int recv;
+                    try
+                    {
+                        recv = _receiveSocket.ReceiveFrom(data, ref remoteEP);
+                    }
+                    catch (SocketException ex)
+                    {
+                        if (ex.SocketErrorCode != SocketError.MessageSize)
+                        {
+                            throw;
+                        }
+                        recv = data.Length;
+                    }
 
                     try
                     {
