@@ -513,9 +513,9 @@ namespace Jalrevio.Enterprise.Sockets
                             case 9:
                             case 10:
                                 {
-                                    short bytConvert9 = (short)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (short)(bytConvert9 << 8);
-                                    bytConvert9 = (short)(bytConvert9 | (receivePacket[index] & 0xff));
+                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
+                                    bytConvert9 = (ushort)(bytConvert9 << 8);
+                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
                                     TempPacket[j] = Convert.ToString(bytConvert9);
                                     index += i;
                                     j++;
@@ -613,9 +613,9 @@ namespace Jalrevio.Enterprise.Sockets
                             // layout it is text.
                             case 12:
                                 {
-                                    short bytConvert9 = (short)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (short)(bytConvert9 << 8);
-                                    bytConvert9 = (short)(bytConvert9 | (receivePacket[index] & 0xff));
+                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
+                                    bytConvert9 = (ushort)(bytConvert9 << 8);
+                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
                                     TempPacket[j] = Convert.ToString(bytConvert9);
                                     index += i;
                                     j++;
