@@ -194,6 +194,17 @@ namespace Jalrevio.Tests
                 new object[] { p.rim_mac, p.rim_ip, p.rim_port, p.rim_id, p.rim_type, p.kind_loop, p.com_speed });
         }
 
+        // A module set to a port above 32767 is listed with that port, not a negative number.
+        [Fact]
+        public void AModulePortAbove32767IsReadAsItIs()
+        {
+            byte[] answer = new byte[132];
+            BitConverter.GetBytes((ushort)40000).CopyTo(answer, 88);
+            answer[91] = 0x81;
+
+            Assert.Equal(40000, DecodingReceivePacket.RIMBroadCastingRecvDecoder(DecodingReceivePacket.Decoder(answer.Length, answer, SysConstant.SocketGubun.RIMBroadcasting)).rim_port);
+        }
+
         // A loop whose site was removed is still found by the loop search, under its own site id.
         [Fact]
         public void ALoopWhoseSiteWasRemovedIsStillFoundByTheLoopSearch()
