@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.AccessControl.Cardholder;
 using Jalrevio.Enterprise.Action;
+using Jalrevio.Enterprise.Common.Popup;
 using Xunit;
 
 namespace Jalrevio.Tests
@@ -476,6 +477,54 @@ namespace Jalrevio.Tests
             Assert.True(deleted);
             foreach (string table in new[] { Cards, AcCards, Doors, AcPerson, "SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD_CONFIG WHERE PSCID IN (SELECT PSCID FROM AC_PSN_CARDHOLDER_CARD WHERE PSNID = ?)" })
                 Assert.Equal(0, AccessControlFixture.Count(table, psnid));
+        }
+
+        // Send on the error list of a card send gives the card to its controller again, also when the person has no
+        // fingers.
+        [Fact]
+        public void TheErrorListSendsTheCardOfAPersonWithoutFingersAgain()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 173;
+            var messages = new List<string>();
+            string card = NewCardNo();
+            int psnid = WithMessages(messages, () =>
+            {
+                using (var form = new RegCardHolderForm())
+                {
+                    EnterPerson(form, "F" + card, "Finn Lee");
+                    EnterCard(form, card);
+                    Assert.True(((ActionResult)Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                    return Field<int>(form, "_psnid");
+                }
+            });
+            int pscid = LiftOutputTests.Int("SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = ?", card);
+            LiftOutputTests.Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) SELECT ?, 'Site', 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_SITE WHERE SITEID = ?)", (int)site, (int)site);
+            int loop = LiftOutputTests.Int("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, ACTIVE) VALUES ('Loop', ?, 1) RETURNING LOOPID", (int)site);
+            LiftOutputTests.Scalar("UPDATE T_SYS_DEVICE SET SITEID = ?, LOOPID = ?, ACTIVE = 1 WHERE DEVICEIDX = ?", (int)site, loop, _ac.DeviceIdx);
+            var connection = new Jalrevio.Device.Server.Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            try
+            {
+                Assert.True(connection.Connect());
+                WithMessages(messages, () =>
+                {
+                    var failed = new ErrorListDM(pscid, psnid, "Finn Lee", "F" + card, card, "", "", "", _ac.DeviceIdx, 1, "Ctrl", "C04");
+                    using (var popup = new PopupErrorList(new List<ErrorListDM> { failed }, 1))
+                        Call(popup, "btnSend_Click", popup, EventArgs.Empty);
+                    return 0;
+                });
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+                LiftOutputTests.Scalar("UPDATE T_SYS_DEVICE SET SITEID = 1, LOOPID = 1 WHERE DEVICEIDX = ?", _ac.DeviceIdx);
+                LiftOutputTests.Scalar("DELETE FROM T_SYS_SITE WHERE SITEID = ?", (int)site);
+            }
+
+            var tables = (System.Collections.IDictionary)typeof(UsClient.SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClient.UsClientServer.Device(site, (short)loop, 1));
+            Assert.True(tables != null && tables.Contains("CardID"), string.Join(" | ", messages));
+            Assert.Contains(((List<List<KeyValuePair<string, string>>>)tables["CardID"]), r => r.Exists(p => p.Value == card.PadLeft(8, 'a')));
         }
     }
 }
