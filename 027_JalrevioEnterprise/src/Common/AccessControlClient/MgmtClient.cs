@@ -375,6 +375,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
@@ -428,6 +429,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 return new DateTime(0);
             }
         }
@@ -473,6 +475,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
 
                     if (iRet <= 0)
                     {
+                        client.Close();
                         return null;
                     }
 
@@ -516,6 +519,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 return null;
             }
         }
@@ -563,6 +567,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
             }
         }
 
@@ -637,6 +642,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 return false;
             }
         }
@@ -688,6 +694,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
@@ -741,6 +748,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
@@ -796,6 +804,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
@@ -851,6 +860,7 @@ namespace Jalrevio.Enterprise.Common.AccessControlClient
             }
             catch (Exception)
             {
+                client.Close();
                 ret = -1;
             }
 
