@@ -120,6 +120,26 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The first save, with no smscli.ini beside the program yet, writes the file.
+        [Fact]
+        public void NotificationSettingsAreSavedWhenNoSettingsFileIsThereYet()
+        {
+            string file = Path.Combine(Application.StartupPath, "smscli.ini");
+            File.Delete(file);
+            var setting = new NotificationSettingDM();
+            setting.SetMailSetting(true, "127.0.0.1", 2525, "ops@example.org", "secret1");
+            setting.SetSmsSetting(false, true, "01011112222", "127.0.0.1", 7000, "sms", "secret2", true, false, true);
+            try
+            {
+                Assert.True(new NotificationSettingFileManager().WriteEmailSmsSetting(setting));
+                Assert.Equal("ops@example.org", new NotificationSettingFileManager().ReadEmailSmsSetting().Value.MailAddress);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // The location the settings file holds (the shipped file: in Korea) is what the form saves again.
         [Fact]
         public void TheNotificationFormSavesTheLocationTheFileHolds()
