@@ -365,5 +365,38 @@ namespace Jalrevio.Tests
                 Directory.Delete(appData, true);
             }
         }
+
+        // A camera list the video bridge sends in two pieces (a long list) is read whole.
+        [Fact]
+        public void TheVideoBridgeClientReadsACameraListThatArrivesInPieces()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var bridge = new System.Threading.Thread(() =>
+            {
+                using (var connection = listener.AcceptTcpClient())
+                using (var stream = connection.GetStream())
+                {
+                    stream.Read(new byte[12], 0, 12);
+                    var list = new CommProtocol.CameraInfoList { List = new List<CommProtocol.CameraInfo> { new CommProtocol.CameraInfo { DVRID = 1, ObjectID = "0b7e2c1a-5f3d-4e8a-9c61-2d4f8a1b3c01", Name = "Lobby" } } };
+                    var body = new MemoryStream();
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(body, list);
+                    byte[] reply = BitConverter.GetBytes((int)body.Length).Concat(body.ToArray()).ToArray();
+                    stream.Write(reply, 0, 20);
+                    stream.Flush();
+                    System.Threading.Thread.Sleep(500);
+                    stream.Write(reply, 20, reply.Length - 20);
+                }
+            });
+            bridge.Start();
+            var client = new MgmtClient();
+            typeof(MgmtClient).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+
+            List<CommProtocol.CameraInfo> cameras = client.RequestCameraList(1);
+            bridge.Join();
+            listener.Stop();
+
+            Assert.Equal("Lobby", Assert.Single(cameras).Name);
+        }
     }
 }
