@@ -97,11 +97,11 @@ namespace Jalrevio.Device.Server
                     cardid = cardid.PadLeft(10, '0');
                 }
 
-                // An unlisted device type falls through the switch without preparing a packet, yet
-                // ExecutePakcet still runs. The response then reflects whatever packet was last
-                // built on this connection.
+                // An unlisted device type gets an empty result without any packet being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     case "B30":
                         this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B30);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
@@ -381,10 +381,12 @@ namespace Jalrevio.Device.Server
                 Int16 _Loop = Convert.ToInt16(loop);
                 Int16 _Device = Convert.ToInt16(device);
 
-                // A device type other than C10 or C11 skips the switch, but ExecutePacket still
-                // runs on the previously built packet.
+                // A device type other than C10 or C11 gets an empty result without any packet
+                // being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     case "C10":
                         //단말기 번호 주의해서 들어가기!
                         this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
