@@ -437,6 +437,8 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
+				default:
+					return new ResponseData(null);
 				}
 				// The response comes from executing whichever packet the matching case prepared.
 				return new ResponseData(ExecutePacket());
@@ -474,6 +476,8 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketMAC.Timeouts = 5000;
 					RequestPacket.PacketMAC.FingerDataRead(idDigit, cardID, fpIndex);
 					break;
+				default:
+					return new ResponseData(null);
 				}
 				return new ResponseData(ExecutePacket());
 			}
