@@ -147,6 +147,18 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void SendFingerData_UnknownModel_DoesNotResendThePreviousCommand()
+        {
+            Connection conn = Connected(114);
+            Assert.True(conn.SendCardDataToBioDevice(1, 1, "B30", "111", "0001", "01", "1", "1").Succeed);
+
+            ResponseData data = conn.SendFingerData(1, 2, "C04", "", "111", "0", "TEMPLATE");
+
+            Assert.False(data.Succeed);
+            Assert.Equal("Reason_NotUsed", data.Reason);
+        }
+
+        [Fact]
         public void CardRead_AtDevice_ReachesManagerEvent()
         {
             ConnectionManager manager = new ConnectionManager();
