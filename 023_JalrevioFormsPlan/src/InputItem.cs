@@ -11,7 +11,7 @@ namespace Jalrevio.Forms.Plan
     public sealed class InputItem : DeviceItemBase
     {
         private IOState _state;
-        private ImageList _icons = new ImageList();
+        private System.Collections.Generic.Dictionary<string, Image> _icons = new System.Collections.Generic.Dictionary<string, Image>();
         /// <summary>
         /// This file is loaded when the item is created, so a missing file makes the constructor
         /// fail.
@@ -52,7 +52,7 @@ namespace Jalrevio.Forms.Plan
                     // These two fault states skip the icon list and use the icon loaded from file,
                     // even if an icon has been stored under their names.
                     if (_state.ToString() != "Disconnection" && _state.ToString() != "Short")
-                        this.Icon = _icons.Images.ContainsKey(_state.ToString()) ? _icons.Images[_state.ToString()] : this.InactiveIcon;
+                        this.Icon = _icons.ContainsKey(_state.ToString()) ? _icons[_state.ToString()] : this.InactiveIcon;
                     else
                         this.Icon = icon;
                 }
@@ -63,15 +63,15 @@ namespace Jalrevio.Forms.Plan
         {
             get
             {
-                return _icons.Images.ContainsKey(IOState.Active.ToString()) ? _icons.Images[IOState.Active.ToString()] : null;
+                return _icons.ContainsKey(IOState.Active.ToString()) ? _icons[IOState.Active.ToString()] : null;
             }
             set
             {
-                if (_icons.Images.ContainsKey(IOState.Active.ToString()))
-                    _icons.Images.RemoveByKey(IOState.Active.ToString());
+                if (_icons.ContainsKey(IOState.Active.ToString()))
+                    _icons.Remove(IOState.Active.ToString());
 
                 if (value != null)
-                    _icons.Images.Add(IOState.Active.ToString(), value);
+                    _icons.Add(IOState.Active.ToString(), value);
             }
         }
 
@@ -79,15 +79,15 @@ namespace Jalrevio.Forms.Plan
         {
             get
             {
-                return _icons.Images.ContainsKey(IOState.Inactive.ToString()) ? _icons.Images[IOState.Inactive.ToString()] : null;
+                return _icons.ContainsKey(IOState.Inactive.ToString()) ? _icons[IOState.Inactive.ToString()] : null;
             }
             set
             {
-                if (_icons.Images.ContainsKey(IOState.Inactive.ToString()))
-                    _icons.Images.RemoveByKey(IOState.Inactive.ToString());
+                if (_icons.ContainsKey(IOState.Inactive.ToString()))
+                    _icons.Remove(IOState.Inactive.ToString());
 
                 if (value != null)
-                    _icons.Images.Add(IOState.Inactive.ToString(), value);
+                    _icons.Add(IOState.Inactive.ToString(), value);
             }
         }
 
