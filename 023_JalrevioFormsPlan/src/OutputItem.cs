@@ -7,7 +7,7 @@ namespace Jalrevio.Forms.Plan
 	public sealed class OutputItem : DeviceItemBase
 	{
 		private IOState _state;
-		private System.Windows.Forms.ImageList _icons = new System.Windows.Forms.ImageList();
+		private System.Collections.Generic.Dictionary<string, System.Drawing.Image> _icons = new System.Collections.Generic.Dictionary<string, System.Drawing.Image>();
 
 		public OutputItem(int siteId, int loopId, int controllerId, int deviceIndex, int itemIndex, string text, System.Drawing.Image icon, System.Drawing.PointF actualCenterPoint)
 			: base(siteId, loopId, controllerId, deviceIndex, itemIndex, text, icon, actualCenterPoint)
@@ -37,7 +37,7 @@ namespace Jalrevio.Forms.Plan
 				if (_state != value)
 				{
 					_state = value;
-					this.Icon = _icons.Images.ContainsKey(_state.ToString()) ? _icons.Images[_state.ToString()] : this.InactiveIcon;
+					this.Icon = _icons.ContainsKey(_state.ToString()) ? _icons[_state.ToString()] : this.InactiveIcon;
 				}
 			}
 		}
@@ -46,15 +46,15 @@ namespace Jalrevio.Forms.Plan
 		{
 			get
 			{
-				return _icons.Images.ContainsKey(IOState.Active.ToString()) ? _icons.Images[IOState.Active.ToString()] : null;
+				return _icons.ContainsKey(IOState.Active.ToString()) ? _icons[IOState.Active.ToString()] : null;
 			}
 			set
 			{
-				if (_icons.Images.ContainsKey(IOState.Active.ToString()))
-					_icons.Images.RemoveByKey(IOState.Active.ToString());
+				if (_icons.ContainsKey(IOState.Active.ToString()))
+					_icons.Remove(IOState.Active.ToString());
 
 				if (value != null)
-					_icons.Images.Add(IOState.Active.ToString(), value);
+					_icons.Add(IOState.Active.ToString(), value);
 			}
 		}
 
@@ -62,15 +62,15 @@ namespace Jalrevio.Forms.Plan
 		{
 			get
 			{
-				return _icons.Images.ContainsKey(IOState.Inactive.ToString()) ? _icons.Images[IOState.Inactive.ToString()] : null;
+				return _icons.ContainsKey(IOState.Inactive.ToString()) ? _icons[IOState.Inactive.ToString()] : null;
 			}
 			set
 			{
-				if (_icons.Images.ContainsKey(IOState.Inactive.ToString()))
-					_icons.Images.RemoveByKey(IOState.Inactive.ToString());
+				if (_icons.ContainsKey(IOState.Inactive.ToString()))
+					_icons.Remove(IOState.Inactive.ToString());
 
 				if (value != null)
-					_icons.Images.Add(IOState.Inactive.ToString(), value);
+					_icons.Add(IOState.Inactive.ToString(), value);
 			}
 		}
 	}
