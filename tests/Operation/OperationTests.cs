@@ -433,6 +433,29 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AnOutputOnThePlanShowsItsActiveIconWhenItTurnsActive()
+        {
+            var inactive = new Bitmap(16, 16);
+            var active = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(active)) g.Clear(Color.Red);
+            var output = new OutputItem(1, 1, 1, 1, 1, "Test output", inactive, PointF.Empty) { ActiveIcon = active };
+
+            output.State = IOState.Active;
+
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)output._icon).GetPixel(8, 8).ToArgb());
+        }
+
+        [Fact]
+        public void ADoorOnThePlanKeepsTheSizeOfItsStateIcons()
+        {
+            var door = new DoorItem(1, 1, 1, 1, 1, "Test door", new Bitmap(32, 32), PointF.Empty) { LockOpenIcon = new Bitmap(32, 32) };
+
+            door.State = DoorState.LockOpen;
+
+            Assert.Equal(new Size(32, 32), door._icon.Size);
+        }
+
+        [Fact]
         public void PlanItemsAreReadBackWhereTheyWerePlaced()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
