@@ -111,6 +111,18 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void Timeschedule_ToFingerReader_SendsNothingAndIsNotReportedSent()
+        {
+            Connection conn = Connected(114);
+            Assert.True(conn.SendTimescheduleData("C04", 2, 3, "05", "08001800", "02").Succeed);
+
+            ResponseData data = conn.SendTimescheduleData("B30", 1, 1, "06", "00002359", "00");
+
+            Assert.False(data.Succeed);
+            Assert.Equal("Reason_NotUsed", data.Reason);
+        }
+
+        [Fact]
         public void OperationMode_OnMac_SendsScheduleTenAsAAndEmptyModeAsZero()
         {
             Connection conn = Connected(106);
