@@ -204,6 +204,9 @@ namespace Jalrevio.Device.Server {
 
 						_requestPacket.PacketSTAR.DoorOpenAlarmTimeWrite(strAlarmTime);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 				return new ResponseData(ExecutePacket());
@@ -348,6 +351,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtBIOLITE_STAR_Q_PRO);
 						_requestPacket.PacketLX.VoiceVolumeWrite(strStatus, strTS);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
@@ -448,6 +454,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketSTAR.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtSTAR_Q_PRO);
 						_requestPacket.PacketSTAR.DuressModeWrite(strPin, strEnable);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
@@ -545,6 +554,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketITDC.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtIPRO2);
 						_requestPacket.PacketITDC.ArmDisarmInputTwoMenWrite("1", strStatus);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
