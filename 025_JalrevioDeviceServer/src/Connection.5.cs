@@ -8,8 +8,8 @@ namespace Jalrevio.Device.Server
         /// <summary>
         /// Resets one controller and returns the device's reply. Each model code picks which packet
         /// object builds the request and which device type it is tagged with. The codes are matched
-        /// exactly and are case-sensitive. A code that matches no branch prepares nothing here, yet
-        /// ExecutePacket still runs on whatever state _requestPacket already holds.
+        /// exactly and are case-sensitive. A code that matches no branch prepares and sends nothing
+        /// and gets a null reply.
         /// </summary>
         public ResponseData InitialzeController(string controllerTypeCode, int loopId, int deviceId, string strType)
         {
@@ -192,6 +192,11 @@ namespace Jalrevio.Device.Server
                     _requestPacket.PacketEL.MakeInit(shortLoopId, shortDeviceId, enumDeviceType.US_C33);
                     _requestPacket.PacketEL.Timeouts = 60000;
                     _requestPacket.PacketEL.SystemInitialize(strType);
+                }
+
+                else
+                {
+                    return new ResponseData(null);
                 }
 
                 // This is the single send point for every branch. The request that was just
@@ -401,8 +406,11 @@ namespace Jalrevio.Device.Server
                     _requestPacket.PacketEL.DateTimeWrite(strDateTime.Substring(0, 9), strDateTime.Substring(9));
                 }
 
-                // An unmatched model code still reaches this call without any packet having been
-                // prepared by this method.
+                else
+                {
+                    return new ResponseData(null);
+                }
+
                 var responseData = ExecutePacket();
                 return new ResponseData(responseData);
             }
