@@ -23,9 +23,13 @@ namespace Jalrevio.Enterprise
                 // folder value must already end with one.
                 fileStream = File.OpenRead(string.Format("{0}{1}", SysConstant.Path.ImageFolder, filename));
 
-                // The stream stays open on success because GDI+ reads from it for the bitmap's
-                // whole lifetime; the caller owns both.
-                return new Bitmap(fileStream);
+                // GDI+ reads from the stream for the bitmap's whole lifetime, so the bitmap is made
+                // from a copy in memory and the file is closed.
+                MemoryStream memoryStream = new MemoryStream();
+                fileStream.CopyTo(memoryStream);
+                fileStream.Close();
+                memoryStream.Position = 0;
+                return new Bitmap(memoryStream);
 
             }
             catch (FileNotFoundException e)
@@ -103,7 +107,9 @@ namespace Jalrevio.Enterprise
 
                 // Returns null if the file is missing or is not a valid icon; a missing file is
                 // only written to the console.
-                return new Icon(fileStream);
+                Icon icon = new Icon(fileStream);
+                fileStream.Close();
+                return icon;
             }
             catch (FileNotFoundException e)
             {
