@@ -33,6 +33,15 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void AScreenTextAskedInAnotherLanguageLeavesTheDefaultLanguagesText()
+        {
+            var localizer = new OleDbLocalizer(1, new OleDbQueryHelper(ConnectionString), LanguageType.ENG_LANG, true);
+
+            Assert.Equal("Tool_Save", localizer.GetLocalizedForm(LanguageType.USER_LANG1, "Tool_Save"));
+            Assert.Equal("Save", localizer.GetLocalizedForm("Tool_Save"));
+        }
+
+        [Fact]
         public void EveryTableAndProcedureTheCodeNamesExists()
         {
             var helper = new OleDbQueryHelper(ConnectionString);
