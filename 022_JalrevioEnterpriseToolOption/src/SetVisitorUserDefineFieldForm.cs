@@ -187,6 +187,11 @@ namespace Jalrevio.Enterprise.Tool.Option
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style
                         = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
                 }
+                else if (e.Cell.Column.ValueList.SelectedItemIndex == 1)
+                {
+                    this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style
+                        = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
+                }
                 else
                 {
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style
@@ -209,16 +214,19 @@ namespace Jalrevio.Enterprise.Tool.Option
             VisitroUserDefineFieldDAL dal = new VisitroUserDefineFieldDAL();
             bool isSaveSuccess = false;
             // Only modified rows are sent to the database; added or deleted rows are never saved
-            // by this page. GetChanges returns null when nothing was modified.
-            isSaveSuccess = dal.Save(((DataTable)this.gridField.DataSource).GetChanges(DataRowState.Modified));
+            // by this page. GetChanges returns null when nothing was modified: nothing to save.
+            DataTable changes = ((DataTable)this.gridField.DataSource).GetChanges(DataRowState.Modified);
+            isSaveSuccess = changes == null || dal.Save(changes);
 
             // 데이터 반영
-            ((DataTable)this.gridField.DataSource).AcceptChanges();
+            if (isSaveSuccess)
+            {
+                ((DataTable)this.gridField.DataSource).AcceptChanges();
+            }
 
 
-            // AcceptChanges runs before the result is checked, so after a failed save the edits
-            // stay in the grid but are no longer marked as modified and will not be sent again by
-            // the next Apply.
+            // AcceptChanges runs only after a successful save, so after a failed save the edits
+            // stay marked as modified and are sent again by the next Apply.
             StarMessage message;
             if (isSaveSuccess)
             {
