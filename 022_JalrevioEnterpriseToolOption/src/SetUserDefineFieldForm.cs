@@ -232,6 +232,11 @@ ORDER BY FieldNo
                 {
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.DateTime;
                 }
+                else if (e.Cell.Column.ValueList.SelectedItemIndex == 1)
+                {
+                    // Item 1 is type code 2, the check box, as in FillFieldGrid.
+                    this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.CheckBox;
+                }
                 else
                 {
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.Default;
@@ -251,8 +256,9 @@ ORDER BY FieldNo
             // would be missing from GetChanges.
             gridField.UpdateData();
             // Only modified rows are sent; added or deleted rows would be ignored. GetChanges
-            // returns null when nothing was modified.
-            bool isSaveSuccess = new UserDefineFieldDAL().Save(((DataTable)gridField.DataSource).GetChanges(DataRowState.Modified));
+            // returns null when nothing was modified: nothing to save.
+            DataTable changes = ((DataTable)gridField.DataSource).GetChanges(DataRowState.Modified);
+            bool isSaveSuccess = changes == null || new UserDefineFieldDAL().Save(changes);
             if (isSaveSuccess) ((DataTable)gridField.DataSource).AcceptChanges();
 
             if (isSaveSuccess)
