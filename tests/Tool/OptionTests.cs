@@ -57,6 +57,33 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An event the client file has no element for keeps the colour chosen for it on the font colour page.
+        [Fact]
+        public void AnEventWithoutAnElementKeepsItsFontColour()
+        {
+            string client = File.ReadAllText(SysConstant.Path.ClientFile);
+            try
+            {
+                new XmlFileManager().RemoveElement(SysConstant.Path.ClientFile, "events", "event", "id", "ASSR");
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var page = new EventFontColorForm())
+                    {
+                        var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(page, "grdEventFontColor");
+                        grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["ID"].Value.ToString() == "ASSR").Cells["COLOR"].Value = System.Drawing.Color.Red;
+                        page.Apply();
+                    }
+                    return 0;
+                });
+
+                Assert.Equal("255,0,0", new XmlFileManager().GetAttribute(SysConstant.Path.ClientFile, "event", "id", "ASSR", "color"));
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
         // The licence page's initialize restores the database from its initial backup and reports it done.
         [Fact]
         public void LicenseInitializeRestoresTheInitialBackup()
