@@ -84,6 +84,32 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Map alarms saved in another order than the list shows are all shown checked, and loading them leaves the
+        // page unchanged.
+        [Fact]
+        public void MapAlarmsSavedInAnotherOrderAreAllChecked()
+        {
+            string client = File.ReadAllText(SysConstant.Path.ClientFile);
+            try
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client.Replace("<map />", "<map><alram id=\"AAPI\" /><alram id=\"AAND\" /></map>"));
+                string[] checkedIds = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var page = new EventMapMonitoringUseForm())
+                    {
+                        Assert.False(page.IsChanged);
+                        return Find<UltraListView>(page, "lvMapMornitoringAlarm").CheckedItems.Cast<UltraListViewItem>().Select(i => i.Key.ToString()).ToArray();
+                    }
+                });
+
+                Assert.Equal(new[] { "AAND", "AAPI" }, checkedIds);
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
         // The licence page's initialize restores the database from its initial backup and reports it done.
         [Fact]
         public void LicenseInitializeRestoresTheInitialBackup()
