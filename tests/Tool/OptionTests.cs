@@ -110,6 +110,24 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Apply on the user field pages with no row modified (an edit left with Escape) reports success, not a
+        // failed save.
+        [Fact]
+        public void UserFieldPagesWithNothingModifiedApplyWithoutAFailure()
+        {
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var page = new SetUserDefineFieldForm()) page.Apply();
+                using (var page = new SetVisitorUserDefineFieldForm()) page.Apply();
+                return 0;
+            });
+
+            string succeed = SysVariable.Localizer.GetLocalizedMessage("Info_OptionUserField_Succeed").Message.Split('@')[0];
+            Assert.Equal(2, messages.Count);
+            Assert.All(messages, m => Assert.StartsWith(succeed, m));
+        }
+
         // The licence page's initialize restores the database from its initial backup and reports it done.
         [Fact]
         public void LicenseInitializeRestoresTheInitialBackup()
