@@ -163,7 +163,7 @@ ORDER BY FieldNo
             columns = fieldGrid.DisplayLayout.Bands[0].Columns;
 
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetLayout(gridField);
-            // Column indexes 0 to 4 cover all five columns, including FieldNo.
+            // The first 0 is the band index; column indexes 1 to 4 cover every column except FieldNo.
             Jalrevio.Functions.Form.DisplayLayout.GridControl.SetColumnEditable(true, fieldGrid, 0, 1, 2, 3, 4);
 
             // FieldValue stays in the table so it is saved back unchanged, but it cannot be edited
@@ -232,6 +232,11 @@ ORDER BY FieldNo
                 {
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.DateTime;
                 }
+                else if (e.Cell.Column.ValueList.SelectedItemIndex == 1)
+                {
+                    // Item 1 is type code 2, the check box, as in FillFieldGrid.
+                    this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.CheckBox;
+                }
                 else
                 {
                     this.gridField.Rows[e.Cell.Row.Index].Cells["FieldValue"].Style = ColumnStyle.Default;
@@ -251,9 +256,10 @@ ORDER BY FieldNo
             // would be missing from GetChanges.
             gridField.UpdateData();
             // Only modified rows are sent; added or deleted rows would be ignored. GetChanges
-            // returns null when nothing was modified.
-            bool isSaveSuccess = new UserDefineFieldDAL().Save(((DataTable)gridField.DataSource).GetChanges(DataRowState.Modified));
-            ((DataTable)gridField.DataSource).AcceptChanges();
+            // returns null when nothing was modified: nothing to save.
+            DataTable changes = ((DataTable)gridField.DataSource).GetChanges(DataRowState.Modified);
+            bool isSaveSuccess = changes == null || new UserDefineFieldDAL().Save(changes);
+            if (isSaveSuccess) ((DataTable)gridField.DataSource).AcceptChanges();
 
             if (isSaveSuccess)
             {

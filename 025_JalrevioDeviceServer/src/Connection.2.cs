@@ -97,11 +97,14 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketSTAR.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtSTAR_Q_PRO); 
 						_requestPacket.PacketSTAR.AntiPassbackWrite(strStatus);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
-				// ExecutePacket is still called when controllerTypeCode matches no case, so the
-				// packet then sent is whatever _requestPacket already holds from earlier calls on
-				// this connection.
+				// A controllerTypeCode that matches no case returns a response built from null
+				// without calling ExecutePacket, so no packet left in _requestPacket from earlier
+				// calls on this connection is sent.
 				return new ResponseData(ExecutePacket());
 
 			}
@@ -201,6 +204,9 @@ namespace Jalrevio.Device.Server {
 
 						_requestPacket.PacketSTAR.DoorOpenAlarmTimeWrite(strAlarmTime);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 				return new ResponseData(ExecutePacket());
@@ -262,6 +268,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.LanguageWrite(strLanguageCode);
 
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 				return new ResponseData(ExecutePacket());
@@ -342,6 +351,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtBIOLITE_STAR_Q_PRO);
 						_requestPacket.PacketLX.VoiceVolumeWrite(strStatus, strTS);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
@@ -442,6 +454,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketSTAR.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtSTAR_Q_PRO);
 						_requestPacket.PacketSTAR.DuressModeWrite(strPin, strEnable);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
@@ -503,6 +518,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketLX.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtLC88);
 						_requestPacket.PacketLX.ArmDisarmWrite(strArmCode, strDisarmCode);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 
@@ -536,6 +554,9 @@ namespace Jalrevio.Device.Server {
 						_requestPacket.PacketITDC.MakeInit(loopIdInt16, deviceIdInt16, UsClient.enumDeviceType.dtIPRO2);
 						_requestPacket.PacketITDC.ArmDisarmInputTwoMenWrite("1", strStatus);
 						break;
+
+					default:
+						return new ResponseData(null);
 				}
 
 

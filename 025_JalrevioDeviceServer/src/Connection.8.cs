@@ -10,8 +10,8 @@ namespace Jalrevio.Device.Server
 
 		/// <summary>
 		/// This is the LX/MAC subset of SendFingerData, without any timeout setting. Device types
-		/// outside CN4, C10, C11, CN5, BN2 and BN7 still reach ExecutePacket with no new packet
-		/// built.
+		/// outside CN4, C10, C11, CN5, BN2 and BN7 get an empty result without any packet being
+		/// executed.
 		/// </summary>
 		public ResponseData SendFingerDataToLX(int loop, int device, string devicetype, string idDigit, string cardId, string masterflag, string fingerdata)
 		{
@@ -27,6 +27,8 @@ namespace Jalrevio.Device.Server
 				// matches nothing.
 				switch (devicetype)
 				{
+                    default:
+                        return new ResponseData(null);
                     case "CN4":
                         this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN4);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
@@ -95,11 +97,11 @@ namespace Jalrevio.Device.Server
                     cardid = cardid.PadLeft(10, '0');
                 }
 
-                // An unlisted device type falls through the switch without preparing a packet, yet
-                // ExecutePakcet still runs. The response then reflects whatever packet was last
-                // built on this connection.
+                // An unlisted device type gets an empty result without any packet being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     case "B30":
                         this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B30);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
@@ -141,10 +143,9 @@ namespace Jalrevio.Device.Server
             }
             catch
             {
-                // This catch does not return an empty result. It runs ExecutePakcet again on
-                // whatever packet state the failed step left behind, and any exception thrown in
-                // there propagates to the caller.
-                return new ResponseData(this.ExecutePakcet());
+                // Any exception while preparing or executing the packet is reported as an empty
+                // result.
+                return new ResponseData(null);
             }
             
         }
@@ -244,8 +245,10 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
+                    default:
+                        // An unlisted device type gets an empty result without any packet being executed.
+                        return new ResponseData(null);
                 }
-                // An unlisted device type reaches this call without a freshly built packet.
                 return new ResponseData(this.ExecutePacket());
             }
             catch
@@ -378,10 +381,12 @@ namespace Jalrevio.Device.Server
                 Int16 _Loop = Convert.ToInt16(loop);
                 Int16 _Device = Convert.ToInt16(device);
 
-                // A device type other than C10 or C11 skips the switch, but ExecutePacket still
-                // runs on the previously built packet.
+                // A device type other than C10 or C11 gets an empty result without any packet
+                // being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     case "C10":
                         //단말기 번호 주의해서 들어가기!
                         this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
@@ -424,10 +429,12 @@ namespace Jalrevio.Device.Server
                 Int16 _Loop = Convert.ToInt16(loop);
                 Int16 _Device = Convert.ToInt16(device);
 
-                // Unlisted device types do not build a packet, yet ExecutePacket still runs and
-                // returns that response.
+                // Unlisted device types do not build a packet and get an empty result without any
+                // packet being executed.
                 switch (devicetype)
                 {
+                    default:
+                        return new ResponseData(null);
                     // The STAR and FGR models take only the card number and password. Digit
                     // marker, master flag, finger use and index are not sent to them.
                     case "C04":

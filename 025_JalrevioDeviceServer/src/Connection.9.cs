@@ -390,19 +390,19 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C15":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
-					RequestPacket.PacketSTAR.CardIDRead(cardid);
-					break;
-				case "C37":
 					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC15);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
+				case "C37":
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
+					RequestPacket.PacketSTAR.CardIDRead(cardid);
+					break;
 				case "C06":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C54":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
+					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "CN1":
@@ -437,13 +437,15 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
+				default:
+					return new ResponseData(null);
 				}
 				// The response comes from executing whichever packet the matching case prepared.
 				return new ResponseData(ExecutePacket());
 			}
 			catch
 			{
-				return new ResponseData(ExecutePacket());
+				return new ResponseData(null);
 			}
 		}
 
@@ -474,12 +476,14 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketMAC.Timeouts = 5000;
 					RequestPacket.PacketMAC.FingerDataRead(idDigit, cardID, fpIndex);
 					break;
+				default:
+					return new ResponseData(null);
 				}
 				return new ResponseData(ExecutePacket());
 			}
 			catch
 			{
-				return new ResponseData(ExecutePacket());
+				return new ResponseData(null);
 			}
 		}
 	}

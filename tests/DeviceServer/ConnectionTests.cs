@@ -111,6 +111,18 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void Timeschedule_ToFingerReader_SendsNothingAndIsNotReportedSent()
+        {
+            Connection conn = Connected(114);
+            Assert.True(conn.SendTimescheduleData("C04", 2, 3, "05", "08001800", "02").Succeed);
+
+            ResponseData data = conn.SendTimescheduleData("B30", 1, 1, "06", "00002359", "00");
+
+            Assert.False(data.Succeed);
+            Assert.Equal("Reason_NotUsed", data.Reason);
+        }
+
+        [Fact]
         public void OperationMode_OnMac_SendsScheduleTenAsAAndEmptyModeAsZero()
         {
             Connection conn = Connected(106);
@@ -144,6 +156,18 @@ namespace Jalrevio.Tests
             Assert.False(data.Succeed);
             Assert.Equal("Reason_NotUsed", data.Reason);
             Assert.Equal("0", Results(conn.CardIdNumber("C10", 1, 1))["Count"]);
+        }
+
+        [Fact]
+        public void SendFingerData_UnknownModel_DoesNotResendThePreviousCommand()
+        {
+            Connection conn = Connected(114);
+            Assert.True(conn.SendCardDataToBioDevice(1, 1, "B30", "111", "0001", "01", "1", "1").Succeed);
+
+            ResponseData data = conn.SendFingerData(1, 2, "C04", "", "111", "0", "TEMPLATE");
+
+            Assert.False(data.Succeed);
+            Assert.Equal("Reason_NotUsed", data.Reason);
         }
 
         [Fact]

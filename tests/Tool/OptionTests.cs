@@ -57,6 +57,77 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An event the client file has no element for keeps the colour chosen for it on the font colour page.
+        [Fact]
+        public void AnEventWithoutAnElementKeepsItsFontColour()
+        {
+            string client = File.ReadAllText(SysConstant.Path.ClientFile);
+            try
+            {
+                new XmlFileManager().RemoveElement(SysConstant.Path.ClientFile, "events", "event", "id", "ASSR");
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var page = new EventFontColorForm())
+                    {
+                        var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(page, "grdEventFontColor");
+                        grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.Cells["ID"].Value.ToString() == "ASSR").Cells["COLOR"].Value = System.Drawing.Color.Red;
+                        page.Apply();
+                    }
+                    return 0;
+                });
+
+                Assert.Equal("255,0,0", new XmlFileManager().GetAttribute(SysConstant.Path.ClientFile, "event", "id", "ASSR", "color"));
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
+        // Map alarms saved in another order than the list shows are all shown checked, and loading them leaves the
+        // page unchanged.
+        [Fact]
+        public void MapAlarmsSavedInAnotherOrderAreAllChecked()
+        {
+            string client = File.ReadAllText(SysConstant.Path.ClientFile);
+            try
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client.Replace("<map />", "<map><alram id=\"AAPI\" /><alram id=\"AAND\" /></map>"));
+                string[] checkedIds = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var page = new EventMapMonitoringUseForm())
+                    {
+                        Assert.False(page.IsChanged);
+                        return Find<UltraListView>(page, "lvMapMornitoringAlarm").CheckedItems.Cast<UltraListViewItem>().Select(i => i.Key.ToString()).ToArray();
+                    }
+                });
+
+                Assert.Equal(new[] { "AAND", "AAPI" }, checkedIds);
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+            }
+        }
+
+        // Apply on the user field pages with no row modified (an edit left with Escape) reports success, not a
+        // failed save.
+        [Fact]
+        public void UserFieldPagesWithNothingModifiedApplyWithoutAFailure()
+        {
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var page = new SetUserDefineFieldForm()) page.Apply();
+                using (var page = new SetVisitorUserDefineFieldForm()) page.Apply();
+                return 0;
+            });
+
+            string succeed = SysVariable.Localizer.GetLocalizedMessage("Info_OptionUserField_Succeed").Message.Split('@')[0];
+            Assert.Equal(2, messages.Count);
+            Assert.All(messages, m => Assert.StartsWith(succeed, m));
+        }
+
         // The licence page's initialize restores the database from its initial backup and reports it done.
         [Fact]
         public void LicenseInitializeRestoresTheInitialBackup()
