@@ -299,10 +299,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 						catch(Exception exception)
 						{
 							// A failure while handling one element is logged and the loop keeps
-							// running with the next element; the state 2 keeps FormClosing from
-							// aborting and joining this worker.
+							// running with the next element, so the state stays 1.
 							Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.AlarmThread");
-							m_nAlarmThreadStateFlag = 2;
 						}
 					}
 				}
@@ -352,9 +350,9 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 								}
 							}
 						}
-						catch
+						catch(Exception exception)
 						{
-							m_nEventThreadStateflag = 2;
+							Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.EventThread");
 						}
 					}
 				}
@@ -410,14 +408,13 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 							if(m_objDataQueue.Count > 10)
 							{
 								// This throws if fewer than four remain while another thread is
-								// dequeuing, and the surrounding catch then marks the worker as
-								// stopped.
+								// dequeuing, and the surrounding catch then logs it.
 								m_objDataQueue.Dequeue();m_objDataQueue.Dequeue();m_objDataQueue.Dequeue();m_objDataQueue.Dequeue();
 							}
 						}
-						catch
+						catch(Exception exception)
 						{
-							m_nDataThreadStateFlag = 2;
+							Func.WriteWinEvtlog(exception, "IntegratedMonitoringForm.DataThread");
 						}
 					}
 				}
