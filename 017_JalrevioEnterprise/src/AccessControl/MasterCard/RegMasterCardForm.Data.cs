@@ -269,7 +269,12 @@ namespace Jalrevio.Enterprise.AccessControl.MasterCard
 							foreach (string finger in fingers)
 								result = con.SendFingerData(loop, address, type, idDigit, m_mstNo, Jalrevio.Enterprise.Common.FDATemplate.Index(finger), Jalrevio.Enterprise.Management.InitDevice.SendCardHolderForm.ToSDKTemplate(finger));
 						else
-							result = con.SendFingerData(loop, address, type, idDigit, m_mstNo, "1", Jalrevio.Enterprise.Common.FDATemplate.Join(fingers));
+						{
+							// A reader that takes no fingers (C04, C29, CN3, CN6) answers Reason_NotUsed: its card's result stands.
+							ResponseData fingerResult = con.SendFingerData(loop, address, type, idDigit, m_mstNo, "1", Jalrevio.Enterprise.Common.FDATemplate.Join(fingers));
+							if (fingerResult.Reason != "Reason_NotUsed")
+								result = fingerResult;
+						}
 				}
 				LocalizableStarMessage line = SysVariable.Localizer.GetLocalizableMessage(result != null && result.Succeed ? "Info_ConfigSend_Succeed" : "Err_ConfigSend_Failed");
 				line.AddMessagePiece("@@Value1", Func.ConvStr(device["NAME"]));
