@@ -295,7 +295,7 @@ namespace Jalrevio.Enterprise.Setting
         /// </summary>
         private void FillLoopBroadCast(string[] packetData, SocketGubun jobGubun)
         {
-            if (packetData == null || packetData.Length == 0) return;
+            if (packetData == null || packetData.Length == 0 || packetData[0] == null) return;
             try
             {
                 RimRevicePacket p = jobGubun == SocketGubun.HMS_SEARCH ? Decoder.MACBroadCastingRecvDecoder(packetData) : Decoder.RIMBroadCastingRecvDecoder(packetData);

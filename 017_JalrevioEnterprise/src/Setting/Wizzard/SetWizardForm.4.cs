@@ -126,12 +126,13 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         }
 
         /// <summary>
-        /// Adds one discovery reply to grdLoopBroadcasting. Null or empty input is ignored, and a
+        /// Adds one discovery reply to grdLoopBroadcasting. Null, empty or undecoded input (a reply
+        /// too short to decode leaves slot 0 null) is ignored, and a
         /// reply whose MAC is already listed is dropped. All errors are swallowed.
         /// </summary>
         private void FillLoopBroadCast(string[] ReceiveRimData, SysConstant.SocketGubun jobGubun)
         {
-            if ((ReceiveRimData != null) && (ReceiveRimData.Length != 0))
+            if ((ReceiveRimData != null) && (ReceiveRimData.Length != 0) && (ReceiveRimData[0] != null))
             {
                 try
                 {
