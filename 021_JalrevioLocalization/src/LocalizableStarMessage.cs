@@ -33,6 +33,8 @@ namespace Jalrevio.Localization
 				// A flagged value is treated as a form code, not as literal text.
 				_needLocalizePieces.Add(key);
 			}
+			// A literal value replacing a flagged one is no longer translated.
+			if (!needLocalize && added) _needLocalizePieces.Remove(key);
 			return added;
 		}
 
