@@ -106,6 +106,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             InitializeComponent();
             #region Custom Code...
 
+            this.components = new System.ComponentModel.Container();
             _tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             // The delay setting is in seconds and AutoPopDelay takes milliseconds; for example, 5
             // becomes 5000.

@@ -21,6 +21,7 @@ namespace Jalrevio.Enterprise.Tool.Option
             InitializeComponent();
 
             // The manager is added to components so that disposing the page also disposes it.
+            this.components = new System.ComponentModel.Container();
             this._tooltipMgr = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(components);
             // ToolTipDelayTime is held in seconds while AutoPopDelay takes milliseconds, so 5
             // seconds becomes 5000.
