@@ -14,17 +14,17 @@ namespace DataMan
         {
             // This pass runs before the switch and outside the lock, so every incoming camera
             // carries its current disk forward, whatever subType is.
-            foreach (VNP_BASE_UNIT objects in objList)
+            foreach (VNP_BASE_UNIT received in objList)
             {
                 // Type 4 entries are cast to VNP_CAMERA here and below, so any type-4 object in
                 // either list is assumed to be a VNP_CAMERA.
-                if (objects.type == 4)
+                if (received.type == 4)
                 {
-                    int num = this.GetObjectIndex(objects.uid, objects.type, objects.sub_type);
+                    int index = this.GetObjectIndex(received.uid, received.type, received.sub_type);
                     // A camera not yet in the cache keeps the current_disk value it arrived with.
-                    if (num >= 0)
+                    if (index >= 0)
                     {
-                        (objects as VNP_CAMERA).current_disk = (this._objList[num] as VNP_CAMERA).current_disk;
+                        (received as VNP_CAMERA).current_disk = (this._objList[index] as VNP_CAMERA).current_disk;
                     }
                 }
             }
@@ -43,20 +43,20 @@ namespace DataMan
                         {
                             foreach (VNP_BASE_UNIT camera in lstUpdateCamera)
                             {
-                                VNP_CAMERA mObj = (VNP_CAMERA)camera;
-                                if (mObj.event_type == 9)
+                                VNP_CAMERA vnpCamera = (VNP_CAMERA)camera;
+                                if (vnpCamera.event_type == 9)
                                 {
-                                    int num2 = this.GetObjectIndex(mObj.uid, mObj.type, mObj.sub_type);
-                                    if (num2 >= 0)
+                                    int index = this.GetObjectIndex(vnpCamera.uid, vnpCamera.type, vnpCamera.sub_type);
+                                    if (index >= 0)
                                     {
-                                        this._objList[num2] = mObj;
-                                        this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj) && mObj.uid == obj.uid && mObj.type == obj.type && mObj.sub_type == obj.sub_type);
+                                        this._objList[index] = vnpCamera;
+                                        this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, vnpCamera) && vnpCamera.uid == obj.uid && vnpCamera.type == obj.type && vnpCamera.sub_type == obj.sub_type);
                                         // Type 48 links are cast to VNP_EMAIL_CAMERA, so every
                                         // type-48 entry in objList must be that class or the cast
                                         // throws. The link set is taken from the incoming batch,
                                         // keyed by camera_uid.
-                                        List<VNP_BASE_UNIT> item = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).camera_uid == mObj.uid);
-                                        this._objList.AddRange(item);
+                                        List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != vnpCamera.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).camera_uid == vnpCamera.uid);
+                                        this._objList.AddRange(links);
                                     }
                                 }
                             }
@@ -72,47 +72,47 @@ namespace DataMan
                         {
                             foreach (VNP_BASE_UNIT schedule in lstUpdateSchedule)
                             {
-                                VNP_SCHEDULE mObj2 = (VNP_SCHEDULE)schedule;
-                                if (mObj2.event_type == 7)
+                                VNP_SCHEDULE vnpSchedule = (VNP_SCHEDULE)schedule;
+                                if (vnpSchedule.event_type == 7)
                                 {
                                     // An add is appended without a duplicate check. If the same
                                     // uid/type/sub_type is already cached, both copies stay.
-                                    this._objList.Add(mObj2);
+                                    this._objList.Add(vnpSchedule);
                                     // Links are matched to the schedule through schedule_uid. The
                                     // uid check keeps an entry that shares the schedule's own uid
                                     // out of the added range.
-                                    List<VNP_BASE_UNIT> range = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj2.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj2.uid);
-                                    this._objList.AddRange(range);
+                                    List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != vnpSchedule.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == vnpSchedule.uid);
+                                    this._objList.AddRange(links);
                                 }
                                 else
                                 {
-                                    if (mObj2.event_type == 8)
+                                    if (vnpSchedule.event_type == 8)
                                     {
                                         // A delete for a schedule that is not cached is a no-op,
                                         // and nothing is removed.
-                                        int num3 = this.GetObjectIndex(mObj2.uid, mObj2.type, mObj2.sub_type);
-                                        if (num3 >= 0)
+                                        int index = this.GetObjectIndex(vnpSchedule.uid, vnpSchedule.type, vnpSchedule.sub_type);
+                                        if (index >= 0)
                                         {
                                             // RemoveAt drops the entry GetObjectIndex found.
                                             // RemoveAll then clears any further entries with the
                                             // same key, so duplicates from earlier adds go too.
-                                            this._objList.RemoveAt(num3);
-                                            this._objList.RemoveAll((VNP_BASE_UNIT obj) => mObj2.uid == obj.uid && mObj2.type == obj.type && mObj2.sub_type == obj.sub_type);
+                                            this._objList.RemoveAt(index);
+                                            this._objList.RemoveAll((VNP_BASE_UNIT obj) => vnpSchedule.uid == obj.uid && vnpSchedule.type == obj.type && vnpSchedule.sub_type == obj.sub_type);
                                         }
                                     }
                                     else
                                     {
-                                        if (mObj2.event_type == 9)
+                                        if (vnpSchedule.event_type == 9)
                                         {
                                             // An update for an uncached schedule is dropped, not
                                             // added.
-                                            int num4 = this.GetObjectIndex(mObj2.uid, mObj2.type, mObj2.sub_type);
-                                            if (num4 >= 0)
+                                            int index = this.GetObjectIndex(vnpSchedule.uid, vnpSchedule.type, vnpSchedule.sub_type);
+                                            if (index >= 0)
                                             {
-                                                this._objList[num4] = mObj2;
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj2) && mObj2.uid == obj.uid && mObj2.type == obj.type && mObj2.sub_type == obj.sub_type);
-                                                List<VNP_BASE_UNIT> range2 = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj2.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj2.uid);
-                                                this._objList.AddRange(range2);
+                                                this._objList[index] = vnpSchedule;
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, vnpSchedule) && vnpSchedule.uid == obj.uid && vnpSchedule.type == obj.type && vnpSchedule.sub_type == obj.sub_type);
+                                                List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != vnpSchedule.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == vnpSchedule.uid);
+                                                this._objList.AddRange(links);
                                             }
                                         }
                                     }
@@ -131,40 +131,40 @@ namespace DataMan
                         {
                             foreach (VNP_BASE_UNIT scheduleRemoteBackup in lstUpdateScheduleRemoteBackup)
                             {
-                                VNP_SCHEDULE_REMOTE_BACKUP mObj3 = (VNP_SCHEDULE_REMOTE_BACKUP)scheduleRemoteBackup;
-                                switch ((VNPE_EVENT_TYPE)mObj3.event_type)
+                                VNP_SCHEDULE_REMOTE_BACKUP vnpRemoteBackup = (VNP_SCHEDULE_REMOTE_BACKUP)scheduleRemoteBackup;
+                                switch ((VNPE_EVENT_TYPE)vnpRemoteBackup.event_type)
                                 {
                                     case VNPE_EVENT_TYPE.EVENT_ADD_OBJECT:
                                         {
                                             // As with schedules, an add is appended without
                                             // checking for an existing entry with the same key.
-                                            this._objList.Add(mObj3);
+                                            this._objList.Add(vnpRemoteBackup);
                                             // Remote-backup links are also found by schedule_uid,
                                             // so a schedule and a remote backup sharing a uid
                                             // would both claim the same type 48 entries.
-                                            List<VNP_BASE_UNIT> range3 = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj3.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj3.uid);
-                                            this._objList.AddRange(range3);
+                                            List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != vnpRemoteBackup.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == vnpRemoteBackup.uid);
+                                            this._objList.AddRange(links);
                                             break;
                                         }
                                     case VNPE_EVENT_TYPE.EVENT_DELETE_OBJECT:
                                         {
-                                            int num5 = this.GetObjectIndex(mObj3.uid, mObj3.type, mObj3.sub_type);
-                                            if (num5 >= 0)
+                                            int index = this.GetObjectIndex(vnpRemoteBackup.uid, vnpRemoteBackup.type, vnpRemoteBackup.sub_type);
+                                            if (index >= 0)
                                             {
-                                                this._objList.RemoveAt(num5);
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => mObj3.uid == obj.uid && mObj3.type == obj.type && mObj3.sub_type == obj.sub_type);
+                                                this._objList.RemoveAt(index);
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => vnpRemoteBackup.uid == obj.uid && vnpRemoteBackup.type == obj.type && vnpRemoteBackup.sub_type == obj.sub_type);
                                             }
                                             break;
                                         }
                                     case VNPE_EVENT_TYPE.EVENT_UPDATE_OBJECT:
                                         {
-                                            int num6 = this.GetObjectIndex(mObj3.uid, mObj3.type, mObj3.sub_type);
-                                            if (num6 >= 0)
+                                            int index = this.GetObjectIndex(vnpRemoteBackup.uid, vnpRemoteBackup.type, vnpRemoteBackup.sub_type);
+                                            if (index >= 0)
                                             {
-                                                this._objList[num6] = mObj3;
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, mObj3) && mObj3.uid == obj.uid && mObj3.type == obj.type && mObj3.sub_type == obj.sub_type);
-                                                List<VNP_BASE_UNIT> range4 = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != mObj3.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == mObj3.uid);
-                                                this._objList.AddRange(range4);
+                                                this._objList[index] = vnpRemoteBackup;
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => !object.ReferenceEquals(obj, vnpRemoteBackup) && vnpRemoteBackup.uid == obj.uid && vnpRemoteBackup.type == obj.type && vnpRemoteBackup.sub_type == obj.sub_type);
+                                                List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.uid != vnpRemoteBackup.uid && obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).schedule_uid == vnpRemoteBackup.uid);
+                                                this._objList.AddRange(links);
                                             }
                                             break;
                                         }
@@ -183,45 +183,45 @@ namespace DataMan
                         {
                             foreach (VNP_BASE_UNIT email in lstUpdateEmail)
                             {
-                                VNP_EMAIL mObj4 = (VNP_EMAIL)email;
-                                if (mObj4.event_type == 7)
+                                VNP_EMAIL vnpEmail = (VNP_EMAIL)email;
+                                if (vnpEmail.event_type == 7)
                                 {
                                     // An e-mail add brings in only the e-mail object. Any links in
                                     // the batch are not added on this path.
-                                    this._objList.Add(mObj4);
+                                    this._objList.Add(vnpEmail);
                                 }
                                 else
                                 {
-                                    if (mObj4.event_type == 8)
+                                    if (vnpEmail.event_type == 8)
                                     {
-                                        int num7 = this.GetObjectIndex(mObj4.uid, mObj4.type, mObj4.sub_type);
-                                        if (num7 >= 0)
+                                        int index = this.GetObjectIndex(vnpEmail.uid, vnpEmail.type, vnpEmail.sub_type);
+                                        if (index >= 0)
                                         {
                                             // The e-mail entry is removed first. The link scan
                                             // below then matches type 48 entries whose uid equals
                                             // the e-mail's uid.
-                                            this._objList.RemoveAt(num7);
-                                            List<VNP_EMAIL_CAMERA> list = new List<VNP_EMAIL_CAMERA>();
+                                            this._objList.RemoveAt(index);
+                                            List<VNP_EMAIL_CAMERA> emailLinks = new List<VNP_EMAIL_CAMERA>();
                                             foreach (VNP_BASE_UNIT _base in this._objList)
                                             {
-                                                if (_base.uid == mObj4.uid && _base.type == 48)
+                                                if (_base.uid == vnpEmail.uid && _base.type == 48)
                                                 {
-                                                    VNP_EMAIL_CAMERA item3 = _base as VNP_EMAIL_CAMERA;
-                                                    if (item3 != null)
+                                                    VNP_EMAIL_CAMERA link = _base as VNP_EMAIL_CAMERA;
+                                                    if (link != null)
                                                     {
-                                                        list.Add(item3);
+                                                        emailLinks.Add(link);
                                                     }
                                                 }
                                             }
                                             // Camera uids are copied out before any removal, so
                                             // the RemoveAll calls below do not change a list that
                                             // is still being enumerated.
-                                            List<uint> list2 = new List<uint>();
-                                            foreach (VNP_EMAIL_CAMERA _cam in list)
+                                            List<uint> cameraIDs = new List<uint>();
+                                            foreach (VNP_EMAIL_CAMERA _cam in emailLinks)
                                             {
-                                                list2.Add(_cam.camera_uid);
+                                                cameraIDs.Add(_cam.camera_uid);
                                             }
-                                            foreach (uint cameraID in list2)
+                                            foreach (uint cameraID in cameraIDs)
                                             {
                                                 // Each cameraID is captured per iteration, so every
                                                 // lambda removes only the type 4 entries with that
@@ -230,75 +230,75 @@ namespace DataMan
                                             }
                                             // Links are removed by email_uid, after the cameras
                                             // have been collected from them.
-                                            this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).email_uid == mObj4.uid);
+                                            this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).email_uid == vnpEmail.uid);
                                         }
                                     }
                                     else
                                     {
-                                        if (mObj4.event_type == 9)
+                                        if (vnpEmail.event_type == 9)
                                         {
-                                            int num8 = this.GetObjectIndex(mObj4.uid, mObj4.type, mObj4.sub_type);
-                                            if (num8 >= 0)
+                                            int index = this.GetObjectIndex(vnpEmail.uid, vnpEmail.type, vnpEmail.sub_type);
+                                            if (index >= 0)
                                             {
                                                 // The e-mail is replaced in place, then its old
                                                 // cameras and links are removed, and the ones from
                                                 // the batch are added back in that order.
-                                                this._objList[num8] = mObj4;
-                                                List<VNP_EMAIL_CAMERA> list3 = new List<VNP_EMAIL_CAMERA>();
+                                                this._objList[index] = vnpEmail;
+                                                List<VNP_EMAIL_CAMERA> emailLinks = new List<VNP_EMAIL_CAMERA>();
                                                 foreach (VNP_BASE_UNIT _base in this._objList)
                                                 {
-                                                    if (_base.uid == mObj4.uid && _base.type == 48)
+                                                    if (_base.uid == vnpEmail.uid && _base.type == 48)
                                                     {
-                                                        VNP_EMAIL_CAMERA item4 = _base as VNP_EMAIL_CAMERA;
-                                                        if (item4 != null)
+                                                        VNP_EMAIL_CAMERA link = _base as VNP_EMAIL_CAMERA;
+                                                        if (link != null)
                                                         {
-                                                            list3.Add(item4);
+                                                            emailLinks.Add(link);
                                                         }
                                                     }
                                                 }
-                                                List<uint> list4 = new List<uint>();
-                                                foreach (VNP_EMAIL_CAMERA _cam in list3)
+                                                List<uint> cameraIDs = new List<uint>();
+                                                foreach (VNP_EMAIL_CAMERA _cam in emailLinks)
                                                 {
-                                                    list4.Add(_cam.camera_uid);
+                                                    cameraIDs.Add(_cam.camera_uid);
                                                 }
-                                                foreach (uint cameraID2 in list4)
+                                                foreach (uint cameraID in cameraIDs)
                                                 {
-                                                    this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.uid == cameraID2 && obj.type == 4);
+                                                    this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.uid == cameraID && obj.type == 4);
                                                 }
-                                                // Old links must be removed before range5 is added,
+                                                // Old links must be removed before the batch's links are added,
                                                 // or links from the batch would be wiped by this
                                                 // same filter.
-                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).email_uid == mObj4.uid);
-                                                list3.Clear();
-                                                // list3 is reused to collect the new links from the
+                                                this._objList.RemoveAll((VNP_BASE_UNIT obj) => obj.type == 48 && ((VNP_EMAIL_CAMERA)obj).email_uid == vnpEmail.uid);
+                                                emailLinks.Clear();
+                                                // emailLinks is reused to collect the new links from the
                                                 // incoming batch instead of the cache.
                                                 foreach (VNP_BASE_UNIT _base in objList)
                                                 {
-                                                    if (_base.uid == mObj4.uid && _base.type == 48)
+                                                    if (_base.uid == vnpEmail.uid && _base.type == 48)
                                                     {
-                                                        VNP_EMAIL_CAMERA item5 = _base as VNP_EMAIL_CAMERA;
-                                                        if (item5 != null)
+                                                        VNP_EMAIL_CAMERA link = _base as VNP_EMAIL_CAMERA;
+                                                        if (link != null)
                                                         {
-                                                            list3.Add(item5);
+                                                            emailLinks.Add(link);
                                                         }
                                                     }
                                                 }
-                                                List<VNP_BASE_UNIT> item6 = new List<VNP_BASE_UNIT>();
-                                                foreach (VNP_EMAIL_CAMERA cam in list3)
+                                                List<VNP_BASE_UNIT> linkedCameras = new List<VNP_BASE_UNIT>();
+                                                foreach (VNP_EMAIL_CAMERA cam in emailLinks)
                                                 {
                                                     // Cameras are taken from objList, so a camera
                                                     // referenced by a link but missing from the batch is
                                                     // gone from the cache after this update. A camera
                                                     // linked twice is added twice.
-                                                    item6.AddRange(objList.FindAll((VNP_BASE_UNIT obj) => obj.type == 4 && obj.uid == cam.camera_uid));
+                                                    linkedCameras.AddRange(objList.FindAll((VNP_BASE_UNIT obj) => obj.type == 4 && obj.uid == cam.camera_uid));
                                                 }
-                                                this._objList.AddRange(item6);
+                                                this._objList.AddRange(linkedCameras);
                                                 // This uses an "as" cast, so a type 48 entry that is
                                                 // not a VNP_EMAIL_CAMERA throws
                                                 // NullReferenceException here, not
                                                 // InvalidCastException.
-                                                List<VNP_BASE_UNIT> range5 = objList.FindAll((VNP_BASE_UNIT obj) => obj.type == 48 && (obj as VNP_EMAIL_CAMERA).email_uid == mObj4.uid);
-                                                this._objList.AddRange(range5);
+                                                List<VNP_BASE_UNIT> links = objList.FindAll((VNP_BASE_UNIT obj) => obj.type == 48 && (obj as VNP_EMAIL_CAMERA).email_uid == vnpEmail.uid);
+                                                this._objList.AddRange(links);
                                             }
                                         }
                                     }
