@@ -34,7 +34,7 @@ namespace DataMan
                 {
                     // Find returns null when the reply holds no user object. In that case
                     // authCamera is left untouched, as the change handler also does.
-                    VNP_BASE_UNIT user = (VNP_BASE_UNIT)list.Find(delegate(VNP_BASE_UNIT obj)
+                    VNP_BASE_UNIT user = list.Find(delegate(VNP_BASE_UNIT obj)
                     {
                         return (obj.type == (byte)OBJECT_TYPE.OBJECTTYPE_USERSRV);
                     });
@@ -305,7 +305,7 @@ namespace DataMan
             // block runs before the rescode check.
             if (header.command_sub == (byte)CONTROL_COMMAND.CONTROL_CMD_ACCOUNT_SET)
             {
-                VNP_BASE_UNIT user = (VNP_BASE_UNIT)list.Find(delegate(VNP_BASE_UNIT obj)
+                VNP_BASE_UNIT user = list.Find(delegate(VNP_BASE_UNIT obj)
                 {
                     return (obj.type == (byte)OBJECT_TYPE.OBJECTTYPE_USERSRV);
                 });

@@ -771,7 +771,7 @@ namespace DataMan
 
             if (objUpdated.type == 6)
             {
-              List<VideoInfo> videos = videoInfoList.FindAll(vi => vi.Camera == (uint)objUpdated.uid);
+              List<VideoInfo> videos = videoInfoList.FindAll(vi => vi.Camera == objUpdated.uid);
               if (videos.Count > 0)
               {
                 _videoInfoList.AddRange(videos);
@@ -788,13 +788,13 @@ namespace DataMan
               {
                 _objList.RemoveAll(da =>
                 {
-                  return (da).type == (int)DWatcherType_E.CAMERA && 
-                         ((VNP_BASE_UNIT)da).parent_uid == objUpdated.uid;
+                  return da.type == (int)DWatcherType_E.CAMERA && 
+                         da.parent_uid == objUpdated.uid;
                 });
               }
               else if (objUpdated.type == 6)
               {
-                _videoInfoList.RemoveAll(vi => vi.Camera == (uint)objUpdated.uid);
+                _videoInfoList.RemoveAll(vi => vi.Camera == objUpdated.uid);
               }
             }
           }
@@ -812,7 +812,7 @@ namespace DataMan
                     //unbind all Camera channel Device
                     _objList.RemoveAll(da =>
                     {
-                        return (-1 != da.uid && da.type == (int)DWatcherType_E.CAMERA && ((VNP_BASE_UNIT)da).parent_uid == (objUpdated).uid);
+                        return (-1 != da.uid && da.type == (int)DWatcherType_E.CAMERA && da.parent_uid == objUpdated.uid);
                     });
                 }
 
