@@ -44,7 +44,7 @@ namespace DataMan
                             foreach (VNP_BASE_UNIT camera in lstUpdateCamera)
                             {
                                 VNP_CAMERA vnpCamera = (VNP_CAMERA)camera;
-                                if (vnpCamera.event_type == 9)
+                                if (vnpCamera.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_MODIFY)
                                 {
                                     int index = this.GetObjectIndex(vnpCamera.uid, vnpCamera.type, vnpCamera.sub_type);
                                     if (index >= 0)
@@ -73,7 +73,7 @@ namespace DataMan
                             foreach (VNP_BASE_UNIT schedule in lstUpdateSchedule)
                             {
                                 VNP_SCHEDULE vnpSchedule = (VNP_SCHEDULE)schedule;
-                                if (vnpSchedule.event_type == 7)
+                                if (vnpSchedule.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_CREATE)
                                 {
                                     // An add is appended without a duplicate check. If the same
                                     // uid/type/sub_type is already cached, both copies stay.
@@ -86,7 +86,7 @@ namespace DataMan
                                 }
                                 else
                                 {
-                                    if (vnpSchedule.event_type == 8)
+                                    if (vnpSchedule.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_DELETE)
                                     {
                                         // A delete for a schedule that is not cached is a no-op,
                                         // and nothing is removed.
@@ -102,7 +102,7 @@ namespace DataMan
                                     }
                                     else
                                     {
-                                        if (vnpSchedule.event_type == 9)
+                                        if (vnpSchedule.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_MODIFY)
                                         {
                                             // An update for an uncached schedule is dropped, not
                                             // added.
@@ -184,7 +184,7 @@ namespace DataMan
                             foreach (VNP_BASE_UNIT email in lstUpdateEmail)
                             {
                                 VNP_EMAIL vnpEmail = (VNP_EMAIL)email;
-                                if (vnpEmail.event_type == 7)
+                                if (vnpEmail.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_CREATE)
                                 {
                                     // An e-mail add brings in only the e-mail object. Any links in
                                     // the batch are not added on this path.
@@ -192,7 +192,7 @@ namespace DataMan
                                 }
                                 else
                                 {
-                                    if (vnpEmail.event_type == 8)
+                                    if (vnpEmail.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_DELETE)
                                     {
                                         int index = this.GetObjectIndex(vnpEmail.uid, vnpEmail.type, vnpEmail.sub_type);
                                         if (index >= 0)
@@ -235,7 +235,7 @@ namespace DataMan
                                     }
                                     else
                                     {
-                                        if (vnpEmail.event_type == 9)
+                                        if (vnpEmail.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_MODIFY)
                                         {
                                             int index = this.GetObjectIndex(vnpEmail.uid, vnpEmail.type, vnpEmail.sub_type);
                                             if (index >= 0)

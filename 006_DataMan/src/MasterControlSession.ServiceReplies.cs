@@ -765,7 +765,7 @@ namespace DataMan
       {
         foreach (VNP_BASE_UNIT objUpdated in objList)
         {
-          if (objUpdated.event_type == 7)
+          if (objUpdated.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_CREATE)
           {
             _objList.Add(objUpdated);
 
@@ -778,7 +778,7 @@ namespace DataMan
               }
             }
           }
-          else if (objUpdated.event_type == 8)
+          else if (objUpdated.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_DELETE)
           {
             int index = GetObjectIndex(objUpdated);
             if (index >= 0)
@@ -798,7 +798,7 @@ namespace DataMan
               }
             }
           }
-          else if (objUpdated.event_type == 9)
+          else if (objUpdated.event_type == (uint)UPDATE_EVENT.UPDATE_EVENT_MODIFY)
           {
             int index = GetObjectIndex(objUpdated);
 
