@@ -234,12 +234,11 @@ namespace DataMan
                 {
                     if ((Enumerations.VNPE_DEVICE_TYPE)obj.type == Enumerations.VNPE_DEVICE_TYPE.VNP_OTYPE_NVR)
                     {
-                        Stream strm1 = stream;
                         XMLHelper xh = new XMLHelper("RequestConfigImport");
                         xh.SetAttribute("type", obj.type);
                         // The size sent in the header is the stream length; the body buffer is
                         // sized from the same value.
-                        xh.SetAttribute("file_size", strm1.Length);
+                        xh.SetAttribute("file_size", stream.Length);
                         xh.SetAttribute("item", items);
                         xh.SetAttribute("file_name", ObjectByteArrayConverter.ByteArrayToString(filePath));
                         if (obj.type == (byte)Enumerations.VNPE_DEVICE_TYPE.VNP_OTYPE_NVR)
@@ -250,11 +249,11 @@ namespace DataMan
                                 xh.SetAttribute("oid", XMLHelperEx.oidString(nvr.oid));
                             }
                         }
-                        byte[] buffer1 = xh.XmlToArray();
-                        byte[] buffer2 = new byte[strm1.Length];
-                        int num1 = strm1.Read(buffer2, 0, buffer2.Length);
-                        strm1.Close();
-                        serverGroup.RequestMaster(Enumerations.VNPE_COMMAND_ID.CMD_CONFIG_IMPORT, Enumerations.VNPE_SUB_COMMAND_ID.CMD_SUB_NVR, buffer1, buffer2, Seq.Increment());
+                        byte[] xmlData = xh.XmlToArray();
+                        byte[] fileData = new byte[stream.Length];
+                        stream.Read(fileData, 0, fileData.Length);
+                        stream.Close();
+                        serverGroup.RequestMaster(Enumerations.VNPE_COMMAND_ID.CMD_CONFIG_IMPORT, Enumerations.VNPE_SUB_COMMAND_ID.CMD_SUB_NVR, xmlData, fileData, Seq.Increment());
                     }
                     else
                     {
@@ -1548,13 +1547,13 @@ namespace DataMan
         /// </summary>
         public void Restart()
         {
-            ProcessStartInfo psi1 = new ProcessStartInfo();
-            psi1.FileName = "ShutDown";
-            psi1.Arguments = "-f -r -t 0";
-            psi1.WindowStyle = ProcessWindowStyle.Hidden;
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.FileName = "ShutDown";
+            startInfo.Arguments = "-f -r -t 0";
+            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
             Process p = new Process();
-            p.StartInfo = psi1;
+            p.StartInfo = startInfo;
             p.Start();
         }
 

@@ -243,14 +243,14 @@ namespace DataMan
                                                         .Where(e => e.video != null)
                                                         .Select(e => e.video);
 
-                foreach (var temp in videoList)
+                foreach (var video in videoList)
                 {
                     // A stream belongs to the selected source when byte 8 of its oid equals the
                     // camera's source byte. The first match wins. With no match, the camera uid is
                     // sent.
-                    if (temp.oid[8] == camUid)
+                    if (video.oid[8] == camUid)
                     {
-                        videoSetting.uid = temp.uid;
+                        videoSetting.uid = video.uid;
                         break;
                     }
                 }
@@ -324,11 +324,11 @@ namespace DataMan
                                                         .Where(e => e.video != null)
                                                         .Select(e => e.video);
 
-                        foreach (var temp in videoList)
+                        foreach (var video in videoList)
                         {
-                            if (temp.oid[8] == camUid)
+                            if (video.oid[8] == camUid)
                             {
-                                videoSetting.uid = temp.uid;
+                                videoSetting.uid = video.uid;
                                 break;
                             }
                         }
