@@ -651,7 +651,7 @@ namespace DataManInterop
             // VNP_DEVICE_AUTOSCAN_EVENT before being passed to the client.
             if (e.EventCode == EventCode.IPInstaller)
             {
-                SOLRALIX_DATAPACKET_IPINSTALLER tmp = (SOLRALIX_DATAPACKET_IPINSTALLER)e.Data;
+                SOLRALIX_DATAPACKET_IPINSTALLER ipInstaller = (SOLRALIX_DATAPACKET_IPINSTALLER)e.Data;
                 
                 VNP_DEVICE_AUTOSCAN_EVENT auto_scan_data = new VNP_DEVICE_AUTOSCAN_EVENT();
 
@@ -659,25 +659,25 @@ namespace DataManInterop
 
                 // Each text field is copied up to the shorter of the two arrays, so a longer
                 // source is truncated and a shorter one leaves the tail of the target untouched.
-                length = (tmp.chName.Length > auto_scan_data.device_name.Length) ? auto_scan_data.device_name.Length :
-                    tmp.chName.Length;    // set a smaller one
-                Array.Copy(tmp.chName, auto_scan_data.device_name, length);
+                length = (ipInstaller.chName.Length > auto_scan_data.device_name.Length) ? auto_scan_data.device_name.Length :
+                    ipInstaller.chName.Length;    // set a smaller one
+                Array.Copy(ipInstaller.chName, auto_scan_data.device_name, length);
 
-                length = (tmp.chModel.Length > auto_scan_data.model_name.Length) ? auto_scan_data.model_name.Length :
-                    tmp.chModel.Length;    // set a smaller one
-                Array.Copy(tmp.chModel, auto_scan_data.model_name, length);
+                length = (ipInstaller.chModel.Length > auto_scan_data.model_name.Length) ? auto_scan_data.model_name.Length :
+                    ipInstaller.chModel.Length;    // set a smaller one
+                Array.Copy(ipInstaller.chModel, auto_scan_data.model_name, length);
 
-                length = (tmp.chIPAddress.Length > auto_scan_data.ip_addr.Length) ? auto_scan_data.ip_addr.Length :
-                    tmp.chIPAddress.Length;    // set a smaller one
-                Array.Copy(tmp.chIPAddress, auto_scan_data.ip_addr, length);
+                length = (ipInstaller.chIPAddress.Length > auto_scan_data.ip_addr.Length) ? auto_scan_data.ip_addr.Length :
+                    ipInstaller.chIPAddress.Length;    // set a smaller one
+                Array.Copy(ipInstaller.chIPAddress, auto_scan_data.ip_addr, length);
 
-                length = (tmp.chMacAddress.Length > auto_scan_data.mac_addr.Length) ? auto_scan_data.mac_addr.Length :
-                    tmp.chMacAddress.Length;    // set a smaller one
-                Array.Copy(tmp.chMacAddress, auto_scan_data.mac_addr, length);
+                length = (ipInstaller.chMacAddress.Length > auto_scan_data.mac_addr.Length) ? auto_scan_data.mac_addr.Length :
+                    ipInstaller.chMacAddress.Length;    // set a smaller one
+                Array.Copy(ipInstaller.chMacAddress, auto_scan_data.mac_addr, length);
 
-                auto_scan_data.port = tmp.ushDevicePort;
+                auto_scan_data.port = ipInstaller.ushDevicePort;
 
-                auto_scan_data.http_port = tmp.ushHttpPort;
+                auto_scan_data.http_port = ipInstaller.ushHttpPort;
 
                 byte[] eventData = new byte[Marshal.SizeOf(typeof(VNP_DEVICE_AUTOSCAN_EVENT))];
                 ObjectByteArrayConverter.ObjectToByteArray(auto_scan_data, ref eventData);
