@@ -1024,9 +1024,9 @@ namespace DataMan
 
             if (header.rescode == (ushort)VNPE_RESPONSE_CODE.VNP_RES_OK)
             {
-                byte[] temp = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
-                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), temp, 0, temp.Length);
-                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(temp, typeof(VNP_CONFIG_EXPORT));
+                byte[] configExportData = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
+                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), configExportData, 0, configExportData.Length);
+                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(configExportData, typeof(VNP_CONFIG_EXPORT));
 
                 string path = ObjectByteArrayConverter.ByteArrayToString(configExport.file_name);
                 byte[] result = packet.PacketStream;
@@ -1079,9 +1079,9 @@ namespace DataMan
             }
             else if (header.rescode == (ushort)VNPE_RESPONSE_CODE.VNP_RES_MEDIA_FAILED)
             {
-                byte[] temp = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
-                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), temp, 0, temp.Length);
-                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(temp, typeof(VNP_CONFIG_EXPORT));
+                byte[] configExportData = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
+                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), configExportData, 0, configExportData.Length);
+                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(configExportData, typeof(VNP_CONFIG_EXPORT));
 
                 FileTransfer fileTransfer = new FileTransfer
                 {
@@ -1103,9 +1103,9 @@ namespace DataMan
             }
             else
             {
-                byte[] temp = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
-                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), temp, 0, temp.Length);
-                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(temp, typeof(VNP_CONFIG_EXPORT));
+                byte[] configExportData = new byte[Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT))];
+                Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), configExportData, 0, configExportData.Length);
+                VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(configExportData, typeof(VNP_CONFIG_EXPORT));
 
                 FileTransfer fileTransfer = new FileTransfer
                 {
