@@ -409,8 +409,8 @@ namespace DataMan
                 }
                 else if (obj.type == (byte)VNP_OBJECT_TYPE.IN_STREAM)
                 {
-                    VNP_VIDEO theVIdeo = obj as VNP_VIDEO;
-                    if (theVIdeo != null) if (BufferManipulations.CompareByteArrays(theVIdeo.oid, objectID2)) return theVIdeo;
+                    VNP_VIDEO theVideo = obj as VNP_VIDEO;
+                    if (theVideo != null) if (BufferManipulations.CompareByteArrays(theVideo.oid, objectID2)) return theVideo;
                 }
                 else if (obj.type == (byte)VNP_OBJECT_TYPE.ALARM_IN)
                 {
