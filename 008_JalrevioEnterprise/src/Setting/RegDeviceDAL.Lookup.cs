@@ -1,5 +1,5 @@
 // The query and save methods of RegDeviceDAL that the device, door, input and reader-point forms call
-// (the SQL constants of RegDeviceDAL.2.cs plus the few statements below), and the default-copy steps
+// (the SQL constants of RegDeviceDAL.Query.cs plus the few statements below), and the default-copy steps
 // its Insert/Update run.
 using System;
 using System.Data;
