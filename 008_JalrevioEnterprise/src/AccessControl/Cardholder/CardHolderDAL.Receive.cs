@@ -536,7 +536,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
         /// <returns>true/false</returns>
         public bool DelPsnPhoto(int psnid)
         {
-            bool flag = false;
+            bool deleted = false;
             OleDbParamList opl = new OleDbParamList();
 
             opl.Add(new OleDbParameter("p_psnId", OleDbType.Integer)).Value = psnid;
@@ -551,7 +551,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             {
                 QueryHelper.ExecuteNonQuery(tran, _delPsnPhoto, opl);
                 tran.Commit();
-                flag = true;
+                deleted = true;
             }
             catch
             {
@@ -571,12 +571,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     conn.Dispose();
                 }
             }
-            return flag;
+            return deleted;
         }
 
         public bool DelVehiclePhoto(int psnid)
         {
-            bool flag = false;
+            bool deleted = false;
 
             StarMessage msg = Localizer.GetLocalizedMessage("Qst_Photo_Delete");
             // This method shows a confirmation box itself and deletes only on Yes, so it must run
@@ -596,7 +596,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     QueryHelper.ExecuteNonQuery(tran, _delVehiclePhoto, opl);
                     tran.Commit();
-                    flag = true;
+                    deleted = true;
                 }
                 catch
                 {
@@ -617,7 +617,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     }
                 }
             }
-            return flag;
+            return deleted;
         }
 
         /// <summary>予約したコードを取る</summary>
