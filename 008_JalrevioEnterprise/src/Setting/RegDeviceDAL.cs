@@ -198,7 +198,7 @@ where deviceidx = ? and eventid = ?
                         // Failures are reported through the result, not rethrown, with the device
                         // name placed into the message's @@Value piece.
                         ActionResult ret = new ActionResult("Err_Action_Failed");
-                        ((StarMessage)ret.Message).AddMessagePiece("@@Value", deviceData.DeviceName);
+                        ret.Message.AddMessagePiece("@@Value", deviceData.DeviceName);
                         return ret;
                     }
                 }
@@ -207,7 +207,7 @@ where deviceidx = ? and eventid = ?
             // On success the result carries DeviceId, which for an insert is the id read back
             // after the device row was written.
             ActionResult result = new ActionResult("Info_Action_Succeed", deviceData.DeviceId);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceData.DeviceName);
+            result.Message.AddMessagePiece("@@Value", deviceData.DeviceName);
             return result;
         }
 
@@ -341,7 +341,7 @@ where deviceidx = ? and eventid = ?
                         // Failure is reported the same way as in Insert, with the device name
                         // filled into @@Value.
                         ActionResult ret = new ActionResult("Err_Action_Failed");
-                        ((StarMessage)ret.Message).AddMessagePiece("@@Value", deviceData.DeviceName);
+                        ret.Message.AddMessagePiece("@@Value", deviceData.DeviceName);
                         return ret;
                     }
                 }
@@ -349,7 +349,7 @@ where deviceidx = ? and eventid = ?
 
             // For an update the returned DeviceId is the one the caller passed in.
             ActionResult result = new ActionResult("Info_Action_Succeed", deviceData.DeviceId);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceData.DeviceName);
+            result.Message.AddMessagePiece("@@Value", deviceData.DeviceName);
             return result;
         }
 

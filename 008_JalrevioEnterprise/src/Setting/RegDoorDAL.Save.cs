@@ -67,7 +67,7 @@ namespace Jalrevio.Enterprise.Setting
                     }
                     // The failure message names the door through its @@Value placeholder.
                     result = new ActionResult("Err_Action_Failed");
-                    ((StarMessage)result.Message).AddMessagePiece("@@Value", doorData.DoorName);
+                    result.Message.AddMessagePiece("@@Value", doorData.DoorName);
                     return result;
                 }
                 finally
@@ -83,7 +83,7 @@ namespace Jalrevio.Enterprise.Setting
             // The success result is built only after the connection is closed, carrying the door's
             // id.
             result = new ActionResult("Info_Action_Succeed", doorData.DoorId);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", doorData.DoorName);
+            result.Message.AddMessagePiece("@@Value", doorData.DoorName);
             return result;
         }
         int GetDoorID(OleDbTransaction transaction)

@@ -59,13 +59,13 @@ namespace Jalrevio.Enterprise.Setting
                         // The catch swallows the exception and only reports failure, naming the
                         // door.
                         ar = new ActionResult("Err_Action_Failed");
-                        ((StarMessage)ar.Message).AddMessagePiece("@@Value", doorData.DoorName);
+                        ar.Message.AddMessagePiece("@@Value", doorData.DoorName);
                         return ar;
                     }
                 }
             }
             ar = new ActionResult("Info_Action_Succeed", doorData.DoorId);
-            ((StarMessage)ar.Message).AddMessagePiece("@@Value", doorData.DoorName);
+            ar.Message.AddMessagePiece("@@Value", doorData.DoorName);
             return ar;
         }
 

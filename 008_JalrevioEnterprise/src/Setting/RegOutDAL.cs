@@ -844,13 +844,13 @@ namespace Jalrevio.Enterprise.Setting {
             // The exception is swallowed and turned into a localized failure result carrying the
             // output name, so callers must inspect the returned ActionResult rather than catch.
             ActionResult fr = new ActionResult("Err_Action_Failed");
-            ((StarMessage)fr.Message).AddMessagePiece("@@Value", deviceOutputData.OutName);
+            fr.Message.AddMessagePiece("@@Value", deviceOutputData.OutName);
             return fr;
           }
         }
       }
       ActionResult result = new ActionResult("Info_Action_Succeed");
-      ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceOutputData.OutName);
+      result.Message.AddMessagePiece("@@Value", deviceOutputData.OutName);
       return result;
     }
 
@@ -1002,13 +1002,13 @@ namespace Jalrevio.Enterprise.Setting {
               trans.Rollback();
             }
             ActionResult fr = new ActionResult("Err_Action_Failed");
-            ((StarMessage)fr.Message).AddMessagePiece("@@Value", deviceOutputData.OutName);
+            fr.Message.AddMessagePiece("@@Value", deviceOutputData.OutName);
             return fr;
           }
         }
       }
       ActionResult result = new ActionResult("Info_Action_Succeed");
-      ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceOutputData.OutName);
+      result.Message.AddMessagePiece("@@Value", deviceOutputData.OutName);
       return result;
     }
 

@@ -80,7 +80,7 @@ namespace Jalrevio.Enterprise.Setting
                 // The error result carries the reader name, so the message can name the reader
                 // that failed.
                 ActionResult r1 = new ActionResult("Err_Action_Failed");
-                ((StarMessage)r1.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+                r1.Message.AddMessagePiece("@@Value", readerData.ReaderName);
                 return r1;
             }
             finally
@@ -93,7 +93,7 @@ namespace Jalrevio.Enterprise.Setting
 
             // The success result is built only after Commit has returned.
             ActionResult r = new ActionResult("Info_Action_Succeed");
-            ((StarMessage)r.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+            r.Message.AddMessagePiece("@@Value", readerData.ReaderName);
             return r;
         }
 
@@ -135,7 +135,7 @@ namespace Jalrevio.Enterprise.Setting
                     transaction.Rollback();
                 }
                 ActionResult r1 = new ActionResult("Err_Action_Failed");
-                ((StarMessage)r1.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+                r1.Message.AddMessagePiece("@@Value", readerData.ReaderName);
                 return r1;
             }
             finally
@@ -145,7 +145,7 @@ namespace Jalrevio.Enterprise.Setting
             }
 
             ActionResult r = new ActionResult("Info_Action_Succeed");
-            ((StarMessage)r.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+            r.Message.AddMessagePiece("@@Value", readerData.ReaderName);
             return r;
         }
         #endregion
@@ -776,7 +776,7 @@ namespace Jalrevio.Enterprise.Setting
                     transaction.Rollback();
                 }
                 ActionResult r1 = new ActionResult("Err_Action_Failed");
-                ((StarMessage)r1.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+                r1.Message.AddMessagePiece("@@Value", readerData.ReaderName);
                 return r1;
             }
             finally
@@ -786,7 +786,7 @@ namespace Jalrevio.Enterprise.Setting
             }
 
             ActionResult r = new ActionResult("Info_Action_Succeed");
-            ((StarMessage)r.Message).AddMessagePiece("@@Value", readerData.ReaderName);
+            r.Message.AddMessagePiece("@@Value", readerData.ReaderName);
             return r;
         }
 

@@ -357,7 +357,7 @@ namespace Jalrevio.Enterprise.Setting
             // connection. Its message carries the input name in the @@Value slot.
             ActionResult result = new ActionResult("Info_Action_Succeed");
 
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceInData.InpName);
+            result.Message.AddMessagePiece("@@Value", deviceInData.InpName);
 
             return result;
         }
@@ -667,7 +667,7 @@ namespace Jalrevio.Enterprise.Setting
                 // slot.
                 ActionResult failResult = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)failResult.Message).AddMessagePiece("@@Value", deviceInputData.InpName);
+                failResult.Message.AddMessagePiece("@@Value", deviceInputData.InpName);
                 return failResult;
             }
             finally
@@ -685,7 +685,7 @@ namespace Jalrevio.Enterprise.Setting
 
             ActionResult result = new ActionResult("Info_Action_Succeed");
 
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", deviceInputData.InpName);
+            result.Message.AddMessagePiece("@@Value", deviceInputData.InpName);
 
             return result;
         }

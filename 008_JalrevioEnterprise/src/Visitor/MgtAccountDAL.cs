@@ -233,7 +233,7 @@ VALUES(?,?,?) ";
 			}
 
 			RetS = new ActionResult("Info_Action_Succeed", cardHolderData.PsnId);
-            ((StarMessage)RetS.Message).AddMessagePiece("@@Value", cardHolderData.PsnName);
+            RetS.Message.AddMessagePiece("@@Value", cardHolderData.PsnName);
 
 			return RetS;
 		}
@@ -312,7 +312,7 @@ VALUES(?,?,?) ";
 
 			RetS = new ActionResult("Info_Action_Succeed", cardHolderData.PsnId);
 			
-            ((StarMessage)RetS.Message).AddMessagePiece("@@Value", cardHolderData.PsnName);
+            RetS.Message.AddMessagePiece("@@Value", cardHolderData.PsnName);
 
 			return RetS;
 		}
@@ -503,7 +503,7 @@ VALUES(?,?,?) ";
                 }
 
                 RetS = new ActionResult("Err_Action_Failed");
-                ((StarMessage)RetS.Message).AddMessagePiece("@@Value", vaccountDM.VisitorName);
+                RetS.Message.AddMessagePiece("@@Value", vaccountDM.VisitorName);
                 return RetS;
             }
             finally
@@ -520,7 +520,7 @@ VALUES(?,?,?) ";
 
             RetS = new ActionResult("Info_Action_Succeed", vaccountDM.VisitorId);
 
-            ((StarMessage)RetS.Message).AddMessagePiece("@@Value", vaccountDM.VisitorName);
+            RetS.Message.AddMessagePiece("@@Value", vaccountDM.VisitorName);
 
             return RetS;
         }

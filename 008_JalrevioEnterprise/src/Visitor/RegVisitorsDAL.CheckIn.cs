@@ -202,7 +202,7 @@ namespace Jalrevio.Enterprise.Visitor
                 // Any exception is turned into an Err_Action_Failed result carrying the visitor
                 // name; the exception itself is not rethrown, so callers must check the result.
                 reVal = new ActionResult("Err_Action_Failed");
-                ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+                reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
 
                 return reVal;
 
@@ -220,7 +220,7 @@ namespace Jalrevio.Enterprise.Visitor
             // The success result is only built after the finally block, so it is reached only when
             // Commit completed without throwing.
             reVal = new ActionResult("Info_Action_Succeed", vsData.VisitorId);
-            ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+            reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
 
             return reVal;
         }
@@ -267,7 +267,7 @@ namespace Jalrevio.Enterprise.Visitor
                     tran.Rollback();
                 }
                 reVal = new ActionResult("Err_Action_Failed");
-                ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+                reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
                 return reVal;
             }
             finally
@@ -280,7 +280,7 @@ namespace Jalrevio.Enterprise.Visitor
             }
 
             reVal = new ActionResult("Info_Action_Succeed", vsData.VisitorId);
-            ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+            reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
 
 
             return reVal;
@@ -323,7 +323,7 @@ namespace Jalrevio.Enterprise.Visitor
                     tran.Rollback();
                 }
                 reVal = new ActionResult("Err_Action_Failed");
-                ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+                reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
                 return reVal;
             }
             finally
@@ -335,7 +335,7 @@ namespace Jalrevio.Enterprise.Visitor
             }
 
             reVal = new ActionResult("Info_Action_Succeed", vsData.VisitorId);
-            ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+            reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
             return reVal;
         }
 
@@ -396,7 +396,7 @@ namespace Jalrevio.Enterprise.Visitor
                     tran.Rollback();
                 }
                 reVal = new ActionResult("Err_Action_Failed");
-                ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+                reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
                 return reVal;
             }
             finally
@@ -410,7 +410,7 @@ namespace Jalrevio.Enterprise.Visitor
             }
 
             reVal = new ActionResult("Info_Action_Succeed", vsData.VisitorId);
-            ((StarMessage)reVal.Message).AddMessagePiece("@@Value", vsData.VisitorName);
+            reVal.Message.AddMessagePiece("@@Value", vsData.VisitorName);
 
             return reVal;
         }

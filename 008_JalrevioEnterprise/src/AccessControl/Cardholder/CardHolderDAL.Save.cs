@@ -63,7 +63,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 // any generated id was rolled back.
                 chDm.PsnId = 0;
                 result = new ActionResult("Err_Action_Failed");
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
+                result.Message.AddMessagePiece("@@Value", chDm.PsnName);
                 return result;
             }
             finally
@@ -76,7 +76,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // This is reached only after commit, and after the connection has been disposed in
             // finally. The id returned is the one filled in during the insert.
             result = new ActionResult("Info_Action_Succeed", chDm.PsnId);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
+            result.Message.AddMessagePiece("@@Value", chDm.PsnName);
             return result;
         }
 
@@ -481,7 +481,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 // Unlike the insert path, the failure result carries the id, which already existed
                 // before this save.
                 result = new ActionResult("Err_Action_Failed", chDm.PsnId);
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
+                result.Message.AddMessagePiece("@@Value", chDm.PsnName);
                 return result;
             }
             finally
@@ -492,7 +492,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
 
             result = new ActionResult("Info_Action_Succeed", chDm.PsnId);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", chDm.PsnName);
+            result.Message.AddMessagePiece("@@Value", chDm.PsnName);
             return result;
         }
 

@@ -342,7 +342,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                 // On any failure the caller gets an error result naming the group instead of an
                 // exception. Nothing done in the transaction is kept.
                 result = new ActionResult("Err_Action_Failed");
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+                result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
                 return result;
             }
             finally
@@ -359,7 +359,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
             // The success result carries the chosen group ID, so the caller can learn the ID
             // assigned on insert.
             result = new ActionResult("Info_Action_Succeed", absGroupData.AbsGroupID);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+            result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
             return result;
         }
 
@@ -402,7 +402,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                     trans.Rollback();
                 }
                 result = new ActionResult("Err_Action_Failed");
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+                result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
                 return result;
             }
             finally
@@ -417,7 +417,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                 }
             }
             result = new ActionResult("Info_Action_Succeed", absGroupData.AbsGroupID);
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+            result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
             return result;
         }
 
@@ -526,7 +526,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
                     trans.Rollback();
                 }
                 result = new ActionResult("Err_Action_Failed");
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+                result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
                 return result;
             }
             finally
@@ -542,7 +542,7 @@ namespace Jalrevio.Enterprise.Operation.Absence
             }
             // Unlike Insert and Update, the success result here carries no group ID.
             result = new ActionResult("Info_Action_Succeed");
-            ((StarMessage)result.Message).AddMessagePiece("@@Value", absGroupData.AbsGroupName);
+            result.Message.AddMessagePiece("@@Value", absGroupData.AbsGroupName);
             return result;
         }
 

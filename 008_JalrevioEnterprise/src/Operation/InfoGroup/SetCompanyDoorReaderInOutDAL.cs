@@ -589,7 +589,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
 
                 oRet = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)oRet.Message).AddMessagePiece("@@Value", CompanyName);
+                oRet.Message.AddMessagePiece("@@Value", CompanyName);
 
                 return oRet;
             }
@@ -604,7 +604,7 @@ namespace Jalrevio.Enterprise.Operation.InfoGroup
             }
 
             oRet = new ActionResult("Info_Action_Succeed");
-            ((StarMessage)oRet.Message).AddMessagePiece("@@Value", CompanyName);
+            oRet.Message.AddMessagePiece("@@Value", CompanyName);
 
             return oRet;
         }

@@ -224,7 +224,7 @@ WHERE RCVRID=?
             // On success ReceiverId already holds the new id, because InsertReceiver updated the
             // model inside the transaction.
             ActionResult retValue = new ActionResult("Info_Action_Succeed", receiverToEventData.ReceiverId);
-            ((StarMessage)retValue.Message).AddMessagePiece("@@Value", receiverToEventData.Name);
+            retValue.Message.AddMessagePiece("@@Value", receiverToEventData.Name);
             return retValue;
 		}
 
@@ -316,7 +316,7 @@ WHERE RCVRID=?
 				}
 			}
             ActionResult retValue = new ActionResult("Info_Action_Succeed", receiverToEventData.ReceiverId);
-            ((StarMessage)retValue.Message).AddMessagePiece("@@Value", receiverToEventData.Name);
+            retValue.Message.AddMessagePiece("@@Value", receiverToEventData.Name);
 			return retValue;
 		}
 

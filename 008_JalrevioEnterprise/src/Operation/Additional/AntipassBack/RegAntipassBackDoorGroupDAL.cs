@@ -430,7 +430,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 // caller never sees the exception itself.
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -451,7 +451,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
             // back just after the insert.
             var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
             return result2;
         }
@@ -559,7 +559,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -578,7 +578,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
             return result2;
         }
@@ -634,7 +634,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -653,7 +653,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             var result2 = new ActionResult("Info_Action_Succeed");
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
             return result2;
         }
