@@ -1590,13 +1590,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 try
                 {
-                    foreach (string str in MstNo)
+                    foreach (string designId in MstNo)
                     {
                         // Each entry must parse as an int. A non-numeric entry throws inside the
                         // try, the whole transaction rolls back and designs already deleted in
                         // this loop are restored. An empty array commits nothing and still reports
                         // success.
-                        string sql = string.Format(_delDesign, Convert.ToInt32(str));
+                        string sql = string.Format(_delDesign, Convert.ToInt32(designId));
                         SysVariable.QueryHelper.ExecuteNonQuery(tran, sql);
                     }
                     tran.Commit();

@@ -89,14 +89,14 @@ namespace Jalrevio.Enterprise.Food
             foreach (DataRow row in dt.Rows)
             {
                 StringBuilder builder = new StringBuilder("\r\n            UPDATE T_SYS_DEVICE_DR_RD\r\n            SET FOODUSE = ?\r\n            ");
-                OleDbParamList list2 = new OleDbParamList();
+                OleDbParamList readerParams = new OleDbParamList();
                 // Parameters bind by position: the flag first, then the device and reader index
                 // for the WHERE clause.
-                list2.Add(new OleDbParameter("p_FoodUse", OleDbType.Integer)).Value = true;
-                list2.Add(new OleDbParameter("p_DeviceIdx", OleDbType.Integer)).Value = row["DEVICEIDX"];
-                list2.Add(new OleDbParameter("p_ReaderIdx", OleDbType.Integer)).Value = row["READERIDX"];
+                readerParams.Add(new OleDbParameter("p_FoodUse", OleDbType.Integer)).Value = true;
+                readerParams.Add(new OleDbParameter("p_DeviceIdx", OleDbType.Integer)).Value = row["DEVICEIDX"];
+                readerParams.Add(new OleDbParameter("p_ReaderIdx", OleDbType.Integer)).Value = row["READERIDX"];
                 builder.AppendFormat(" WHERE DEVICEIDX = ? ANd READERIDX = ? ", new object[0]);
-                SysVariable.QueryHelper.ExecuteNonQuery(tran, builder.ToString(), list2);
+                SysVariable.QueryHelper.ExecuteNonQuery(tran, builder.ToString(), readerParams);
             }
         }
     }

@@ -79,8 +79,8 @@ namespace Jalrevio.Enterprise.Lift
             {
                 // The query has no placeholder, so the language value passed in has no effect on
                 // the SQL.
-                string str = string.Format(this._selCompany, SysVariable.Localizer.DefaultLanguageType);
-                return SysVariable.QueryHelper.FillDataTable(str, (OleDbParamList) null);
+                string sql = string.Format(this._selCompany, SysVariable.Localizer.DefaultLanguageType);
+                return SysVariable.QueryHelper.FillDataTable(sql, (OleDbParamList) null);
             }
             catch
             {
@@ -346,7 +346,7 @@ namespace Jalrevio.Enterprise.Lift
         private void SaveGroupOutput(OleDbTransaction tran, LiftAccessGroupDM liftDM, DataTable dt)
         {
             OleDbParamList paramList = new OleDbParamList();
-            OleDbParamList list2 = new OleDbParamList();
+            OleDbParamList deleteParams = new OleDbParamList();
             foreach (DataRow row in dt.Rows)
             {
                 if (row["LEVEL"].ToString() == "1")
@@ -360,29 +360,29 @@ namespace Jalrevio.Enterprise.Lift
                             this.InsertOutput(tran, paramList);
                             break;
                         case "U":
-                            list2.Add(new OleDbParameter("P_LIFTGROUPID", OleDbType.Integer)).Value = liftDM.LiftGroupID;
+                            deleteParams.Add(new OleDbParameter("P_LIFTGROUPID", OleDbType.Integer)).Value = liftDM.LiftGroupID;
                             // BLFID is added before LIFTID to match the placeholder order in the
                             // delete statement.
-                            list2.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = row["BLFID"];
-                            list2.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = row["LIFTID"];
-                            this.DeleteOutput(tran, list2);
+                            deleteParams.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = row["BLFID"];
+                            deleteParams.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = row["LIFTID"];
+                            this.DeleteOutput(tran, deleteParams);
                             paramList.Add(new OleDbParameter("P_LIFTGROUPID", OleDbType.Integer)).Value = liftDM.LiftGroupID;
                             paramList.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = row["LIFTID"];
                             paramList.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = row["BLFID"];
                             this.InsertOutput(tran, paramList);
                             break;
                         case "D":
-                            list2.Add(new OleDbParameter("P_LIFTGROUPID", OleDbType.Integer)).Value = liftDM.LiftGroupID;
-                            list2.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = row["BLFID"];
-                            list2.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = row["LIFTID"];
-                            this.DeleteOutput(tran, list2);
+                            deleteParams.Add(new OleDbParameter("P_LIFTGROUPID", OleDbType.Integer)).Value = liftDM.LiftGroupID;
+                            deleteParams.Add(new OleDbParameter("P_BLFID", OleDbType.Integer)).Value = row["BLFID"];
+                            deleteParams.Add(new OleDbParameter("P_LIFTID", OleDbType.Integer)).Value = row["LIFTID"];
+                            this.DeleteOutput(tran, deleteParams);
                             break;
                     }
                 }
                 // Both lists are cleared on every row so parameters from one row never carry over
                 // to the next.
                 paramList.Clear();
-                list2.Clear();
+                deleteParams.Clear();
             }
         }
 

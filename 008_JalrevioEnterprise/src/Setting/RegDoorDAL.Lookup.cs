@@ -166,13 +166,13 @@ namespace Jalrevio.Enterprise.Setting
 				list.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.InReader;
 				QueryHelper.ExecuteNonQuery(transaction,_updReaderDoor, list);
 
-				OleDbParamList list2 = new OleDbParamList();
+				OleDbParamList configParams = new OleDbParamList();
 				// The in/out flag is 1 for the in reader and 2 for the out reader, set through
 				// _updReaderConfig. The value is passed as a string into an Integer parameter and
 				// left to the provider to convert.
-				list2.Add(new OleDbParameter( "p_InOut", OleDbType.Integer)).Value = "1";
-				list2.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.InReader;
-				QueryHelper.ExecuteNonQuery(transaction,_updReaderConfig, list2);
+				configParams.Add(new OleDbParameter( "p_InOut", OleDbType.Integer)).Value = "1";
+				configParams.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.InReader;
+				QueryHelper.ExecuteNonQuery(transaction,_updReaderConfig, configParams);
 			}
 
 			if(doorData.OutReader != 0)
@@ -182,10 +182,10 @@ namespace Jalrevio.Enterprise.Setting
 				list.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.OutReader;
 				QueryHelper.ExecuteNonQuery(transaction,_updReaderDoor, list);
 
-				OleDbParamList list2 = new OleDbParamList();
-				list2.Add(new OleDbParameter( "p_InOut", OleDbType.Integer)).Value = "2";
-				list2.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.OutReader;
-				QueryHelper.ExecuteNonQuery(transaction,_updReaderConfig, list2);
+				OleDbParamList configParams = new OleDbParamList();
+				configParams.Add(new OleDbParameter( "p_InOut", OleDbType.Integer)).Value = "2";
+				configParams.Add(new OleDbParameter( "p_READERIDX", OleDbType.Integer)).Value = doorData.OutReader;
+				QueryHelper.ExecuteNonQuery(transaction,_updReaderConfig, configParams);
 			}
 
 		}
@@ -280,18 +280,18 @@ namespace Jalrevio.Enterprise.Setting
 				if(transaction != null && transaction.Connection != null)
 					transaction.Rollback();
 
-				ActionResult result1 = new ActionResult("Err_Action_Failed");
-				result1.Message.AddMessagePiece("@@Value", DeviceIDX.ToString());
-				return result1;
+				ActionResult failResult = new ActionResult("Err_Action_Failed");
+				failResult.Message.AddMessagePiece("@@Value", DeviceIDX.ToString());
+				return failResult;
 			}
 			finally
 			{
 				if (transaction != null)transaction.Dispose();
 				if (connection != null)connection.Dispose();
 			}
-			ActionResult result2 = new ActionResult("Info_Action_Succeed");
-			result2.Message.AddMessagePiece("@@Value", DeviceIDX.ToString());
-			return result2;
+			ActionResult successResult = new ActionResult("Info_Action_Succeed");
+			successResult.Message.AddMessagePiece("@@Value", DeviceIDX.ToString());
+			return successResult;
 			
 		}
 

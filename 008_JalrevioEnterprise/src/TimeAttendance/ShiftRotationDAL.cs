@@ -629,7 +629,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <returns>ROSNAME</returns>
         public string GetExistRosName(string rosName)
         {
-            object obj;
+            object existingName;
 
             OleDbParamList paramList = new OleDbParamList();
 
@@ -637,9 +637,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
             // Returns the matching name when it already exists in any company, or the empty result
             // of ConvStr when it does not.
-            obj = QueryHelper.ExecuteScalar(_selExistRotationScheduleName, paramList);
+            existingName = QueryHelper.ExecuteScalar(_selExistRotationScheduleName, paramList);
 
-            return Func.ConvStr(obj);
+            return Func.ConvStr(existingName);
         }
 
         /// <summary>
@@ -650,7 +650,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         /// <returns>ROSNAME</returns>
         public string GetExistRosNameUpdateMode(string oldRosName, string newRosName)
         {
-            object obj;
+            object existingName;
             OleDbParamList paramList = new OleDbParamList();
 
             paramList.Add(new OleDbParameter("p_oldRosName", OleDbType.VarWChar)).Value = oldRosName;
@@ -659,8 +659,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
             // Leaves out rows still named oldRosName, so keeping the current name is not reported
             // as a duplicate. The bind order is old name, then new name, matching the subquery and
             // then the outer WHERE.
-            obj = QueryHelper.ExecuteScalar(_selExistRoataionScheduleNameUpdateMode, paramList);
-            return Func.ConvStr(obj);
+            existingName = QueryHelper.ExecuteScalar(_selExistRoataionScheduleNameUpdateMode, paramList);
+            return Func.ConvStr(existingName);
         }
 
         /// <summary>

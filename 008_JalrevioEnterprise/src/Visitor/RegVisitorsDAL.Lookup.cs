@@ -535,14 +535,14 @@ namespace Jalrevio.Enterprise.Visitor
                 oleDbConnection.Open();
                 oleTran = oleDbConnection.BeginTransaction();
                 OleDbParamList oleDbParamList = new OleDbParamList();
-                OleDbParamList oleDbParamList1 = new OleDbParamList();
+                OleDbParamList deleteOldParams = new OleDbParamList();
 
-                oleDbParamList1.Add(new OleDbParameter("p_vstId", OleDbType.Integer)).Value = vstId;
+                deleteOldParams.Add(new OleDbParameter("p_vstId", OleDbType.Integer)).Value = vstId;
                 // Removes the visitor's rows stored under the single "FINGERDATA" code before the
                 // per-finger code is inserted. Both statements share one transaction, so either
                 // both take effect or neither does.
-                oleDbParamList1.Add(new OleDbParameter("p_pocode", OleDbType.Char, 15)).Value = "FINGERDATA";
-                SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _delExistFingerDataOld, oleDbParamList1);
+                deleteOldParams.Add(new OleDbParameter("p_pocode", OleDbType.Char, 15)).Value = "FINGERDATA";
+                SysVariable.QueryHelper.ExecuteNonQuery(oleTran, _delExistFingerDataOld, deleteOldParams);
 
                 oleDbParamList.Add(new OleDbParameter("p_vstId", OleDbType.Integer)).Value = vstId;
                 oleDbParamList.Add(new OleDbParameter("p_pocode", OleDbType.Char, 15)).Value = pocode;

@@ -33,13 +33,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
             // The all-events query takes the person, start and end values twice, in this order, so
             // this list carries the same three values two times.
-            OleDbParamList oleDbparam2 = new OleDbParamList();
-            oleDbparam2.Add(new OleDbParameter("p_psnId", OleDbType.Integer)).Value = psnid;
-            oleDbparam2.Add(new OleDbParameter("p_evtstartdate", OleDbType.Date)).Value = stDatetime;
-            oleDbparam2.Add(new OleDbParameter("p_evtenddate", OleDbType.Date)).Value = endDateTime;
-            oleDbparam2.Add(new OleDbParameter("p_psnId", OleDbType.Integer)).Value = psnid;
-            oleDbparam2.Add(new OleDbParameter("p_evtstartdate", OleDbType.Date)).Value = stDatetime;
-            oleDbparam2.Add(new OleDbParameter("p_evtenddate", OleDbType.Date)).Value = endDateTime;
+            OleDbParamList allEventParams = new OleDbParamList();
+            allEventParams.Add(new OleDbParameter("p_psnId", OleDbType.Integer)).Value = psnid;
+            allEventParams.Add(new OleDbParameter("p_evtstartdate", OleDbType.Date)).Value = stDatetime;
+            allEventParams.Add(new OleDbParameter("p_evtenddate", OleDbType.Date)).Value = endDateTime;
+            allEventParams.Add(new OleDbParameter("p_psnId", OleDbType.Integer)).Value = psnid;
+            allEventParams.Add(new OleDbParameter("p_evtstartdate", OleDbType.Date)).Value = stDatetime;
+            allEventParams.Add(new OleDbParameter("p_evtenddate", OleDbType.Date)).Value = endDateTime;
             // Only "01", "02" and "03" are handled. Any other event type runs no query and returns
             // null, so callers must check the result before using it.
             switch (Eventtype)
@@ -56,7 +56,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     break;
                 case "03":
                     sql = String.Format(_selAllEvt, SysEnv.Application.LanguageType);
-                    tmpDT = SysVariable.QueryHelper.FillDataTable(sql, oleDbparam2);
+                    tmpDT = SysVariable.QueryHelper.FillDataTable(sql, allEventParams);
                     break;
             }
             return tmpDT;

@@ -674,8 +674,8 @@ FROM C_PSN_COMPANY
                 // ExecuteScalar's result is compared as text, so only the exact string "0" counts
                 // as absent. Any failure, including a null scalar, is caught and reported as "not
                 // existing", which makes Save take the Insert path.
-                string str = SysVariable.QueryHelper.ExecuteScalar(_selExistMasterCardNo, parameters).ToString();
-                if (str == "0")
+                string count = SysVariable.QueryHelper.ExecuteScalar(_selExistMasterCardNo, parameters).ToString();
+                if (count == "0")
                 {
                     value = false;
                 }

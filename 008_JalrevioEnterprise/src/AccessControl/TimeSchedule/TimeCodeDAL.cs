@@ -509,9 +509,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 		/// </summary>
 		public int GetTimeCodeMaxId()
 		{
-			object obj = QueryHelper.ExecuteScalar(_selMaxTimeCodeID,(OleDbParamList)null);
+			object maxId = QueryHelper.ExecuteScalar(_selMaxTimeCodeID,(OleDbParamList)null);
 
-			return Func.ConvInt(obj);
+			return Func.ConvInt(maxId);
 		}		
 
 		/// <summary>
@@ -520,22 +520,22 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 		/// </summary>
 		public int GetExistTcdId(string tcdname)
 		{
-			object obj;
+			object tcdId;
 			OleDbParamList paramList = new OleDbParamList();				
 
 			paramList.Add(new OleDbParameter("p_TcdName"						,OleDbType.VarWChar	
 				)).Value						= tcdname;
 
-			obj = QueryHelper.ExecuteScalar(_getExistTimeCodeId, paramList);
+			tcdId = QueryHelper.ExecuteScalar(_getExistTimeCodeId, paramList);
 
-			if (obj != null)
+			if (tcdId != null)
 			{			
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(tcdId);
 			}
 			else
 			{
-				obj = -1;
-				return Convert.ToInt32(obj);
+				tcdId = -1;
+				return Convert.ToInt32(tcdId);
 			}		
 		}	
 
@@ -545,7 +545,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 		/// </summary>
 		public int GetExistTcdIdUpdateMode(string oldtcdname, string newtcdname)
 		{
-			object obj;
+			object tcdId;
 			OleDbParamList paramList = new OleDbParamList();				
 
 			paramList.Add(new OleDbParameter("p_oleTcdName"						,OleDbType.VarWChar	
@@ -554,16 +554,16 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			paramList.Add(new OleDbParameter("p_newTcdName"						,OleDbType.VarWChar	
 				)).Value						= newtcdname;
 
-			obj = QueryHelper.ExecuteScalar(_getExistTimeCodeIdUpdateMode, paramList);
+			tcdId = QueryHelper.ExecuteScalar(_getExistTimeCodeIdUpdateMode, paramList);
 
-			if (obj != null)
+			if (tcdId != null)
 			{
-				return Convert.ToInt32(obj);
+				return Convert.ToInt32(tcdId);
 			}
 			else
 			{
-				obj = -1;
-				return Convert.ToInt32(obj);
+				tcdId = -1;
+				return Convert.ToInt32(tcdId);
 			}
 		}
 

@@ -393,7 +393,7 @@ namespace Jalrevio.Enterprise.Setting.Elevator
         #region "ตรวจสอบข้อมูลซ้ำ"
         public Boolean isExistElevator(SetElevatorDM data)
         {
-            Boolean flag = false;
+            Boolean exists = false;
             OleDbParamList paramList = new OleDbParamList();
             paramList.Add(new OleDbParameter("ELEVATORID", OleDbType.Integer)).Value = data.ElevatorID;
             paramList.Add(new OleDbParameter("ELEVATORNAME", OleDbType.VarWChar)).Value = data.ElevatorName;
@@ -405,8 +405,8 @@ namespace Jalrevio.Enterprise.Setting.Elevator
                 {
                     // The result is true when any row comes back, meaning another elevator already has
                     // this name.
-                    if (dr[0] == null) { flag = false; }
-                    else { flag = true; }
+                    if (dr[0] == null) { exists = false; }
+                    else { exists = true; }
                 }
             }
             finally
@@ -414,7 +414,7 @@ namespace Jalrevio.Enterprise.Setting.Elevator
                 dr.Close();
                 dr.Dispose();
             }
-            return flag;
+            return exists;
         }
         #endregion
 

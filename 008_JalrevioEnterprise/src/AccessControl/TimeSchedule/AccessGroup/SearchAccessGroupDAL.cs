@@ -189,9 +189,9 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
 
             OleDbParamList paramList = new OleDbParamList();
 
-            foreach (int num in deleteAccessGroup)
+            foreach (int accessGroupId in deleteAccessGroup)
             {
-                paramList.Add(new OleDbParameter("p_ACGID", OleDbType.Integer)).Value = num;
+                paramList.Add(new OleDbParameter("p_ACGID", OleDbType.Integer)).Value = accessGroupId;
                 SysVariable.QueryHelper.ExecuteNonQuery(transaction, _delAccessGroup, paramList);
                 paramList.Clear();
             }

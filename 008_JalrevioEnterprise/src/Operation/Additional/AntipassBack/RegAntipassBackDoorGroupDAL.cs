@@ -449,11 +449,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             // On success the result carries the group ID, which for a new group is the one read
             // back just after the insert.
-            var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
+            var successResult = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
@@ -576,11 +576,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 }
             }
 
-            var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
+            var successResult = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
@@ -651,11 +651,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 }
             }
 
-            var result2 = new ActionResult("Info_Action_Succeed");
+            var successResult = new ActionResult("Info_Action_Succeed");
 
-            result2.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
