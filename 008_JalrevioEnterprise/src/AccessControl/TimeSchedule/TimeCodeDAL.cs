@@ -534,8 +534,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			}
 			else
 			{
-				tcdId = -1;
-				return Convert.ToInt32(tcdId);
+				return -1;
 			}		
 		}	
 
@@ -562,8 +561,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 			}
 			else
 			{
-				tcdId = -1;
-				return Convert.ToInt32(tcdId);
+				return -1;
 			}
 		}
 
