@@ -1,6 +1,6 @@
 // Reader-mode lists and small control steps of the door setting forms (RegDoorForm, RegDoorReceiveForm) that
-// their pieces call but none declares. The model codes follow the model switches of RegDoorForm.10 and
-// RegDoorReceiveForm.8 (the first code of each case).
+// their pieces call but none declares. The model codes follow the model switches of RegDoorForm.DeviceDefaults and
+// RegDoorReceiveForm.DeviceDefaults (the first code of each case).
 using System;
 using System.Data;
 using Infragistics.Win.UltraWinEditors;
