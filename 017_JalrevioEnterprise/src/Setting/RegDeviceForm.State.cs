@@ -61,15 +61,15 @@ namespace Jalrevio.Enterprise.Setting
         {
             if (this.cmbDuressMode.Enabled && (this.cmbDuressMode.SelectedIndex >= 0))
             {
-                string str = this.cmbDuressMode.SelectedItem.DataValue.ToString();
+                string duressMode = this.cmbDuressMode.SelectedItem.DataValue.ToString();
                 // Mode "1" enables the duress password and mode "0" disables it. In both cases the
                 // password is cleared to 0. Any other value leaves the field as it is.
-                if ((str != null) && (str == "1"))
+                if ((duressMode != null) && (duressMode == "1"))
                 {
                     this.uNum_DuressPassword.Value = 0;
                     this.uNum_DuressPassword.Enabled = true;
                 }
-                else if ((str != null) && (str == "0"))
+                else if ((duressMode != null) && (duressMode == "0"))
                 {
                     this.uNum_DuressPassword.Value = 0;
                     this.uNum_DuressPassword.Enabled = false;
@@ -81,20 +81,20 @@ namespace Jalrevio.Enterprise.Setting
         {
             if (this.cmbArmDisarm.Enabled && ((this.cmbArmDisarm.SelectedIndex >= 0) && (this.cmbDeviceType.SelectedIndex >= 0)))
             {
-                string str = this.cmbArmDisarm.SelectedItem.DataValue.ToString();
-                if (str != null)
+                string armDisarm = this.cmbArmDisarm.SelectedItem.DataValue.ToString();
+                if (armDisarm != null)
                 {
                     // Value "0" turns arm/disarm off, and any other value except "1" changes
                     // nothing.
-                    if (!(str == "0"))
+                    if (!(armDisarm == "0"))
                     {
-                        if (str == "1")
+                        if (armDisarm == "1")
                         {
-                            string str2 = this.cmbDeviceType.SelectedItem.DataValue.ToString();
+                            string deviceType = this.cmbDeviceType.SelectedItem.DataValue.ToString();
                             // The arm/disarm input selector is enabled only for C34 and C51. On
                             // other types it keeps its current state, while the arm and disarm
                             // codes are still enabled.
-                            if ((str2 != null) && ((str2 == "C34") || (str2 == "C51")))
+                            if ((deviceType != null) && ((deviceType == "C34") || (deviceType == "C51")))
                             {
                                 this.cmbArmDisarmInput.SelectedIndex = 0;
                                 this.cmbArmDisarmInput.Enabled = true;

@@ -131,7 +131,7 @@ namespace Jalrevio.Enterprise.Setting
 						// condition, so the shift always applies inside this block.
 						if (deviceType == "C34" || deviceType =="C51")
 						{
-							string flag = "";
+							string doorType = "";
 							_responseData = SysVariable.ServerConnectionManager.GetConnection(siteID).RecvDoorType(deviceType, loopID, DeviceID);
 							if (_responseData.ReponsePacket.PacketResults.Count > 0)
 							{
@@ -142,13 +142,13 @@ namespace Jalrevio.Enterprise.Setting
 								{
 									if (pd.Name.Equals("Flag"))
 									{
-										flag = Func.ConvStr(Func.ConvInt(pd.Value));
+										doorType = Func.ConvStr(Func.ConvInt(pd.Value));
 										if(deviceType =="C34" || deviceType == "C51") {
-											if (flag == "1")	flag = "2";
-											else if (flag == "2") flag = "3";
-											else if (flag == "3") flag = "4";
+											if (doorType == "1")	doorType = "2";
+											else if (doorType == "2") doorType = "3";
+											else if (doorType == "3") doorType = "4";
 										}
-										cmbDoorType.Value = flag.ToString();
+										cmbDoorType.Value = doorType;
 									}
 								}
 							}
@@ -300,7 +300,7 @@ namespace Jalrevio.Enterprise.Setting
 							{
 								if (rd.Name.Equals("Count"))
 								{
-									string flag2 = Func.ConvStr(Func.ConvInt(rd.Value));
+									string cardCount = Func.ConvStr(Func.ConvInt(rd.Value));
 								}
 							}
 						}

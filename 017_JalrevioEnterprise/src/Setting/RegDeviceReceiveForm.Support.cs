@@ -114,10 +114,10 @@ namespace Jalrevio.Enterprise.Setting
         {
             if (this.cmbKeypadInputMode.Enabled && ((this.cmbKeypadInputMode.SelectedIndex >= 0) && (this.cmbDeviceType.SelectedIndex >= 0)))
             {
-                string str = this.cmbDeviceType.SelectedItem.DataValue.ToString();
+                string deviceType = this.cmbDeviceType.SelectedItem.DataValue.ToString();
                 // Only C34 and C51 devices use the keypad usage code. Other device types leave the
                 // field untouched.
-                if ((str == "C34") || (str == "C51"))
+                if ((deviceType == "C34") || (deviceType == "C51"))
                 {
                     switch (this.cmbKeypadInputMode.SelectedItem.DataValue.ToString())
                     {
@@ -217,21 +217,21 @@ namespace Jalrevio.Enterprise.Setting
             DataTable source = ndal.getSite();
             // Rows are copied into the combo's existing bound table, so its SITENAME and SITEID
             // columns must already exist.
-            DataTable list = (DataTable) this.cmbSiteName.DataSource;
+            DataTable siteTable = (DataTable) this.cmbSiteName.DataSource;
             this.cmbSiteName.BeginUpdate();
-            if (list != null)
+            if (siteTable != null)
             {
-                list.Clear();
+                siteTable.Clear();
             }
             this.cmbSiteName.Controls.Clear();
             foreach (DataRow row in source.Rows)
             {
-                DataRow row2 = list.NewRow();
+                DataRow siteRow = siteTable.NewRow();
                 // The source table is read by position: column 0 holds the site name and column 1
                 // holds the site id.
-                row2["SITENAME"] = row[0];
-                row2["SITEID"] = row[1];
-                list.Rows.Add(row2);
+                siteRow["SITENAME"] = row[0];
+                siteRow["SITEID"] = row[1];
+                siteTable.Rows.Add(siteRow);
             }
             this.cmbSiteName.ValueMember = "SITEID";
             this.cmbSiteName.DisplayMember = "SITENAME";
@@ -364,10 +364,10 @@ namespace Jalrevio.Enterprise.Setting
         {
             if (this.cmbVoiceMode.Enabled && (this.cmbVoiceMode.SelectedIndex >= 0))
             {
-                string str = this.cmbVoiceMode.SelectedItem.DataValue.ToString();
+                string voiceMode = this.cmbVoiceMode.SelectedItem.DataValue.ToString();
                 // Voice mode "0" clears the time schedule to 0 and locks it. Any other mode
                 // enables the schedule but keeps its current value.
-                if ((str != null) && (str == "0"))
+                if ((voiceMode != null) && (voiceMode == "0"))
                 {
                     this.cmbVoiceModeTimeSchedule.Value = 0;
                     this.cmbVoiceModeTimeSchedule.Enabled = false;
@@ -389,18 +389,18 @@ namespace Jalrevio.Enterprise.Setting
             /// </summary>
             public void Mapping(object target, object source)
             {
-                DataTable table = target as DataTable;
-                DataTable table2 = source as DataTable;
-                int index = table.Columns.IndexOf("DEVICEIDX");
-                int num2 = table.Columns.IndexOf("VOICEFILE");
-                int num3 = table2.Columns.IndexOf("DEVICEIDX");
-                int num4 = table2.Columns.IndexOf("VOICEFILE");
-                foreach (DataRow row in table2.Rows)
+                DataTable targetTable = target as DataTable;
+                DataTable sourceTable = source as DataTable;
+                int targetDeviceIdx = targetTable.Columns.IndexOf("DEVICEIDX");
+                int targetVoiceFile = targetTable.Columns.IndexOf("VOICEFILE");
+                int sourceDeviceIdx = sourceTable.Columns.IndexOf("DEVICEIDX");
+                int sourceVoiceFile = sourceTable.Columns.IndexOf("VOICEFILE");
+                foreach (DataRow sourceRow in sourceTable.Rows)
                 {
-                    DataRow row2 = table.NewRow();
-                    row2[index] = row[num3];
-                    row2[num2] = row[num4];
-                    table.Rows.Add(row2);
+                    DataRow newRow = targetTable.NewRow();
+                    newRow[targetDeviceIdx] = sourceRow[sourceDeviceIdx];
+                    newRow[targetVoiceFile] = sourceRow[sourceVoiceFile];
+                    targetTable.Rows.Add(newRow);
                 }
             }
         }

@@ -44,11 +44,11 @@ namespace Jalrevio.Enterprise.Setting
 			ValueList dropOperationType = valList.Add("lstDoorOperationType");
 			// Each option table is read by position: column 0 is the stored value and column 1 is
 			// the text shown in the drop-down, both trimmed.
-			DataTable dt0 = new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType");
+			DataTable operationTypes = new DeviceProtocol().GetOptionList("DoorOption", "DoorOperationType");
 				
-			for(int i=0; i<=dt0.Rows.Count-1; i++) 
+			for(int i=0; i<=operationTypes.Rows.Count-1; i++) 
 			{
-				dropOperationType.ValueListItems.Add(dt0.Rows[i][0].ToString().Trim(), dt0.Rows[i][1].ToString().Trim());
+				dropOperationType.ValueListItems.Add(operationTypes.Rows[i][0].ToString().Trim(), operationTypes.Rows[i][1].ToString().Trim());
 
 				// The list is bound to the column only inside the loop, so when the option table
 				// has no rows the OPERATIONTYPE column is left with no drop-down at all.
@@ -58,11 +58,11 @@ namespace Jalrevio.Enterprise.Setting
 			ValueList dropOutputOperationTime = valList.Add("lstOutputOperationTime"); 
 			// Output times come from the protocol list rather than the door options, but use the
 			// same value and text layout.
-			DataTable dt1 = new DeviceProtocol().GetProtocolList("OutputOperationTime");
+			DataTable outputTimes = new DeviceProtocol().GetProtocolList("OutputOperationTime");
 
-			for(int i=0; i<=dt1.Rows.Count-1; i++) 
+			for(int i=0; i<=outputTimes.Rows.Count-1; i++) 
 			{
-				dropOutputOperationTime.ValueListItems.Add(dt1.Rows[i][0].ToString().Trim(), dt1.Rows[i][1].ToString().Trim());
+				dropOutputOperationTime.ValueListItems.Add(outputTimes.Rows[i][0].ToString().Trim(), outputTimes.Rows[i][1].ToString().Trim());
 
 				// SECONDS is a string column, so the stored values match the list values as text,
 				// not as numbers.
@@ -70,31 +70,31 @@ namespace Jalrevio.Enterprise.Setting
 			}
 
 			ValueList dropAPBUse = valList.Add("lstAPBUse"); 
-			DataTable dt2 = new DeviceProtocol().GetOptionList("DoorOption", "APBUse");
+			DataTable apbUses = new DeviceProtocol().GetOptionList("DoorOption", "APBUse");
 
-			for(int i=0; i<=dt2.Rows.Count-1; i++) 
+			for(int i=0; i<=apbUses.Rows.Count-1; i++) 
 			{
-				dropAPBUse.ValueListItems.Add(dt2.Rows[i][0].ToString().Trim(), dt2.Rows[i][1].ToString().Trim());
+				dropAPBUse.ValueListItems.Add(apbUses.Rows[i][0].ToString().Trim(), apbUses.Rows[i][1].ToString().Trim());
 
 				grid.DisplayLayout.Bands[0].Columns["USEAPB"].ValueList = valList["lstAPBUse"];					
 			}
 
 			ValueList dropTimeScheduleUse = valList.Add("lstTimeScheduleUse"); 
-			DataTable dt3 = new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse");
+			DataTable timeScheduleUses = new DeviceProtocol().GetOptionList("DoorOption", "TimeScheduleUse");
 
-			for(int i=0; i<=dt3.Rows.Count-1; i++) 
+			for(int i=0; i<=timeScheduleUses.Rows.Count-1; i++) 
 			{
-				dropTimeScheduleUse.ValueListItems.Add(dt3.Rows[i][0].ToString().Trim(), dt3.Rows[i][1].ToString().Trim());
+				dropTimeScheduleUse.ValueListItems.Add(timeScheduleUses.Rows[i][0].ToString().Trim(), timeScheduleUses.Rows[i][1].ToString().Trim());
 
 				grid.DisplayLayout.Bands[0].Columns["USETIMESCHEDULE"].ValueList = valList["lstTimeScheduleUse"];					
 			}
 
 			ValueList dropMapUse = valList.Add("lstPlanUse"); 
-			DataTable dt4 = new DeviceProtocol().GetOptionList("DoorOption", "MapUse");
+			DataTable planUses = new DeviceProtocol().GetOptionList("DoorOption", "MapUse");
 
-			for(int i=0; i<=dt4.Rows.Count-1; i++) 
+			for(int i=0; i<=planUses.Rows.Count-1; i++) 
 			{
-				dropMapUse.ValueListItems.Add(dt4.Rows[i][0].ToString().Trim(), dt4.Rows[i][1].ToString().Trim());
+				dropMapUse.ValueListItems.Add(planUses.Rows[i][0].ToString().Trim(), planUses.Rows[i][1].ToString().Trim());
 
 				// Every column bound here must exist in band 0 under exactly this name, or the
 				// lookup fails.

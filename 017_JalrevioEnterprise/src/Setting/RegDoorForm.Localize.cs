@@ -58,7 +58,7 @@ namespace Jalrevio.Enterprise.Setting
 
             //----------------------------------------
             //Icon Combo 처리
-            object tmp1, tmp2, tmp3, tmp4;
+            object savedIcon1, savedIcon2, savedIcon3, savedIcon4;
             // On the first call the flag is only set and the icon combos are left as they are.
             // Every later call rebuilds them.
             if (bIconInit)
@@ -66,10 +66,10 @@ namespace Jalrevio.Enterprise.Setting
                 // The raw Value objects of the four icon combos are taken before the rebuild,
                 // because refilling the items would otherwise leave them without the operator's
                 // choice.
-                tmp1 = cmbIcon1.Value;
-                tmp2 = cmbIcon2.Value;
-                tmp3 = cmbIcon3.Value;
-                tmp4 = cmbIcon4.Value;
+                savedIcon1 = cmbIcon1.Value;
+                savedIcon2 = cmbIcon2.Value;
+                savedIcon3 = cmbIcon3.Value;
+                savedIcon4 = cmbIcon4.Value;
 
                 // The combo must be initialized before FillComboIcon adds its items, so these two
                 // calls keep this order.
@@ -78,10 +78,10 @@ namespace Jalrevio.Enterprise.Setting
 
                 // The saved objects go back unchanged, not as strings as in the blocks below. This
                 // keeps the icon value's own type.
-                cmbIcon1.Value = tmp1;
-                cmbIcon2.Value = tmp2;
-                cmbIcon3.Value = tmp3;
-                cmbIcon4.Value = tmp4;
+                cmbIcon1.Value = savedIcon1;
+                cmbIcon2.Value = savedIcon2;
+                cmbIcon3.Value = savedIcon3;
+                cmbIcon4.Value = savedIcon4;
             }
             else
                 bIconInit = true;

@@ -168,12 +168,12 @@ namespace Jalrevio.Enterprise.Setting
             try
             {
                 DataTable dt = new RegDoorDAL().SelectIconList();
-                // The target is the table set up by InitializeIconCombo; if that has not run, dt1
+                // The target is the table set up by InitializeIconCombo; if that has not run, comboTable
                 // is null and NewRow throws.
-                DataTable dt1 = cmbIcon1.DataSource as DataTable;
+                DataTable comboTable = cmbIcon1.DataSource as DataTable;
                 foreach (DataRow icondr in dt.Rows)
                 {
-                    DataRow dr = dt1.NewRow();
+                    DataRow dr = comboTable.NewRow();
                     dr["ICNGROUPID"] = icondr["ICNGROUPID"];
                     dr["ICNGROUPNAME"] = icondr["ICNGROUPNAME"];
 
@@ -242,15 +242,15 @@ namespace Jalrevio.Enterprise.Setting
                     dr["UNLOCKCLOSEIMAGELENGTH"] = icondr["UNLOCKCLOSEIMAGELENGTH"];
                     dr["LOCKOPENIMAGELENGTH"] = icondr["LOCKOPENIMAGELENGTH"];
                     dr["UNLOCKOPENIMAGELENGTH"] = icondr["UNLOCKOPENIMAGELENGTH"];
-                    dt1.Rows.Add(dr);
+                    comboTable.Rows.Add(dr);
                 }
 
                 // Every combo gets the same table, with ICNGROUPID as the value and ICNGROUPNAME
                 // as the displayed text.
-                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon1, dt1, "ICNGROUPID", "ICNGROUPNAME");
-                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon2, dt1, "ICNGROUPID", "ICNGROUPNAME");
-                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon3, dt1, "ICNGROUPID", "ICNGROUPNAME");
-                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon4, dt1, "ICNGROUPID", "ICNGROUPNAME");
+                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon1, comboTable, "ICNGROUPID", "ICNGROUPNAME");
+                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon2, comboTable, "ICNGROUPID", "ICNGROUPNAME");
+                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon3, comboTable, "ICNGROUPID", "ICNGROUPNAME");
+                Jalrevio.Functions.Form.Data.GridControl.SetControlData(cmbIcon4, comboTable, "ICNGROUPID", "ICNGROUPNAME");
             }
             catch (Exception ex)
             {

@@ -30,8 +30,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.DevId.ToString().Equals(string.Empty) || m_deviceIDX == 0)
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_DeviceName").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_DeviceName").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				cmbDevice.Focus();
 				return false;
@@ -39,16 +39,16 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpNo.ToString().Equals(string.Empty) || m_inputNo == 0)
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputNo").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputNo").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				return false;
 			}
 			if (deviceInData.IsUse.Equals(string.Empty))
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_Use").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_Use").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				cmbIsUse.Focus();
 				return false;
@@ -56,8 +56,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpType.Equals(0.ToString()))
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputType").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputType").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				cmbType.Focus();
 				return false;
@@ -65,8 +65,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpSignalType.Equals(string.Empty))
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputSignalType").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputSignalType").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				cmbSignalType.Focus();
 				return false;
@@ -74,8 +74,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpName.Equals(string.Empty))
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				txbInpName.Focus();
 				return false;
@@ -83,8 +83,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpName.Length > 50)
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Length_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_InputName").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				txbInpName.Focus();
 				return false;
@@ -95,8 +95,8 @@ namespace Jalrevio.Enterprise.Setting
 				if (deviceInData.InpBlfId.Equals(0))
 				{
 					StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-					string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor").ToString();
-					message.AddMessagePiece("@@Value", str);
+					string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_BuildingFloor").ToString();
+					message.AddMessagePiece("@@Value", fieldName);
 					StarMessageBox.Show(message);
 					cmbBldFld.Focus();
 					return false;
@@ -106,8 +106,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (deviceInData.InpTimeScheduleUse == "1" && deviceInData.InpTimeSchedule == 0)
 			{
 				StarMessage message = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
-				string str = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_TimeSchedule").ToString();
-				message.AddMessagePiece("@@Value", str);
+				string fieldName = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizedForm("Cmn_TimeSchedule").ToString();
+				message.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(message);
 				cmbTimeSchedule.Focus();
 				return false;
@@ -157,8 +157,8 @@ namespace Jalrevio.Enterprise.Setting
 			List<LocalizableStarMessage> msgList = new List<LocalizableStarMessage>();
 			string eqpID = "";
 			string input_id = "";
-			string eqpName = "";
-			string input_name = "";
+			string siteId = "";
+			string loopId = "";
 			string indexNo = "";
 			string tsValue = "";
 			string outputValue = "";
@@ -192,54 +192,54 @@ namespace Jalrevio.Enterprise.Setting
 			{
 				RegDeviceDAL regDeviceDAL = new RegDeviceDAL();
 				string deviceType = regDeviceDAL.GetDeviceType(Func.ConvInt(m_deviceIDX));
-				int num = 0;
-				int num2 = 0;
+				int rowCount = 0;
+				int sentCount = 0;
 				// The three type lists do not overlap, so at most one branch runs for a given
 				// device.
 				if (deviceType == "C34" || deviceType == "C51")
 				{
 					DataTable inputPoint = new RegInDAL().getInputPoint_ITDC(m_deviceIDX);
-					num = 0;
+					rowCount = 0;
 					// Rows are counted only to size the progress bar; the count equals
 					// inputPoint.Rows.Count.
 					foreach (object row in inputPoint.Rows)
 					{
 						_ = (DataRow)row;
-						num++;
+						rowCount++;
 					}
-					Progressing progressing = new Progressing(num, Text, "Cmn_SendData");
+					Progressing progressing = new Progressing(rowCount, Text, "Cmn_SendData");
 					progressing.Show(this);
-					num2 = 0;
-					foreach (DataRow row2 in inputPoint.Rows)
+					sentCount = 0;
+					foreach (DataRow inputRow in inputPoint.Rows)
 					{
-						indexNo = row2["INDEXNO"].ToString();
-						outputValue = row2["OUTPUT_VALUE"].ToString();
-						eqpID = row2["DEVICEID"].ToString();
+						indexNo = inputRow["INDEXNO"].ToString();
+						outputValue = inputRow["OUTPUT_VALUE"].ToString();
+						eqpID = inputRow["DEVICEID"].ToString();
 						// SITEID from the row, not m_siteID, picks the connection for each send,
 						// so a row can be sent through a different site's connection than the one
 						// checked as connected above.
-						eqpName = row2["SITEID"].ToString();
-						input_name = row2["LOOPID"].ToString();
-						string str = row2["DEVICENAME"].ToString();
-						string str2 = row2["INPUTNAME"].ToString();
+						siteId = inputRow["SITEID"].ToString();
+						loopId = inputRow["LOOPID"].ToString();
+						string deviceName = inputRow["DEVICENAME"].ToString();
+						string inputName = inputRow["INPUTNAME"].ToString();
 						// This family sends an empty time-schedule value; only the index and
 						// output value come from the row.
-						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(eqpName)).SendInputPointData(deviceType, Func.ConvInt(input_name), Func.ConvInt(eqpID), indexNo, "", outputValue);
+						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(siteId)).SendInputPointData(deviceType, Func.ConvInt(loopId), Func.ConvInt(eqpID), indexNo, "", outputValue);
 						// An empty PacketResults list is treated as no reply and counted as an
 						// error through LogMessageSetting_err; otherwise the response's own
 						// Succeed flag decides.
 						if (responseData.ReponsePacket.PacketResults.Count > 0)
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str2 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting(responseData, msgList, strEqpNum);
 						}
 						else
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str2 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting_err(msgList, strEqpNum);
 						}
-						num2++;
-						progressing.Value = num2;
+						sentCount++;
+						progressing.Value = sentCount;
 						// Lets the progress bar repaint between sends, since the whole loop runs
 						// on the UI thread; user input is also processed while it runs.
 						System.Windows.Forms.Application.DoEvents();
@@ -250,116 +250,116 @@ namespace Jalrevio.Enterprise.Setting
 				if (deviceType == "CN3" || deviceType == "CN6" || deviceType == "CN4" || deviceType == "CN5" || deviceType == "C10" || deviceType == "BN2" || deviceType == "BN7")
 				{
 					DataTable inputPoint = new RegInDAL().getInputPoint_LX505(m_deviceIDX);
-					num = 0;
-					foreach (object row3 in inputPoint.Rows)
+					rowCount = 0;
+					foreach (object row in inputPoint.Rows)
 					{
-						_ = (DataRow)row3;
-						num++;
+						_ = (DataRow)row;
+						rowCount++;
 					}
-					Progressing progressing2 = new Progressing(num, Text, "Cmn_SendData");
+					Progressing progressing2 = new Progressing(rowCount, Text, "Cmn_SendData");
 					progressing2.Show(this);
-					num2 = 0;
-					foreach (DataRow row4 in inputPoint.Rows)
+					sentCount = 0;
+					foreach (DataRow inputRow in inputPoint.Rows)
 					{
 						// The value sent is "2" followed by the second character of INDEXNO, so
 						// "15" becomes "25"; an INDEXNO shorter than two characters throws here
 						// and is not caught.
-						indexNo = "2" + row4["INDEXNO"].ToString().Substring(1, 1);
-						tsValue = row4["TS_VALUE"].ToString();
-						outputValue = row4["OUTPUT_VALUE"].ToString();
-						eqpID = row4["DEVICEID"].ToString();
-						eqpName = row4["SITEID"].ToString();
-						input_name = row4["LOOPID"].ToString();
-						string str3 = row4["DEVICENAME"].ToString();
-						string str4 = row4["INPUTNAME"].ToString();
-						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(eqpName)).SendInputPointData(deviceType, Func.ConvInt(input_name), Func.ConvInt(eqpID), indexNo, tsValue, outputValue);
+						indexNo = "2" + inputRow["INDEXNO"].ToString().Substring(1, 1);
+						tsValue = inputRow["TS_VALUE"].ToString();
+						outputValue = inputRow["OUTPUT_VALUE"].ToString();
+						eqpID = inputRow["DEVICEID"].ToString();
+						siteId = inputRow["SITEID"].ToString();
+						loopId = inputRow["LOOPID"].ToString();
+						string deviceName = inputRow["DEVICENAME"].ToString();
+						string inputName = inputRow["INPUTNAME"].ToString();
+						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(siteId)).SendInputPointData(deviceType, Func.ConvInt(loopId), Func.ConvInt(eqpID), indexNo, tsValue, outputValue);
 						if (responseData.ReponsePacket.PacketResults.Count > 0)
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str4 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting(responseData, msgList, strEqpNum);
 						}
 						else
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str4 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting_err(msgList, strEqpNum);
 						}
-						num2++;
-						progressing2.Value = num2;
+						sentCount++;
+						progressing2.Value = sentCount;
 						System.Windows.Forms.Application.DoEvents();
 					}
 					DataTable inputPoint_LX505_ = new RegInDAL().getInputPoint_LX505_1(m_deviceIDX);
-					num = 0;
-					foreach (object row5 in inputPoint_LX505_.Rows)
+					rowCount = 0;
+					foreach (object row in inputPoint_LX505_.Rows)
 					{
-						_ = (DataRow)row5;
-						num++;
+						_ = (DataRow)row;
+						rowCount++;
 					}
-					Progressing progressing3 = new Progressing(num, Text, "Cmn_SendData");
+					Progressing progressing3 = new Progressing(rowCount, Text, "Cmn_SendData");
 					progressing3.Show(this);
-					num2 = 0;
-					foreach (DataRow row6 in inputPoint_LX505_.Rows)
+					sentCount = 0;
+					foreach (DataRow inputRow in inputPoint_LX505_.Rows)
 					{
 						// Same index rewrite as the first pass: "2" plus the second character of
 						// INDEXNO, so "13" is sent as "23".
-						indexNo = "2" + row6["INDEXNO"].ToString().Substring(1, 1);
-						outputValue = row6["OUTPUT_VALUE"].ToString();
-						eqpID = row6["DEVICEID"].ToString();
-						eqpName = row6["SITEID"].ToString();
-						input_name = row6["LOOPID"].ToString();
-						string str5 = row6["DEVICENAME"].ToString();
-						string str6 = row6["INPUTNAME"].ToString();
+						indexNo = "2" + inputRow["INDEXNO"].ToString().Substring(1, 1);
+						outputValue = inputRow["OUTPUT_VALUE"].ToString();
+						eqpID = inputRow["DEVICEID"].ToString();
+						siteId = inputRow["SITEID"].ToString();
+						loopId = inputRow["LOOPID"].ToString();
+						string deviceName = inputRow["DEVICENAME"].ToString();
+						string inputName = inputRow["INPUTNAME"].ToString();
 						// This second pass always sends "0" as the time-schedule value, whatever
 						// the row holds, unlike the first pass which sends TS_VALUE.
-						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(eqpName)).SendInputPointData(deviceType, Func.ConvInt(input_name), Func.ConvInt(eqpID), indexNo, "0", outputValue);
+						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(siteId)).SendInputPointData(deviceType, Func.ConvInt(loopId), Func.ConvInt(eqpID), indexNo, "0", outputValue);
 						if (responseData.ReponsePacket.PacketResults.Count > 0)
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str6 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting(responseData, msgList, strEqpNum);
 						}
 						else
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str6 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting_err(msgList, strEqpNum);
 						}
-						num2++;
-						progressing3.Value = num2;
+						sentCount++;
+						progressing3.Value = sentCount;
 						System.Windows.Forms.Application.DoEvents();
 					}
 				}
 				if (deviceType == "C04" || deviceType == "C05" || deviceType == "C15" || deviceType == "C37" || deviceType == "C16" || deviceType == "C06" || deviceType == "C07" || deviceType == "CN1" || deviceType == "CN2" || deviceType == "B30" || deviceType == "B45")
 				{
 					DataTable inputPoint = new RegInDAL().getInputPoint_ICON100(m_deviceIDX);
-					num = 0;
-					foreach (object row7 in inputPoint.Rows)
+					rowCount = 0;
+					foreach (object row in inputPoint.Rows)
 					{
-						_ = (DataRow)row7;
-						num++;
+						_ = (DataRow)row;
+						rowCount++;
 					}
-					Progressing progressing4 = new Progressing(num, Text, "Cmn_SendData");
+					Progressing progressing4 = new Progressing(rowCount, Text, "Cmn_SendData");
 					progressing4.Show(this);
-					num2 = 0;
-					foreach (DataRow row8 in inputPoint.Rows)
+					sentCount = 0;
+					foreach (DataRow inputRow in inputPoint.Rows)
 					{
-						indexNo = row8["INDEXNO"].ToString();
-						tsValue = row8["TS_VALUE"].ToString();
-						outputValue = row8["OUTPUT_VALUE"].ToString();
-						eqpID = row8["DEVICEID"].ToString();
-						eqpName = row8["SITEID"].ToString();
-						input_name = row8["LOOPID"].ToString();
-						string str7 = row8["INPUTNAME"].ToString();
-						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(eqpName)).SendInputPointData(deviceType, Func.ConvInt(input_name), Func.ConvInt(eqpID), indexNo, tsValue, outputValue);
+						indexNo = inputRow["INDEXNO"].ToString();
+						tsValue = inputRow["TS_VALUE"].ToString();
+						outputValue = inputRow["OUTPUT_VALUE"].ToString();
+						eqpID = inputRow["DEVICEID"].ToString();
+						siteId = inputRow["SITEID"].ToString();
+						loopId = inputRow["LOOPID"].ToString();
+						string inputName = inputRow["INPUTNAME"].ToString();
+						responseData = Jalrevio.Enterprise.SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(siteId)).SendInputPointData(deviceType, Func.ConvInt(loopId), Func.ConvInt(eqpID), indexNo, tsValue, outputValue);
 						if (responseData.ReponsePacket.PacketResults.Count > 0)
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str7 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting(responseData, msgList, strEqpNum);
 						}
 						else
 						{
-							strEqpNum = "IndexNo[" + indexNo + "][" + str7 + "] Output_Value[" + outputValue + "]";
+							strEqpNum = "IndexNo[" + indexNo + "][" + inputName + "] Output_Value[" + outputValue + "]";
 							msgList = LogMessageSetting_err(msgList, strEqpNum);
 						}
-						num2++;
-						progressing4.Value = num2;
+						sentCount++;
+						progressing4.Value = sentCount;
 						System.Windows.Forms.Application.DoEvents();
 					}
 				}
@@ -520,7 +520,7 @@ namespace Jalrevio.Enterprise.Setting
 		/// </summary>
 		protected void Application_CompanyChanged(object sender, EventArgs e)
 		{
-			int num = 0;
+			int matchCount = 0;
 			FillGridDeviceIn(m_deviceIDX);
 			for (int i = 0; i < ((UltraGridBase)grdIn).Rows.Count; i++)
 			{
@@ -529,11 +529,11 @@ namespace Jalrevio.Enterprise.Setting
 				if (text == m_inputNo.ToString())
 				{
 					((UltraGridBase)grdIn).ActiveRow = ultraGridRow;
-					num++;
+					matchCount++;
 					break;
 				}
 			}
-			if (num == 0)
+			if (matchCount == 0)
 			{
 				InitializeControl();
 			}
