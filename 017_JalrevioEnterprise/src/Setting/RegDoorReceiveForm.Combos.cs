@@ -195,7 +195,7 @@ namespace Jalrevio.Enterprise.Setting
                     }
                     else
                     {
-                        dr["LOCKCLOSEIMAGE"] = (object)null;
+                        dr["LOCKCLOSEIMAGE"] = null;
                     }
 
                     if (!icondr["UNLOCKCLOSEIMAGELENGTH"].ToString().Equals(string.Empty))
@@ -208,7 +208,7 @@ namespace Jalrevio.Enterprise.Setting
                     }
                     else
                     {
-                        dr["UNLOCKCLOSEIMAGE"] = (object)null;
+                        dr["UNLOCKCLOSEIMAGE"] = null;
                     }
 
                     if (!icondr["LOCKOPENIMAGELENGTH"].ToString().Equals(string.Empty))
@@ -221,7 +221,7 @@ namespace Jalrevio.Enterprise.Setting
                     }
                     else
                     {
-                        dr["LOCKOPENIMAGE"] = (object)null;
+                        dr["LOCKOPENIMAGE"] = null;
                     }
 
                     if (!icondr["UNLOCKOPENIMAGELENGTH"].ToString().Equals(string.Empty))
@@ -234,7 +234,7 @@ namespace Jalrevio.Enterprise.Setting
                     }
                     else
                     {
-                        dr["UNLOCKOPENIMAGE"] = (object)null;
+                        dr["UNLOCKOPENIMAGE"] = null;
                     }
                     // Lengths are copied as they are, so DBNull carries across and can still be
                     // told apart from zero.

@@ -156,7 +156,6 @@ namespace Jalrevio.Enterprise.Setting
 			ActionResult result = null;
 			List<LocalizableStarMessage> msgList = new List<LocalizableStarMessage>();
 			string eqpID = "";
-			string input_id = "";
 			string siteId = "";
 			string loopId = "";
 			string indexNo = "";
@@ -477,31 +476,30 @@ namespace Jalrevio.Enterprise.Setting
 				// Windows line endings are normalised first so splitting on '\n' leaves no
 				// trailing '\r' in the last field.
 				strTextData = strTextData.Replace("\r\n", "\n");
-				string[] array = strTextData.Split(new char[]
+				string[] textDataLines = strTextData.Split(new char[]
 				{
 					'\n'
 				});
-				string[] array2 = array;
-				foreach (string text in array2)
+				foreach (string text in textDataLines)
 				{
 					if (text.Trim() != "")
 					{
-						string[] array3 = text.Split(new char[]
+						string[] textDataItems = text.Split(new char[]
 						{
 							'\t'
 						});
-						if (array3[0].ToString() == "REC")
+						if (textDataItems[0].ToString() == "REC")
 						{
 							DeviceInDM deviceIn = new DeviceInDM();
 							deviceIn.DevId = m_deviceIDX;
-							deviceIn.InpItem = array3[1].ToString();
-							deviceIn.InpNum = Func.ConvInt(array3[2].ToString());
-							deviceIn.InpType = array3[3].ToString();
-							deviceIn.IsUse = array3[4].ToString();
-							deviceIn.InpSerialPort = Func.ConvInt(array3[5].ToString());
-							deviceIn.InpIp = array3[6].ToString();
-							deviceIn.InpPort = Func.ConvInt(array3[7].ToString());
-							deviceIn.InpNo = Func.ConvInt(array3[8].ToString());
+							deviceIn.InpItem = textDataItems[1].ToString();
+							deviceIn.InpNum = Func.ConvInt(textDataItems[2].ToString());
+							deviceIn.InpType = textDataItems[3].ToString();
+							deviceIn.IsUse = textDataItems[4].ToString();
+							deviceIn.InpSerialPort = Func.ConvInt(textDataItems[5].ToString());
+							deviceIn.InpIp = textDataItems[6].ToString();
+							deviceIn.InpPort = Func.ConvInt(textDataItems[7].ToString());
+							deviceIn.InpNo = Func.ConvInt(textDataItems[8].ToString());
 							result.Add(deviceIn);
 						}
 					}
@@ -522,13 +520,13 @@ namespace Jalrevio.Enterprise.Setting
 		{
 			int matchCount = 0;
 			FillGridDeviceIn(m_deviceIDX);
-			for (int i = 0; i < ((UltraGridBase)grdIn).Rows.Count; i++)
+			for (int i = 0; i < grdIn.Rows.Count; i++)
 			{
-				UltraGridRow ultraGridRow = ((UltraGridBase)grdIn).Rows[i];
+				UltraGridRow ultraGridRow = grdIn.Rows[i];
 				string text = ultraGridRow.Cells["INPUTNO"].Value.ToString();
 				if (text == m_inputNo.ToString())
 				{
-					((UltraGridBase)grdIn).ActiveRow = ultraGridRow;
+					grdIn.ActiveRow = ultraGridRow;
 					matchCount++;
 					break;
 				}
