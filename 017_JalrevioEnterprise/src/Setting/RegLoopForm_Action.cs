@@ -297,8 +297,8 @@ namespace Jalrevio.Enterprise.Setting
 			if (loopData.SiteId == 0)
 			{
 				sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-				string text = Localizer.GetLocalizedForm("Cmn_SiteName").ToString();    // 사이트 명칭
-				sm.AddMessagePiece("@@Value", text);
+				string fieldName = Localizer.GetLocalizedForm("Cmn_SiteName").ToString();    // 사이트 명칭
+				sm.AddMessagePiece("@@Value", fieldName);
 				StarMessageBox.Show(sm);
                 cmbSiteName.Focus();
 				return false;
@@ -308,8 +308,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.LoopName.Equals(string.Empty))
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-                string text = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 tbxLoopName.Focus();
                 tbxLoopName.SelectAll();
@@ -318,8 +318,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.LoopName.Length > 150)
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Length_Insert");    // [Text] 값의 길이가 규정된 길이를 벗어납니다.
-                string text = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 tbxLoopName.Focus();
                 tbxLoopName.SelectAll();
@@ -330,8 +330,8 @@ namespace Jalrevio.Enterprise.Setting
             if (m_loopID == 0 && (new RegLoopDAL().IsExistLoopName(loopData.LoopName)))    // 등록되는 기기일때
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_DuplicationData");	// [Text] 값이 중복됩니다.
-                string text = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();	// 기기 식별 명칭
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();	// 기기 식별 명칭
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 return false;
             }
@@ -340,8 +340,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.ComType.Equals(string.Empty))
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-                string text = Localizer.GetLocalizedForm("Cmn_CommType").ToString();    // 통신방식
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_CommType").ToString();    // 통신방식
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 cmbCommType.Focus();
                 return false;
@@ -351,8 +351,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.PollingSpeed.Equals(string.Empty))
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-                string text = Localizer.GetLocalizedForm("Cmn_PollingSpeed").ToString();  // 폴링속도
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_PollingSpeed").ToString();  // 폴링속도
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 cmbPollingSpeed.Focus();
                 return false;
@@ -362,8 +362,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.ResponseWaitingTime.Equals(string.Empty))
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-                string text = Localizer.GetLocalizedForm("Cmn_ResponseWaitTime").ToString();  // 응답대기시간
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_ResponseWaitTime").ToString();  // 응답대기시간
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 cmbResponseWaitTime.Focus();
                 return false;
@@ -373,8 +373,8 @@ namespace Jalrevio.Enterprise.Setting
             if (loopData.NoOfRetransmit.Equals(string.Empty))
             {
                 sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-                string text = Localizer.GetLocalizedForm("Cmn_NoOfRetransmit").ToString();  // 재전송횟수
-                sm.AddMessagePiece("@@Value", text);
+                string fieldName = Localizer.GetLocalizedForm("Cmn_NoOfRetransmit").ToString();  // 재전송횟수
+                sm.AddMessagePiece("@@Value", fieldName);
                 StarMessageBox.Show(sm);
                 cmbNoOfRetransmit.Focus();
                 return false;
@@ -390,8 +390,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.ComPort).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_CommPort").ToString();    // 통신포트
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_CommPort").ToString();    // 통신포트
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
                         cmbCommPort.Focus();
 						return false;
@@ -399,8 +399,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.ComSpeed).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_Speed").ToString();    // 속도
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_Speed").ToString();    // 속도
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
 						cmbCommSpeed.Focus();
 						return false;
@@ -408,8 +408,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.ComParity).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_Parity").ToString();    // 패리티
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_Parity").ToString();    // 패리티
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
 						cmbParitybit.Focus();
 						return false;
@@ -417,8 +417,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.ComDatabits).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_Databits").ToString();    // 데이터비트
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_Databits").ToString();    // 데이터비트
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
 						cmbDatabit.Focus();
 						return false;
@@ -426,8 +426,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.ComStopbits).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_Stopbits").ToString();    // 정지비트
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_Stopbits").ToString();    // 정지비트
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
 						cmbStopbit.Focus();
 						return false;
@@ -450,8 +450,8 @@ namespace Jalrevio.Enterprise.Setting
 							if (Func.ConvStr(loopData.LoopName).Equals(string.Empty))
 							{
 								sm = Localizer.GetLocalizedMessage("Wrn_LoopIncorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-								string text = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
-								sm.AddMessagePiece("@@Value", text);
+								string fieldName = Localizer.GetLocalizedForm("Cmn_LoopName").ToString();    // 기기 식별 명칭
+								sm.AddMessagePiece("@@Value", fieldName);
 								StarMessageBox.Show(sm);
 								tabCommType.SelectedTab = tabTCPIP.Tab;
 								return false;
@@ -500,8 +500,8 @@ namespace Jalrevio.Enterprise.Setting
 							if(Func.ConvStr(loopData.SubnetMask) .Equals(string.Empty))
 							{
 								sm = Localizer.GetLocalizedMessage("Wrn_LoopIncorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-								string text = Localizer.GetLocalizedForm("Cmn_SubnetMask").ToString();    // SubnetMask
-								sm.AddMessagePiece("@@Value", text);
+								string fieldName = Localizer.GetLocalizedForm("Cmn_SubnetMask").ToString();    // SubnetMask
+								sm.AddMessagePiece("@@Value", fieldName);
 								StarMessageBox.Show(sm);
 								tabCommType.SelectedTab = tabTCPIP.Tab;
 								return false;
@@ -510,8 +510,8 @@ namespace Jalrevio.Enterprise.Setting
 							if(Func.ConvStr(loopData.Gateway) .Equals(string.Empty))
 							{
 								sm = Localizer.GetLocalizedMessage("Wrn_LoopIncorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-								string text = Localizer.GetLocalizedForm("Cmn_Gateway").ToString();    // Gateway
-								sm.AddMessagePiece("@@Value", text);
+								string fieldName = Localizer.GetLocalizedForm("Cmn_Gateway").ToString();    // Gateway
+								sm.AddMessagePiece("@@Value", fieldName);
 								StarMessageBox.Show(sm);
 								tabCommType.SelectedTab = tabTCPIP.Tab;
 								return false;
@@ -533,8 +533,8 @@ namespace Jalrevio.Enterprise.Setting
 						if(Func.ConvStr(loopData.IpPort).Equals(string.Empty))
 						{
 							sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-							string text = Localizer.GetLocalizedForm("Cmn_Port").ToString();    // 포트번호
-							sm.AddMessagePiece("@@Value", text);
+							string fieldName = Localizer.GetLocalizedForm("Cmn_Port").ToString();    // 포트번호
+							sm.AddMessagePiece("@@Value", fieldName);
 							StarMessageBox.Show(sm);
 							tabCommType.SelectedTab = tabTCPIP.Tab;
 							return false;
@@ -554,8 +554,8 @@ namespace Jalrevio.Enterprise.Setting
 						if(Func.ConvStr(loopData.IpAddress).Equals(string.Empty))
 						{
 							sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-							string text = Localizer.GetLocalizedForm("Cmn_IpAddress").ToString();    // IP 주소
-							sm.AddMessagePiece("@@Value", text);
+							string fieldName = Localizer.GetLocalizedForm("Cmn_IpAddress").ToString();    // IP 주소
+							sm.AddMessagePiece("@@Value", fieldName);
 							StarMessageBox.Show(sm);
 							tabCommType.SelectedTab = tabTCPIP.Tab;
 							return false;
@@ -566,8 +566,8 @@ namespace Jalrevio.Enterprise.Setting
 					if(Func.ConvStr(loopData.DialupName).Equals(string.Empty))
 					{
 						sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-						string text = Localizer.GetLocalizedForm("Cmn_DialupName").ToString();    // 사용자 식별 명칭
-						sm.AddMessagePiece("@@Value", text);
+						string fieldName = Localizer.GetLocalizedForm("Cmn_DialupName").ToString();    // 사용자 식별 명칭
+						sm.AddMessagePiece("@@Value", fieldName);
 						StarMessageBox.Show(sm);
 						tbxDialUpName.Focus();
 						return false;
@@ -581,8 +581,8 @@ namespace Jalrevio.Enterprise.Setting
 				if(Func.ConvStr(loopData.DialupPort).Equals(string.Empty))
 				{
 					sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-					string text = Localizer.GetLocalizedForm("Cmn_Port").ToString();    // 전화포트
-					sm.AddMessagePiece("@@Value", text);
+					string fieldName = Localizer.GetLocalizedForm("Cmn_Port").ToString();    // 전화포트
+					sm.AddMessagePiece("@@Value", fieldName);
 					StarMessageBox.Show(sm);
 					cmbModemCommPort.Focus();
 					return false;
@@ -594,8 +594,8 @@ namespace Jalrevio.Enterprise.Setting
 	                if (Func.ConvStr(loopData.ExtensionNo).Equals(string.Empty))
 	                {
 	                    sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-	                    string text = Localizer.GetLocalizedForm("Cmn_DialupExtensionNo").ToString();    // 내선번호
-	                    sm.AddMessagePiece("@@Value", text);
+	                    string fieldName = Localizer.GetLocalizedForm("Cmn_DialupExtensionNo").ToString();    // 내선번호
+	                    sm.AddMessagePiece("@@Value", fieldName);
 	                    StarMessageBox.Show(sm);
 	                    tbxExtensionNo.Focus();
 	                    return false;
@@ -604,8 +604,8 @@ namespace Jalrevio.Enterprise.Setting
 	                if (Func.ConvStr(loopData.DialupNo).Equals(string.Empty))
 	                {
 	                    sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-	                    string text = Localizer.GetLocalizedForm("Cmn_DialupNo").ToString();    // 다이얼업전화번호
-	                    sm.AddMessagePiece("@@Value", text);
+	                    string fieldName = Localizer.GetLocalizedForm("Cmn_DialupNo").ToString();    // 다이얼업전화번호
+	                    sm.AddMessagePiece("@@Value", fieldName);
 	                    StarMessageBox.Show(sm);
 	                    tbxDialUpNo.Focus();
 	                    return false;
@@ -618,8 +618,8 @@ namespace Jalrevio.Enterprise.Setting
 	                if (Func.ConvStr(loopData.DialupStartTime).Equals(string.Empty))
 	                {
 	                    sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-	                    string text = Localizer.GetLocalizedForm("Cmn_DialupStartTime").ToString();    // 다이얼업시작시간
-	                    sm.AddMessagePiece("@@Value", text);
+	                    string fieldName = Localizer.GetLocalizedForm("Cmn_DialupStartTime").ToString();    // 다이얼업시작시간
+	                    sm.AddMessagePiece("@@Value", fieldName);
 	                    StarMessageBox.Show(sm);
 	                    dteDialupStartTime.Focus();
 	                    return false;
@@ -627,8 +627,8 @@ namespace Jalrevio.Enterprise.Setting
 	                if (Func.ConvStr(loopData.DialupEndTime).Equals(string.Empty))
 	                {
 	                    sm = Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");   // [NULL] 값이 존재하지 않습니다.
-	                    string text = Localizer.GetLocalizedForm("Cmn_DialupEndTime").ToString();    // 다이얼업종료시간
-	                    sm.AddMessagePiece("@@Value", text);
+	                    string fieldName = Localizer.GetLocalizedForm("Cmn_DialupEndTime").ToString();    // 다이얼업종료시간
+	                    sm.AddMessagePiece("@@Value", fieldName);
 	                    StarMessageBox.Show(sm);
 	                    dteDialupEndTime.Focus();
 	                    return false;
