@@ -262,28 +262,28 @@ namespace Jalrevio.Enterprise.Setting
                 // the change handler has already forced 3 seconds and locked the field.
                 cmbDoorOperationType1.Value = dr["OPERATIONTYPE"].ToString().Trim();
 
-                if (cmbDoorOperationType1.Value.ToString().Equals("0"))
+                if (cmbDoorOperationType1.Value.ToString().Equals(OPERATION_TYPE_TIME))
                 {
                     cmbSeconds1.Text = dr["SECONDS"].ToString();
                 }
 
                 cmbDoorOperationType2.Value = dr["OPERATIONTYPE"].ToString().Trim();
 
-                if (cmbDoorOperationType2.Value.ToString().Equals("0"))
+                if (cmbDoorOperationType2.Value.ToString().Equals(OPERATION_TYPE_TIME))
                 {
                     cmbSeconds2.Text = dr["SECONDS"].ToString();
                 }
 
                 cmbDoorOperationType3.Value = dr["OPERATIONTYPE"].ToString().Trim();
 
-                if (cmbDoorOperationType3.Value.ToString().Equals("0"))
+                if (cmbDoorOperationType3.Value.ToString().Equals(OPERATION_TYPE_TIME))
                 {
                     cmbSeconds3.Text = dr["SECONDS"].ToString();
                 }
 
                 cmbDoorOperationType4.Value = dr["OPERATIONTYPE"].ToString().Trim();
 
-                if (cmbDoorOperationType4.Value.ToString().Equals("0"))
+                if (cmbDoorOperationType4.Value.ToString().Equals(OPERATION_TYPE_TIME))
                 {
                     cmbSeconds4.Text = dr["SECONDS"].ToString();
                 }
@@ -312,7 +312,7 @@ namespace Jalrevio.Enterprise.Setting
 
             switch (cmbDoorOperationType1.Value.ToString())
             {
-                case "0":
+                case OPERATION_TYPE_TIME:
                     cmbSeconds1.Enabled = true;
                     break;
 
@@ -335,7 +335,7 @@ namespace Jalrevio.Enterprise.Setting
             
             switch (cmbDoorOperationType2.Value.ToString())
             {
-                case "0":
+                case OPERATION_TYPE_TIME:
                     cmbSeconds2.Enabled = true;
                     break;
 
@@ -358,7 +358,7 @@ namespace Jalrevio.Enterprise.Setting
             
             switch (cmbDoorOperationType3.Value.ToString())
             {
-                case "0":
+                case OPERATION_TYPE_TIME:
                     cmbSeconds3.Enabled = true;
                     break;
 
@@ -381,7 +381,7 @@ namespace Jalrevio.Enterprise.Setting
             
             switch (cmbDoorOperationType4.Value.ToString())
             {
-                case "0":
+                case OPERATION_TYPE_TIME:
                     cmbSeconds4.Enabled = true;
                     break;
 

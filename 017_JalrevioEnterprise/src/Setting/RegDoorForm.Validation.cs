@@ -658,7 +658,7 @@ namespace Jalrevio.Enterprise.Setting
 			}
 
 			//Door Open Second
-			if (unumDoorType.Value.ToString() == "1" && doorData.DoorOperationType.Equals("0") && doorData.Seconds.Equals(string.Empty))
+			if (unumDoorType.Value.ToString() == "1" && doorData.DoorOperationType.Equals(OPERATION_TYPE_TIME) && doorData.Seconds.Equals(string.Empty))
 			{
 				resultMessage = SysStringAlias.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
 				formName = SysStringAlias.Localizer.GetLocalizedForm("Cmn_Second").ToString();
