@@ -18,24 +18,24 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
     {
         private void SetImageUpdateOutputRtn(Jalrevio.Forms.Plan.PlanCanvas planCanvas, int intSite, int intLoop, int intDevice, string Input_data, string Output_data, string Device_Type, string DoorType, string DOORNO, string DOORID, string DOORID_2, string DOORID_3, string DOORID_4)
         {
-            string str0 = "";
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
-            string str10 = "";
-            string str11 = "";
-            string str12 = "";
-            string str13 = "";
-            string str14 = "";
+            string output0 = "";
+            string output1 = "";
+            string output2 = "";
+            string output3 = "";
+            string output4 = "";
+            string output5 = "";
+            string output6 = "";
+            string output7 = "";
+            string output8 = "";
+            string output9 = "";
+            string output10 = "";
+            string output11 = "";
+            string output12 = "";
+            string output13 = "";
+            string output14 = "";
 
-            // C34 and C51 controllers report 15 positions. Every other type reports 5, so str5 to
-            // str14 stay empty for them. The input characters read here are never used for output
+            // C34 and C51 controllers report 15 positions. Every other type reports 5, so output5 to
+            // output14 stay empty for them. The input characters read here are never used for output
             // indicators; only Output_data sets the output state.
             if (Device_Type == "C34" || Device_Type == "C51")
             {
@@ -55,21 +55,21 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 string str_input13 = Jalrevio.Functions.Func.GetSubstring(Input_data, 13, 1);
                 string str_input14 = Jalrevio.Functions.Func.GetSubstring(Input_data, 14, 1);
 
-                str0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
-                str1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
-                str2 = Jalrevio.Functions.Func.GetSubstring(Output_data, 2, 1);
-                str3 = Jalrevio.Functions.Func.GetSubstring(Output_data, 3, 1);
-                str4 = Jalrevio.Functions.Func.GetSubstring(Output_data, 4, 1);
-                str5 = Jalrevio.Functions.Func.GetSubstring(Output_data, 5, 1);
-                str6 = Jalrevio.Functions.Func.GetSubstring(Output_data, 6, 1);
-                str7 = Jalrevio.Functions.Func.GetSubstring(Output_data, 7, 1);
-                str8 = Jalrevio.Functions.Func.GetSubstring(Output_data, 8, 1);
-                str9 = Jalrevio.Functions.Func.GetSubstring(Output_data, 9, 1);
-                str10 = Jalrevio.Functions.Func.GetSubstring(Output_data, 10, 1);
-                str11 = Jalrevio.Functions.Func.GetSubstring(Output_data, 11, 1);
-                str12 = Jalrevio.Functions.Func.GetSubstring(Output_data, 12, 1);
-                str13 = Jalrevio.Functions.Func.GetSubstring(Output_data, 13, 1);
-                str14 = Jalrevio.Functions.Func.GetSubstring(Output_data, 14, 1);
+                output0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
+                output1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
+                output2 = Jalrevio.Functions.Func.GetSubstring(Output_data, 2, 1);
+                output3 = Jalrevio.Functions.Func.GetSubstring(Output_data, 3, 1);
+                output4 = Jalrevio.Functions.Func.GetSubstring(Output_data, 4, 1);
+                output5 = Jalrevio.Functions.Func.GetSubstring(Output_data, 5, 1);
+                output6 = Jalrevio.Functions.Func.GetSubstring(Output_data, 6, 1);
+                output7 = Jalrevio.Functions.Func.GetSubstring(Output_data, 7, 1);
+                output8 = Jalrevio.Functions.Func.GetSubstring(Output_data, 8, 1);
+                output9 = Jalrevio.Functions.Func.GetSubstring(Output_data, 9, 1);
+                output10 = Jalrevio.Functions.Func.GetSubstring(Output_data, 10, 1);
+                output11 = Jalrevio.Functions.Func.GetSubstring(Output_data, 11, 1);
+                output12 = Jalrevio.Functions.Func.GetSubstring(Output_data, 12, 1);
+                output13 = Jalrevio.Functions.Func.GetSubstring(Output_data, 13, 1);
+                output14 = Jalrevio.Functions.Func.GetSubstring(Output_data, 14, 1);
             }
             else
             {
@@ -79,11 +79,11 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 string str_input3 = Jalrevio.Functions.Func.GetSubstring(Input_data, 3, 1);
                 string str_input4 = Jalrevio.Functions.Func.GetSubstring(Input_data, 4, 1);
 
-                str0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
-                str1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
-                str2 = Jalrevio.Functions.Func.GetSubstring(Output_data, 2, 1);
-                str3 = Jalrevio.Functions.Func.GetSubstring(Output_data, 3, 1);
-                str4 = Jalrevio.Functions.Func.GetSubstring(Output_data, 4, 1);
+                output0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
+                output1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
+                output2 = Jalrevio.Functions.Func.GetSubstring(Output_data, 2, 1);
+                output3 = Jalrevio.Functions.Func.GetSubstring(Output_data, 3, 1);
+                output4 = Jalrevio.Functions.Func.GetSubstring(Output_data, 4, 1);
             }
 
             Jalrevio.Forms.Plan.OutputItem buf = null;
@@ -111,23 +111,23 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // NORMAL and items 2 and 5 become ERROR.
                                 if (buf.ItemIndex.ToString() == "1")
                                 {
-                                    if (str0 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output0 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
-                                    if (str1 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output1 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
-                                    if (str2 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output2 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
-                                    if (str3 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output3 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
-                                    if (str4 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output4 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                 }
                                 // The 25 ms pause runs once for each matching item of the
                                 // controller, so a canvas with many items on one controller blocks
@@ -140,43 +140,43 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (buf.ItemIndex.ToString() == "6")
                                     {
-                                        if (str5 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output5 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "7")
                                     {
-                                        if (str6 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output6 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "8")
                                     {
-                                        if (str7 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output7 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "9")
                                     {
-                                        if (str8 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output8 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "10")
                                     {
-                                        if (str9 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output9 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "11")
                                     {
-                                        if (str10 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output10 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "12")
                                     {
-                                        if (str11 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output11 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "13")
                                     {
-                                        if (str12 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output12 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "14")
                                     {
-                                        if (str13 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output13 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "15")
                                     {
-                                        if (str14 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output14 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
                                     }
 
                                     // A second 25 ms pause applies only to C34 and C51 items, so
@@ -195,41 +195,41 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
         }
         private void SetImageUpdateInputRtn(Jalrevio.Forms.Plan.PlanCanvas planCanvas, int intSite, int intLoop, int intDevice, string Input_data, string Output_data, string Device_Type, string DoorType, string DOORNO, string DOORID, string DOORID_2, string DOORID_3, string DOORID_4)
         {
-            string str0 = "";
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
-            string str10 = "";
-            string str11 = "";
-            string str12 = "";
-            string str13 = "";
-            string str14 = "";
+            string input0 = "";
+            string input1 = "";
+            string input2 = "";
+            string input3 = "";
+            string input4 = "";
+            string input5 = "";
+            string input6 = "";
+            string input7 = "";
+            string input8 = "";
+            string input9 = "";
+            string input10 = "";
+            string input11 = "";
+            string input12 = "";
+            string input13 = "";
+            string input14 = "";
 
             // Only Input_data sets input indicators. The output characters read in both branches
             // do not affect state.
             if (Device_Type == "C34" || Device_Type == "C51")
             {
-                str0 = Jalrevio.Functions.Func.GetSubstring(Input_data, 0, 1);
-                str1 = Jalrevio.Functions.Func.GetSubstring(Input_data, 1, 1);
-                str2 = Jalrevio.Functions.Func.GetSubstring(Input_data, 2, 1);
-                str3 = Jalrevio.Functions.Func.GetSubstring(Input_data, 3, 1);
-                str4 = Jalrevio.Functions.Func.GetSubstring(Input_data, 4, 1);
-                str5 = Jalrevio.Functions.Func.GetSubstring(Input_data, 5, 1);
-                str6 = Jalrevio.Functions.Func.GetSubstring(Input_data, 6, 1);
-                str7 = Jalrevio.Functions.Func.GetSubstring(Input_data, 7, 1);
-                str8 = Jalrevio.Functions.Func.GetSubstring(Input_data, 8, 1);
-                str9 = Jalrevio.Functions.Func.GetSubstring(Input_data, 9, 1);
-                str10 = Jalrevio.Functions.Func.GetSubstring(Input_data, 10, 1);
-                str11 = Jalrevio.Functions.Func.GetSubstring(Input_data, 11, 1);
-                str12 = Jalrevio.Functions.Func.GetSubstring(Input_data, 12, 1);
-                str13 = Jalrevio.Functions.Func.GetSubstring(Input_data, 13, 1);
-                str14 = Jalrevio.Functions.Func.GetSubstring(Input_data, 14, 1);
+                input0 = Jalrevio.Functions.Func.GetSubstring(Input_data, 0, 1);
+                input1 = Jalrevio.Functions.Func.GetSubstring(Input_data, 1, 1);
+                input2 = Jalrevio.Functions.Func.GetSubstring(Input_data, 2, 1);
+                input3 = Jalrevio.Functions.Func.GetSubstring(Input_data, 3, 1);
+                input4 = Jalrevio.Functions.Func.GetSubstring(Input_data, 4, 1);
+                input5 = Jalrevio.Functions.Func.GetSubstring(Input_data, 5, 1);
+                input6 = Jalrevio.Functions.Func.GetSubstring(Input_data, 6, 1);
+                input7 = Jalrevio.Functions.Func.GetSubstring(Input_data, 7, 1);
+                input8 = Jalrevio.Functions.Func.GetSubstring(Input_data, 8, 1);
+                input9 = Jalrevio.Functions.Func.GetSubstring(Input_data, 9, 1);
+                input10 = Jalrevio.Functions.Func.GetSubstring(Input_data, 10, 1);
+                input11 = Jalrevio.Functions.Func.GetSubstring(Input_data, 11, 1);
+                input12 = Jalrevio.Functions.Func.GetSubstring(Input_data, 12, 1);
+                input13 = Jalrevio.Functions.Func.GetSubstring(Input_data, 13, 1);
+                input14 = Jalrevio.Functions.Func.GetSubstring(Input_data, 14, 1);
 
                 string str_output0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
                 string str_output1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
@@ -249,11 +249,11 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
             }
             else
             {
-                str0 = Jalrevio.Functions.Func.GetSubstring(Input_data, 0, 1);
-                str1 = Jalrevio.Functions.Func.GetSubstring(Input_data, 1, 1);
-                str2 = Jalrevio.Functions.Func.GetSubstring(Input_data, 2, 1);
-                str3 = Jalrevio.Functions.Func.GetSubstring(Input_data, 3, 1);
-                str4 = Jalrevio.Functions.Func.GetSubstring(Input_data, 4, 1);
+                input0 = Jalrevio.Functions.Func.GetSubstring(Input_data, 0, 1);
+                input1 = Jalrevio.Functions.Func.GetSubstring(Input_data, 1, 1);
+                input2 = Jalrevio.Functions.Func.GetSubstring(Input_data, 2, 1);
+                input3 = Jalrevio.Functions.Func.GetSubstring(Input_data, 3, 1);
+                input4 = Jalrevio.Functions.Func.GetSubstring(Input_data, 4, 1);
 
                 string str_output0 = Jalrevio.Functions.Func.GetSubstring(Output_data, 0, 1);
                 string str_output1 = Jalrevio.Functions.Func.GetSubstring(Output_data, 1, 1);
@@ -282,15 +282,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // ERROR, UNKNOWN, UNKNOWN and NORMAL.
                                 if (buf.ItemIndex.ToString() == "1")
                                 {
-                                    if (str0 == "0") 
+                                    if (input0 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str0 == "1") 
+                                    else if (input0 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str0 == "2" || str0 == "3") 
+                                    else if (input0 == "2" || input0 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -301,15 +301,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
-                                    if (str1 == "0") 
+                                    if (input1 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str1 == "1") 
+                                    else if (input1 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str1 == "2" || str1 == "3") 
+                                    else if (input1 == "2" || input1 == "3") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection; 
                                     }
@@ -320,15 +320,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
-                                    if (str2 == "0") 
+                                    if (input2 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str2 == "1") 
+                                    else if (input2 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str2 == "2" || str2 == "3") 
+                                    else if (input2 == "2" || input2 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -339,15 +339,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
-                                    if (str3 == "0")
+                                    if (input3 == "0")
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str3 == "1") 
+                                    else if (input3 == "1") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str3 == "2" || str3 == "3") 
+                                    else if (input3 == "2" || input3 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -358,15 +358,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
-                                    if (str4 == "0") 
+                                    if (input4 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str4 == "1") 
+                                    else if (input4 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str4 == "2" || str4 == "3") 
+                                    else if (input4 == "2" || input4 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -375,20 +375,20 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
                                 }
-                                // For types other than C34 and C51, str5 to str14 are still empty.
+                                // For types other than C34 and C51, input5 to input14 are still empty.
                                 // Items 6 to 15 therefore fall to the last branch and show NORMAL,
                                 // unlike the output method, which leaves those items unchanged.
                                 if (buf.ItemIndex.ToString() == "6")
                                 {
-                                    if (str5 == "0") 
+                                    if (input5 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str5 == "1") 
+                                    else if (input5 == "1") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str5 == "2" || str5 == "3") 
+                                    else if (input5 == "2" || input5 == "3") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -399,15 +399,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "7")
                                 {
-                                    if (str6 == "0") 
+                                    if (input6 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str6 == "1") 
+                                    else if (input6 == "1") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str6 == "2" || str6 == "3")
+                                    else if (input6 == "2" || input6 == "3")
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -418,15 +418,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "8")
                                 {
-                                    if (str7 == "0") 
+                                    if (input7 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str7 == "1")
+                                    else if (input7 == "1")
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str7 == "2" || str7 == "3") 
+                                    else if (input7 == "2" || input7 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -437,15 +437,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "9")
                                 {
-                                    if (str8 == "0") 
+                                    if (input8 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str8 == "1") 
+                                    else if (input8 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str8 == "2" || str8 == "3") 
+                                    else if (input8 == "2" || input8 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -456,15 +456,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 }
                                 if (buf.ItemIndex.ToString() == "10")
                                 {
-                                    if (str9 == "0") 
+                                    if (input9 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str9 == "1") 
+                                    else if (input9 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str9 == "2" || str9 == "3") 
+                                    else if (input9 == "2" || input9 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -476,15 +476,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                 if (buf.ItemIndex.ToString() == "11")
                                 {
-                                    if (str10 == "0") 
+                                    if (input10 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str10 == "1") 
+                                    else if (input10 == "1") 
                                     {
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str10 == "2" || str10 == "3") 
+                                    else if (input10 == "2" || input10 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -496,15 +496,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                 if (buf.ItemIndex.ToString() == "12")
                                 {
-                                    if (str11 == "0") 
+                                    if (input11 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str11 == "1") 
+                                    else if (input11 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str11 == "2" || str11 == "3") 
+                                    else if (input11 == "2" || input11 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -516,15 +516,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                 if (buf.ItemIndex.ToString() == "13")
                                 {
-                                    if (str12 == "0") 
+                                    if (input12 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str12 == "1") 
+                                    else if (input12 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str12 == "2" || str12 == "3") 
+                                    else if (input12 == "2" || input12 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -536,15 +536,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                 if (buf.ItemIndex.ToString() == "14")
                                 {
-                                    if (str13 == "0") 
+                                    if (input13 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str13 == "1") 
+                                    else if (input13 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str13 == "2" || str13 == "3") 
+                                    else if (input13 == "2" || input13 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
@@ -556,15 +556,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                                 if (buf.ItemIndex.ToString() == "15")
                                 {
-                                    if (str14 == "0") 
+                                    if (input14 == "0") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
                                     }
-                                    else if (str14 == "1") 
+                                    else if (input14 == "1") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
                                     }
-                                    else if (str14 == "2" || str14 == "3") 
+                                    else if (input14 == "2" || input14 == "3") 
                                     { 
                                         buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
                                     }
