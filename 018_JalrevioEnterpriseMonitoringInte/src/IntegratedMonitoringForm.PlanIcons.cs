@@ -111,23 +111,23 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // NORMAL and items 2 and 5 become ERROR.
                                 if (buf.ItemIndex.ToString() == "1")
                                 {
-                                    if (output0 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output0 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
-                                    if (output1 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output1 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
-                                    if (output2 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output2 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
-                                    if (output3 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output3 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
-                                    if (output4 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                    if (output4 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                 }
                                 // The 25 ms pause runs once for each matching item of the
                                 // controller, so a canvas with many items on one controller blocks
@@ -140,43 +140,43 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (buf.ItemIndex.ToString() == "6")
                                     {
-                                        if (output5 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output5 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "7")
                                     {
-                                        if (output6 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output6 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "8")
                                     {
-                                        if (output7 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output7 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "9")
                                     {
-                                        if (output8 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output8 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "10")
                                     {
-                                        if (output9 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output9 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "11")
                                     {
-                                        if (output10 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output10 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "12")
                                     {
-                                        if (output11 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output11 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "13")
                                     {
-                                        if (output12 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output12 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "14")
                                     {
-                                        if (output13 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output13 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
                                     if (buf.ItemIndex.ToString() == "15")
                                     {
-                                        if (output14 == "1") { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; } else { buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active; }
+                                        if (output14 == "1") { buf.State = Forms.Plan.IOState.Inactive; } else { buf.State = Forms.Plan.IOState.Active; }
                                     }
 
                                     // A second 25 ms pause applies only to C34 and C51 items, so
@@ -284,95 +284,95 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input0 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input0 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input0 == "2" || input0 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "2")
                                 {
                                     if (input1 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input1 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input1 == "2" || input1 == "3") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection; 
+                                        buf.State = Forms.Plan.IOState.Disconnection; 
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive; 
+                                        buf.State = Forms.Plan.IOState.Inactive; 
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "3")
                                 {
                                     if (input2 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input2 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input2 == "2" || input2 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "4")
                                 {
                                     if (input3 == "0")
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input3 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input3 == "2" || input3 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "5")
                                 {
                                     if (input4 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input4 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input4 == "2" || input4 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 // For types other than C34 and C51, input5 to input14 are still empty.
@@ -382,95 +382,95 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input5 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input5 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input5 == "2" || input5 == "3") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "7")
                                 {
                                     if (input6 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input6 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input6 == "2" || input6 == "3")
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "8")
                                 {
                                     if (input7 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input7 == "1")
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input7 == "2" || input7 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "9")
                                 {
                                     if (input8 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input8 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input8 == "2" || input8 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
                                 if (buf.ItemIndex.ToString() == "10")
                                 {
                                     if (input9 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input9 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input9 == "2" || input9 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -478,19 +478,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input10 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input10 == "1") 
                                     {
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input10 == "2" || input10 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -498,19 +498,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input11 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input11 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input11 == "2" || input11 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -518,19 +518,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input12 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input12 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input12 == "2" || input12 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -538,19 +538,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input13 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input13 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input13 == "2" || input13 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 
@@ -558,19 +558,19 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 {
                                     if (input14 == "0") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                     else if (input14 == "1") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Active;
+                                        buf.State = Forms.Plan.IOState.Active;
                                     }
                                     else if (input14 == "2" || input14 == "3") 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Disconnection;
+                                        buf.State = Forms.Plan.IOState.Disconnection;
                                     }
                                     else 
                                     { 
-                                        buf.State = (Forms.Plan.IOState)Forms.Plan.IOState.Inactive;
+                                        buf.State = Forms.Plan.IOState.Inactive;
                                     }
                                 }
 

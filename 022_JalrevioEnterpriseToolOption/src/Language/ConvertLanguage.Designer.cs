@@ -102,18 +102,18 @@ namespace Jalrevio.Enterprise.Tool.Option.Language
 
             this.cmbLanguage.Items.AddRange(
                 new Infragistics.Win.ValueListItem[] {
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.KOR_LANG, languageData.Rows[0][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.ENG_LANG, languageData.Rows[1][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG1,languageData.Rows[2][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG2 ,languageData.Rows[3][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG3 ,languageData.Rows[4][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG4 ,languageData.Rows[5][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG5 ,languageData.Rows[6][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG6 ,languageData.Rows[7][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG7 ,languageData.Rows[8][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG8 ,languageData.Rows[9][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG9 ,languageData.Rows[10][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG10 ,languageData.Rows[11][1].ToString())
+                    new Infragistics.Win.ValueListItem(LanguageType.KOR_LANG, languageData.Rows[0][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.ENG_LANG, languageData.Rows[1][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG1,languageData.Rows[2][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG2 ,languageData.Rows[3][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG3 ,languageData.Rows[4][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG4 ,languageData.Rows[5][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG5 ,languageData.Rows[6][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG6 ,languageData.Rows[7][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG7 ,languageData.Rows[8][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG8 ,languageData.Rows[9][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG9 ,languageData.Rows[10][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG10 ,languageData.Rows[11][1].ToString())
                 }
             );
 
