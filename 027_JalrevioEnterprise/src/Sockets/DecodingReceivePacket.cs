@@ -368,8 +368,7 @@ namespace Jalrevio.Enterprise.Sockets
                         {
                             if (j >= 12)
                             {
-                                int num2 = j;
-                                switch (num2)
+                                switch (j)
                                 {
                                     case 0x13:
                                         break;
@@ -730,28 +729,28 @@ namespace Jalrevio.Enterprise.Sockets
         /// <returns></returns>
         public static byte[] ReceiveIncoder(byte[] sourcePacket)
         {
-            bool temp = false;
+            bool pairOpen = false;
             MemoryStream targetPacket = new MemoryStream();
             // Undoes the doubling: the first 0x10 of a pair is kept and the second is dropped. For
             // example, 01 10 10 02 gives 01 10 02, and 10 10 10 gives 10 10. A single 0x10
             // followed by another byte passes through unchanged.
             foreach (byte Element in sourcePacket)
             {
-                if ((temp == false) && (Element == 0x10))
+                if ((pairOpen == false) && (Element == 0x10))
                 {
                     targetPacket.WriteByte(Element);
-                    temp = true;
+                    pairOpen = true;
                 }
-                else if ((temp == true) && (Element == 0x10))
+                else if ((pairOpen == true) && (Element == 0x10))
                 {
                     // Clearing the flag after a dropped byte means a third 0x10 starts a new pair
                     // rather than being dropped too.
-                    temp = false;
+                    pairOpen = false;
                 }
                 else
                 {
                     targetPacket.WriteByte(Element);
-                    temp = false;
+                    pairOpen = false;
                 }
             }
             return targetPacket.ToArray();
