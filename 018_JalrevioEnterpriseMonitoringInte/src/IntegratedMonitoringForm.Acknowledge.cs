@@ -209,10 +209,10 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			if (e.ApplicationEvents.Count > 0 &&
 				e.ApplicationEvents.Count != chkNewData &&
 				this.Focused && //MDI Child Window IntegratedMonitoring Active 판별 
-				this._dockManager.ControlPanes[2].IsVisible &&
-				!this._dockManager.ControlPanes[2].IsActive)
+				this._dockManager.ControlPanes[DOCK_INDEX_APPEVENT].IsVisible &&
+				!this._dockManager.ControlPanes[DOCK_INDEX_APPEVENT].IsActive)
 			{
-				this._dockManager.ControlPanes[2].Activate();
+				this._dockManager.ControlPanes[DOCK_INDEX_APPEVENT].Activate();
 			}
 		}
 

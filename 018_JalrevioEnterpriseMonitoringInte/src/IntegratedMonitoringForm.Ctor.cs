@@ -653,11 +653,11 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 					}
 				}
 
-				if(this.Focused == true && this._dockManager.ControlPanes[1].IsVisible == true)
+				if(this.Focused == true && this._dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsVisible == true)
 				{
-					if(this._dockManager.ControlPanes[1].IsActive != true)
+					if(this._dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsActive != true)
 					{
-						this._dockManager.ControlPanes[1].Activate();
+						this._dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].Activate();
 					}
 				}
 

@@ -214,8 +214,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                 // The normal-event pane (ControlPanes[0]) is brought forward only while the form
                 // itself has focus and the pane is visible but not already active.
-                if (Focused && _dockManager.ControlPanes[0].IsVisible && !_dockManager.ControlPanes[0].IsActive)
-                    _dockManager.ControlPanes[0].Activate();
+                if (Focused && _dockManager.ControlPanes[DOCK_INDEX_NORMALEVENT].IsVisible && !_dockManager.ControlPanes[DOCK_INDEX_NORMALEVENT].IsActive)
+                    _dockManager.ControlPanes[DOCK_INDEX_NORMALEVENT].Activate();
 
                 // Color.Empty means no colour is configured for this status code, so the row keeps
                 // its default fore colour.
@@ -393,8 +393,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
                 // ControlPanes[1] is the alarm pane. It is activated under the same focus and
                 // visibility conditions as the normal-event pane.
-                if (Focused && _dockManager.ControlPanes[1].IsVisible && !_dockManager.ControlPanes[1].IsActive)
-                    _dockManager.ControlPanes[1].Activate();
+                if (Focused && _dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsVisible && !_dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsActive)
+                    _dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].Activate();
 
                 #region 이벤트 컬러 적용
                 Color gridColor = _devEventManager.GetEventColor(eventData.StatusCode);
@@ -516,8 +516,8 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                     }
                 }
 
-                if (Focused && _dockManager.ControlPanes[1].IsVisible && !_dockManager.ControlPanes[1].IsActive)
-                    _dockManager.ControlPanes[1].Activate();
+                if (Focused && _dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsVisible && !_dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].IsActive)
+                    _dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].Activate();
 
                 // After the load, the first alarm is selected and made active, when there is one.
                 if (gridAlarmEvent.Rows.Count > 0)

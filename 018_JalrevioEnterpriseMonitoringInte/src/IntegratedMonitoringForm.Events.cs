@@ -97,27 +97,27 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 case "Cmn_NormalEvent":
                     // Pane indexes follow the dock manager's ControlPanes order, not the toolbar
                     // order; the camera list is pane 3 and the plan list pane 4 here.
-                    _dockManager.ControlPanes[0].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_NORMALEVENT].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
 
                 case "Cmn_AlarmEvent":
-                    _dockManager.ControlPanes[1].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
 
                 case "Cmn_ApplicationEvent":
-                    _dockManager.ControlPanes[2].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_APPEVENT].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
 
                 case "Cmn_PlanList":
-                    _dockManager.ControlPanes[4].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_PLANLIST].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
 
                 case "Cmn_CardholderInfo":
-                    _dockManager.ControlPanes[5].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_CARDHOLDER].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
 
                 case "Cmn_CameraList":
-                    _dockManager.ControlPanes[3].Closed = !(e.Tool as StateButtonTool).Checked;
+                    _dockManager.ControlPanes[DOCK_INDEX_CAMERALIST].Closed = !(e.Tool as StateButtonTool).Checked;
                     break;
             }
         }
@@ -446,11 +446,11 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                     _dockManager.LoadFromBinary(PATH_LAYOUT_FILE);
 
                     (_tbrManager.Tools["Cmn_NormalEvent"] as StateButtonTool).Checked =
-                        !_dockManager.ControlPanes[0].Closed;
+                        !_dockManager.ControlPanes[DOCK_INDEX_NORMALEVENT].Closed;
                     (_tbrManager.Tools["Cmn_AlarmEvent"] as StateButtonTool).Checked =
-                        !_dockManager.ControlPanes[1].Closed;
+                        !_dockManager.ControlPanes[DOCK_INDEX_ALARMEVENT].Closed;
                     (_tbrManager.Tools["Cmn_ApplicationEvent"] as StateButtonTool).Checked =
-                        !_dockManager.ControlPanes[2].Closed;
+                        !_dockManager.ControlPanes[DOCK_INDEX_APPEVENT].Closed;
                     (_tbrManager.Tools["Cmn_PlanList"] as StateButtonTool).Checked =
                         !_dockManager.ControlPanes[3].Closed;
 
@@ -468,7 +468,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                     }
 
                     (_tbrManager.Tools["Cmn_CardholderInfo"] as StateButtonTool).Checked =
-                        !_dockManager.ControlPanes[5].Closed;
+                        !_dockManager.ControlPanes[DOCK_INDEX_CARDHOLDER].Closed;
 
                     #region FileStream(파일 열기) -> BinaryReader(파일읽기)
 
