@@ -1294,15 +1294,15 @@ namespace Jalrevio.Enterprise.Common.Popup
             // The button tags carry their own four-image ImageList. LeavebtnImage, OverbtnImage
             // and DownbtnImage index into it with ImageFileFlags.
             this.picMenu.Tag = new PTZTag((int)DVRPTZCommands.DOWN_LEFT, (int)DVR_KEYCODE.PTZ_DOWN_LEFT, false, this.imgMenu);
-            this.picZoom_in.Tag = new PTZTag((int)0, (int)DVRPTZCommands.ZOOM_IN, false, this.imgZoom_in);
-            this.picZoom_out.Tag = new PTZTag((int)0, (int)DVRPTZCommands.ZOOM_OUT, false, this.imgZoom_out);
-            this.picIrisOpen.Tag = new PTZTag((int)0, 15, false, this.imgIrisOpen);
-            this.picIrisClose.Tag = new PTZTag((int)0, 16, false, this.imgIrisClose);
-            this.picPowerPTZ.Tag = new PTZTag((int)0, 1, false, this.imgPowerPTZ);
-            this.picPreset.Tag = new PTZTag((int)0, 1, false, this.imgPreset);
-            this.picScan.Tag = new PTZTag((int)0, 3, false, this.imgScan);
-            this.picAutopan.Tag = new PTZTag((int)0, 2, false, this.imgAutopan);
-            this.picPattern.Tag = new PTZTag((int)0, 4, false, this.imgPattern);
+            this.picZoom_in.Tag = new PTZTag(0, (int)DVRPTZCommands.ZOOM_IN, false, this.imgZoom_in);
+            this.picZoom_out.Tag = new PTZTag(0, (int)DVRPTZCommands.ZOOM_OUT, false, this.imgZoom_out);
+            this.picIrisOpen.Tag = new PTZTag(0, 15, false, this.imgIrisOpen);
+            this.picIrisClose.Tag = new PTZTag(0, 16, false, this.imgIrisClose);
+            this.picPowerPTZ.Tag = new PTZTag(0, 1, false, this.imgPowerPTZ);
+            this.picPreset.Tag = new PTZTag(0, 1, false, this.imgPreset);
+            this.picScan.Tag = new PTZTag(0, 3, false, this.imgScan);
+            this.picAutopan.Tag = new PTZTag(0, 2, false, this.imgAutopan);
+            this.picPattern.Tag = new PTZTag(0, 4, false, this.imgPattern);
 
 
 
