@@ -37,8 +37,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 var param = new Data.QueryHelper.OleDbParamList();
                 param.Add(new System.Data.OleDb.OleDbParameter("p_CardId", System.Data.OleDb.OleDbType.VarChar)).Value = CardId ?? string.Empty;
 
-                var rt = SysVariable.QueryHelper.ExecuteScalar(_getCardHolderPhoto, param);
-                return rt;
+                return SysVariable.QueryHelper.ExecuteScalar(_getCardHolderPhoto, param);
             }
         }
 

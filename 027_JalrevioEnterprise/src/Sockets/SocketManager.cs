@@ -1066,8 +1066,7 @@ namespace Jalrevio.Enterprise.Sockets
         private ushort convertCRCCode(ushort CRCCode)
         {
             byte[] convert = BitConverter.GetBytes(CRCCode);
-            ushort ret = (ushort)((((UInt16)convert[0]) << 8) | (UInt16)convert[1]);
-            return ret;
+            return (ushort)((((UInt16)convert[0]) << 8) | (UInt16)convert[1]);
         }
 
         /// <summary>

@@ -907,8 +907,7 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                 // The device index and sort are written into the text, so no parameters are
                 // passed.
-                DataTable dt = SysVariable.QueryHelper.FillDataTable(sSql, null);
-                return dt;
+                return SysVariable.QueryHelper.FillDataTable(sSql, null);
             }
             catch
             {
