@@ -1150,18 +1150,18 @@ namespace Jalrevio.Enterprise.Common.Popup
             int iSiteID = 0;
             int iLoopID = 0;
             string strToi = "";
-            string strToi1 = "";
+            string strSchedule1 = "";
             string strRd1Bio = "";
             string strRd2Bio = "";
             string strRd3Bio = "";
             string strRd4Bio = "";
             string strIppassage1 = "";
             string strIppassage2 = "";
-            string strRd2 = "";
+            string strSchedule2 = "";
             string strIppassage3 = "";
-            string strRd3 = "";
+            string strSchedule3 = "";
             string strIppassage4 = "";
-            string strRd4 = "";
+            string strSchedule4 = "";
             string strfingurs = "";
             string strHand = "";
             string strAmpm = "";//피니쉬
@@ -1399,29 +1399,29 @@ namespace Jalrevio.Enterprise.Common.Popup
                                         //0으로 송신
                                         strToi = "0";//enter
                                         strIppassage1 = dr["Reader1"].ToString();
-                                        strToi1 = dr["TimeSchedule1"].ToString();
+                                        strSchedule1 = dr["TimeSchedule1"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd1Bio = dr["Reader1_Bio"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 END
-                                        strToi1 = Func.ConvStr(strToi1) == "" ? "0" : strToi1;
+                                        strSchedule1 = Func.ConvStr(strSchedule1) == "" ? "0" : strSchedule1;
                                         strIppassage2 = dr["Reader2"].ToString();
-                                        strRd2 = dr["TimeSchedule2"].ToString();
+                                        strSchedule2 = dr["TimeSchedule2"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd2Bio = dr["Reader2_Bio"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 END
-                                        strRd2 = Func.ConvStr(strRd2) == "" ? "0" : strRd2;
+                                        strSchedule2 = Func.ConvStr(strSchedule2) == "" ? "0" : strSchedule2;
                                         strIppassage3 = dr["Reader3"].ToString();
-                                        strRd3 = dr["TimeSchedule3"].ToString();
+                                        strSchedule3 = dr["TimeSchedule3"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd3Bio = dr["Reader3_Bio"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 END
-                                        strRd3 = Func.ConvStr(strRd3) == "" ? "0" : strRd3;
+                                        strSchedule3 = Func.ConvStr(strSchedule3) == "" ? "0" : strSchedule3;
                                         strIppassage4 = dr["Reader4"].ToString();
-                                        strRd4 = dr["TimeSchedule4"].ToString();
+                                        strSchedule4 = dr["TimeSchedule4"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd4Bio = dr["Reader4_Bio"].ToString();
                                         //[V2.02.01][2013.07.15] MAC1000 || MAC2000 BioReader 추가 END
-                                        strRd4 = Func.ConvStr(strRd4) == "" ? "0" : strRd4;
+                                        strSchedule4 = Func.ConvStr(strSchedule4) == "" ? "0" : strSchedule4;
                                         strPsnCardNm = dr["PSNNAME_LX_YN"].ToString();
                                         strPsnNm = dr["PSNNAME_LX_NM"].ToString();
                                        
@@ -1463,8 +1463,8 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             if (sDeviceType == "C04" || sDeviceType == "C05" || sDeviceType == "C29" || sDeviceType == "C30" || sDeviceType == "C06" || sDeviceType == "C07" || sDeviceType == "C54" || sDeviceType == "C55" || sDeviceType == "C15" || sDeviceType == "C16" || sDeviceType == "C37" || sDeviceType == "C38" || sDeviceType == "CN1" || sDeviceType == "CN2" || sDeviceType == "B30" || sDeviceType == "B45" || sDeviceType == "B97" || sDeviceType == "B62")
                                             {
                                                 //카드 정보 SERIAL송신.
-                                                if (strToi1.Length == 1) strToi1 = "0" + strToi1;
-                                                if (strRd2.Length == 1) strRd2 = "0" + strRd2;
+                                                if (strSchedule1.Length == 1) strSchedule1 = "0" + strSchedule1;
+                                                if (strSchedule2.Length == 1) strSchedule2 = "0" + strSchedule2;
                                                 if (sDeviceType == "C04" || sDeviceType == "C05" || sDeviceType == "C29" || sDeviceType == "C30")
                                                 {
                                                     if (sDeviceType == "C04" ||
@@ -1486,14 +1486,14 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     }
 
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     // Up to two retries while the last error is not
                                                     // CB_SUCCESS, so at most three attempts. Only the
                                                     // final result is logged.
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }
@@ -1510,11 +1510,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                         SeQ = strPackPsn;
                                                     }
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }
@@ -1534,18 +1534,18 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                         SeQ = strPackPsn;
                                                     }
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                        strPassword, strToi1, strRd1Bio, strfingurs);
+                                                        strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     // A final result with protocol error "eR" gets one
                                                     // more attempt beyond the retry loop.
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -1562,14 +1562,14 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 {
                                                     // The card number and its encoded length are sent
                                                     // separately. The schedule sent is reader 2's.
-                                                    result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                    result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
-                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
-                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -1586,19 +1586,19 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             //M2
                                             if (sDeviceType == "C34" || sDeviceType == "C51")
                                             {
-                                                if (strToi1.Length == 1) strToi1 = "0" + strToi1;
-                                                if (strRd2.Length == 1) strRd2 = "0" + strRd2;
-                                                if (strRd3.Length == 1) strRd3 = "0" + strRd3;
-                                                if (strRd4.Length == 1) strRd4 = "0" + strRd4;
+                                                if (strSchedule1.Length == 1) strSchedule1 = "0" + strSchedule1;
+                                                if (strSchedule2.Length == 1) strSchedule2 = "0" + strSchedule2;
+                                                if (strSchedule3.Length == 1) strSchedule3 = "0" + strSchedule3;
+                                                if (strSchedule4.Length == 1) strSchedule4 = "0" + strSchedule4;
                                                 // Four readers are sent, each with its door count
                                                 // and schedule, and the card number is padded with
                                                 // 'a' to 10.
                                                 result1 = connection.RegisterCardToiTDC(iLoopID, iDeviceID, sDeviceType, strDataEncCardNo,
-                                                    strPassword, strToi1, strRd2, strRd3, strRd4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
+                                                    strPassword, strSchedule1, strSchedule2, strSchedule3, strSchedule4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
                                                 for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                 {
                                                     result1 = connection.RegisterCardToiTDC(iLoopID, iDeviceID, sDeviceType, strDataEncCardNo,
-                                                        strPassword, strToi1, strRd2, strRd3, strRd4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
+                                                        strPassword, strSchedule1, strSchedule2, strSchedule3, strSchedule4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
                                                 }
                                                 lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                             }
@@ -1651,23 +1651,23 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 // after '9'. Only the exact value "10" is mapped; a
                                                 // padded "010" cannot occur because this path does
                                                 // not pad.
-                                                if (strToi1 == "10") strToi1 = ":"; //:
-                                                if (strRd2 == "10") strRd2 = ":";
+                                                if (strSchedule1 == "10") strSchedule1 = ":"; //:
+                                                if (strSchedule2 == "10") strSchedule2 = ":";
 
                                                 if (sDeviceType == "CN3" || sDeviceType == "CN6")//유니버셜
                                                 {
                                                     // A name flag of "1" selects the Ex call, which also
                                                     // carries the 16-character name.
                                                     if (strPsnCardNm == "1")
-                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
+                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
                                                     else
-                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
+                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }//유니버셜
@@ -1675,22 +1675,22 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 {
                                                     strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
                                                     if (strPsnCardNm == "1")
-                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                     else
-                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -1711,7 +1711,7 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     // strRegFaceData is always empty here. Face data
                                                     // goes separately through FaceDataWrite.
                                                     result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     // The photo upload runs only when registration
                                                     // answered "eZ" and the person has a photo.
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eZ" && strPhotoEnableYn == "1")
@@ -1760,12 +1760,12 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -1806,16 +1806,16 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
 
                                                     result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -2006,29 +2006,29 @@ namespace Jalrevio.Enterprise.Common.Popup
                                         //0으로 송신
                                         strToi = "0";//enter
                                         strIppassage1 = dr["Reader1"].ToString();
-                                        strToi1 = dr["TimeSchedule1"].ToString();
+                                        strSchedule1 = dr["TimeSchedule1"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd1Bio = dr["Reader1_Bio"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 END
-                                        strToi1 = Func.ConvStr(strToi1) == "" ? "0" : strToi1;
+                                        strSchedule1 = Func.ConvStr(strSchedule1) == "" ? "0" : strSchedule1;
                                         strIppassage2 = dr["Reader2"].ToString();
-                                        strRd2 = dr["TimeSchedule2"].ToString();
+                                        strSchedule2 = dr["TimeSchedule2"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd2Bio = dr["Reader2_Bio"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 END
-                                        strRd2 = Func.ConvStr(strRd2) == "" ? "0" : strRd2;
+                                        strSchedule2 = Func.ConvStr(strSchedule2) == "" ? "0" : strSchedule2;
                                         strIppassage3 = dr["Reader3"].ToString();
-                                        strRd3 = dr["TimeSchedule3"].ToString();
+                                        strSchedule3 = dr["TimeSchedule3"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd3Bio = dr["Reader3_Bio"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 END
-                                        strRd3 = Func.ConvStr(strRd3) == "" ? "0" : strRd3;
+                                        strSchedule3 = Func.ConvStr(strSchedule3) == "" ? "0" : strSchedule3;
                                         strIppassage4 = dr["Reader4"].ToString();
-                                        strRd4 = dr["TimeSchedule4"].ToString();
+                                        strSchedule4 = dr["TimeSchedule4"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 START
                                         strRd4Bio = dr["Reader4_Bio"].ToString();
                                         //[V2.02.01][2013.07.22] MAC1000 || MAC2000 BioReader 추가 START
-                                        strRd4 = Func.ConvStr(strRd4) == "" ? "0" : strRd4;
+                                        strSchedule4 = Func.ConvStr(strSchedule4) == "" ? "0" : strSchedule4;
                                         strPsnCardNm = dr["PSNNAME_LX_YN"].ToString();
                                         strPsnNm = dr["PSNNAME_LX_NM"].ToString();
                                       
@@ -2061,8 +2061,8 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             if (sDeviceType == "C04" || sDeviceType == "C05" || sDeviceType == "C29" || sDeviceType == "C30" || sDeviceType == "C06" || sDeviceType == "C07" || sDeviceType == "C54" || sDeviceType == "C55" || sDeviceType == "C15" || sDeviceType == "C16" || sDeviceType == "C37" || sDeviceType == "C38" || sDeviceType == "CN1" || sDeviceType == "CN2" || sDeviceType == "B30" || sDeviceType == "B45" || sDeviceType == "B97" || sDeviceType == "B62")
                                             {
                                                 //카드 정보 SERIAL송신.
-                                                if (strToi1.Length == 1) strToi1 = "0" + strToi1;
-                                                if (strRd2.Length == 1) strRd2 = "0" + strRd2;
+                                                if (strSchedule1.Length == 1) strSchedule1 = "0" + strSchedule1;
+                                                if (strSchedule2.Length == 1) strSchedule2 = "0" + strSchedule2;
                                                 if (sDeviceType == "C04" || sDeviceType == "C05" || sDeviceType == "C29" || sDeviceType == "C30")
                                                 {
                                                     if (sDeviceType == "C04" || sDeviceType == "C05")
@@ -2073,11 +2073,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     else SeQ = strPackPsn;
 
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }
@@ -2086,11 +2086,11 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     if (sDeviceType == "C15" || sDeviceType == "C16") SeQ = strPackCbd;
                                                     else SeQ = strPackPsn;
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }
@@ -2103,16 +2103,16 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     }
                                                     else SeQ = strPackPsn;
                                                     result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                        strPassword, strToi1, strRd1Bio, strfingurs);
+                                                        strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToSTAR(iLoopID, iDeviceID, sDeviceType, SeQ,
-                                                            strPassword, strToi1, strRd1Bio, strfingurs);
+                                                            strPassword, strSchedule1, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -2125,14 +2125,14 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 }
                                                 if (sDeviceType == "B30" || sDeviceType == "B45" || sDeviceType == "B97" || sDeviceType == "B62")
                                                 {
-                                                    result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                    result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
-                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
-                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strRd2, strRd1Bio, strfingurs);
+                                                        result1 = connection.SendCardDataToBioDevice(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strCardNo, strPassword, strSchedule2, strRd1Bio, strfingurs);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -2149,16 +2149,16 @@ namespace Jalrevio.Enterprise.Common.Popup
                                             //M2
                                             if (sDeviceType == "C34" || sDeviceType == "C51")
                                             {
-                                                if (strToi1.Length == 1) strToi1 = "0" + strToi1;
-                                                if (strRd2.Length == 1) strRd2 = "0" + strRd2;
-                                                if (strRd3.Length == 1) strRd3 = "0" + strRd3;
-                                                if (strRd4.Length == 1) strRd4 = "0" + strRd4;
+                                                if (strSchedule1.Length == 1) strSchedule1 = "0" + strSchedule1;
+                                                if (strSchedule2.Length == 1) strSchedule2 = "0" + strSchedule2;
+                                                if (strSchedule3.Length == 1) strSchedule3 = "0" + strSchedule3;
+                                                if (strSchedule4.Length == 1) strSchedule4 = "0" + strSchedule4;
                                                 result1 = connection.RegisterCardToiTDC(iLoopID, iDeviceID, sDeviceType, strDataEncCardNo,
-                                                    strPassword, strToi1, strRd2, strRd3, strRd4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
+                                                    strPassword, strSchedule1, strSchedule2, strSchedule3, strSchedule4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
                                                 for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                 {
                                                     result1 = connection.RegisterCardToiTDC(iLoopID, iDeviceID, sDeviceType, strDataEncCardNo,
-                                                        strPassword, strToi1, strRd2, strRd3, strRd4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
+                                                        strPassword, strSchedule1, strSchedule2, strSchedule3, strSchedule4, strIppassage1, strIppassage2, strIppassage3, strIppassage4, strAmpm);
                                                 }
                                                 lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                             }
@@ -2193,21 +2193,21 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 strPsnNm = Func.ConvStr(strPsnNm.PadRight(16, '<'));
                                                 strPsnNm = strPsnNm.Replace('<', ' ');
                                                 strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
-                                                if (strToi1 == "10") strToi1 = ":"; //:
-                                                if (strRd2 == "10") strRd2 = ":";
+                                                if (strSchedule1 == "10") strSchedule1 = ":"; //:
+                                                if (strSchedule2 == "10") strSchedule2 = ":";
 
                                                 if (sDeviceType == "CN3" || sDeviceType == "CN6")//유니버셜
                                                 {
                                                     if (strPsnCardNm == "1")
-                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
+                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
                                                     else
-                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
+                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, "0", strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
                                                 }//유니버셜
@@ -2215,22 +2215,22 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                 {
                                                     strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
                                                     if (strPsnCardNm == "1")
-                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                        result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                     else
-                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         if (strPsnCardNm == "1")
-                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
+                                                            result1 = connection.RegisterCardToLXEx(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strPsnNm);
                                                         else
-                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                            result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword, strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -2246,7 +2246,7 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
 
                                                     result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eZ" && strPhotoEnableYn == "1")
                                                     {
                                                         DataTable imgetable = GetPsnPhoto(Func.ConvInt(strPsnId));
@@ -2284,12 +2284,12 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToMac(Func.ConvInt(iLoopID), Func.ConvInt(iDeviceID), sDeviceType, strMacCardNo, strDataEnc, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm, strFingerDataCount, strFaceUse, strPhotoEnableYn, strRegFaceData);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
@@ -2322,16 +2322,16 @@ namespace Jalrevio.Enterprise.Common.Popup
                                                     strMacCardNo = Func.ConvSpecialCode(strMacCardNo);
 
                                                     result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     for (int k = 0; result1.ReponsePacket.LastError != MacBaseCode.CB_SUCCESS && k < 2; k++)
                                                     {
                                                         result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     if (result1.ReponsePacket.ProtocolError.ToString() == "eR")
                                                     {
                                                         result1 = connection.RegisterCardToLX(iLoopID, iDeviceID, sDeviceType, strMacCardNo, strPackFingur, strPassword,
-                                                        strToi1, strRd2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
+                                                        strSchedule1, strSchedule2, strRd1Bio, strBioUse, strOpen, strUse, strfingurs, strAmpm);
                                                     }
                                                     lstMessage = LogMessageSetting(result1, lstMessage, sDeviceName, strCardNo, "1", gridRow02);
 
