@@ -349,10 +349,10 @@ namespace Jalrevio.Enterprise.Sockets
                                     // byte comes first. For example, bytes 0x90 0x1F give 0x1F90 =
                                     // 8080. Values run from 0 to 65535, so
                                     // 0xFF 0xFF gives "65535".
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
@@ -512,10 +512,10 @@ namespace Jalrevio.Enterprise.Sockets
                             case 9:
                             case 10:
                                 {
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
@@ -612,10 +612,10 @@ namespace Jalrevio.Enterprise.Sockets
                             // layout it is text.
                             case 12:
                                 {
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
