@@ -676,11 +676,11 @@ AND   IDX = ?
                 DataSet retData = new DataSet();
                 // One parameter list serves both queries, since each has the same single
                 // placeholder or none.
-                DataTable data1 = SysVariable.QueryHelper.FillDataTable(strBuilderForMail.ToString(), parameterList);
-                data1.TableName = "MAIL_RECEIVER";
-                DataTable data2 = SysVariable.QueryHelper.FillDataTable(strBuilderForSms.ToString(), parameterList);
-                data2.TableName = "SMS_RECEIVER";
-                retData.Tables.AddRange(new DataTable[] { data1, data2 });
+                DataTable mailReceivers = SysVariable.QueryHelper.FillDataTable(strBuilderForMail.ToString(), parameterList);
+                mailReceivers.TableName = "MAIL_RECEIVER";
+                DataTable smsReceivers = SysVariable.QueryHelper.FillDataTable(strBuilderForSms.ToString(), parameterList);
+                smsReceivers.TableName = "SMS_RECEIVER";
+                retData.Tables.AddRange(new DataTable[] { mailReceivers, smsReceivers });
 
                 return retData;
             }
