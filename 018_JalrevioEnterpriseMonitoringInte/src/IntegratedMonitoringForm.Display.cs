@@ -70,7 +70,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                 // rest are renumbered 1..n by visible position. For example, with tabs 1-5 shown,
                 // tab 1 is removed, the remaining four become 1-4, and the new tab below becomes
                 // 5.
-                if (tabctrlCardholderData.Tabs.Count >= 5)
+                if (tabctrlCardholderData.Tabs.Count >= MAX_COUNT_CARDHOLDER_DATA)
                 {
                     tabctrlCardholderData.Tabs.RemoveAt(0);
                     foreach (UltraTab tab in tabctrlCardholderData.Tabs)
