@@ -520,7 +520,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 			// Message 1025 tells the UI thread that m_eventCardData holds a new card event; 1026
 			// and 1027 do the same for input and door events, and the field is shared, so a later
 			// event can overwrite it before it is read.
-			SendMessage(this.Handle.ToInt32(), 1025u, 1, 2);
+			SendMessage(this.Handle.ToInt32(), U_CARD_MSG, 1, 2);
 		}
 		/// <summary> 쓰레드 루틴 - DI
 		/// <param name="eventData">카드 이벤트 정보</param> 
@@ -552,7 +552,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 				ShowPlan(eventData.Loop, eventData.Device, _planAppData.getDeviceIDX(eventData.Site, eventData.Loop, eventData.Device), 'I', eventData.Equipment, true);
 			}
 			m_eventInputData = eventData;
-			SendMessage(this.Handle.ToInt32(), 1026u, 0, 0);
+			SendMessage(this.Handle.ToInt32(), U_INPUT_MSG, 0, 0);
 		}
 		/// <summary> 쓰레드 루틴 - DO
 		/// <param name="eventData">카드 이벤트 정보</param> 
@@ -574,7 +574,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 				ShowPlan(eventData.Loop, eventData.Device, _planAppData.getDeviceIDX(eventData.Site, eventData.Loop, eventData.Device), 'D', iDoorID, true);
 			}
 			m_eventDoorData = eventData;
-			SendMessage(this.Handle.ToInt32(), 1027u, 0, 0);
+			SendMessage(this.Handle.ToInt32(), U_DOOR_MSG, 0, 0);
 		}
 
 		protected override void WndProc(ref Message m)
