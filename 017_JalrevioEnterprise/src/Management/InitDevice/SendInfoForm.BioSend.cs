@@ -997,9 +997,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                                 }
                                 // The counter advances once per ticked setting on each reachable
                                 // device, whether or not anything was sent.
-                                ip++;
+                                progressStep++;
 
-                                StartProgress(prg, ip);
+                                StartProgress(prg, progressStep);
                             }
                         }
                     }

@@ -1627,8 +1627,8 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 								}
 								// Progress advances once per checked list item per connected
 								// device, whether or not the device type matched.
-								ip++;
-								StartProgress(prg, ip);
+								progressStep++;
+								StartProgress(prg, progressStep);
 							}
 						}
 						// The continue skips the not-connected log below, so a device whose site

@@ -395,9 +395,9 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                 if (sp.Succeed && arrayPool.Count > 0)
                 {
                     int ctrlChkCnt = 0;
-                    // ip is reset so that StartProgress opens a new progress window instead of
-                    // only moving its value.
-                    ip = 0;
+                    // progressStep is reset so that StartProgress opens a new progress window instead
+                    // of only moving its value.
+                    progressStep = 0;
                     int ctrlChkDataCnt = 0;
 
                     if (tabDevice.ActiveTab.Index == 0)
@@ -416,7 +416,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                         ctrlChkDataCnt = chkControllerCnt * ctrlChkCnt;
 
                         prg = new Progressing(ctrlChkDataCnt, this.Text, "Cmn_SendData");
-                        StartProgress(prg, ip);
+                        StartProgress(prg, progressStep);
 
                         logMessage = SendProccessC(treeKind_C.Nodes, lstDesc_C, logMessage);
                         // The progress window is closed with the planned total, even if fewer
@@ -437,7 +437,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                         ctrlChkDataCnt = chkBioCnt * ctrlChkCnt;
 
                         prg = new Progressing(ctrlChkDataCnt, this.Text, "Cmn_SendData");
-                        StartProgress(prg, ip);
+                        StartProgress(prg, progressStep);
 
                         logMessage = SendProccessB(treeKind_B.Nodes, lstDesc_B, logMessage);
                         EndProgress(prg, ctrlChkDataCnt);
@@ -570,18 +570,18 @@ namespace Jalrevio.Enterprise.Management.InitDevice
 
         #region 진행바 - StartProgress
         /// <summary>
-        /// Called with ip 0 it opens the progress window owned by this form. Any other value only
+        /// Called with step 0 it opens the progress window owned by this form. Any other value only
         /// moves the bar. DoEvents lets the window repaint while sending runs on the UI thread.
         /// </summary>
-        private void StartProgress(Progressing prg, int ip)
+        private void StartProgress(Progressing prg, int step)
         {
-            if (ip == 0)
+            if (step == 0)
             {
                 prg.Show(this);
                 System.Windows.Forms.Application.DoEvents();
                 return;
             }
-            prg.Value = ip;
+            prg.Value = step;
             System.Windows.Forms.Application.DoEvents();
         }
         #endregion

@@ -37,7 +37,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
         private int chkControllerCnt;
         private int chkBioCnt;
         private int chkDeviceIndex;
-        private int ip;
+        private int progressStep;
         private Jalrevio.Enterprise.Common.Popup.Progressing prg;
 
         private string[] m_conDeviceType;
