@@ -42,7 +42,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
 	    public bool BlnudpConnected;
 	    private string udpReceivedData;
 	    private const int size = 256;
-	    private bool check = true;
+	    private bool receiveIdle = true;
 
 	    private byte[] RIMReceivePacket = new byte[size];
 
@@ -247,9 +247,9 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
             {
                 _socket.EndSendTo(iar);
 
-                if (check)
+                if (receiveIdle)
                 {
-                    check = false;
+                    receiveIdle = false;
 
                     _receiveSocket.BeginReceiveFrom(RIMReceivePacket, 0, size, SocketFlags.None, ref remoteEP, new AsyncCallback(ReceiveData), _receiveSocket);
                 }
@@ -347,7 +347,7 @@ namespace Jalrevio.Enterprise.CommunicationProtocol
             {
                 MessageBox.Show(ex.ToString());
                 System.Windows.Forms.MessageBox.Show("Connection is corrupted.", "Failure", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                check = true;
+                receiveIdle = true;
             }
         }
 
