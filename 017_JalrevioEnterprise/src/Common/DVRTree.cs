@@ -374,17 +374,17 @@ namespace Jalrevio.Enterprise.Common
         {
             if (node.Parent != null)
             {
-                CheckState tmpState = CheckState.Checked;
+                CheckState parentState = CheckState.Checked;
 
                 foreach (UltraTreeNode child in node.Parent.Nodes)
                 {
                     // CheckState.Checked is 1 and Unchecked is 0, so the bitwise AND across
                     // siblings stays Checked only when every sibling is Checked. A parent
                     // therefore becomes checked only once all of its children are.
-                    tmpState &= child.CheckedState;
+                    parentState &= child.CheckedState;
                 }
 
-                node.Parent.CheckedState = tmpState;
+                node.Parent.CheckedState = parentState;
 
                 CheckParentItem(node.Parent, node.Parent.CheckedState);
             }

@@ -402,13 +402,13 @@ namespace Jalrevio.Enterprise.Common
         {
             if (node.Parent != null)
             {
-                CheckState st = CheckState.Checked;
+                CheckState parentState = CheckState.Checked;
                 foreach (UltraTreeNode childNode in node.Parent.Nodes)
                 {
-                    st = st & childNode.CheckedState;
+                    parentState = parentState & childNode.CheckedState;
                 }
 
-                node.Parent.CheckedState = st;
+                node.Parent.CheckedState = parentState;
                 // Repeats up to the root, because changing this parent can change its own parent's
                 // result.
                 CheckParentItem(node.Parent, node.Parent.CheckedState);

@@ -176,13 +176,13 @@ namespace Jalrevio.Enterprise.Common
                 // Unchecked is 0, so any unchecked sibling gives Unchecked. Checked is 1 and
                 // Indeterminate is 2, so 1 & 2 also gives Unchecked, and the parent is Checked
                 // only when every sibling is Checked.
-                CheckState b = CheckState.Checked;
+                CheckState parentState = CheckState.Checked;
                 foreach (UltraTreeNode pNode in node.Parent.Nodes)
                 {
-                    b &= pNode.CheckedState;
+                    parentState &= pNode.CheckedState;
                 }
 
-                node.Parent.CheckedState = b;
+                node.Parent.CheckedState = parentState;
                 // Recurses upward so the building and the root node are recomputed after the
                 // parent changes.
                 CheckParentItem(node.Parent, node.Parent.CheckedState);

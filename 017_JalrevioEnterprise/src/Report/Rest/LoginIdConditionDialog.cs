@@ -225,16 +225,16 @@ namespace Jalrevio.Enterprise.Report.Rest {
 		/// <param name="node">대상 Node를 전달합니다.</param>
 		private void CheckParentItem(UltraTreeNode node, CheckState checkState) {
 			if (node.Parent != null) {
-				CheckState State = CheckState.Checked;
+				CheckState parentState = CheckState.Checked;
 				foreach (UltraTreeNode childNode in node.Parent.Nodes) {
 					// CheckState values are Unchecked 0, Checked 1, Indeterminate 2, so the
 					// bitwise AND gives Checked only when every child is Checked. For example,
 					// Checked & Unchecked is 0 (Unchecked), and Checked & Indeterminate is 0 as
 					// well, so the parent never becomes Indeterminate.
-					State &= childNode.CheckedState;
+					parentState &= childNode.CheckedState;
 				}
 
-				node.Parent.CheckedState = State;
+				node.Parent.CheckedState = parentState;
 				// Walks up to the root so each ancestor reflects its children.
 				this.CheckParentItem(node.Parent, node.Parent.CheckedState);
 			}
