@@ -534,14 +534,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 SysVariable.SendResult = (SysVariable.SendResult + 1);
                 iErrCnt++;
 
-                string value1 = devName;
-                string value2 = strLangCode;
-
                 // Failure messages carry the reason code as the message reason; success messages
                 // do not.
                 LocalizableStarMessage _message = SysVariable.Localizer.GetLocalizableMessage("Err_ControlOutPut_Failed", strReason);
-                _message.AddMessagePiece("@@Value1", value1);
-                _message.AddMessagePiece("@@Value2", value2, true);
+                _message.AddMessagePiece("@@Value1", devName);
+                _message.AddMessagePiece("@@Value2", strLangCode, true);
 
                 msgList.Add(_message);
             }
@@ -549,11 +546,9 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             {
                 iScsCnt++;
 
-                string value1 = devName;
-                string value2 = strLangCode;
                 LocalizableStarMessage _message = SysVariable.Localizer.GetLocalizableMessage("Info_ControlOutPut_Succeed");
-                _message.AddMessagePiece("@@Value1", value1);
-                _message.AddMessagePiece("@@Value2", value2, true);
+                _message.AddMessagePiece("@@Value1", devName);
+                _message.AddMessagePiece("@@Value2", strLangCode, true);
 
                 msgList.Add(_message);
             }
