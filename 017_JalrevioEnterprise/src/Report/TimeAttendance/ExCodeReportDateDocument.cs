@@ -10,7 +10,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 	/// </summary>
 	public class ExCodeReportDateDocument : BaseReportDocument
 	{
-		private int _flag;
+		private int _payCode;
 		private string _sql=string.Empty;
 		private DataDynamics.ActiveReports.Detail detail;
 		private DataDynamics.ActiveReports.GroupHeader groupHeader1;
@@ -42,17 +42,17 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 		private DataDynamics.ActiveReports.TextBox tbxExCode;
 
 
-		public ExCodeReportDateDocument(string sql,int flag)
+		public ExCodeReportDateDocument(string sql,int payCode)
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
 			_sql=sql;
-			_flag=flag;
+			_payCode=payCode;
 			
 			// Must run after InitializeComponent, since it reads the designer-created controls,
-			// and after _flag is stored, because the column set depends on it.
+			// and after _payCode is stored, because the column set depends on it.
 			InitializeForFirst();
 
 		}
@@ -73,12 +73,12 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 			// the report is printed in landscape.
 			LandScape = true;
 
-			// The flag selects how many columns are handed to the width adjustment: the four
+			// The pay code selects how many columns are handed to the width adjustment: the four
 			// hour-based types keep all eleven data columns, error check and unscheduled work drop
-			// total time and the exception value, and every other flag keeps only the seven
+			// total time and the exception value, and every other pay code keeps only the seven
 			// identity and schedule columns.
-			if(_flag==(int)PayCode.EarlyInHour ||_flag==(int)PayCode.EarlyOutHour ||
-				_flag==(int)PayCode.LateInHour ||	_flag==(int)PayCode.LateOutHour )
+			if(_payCode==(int)PayCode.EarlyInHour ||_payCode==(int)PayCode.EarlyOutHour ||
+				_payCode==(int)PayCode.LateInHour ||	_payCode==(int)PayCode.LateOutHour )
 			{
 				// lblTitle appears only in the label list, so the two arrays differ in length by
 				// one; they are not paired by index.
@@ -87,9 +87,9 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 			}
 				//ErrorCheck,UnScheduleWork CheckInTime,CheckOutTime
-			else if (_flag==(int)PayCode.ErrorCheck || _flag==(int)PayCode.UnScheduleWork)
+			else if (_payCode==(int)PayCode.ErrorCheck || _payCode==(int)PayCode.UnScheduleWork)
 			{
-				// These arrays must match the columns Localize leaves visible for the same flag,
+				// These arrays must match the columns Localize leaves visible for the same pay code,
 				// or hidden columns would still take up print width.
 				LabelCollection=new Label[]{lblTitle,lblDate,lblEmpNo,lblEmpName,lblCompany,lblDep,lblPos,lblSchedule,lblStartTime,lblEndTime};
 				TextBoxCollection=new TextBox[]{tbxDate,tbxEmpNo,tbxEmpName,tbxCompany,tbxDep,tbxPos,tbxSchedule,tbxStartTime,tbxEndTime};
@@ -113,27 +113,27 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 			// Only the four hour-based types set the caption for the exception column; the other
 			// types hide that column, so it keeps its designer text.
-			if (_flag==(int)PayCode.EarlyInHour)
+			if (_payCode==(int)PayCode.EarlyInHour)
 			{
 				lblTitle.Text = SysVariable.Localizer .GetLocalizedForm("Cmn_EarlyInReport");
 				lblExCode.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_EarlyIn");
 			}
-			else if (_flag==(int)PayCode.EarlyOutHour)
+			else if (_payCode==(int)PayCode.EarlyOutHour)
 			{
 				lblTitle.Text = SysVariable.Localizer .GetLocalizedForm("Cmn_LeavingEarlyReport");
 				lblExCode.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_LeavingEarly");
 			}
-			else if (_flag==(int)PayCode.LateInHour)
+			else if (_payCode==(int)PayCode.LateInHour)
 			{
 				lblTitle.Text = SysVariable.Localizer .GetLocalizedForm("Cmn_LateAttendanceReport");
 				lblExCode.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_Lateness");
 			}
-			else if (_flag==(int)PayCode.LateOutHour)
+			else if (_payCode==(int)PayCode.LateOutHour)
 			{
 				lblTitle.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_LateOutReport");
 				lblExCode.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_LateOut");
 			}
-			else if (_flag==(int)PayCode.ErrorCheck)
+			else if (_payCode==(int)PayCode.ErrorCheck)
 			{
 				lblTitle.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_ErrorCheckReport");
 				lblTotalTime.Visible=false;
@@ -141,7 +141,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 				lblExCode.Visible=false;
 				tbxExCode.Visible=false;
 			}
-			else if (_flag==(int)PayCode.AbsentByLate)
+			else if (_payCode==(int)PayCode.AbsentByLate)
 			{
 				lblTitle.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_AbsencewithoutNoticeReport");
 				lblTotalTime.Visible=false;
@@ -155,7 +155,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 
 			}
-			else if (_flag==(int)PayCode.UnScheduleWork)
+			else if (_payCode==(int)PayCode.UnScheduleWork)
 			{
 				lblTitle.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_UnScheduleWorkReport");
 				lblTotalTime.Visible=false;
@@ -165,7 +165,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 
 			}
 			
-			// These captions are set for every flag, including those for columns hidden above, so
+			// These captions are set for every pay code, including those for columns hidden above, so
 			// any column that stays visible is always translated.
 			lblEmpNo.Text=SysVariable.Localizer .GetLocalizedForm("Cmn_EmployeeNumber");
 			

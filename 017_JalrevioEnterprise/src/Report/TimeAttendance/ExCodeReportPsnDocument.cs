@@ -40,7 +40,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
 		private DataDynamics.ActiveReports.TextBox tbxTotalTime;
 		private DataDynamics.ActiveReports.Label lblExCode;
 		private DataDynamics.ActiveReports.TextBox tbxExCode;
-		private int _flag = 0;
+		private int _payCode = 0;
 
         protected override void Dispose(bool disposing)
         {
@@ -728,15 +728,15 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
         /// ExCodeReportPsnDocument - Constructor Method
         /// </summary>
         /// <param name="sql">SQL Query</param>
-        /// <param name="flag">Report type</param>
-        public ExCodeReportPsnDocument(string sql, int flag)
+        /// <param name="payCode">Report type</param>
+        public ExCodeReportPsnDocument(string sql, int payCode)
         {
             // 
             // Required for ActiveX Designer support
             // 
             InitializeComponent();
             _sql = sql;
-            _flag = flag;
+            _payCode = payCode;
             InitializeForFirst();
         }
 
@@ -749,17 +749,17 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
             GetDataSource(_sql);
             this.LandScape = true;
 
-            switch (this._flag)
+            switch (this._payCode)
             {
-                case 1:
-                case 2:
-                case 3:
-                case 4:
+                case (int)PayCode.EarlyInHour:
+                case (int)PayCode.EarlyOutHour:
+                case (int)PayCode.LateInHour:
+                case (int)PayCode.LateOutHour:
                     this.LabelCollection = new Label[] { lblTitle, lblEmpNo, lblEmpName, lblCompany, lblDep, lblPos, lblTtl, lblDate, lblSchedule, lblStartTime, lblEndTime, lblTotalTime, lblExCode };
                     this.TextBoxCollection = new TextBox[] { tbxEmpNo, tbxEmpName, tbxCompany, tbxDep, tbxPos, tbxTitle, tbxDate, tbxSchedule, tbxStartTime, tbxEndTime, tbxTotalTime, tbxExCode };
                     break;
-                case 5:
-                case 7:
+                case (int)PayCode.ErrorCheck:
+                case (int)PayCode.UnScheduleWork:
                     this.LabelCollection = new Label[] { lblTitle, lblEmpNo, lblEmpName, lblCompany, lblDep, lblPos, lblTtl, lblDate, lblSchedule, lblStartTime, lblEndTime };
                     this.TextBoxCollection = new TextBox[] { tbxEmpNo, tbxEmpName, tbxCompany, tbxDep, tbxPos, tbxTitle, tbxDate, tbxSchedule, tbxStartTime, tbxEndTime };
                     break;
@@ -775,32 +775,32 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
         #region localize
         public override void Localize(ILocalizer localizer)
         {
-            switch (this._flag)
+            switch (this._payCode)
             {
-                case 1:
+                case (int)PayCode.EarlyInHour:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_EarlyInReport");
                     lblExCode.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_EarlyIn");// "조기입실";
                     break;
-                case 2:
+                case (int)PayCode.EarlyOutHour:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_LeavingEarlyReport");
                     lblExCode.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_LeavingEarly");//"조기퇴실";
                     break;
-                case 3:
+                case (int)PayCode.LateInHour:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_LateAttendanceReport");
                     lblExCode.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_Lateness");//"지각";
                     break;
-                case 4:
+                case (int)PayCode.LateOutHour:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_LateOutReport");
                     lblExCode.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_LateOut");//"지각퇴실";
                     break;
-                case 5:
+                case (int)PayCode.ErrorCheck:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_ErrorCheckReport");
                     lblTotalTime.Visible = false;
                     tbxTotalTime.Visible = false;
                     lblExCode.Visible = false;
                     tbxExCode.Visible = false;
                     break;
-                case 6:
+                case (int)PayCode.AbsentByLate:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_AbsencewithoutNoticeReport");//"무단결근";
                     lblTotalTime.Visible = false;
                     tbxTotalTime.Visible = false;
@@ -811,7 +811,7 @@ namespace Jalrevio.Enterprise.Report.TimeAttendance
                     tbxStartTime.Visible = false;
                     tbxEndTime.Visible = false;
                     break;
-                case 7:
+                case (int)PayCode.UnScheduleWork:
                     lblTitle.Text = SysVariable.Localizer.GetLocalizedForm("Cmn_UnScheduleWorkReport");//"스케쥴 무시 근무";
                     lblTotalTime.Visible = false;
                     tbxTotalTime.Visible = false;

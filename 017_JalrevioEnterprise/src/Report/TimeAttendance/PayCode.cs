@@ -1,8 +1,8 @@
 namespace Jalrevio.Enterprise.Report.TimeAttendance
 {
     /// <summary>
-    /// Kinds of exception report (the flag of ExCodeReportDateDocument); the values are the flag
-    /// numbers ExCodeReportPsnDocument switches on for the same reports.
+    /// Kinds of exception report (the payCode of ExCodeReportDateDocument); the values are the
+    /// payCode numbers ExCodeReportPsnDocument switches on for the same reports.
     /// </summary>
     public enum PayCode
     {
