@@ -386,7 +386,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                     // Tri-state lets a floor show a partial check when only some devices under it
                     // are checked.
                     node.Override.NodeStyle = Infragistics.Win.UltraWinTree.NodeStyle.CheckBoxTriState;
-                    node.LeftImages.Add((object)Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
+                    node.LeftImages.Add(Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
                     node.Override.NodeSpacingBefore = 4;
                     tree.Nodes.Add(node);
                 }
@@ -395,7 +395,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                     // 인/아웃 설정
                     node.Override.NodeAppearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                     node.Override.NodeStyle = Infragistics.Win.UltraWinTree.NodeStyle.CheckBoxTriState;
-                    node.LeftImages.Add((object)Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
+                    node.LeftImages.Add(Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
                     node.Override.NodeSpacingBefore = 4;
                     // A TYPE "2" row whose parent key is not already in the tree is silently
                     // skipped, so row order from the query matters.
@@ -411,7 +411,7 @@ namespace Jalrevio.Enterprise.Management.InitDevice
                     // Devices use a plain two-state box and toggle on a click anywhere on the
                     // cell, not only on the box itself.
                     node.Override.NodeStyle = Infragistics.Win.UltraWinTree.NodeStyle.CheckBox;
-                    node.LeftImages.Add((object)Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
+                    node.LeftImages.Add(Jalrevio.Enterprise.SysResource.GetBitmapByName(Dcdm.Icon));
                     node.Override.CellClickAction = Infragistics.Win.UltraWinTree.CellClickAction.CheckBoxToggle;
 
                     // As with in/out rows, a device whose parent is missing is left out of the

@@ -69,7 +69,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
                         this._dsInputStats.Tables[ioTableName].Columns["VALUE"].DefaultValue = "0";
 
 
-                        this._dsInputStats.Tables[ioTableName].Rows.Add((DataRow)this._dsInputStats.Tables[ioTableName].NewRow());
+                        this._dsInputStats.Tables[ioTableName].Rows.Add(this._dsInputStats.Tables[ioTableName].NewRow());
                         // Accepting the row right away marks it Unchanged. A later edit can then
                         // be told apart from this initial zero state.
                         this._dsInputStats.Tables[ioTableName].Rows[i].AcceptChanges();
@@ -80,7 +80,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
                         this._dsOutputStatus.Tables[ioTableName].Columns["INOUTNO"].DefaultValue = Convert.ToString(i + 1);
                         this._dsOutputStatus.Tables[ioTableName].Columns["VALUE"].DefaultValue = "0";
 
-                        this._dsOutputStatus.Tables[ioTableName].Rows.Add((DataRow)this._dsOutputStatus.Tables[ioTableName].NewRow());
+                        this._dsOutputStatus.Tables[ioTableName].Rows.Add(this._dsOutputStatus.Tables[ioTableName].NewRow());
                         this._dsOutputStatus.Tables[ioTableName].Rows[i].AcceptChanges();
                     }
                 } else {
