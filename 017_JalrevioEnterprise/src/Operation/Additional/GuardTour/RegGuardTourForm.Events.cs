@@ -140,7 +140,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                         // is the visit time, and 14 and 15 are the early and late tolerances.
                         if (!cbxGuardTourSequence.Checked && lvwSelectedCheckPoint.Items.Count != 0)
                         {
-                            lvwSelectedCheckPoint.Items[i].SubItems[13].Value = " 00:00";
+                            lvwSelectedCheckPoint.Items[i].SubItems[SUBITEM_CHECKTIME].Value = " 00:00";
                             lvwSelectedCheckPoint.Items[i].SubItems[14].Value = "00";
                             lvwSelectedCheckPoint.Items[i].SubItems[15].Value = "00";
                         }
@@ -148,7 +148,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                         {
                             // When sequence is on, sub-item 13 shows the check time as " HH:mm",
                             // the form the time box gives it in.
-                            lvwSelectedCheckPoint.Items[i].SubItems[13].Value = " " + Convert.ToDateTime(dt.Rows[i]["GTDCHECKTIME"]).ToString("HH:mm");
+                            lvwSelectedCheckPoint.Items[i].SubItems[SUBITEM_CHECKTIME].Value = " " + Convert.ToDateTime(dt.Rows[i]["GTDCHECKTIME"]).ToString("HH:mm");
                         }
                     }
                 }
@@ -192,7 +192,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
             {
                 for (int i = 0; i < lvwSelectedCheckPoint.Items.Count; i++)
                 {
-                    lvwSelectedCheckPoint.Items[i].SubItems[13].Value = " 00:00";
+                    lvwSelectedCheckPoint.Items[i].SubItems[SUBITEM_CHECKTIME].Value = " 00:00";
                     lvwSelectedCheckPoint.Items[i].SubItems[14].Value = "00";
                     lvwSelectedCheckPoint.Items[i].SubItems[15].Value = "00";
                 }
@@ -530,7 +530,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                     {
                         // These lines look items up by the avaiableindex key, while others use the
                         // position selectedindex+i. Both must point to the same new item.
-                        lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[13].Value = " 00:00";
+                        lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[SUBITEM_CHECKTIME].Value = " 00:00";
                         lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[14].Value = "00";
                         lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[15].Value = "00";
                     }
@@ -540,11 +540,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                         // with a space to match the " HH:mm" form used elsewhere.
                         if (dteGuardTourTime.Value.ToString() == "")
                         {
-                            lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[13].Value = " 00:00";
+                            lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[SUBITEM_CHECKTIME].Value = " 00:00";
                         }
                         else
                         {
-                            lvwSelectedCheckPoint.Items[(selectedindex + i)].SubItems[13].Value = " " + dteGuardTourTime.Text;
+                            lvwSelectedCheckPoint.Items[(selectedindex + i)].SubItems[SUBITEM_CHECKTIME].Value = " " + dteGuardTourTime.Text;
                         }
                         lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[14].Value = tbxAllowedTImeForEarly.Value;
                         lvwSelectedCheckPoint.Items[avaiableindex.ToString()].SubItems[15].Value = tbxAllowedTimeForLate.Value;
@@ -573,7 +573,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
             {
                 // Sub-item 16 holds the checkpoint key and becomes the key of the returned
                 // available item.
-                lvwAvailableCheckPoint.Items.Add(removeItems[i].SubItems[16].Value.ToString(), removeItems[i].SubItems[0].Value);
+                lvwAvailableCheckPoint.Items.Add(removeItems[i].SubItems[SUBITEM_CHECKPOINTID].Value.ToString(), removeItems[i].SubItems[0].Value);
                 lvwAvailableCheckPoint.Items[(ser + i)].Appearance.Image = removeItems[i].Appearance.Image;
                 lvwAvailableCheckPoint.Items[(ser + i)].Tag = removeItems[i].Tag;
 
@@ -583,7 +583,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.GuardTour
                 {
                     lvwAvailableCheckPoint.Items[(ser + i)].SubItems[j - 1].Value = removeItems[i].SubItems[j].Text;
                 }
-                lvwAvailableCheckPoint.Items[(ser + i)].SubItems[12].Value = removeItems[i].SubItems[16].Text;
+                lvwAvailableCheckPoint.Items[(ser + i)].SubItems[12].Value = removeItems[i].SubItems[SUBITEM_CHECKPOINTID].Text;
 
                 lvwSelectedCheckPoint.Items.Remove(selectItemsCollection[0]);
             }
