@@ -187,11 +187,11 @@ namespace Jalrevio.Enterprise.Management.DataSync
 			// read "2" or "1".
 			for(int l = 0; l < orgRel.Rows.Count; l++)
 			{
-				orgRel.Rows[l]["GUBUN"] = "2" + Jalrevio.Functions.Func.ConvStr(orgRel.Rows[l]["GUBUN"]);
+				orgRel.Rows[l]["GUBUN"] = DataSyncConst.Device + Jalrevio.Functions.Func.ConvStr(orgRel.Rows[l]["GUBUN"]);
 			}
 			for(int l = 0; l < comRel.Rows.Count; l++)
 			{
-				comRel.Rows[l]["GUBUN"] = "1" + Jalrevio.Functions.Func.ConvStr(comRel.Rows[l]["GUBUN"]);
+				comRel.Rows[l]["GUBUN"] = DataSyncConst.DataBase + Jalrevio.Functions.Func.ConvStr(comRel.Rows[l]["GUBUN"]);
 			}
 			DataTable Tmp_MergeOrg = orgRel.Copy();
 
@@ -235,7 +235,7 @@ namespace Jalrevio.Enterprise.Management.DataSync
 				if(columnIdx == "")
 				{
 					mergeTable = AddRow(mergeTable, dt.Rows[i]);
-					mergeTable.Rows[mergeTable.Rows.Count-1]["GUBUN"] = "0"; //gubun Sync
+					mergeTable.Rows[mergeTable.Rows.Count-1]["GUBUN"] = DataSyncConst.Sync; //gubun Sync
 				}
 				else
 				{
@@ -275,7 +275,7 @@ namespace Jalrevio.Enterprise.Management.DataSync
 				if(columnIdx == "" && Func.ConvStr(dt.Rows[i]["GUBUN"]).IndexOf("*") < 0 && Func.ConvStr(dt.Rows[i+1]["GUBUN"]).IndexOf("*") < 0)
 				{
 					mergeTable = AddRow(mergeTable, dt.Rows[i]);
-					mergeTable.Rows[mergeTable.Rows.Count-1]["GUBUN"] = "0"; //gubun Sync
+					mergeTable.Rows[mergeTable.Rows.Count-1]["GUBUN"] = DataSyncConst.Sync; //gubun Sync
 				}
 				else
 				{
@@ -474,17 +474,17 @@ namespace Jalrevio.Enterprise.Management.DataSync
 				string gubun = Func.ConvStr(grd.Rows[i].Cells["GUBUN"].Value);
 				// GUBUN is checked for a "2" before a "1", so "2*" rows count as Device-side and
 				// "1*" rows as DataBase-side. Only the exact value "0" is painted white.
-				if(gubun.IndexOf("2") > -1)
+				if(gubun.IndexOf(DataSyncConst.Device) > -1)
 				{
 					grd.Rows[i].Appearance.BackColor = System.Drawing.Color.LightBlue;
 					ChangCellColor(grd,i);
 				}
-				else if(gubun.IndexOf("1") > -1)
+				else if(gubun.IndexOf(DataSyncConst.DataBase) > -1)
 				{
 					grd.Rows[i].Appearance.BackColor = System.Drawing.Color.LightPink;
 					ChangCellColor(grd, i);
 				}
-				else if(gubun == "0")
+				else if(gubun == DataSyncConst.Sync)
 				{
 					grd.Rows[i].Appearance.BackColor = System.Drawing.Color.White;
 				}
