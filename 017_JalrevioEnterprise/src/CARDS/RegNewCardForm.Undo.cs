@@ -28,15 +28,15 @@ namespace Jalrevio.Enterprise.CARDS
             // DicObj_State is cleared before undoing, whether or not there is anything to undo.
             DicObj_State = 0;
 
-            // list holds the popped entry. list_1 collects a snapshot of each shape's current
+            // list holds the popped entry. redoEntry collects a snapshot of each shape's current
             // state before it is reverted; that becomes the redo entry.
             List<object> list = new List<object>();
-            List<object> list_1 = new List<object>();
+            List<object> redoEntry = new List<object>();
 
-			// list_3 receives the popped keyboard offsets. list_2 is a new two-point list pushed
+			// undoKeys receives the popped keyboard offsets. redoKeys is a new two-point list pushed
 			// to Redo_Key, so the redo stack never shares the list that was popped.
-			List<System.Drawing.Point> list_2 = new List<System.Drawing.Point>();
-			List<System.Drawing.Point> list_3 = new List<System.Drawing.Point>();
+			List<System.Drawing.Point> redoKeys = new List<System.Drawing.Point>();
+			List<System.Drawing.Point> undoKeys = new List<System.Drawing.Point>();
 
             // LineStyle carries the converted line style into each rebuilt snapshot. It is
             // overwritten per shape, so its value never leaks between branches.
@@ -89,7 +89,7 @@ namespace Jalrevio.Enterprise.CARDS
 							// Undo_Key entries must hold at least two points: [0] the position
 							// change and [1] the size change. A shorter list throws and is
 							// swallowed by the catch before anything is reverted.
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -101,19 +101,19 @@ namespace Jalrevio.Enterprise.CARDS
 								if (i == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Redo_Key gets the same two offsets in the same order, position first
 							// and size second.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						} 
@@ -140,7 +140,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 							// Position change at [0], size change at [1]; fewer than two points
 							// ends the undo in the catch.
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -149,18 +149,18 @@ namespace Jalrevio.Enterprise.CARDS
 								if (ii == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Pushed in the order redo expects: position, then size.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						}
@@ -186,7 +186,7 @@ namespace Jalrevio.Enterprise.CARDS
 							#region Move_Key_Value.
 
 							// Same two-point layout as for lines and rectangles.
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -195,18 +195,18 @@ namespace Jalrevio.Enterprise.CARDS
 								if (ii == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Redo receives the same position and size offsets.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						}
@@ -234,7 +234,7 @@ namespace Jalrevio.Enterprise.CARDS
 							#region Move_Key_Value.
 
 							// Same two-point layout: position at [0], size at [1].
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -243,18 +243,18 @@ namespace Jalrevio.Enterprise.CARDS
 								if (ii == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Redo receives the same position and size offsets.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						}
@@ -282,7 +282,7 @@ namespace Jalrevio.Enterprise.CARDS
 							#region Move_Key_Value.
 
 							// Same two-point layout: position at [0], size at [1].
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -291,18 +291,18 @@ namespace Jalrevio.Enterprise.CARDS
 								if (ii == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Redo receives the same position and size offsets.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						}
@@ -329,7 +329,7 @@ namespace Jalrevio.Enterprise.CARDS
 							#region Move_Key_Value.
 
 							// Same two-point layout: position at [0], size at [1].
-							list_3 = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
+							undoKeys = Undo_Key.Pop(); // 마지막 Key값들을 꺼낸다.
 
 							// s는 좌표 변경값이다.
 							// w는 크기 변경값이다.		
@@ -338,18 +338,18 @@ namespace Jalrevio.Enterprise.CARDS
 								if (ii == 0)
 								{
 									//s. 
-									Move_Key_St = list_3[0];
-									list_2.Add(Move_Key_St);
+									Move_Key_St = undoKeys[0];
+									redoKeys.Add(Move_Key_St);
 								}
 								else
 								{
 									//w. 
-									Move_Key_Wh = list_3[1];//넓이,높이 변경좌표.	
-									list_2.Add(Move_Key_Wh);
+									Move_Key_Wh = undoKeys[1];//넓이,높이 변경좌표.	
+									redoKeys.Add(Move_Key_Wh);
 								}
 							}
 							// Redo receives the same position and size offsets.
-							Redo_Key.Push(list_2);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
+							Redo_Key.Push(redoKeys);//꺼낸마지막 Key를 Redo_key객체에 넣는다.
 
 							#endregion
 						}
@@ -437,7 +437,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Change";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             // break stops the search once the matching key is
                                             // handled. Keys are taken to be unique within one
@@ -456,7 +456,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "New";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             // The property panel for the active line is updated
                                             // before _ShLine is cleared, while it still refers to
                                             // a shape.
@@ -488,7 +488,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Left_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
 
                                             #endregion
 
@@ -512,7 +512,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Right_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Left = _ShLine.Left - 1;
                                             _ShLine.Refresh();
@@ -529,7 +529,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Up_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Top = _ShLine.Top + 1;
                                             _ShLine.Refresh();
@@ -547,7 +547,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Down_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Top = _ShLine.Top - 1;
                                             _ShLine.Refresh();
@@ -565,7 +565,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Move";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
 
                                             // Move_Point was set from Undo_Move above only when
@@ -599,7 +599,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             {
                                                 _ShLine_new.obj_state = "Pic_Move";
                                             }
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
 
                                             // Example: Left 30, Top 30, Width 80, Height 10 after
@@ -629,7 +629,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Align";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             // intXPos is the x position recorded before the align,
                                             // not an offset.
@@ -649,7 +649,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol_1.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Pic_Separate";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             setVisible_Line(_ShLine);
                                             _ShLine = null;
                                             // Removal is by the live shape's key, and break
@@ -682,7 +682,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     // A transparent BackColor keeps the line's control from hiding
                                     // what lies under it.
                                     _ShLine_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShLine_new);
+                                    redoEntry.Add(_ShLine_new);
                                     #endregion
                                     //복원시켜준다.
                                     DicLine.Add(_ShLine_new.Key, _ShLine_new);
@@ -773,7 +773,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Change";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             // Stops at the first key match.
                                             break;
@@ -790,7 +790,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "New";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             // Runs while _ShLine still refers to the shape, before
                                             // it is cleared.
                                             setVisible_Line(_ShLine);
@@ -815,7 +815,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Left_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
 
                                             // Applied to the active shape _ShLine, the one made
@@ -836,7 +836,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Right_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Left = _ShLine.Left - 1;
                                             _ShLine.Refresh();
@@ -854,7 +854,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Up_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Top = _ShLine.Top + 1;
                                             _ShLine.Refresh();
@@ -871,7 +871,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Down_1";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
                                             _ShLine.Top = _ShLine.Top - 1;
                                             _ShLine.Refresh();
@@ -891,7 +891,7 @@ namespace Jalrevio.Enterprise.CARDS
                                            
                                                 _ShLine_new.obj_state = "Move";
                                             
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
 
                                             _ShLine.Left = _ShLine.Left - Move_Point.X;
@@ -919,7 +919,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShLine_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShLine_new);
+											redoEntry.Add(_ShLine_new);
 											#endregion
 
 											// Position is reverted first, then size. Each pair is
@@ -945,7 +945,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Align";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             #endregion
 
                                             _ShLine.Left = ol.intXPos;
@@ -965,7 +965,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShLine_new.Key = ol_2.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Pic_Separate";
-                                            list_1.Add(_ShLine_new);
+                                            redoEntry.Add(_ShLine_new);
                                             setVisible_Line(_ShLine);
                                             _ShLine = null;
                                             // Removed by the live shape's key; the break follows.
@@ -994,7 +994,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShLine_new.space_state = 2;
                                     _ShLine_new.obj_state = "Del";
                                     _ShLine_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShLine_new);
+                                    redoEntry.Add(_ShLine_new);
                                     #endregion
                                     // The key must not already be present, or Add throws and the
                                     // catch ends the undo.
@@ -1138,7 +1138,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Change";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             break;
                                         }
@@ -1154,7 +1154,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "New";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             // The panel is updated before _ShRect is cleared.
                                             setVisible_Rect(_ShRect);
                                             _ShRect = null;
@@ -1179,7 +1179,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Left_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             // Applied to _ShRect. There is no break; keys are
                                             // unique.
@@ -1198,7 +1198,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Right_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left - 1;
                                             _ShRect.Refresh();
@@ -1215,7 +1215,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Up_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Top = _ShRect.Top + 1;
                                             _ShRect.Refresh();
@@ -1232,7 +1232,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Down_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Top = _ShRect.Top - 1;
                                             _ShRect.Refresh();
@@ -1249,7 +1249,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Move";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left - Move_Point.X;
                                             _ShRect.Top = _ShRect.Top - Move_Point.Y;
@@ -1276,7 +1276,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             {
                                                 _ShRect_new.obj_state = "Pic_Move";
                                             }
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left - Move_Key_St.X;
                                             _ShRect.Top = _ShRect.Top - Move_Key_St.Y;
@@ -1300,7 +1300,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or_1.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Align";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
 
                                             _ShRect.Left = or.intXPos;
@@ -1328,7 +1328,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     // Transparent back color keeps the control's unpainted area
                                     // from hiding other shapes.
                                     _ShRect_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShRect_new);
+                                    redoEntry.Add(_ShRect_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -1377,7 +1377,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Change";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             break;
                                         }
@@ -1392,7 +1392,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "New";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             setVisible_Rect(_ShRect);
                                             _ShRect = null;
                                             // Enumeration of DicRect_Back must stop after this
@@ -1416,7 +1416,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Left_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left + 1;
                                             _ShRect.Refresh();
@@ -1433,7 +1433,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Right_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left - 1;
                                             _ShRect.Refresh();
@@ -1450,7 +1450,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Up_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Top = _ShRect.Top + 1;
                                             _ShRect.Refresh();
@@ -1467,7 +1467,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Down_1";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Top = _ShRect.Top - 1;
                                             _ShRect.Refresh();
@@ -1485,7 +1485,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Move";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
                                             _ShRect.Left = _ShRect.Left - Move_Point.X;
                                             _ShRect.Top = _ShRect.Top - Move_Point.Y;
@@ -1511,7 +1511,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShRect_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShRect_new);
+											redoEntry.Add(_ShRect_new);
 											#endregion
 											_ShRect.Left = _ShRect.Left - Move_Key_St.X;
 											_ShRect.Top = _ShRect.Top - Move_Key_St.Y;
@@ -1532,7 +1532,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShRect_new.Key = or_2.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Align";
-                                            list_1.Add(_ShRect_new);
+                                            redoEntry.Add(_ShRect_new);
                                             #endregion
 
                                             _ShRect.Left = or.intXPos;
@@ -1556,7 +1556,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShRect_new.space_state = 2;
                                     _ShRect_new.obj_state = "Del";
                                     _ShRect_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShRect_new);
+                                    redoEntry.Add(_ShRect_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -1654,7 +1654,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Change";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             break;
                                         }
@@ -1671,7 +1671,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "New";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             // Runs before _ShCircle is cleared.
                                             setVisible_Circle(_ShCircle);
@@ -1695,7 +1695,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Left_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Left = _ShCircle.Left + 1;
                                             _ShCircle.Refresh();
@@ -1713,7 +1713,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Right_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Left = _ShCircle.Left - 1;
                                             _ShCircle.Refresh();
@@ -1731,7 +1731,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Up_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Top = _ShCircle.Top + 1;
                                             _ShCircle.Refresh();
@@ -1749,7 +1749,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Down_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Top = _ShCircle.Top - 1;
                                             _ShCircle.Refresh();
@@ -1767,7 +1767,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Move";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
 
                                             #endregion
 
@@ -1795,7 +1795,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShCircle_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShCircle_new);
+											redoEntry.Add(_ShCircle_new);
 
 											#endregion
 											_ShCircle.Left = _ShCircle.Left - Move_Key_St.X;
@@ -1821,7 +1821,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc_1.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Align";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
 
                                             _ShCircle.Left = oc.intXPos;
@@ -1846,7 +1846,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShCircle_new.space_state = 1;
                                     _ShCircle_new.obj_state = "Del";
                                     _ShCircle_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShCircle_new);
+                                    redoEntry.Add(_ShCircle_new);
                                     #endregion
                                     //복원시켜준다.
                                     DicCircle.Add(_ShCircle_new.Key, _ShCircle_new);
@@ -1892,7 +1892,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Change";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
 
                                             #endregion
                                             break;
@@ -1910,7 +1910,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "New";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             setVisible_Circle(_ShCircle);
                                             _ShCircle = null;
@@ -1932,7 +1932,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Left_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
 
                                             #endregion
                                             _ShCircle.Left = _ShCircle.Left + 1;
@@ -1950,7 +1950,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Right_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Left = _ShCircle.Left - 1;
                                             _ShCircle.Refresh();
@@ -1967,7 +1967,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Up_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Top = _ShCircle.Top + 1;
                                             _ShCircle.Refresh();
@@ -1984,7 +1984,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Down_1";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
                                             _ShCircle.Top = _ShCircle.Top - 1;
                                             _ShCircle.Refresh();
@@ -2001,7 +2001,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Move";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
 
                                             _ShCircle.Left = _ShCircle.Left - Move_Point.X;
@@ -2028,7 +2028,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShCircle_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShCircle_new);
+											redoEntry.Add(_ShCircle_new);
 											#endregion
 
 
@@ -2051,7 +2051,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle_new.Key = oc_2.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Align";
-                                            list_1.Add(_ShCircle_new);
+                                            redoEntry.Add(_ShCircle_new);
                                             #endregion
 
                                             _ShCircle.Left = oc.intXPos;
@@ -2076,7 +2076,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShCircle_new.space_state = 2;
                                     _ShCircle_new.obj_state = "Del";
                                     _ShCircle_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShCircle_new);
+                                    redoEntry.Add(_ShCircle_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -2226,7 +2226,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Change";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
                                             #endregion
                                             break;
                                         }
@@ -2273,7 +2273,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "New";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
                                             // Runs before _ShText is cleared.
                                             setVisible_Text(_ShText);
                                             _ShText = null;
@@ -2326,7 +2326,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Left_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
 
@@ -2378,7 +2378,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Right_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Left = _ShText.Left - 1;
@@ -2426,7 +2426,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Up_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Top = _ShText.Top + 1;
@@ -2474,7 +2474,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Down_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Top = _ShText.Top - 1;
@@ -2522,7 +2522,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Move";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
 
@@ -2581,7 +2581,7 @@ namespace Jalrevio.Enterprise.CARDS
 										{
 											_ShText_new.obj_state = "Pic_Move";
 										}
-										list_1.Add(_ShText_new);
+										redoEntry.Add(_ShText_new);
 
 										#endregion
 
@@ -2637,7 +2637,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot_1.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Align";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
 
@@ -2696,7 +2696,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShText_new.space_state = 1;
                                     _ShText_new.obj_state = "Del";
                                     _ShText_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShText_new);
+                                    redoEntry.Add(_ShText_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -2772,7 +2772,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Change";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             break;
@@ -2818,7 +2818,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "New";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
                                             setVisible_Text(_ShText);
                                             _ShText = null;
                                             // DicText_Back must not be enumerated again after this
@@ -2871,7 +2871,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Left_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Left = _ShText.Left + 1;
@@ -2919,7 +2919,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Right_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Left = _ShText.Left - 1;
@@ -2967,7 +2967,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Up_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Top = _ShText.Top + 1;
@@ -3015,7 +3015,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Down_1";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
                                             _ShText.Top = _ShText.Top - 1;
@@ -3063,7 +3063,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Move";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
 
@@ -3121,7 +3121,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShText_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShText_new);
+											redoEntry.Add(_ShText_new);
 
 											#endregion
 
@@ -3174,7 +3174,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShText_new.Key = ot_2.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Align";
-                                            list_1.Add(_ShText_new);
+                                            redoEntry.Add(_ShText_new);
 
                                             #endregion
 
@@ -3230,7 +3230,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShText_new.space_state = 2;
                                     _ShText_new.obj_state = "Del";
                                     _ShText_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShText_new);
+                                    redoEntry.Add(_ShText_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -3411,7 +3411,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Change";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
                                             #endregion
                                             break;
                                         }
@@ -3425,7 +3425,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "New";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
                                             // Runs before _ShImage is cleared.
                                             setVisible_Image(_ShImage);
                                             _ShImage = null;
@@ -3449,7 +3449,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Left_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
 
@@ -3469,7 +3469,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Right_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Left = _ShImage.Left - 1;
@@ -3488,7 +3488,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Up_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Top = _ShImage.Top + 1;
@@ -3507,7 +3507,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Down_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
                                             #endregion
                                             _ShImage.Top = _ShImage.Top - 1;
                                             _ShImage.Refresh();
@@ -3523,7 +3523,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Move";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
 
@@ -3551,7 +3551,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShImage_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShImage_new);
+											redoEntry.Add(_ShImage_new);
 
 											#endregion
 
@@ -3575,7 +3575,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq_1.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Align";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
 
@@ -3601,7 +3601,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShImage_new.space_state = 1;
                                     _ShImage_new.obj_state = "Del";
                                     _ShImage_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShImage_new);
+                                    redoEntry.Add(_ShImage_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -3647,7 +3647,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Change";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             break;
@@ -3664,7 +3664,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "New";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
                                             #endregion
                                             setVisible_Image(_ShImage);
                                             _ShImage = null;
@@ -3686,7 +3686,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Left_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Left = _ShImage.Left + 1;
@@ -3704,7 +3704,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Right_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Left = _ShImage.Left - 1;
@@ -3722,7 +3722,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Up_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Top = _ShImage.Top + 1;
@@ -3740,7 +3740,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Down_1";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
                                             _ShImage.Top = _ShImage.Top - 1;
@@ -3757,7 +3757,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Move";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
 
                                             #endregion
 
@@ -3784,7 +3784,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShImage_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShImage_new);
+											redoEntry.Add(_ShImage_new);
 
 											#endregion
 
@@ -3808,7 +3808,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShImage_new.Key = oq_2.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Align";
-                                            list_1.Add(_ShImage_new);
+                                            redoEntry.Add(_ShImage_new);
                                             #endregion
 
                                             _ShImage.Left = oq.intXPos;
@@ -3833,7 +3833,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShImage_new.space_state = 2;
                                     _ShImage_new.obj_state = "Del";
                                     _ShImage_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShImage_new);
+                                    redoEntry.Add(_ShImage_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -3928,7 +3928,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Change"; ;
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
                                             #endregion
                                             break;
                                         }
@@ -3943,7 +3943,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "New";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
                                             #endregion
                                             // Runs before _ShBar is cleared.
                                             setVisible_Barcode(_ShBar);
@@ -3967,7 +3967,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Left_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
                                             #endregion
                                             _ShBar.Left = _ShBar.Left + 1;
                                             _ShBar.Refresh();
@@ -3985,7 +3985,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Right_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
                                             #endregion
                                             _ShBar.Left = _ShBar.Left - 1;
                                             _ShBar.Refresh();
@@ -4002,7 +4002,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Up_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Top = _ShBar.Top + 1;
@@ -4020,7 +4020,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Down_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Top = _ShBar.Top - 1;
@@ -4039,7 +4039,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Move";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
 
@@ -4067,7 +4067,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShBar_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShBar_new);
+											redoEntry.Add(_ShBar_new);
 
 											#endregion
 
@@ -4091,7 +4091,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe_1.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Align";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
 
@@ -4118,7 +4118,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShBar_new.space_state = 1;
                                     _ShBar_new.obj_state = "Del";
                                     _ShBar_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShBar_new);
+                                    redoEntry.Add(_ShBar_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -4164,7 +4164,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Change";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
                                             #endregion
                                             break;
                                         }
@@ -4180,7 +4180,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "New";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             setVisible_Barcode(_ShBar);
@@ -4203,7 +4203,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Left_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Left = _ShBar.Left + 1;
@@ -4222,7 +4222,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Right_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Left = _ShBar.Left - 1;
@@ -4240,7 +4240,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Up_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Top = _ShBar.Top + 1;
@@ -4258,7 +4258,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Down_1";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
                                             _ShBar.Top = _ShBar.Top - 1;
@@ -4277,7 +4277,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Move";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
 
@@ -4306,7 +4306,7 @@ namespace Jalrevio.Enterprise.CARDS
 											{
 												_ShBar_new.obj_state = "Pic_Move";
 											}
-											list_1.Add(_ShBar_new);
+											redoEntry.Add(_ShBar_new);
 
 											#endregion
 
@@ -4331,7 +4331,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShBar_new.Key = oe_2.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Align";
-                                            list_1.Add(_ShBar_new);
+                                            redoEntry.Add(_ShBar_new);
 
                                             #endregion
 
@@ -4359,7 +4359,7 @@ namespace Jalrevio.Enterprise.CARDS
                                     _ShBar_new.space_state = 2;
                                     _ShBar_new.obj_state = "Del";
                                     _ShBar_new.BackColor = System.Drawing.Color.Transparent;//투명색으로 바꿔어준다.
-                                    list_1.Add(_ShBar_new);
+                                    redoEntry.Add(_ShBar_new);
 
                                     #endregion
                                     //복원시켜준다.
@@ -4404,9 +4404,9 @@ namespace Jalrevio.Enterprise.CARDS
 
                     // A redo entry is recorded only when at least one snapshot was made. Shapes
                     // with no matching key add nothing.
-                    if (list_1.Count != 0)//값이있을경우.
+                    if (redoEntry.Count != 0)//값이있을경우.
                     {
-                        redo_in(list_1);
+                        redo_in(redoEntry);
                     }
                     // Both canvases are repainted, since one entry may touch either side.
                     picCanvas1.Refresh();
