@@ -416,9 +416,9 @@ namespace Jalrevio.Enterprise.CARDS
                                 #region First_Shape.
                                 // Shapes are matched by Key, not by reference, because the undo
                                 // entry holds snapshot objects, not the live controls.
-                                foreach (Shape_Line ol_1 in DicLine.Values)
+                                foreach (Shape_Line frontLine in DicLine.Values)
                                 {
-                                    if (ol_1.Key == ol.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontLine.Key == ol.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // The snapshot is built from the live shape before
                                         // anything is reverted, so redo can reapply the current
@@ -427,12 +427,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
                                             // Line_Style_Change turns the live shape's style into
                                             // the value the constructor expects.
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom, 
-                                                    this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom, 
+                                                    this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -446,12 +446,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -471,19 +471,19 @@ namespace Jalrevio.Enterprise.CARDS
                                             // Removing the control from picCanvas1 takes it off
                                             // the card. The dictionary removal alone would leave
                                             // it drawn.
-                                            picCanvas1.Controls.Remove(ol_1);
+                                            picCanvas1.Controls.Remove(frontLine);
                                             #endregion
                                             break;
                                         }
                                         else if (ol.obj_state == "Left_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -493,7 +493,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             #endregion
 
                                             // The nudge is undone on the active shape _ShLine, not
-                                            // on ol_1. No break follows; the loop goes on but
+                                            // on frontLine. No break follows; the loop goes on but
                                             // finds no other shape with this key.
                                             _ShLine.Left = _ShLine.Left + 1;
                                             _ShLine.Refresh();
@@ -502,12 +502,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Right_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -520,11 +520,11 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Up_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -537,12 +537,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Down_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -555,12 +555,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize, ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize, frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -580,12 +580,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Move_Key" || ol.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize, ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize, frontLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
@@ -617,15 +617,15 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Align")//정렬
                                         {
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
                                             // Here separate is copied from the live shape, not
                                             // from the undo snapshot.
-                                            _ShLine_new.separate = ol_1.separate;
+                                            _ShLine_new.separate = frontLine.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Align";
@@ -639,14 +639,14 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Pic_Separate")//판정리.
                                         {
-                                            LineStyle = Line_Style_Change(ol_1);
+                                            LineStyle = Line_Style_Change(frontLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_1._total_index, ol_1.zoomValue, ol_1.Left, ol_1.Top, ol_1.Right, ol_1.Bottom,
-													this, ol_1.setLineColor, LineStyle, ol_1.setLineSize,ol_1._Copystate);
-                                            _ShLine_new.separate = ol_1.separate;
-                                            _ShLine_new.Key = ol_1.Key;
+													frontLine._total_index, frontLine.zoomValue, frontLine.Left, frontLine.Top, frontLine.Right, frontLine.Bottom,
+													this, frontLine.setLineColor, LineStyle, frontLine.setLineSize,frontLine._Copystate);
+                                            _ShLine_new.separate = frontLine.separate;
+                                            _ShLine_new.Key = frontLine.Key;
                                             _ShLine_new.space_state = 1;
                                             _ShLine_new.obj_state = "Pic_Separate";
                                             redoEntry.Add(_ShLine_new);
@@ -655,8 +655,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             // Removal is by the live shape's key, and break
                                             // follows so enumeration stops before the changed
                                             // dictionary is read again.
-                                            DicLine.Remove(ol_1.Key);
-                                            picCanvas1.Controls.Remove(ol_1);
+                                            DicLine.Remove(frontLine.Key);
+                                            picCanvas1.Controls.Remove(frontLine);
                                             #endregion
                                             break;
                                         }
@@ -756,19 +756,19 @@ namespace Jalrevio.Enterprise.CARDS
                                 #region Second_Shape.
                                 // Back-side counterpart of the front block above; it uses
                                 // DicLine_Back and picCanvas2.
-                                foreach (Shape_Line ol_2 in DicLine_Back.Values)
+                                foreach (Shape_Line backLine in DicLine_Back.Values)
                                 {
-                                    if (ol_2.Key == ol.Key)//도형객체 식별KEY일치할경우.
+                                    if (backLine.Key == ol.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only; the back-side shape is left unchanged.
                                         if (ol.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -780,12 +780,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -798,19 +798,19 @@ namespace Jalrevio.Enterprise.CARDS
                                             // break below is required, because DicLine_Back is
                                             // being enumerated.
                                             DicLine_Back.Remove(_ShLine_new.Key);
-                                            picCanvas2.Controls.Remove(ol_2);
+                                            picCanvas2.Controls.Remove(backLine);
                                             #endregion
                                             break;
                                         }
                                         else if (ol.obj_state == "Left_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -826,12 +826,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Right_1")
                                         {
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize,ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize,backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -844,12 +844,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Up_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -861,12 +861,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Down_1")
                                         {
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize,ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize,backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -879,12 +879,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
 											Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize,ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize,backLine._Copystate);
                                             _ShLine_new.separate = ol.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
@@ -901,12 +901,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (ol.obj_state == "Move_Key" || ol.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
 										{
-											LineStyle = Line_Style_Change(ol_2);
+											LineStyle = Line_Style_Change(backLine);
 											#region Line_copy.
 
 											Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
 											_ShLine_new.separate = ol.separate;
 											_ShLine_new.Key = ol.Key;
 											_ShLine_new.space_state = 2;
@@ -935,13 +935,13 @@ namespace Jalrevio.Enterprise.CARDS
 										else if (ol.obj_state == "Align")//정렬
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize, ol_2._Copystate);
-                                            _ShLine_new.separate = ol_2.separate;
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize, backLine._Copystate);
+                                            _ShLine_new.separate = backLine.separate;
                                             _ShLine_new.Key = ol.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Align";
@@ -955,22 +955,22 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (ol.obj_state == "Pic_Separate")//판정리.
                                         {
 
-                                            LineStyle = Line_Style_Change(ol_2);
+                                            LineStyle = Line_Style_Change(backLine);
                                             #region Line_copy.
 
                                             Shape_Line _ShLine_new = new Shape_Line(
-													ol_2._total_index, ol_2.zoomValue, ol_2.Left, ol_2.Top, ol_2.Right, ol_2.Bottom,
-													this, ol_2.setLineColor, LineStyle, ol_2.setLineSize,ol_2._Copystate);
-                                            _ShLine_new.separate = ol_2.separate;
-                                            _ShLine_new.Key = ol_2.Key;
+													backLine._total_index, backLine.zoomValue, backLine.Left, backLine.Top, backLine.Right, backLine.Bottom,
+													this, backLine.setLineColor, LineStyle, backLine.setLineSize,backLine._Copystate);
+                                            _ShLine_new.separate = backLine.separate;
+                                            _ShLine_new.Key = backLine.Key;
                                             _ShLine_new.space_state = 2;
                                             _ShLine_new.obj_state = "Pic_Separate";
                                             redoEntry.Add(_ShLine_new);
                                             setVisible_Line(_ShLine);
                                             _ShLine = null;
                                             // Removed by the live shape's key; the break follows.
-                                            DicLine_Back.Remove(ol_2.Key);
-                                            picCanvas2.Controls.Remove(ol_2);
+                                            DicLine_Back.Remove(backLine.Key);
+                                            picCanvas2.Controls.Remove(backLine);
                                             #endregion
                                             break;
                                         }
@@ -1119,21 +1119,21 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region First_Shape.
                                 // Matched by Key, because list holds snapshots, not live controls.
-                                foreach (Shape_Rect or_1 in DicRect.Values)
+                                foreach (Shape_Rect frontRect in DicRect.Values)
                                 {
-                                    if (or_1.Key == or.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontRect.Key == or.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only; a style change is undone by the caller's
                                         // redo and snapshot handling, not by changes made here.
                                         if (or.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
                                             // Rectangle snapshots carry fill color as well as line
                                             // color.
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1144,12 +1144,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1163,18 +1163,18 @@ namespace Jalrevio.Enterprise.CARDS
                                             DicRect.Remove(_ShRect_new.Key);
 
                                             // Removes the control so it is no longer drawn.
-                                            picCanvas1.Controls.Remove(or_1);
+                                            picCanvas1.Controls.Remove(frontRect);
                                             #endregion
                                             break;
                                         }
                                         else if (or.obj_state == "Left_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1188,12 +1188,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Right_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1205,12 +1205,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Up_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1222,12 +1222,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Down_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1239,12 +1239,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1258,12 +1258,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Move_Key" || or.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 1;
@@ -1289,15 +1289,15 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Align")//정렬
                                         {
-                                            LineStyle = Line_Style_Change(or_1);
+                                            LineStyle = Line_Style_Change(frontRect);
 
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_1._total_index, or_1.zoomValue, or_1.Left, or_1.Top, or_1.Right, or_1.Bottom,
-													this, or_1.setLineColor, or_1.setFillColor, LineStyle, or_1.setLineSize, or_1._Copystate);
+													frontRect._total_index, frontRect.zoomValue, frontRect.Left, frontRect.Top, frontRect.Right, frontRect.Bottom,
+													this, frontRect.setLineColor, frontRect.setFillColor, LineStyle, frontRect.setLineSize, frontRect._Copystate);
 
-                                            _ShRect_new.Key = or_1.Key;
+                                            _ShRect_new.Key = frontRect.Key;
                                             _ShRect_new.space_state = 1;
                                             _ShRect_new.obj_state = "Align";
                                             redoEntry.Add(_ShRect_new);
@@ -1359,20 +1359,20 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region Second_Shape.
                                 // Back-side counterpart using DicRect_Back and picCanvas2.
-                                foreach (Shape_Rect or_2 in DicRect_Back.Values)
+                                foreach (Shape_Rect backRect in DicRect_Back.Values)
                                 {
-                                    if (or_2.Key == or.Key)//도형객체 식별KEY일치할경우.
+                                    if (backRect.Key == or.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (or.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1383,11 +1383,11 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1399,19 +1399,19 @@ namespace Jalrevio.Enterprise.CARDS
                                             // removal.
                                             DicRect_Back.Remove(_ShRect_new.Key);
 
-                                            picCanvas2.Controls.Remove(or_2);
+                                            picCanvas2.Controls.Remove(backRect);
                                             #endregion
                                             break;
                                         }
                                         else if (or.obj_state == "Left_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1423,12 +1423,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Right_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1440,12 +1440,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Up_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1457,12 +1457,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (or.obj_state == "Down_1")
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1475,12 +1475,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (or.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
 
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
                                             _ShRect_new.Key = or.Key;
                                             _ShRect_new.space_state = 2;
@@ -1494,12 +1494,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
 										else if (or.obj_state == "Move_Key" || or.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
 										{
-											LineStyle = Line_Style_Change(or_2);
+											LineStyle = Line_Style_Change(backRect);
 											#region Rectangle_copy.
 
 											Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize, or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize, backRect._Copystate);
 
 											_ShRect_new.Key = or.Key;
 											_ShRect_new.space_state = 2;
@@ -1522,14 +1522,14 @@ namespace Jalrevio.Enterprise.CARDS
 										}
 										else if (or.obj_state == "Align")//정렬
                                         {
-                                            LineStyle = Line_Style_Change(or_2);
+                                            LineStyle = Line_Style_Change(backRect);
                                             #region Rectangle_copy.
 
                                             Shape_Rect _ShRect_new = new Shape_Rect(
-													or_2._total_index, or_2.zoomValue, or_2.Left, or_2.Top, or_2.Right, or_2.Bottom,
-													this, or_2.setLineColor, or_2.setFillColor, LineStyle, or_2.setLineSize,or_2._Copystate);
+													backRect._total_index, backRect.zoomValue, backRect.Left, backRect.Top, backRect.Right, backRect.Bottom,
+													this, backRect.setLineColor, backRect.setFillColor, LineStyle, backRect.setLineSize,backRect._Copystate);
 
-                                            _ShRect_new.Key = or_2.Key;
+                                            _ShRect_new.Key = backRect.Key;
                                             _ShRect_new.space_state = 2;
                                             _ShRect_new.obj_state = "Align";
                                             redoEntry.Add(_ShRect_new);
@@ -1638,18 +1638,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region First_Shape.
                                 // Matched by Key against the live front circles.
-                                foreach (Shape_Circle oc_1 in DicCircle.Values)
+                                foreach (Shape_Circle frontCircle in DicCircle.Values)
                                 {
-                                    if (oc_1.Key == oc.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontCircle.Key == oc.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (oc.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1661,12 +1661,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (oc.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1678,19 +1678,19 @@ namespace Jalrevio.Enterprise.CARDS
                                             _ShCircle = null;
                                             // break below is required after this removal.
                                             DicCircle.Remove(_ShCircle_new.Key);
-                                            picCanvas1.Controls.Remove(oc_1);
+                                            picCanvas1.Controls.Remove(frontCircle);
                                             break;
 
                                         }
                                         else if (oc.obj_state == "Left_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1703,12 +1703,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (oc.obj_state == "Right_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize,oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize,frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1721,12 +1721,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (oc.obj_state == "Up_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1739,12 +1739,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (oc.obj_state == "Down_1")
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1757,12 +1757,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         else if (oc.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 1;
@@ -1778,12 +1778,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
 										else if (oc.obj_state == "Move_Key" || oc.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
 										{
-											LineStyle = Line_Style_Change(oc_1);
+											LineStyle = Line_Style_Change(frontCircle);
 											#region Circle_copy.
 
 											Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
 											_ShCircle_new.Key = oc.Key;
 											_ShCircle_new.space_state = 1;
@@ -1810,15 +1810,15 @@ namespace Jalrevio.Enterprise.CARDS
 										else if (oc.obj_state == "Align")//정렬
                                         {
 
-                                            LineStyle = Line_Style_Change(oc_1);
+                                            LineStyle = Line_Style_Change(frontCircle);
 
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_1._total_index, oc_1.zoomValue, oc_1.Left, oc_1.Top, oc_1.Right, oc_1.Bottom,
-													this, oc_1.setLineColor, oc_1.setFillColor, LineStyle, oc_1.setLineSize, oc_1._Copystate);
+													frontCircle._total_index, frontCircle.zoomValue, frontCircle.Left, frontCircle.Top, frontCircle.Right, frontCircle.Bottom,
+													this, frontCircle.setLineColor, frontCircle.setFillColor, LineStyle, frontCircle.setLineSize, frontCircle._Copystate);
 
-                                            _ShCircle_new.Key = oc_1.Key;
+                                            _ShCircle_new.Key = frontCircle.Key;
                                             _ShCircle_new.space_state = 1;
                                             _ShCircle_new.obj_state = "Align";
                                             redoEntry.Add(_ShCircle_new);
@@ -1875,19 +1875,19 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region Second_Shape.
                                 // Back-side counterpart using DicCircle_Back and picCanvas2.
-                                foreach (Shape_Circle oc_2 in DicCircle_Back.Values)
+                                foreach (Shape_Circle backCircle in DicCircle_Back.Values)
                                 {
-                                    if (oc_2.Key == oc.Key)//도형객체 식별KEY일치할경우.
+                                    if (backCircle.Key == oc.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (oc.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1899,13 +1899,13 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (oc.obj_state == "New")//추가일 경우 이전객체 구조체 그대로 저장후 기존도형삭제.
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1917,17 +1917,17 @@ namespace Jalrevio.Enterprise.CARDS
                                             // DicCircle_Back must not be enumerated again after
                                             // this removal.
                                             DicCircle_Back.Remove(_ShCircle_new.Key);
-                                            picCanvas2.Controls.Remove(oc_2);
+                                            picCanvas2.Controls.Remove(backCircle);
                                             break;
                                         }
                                         else if (oc.obj_state == "Left_1")
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize,oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize,backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1940,12 +1940,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (oc.obj_state == "Right_1")
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1957,12 +1957,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (oc.obj_state == "Up_1")
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1974,12 +1974,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (oc.obj_state == "Down_1")
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize,oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize,backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -1991,12 +1991,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
                                         else if (oc.obj_state == "Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
                                             _ShCircle_new.Key = oc.Key;
                                             _ShCircle_new.space_state = 2;
@@ -2011,12 +2011,12 @@ namespace Jalrevio.Enterprise.CARDS
                                         }
 										else if (oc.obj_state == "Move_Key" || oc.obj_state == "Pic_Move")//이동의 경우 마우스 이동좌표만큼 다시이동해놓는다.
 										{
-											LineStyle = Line_Style_Change(oc_2);
+											LineStyle = Line_Style_Change(backCircle);
 											#region Circle_copy.
 
 											Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize, oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize, backCircle._Copystate);
 
 											_ShCircle_new.Key = oc.Key;
 											_ShCircle_new.space_state = 2;
@@ -2041,14 +2041,14 @@ namespace Jalrevio.Enterprise.CARDS
 										}
 										else if (oc.obj_state == "Align")//정렬
                                         {
-                                            LineStyle = Line_Style_Change(oc_2);
+                                            LineStyle = Line_Style_Change(backCircle);
                                             #region Circle_copy.
 
                                             Shape_Circle _ShCircle_new = new Shape_Circle(
-													oc_2._total_index, oc_2.zoomValue, oc_2.Left, oc_2.Top, oc_2.Right, oc_2.Bottom,
-													this, oc_2.setLineColor, oc_2.setFillColor, LineStyle, oc_2.setLineSize,oc_2._Copystate);
+													backCircle._total_index, backCircle.zoomValue, backCircle.Left, backCircle.Top, backCircle.Right, backCircle.Bottom,
+													this, backCircle.setLineColor, backCircle.setFillColor, LineStyle, backCircle.setLineSize,backCircle._Copystate);
 
-                                            _ShCircle_new.Key = oc_2.Key;
+                                            _ShCircle_new.Key = backCircle.Key;
                                             _ShCircle_new.space_state = 2;
                                             _ShCircle_new.obj_state = "Align";
                                             redoEntry.Add(_ShCircle_new);
@@ -2166,18 +2166,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region First_Shape.
                                 // Matched by Key against the live front text shapes.
-                                foreach (Shape_Text ot_1 in DicText.Values)
+                                foreach (Shape_Text frontText in DicText.Values)
                                 {
-                                    if (ot_1.Key == ot.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontText.Key == ot.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only; the live text keeps its formatting.
                                         if (ot.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
                                             #region Text_copy.
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
                                             // _b, _i and _u are rebuilt from fontst, not taken
                                             // from the constructor arguments. fontst is compared
@@ -2185,7 +2185,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // Underline bits are recognised. Any other bit, such
                                             // as Strikeout, makes every test fail and leaves all
                                             // three false.
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2199,7 +2199,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2214,7 +2214,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2234,13 +2234,13 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
                                             // Same flag rebuild from fontst as in the Change
                                             // branch.
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2251,7 +2251,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2261,7 +2261,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2280,7 +2280,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // break below is required after removing from DicText.
                                             DicText.Remove(_ShText_new.Key);
 
-                                            picCanvas1.Controls.Remove(ot_1);
+                                            picCanvas1.Controls.Remove(frontText);
                                             break;
 
                                         }
@@ -2290,11 +2290,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2305,7 +2305,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2315,7 +2315,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2342,11 +2342,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2357,7 +2357,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2367,7 +2367,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2390,11 +2390,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2405,7 +2405,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2415,7 +2415,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2438,11 +2438,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2453,7 +2453,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2463,7 +2463,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2486,11 +2486,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2501,7 +2501,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2511,7 +2511,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2537,11 +2537,11 @@ namespace Jalrevio.Enterprise.CARDS
                                         #region Text_copy.
 
                                         Shape_Text _ShText_new = new Shape_Text(
-												ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-												this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-												ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+												frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+												this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+												frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-										if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+										if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 										{
 											_ShText_new._b = true;
 										}
@@ -2552,7 +2552,7 @@ namespace Jalrevio.Enterprise.CARDS
 											_ShText_new._u = false;
 										}
 
-										if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+										if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 										{
 											_ShText_new._i = true;
 										}
@@ -2562,7 +2562,7 @@ namespace Jalrevio.Enterprise.CARDS
 											_ShText_new._u = false;
 										}
 
-										if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+										if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 										{
 											_ShText_new._u = true;
 										}
@@ -2601,11 +2601,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_1._total_index, ot_1.zoomValue, ot_1.Left, ot_1.Top, ot_1.Right, ot_1.Bottom,
-													this, ot_1.textName, ot_1.textSize, ot_1.setTextColor, ot_1.textContents, ot_1.setTextBackColor,
-													ot_1._b, ot_1._i, ot_1._u, ot_1._Copystate, ot_1._txtContentType, ot_1._ContentValue, ot_1._columnm);
+													frontText._total_index, frontText.zoomValue, frontText.Left, frontText.Top, frontText.Right, frontText.Bottom,
+													this, frontText.textName, frontText.textSize, frontText.setTextColor, frontText.textContents, frontText.setTextBackColor,
+													frontText._b, frontText._i, frontText._u, frontText._Copystate, frontText._txtContentType, frontText._ContentValue, frontText._columnm);
 
-                                            if (ot_1.fontst == FontStyle.Bold || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Bold || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2616,7 +2616,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Italic || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Italic || frontText.fontst == (FontStyle.Bold | FontStyle.Italic) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2626,7 +2626,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_1.fontst == FontStyle.Underline || ot_1.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_1.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_1.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (frontText.fontst == FontStyle.Underline || frontText.fontst == (FontStyle.Bold | FontStyle.Underline) || frontText.fontst == (FontStyle.Italic | FontStyle.Underline) || frontText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2634,7 +2634,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             {
                                                 _ShText_new._u = false;
                                             }
-                                            _ShText_new.Key = ot_1.Key;
+                                            _ShText_new.Key = frontText.Key;
                                             _ShText_new.space_state = 1;
                                             _ShText_new.obj_state = "Align";
                                             redoEntry.Add(_ShText_new);
@@ -2726,9 +2726,9 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region Second_Shape.
                                 // Back-side counterpart using DicText_Back and picCanvas2.
-                                foreach (Shape_Text ot_2 in DicText_Back.Values)
+                                foreach (Shape_Text backText in DicText_Back.Values)
                                 {
-                                    if (ot_2.Key == ot.Key)//도형객체 식별KEY일치할경우.
+                                    if (backText.Key == ot.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (ot.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
@@ -2736,11 +2736,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2751,7 +2751,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2761,7 +2761,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2781,11 +2781,11 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2796,7 +2796,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2806,7 +2806,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2825,7 +2825,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // removal.
                                             DicText_Back.Remove(_ShText_new.Key);
 
-                                            picCanvas2.Controls.Remove(ot_2);
+                                            picCanvas2.Controls.Remove(backText);
                                             break;
 
                                         }
@@ -2835,11 +2835,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2850,7 +2850,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2860,7 +2860,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2883,11 +2883,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2898,7 +2898,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2908,7 +2908,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2931,11 +2931,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2946,7 +2946,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -2956,7 +2956,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -2979,11 +2979,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -2994,7 +2994,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -3004,7 +3004,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -3027,11 +3027,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -3042,7 +3042,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -3052,7 +3052,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -3078,11 +3078,11 @@ namespace Jalrevio.Enterprise.CARDS
 											#region Text_copy.
 
 											Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-											if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+											if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 											{
 												_ShText_new._b = true;
 											}
@@ -3093,7 +3093,7 @@ namespace Jalrevio.Enterprise.CARDS
 												_ShText_new._u = false;
 											}
 
-											if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+											if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 											{
 												_ShText_new._i = true;
 											}
@@ -3103,7 +3103,7 @@ namespace Jalrevio.Enterprise.CARDS
 												_ShText_new._u = false;
 											}
 
-											if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+											if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
 											{
 												_ShText_new._u = true;
 											}
@@ -3138,11 +3138,11 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Text_copy.
 
                                             Shape_Text _ShText_new = new Shape_Text(
-													ot_2._total_index, ot_2.zoomValue, ot_2.Left, ot_2.Top, ot_2.Right, ot_2.Bottom,
-													this, ot_2.textName, ot_2.textSize, ot_2.setTextColor, ot_2.textContents, ot_2.setTextBackColor,
-													ot_2._b, ot_2._i, ot_2._u, ot_2._Copystate, ot_2._txtContentType, ot_2._ContentValue, ot_2._columnm);
+													backText._total_index, backText.zoomValue, backText.Left, backText.Top, backText.Right, backText.Bottom,
+													this, backText.textName, backText.textSize, backText.setTextColor, backText.textContents, backText.setTextBackColor,
+													backText._b, backText._i, backText._u, backText._Copystate, backText._txtContentType, backText._ContentValue, backText._columnm);
 
-                                            if (ot_2.fontst == FontStyle.Bold || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Bold || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._b = true;
                                             }
@@ -3153,7 +3153,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Italic || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Italic || backText.fontst == (FontStyle.Bold | FontStyle.Italic) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._i = true;
                                             }
@@ -3163,7 +3163,7 @@ namespace Jalrevio.Enterprise.CARDS
                                                 _ShText_new._u = false;
                                             }
 
-                                            if (ot_2.fontst == FontStyle.Underline || ot_2.fontst == (FontStyle.Bold | FontStyle.Underline) || ot_2.fontst == (FontStyle.Italic | FontStyle.Underline) || ot_2.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
+                                            if (backText.fontst == FontStyle.Underline || backText.fontst == (FontStyle.Bold | FontStyle.Underline) || backText.fontst == (FontStyle.Italic | FontStyle.Underline) || backText.fontst == (FontStyle.Bold | FontStyle.Italic | FontStyle.Underline))
                                             {
                                                 _ShText_new._u = true;
                                             }
@@ -3171,7 +3171,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             {
                                                 _ShText_new._u = false;
                                             }
-                                            _ShText_new.Key = ot_2.Key;
+                                            _ShText_new.Key = backText.Key;
                                             _ShText_new.space_state = 2;
                                             _ShText_new.obj_state = "Align";
                                             redoEntry.Add(_ShText_new);
@@ -3395,9 +3395,9 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region First_Shape.
                                 // Matched by Key against the live front images.
-                                foreach (Shape_Image oq_1 in DicImage.Values)
+                                foreach (Shape_Image frontImage in DicImage.Values)
                                 {
-                                    if (oq_1.Key == oq.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontImage.Key == oq.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only; it holds _simg together with the content
                                         // settings.
@@ -3405,8 +3405,8 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
                                             #region Image_copy.
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
@@ -3419,8 +3419,8 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
                                             #region Image_copy.
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
@@ -3433,7 +3433,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // DicImage.
                                             DicImage.Remove(_ShImage_new.Key);
 
-                                            picCanvas1.Controls.Remove(oq_1);
+                                            picCanvas1.Controls.Remove(frontImage);
                                             #endregion
                                             break;
                                         }
@@ -3443,8 +3443,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
@@ -3463,8 +3463,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
@@ -3481,8 +3481,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
 
                                             _ShImage_new.Key = oq.Key;
@@ -3500,8 +3500,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
 
                                             _ShImage_new.Key = oq.Key;
@@ -3517,8 +3517,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 1;
@@ -3538,8 +3538,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
 											_ShImage_new.space_state = 1;
@@ -3569,10 +3569,10 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_1._total_index, oq_1.zoomValue, oq_1.Left, oq_1.Top, oq_1.Right, oq_1.Bottom,
-													this, oq_1._simg, oq_1._Copystate, oq_1._imgContentType, oq_1._ContentValue, oq_1._columnm);
+													frontImage._total_index, frontImage.zoomValue, frontImage.Left, frontImage.Top, frontImage.Right, frontImage.Bottom,
+													this, frontImage._simg, frontImage._Copystate, frontImage._imgContentType, frontImage._ContentValue, frontImage._columnm);
 
-                                            _ShImage_new.Key = oq_1.Key;
+                                            _ShImage_new.Key = frontImage.Key;
                                             _ShImage_new.space_state = 1;
                                             _ShImage_new.obj_state = "Align";
                                             redoEntry.Add(_ShImage_new);
@@ -3631,9 +3631,9 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region Second_Shape.
                                 // Back-side counterpart using DicImage_Back and picCanvas2.
-                                foreach (Shape_Image oq_2 in DicImage_Back.Values)
+                                foreach (Shape_Image backImage in DicImage_Back.Values)
                                 {
-                                    if (oq_2.Key == oq.Key)//도형객체 식별KEY일치할경우.
+                                    if (backImage.Key == oq.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (oq.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
@@ -3641,8 +3641,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3658,8 +3658,8 @@ namespace Jalrevio.Enterprise.CARDS
 
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3671,7 +3671,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // DicImage_Back must not be enumerated again after
                                             // this removal.
                                             DicImage_Back.Remove(_ShImage_new.Key);
-                                            picCanvas2.Controls.Remove(oq_2);
+                                            picCanvas2.Controls.Remove(backImage);
                                             break;
                                         }
                                         else if (oq.obj_state == "Left_1")
@@ -3680,8 +3680,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3698,8 +3698,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3716,8 +3716,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3734,8 +3734,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3751,8 +3751,8 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
                                             _ShImage_new.Key = oq.Key;
                                             _ShImage_new.space_state = 2;
@@ -3771,8 +3771,8 @@ namespace Jalrevio.Enterprise.CARDS
 											#region Image_copy.
 
 											Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
 											_ShImage_new.Key = oq.Key;
 											_ShImage_new.space_state = 2;
@@ -3802,10 +3802,10 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Image_copy.
 
                                             Shape_Image _ShImage_new = new Shape_Image(
-													oq_2._total_index, oq_2.zoomValue, oq_2.Left, oq_2.Top, oq_2.Right, oq_2.Bottom,
-													this, oq_2._simg, oq_2._Copystate, oq_2._imgContentType, oq_2._ContentValue, oq_2._columnm);
+													backImage._total_index, backImage.zoomValue, backImage.Left, backImage.Top, backImage.Right, backImage.Bottom,
+													this, backImage._simg, backImage._Copystate, backImage._imgContentType, backImage._ContentValue, backImage._columnm);
 
-                                            _ShImage_new.Key = oq_2.Key;
+                                            _ShImage_new.Key = backImage.Key;
                                             _ShImage_new.space_state = 2;
                                             _ShImage_new.obj_state = "Align";
                                             redoEntry.Add(_ShImage_new);
@@ -3910,9 +3910,9 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region First_Shape.
                                 // Matched by Key against the live front barcodes.
-                                foreach (Shape_Barcode oe_1 in DicBarcode.Values)
+                                foreach (Shape_Barcode frontBarcode in DicBarcode.Values)
                                 {
-                                    if (oe_1.Key == oe.Key)//도형객체 식별KEY일치할경우.
+                                    if (frontBarcode.Key == oe.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only, holding symbology, colors and contents.
                                         if (oe.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
@@ -3921,9 +3921,9 @@ namespace Jalrevio.Enterprise.CARDS
 
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -3936,9 +3936,9 @@ namespace Jalrevio.Enterprise.CARDS
                                         {
                                             #region Barcode_copy.
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -3952,7 +3952,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // DicBarcode.
                                             DicBarcode.Remove(_ShBar_new.Key);
 
-                                            picCanvas1.Controls.Remove(oe_1);
+                                            picCanvas1.Controls.Remove(frontBarcode);
                                             break;
                                         }
                                         else if (oe.obj_state == "Left_1")
@@ -3960,9 +3960,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -3977,9 +3977,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
 
                                             _ShBar_new.Key = oe.Key;
@@ -3995,9 +3995,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -4013,9 +4013,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -4032,9 +4032,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 1;
@@ -4053,9 +4053,9 @@ namespace Jalrevio.Enterprise.CARDS
 											#region Barcode_copy.
 
 											Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
 											_ShBar_new.Key = oe.Key;
 											_ShBar_new.space_state = 1;
@@ -4084,11 +4084,11 @@ namespace Jalrevio.Enterprise.CARDS
 
                                             #region Barcode_copy.
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_1._total_index, oe_1.zoomValue, oe_1.Left, oe_1.Top, oe_1.Right, oe_1.Bottom,
-													this, oe_1.BarcodeName, oe_1.BarcodeColor, oe_1.BarcodeContents, oe_1.BarcodeBackColor, oe_1._Copystate,
-													oe_1._BarContentType, oe_1._ContentValue, oe_1._columnm);
+													frontBarcode._total_index, frontBarcode.zoomValue, frontBarcode.Left, frontBarcode.Top, frontBarcode.Right, frontBarcode.Bottom,
+													this, frontBarcode.BarcodeName, frontBarcode.BarcodeColor, frontBarcode.BarcodeContents, frontBarcode.BarcodeBackColor, frontBarcode._Copystate,
+													frontBarcode._BarContentType, frontBarcode._ContentValue, frontBarcode._columnm);
 
-                                            _ShBar_new.Key = oe_1.Key;
+                                            _ShBar_new.Key = frontBarcode.Key;
                                             _ShBar_new.space_state = 1;
                                             _ShBar_new.obj_state = "Align";
                                             redoEntry.Add(_ShBar_new);
@@ -4148,18 +4148,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 #region Second_Shape.
                                 // Back-side counterpart using DicBarcode_Back and picCanvas2.
-                                foreach (Shape_Barcode oe_2 in DicBarcode_Back.Values)
+                                foreach (Shape_Barcode backBarcode in DicBarcode_Back.Values)
                                 {
-                                    if (oe_2.Key == oe.Key)//도형객체 식별KEY일치할경우.
+                                    if (backBarcode.Key == oe.Key)//도형객체 식별KEY일치할경우.
                                     {
                                         // Snapshot only.
                                         if (oe.obj_state == "Change")//서식변경일 경우 이전객체 구조체 그대로 저장.
                                         {
                                             #region Barcode_copy.
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4173,9 +4173,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4188,7 +4188,7 @@ namespace Jalrevio.Enterprise.CARDS
                                             // DicBarcode_Back must not be enumerated again after
                                             // this removal.
                                             DicBarcode_Back.Remove(_ShBar_new.Key);
-                                            picCanvas2.Controls.Remove(oe_2);
+                                            picCanvas2.Controls.Remove(backBarcode);
                                             break;
                                         }
                                         else if (oe.obj_state == "Left_1")
@@ -4196,9 +4196,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4214,9 +4214,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
 
                                             _ShBar_new.Key = oe.Key;
@@ -4233,9 +4233,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4251,9 +4251,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4270,9 +4270,9 @@ namespace Jalrevio.Enterprise.CARDS
                                             #region Barcode_copy.
 
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
                                             _ShBar_new.Key = oe.Key;
                                             _ShBar_new.space_state = 2;
@@ -4292,9 +4292,9 @@ namespace Jalrevio.Enterprise.CARDS
 											#region Barcode_copy.
 
 											Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
 											_ShBar_new.Key = oe.Key;
 											_ShBar_new.space_state = 2;
@@ -4324,11 +4324,11 @@ namespace Jalrevio.Enterprise.CARDS
 
                                             #region Barcode_copy.
                                             Shape_Barcode _ShBar_new = new Shape_Barcode(
-													oe_2._total_index, oe_2.zoomValue, oe_2.Left, oe_2.Top, oe_2.Right, oe_2.Bottom,
-													this, oe_2.BarcodeName, oe_2.BarcodeColor, oe_2.BarcodeContents, oe_2.BarcodeBackColor, oe_2._Copystate,
-													oe_2._BarContentType, oe_2._ContentValue, oe_2._columnm);
+													backBarcode._total_index, backBarcode.zoomValue, backBarcode.Left, backBarcode.Top, backBarcode.Right, backBarcode.Bottom,
+													this, backBarcode.BarcodeName, backBarcode.BarcodeColor, backBarcode.BarcodeContents, backBarcode.BarcodeBackColor, backBarcode._Copystate,
+													backBarcode._BarContentType, backBarcode._ContentValue, backBarcode._columnm);
 
-                                            _ShBar_new.Key = oe_2.Key;
+                                            _ShBar_new.Key = backBarcode.Key;
                                             _ShBar_new.space_state = 2;
                                             _ShBar_new.obj_state = "Align";
                                             redoEntry.Add(_ShBar_new);
