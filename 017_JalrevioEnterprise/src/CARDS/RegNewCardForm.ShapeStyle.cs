@@ -22,7 +22,7 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 DashStyle ls = DashStyle.Solid;
                 ls = _ShRect.setLineStyle;
-                int size1 = 0;
+                int lineStyle = 0;
                 // The combo's item order must match the DashStyle enum order, because the selected
                 // index is cast straight to DashStyle (0 Solid, 1 Dash, 2 Dot, 3 DashDot, 4
                 // DashDotDot, 5 Custom).
@@ -32,12 +32,12 @@ namespace Jalrevio.Enterprise.CARDS
                 if (ls != _ShRect.setLineStyle)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShRect);
+                    lineStyle = Line_Style_Change(_ShRect);
                     // The snapshot is built from the shape after the change and then has only the
                     // changed property put back. The undo entry therefore holds the state before
                     // the edit. Any new property added to the constructor must be copied here, or
                     // undo will restore it with the new value.
-                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, size1, _ShRect.setLineSize, _ShRect._Copystate);
+                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                     // This puts back the pre-change style, which is what makes this snapshot an
                     // undo record and not a copy of the current state.
                     ShUndo2.setLineStyle = ls;
@@ -60,13 +60,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 DashStyle ls = DashStyle.Solid;
                 ls = _ShCircle.setLineStyle;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShCircle.setLineStyle = (DashStyle)cmbCardLineStyle.SelectedIndex;    //선 스타일 적용
                 if (ls != _ShCircle.setLineStyle)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShCircle);
-                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, size1, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    lineStyle = Line_Style_Change(_ShCircle);
+                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                     ShUndo3.setLineStyle = ls;
                     ShUndo3.Key = _ShCircle.Key;
                     ShUndo3.obj_state = "Change";
@@ -82,15 +82,15 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 DashStyle ls = DashStyle.Solid;
                 ls = _ShLine.setLineStyle;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShLine.setLineStyle = (DashStyle)cmbCardLineStyle.SelectedIndex;    //선 스타일 적용
                 if (ls != _ShLine.setLineStyle)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShLine);
+                    lineStyle = Line_Style_Change(_ShLine);
                     // Line shapes have no fill colour, so their constructor takes one argument
                     // fewer than rectangle and circle.
-                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, size1, _ShLine.setLineSize, _ShLine._Copystate);
+                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                     // The separate value is not a constructor argument, so it is copied by hand.
                     // Without it, undo would restore a line with the wrong orientation.
                     ShUndo7.separate = _ShLine.separate;
@@ -118,7 +118,7 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 int ls = 0;
                 ls = _ShRect.setLineSize;
-                int size1 = 0;
+                int lineStyle = 0;
                 // The up-down control's value is converted to a whole number of pixels before it
                 // is compared with the old size. For example, if 3 is entered while the size is
                 // already 3, nothing is recorded.
@@ -126,8 +126,8 @@ namespace Jalrevio.Enterprise.CARDS
                 if (ls != _ShRect.setLineSize)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShRect);
-                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, size1, _ShRect.setLineSize, _ShRect._Copystate);
+                    lineStyle = Line_Style_Change(_ShRect);
+                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                     ShUndo2.setLineSize = ls;
                     ShUndo2.Key = _ShRect.Key;
                     ShUndo2.obj_state = "Change";
@@ -143,13 +143,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 int ls = 0;
                 ls = _ShCircle.setLineSize;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShCircle.setLineSize = Convert.ToInt32(udCardLineSize.Value);    //선 사이즈 적용
                 if (ls != _ShCircle.setLineSize)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShCircle);
-                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, size1, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    lineStyle = Line_Style_Change(_ShCircle);
+                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                     ShUndo3.setLineSize = ls;
                     ShUndo3.Key = _ShCircle.Key;
                     ShUndo3.obj_state = "Change";
@@ -165,13 +165,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 int ls = 0;
                 ls = _ShLine.setLineSize;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShLine.setLineSize = Convert.ToInt32(udCardLineSize.Value);    //선 사이즈 적용
                 if (ls != _ShLine.setLineSize)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShLine);
-                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, size1, _ShLine.setLineSize, _ShLine._Copystate);
+                    lineStyle = Line_Style_Change(_ShLine);
+                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                     ShUndo7.separate = _ShLine.separate;
                     ShUndo7.setLineSize = ls;
                     ShUndo7.Key = _ShLine.Key;
@@ -207,13 +207,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 Color lc = Color.Transparent;
                 lc = _ShRect.setLineColor;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShRect.setLineColor = txtCardLineColor.BackColor;       //선 색 적용
                 if (lc != _ShRect.setLineColor)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShRect);
-                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, size1, _ShRect.setLineSize, _ShRect._Copystate);
+                    lineStyle = Line_Style_Change(_ShRect);
+                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                     ShUndo2.setLineColor = lc;
                     ShUndo2.Key = _ShRect.Key;
                     ShUndo2.obj_state = "Change";
@@ -229,13 +229,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 Color lc = Color.Transparent;
                 lc = _ShCircle.setLineColor;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShCircle.setLineColor = txtCardLineColor.BackColor;       //선 색 적용
                 if (lc != _ShCircle.setLineColor)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShCircle);
-                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, size1, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    lineStyle = Line_Style_Change(_ShCircle);
+                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                     ShUndo3.setLineColor = lc;
                     ShUndo3.Key = _ShCircle.Key;
                     ShUndo3.obj_state = "Change";
@@ -251,13 +251,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 Color lc = Color.Transparent;
                 lc = _ShLine.setLineColor;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShLine.setLineColor = txtCardLineColor.BackColor;       //선 색 적용
                 if (lc != _ShLine.setLineColor)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShLine);
-                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, size1, _ShLine.setLineSize, _ShLine._Copystate);
+                    lineStyle = Line_Style_Change(_ShLine);
+                    Shape_Line ShUndo7 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                     ShUndo7.separate = _ShLine.separate;
                     ShUndo7.setLineColor = lc;
                     ShUndo7.Key = _ShLine.Key;
@@ -283,15 +283,15 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 Color fc = Color.Transparent;
                 fc = _ShRect.setFillColor;
-                // size1 keeps the value that Line_Style_Change returns, and that value goes into
+                // lineStyle keeps the value that Line_Style_Change returns, and that value goes into
                 // the snapshot's constructor. The text branch has no such step.
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShRect.setFillColor = txtCardFillColor.BackColor;       //채우기 색 적용
                 if (fc != _ShRect.setFillColor)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShRect);
-                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, size1, _ShRect.setLineSize, _ShRect._Copystate);
+                    lineStyle = Line_Style_Change(_ShRect);
+                    Shape_Rect ShUndo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                     ShUndo2.setFillColor = fc;
                     ShUndo2.Key = _ShRect.Key;
                     ShUndo2.obj_state = "Change";
@@ -307,13 +307,13 @@ namespace Jalrevio.Enterprise.CARDS
             {
                 Color fc = Color.Transparent;
                 fc = _ShCircle.setFillColor;
-                int size1 = 0;
+                int lineStyle = 0;
                 _ShCircle.setFillColor = txtCardFillColor.BackColor;       //채우기 색 적용
                 if (fc != _ShCircle.setFillColor)
                 {
                     btnUndo.Enabled = true;
-                    size1 = Line_Style_Change(_ShCircle);
-                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, size1, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    lineStyle = Line_Style_Change(_ShCircle);
+                    Shape_Circle ShUndo3 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                     ShUndo3.setFillColor = fc;
                     ShUndo3.Key = _ShCircle.Key;
                     ShUndo3.obj_state = "Change";
