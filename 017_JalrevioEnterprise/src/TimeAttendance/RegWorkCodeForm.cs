@@ -1518,19 +1518,19 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 }
             }
             
-            string dt1 = null;
-            string dt2 = null;
+            string startDayTime = null;
+            string endDayTime = null;
 
             // An int plus a string gives string concatenation, not a sum. A day offset of 1 with
             // "0900" gives "10900", and 2 with "0600" gives "20600". Compared as integers, the day
             // offset outranks the time, so an end on the next morning still counts as later than a
             // start today.
-            dt1 = workcodeDm.WrcStartPcn + workcodeDm.WrcStartTime;
-            dt2 = workcodeDm.WrcEndPcn + workcodeDm.WrcEndTime;
+            startDayTime = workcodeDm.WrcStartPcn + workcodeDm.WrcStartTime;
+            endDayTime = workcodeDm.WrcEndPcn + workcodeDm.WrcEndTime;
 
             // An end equal to the start is also refused, so a shift of zero length cannot be
             // saved.
-            if (Convert.ToInt32(dt1) >= Convert.ToInt32(dt2))
+            if (Convert.ToInt32(startDayTime) >= Convert.ToInt32(endDayTime))
             {
                 warnmsg = SysVariable.Localizer.GetLocalizedMessage("Wrn_EndTime_Fast");
                 StarMessageBox.Show(warnmsg);
