@@ -580,25 +580,22 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                 StringBuilder sb = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
                 StringBuilder sb1 =  new StringBuilder(_selGetDVRCamera);
 
-                DataTable table = SysVariable.QueryHelper.FillDataTable(sb.ToString());
-                table.TableName = "TABLE_LOOP";
-                DataTable table5 = null;
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(sb.ToString());
+                dvrTable.TableName = "TABLE_LOOP";
 
-                table5 = table;
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(sb1.ToString());
+                cameraTable.TableName = "TABLE_DIALUP";
 
-                DataTable table2 = SysVariable.QueryHelper.FillDataTable(sb1.ToString());
-                table2.TableName = "TABLE_DIALUP";
-
-                DataSet set2 = new DataSet();
-                set2.Tables.Add(table5);
-                set2.Tables.Add(table2);
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add(dvrTable);
+                dataSet.Tables.Add(cameraTable);
 
                 // DataRelation.Add checks that every camera's DVRID exists in the recorder table
                 // and throws if it does not. The matching Milestone filters in both queries keep
                 // this true.
-                set2.Relations.Add("DATASET_CAMERA", set2.Tables[0].Columns["DVRID"], set2.Tables[1].Columns["DVRID"]);
+                dataSet.Relations.Add("DATASET_CAMERA", dataSet.Tables[0].Columns["DVRID"], dataSet.Tables[1].Columns["DVRID"]);
 
-                return set2;
+                return dataSet;
             }
             catch  // 전체 조회 오류
             {
@@ -639,25 +636,21 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                 sb1.Append(" ORDER BY CAMERAID");
 
                 // DVR
-                DataTable table = SysVariable.QueryHelper.FillDataTable(sb.ToString(), param);
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(sb.ToString(), param);
 
-                table.TableName = "TABLE_LOOP";
-
-                DataTable table5 = null;
-                
-                table5 = table;
+                dvrTable.TableName = "TABLE_LOOP";
 
                 // DVR Camera
-                DataTable table2 = SysVariable.QueryHelper.FillDataTable(sb1.ToString(), param1);
-                table2.TableName = "TABLE_DIALUP";
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(sb1.ToString(), param1);
+                cameraTable.TableName = "TABLE_DIALUP";
 
-                DataSet set2 = new DataSet();
-                set2.Tables.Add(table5);
-                set2.Tables.Add(table2);
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add(dvrTable);
+                dataSet.Tables.Add(cameraTable);
 
-                set2.Relations.Add("DATASET_CAMERA", set2.Tables[0].Columns["DVRID"], set2.Tables[1].Columns["DVRID"]);
+                dataSet.Relations.Add("DATASET_CAMERA", dataSet.Tables[0].Columns["DVRID"], dataSet.Tables[1].Columns["DVRID"]);
 
-                return set2;
+                return dataSet;
             }
             catch // 리스트 조회 오류
             {
