@@ -50,20 +50,20 @@ namespace Jalrevio.Enterprise.CARDS
                                 // Add throws.
                                 ShCircle.Key = this.Circle_index;
                                 this.DicCircle.Add(this.Circle_index, this.ShCircle);
-                                ((Control)picCanvas1).Controls.Add((Control)ShCircle);
+                                picCanvas1.Controls.Add(ShCircle);
                                 // BringToFront keeps the newest shape above the others on the same
                                 // canvas.
                                 ShCircle.BringToFront();
-                                ((Control)picCanvas1).Refresh();
+                                picCanvas1.Refresh();
                                  
                             }
                             if (this.SpaceSet == 2)
                             {
                                 ShCircle.Key = this.Circle_index_Back;
                                 this.DicCircle_Back.Add(this.Circle_index_Back,this.ShCircle);
-                                ((Control)picCanvas2).Controls.Add((Control)ShCircle);
+                                picCanvas2.Controls.Add(ShCircle);
                                 ShCircle.BringToFront();
-                                ((Control)picCanvas2).Refresh(); 
+                                picCanvas2.Refresh(); 
                             }
                             // The handlers are attached only after the control is on a canvas, and
                             // only once per control. Attaching them again would make each event
@@ -104,7 +104,7 @@ namespace Jalrevio.Enterprise.CARDS
                             ++this.Total_index;
                             ShCircle._total_index = Total_index;
                             this.DicCircle.Add(this.Circle_index, this.ShCircle);
-                            ((Control)picCanvas1).Controls.Add((Control)ShCircle);
+                            picCanvas1.Controls.Add(ShCircle);
                             // Line_Style_Change turns the control's current line style into the
                             // integer code that the Shape_Circle constructor expects.
                             int obj_setst = 0;
@@ -126,7 +126,7 @@ namespace Jalrevio.Enterprise.CARDS
                             // undo step.
                             undo_in(poly);
                             ShCircle.BringToFront();
-                            ((Control)picCanvas1).Refresh();
+                            picCanvas1.Refresh();
                             this.Pic1_Draw_State = 1;
                         } 
                         if(this.SpaceSet == 2)
@@ -137,7 +137,7 @@ namespace Jalrevio.Enterprise.CARDS
                             ShCircle._total_index = Total_index_Back;
                             
                             this.DicCircle_Back.Add(this.Circle_index_Back,this.ShCircle);
-                            ((Control)picCanvas2).Controls.Add((Control)ShCircle);
+                            picCanvas2.Controls.Add(ShCircle);
                             int obj_setst = 0;
                             obj_setst = Line_Style_Change(ShCircle);
                             Shape_Circle polygon = new Shape_Circle(ShCircle._total_index,ShCircle.zoomValue, ShCircle.Left, ShCircle.Top, ShCircle.Right, ShCircle.Bottom, this, ShCircle.setLineColor, ShCircle.setFillColor, obj_setst, ShCircle.setLineSize, ShCircle._Copystate);
@@ -150,7 +150,7 @@ namespace Jalrevio.Enterprise.CARDS
                             poly.Add(polygon);
                             undo_in(poly);
                             ShCircle.BringToFront();
-                            ((Control)picCanvas2).Refresh();
+                            picCanvas2.Refresh();
                             this.Pic2_Draw_State = 1;
                         }
 
@@ -184,7 +184,7 @@ namespace Jalrevio.Enterprise.CARDS
                             ++this.Total_index;
                             ShCircle._total_index = Total_index;
                             this.DicCircle.Add(this.Circle_index, this.ShCircle);
-                            ((Control)picCanvas1).Controls.Add((Control)ShCircle);
+                            picCanvas1.Controls.Add(ShCircle);
                             int obj_setst = 0;
                             obj_setst = Line_Style_Change(ShCircle); 
                             Shape_Circle polygon = new Shape_Circle(ShCircle._total_index,ShCircle.zoomValue, ShCircle.Left, ShCircle.Top, ShCircle.Right, ShCircle.Bottom, this, ShCircle.setLineColor, ShCircle.setFillColor, obj_setst, ShCircle.setLineSize,ShCircle._Copystate);
@@ -197,7 +197,7 @@ namespace Jalrevio.Enterprise.CARDS
                             poly.Add(polygon);
                             undo_in(poly);
                             ShCircle.BringToFront();
-                            ((Control)picCanvas1).Refresh();
+                            picCanvas1.Refresh();
                             this.Pic1_Draw_State = 1;
                         } 
                         if(this.SpaceSet == 2)
@@ -207,7 +207,7 @@ namespace Jalrevio.Enterprise.CARDS
                             ++this.Total_index_Back;
                             ShCircle._total_index = Total_index_Back;
                             this.DicCircle_Back.Add(this.Circle_index_Back,this.ShCircle);
-                            ((Control)picCanvas2).Controls.Add((Control)ShCircle);
+                            picCanvas2.Controls.Add(ShCircle);
                             int obj_setst = 0;
                             obj_setst = Line_Style_Change(ShCircle);
                             Shape_Circle polygon = new Shape_Circle(ShCircle._total_index,ShCircle.zoomValue, ShCircle.Left, ShCircle.Top, ShCircle.Right, ShCircle.Bottom, this, ShCircle.setLineColor, ShCircle.setFillColor, obj_setst, ShCircle.setLineSize,ShCircle._Copystate);
@@ -220,7 +220,7 @@ namespace Jalrevio.Enterprise.CARDS
                             poly.Add(polygon);
                             undo_in(poly);
                             ShCircle.BringToFront();
-                            ((Control)picCanvas2).Refresh();
+                            picCanvas2.Refresh();
                             this.Pic2_Draw_State = 1;
                         } 
 
@@ -268,18 +268,18 @@ namespace Jalrevio.Enterprise.CARDS
                             // be a key in the dictionary.
                             ShText.Key = this.Text_index;
                             this.DicText.Add(this.Text_index, this.ShText);
-                            ((Control)picCanvas1).Controls.Add((Control)ShText);
+                            picCanvas1.Controls.Add(ShText);
                             
                             ShText.BringToFront();
-                            ((Control)picCanvas1).Refresh();
+                            picCanvas1.Refresh();
                         }
                         if (this.SpaceSet == 2)
                         {
                             ShText.Key = this.Text_index_Back;
                             this.DicText_Back.Add(this.Text_index_Back,this.ShText);
-                            ((Control)picCanvas2).Controls.Add((Control)ShText);
+                            picCanvas2.Controls.Add(ShText);
                             ShText.BringToFront();
-                            ((Control)picCanvas2).Refresh();
+                            picCanvas2.Refresh();
                         }
                         // The text box is repainted before its paint handler is attached, and the
                         // form is invalidated afterwards.
@@ -318,7 +318,7 @@ namespace Jalrevio.Enterprise.CARDS
                         ++this.Total_index;
                         ShText._total_index = Total_index;
                         this.DicText.Add(this.Text_index, this.ShText);
-                        ((Control)picCanvas1).Controls.Add((Control)ShText);
+                        picCanvas1.Controls.Add(ShText);
                        
                         // The undo copy is built with the control's current _b, _i and _u values.
                         // The checks below then override those values from fontst.
@@ -373,7 +373,7 @@ namespace Jalrevio.Enterprise.CARDS
                         poly.Add(polygon);
                         undo_in(poly);
                         ShText.BringToFront();
-                        ((Control)picCanvas1).Refresh();
+                        picCanvas1.Refresh();
                         this.Pic1_Draw_State = 1;
                     }
                     // The back-side paste repeats the front-side steps, using the _Back
@@ -385,7 +385,7 @@ namespace Jalrevio.Enterprise.CARDS
                         ++this.Total_index_Back;
                         ShText._total_index = Total_index_Back;
                         this.DicText_Back.Add(this.Text_index_Back,this.ShText);
-                        ((Control)picCanvas2).Controls.Add((Control)ShText);
+                        picCanvas2.Controls.Add(ShText);
                         Shape_Text polygon = new Shape_Text(ShText._total_index,ShText.zoomValue,ShText.Left,ShText.Top,ShText.Right,ShText.Bottom,this,ShText.textName,ShText.textSize,ShText.setTextColor,ShText.textContents,ShText.setTextBackColor,ShText._b,ShText._i,ShText._u,ShText._Copystate,ShText._txtContentType,ShText._ContentValue,ShText._columnm);
   
                         if ((ShText.fontst == System.Drawing.FontStyle.Bold) || (ShText.fontst == (System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))
@@ -430,7 +430,7 @@ namespace Jalrevio.Enterprise.CARDS
                         poly.Add(polygon);
                         undo_in(poly);
                         ShText.BringToFront();
-                        ((Control)picCanvas2).Refresh();
+                        picCanvas2.Refresh();
                         this.Pic2_Draw_State = 1;
                     } 
 
@@ -463,7 +463,7 @@ namespace Jalrevio.Enterprise.CARDS
                         ShText._total_index = Total_index;
 
                         this.DicText.Add(this.Text_index, this.ShText);
-                        ((Control)picCanvas1).Controls.Add((Control)ShText);
+                        picCanvas1.Controls.Add(ShText);
                         
                         Shape_Text polygon = new Shape_Text(ShText._total_index,ShText.zoomValue,ShText.Left,ShText.Top,ShText.Right,ShText.Bottom,this,ShText.textName,ShText.textSize,ShText.setTextColor,ShText.textContents,ShText.setTextBackColor,ShText._b,ShText._i,ShText._u,ShText._Copystate,ShText._txtContentType,ShText._ContentValue,ShText._columnm);
 
@@ -508,7 +508,7 @@ namespace Jalrevio.Enterprise.CARDS
                         poly.Add(polygon);
                         undo_in(poly);
                         ShText.BringToFront();
-                        ((Control)picCanvas1).Refresh();
+                        picCanvas1.Refresh();
                         this.Pic1_Draw_State = 1;
                     }
                     if (this.SpaceSet == 2)
@@ -518,7 +518,7 @@ namespace Jalrevio.Enterprise.CARDS
                         ++this.Total_index_Back;
                         ShText._total_index = Total_index_Back;
                         this.DicText_Back.Add(this.Text_index_Back,this.ShText);
-                        ((Control)picCanvas2).Controls.Add((Control)ShText);
+                        picCanvas2.Controls.Add(ShText);
                         Shape_Text polygon = new Shape_Text(ShText._total_index,ShText.zoomValue,ShText.Left,ShText.Top,ShText.Right,ShText.Bottom,this,ShText.textName,ShText.textSize,ShText.setTextColor,ShText.textContents,ShText.setTextBackColor,ShText._b,ShText._i,ShText._u,ShText._Copystate,ShText._txtContentType,ShText._ContentValue,ShText._columnm);
 
                         if ((ShText.fontst == System.Drawing.FontStyle.Bold) || (ShText.fontst == (System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))
@@ -562,7 +562,7 @@ namespace Jalrevio.Enterprise.CARDS
                         poly.Add(polygon);
                         undo_in(poly);
                         ShText.BringToFront();
-                        ((Control)picCanvas2).Refresh();
+                        picCanvas2.Refresh();
                         this.Pic2_Draw_State = 1;
                     } 
 

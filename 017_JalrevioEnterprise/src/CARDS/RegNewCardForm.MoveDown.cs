@@ -98,7 +98,7 @@ namespace Jalrevio.Enterprise.CARDS
 					// Convert.ToInt16 throws OverflowException for a key outside the short range
 					// (-32768 to 32767). The key was read from a shape in this same dictionary, so
 					// the lookup finds it unless the dictionary changed in between.
-					this._ShLine = this.DicLine[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShLine = this.DicLine[Convert.ToInt16(Arr_State[i])];
 					Line_State = Line_Style_Change(this._ShLine);
 					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
@@ -171,7 +171,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShRect = this.DicRect[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShRect = this.DicRect[Convert.ToInt16(Arr_State[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
 					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
@@ -236,7 +236,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShCircle = this.DicCircle[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShCircle = this.DicCircle[Convert.ToInt16(Arr_State[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
 					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
@@ -312,7 +312,7 @@ namespace Jalrevio.Enterprise.CARDS
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
 
-					this._ShText = this.DicText[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShText = this.DicText[Convert.ToInt16(Arr_State[i])];
 					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
@@ -386,7 +386,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShImage = this.DicImage[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShImage = this.DicImage[Convert.ToInt16(Arr_State[i])];
 
 					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
@@ -458,7 +458,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShBar = this.DicBarcode[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShBar = this.DicBarcode[Convert.ToInt16(Arr_State[i])];
 
 
 					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
@@ -545,7 +545,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShLine = this.DicLine_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShLine = this.DicLine_Back[Convert.ToInt16(Arr_State[i])];
 					Line_State = Line_Style_Change(this._ShLine);
 					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
@@ -613,7 +613,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShRect = this.DicRect_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShRect = this.DicRect_Back[Convert.ToInt16(Arr_State[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
 					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
@@ -678,7 +678,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShCircle = this.DicCircle_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShCircle = this.DicCircle_Back[Convert.ToInt16(Arr_State[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
 					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
@@ -751,7 +751,7 @@ namespace Jalrevio.Enterprise.CARDS
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
 
-					this._ShText = this.DicText_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShText = this.DicText_Back[Convert.ToInt16(Arr_State[i])];
 					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
@@ -823,7 +823,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShImage = this.DicImage_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShImage = this.DicImage_Back[Convert.ToInt16(Arr_State[i])];
 
 					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
@@ -893,7 +893,7 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				for (int i = Del_count - 1; i >= 0; i--)
 				{
-					this._ShBar = this.DicBarcode_Back[(int)Convert.ToInt16(Arr_State[i])];
+					this._ShBar = this.DicBarcode_Back[Convert.ToInt16(Arr_State[i])];
 
 
 					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,

@@ -446,9 +446,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             BreakTimeDAL Dal = new BreakTimeDAL();
 
-            object Souce = (object)Dal.SearchGrid(Dm);
-
-            gridSearch.DataSource = Souce;
+            gridSearch.DataSource = Dal.SearchGrid(Dm);
         }
 
         /// <summary>

@@ -143,18 +143,18 @@ namespace Jalrevio.Enterprise.Tool.Language
                 // this language order. Column 1 of each row is the shown name. Fewer rows throw
                 // when indexing.
                 cbxLanguage.Items.AddRange(new Infragistics.Win.ValueListItem[] {
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.KOR_LANG, tbl.Rows[0][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.ENG_LANG,tbl.Rows[1][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG1,tbl.Rows[2][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG2,tbl.Rows[3][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG3,tbl.Rows[4][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG4,tbl.Rows[5][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG5,tbl.Rows[6][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG6,tbl.Rows[7][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG7,tbl.Rows[8][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG8,tbl.Rows[9][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG9,tbl.Rows[10][1].ToString()),
-                    new Infragistics.Win.ValueListItem((LanguageType)LanguageType.USER_LANG10,tbl.Rows[11][1].ToString())
+                    new Infragistics.Win.ValueListItem(LanguageType.KOR_LANG, tbl.Rows[0][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.ENG_LANG,tbl.Rows[1][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG1,tbl.Rows[2][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG2,tbl.Rows[3][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG3,tbl.Rows[4][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG4,tbl.Rows[5][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG5,tbl.Rows[6][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG6,tbl.Rows[7][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG7,tbl.Rows[8][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG8,tbl.Rows[9][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG9,tbl.Rows[10][1].ToString()),
+                    new Infragistics.Win.ValueListItem(LanguageType.USER_LANG10,tbl.Rows[11][1].ToString())
                 });;
                 cbxLanguage.EndUpdate();
             }

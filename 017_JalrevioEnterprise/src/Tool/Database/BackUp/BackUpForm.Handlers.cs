@@ -538,7 +538,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					Job_Remove(Job_Name1);
 
 				//Sql Server Job 생성
-				sqlServer.JobServer.Jobs.Add((SQLDMO.Job)job);
+				sqlServer.JobServer.Jobs.Add(job);
 				
 				// Steps and schedule are batched between BeginAlter and DoAlter, so they are
 				// committed to the server together.
@@ -556,7 +556,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 				query = string.Format(query, dbname, Job_Name1);	
 
 				//Job Step 생성
-				job.JobSteps.Add((SQLDMO.JobStep)MakeJobStep (1,query, false,Job_Name1));
+				job.JobSteps.Add(MakeJobStep (1,query, false,Job_Name1));
 				job.StartStepID = 1;
 				//스케줄 생성
 				MakeTaskSchedule (job, Job_Name1,true);			
@@ -695,12 +695,12 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					Job_Remove(Job_Name2);
 
 				//Sql Server Job 생성
-				sqlServer.JobServer.Jobs.Add((SQLDMO.Job)job);
+				sqlServer.JobServer.Jobs.Add(job);
 
 				job.BeginAlter ();
 				
 				//Job Step 생성
-				job.JobSteps.Add((SQLDMO.JobStep)MakeJobStep (1, query_choice, false,Job_Name2));
+				job.JobSteps.Add(MakeJobStep (1, query_choice, false,Job_Name2));
 		
 				job.StartStepID = 1;
 
