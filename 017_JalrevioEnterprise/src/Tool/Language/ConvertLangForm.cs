@@ -23,7 +23,7 @@ namespace Jalrevio.Enterprise.Tool.Language
         /// selection changed, 1 means a grid cell changed. The last edit wins, so changing a name
         /// and then the language saves only the language.
         /// </summary>
-        private int flag = -1;
+        private int lastEdit = -1;
         public ConvertLangForm()
         {
             InitializeComponent();
@@ -40,7 +40,7 @@ namespace Jalrevio.Enterprise.Tool.Language
             InitGridLangName();
             FillCmbLangName(tblLangName);
             FillGridLangName(tblLangName);
-            // Setting the value fires SelectionChanged, so flag is already 0 once the form opens.
+            // Setting the value fires SelectionChanged, so lastEdit is already 0 once the form opens.
             cbxLanguage.Value = SysEnv.Application.LanguageType;
         }
 
@@ -78,7 +78,7 @@ namespace Jalrevio.Enterprise.Tool.Language
         private ActionResult ConvertLangForm_DataSave(ActionArgs e)
         {
             ActionResult result = null;
-            if (flag == 0)
+            if (lastEdit == 0)
             {
                 // The application language is switched before SetOption runs, so its message comes
                 // in the new language. If the database update fails, the old language is put back,
@@ -98,7 +98,7 @@ namespace Jalrevio.Enterprise.Tool.Language
                     SysEnv.Application.LanguageType = oldLanguage;
                 }
             }
-            else if (flag == 1)
+            else if (lastEdit == 1)
             {
                 // Commits any cell still being edited into the DataTable. Without it, GetChanges
                 // would miss the last edit.
@@ -118,7 +118,7 @@ namespace Jalrevio.Enterprise.Tool.Language
         
         private void cbxLanguage_SelectionChanged(object sender, EventArgs e)
         {
-            flag = 0;
+            lastEdit = 0;
             if (cbxLanguage.Items.Count > 0 && cbxLanguage.Value != null)
             {
                 // The grid is refilled with the names for the language now selected. The guard
@@ -128,7 +128,7 @@ namespace Jalrevio.Enterprise.Tool.Language
         }
         private void dgridLangName_CellChange(object sender, CellEventArgs e)
         {
-            flag = 1;
+            lastEdit = 1;
         }       
         private void FillCmbLangName(DataTable dtlang)
         {
@@ -136,7 +136,7 @@ namespace Jalrevio.Enterprise.Tool.Language
             if (tbl != null)
             {
                 // Clearing the items can change the selection and fire SelectionChanged, which
-                // sets flag to 0 and reloads the grid.
+                // sets lastEdit to 0 and reloads the grid.
                 cbxLanguage.Items.Clear();
                 cbxLanguage.BeginUpdate();
                 // Row positions are fixed, so the table must hold at least twelve rows in exactly
