@@ -2513,10 +2513,10 @@ namespace Jalrevio.Enterprise.CARDS
                 }
             }
 
-            // KeyValue 17 is the Ctrl key itself. Ctrl_state is set on the first press, so the
+            // Ctrl_state is set on the first press of the Ctrl key itself, so the
             // repeated KeyDown events of a held Ctrl key do not run this block again and add the
             // same object to the selection dictionaries twice.
-            if (e.KeyValue == 17 && Ctrl_state != true)
+            if (e.KeyValue == (int)Keys.ControlKey && Ctrl_state != true)
             {
                 Ctrl_state = true;
 

@@ -7,8 +7,7 @@ namespace Jalrevio.Enterprise.CARDS
     {
         private void RegNewCardForm_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Key value 17 is the Ctrl key.
-            if (e.KeyValue == 17)
+            if (e.KeyValue == (int)Keys.ControlKey)
             {
                 this.Ctrl_state = false;
             }
