@@ -645,7 +645,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             // and locked to keep it from exceeding the maximum.
             if (IsInitializationMaskedEditValue(sender))
             {
-                tbxBeforeOTSTimeMin.Text = "00:00";
+                tbxBeforeOTSTimeMin.Text = MaskedEdit.ZeroValueMM;
                 chkDeductionBefore.Checked = false;
                 tbxBeforeOTSTimeMin.Enabled = false;
                 chkDeductionBefore.Enabled = false;
@@ -667,7 +667,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             // apply to, so they are zeroed or locked until a maximum is entered.
             if (IsInitializationMaskedEditValue(sender))
             {
-                tbxOTSTimeMin.Text = "00:00";
+                tbxOTSTimeMin.Text = MaskedEdit.ZeroValueMM;
                 chkDeductionDaily.Checked = false;
                 tbxOTSTimeMin.Enabled = false;
                 chkDeductionDaily.Enabled = false;

@@ -22,7 +22,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
             {
                 // The reset value uses the same five-digit mask that
                 // IsInitializationMaskedEditValue and CheckWeeklyOTValueChanged compare against.
-                tbxOTSTimeMinWeek.Text = "000:00";
+                tbxOTSTimeMinWeek.Text = MaskedEdit.ZeroValueMMM;
                 tbxOTSTimeMinWeek.Enabled = false;
 
                 tbxOTWeek1.Enabled = false;
@@ -51,7 +51,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
         {
             if (IsInitializationMaskedEditValue(sender))
             {
-                tbxOTSTimeMinMonth.Text = "000:00";
+                tbxOTSTimeMinMonth.Text = MaskedEdit.ZeroValueMMM;
                 tbxOTSTimeMinMonth.Enabled = false;
 
                 tbxOTMonth1.Enabled = false;
@@ -187,7 +187,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
 
                 // The minimum and tiers are re-enabled only when a weekly maximum already exists,
                 // which keeps the same rule as the ValueChanged handler.
-                if (!tbxOTSTimeMaxWeek.Text.Equals("000:00"))
+                if (!tbxOTSTimeMaxWeek.Text.Equals(MaskedEdit.ZeroValueMMM))
                 {
                     tbxOTSTimeMinWeek.Enabled = true;
 
@@ -223,7 +223,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 tbxOTSTimeMaxMonth.Enabled = true;
                 cbxWeeklyOT.Checked = false;
 
-                if (!tbxOTSTimeMaxMonth.Text.Equals("000:00"))
+                if (!tbxOTSTimeMaxMonth.Text.Equals(MaskedEdit.ZeroValueMMM))
                 {
                     tbxOTSTimeMinMonth.Enabled = true;
 
@@ -333,7 +333,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 // Assumes every sender is an UltraMaskedEdit. Any other control throws
                 // InvalidCastException.
                 var msk = (UltraMaskedEdit)sender;
-                if (msk.Text == "00:00" || msk.Text == "000:00")
+                if (msk.Text == MaskedEdit.ZeroValueMM || msk.Text == MaskedEdit.ZeroValueMMM)
                 {
                     functionReturnValue = true;
                 }

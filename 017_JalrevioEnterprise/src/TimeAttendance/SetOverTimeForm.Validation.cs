@@ -111,7 +111,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 }
                 // A maximum of exactly "00:00" is refused as a zero value. This is a plain string
                 // compare, so only that exact text is caught here.
-                if (overtimeDm.OtsBeforeTimeMax.Equals("00:00"))
+                if (overtimeDm.OtsBeforeTimeMax.Equals(MaskedEdit.ZeroValueMM))
                 {
                     StarMessage msg = Localizer.GetLocalizableMessage("Wrn_OvertimeZeroValue");
                     StarMessageBox.Show(msg);
@@ -212,7 +212,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 tbxOTSTimeMax.Focus();
                 return false;
             }
-            if (overtimeDm.OtsTimeMax.Equals("00:00"))
+            if (overtimeDm.OtsTimeMax.Equals(MaskedEdit.ZeroValueMM))
             {
                 StarMessage msg = Localizer.GetLocalizableMessage("Wrn_OvertimeZeroValue");
                 StarMessageBox.Show(msg);
@@ -432,7 +432,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                 }
                 // The zero test for weekly and monthly values uses the three-digit-hour text
                 // "000:00", not the daily "00:00".
-                if (overtimeDm.OtsTimeMaxWeek.Equals("000:00"))
+                if (overtimeDm.OtsTimeMaxWeek.Equals(MaskedEdit.ZeroValueMMM))
                 {
                     StarMessage msg = Localizer.GetLocalizableMessage("Wrn_OvertimeZeroValue");
                     StarMessageBox.Show(msg);
@@ -675,7 +675,7 @@ namespace Jalrevio.Enterprise.TimeAttendance
                     tbxOTSTimeMaxMonth.Focus();
                     return false;
                 }
-                if (overtimeDm.OtsTimeMaxMonth.Equals("000:00"))
+                if (overtimeDm.OtsTimeMaxMonth.Equals(MaskedEdit.ZeroValueMMM))
                 {
                     StarMessage msg = Localizer.GetLocalizableMessage("Wrn_OvertimeZeroValue");
                     StarMessageBox.Show(msg);
