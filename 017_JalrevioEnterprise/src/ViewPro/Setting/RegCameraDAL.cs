@@ -577,13 +577,13 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         {
             try
             {
-                StringBuilder sb = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
-                StringBuilder sb1 =  new StringBuilder(_selGetDVRCamera);
+                StringBuilder dvrQuery = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
+                StringBuilder cameraQuery =  new StringBuilder(_selGetDVRCamera);
 
-                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(sb.ToString());
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(dvrQuery.ToString());
                 dvrTable.TableName = "TABLE_LOOP";
 
-                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(sb1.ToString());
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(cameraQuery.ToString());
                 cameraTable.TableName = "TABLE_DIALUP";
 
                 DataSet dataSet = new DataSet();
@@ -613,10 +613,10 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         {
             try
             {
-                StringBuilder sb = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
-                StringBuilder sb1 = new StringBuilder(_selGetDVRCamera);
-                OleDbParamList param = new OleDbParamList();
-                OleDbParamList param1 = new OleDbParamList();
+                StringBuilder dvrQuery = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
+                StringBuilder cameraQuery = new StringBuilder(_selGetDVRCamera);
+                OleDbParamList dvrParams = new OleDbParamList();
+                OleDbParamList cameraParams = new OleDbParamList();
 
                 // The recorder table is narrowed to recorders owning a matching camera, and the
                 // camera table uses the same pattern. Every child row therefore still has a parent
@@ -626,22 +626,22 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                     // Only trailing spaces are trimmed. "Lobby " becomes "%Lobby%", which matches
                     // any name containing "Lobby". Wildcards typed by the user stay active.
                     string pattern = "%" + cameraName.TrimEnd() + "%";
-                    sb.Append(" WHERE DVRID IN (SELECT DVRID FROM SA_Video_DVR_Camera WHERE CAMERANAME LIKE ?)");
-                    param.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
-                    sb1.Append(" AND A.CAMERANAME LIKE ?");
-                    param1.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
+                    dvrQuery.Append(" WHERE DVRID IN (SELECT DVRID FROM SA_Video_DVR_Camera WHERE CAMERANAME LIKE ?)");
+                    dvrParams.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
+                    cameraQuery.Append(" AND A.CAMERANAME LIKE ?");
+                    cameraParams.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
                 }
                 // ORDER BY must come after the optional filter clause, so it is appended last.
-                sb.Append(" ORDER BY DVRID");
-                sb1.Append(" ORDER BY CAMERAID");
+                dvrQuery.Append(" ORDER BY DVRID");
+                cameraQuery.Append(" ORDER BY CAMERAID");
 
                 // DVR
-                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(sb.ToString(), param);
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(dvrQuery.ToString(), dvrParams);
 
                 dvrTable.TableName = "TABLE_LOOP";
 
                 // DVR Camera
-                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(sb1.ToString(), param1);
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(cameraQuery.ToString(), cameraParams);
                 cameraTable.TableName = "TABLE_DIALUP";
 
                 DataSet dataSet = new DataSet();
