@@ -237,10 +237,10 @@ namespace Jalrevio.Enterprise.Tool.Authority
 
         #endregion
         /// <summary>
-        /// flag marks a tool the menu supports, and bNoEdit locks it even when supported.
+        /// supported marks a tool the menu supports, and bNoEdit locks it even when supported.
         /// Unsupported cells are always disabled, grey and hidden.
         /// </summary>
-        private void SetRowAppearance(bool flag, UltraGridCell cell, bool bNoEdit)
+        private void SetRowAppearance(bool supported, UltraGridCell cell, bool bNoEdit)
         {
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             appearance.BackColor = SystemColors.Window;
@@ -249,7 +249,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
             appDefault.BackColor = SystemColors.ControlDark;
 
 
-            if (flag)// 사용 가능한 툴
+            if (supported)// 사용 가능한 툴
             {
                 // Security, Admin... can not edit
                 if (bNoEdit)

@@ -132,7 +132,7 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
 			this.excuteDeviceDelete();
 		}
 
-		void FillRetireGrid(bool flag)
+		void FillRetireGrid(bool userSearch)
 		{
 			DeleteRetireCardIdDAL dal = new DeleteRetireCardIdDAL();
 			DataSet ds = dal.SearchRetireCardId();
@@ -142,7 +142,7 @@ namespace Jalrevio.Enterprise.Tool.DelRetCardId
 			{
 				// The "no data" message appears only for a user-started search, not when the form
 				// first loads.
-				if(flag == true)
+				if(userSearch == true)
 				{
 					StarMessage m = SysVariable.Localizer.GetLocalizableMessage("Info_NoData_Search");
 					StarMessageBox.Show(m);
