@@ -84,17 +84,17 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 					// The job description holds the checked table tags joined by '|', as written
 					// by ultraButton2_Click. The trailing '|' leaves an empty last entry, which
 					// matches no tag.
-					string[] temp = job.Description.Split(new char[]{'|'});
+					string[] checkedTables = job.Description.Split(new char[]{'|'});
 				
 					foreach(Control ctl in tableLayoutPanel3.Controls)
 					{
-						UltraCheckEditor crtl1 = (UltraCheckEditor)ctl;
-						crtl1.Checked = false;
+						UltraCheckEditor tableCheck = (UltraCheckEditor)ctl;
+						tableCheck.Checked = false;
 
-						foreach(string s in temp)
+						foreach(string s in checkedTables)
 						{
-							if(s.Equals(crtl1.Tag))
-								crtl1.Checked = true;
+							if(s.Equals(tableCheck.Tag))
+								tableCheck.Checked = true;
 						}
 					}
 				
@@ -604,16 +604,16 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 				// Each Tag is the table name put into the DELETE.
 				foreach(Control ctl in tableLayoutPanel3.Controls)
 				{
-					UltraCheckEditor crtl1 = (UltraCheckEditor)ctl;
+					UltraCheckEditor tableCheck = (UltraCheckEditor)ctl;
             
-					if(crtl1.Checked)
+					if(tableCheck.Checked)
 					{
 						// Retention is entered in months and converted at 30 days each. For
 						// example, 3 becomes 90, which deletes rows whose EventTime is more than
 						// 90 days old.
 						int dateValue = Convert.ToInt16(ultraComboEditor7.Value) * 30;
 						no_chk = true;
-						query_choice = string.Format(query, crtl1.Tag,dateValue.ToString());
+						query_choice = string.Format(query, tableCheck.Tag,dateValue.ToString());
 
 						SysVariable.QueryHelper.ExecuteNonQuery(query_choice);
 					}
@@ -661,15 +661,15 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 
 			foreach(Control ctl in tableLayoutPanel3.Controls)
 			{
-				UltraCheckEditor crtl1 = (UltraCheckEditor)ctl;
+				UltraCheckEditor tableCheck = (UltraCheckEditor)ctl;
             
-				if(crtl1.Checked)
+				if(tableCheck.Checked)
 				{
 					int dateValue = Convert.ToInt16(ultraComboEditor7.Value) * 30;
 					no_chk = true;
 					// Each checked table adds its own DELETE to the single job step.
-					query_choice += string.Format(query, crtl1.Tag,dateValue.ToString());
-					job_description +=crtl1.Tag+"|";
+					query_choice += string.Format(query, tableCheck.Tag,dateValue.ToString());
+					job_description +=tableCheck.Tag+"|";
 				}
 			}
 			
