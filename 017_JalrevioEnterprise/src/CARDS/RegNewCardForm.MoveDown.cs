@@ -26,15 +26,15 @@ namespace Jalrevio.Enterprise.CARDS
 			int Circle_State = 0;
 
 
-			System.Collections.ArrayList Arr_State = new System.Collections.ArrayList();
+			System.Collections.ArrayList selectedKeys = new System.Collections.ArrayList();
 			// Collects the snapshots of every selected shape on the face, so the whole
 			// multi-selection goes to undo_in as one entry and one undo reverts the group
 			// together.
-			List<object> Undo = new List<object>();
-			// Counts the keys gathered in Arr_State for the current shape kind. The second loop of
+			List<object> undoEntry = new List<object>();
+			// Counts the keys gathered in selectedKeys for the current shape kind. The second loop of
 			// each region walks exactly this many entries, so the counter and the list must stay
 			// in step.
-			int Del_count = 0;
+			int keyCount = 0;
 			if (this.SpaceSet == 1)
 			{
 				#region Line
@@ -42,8 +42,8 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -93,12 +93,12 @@ namespace Jalrevio.Enterprise.CARDS
 				}
 				// Second pass over the keys collected above, walked from last to first. The
 				// dictionary itself is not changed here, only the Top of its shapes.
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
 					// Convert.ToInt16 throws OverflowException for a key outside the short range
 					// (-32768 to 32767). The key was read from a shape in this same dictionary, so
 					// the lookup finds it unless the dictionary changed in between.
-					this._ShLine = this.DicLine[Convert.ToInt16(Arr_State[i])];
+					this._ShLine = this.DicLine[Convert.ToInt16(selectedKeys[i])];
 					Line_State = Line_Style_Change(this._ShLine);
 					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
@@ -116,7 +116,7 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state=1;
 
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShLine.Top = this._ShLine.Top + 1;
 				}
 				#endregion
@@ -125,15 +125,15 @@ namespace Jalrevio.Enterprise.CARDS
 
 				// Resets the counter and the key list, so the rectangle pass does not reuse the
 				// line keys gathered above.
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 
 				foreach (Shape_Rect Ob in this.DicRect.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -169,9 +169,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShRect = this.DicRect[Convert.ToInt16(Arr_State[i])];
+					this._ShRect = this.DicRect[Convert.ToInt16(selectedKeys[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
 					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
@@ -188,20 +188,20 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShRect.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 1;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShRect.Top = this._ShRect.Top + 1;
 				}
 				#endregion
 
 				#region Circle
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Circle Ob in this.DicCircle.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -234,9 +234,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShCircle = this.DicCircle[Convert.ToInt16(Arr_State[i])];
+					this._ShCircle = this.DicCircle[Convert.ToInt16(selectedKeys[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
 					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
@@ -253,21 +253,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShCircle.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 1;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShCircle.Top = this._ShCircle.Top + 1;
 				}
 				#endregion
 
 
 				#region Text
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Text Ob in this.DicText.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -309,10 +309,10 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
 
-					this._ShText = this.DicText[Convert.ToInt16(Arr_State[i])];
+					this._ShText = this.DicText[Convert.ToInt16(selectedKeys[i])];
 					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
@@ -335,21 +335,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShText.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 1;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShText.Top = this._ShText.Top + 1;
 				}
 				#endregion
 
 
 				#region Image
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Image Ob in this.DicImage.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -384,9 +384,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShImage = this.DicImage[Convert.ToInt16(Arr_State[i])];
+					this._ShImage = this.DicImage[Convert.ToInt16(selectedKeys[i])];
 
 					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
@@ -403,21 +403,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShImage.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 1;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShImage.Top = this._ShImage.Top + 1;
 				}
 				#endregion
 
 
 				#region Barcode
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Barcode Ob in this.DicBarcode.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -456,9 +456,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShBar = this.DicBarcode[Convert.ToInt16(Arr_State[i])];
+					this._ShBar = this.DicBarcode[Convert.ToInt16(selectedKeys[i])];
 
 
 					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
@@ -479,16 +479,16 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShBar.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 1;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShBar.Top = this._ShBar.Top + 1;
 				}
 				#endregion
 				// The grouped entry is pushed only when at least one shape was selected. With an
 				// empty selection no empty undo step is recorded and the redo list is left as it
 				// is.
-				if (Undo.Count != 0)
+				if (undoEntry.Count != 0)
 				{
-					this.undo_in(Undo);
+					this.undo_in(undoEntry);
 					this.Redo_Clear();
 				}
 			}
@@ -505,8 +505,8 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -543,9 +543,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShLine = this.DicLine_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShLine = this.DicLine_Back[Convert.ToInt16(selectedKeys[i])];
 					Line_State = Line_Style_Change(this._ShLine);
 					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
@@ -563,22 +563,22 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
 
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShLine.Top = this._ShLine.Top + 1;
 				}
 				#endregion
 
 				#region Rect
 
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 
 				foreach (Shape_Rect Ob in this.DicRect_Back.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -611,9 +611,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShRect = this.DicRect_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShRect = this.DicRect_Back[Convert.ToInt16(selectedKeys[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
 					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
@@ -630,20 +630,20 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShRect.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShRect.Top = this._ShRect.Top + 1;
 				}
 				#endregion
 
 				#region Circle
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Circle Ob in this.DicCircle_Back.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -676,9 +676,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShCircle = this.DicCircle_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShCircle = this.DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
 					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
@@ -695,21 +695,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShCircle.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShCircle.Top = this._ShCircle.Top + 1;
 				}
 				#endregion
 
 
 				#region Text
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Text Ob in this.DicText_Back.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -748,10 +748,10 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
 
-					this._ShText = this.DicText_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShText = this.DicText_Back[Convert.ToInt16(selectedKeys[i])];
 					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
@@ -774,21 +774,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShText.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShText.Top = this._ShText.Top + 1;
 				}
 				#endregion
 
 
 				#region Image
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Image Ob in this.DicImage_Back.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -821,9 +821,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShImage = this.DicImage_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShImage = this.DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
 					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
@@ -840,21 +840,21 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShImage.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShImage.Top = this._ShImage.Top + 1;
 				}
 				#endregion
 
 
 				#region Barcode
-				Del_count = 0;
-				Arr_State.Clear();
+				keyCount = 0;
+				selectedKeys.Clear();
 				foreach (Shape_Barcode Ob in this.DicBarcode_Back.Values)
 				{
 					if (Ob.ArrowState_Check == true)
 					{
-						Arr_State.Add(Ob.Key);
-						Del_count++;
+						selectedKeys.Add(Ob.Key);
+						keyCount++;
 					}
 					else
 					{
@@ -891,9 +891,9 @@ namespace Jalrevio.Enterprise.CARDS
 						}
 					}
 				}
-				for (int i = Del_count - 1; i >= 0; i--)
+				for (int i = keyCount - 1; i >= 0; i--)
 				{
-					this._ShBar = this.DicBarcode_Back[Convert.ToInt16(Arr_State[i])];
+					this._ShBar = this.DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
 
 
 					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
@@ -914,13 +914,13 @@ namespace Jalrevio.Enterprise.CARDS
 					_Move_Re.Key = this._ShBar.Key;
 					_Move_Re.obj_state = "Down_1";
 					_Move_Re.space_state = 2;
-					Undo.Add(_Move_Re);
+					undoEntry.Add(_Move_Re);
 					this._ShBar.Top = this._ShBar.Top + 1;
 				}
 				#endregion
-				if (Undo.Count != 0)
+				if (undoEntry.Count != 0)
 				{
-					this.undo_in(Undo);
+					this.undo_in(undoEntry);
 					this.Redo_Clear();
 				}
 			}

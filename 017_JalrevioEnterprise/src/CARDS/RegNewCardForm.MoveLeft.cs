@@ -17,12 +17,12 @@ namespace Jalrevio.Enterprise.CARDS
         private void left_Move_ObJ()
         {
             {
-                ArrayList Arr_Ark = new ArrayList();
+                ArrayList selectedKeys = new ArrayList();
                 // Collects one snapshot per selected shape across all six shape kinds, so the
                 // whole move is pushed as a single undo entry at the end.
-                List<Object> re_b_list = new List<object>();   //계속 실행을 위한 Redo, Undo 리스트     
+                List<Object> undoEntry = new List<object>();   //계속 실행을 위한 Redo, Undo 리스트     
                 Int32 i = 0;
-                Int32 count = 0;
+                Int32 keyCount = 0;
 
                 // Front face: the undecorated dictionaries are used and every snapshot is tagged
                 // with space_state 1.
@@ -32,8 +32,8 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -73,12 +73,12 @@ namespace Jalrevio.Enterprise.CARDS
                     // Selected keys are gathered first and the shapes are moved in a second pass,
                     // so the dictionary is not touched while its Values are being enumerated. The
                     // keys are then visited from last to first.
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
                         // Keys are stored boxed in the ArrayList and converted back with
                         // Convert.ToInt16. A key outside the Int16 range throws OverflowException,
                         // and a key missing from the dictionary throws KeyNotFoundException.
-                        _ShLine = DicLine[Convert.ToInt16(Arr_Ark[i])];
+                        _ShLine = DicLine[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShLine);
                         // The snapshot is taken before the decrement below, so it holds the
                         // position from before this move.
@@ -92,22 +92,22 @@ namespace Jalrevio.Enterprise.CARDS
                         new_line.space_state = 1;
                         // The snapshot goes into the shared list, not straight onto the undo
                         // stack. It is pushed once, after all shape kinds are done.
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShLine.Left = _ShLine.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Rectangle
-                    count = 0;
+                    keyCount = 0;
                     // The key list and counter are reset between shape kinds, because the reverse
-                    // loop indexes Arr_Ark by count.
-                    Arr_Ark.Clear();
+                    // loop indexes selectedKeys by keyCount.
+                    selectedKeys.Clear();
 
                     foreach (Shape_Rect v in DicRect.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -134,9 +134,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShRect = DicRect[Convert.ToInt16(Arr_Ark[i])];
+                        _ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShRect);
                         Shape_Rect new_line = new Shape_Rect(
                             _ShRect._total_index, _ShRect.zoomValue,
@@ -146,20 +146,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShRect.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 1;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShRect.Left = _ShRect.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Circle
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Circle v in DicCircle.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -184,9 +184,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShCircle = DicCircle[Convert.ToInt16(Arr_Ark[i])];
+                        _ShCircle = DicCircle[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShCircle);
                         Shape_Circle new_line = new Shape_Circle(
                             _ShCircle._total_index, _ShCircle.zoomValue,
@@ -196,20 +196,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShCircle.location을 새로운 값으로 해서 Redo Data 정보 생성	
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 1;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShCircle.Left = _ShCircle.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Text
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Text v in DicText.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -239,9 +239,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShText = DicText[Convert.ToInt16(Arr_Ark[i])];
+                        _ShText = DicText[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Text new_line = new Shape_Text(
                             _ShText._total_index, _ShText.zoomValue,
@@ -254,20 +254,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShText.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 1;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShText.Left = _ShText.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
                     //---------------Image
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Image v in DicImage.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -295,9 +295,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShImage = DicImage[Convert.ToInt16(Arr_Ark[i])];
+                        _ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Image new_line = new Shape_Image(
                             _ShImage._total_index, _ShImage.zoomValue,
@@ -307,20 +307,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShImage.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 1;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShImage.Left = _ShImage.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
                     //---------------Barcode
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Barcode v in DicBarcode.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -352,9 +352,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShBar = DicBarcode[Convert.ToInt16(Arr_Ark[i])];
+                        _ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Barcode new_line = new Shape_Barcode(
                           _ShBar._total_index, _ShBar.zoomValue,
@@ -367,16 +367,16 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShBar.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 1;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShBar.Left = _ShBar.Left - 1;    //기존 x축 값에 -1 처리	
                     }
                     // An entry is pushed only when something was selected. With no selected shape,
                     // the undo stack and redo list stay untouched.
-                    if (re_b_list.Count != 0)
+                    if (undoEntry.Count != 0)
                     {
                         // Pushing a new action makes any pending redo steps invalid, so the redo
                         // list is cleared right after every undo_in call.
-                        undo_in(re_b_list);
+                        undo_in(undoEntry);
                         Redo_Clear();
                     }
                 }
@@ -385,14 +385,14 @@ namespace Jalrevio.Enterprise.CARDS
                 // snapshots tagged space_state 2.
                 if (SpaceSet == 2)
                 {
-                    // Arr_Ark and count still hold their initial empty values here, because only
+                    // selectedKeys and keyCount still hold their initial empty values here, because only
                     // one of the two face branches runs per call.
                     foreach (Shape_Line v in DicLine_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -418,9 +418,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShLine = DicLine_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShLine);
                         Shape_Line new_line = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
                                     _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this,
@@ -430,20 +430,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShLine.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShLine.Left = _ShLine.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Rectangle
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Rect v in DicRect_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -468,9 +468,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShRect = DicRect_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShRect);
                         Shape_Rect new_line = new Shape_Rect(
                             _ShRect._total_index, _ShRect.zoomValue,
@@ -480,20 +480,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShRect.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShRect.Left = _ShRect.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Circle
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Circle v in DicCircle_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -518,9 +518,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShCircle = DicCircle_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShCircle = DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShCircle);
                         Shape_Circle new_line = new Shape_Circle(
                             _ShCircle._total_index, _ShCircle.zoomValue,
@@ -530,20 +530,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShCircle.location을 새로운 값으로 해서 Redo Data 정보 생성	
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShCircle.Left = _ShCircle.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
                     //---------------Text
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Text v in DicText_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -571,9 +571,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShText = DicText_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Text new_line = new Shape_Text(
                             _ShText._total_index, _ShText.zoomValue,
@@ -586,20 +586,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShText.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShText.Left = _ShText.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
                     //---------------Image
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Image v in DicImage_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -625,9 +625,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShImage = DicImage_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Image new_line = new Shape_Image(
                             _ShImage._total_index, _ShImage.zoomValue,
@@ -637,20 +637,20 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShImage.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShImage.Left = _ShImage.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
                     //---------------Barcode
-                    count = 0;
-                    Arr_Ark.Clear();
+                    keyCount = 0;
+                    selectedKeys.Clear();
 
                     foreach (Shape_Barcode v in DicBarcode_Back.Values)
                     {
                         if (v.ArrowState_Check == true)
                         {
-                            Arr_Ark.Add(v.Key);
-                            count++;
+                            selectedKeys.Add(v.Key);
+                            keyCount++;
                         }
                         else
                         {
@@ -679,9 +679,9 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
 
-                    for (i = count - 1; i >= 0; i--)
+                    for (i = keyCount - 1; i >= 0; i--)
                     {
-                        _ShBar = DicBarcode_Back[Convert.ToInt16(Arr_Ark[i])];
+                        _ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
 
                         Shape_Barcode new_line = new Shape_Barcode(
                           _ShBar._total_index, _ShBar.zoomValue,
@@ -693,14 +693,14 @@ namespace Jalrevio.Enterprise.CARDS
                         //_ShBar.location을 새로운 값으로 해서 Redo Data 정보 생성
                         new_line.obj_state = "Left_1";
                         new_line.space_state = 2;
-                        re_b_list.Add(new_line);
+                        undoEntry.Add(new_line);
                         _ShBar.Left = _ShBar.Left - 1;    //기존 x축 값에 -1 처리	
                     }
                     // As on the front, the undo entry is pushed only if at least one back-face
                     // shape was selected.
-                    if (re_b_list.Count != 0)
+                    if (undoEntry.Count != 0)
                     {
-                        undo_in(re_b_list);
+                        undo_in(undoEntry);
                         Redo_Clear();
 
                     }

@@ -31,14 +31,14 @@ namespace Jalrevio.Enterprise.CARDS
             // Holds the undo snapshots of every flagged shape across all six kinds on this side.
             // It is pushed as one undo step at the end, so a single undo puts the whole group
             // back.
-            List<object> r_temp1 = new List<object>();
+            List<object> undoEntry = new List<object>();
             // Keys of the flagged shapes of the kind being scanned. It is cleared after each kind,
             // so a key from one dictionary is never looked up in another.
-            ArrayList r_temp2 = new ArrayList();
+            ArrayList selectedKeys = new ArrayList();
             
            
             int LineStyle = 0; //수직수평
-            int count_Arrow_ju = 0;
+            int keyCount = 0;
 
 
             #region 표면우
@@ -50,8 +50,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (a.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(a.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(a.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -84,7 +84,7 @@ namespace Jalrevio.Enterprise.CARDS
 
                             List<object> reversible_step_ob = new List<object>();
                             reversible_step_ob.Add(_ShLine_Reverse);
-                            // Pushed right away as its own step, not added to r_temp1.
+                            // Pushed right away as its own step, not added to undoEntry.
                             undo_in(reversible_step_ob);
                             // A new edit invalidates anything that could be redone, so the redo
                             // history is cleared after every push.
@@ -102,14 +102,14 @@ namespace Jalrevio.Enterprise.CARDS
 
 
                 // Flagged lines are moved only after the scan, walking the collected keys from
-                // last to first. count_Arrow_ju always equals r_temp2.Count here, so i runs from
+                // last to first. keyCount always equals selectedKeys.Count here, so i runs from
                 // Count-1 down to 0.
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // The stored key is converted to Int16 for the lookup. A key outside
                     // -32768..32767 throws OverflowException, and a key missing from DicLine
                     // throws KeyNotFoundException.
-                    this._ShLine = DicLine[Convert.ToInt16(r_temp2[i])];
+                    this._ShLine = DicLine[Convert.ToInt16(selectedKeys[i])];
 
                     LineStyle = Line_Style_Change(_ShLine);
                     Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index,_ShLine.zoomValue,_ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
@@ -125,7 +125,7 @@ namespace Jalrevio.Enterprise.CARDS
 
                     // Collected into the shared batch and not pushed here, so all flagged shapes
                     // of all kinds undo together.
-                    r_temp1.Add(_ShLine_Reverse);
+                    undoEntry.Add(_ShLine_Reverse);
 
                   
                     // Shifts the flagged line one unit to the right, after its snapshot was taken
@@ -133,9 +133,9 @@ namespace Jalrevio.Enterprise.CARDS
                     _ShLine.Left = _ShLine.Left+1;
                 }
                 // Reset before the next kind; the loop bound depends on this counter matching
-                // r_temp2.
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                // selectedKeys.
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -148,8 +148,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (b.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(b.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(b.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -181,11 +181,11 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup; it throws if the key is out of range or no longer in
                     // DicRect.
-                    this._ShRect = DicRect[Convert.ToInt16(r_temp2[i])];
+                    this._ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                     LineStyle = Line_Style_Change(_ShRect);
                     Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
@@ -197,26 +197,26 @@ namespace Jalrevio.Enterprise.CARDS
                     _ShRect_Reverse.space_state = 1;
 
 
-                    r_temp1.Add(_ShRect_Reverse);
+                    undoEntry.Add(_ShRect_Reverse);
 
 
                     _ShRect.Left = _ShRect.Left+1;
 
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
 
                 // Circles follow the same pattern as rectangles, with their own keys kept in
-                // r_temp2.
+                // selectedKeys.
                 foreach (Shape_Circle c in DicCircle.Values)
                 {
                     if (c.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(c.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(c.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -248,10 +248,10 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicCircle; it throws on an unknown key.
-                    this._ShCircle = DicCircle[Convert.ToInt16(r_temp2[i])];
+                    this._ShCircle = DicCircle[Convert.ToInt16(selectedKeys[i])];
 
 
                     LineStyle = Line_Style_Change(_ShCircle);
@@ -268,13 +268,13 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShCircle_Reverse);
+                    undoEntry.Add(_ShCircle_Reverse);
 
                     _ShCircle.Left = _ShCircle.Left+1;
 
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -289,8 +289,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (d.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(d.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(d.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -320,10 +320,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicText; it throws on an unknown key.
-                    this._ShText = DicText[Convert.ToInt16(r_temp2[i])];
+                    this._ShText = DicText[Convert.ToInt16(selectedKeys[i])];
 
 
                     Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u,_ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
@@ -339,14 +339,14 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShText_Reverse);
+                    undoEntry.Add(_ShText_Reverse);
 
 
 
                     _ShText.Left = _ShText.Left+1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -357,8 +357,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (e.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(e.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(e.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -388,10 +388,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicImage; it throws on an unknown key.
-                    this._ShImage = DicImage[Convert.ToInt16(r_temp2[i])];
+                    this._ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
 
                     Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
@@ -406,23 +406,23 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShImage_Reverse);
+                    undoEntry.Add(_ShImage_Reverse);
 
 
                     _ShImage.Left = _ShImage.Left+1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
-                // Last kind on the front; after it r_temp1 holds every flagged snapshot for this
+                // Last kind on the front; after it undoEntry holds every flagged snapshot for this
                 // side.
                 foreach (Shape_Barcode f in DicBarcode.Values)
                 {
                     if (f.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(f.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(f.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -451,10 +451,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicBarcode; it throws on an unknown key.
-                    this._ShBar = DicBarcode[Convert.ToInt16(r_temp2[i])];
+                    this._ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
                     Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
                     
@@ -467,20 +467,20 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShBar_Reverse);
+                    undoEntry.Add(_ShBar_Reverse);
 
 
                     _ShBar.Left = _ShBar.Left + 1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 // One undo step for all the flagged shapes on the front, pushed only when at least
                 // one was flagged. With no flagged shape, no empty step is added and the redo
                 // history is kept.
-                if (r_temp1.Count != 0)
+                if (undoEntry.Count != 0)
                 {
-                    undo_in(r_temp1);
+                    undo_in(undoEntry);
                     // Clears redo after the batched push, as after each single push.
                     Redo_Clear();
                 }
@@ -490,15 +490,15 @@ namespace Jalrevio.Enterprise.CARDS
 
             #region 뒷면우
             // Back side. It mirrors the front block but uses the _Back dictionaries and
-            // space_state 2. r_temp1 is still empty here because SpaceSet cannot be both 1 and 2.
+            // space_state 2. undoEntry is still empty here because SpaceSet cannot be both 1 and 2.
             if (SpaceSet == 2)
             {
                 foreach (Shape_Line a in DicLine_Back.Values)
                 {
                     if (a.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(a.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(a.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -536,10 +536,10 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicLine_Back; it throws on an unknown key.
-                    this._ShLine = DicLine_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
 
                     LineStyle = Line_Style_Change(_ShLine);
                     Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
@@ -554,13 +554,13 @@ namespace Jalrevio.Enterprise.CARDS
                     _ShLine_Reverse.space_state = 2;
 
 
-                    r_temp1.Add(_ShLine_Reverse);
+                    undoEntry.Add(_ShLine_Reverse);
 
 
                     _ShLine.Left = _ShLine.Left+1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -572,8 +572,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (b.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(b.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(b.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -604,10 +604,10 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicRect_Back; it throws on an unknown key.
-                    this._ShRect = DicRect_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                     LineStyle = Line_Style_Change(_ShRect);
                     Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
@@ -618,15 +618,15 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShRect_Reverse);
+                    undoEntry.Add(_ShRect_Reverse);
 
 
 
                     _ShRect.Left = _ShRect.Left+1;
 
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -636,8 +636,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (c.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(c.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(c.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -672,10 +672,10 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicCircle_Back; it throws on an unknown key.
-                    this._ShCircle = DicCircle_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShCircle = DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
 
 
                     LineStyle = Line_Style_Change(_ShCircle);
@@ -693,15 +693,15 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShCircle_Reverse);
+                    undoEntry.Add(_ShCircle_Reverse);
                     
 
 
                     _ShCircle.Left = _ShCircle.Left+1;
 
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 
 
@@ -713,8 +713,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (d.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(d.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(d.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -744,10 +744,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicText_Back; it throws on an unknown key.
-                    this._ShText = DicText_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
 
 
                     Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
@@ -763,14 +763,14 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShText_Reverse);
+                    undoEntry.Add(_ShText_Reverse);
 
 
 
                     _ShText.Left = _ShText.Left+1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -780,8 +780,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (e.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(e.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(e.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -811,10 +811,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicImage_Back; it throws on an unknown key.
-                    this._ShImage = DicImage_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
                     Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
@@ -830,15 +830,15 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShImage_Reverse);
+                    undoEntry.Add(_ShImage_Reverse);
 
 
 
 
                     _ShImage.Left = _ShImage.Left+1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
 
 
@@ -847,8 +847,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (f.ArrowState_Check) //화살표에 위치한 버튼이 무브된 버튼이면
                     {
-                        r_temp2.Add(f.Key);
-                        count_Arrow_ju++;
+                        selectedKeys.Add(f.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -878,10 +878,10 @@ namespace Jalrevio.Enterprise.CARDS
                         }
                     }
                 }
-                for (int i = count_Arrow_ju - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
                     // Int16 key lookup into DicBarcode_Back; it throws on an unknown key.
-                    this._ShBar = DicBarcode_Back[Convert.ToInt16(r_temp2[i])];
+                    this._ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
                     Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
                     
@@ -895,19 +895,19 @@ namespace Jalrevio.Enterprise.CARDS
 
 
 
-                    r_temp1.Add(_ShBar_Reverse);
+                    undoEntry.Add(_ShBar_Reverse);
 
 
                     _ShBar.Left = _ShBar.Left + 1;
                 }
-                count_Arrow_ju = 0;
-                r_temp2.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 // One batched undo step for the back side, pushed only when at least one shape was
                 // flagged.
-                if (r_temp1.Count != 0)
+                if (undoEntry.Count != 0)
                 {
-                    undo_in(r_temp1);
+                    undo_in(undoEntry);
                     Redo_Clear();
                 }
             }

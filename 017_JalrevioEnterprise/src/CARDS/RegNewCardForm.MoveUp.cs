@@ -25,15 +25,15 @@ namespace Jalrevio.Enterprise.CARDS
             // pass and read in the second loop, so no dictionary is changed while it is being
             // enumerated. It is cleared after each kind of shape, so keys never carry over into
             // the next dictionary.
-            System.Collections.ArrayList K_A = new System.Collections.ArrayList();
+            System.Collections.ArrayList selectedKeys = new System.Collections.ArrayList();
             // Collects one snapshot for every selected shape on this face, across all kinds. It is
             // pushed as a single undo entry, so one undo restores the whole group move.
-            List<object> _undolist = new List<object>();
+            List<object> undoEntry = new List<object>();
             int line_flg = 0;
-            // Counts the keys added to K_A for the current kind of shape and serves as the upper
-            // bound of the second loop. It must be reset to 0 together with K_A.Clear(), or the
+            // Counts the keys added to selectedKeys for the current kind of shape and serves as the upper
+            // bound of the second loop. It must be reset to 0 together with selectedKeys.Clear(), or the
             // next loop would read stale or out-of-range indexes.
-            int ckh = 0;
+            int keyCount = 0;
             #region 앞면작업
             if (SpaceSet == 1)
             {
@@ -43,8 +43,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_ShLine_back.ArrowState_Check)
                     {
-                        K_A.Add(_ShLine_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_ShLine_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -83,12 +83,12 @@ namespace Jalrevio.Enterprise.CARDS
                 // Walks the collected keys from the last to the first. Each snapshot is built from
                 // the shape's values before its Top is decreased, so undo gets the position before
                 // the move.
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
 
-                    // The key is converted to Int16 because K_A stores it boxed as object. A key
+                    // The key is converted to Int16 because selectedKeys stores it boxed as object. A key
                     // missing from the dictionary would throw KeyNotFoundException here.
-                    _ShLine = DicLine[Convert.ToInt16(K_A[i])];
+                    _ShLine = DicLine[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShLine);
                     Shape_Line _redo2 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
                     _redo2.separate = _ShLine.separate;
@@ -97,12 +97,12 @@ namespace Jalrevio.Enterprise.CARDS
                     _redo2.space_state = 1;
                     // This is added to the shared list instead of being pushed at once, so every
                     // selected shape on the face becomes part of one undo step.
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShLine.Top = _ShLine.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
 
                 #region Rect그리기
@@ -110,8 +110,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_ShRect_back.ArrowState_Check)
                     {
-                        K_A.Add(_ShRect_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_ShRect_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -133,20 +133,20 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShRect = DicRect[Convert.ToInt16(K_A[i])];
+                    _ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShRect);
                     Shape_Rect _redo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
                     _redo2.Key = _ShRect.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 1;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShRect.Top = _ShRect.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
                
                 #region 원 그리기
@@ -154,8 +154,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shcircle_back.ArrowState_Check)
                     {
-                        K_A.Add(_Shcircle_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shcircle_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -176,20 +176,20 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShCircle = DicCircle[Convert.ToInt16(K_A[i])];
+                    _ShCircle = DicCircle[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShCircle);
                     Shape_Circle _redo2 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
                     _redo2.Key = _ShCircle.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 1;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShCircle.Top = _ShCircle.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 #endregion
                 
@@ -198,8 +198,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shtext_ID.ArrowState_Check)
                     {
-                        K_A.Add(_Shtext_ID.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shtext_ID.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -223,20 +223,20 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShText = DicText[Convert.ToInt16(K_A[i])];
+                    _ShText = DicText[Convert.ToInt16(selectedKeys[i])];
                     // Same as for the unselected case: a text shape has no line style, so
                     // Line_Style_Change is not called.
                     Shape_Text _redo2 = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
                     _redo2.Key = _ShText.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 1;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShText.Top = _ShText.Top - 1;
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
                 
                 #region 이미지
@@ -244,8 +244,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shimage_Id.ArrowState_Check)
                     {
-                        K_A.Add(_Shimage_Id.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shimage_Id.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -268,18 +268,18 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShImage = DicImage[Convert.ToInt16(K_A[i])];
+                    _ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
                     Shape_Image _redo2 = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
                     _redo2.Key = _ShImage.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 1;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShImage.Top = _ShImage.Top - 1;
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 #endregion
                 
@@ -288,8 +288,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_BarImgList.ArrowState_Check)
                     {
-                        K_A.Add(_BarImgList.Key);
-                        ckh++;
+                        selectedKeys.Add(_BarImgList.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -312,23 +312,23 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShBar = DicBarcode[Convert.ToInt16(K_A[i])];
+                    _ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
                     Shape_Barcode _redo2 = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
                     _redo2.Key = _ShBar.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 1;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShBar.Top = _ShBar.Top - 1;
                 }
 
                 // The grouped undo entry is pushed only if at least one selected shape moved. With
                 // no selection, the undo and redo stacks are left as they were.
-                if (_undolist.Count != 0)
+                if (undoEntry.Count != 0)
                 {
                     // Pushes the moves of all selected front-face shapes as one undo step.
-                    undo_in(_undolist);//undo기능이 동작 할경우에 앞면지울경우 판단하여 undo_in실행여부 결정
+                    undo_in(undoEntry);//undo기능이 동작 할경우에 앞면지울경우 판단하여 undo_in실행여부 결정
                     // Any new edit makes the redo history invalid, so it is cleared after the
                     // push.
                     Redo_Clear();//새로운 개체 만들경우 redo_list자워야함
@@ -340,7 +340,7 @@ namespace Jalrevio.Enterprise.CARDS
             #endregion
             #region 뒷면작업
             // Same steps as the front face, but over the _Back dictionaries, with space_state set
-            // to 2 so undo targets the back face. K_A and ckh are already empty here, because
+            // to 2 so undo targets the back face. selectedKeys and keyCount are already empty here, because
             // every block of the front pass ends by clearing them.
             if (SpaceSet == 2)
             {
@@ -350,8 +350,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_ShLine_back.ArrowState_Check)
                     {
-                        K_A.Add(_ShLine_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_ShLine_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -376,23 +376,23 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
 
-                    _ShLine = DicLine_Back[Convert.ToInt16(K_A[i])];
+                    _ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShLine);
                     Shape_Line _redo2 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
                     _redo2.separate = _ShLine.separate;
                     _redo2.Key = _ShLine.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
 
                     _ShLine.Top = _ShLine.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
                 
                 #region Rect그리기
@@ -400,8 +400,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_ShRect_back.ArrowState_Check)
                     {
-                        K_A.Add(_ShRect_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_ShRect_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -425,20 +425,20 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShRect = DicRect_Back[Convert.ToInt16(K_A[i])];
+                    _ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShRect);
                     Shape_Rect _redo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
                     _redo2.Key = _ShRect.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShRect.Top = _ShRect.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
                 
                 #region 원 그리기
@@ -446,8 +446,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shcircle_back.ArrowState_Check)
                     {
-                        K_A.Add(_Shcircle_back.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shcircle_back.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -468,20 +468,20 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShCircle = DicCircle_Back[Convert.ToInt16(K_A[i])];
+                    _ShCircle = DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShCircle);
                     Shape_Circle _redo2 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
                     _redo2.Key = _ShCircle.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShCircle.Top = _ShCircle.Top - 1;
 
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 #endregion
                 
@@ -490,8 +490,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shtext_ID.ArrowState_Check)
                     {
-                        K_A.Add(_Shtext_ID.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shtext_ID.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -512,18 +512,18 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShText = DicText_Back[Convert.ToInt16(K_A[i])];
+                    _ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
                     Shape_Text _redo2 = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
                     _redo2.Key = _ShText.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShText.Top = _ShText.Top - 1;
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
                 #endregion
                 
                 #region 이미지
@@ -531,8 +531,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_Shimage_Id.ArrowState_Check)
                     {
-                        K_A.Add(_Shimage_Id.Key);
-                        ckh++;
+                        selectedKeys.Add(_Shimage_Id.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -553,18 +553,18 @@ namespace Jalrevio.Enterprise.CARDS
                     }
                 }
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShImage = DicImage_Back[Convert.ToInt16(K_A[i])];
+                    _ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
                     Shape_Image _redo2 = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
                     _redo2.Key = _ShImage.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShImage.Top = _ShImage.Top - 1;
                 }
-                ckh = 0;
-                K_A.Clear();
+                keyCount = 0;
+                selectedKeys.Clear();
 
                 #endregion
                 
@@ -573,8 +573,8 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     if (_BarImgList.ArrowState_Check)
                     {
-                        K_A.Add(_BarImgList.Key);
-                        ckh++;
+                        selectedKeys.Add(_BarImgList.Key);
+                        keyCount++;
                     }
                     else
                     {
@@ -595,22 +595,22 @@ namespace Jalrevio.Enterprise.CARDS
                 }
 
 
-                for (int i = ckh - 1; i >= 0; i--)
+                for (int i = keyCount - 1; i >= 0; i--)
                 {
-                    _ShBar = DicBarcode_Back[Convert.ToInt16(K_A[i])];
+                    _ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
                     Shape_Barcode _redo2 = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
                     _redo2.Key = _ShBar.Key;
                     _redo2.obj_state = "Up_1";
                     _redo2.space_state = 2;
-                    _undolist.Add(_redo2);
+                    undoEntry.Add(_redo2);
                     _ShBar.Top = _ShBar.Top - 1;
                 }
 
                 // Pushes the moves of all selected back-face shapes as one undo step, and only
                 // when at least one shape moved.
-                if (_undolist.Count != 0)
+                if (undoEntry.Count != 0)
                 {
-                    undo_in(_undolist);//undo기능이 동작 할경우에 뒷면지울경우 판단하여 undo_in실행여부 결정
+                    undo_in(undoEntry);//undo기능이 동작 할경우에 뒷면지울경우 판단하여 undo_in실행여부 결정
                     Redo_Clear();//새로운 개체 만들경우 redo_list자워야함
                 }
 
