@@ -57,7 +57,7 @@ namespace Jalrevio.Enterprise.CARDS
 							// the Shape_Line constructor takes, so the snapshot keeps the same
 							// line style.
 							Line_State = Line_Style_Change(this._ShLine);
-							Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
+							Shape_Line snapshot = new Shape_Line(this._ShLine._total_index,
 												   this._ShLine.zoomValue,
 												   this._ShLine.Left,
 												   this._ShLine.Top,
@@ -72,17 +72,17 @@ namespace Jalrevio.Enterprise.CARDS
 							// Only lines carry the separate flag. It is copied by hand because the
 							// constructor does not take it, and the snapshot would otherwise lose
 							// it.
-							_Move_Re.separate = this._ShLine.separate;
+							snapshot.separate = this._ShLine.separate;
 							// The snapshot keeps the dictionary key of the live shape, so undo can
 							// find the same entry again.
-							_Move_Re.Key = this._ShLine.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
+							snapshot.Key = this._ShLine.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
 
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							// Redo_Clear is called right after each undo_in, so every recorded
 							// move also clears the redo list.
 							this.Redo_Clear();
@@ -100,7 +100,7 @@ namespace Jalrevio.Enterprise.CARDS
 					// the lookup finds it unless the dictionary changed in between.
 					this._ShLine = this.DicLine[Convert.ToInt16(selectedKeys[i])];
 					Line_State = Line_Style_Change(this._ShLine);
-					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
+					Shape_Line snapshot = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
 													    this._ShLine.Left,
 													    this._ShLine.Top,
@@ -111,12 +111,12 @@ namespace Jalrevio.Enterprise.CARDS
 													    Line_State,
 													    this._ShLine.setLineSize,
 													    this._ShLine._Copystate);
-					_Move_Re.separate = this._ShLine.separate;
-					_Move_Re.Key = this._ShLine.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state=1;
+					snapshot.separate = this._ShLine.separate;
+					snapshot.Key = this._ShLine.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state=1;
 
-					undoEntry.Add(_Move_Re);
+					undoEntry.Add(snapshot);
 					this._ShLine.Top = this._ShLine.Top + 1;
 				}
 				#endregion
@@ -144,7 +144,7 @@ namespace Jalrevio.Enterprise.CARDS
 							// fill color is snapshotted as well, so undo restores both border and
 							// fill.
 							Rect_State = Line_Style_Change(this._ShRect);
-							Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
+							Shape_Rect snapshot = new Shape_Rect(this._ShRect._total_index,
 													this._ShRect.zoomValue,
 													this._ShRect.Left,
 													this._ShRect.Top,
@@ -156,13 +156,13 @@ namespace Jalrevio.Enterprise.CARDS
 													Rect_State,
 													this._ShRect.setLineSize,
 													this._ShRect._Copystate);
-							_Move_Re.Key = this._ShRect.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
-							List<object> R = new List<object>();
-							R.Add(_Move_Re);
+							snapshot.Key = this._ShRect.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(R);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShRect.Top = this._ShRect.Top + 1;
@@ -173,7 +173,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShRect = this.DicRect[Convert.ToInt16(selectedKeys[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
-					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
+					Shape_Rect snapshot = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
 														   this._ShRect.Left,
 														   this._ShRect.Top,
@@ -185,10 +185,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   Rect_State,
 														   this._ShRect.setLineSize,
 														   this._ShRect._Copystate);
-					_Move_Re.Key = this._ShRect.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 1;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShRect.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 1;
+					undoEntry.Add(snapshot);
 					this._ShRect.Top = this._ShRect.Top + 1;
 				}
 				#endregion
@@ -209,7 +209,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShCircle = Ob;
 							Circle_State = Line_Style_Change(this._ShCircle);
-							Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
+							Shape_Circle snapshot = new Shape_Circle(this._ShCircle._total_index,
 												   this._ShCircle.zoomValue,
 												   this._ShCircle.Left,
 												   this._ShCircle.Top,
@@ -221,13 +221,13 @@ namespace Jalrevio.Enterprise.CARDS
 												   Circle_State,
 												   this._ShCircle.setLineSize,
 												   this._ShCircle._Copystate);
-							_Move_Re.Key = this._ShCircle.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
-							List<object> D = new List<object>();
-							D.Add(_Move_Re);
+							snapshot.Key = this._ShCircle.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(D);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShCircle.Top = this._ShCircle.Top + 1;
@@ -238,7 +238,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShCircle = this.DicCircle[Convert.ToInt16(selectedKeys[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
-					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
+					Shape_Circle snapshot = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
 														   this._ShCircle.Left,
 														   this._ShCircle.Top,
@@ -250,10 +250,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   Circle_State,
 														   this._ShCircle.setLineSize,
 														   this._ShCircle._Copystate);
-					_Move_Re.Key = this._ShCircle.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 1;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShCircle.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 1;
+					undoEntry.Add(snapshot);
 					this._ShCircle.Top = this._ShCircle.Top + 1;
 				}
 				#endregion
@@ -277,7 +277,7 @@ namespace Jalrevio.Enterprise.CARDS
 							// Text shapes take no style conversion. Font name, size, colors, bold,
 							// italic and underline flags and the content binding fields are all
 							// copied into the snapshot instead.
-							Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
+							Shape_Text snapshot = new Shape_Text(this._ShText._total_index,
 													this._ShText.zoomValue,
 													this._ShText.Left,
 													this._ShText.Top,
@@ -296,13 +296,13 @@ namespace Jalrevio.Enterprise.CARDS
 													this._ShText._txtContentType,
 													this._ShText._ContentValue,
 													this._ShText._columnm);
-							_Move_Re.Key = this._ShText.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShText.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShText.Top = this._ShText.Top + 1;
@@ -313,7 +313,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 
 					this._ShText = this.DicText[Convert.ToInt16(selectedKeys[i])];
-					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
+					Shape_Text snapshot = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
 														   this._ShText.Top,
@@ -332,10 +332,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShText._txtContentType,
 														   this._ShText._ContentValue,
 														   this._ShText._columnm);
-					_Move_Re.Key = this._ShText.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 1;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShText.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 1;
+					undoEntry.Add(snapshot);
 					this._ShText.Top = this._ShText.Top + 1;
 				}
 				#endregion
@@ -359,7 +359,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 							// Image snapshots copy the image reference and content binding. As
 							// with text, no line style applies.
-							Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
+							Shape_Image snapshot = new Shape_Image(this._ShImage._total_index,
 													 this._ShImage.zoomValue,
 													 this._ShImage.Left,
 													 this._ShImage.Top,
@@ -371,13 +371,13 @@ namespace Jalrevio.Enterprise.CARDS
 													 this._ShImage._imgContentType,
 													 this._ShImage._ContentValue,
 													 this._ShImage._columnm);
-							_Move_Re.Key = this._ShImage.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShImage.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShImage.Top = this._ShImage.Top + 1;
@@ -388,7 +388,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShImage = this.DicImage[Convert.ToInt16(selectedKeys[i])];
 
-					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
+					Shape_Image snapshot = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
 														   this._ShImage.Left,
 														   this._ShImage.Top,
@@ -400,10 +400,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShImage._imgContentType,
 														   this._ShImage._ContentValue,
 														   this._ShImage._columnm);
-					_Move_Re.Key = this._ShImage.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 1;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShImage.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 1;
+					undoEntry.Add(snapshot);
 					this._ShImage.Top = this._ShImage.Top + 1;
 				}
 				#endregion
@@ -427,7 +427,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 							// Barcode snapshots copy the barcode name, colors, contents and
 							// content binding so the undo entry can rebuild the same barcode.
-							Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
+							Shape_Barcode snapshot = new Shape_Barcode(this._ShBar._total_index,
 																  this._ShBar.zoomValue,
 																  this._ShBar.Left,
 																  this._ShBar.Top,
@@ -443,13 +443,13 @@ namespace Jalrevio.Enterprise.CARDS
 																  this._ShBar._ContentValue,
 																  this._ShBar._columnm);
 
-							_Move_Re.Key = this._ShBar.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 1;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShBar.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 1;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShBar.Top = this._ShBar.Top + 1;
@@ -461,7 +461,7 @@ namespace Jalrevio.Enterprise.CARDS
 					this._ShBar = this.DicBarcode[Convert.ToInt16(selectedKeys[i])];
 
 
-					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
+					Shape_Barcode snapshot = new Shape_Barcode(this._ShBar._total_index,
 														   this._ShBar.zoomValue,
 														   this._ShBar.Left,
 														   this._ShBar.Top,
@@ -476,10 +476,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShBar._BarContentType,
 														   this._ShBar._ContentValue,
 														   this._ShBar._columnm);
-					_Move_Re.Key = this._ShBar.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 1;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShBar.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 1;
+					undoEntry.Add(snapshot);
 					this._ShBar.Top = this._ShBar.Top + 1;
 				}
 				#endregion
@@ -514,7 +514,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShLine = Ob;
 							Line_State = Line_Style_Change(this._ShLine);
-							Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
+							Shape_Line snapshot = new Shape_Line(this._ShLine._total_index,
 												   this._ShLine.zoomValue,
 												   this._ShLine.Left,
 												   this._ShLine.Top,
@@ -526,17 +526,17 @@ namespace Jalrevio.Enterprise.CARDS
 												   this._ShLine.setLineSize,
 												   this._ShLine._Copystate);
 
-							_Move_Re.separate = this._ShLine.separate;
-							_Move_Re.Key = this._ShLine.Key;
-							_Move_Re.obj_state = "Down_1";
+							snapshot.separate = this._ShLine.separate;
+							snapshot.Key = this._ShLine.Key;
+							snapshot.obj_state = "Down_1";
 							// space_state 2 tells the undo logic to apply this snapshot to the
 							// back-face dictionaries.
-							_Move_Re.space_state = 2;
+							snapshot.space_state = 2;
 
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShLine.Top = this._ShLine.Top + 1;
@@ -547,7 +547,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShLine = this.DicLine_Back[Convert.ToInt16(selectedKeys[i])];
 					Line_State = Line_Style_Change(this._ShLine);
-					Shape_Line _Move_Re = new Shape_Line(this._ShLine._total_index,
+					Shape_Line snapshot = new Shape_Line(this._ShLine._total_index,
 													    this._ShLine.zoomValue,
 													    this._ShLine.Left,
 													    this._ShLine.Top,
@@ -558,12 +558,12 @@ namespace Jalrevio.Enterprise.CARDS
 													    Line_State,
 													    this._ShLine.setLineSize,
 													    this._ShLine._Copystate);
-					_Move_Re.separate = this._ShLine.separate;
-					_Move_Re.Key = this._ShLine.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
+					snapshot.separate = this._ShLine.separate;
+					snapshot.Key = this._ShLine.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
 
-					undoEntry.Add(_Move_Re);
+					undoEntry.Add(snapshot);
 					this._ShLine.Top = this._ShLine.Top + 1;
 				}
 				#endregion
@@ -586,7 +586,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShRect = Ob;
 							Rect_State = Line_Style_Change(this._ShRect);
-							Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
+							Shape_Rect snapshot = new Shape_Rect(this._ShRect._total_index,
 													this._ShRect.zoomValue,
 													this._ShRect.Left,
 													this._ShRect.Top,
@@ -598,13 +598,13 @@ namespace Jalrevio.Enterprise.CARDS
 													Rect_State,
 													this._ShRect.setLineSize,
 													this._ShRect._Copystate);
-							_Move_Re.Key = this._ShRect.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 2;
-							List<object> R = new List<object>();
-							R.Add(_Move_Re);
+							snapshot.Key = this._ShRect.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 2;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(R);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShRect.Top = this._ShRect.Top + 1;
@@ -615,7 +615,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShRect = this.DicRect_Back[Convert.ToInt16(selectedKeys[i])];
 					Rect_State = Line_Style_Change(this._ShRect);
-					Shape_Rect _Move_Re = new Shape_Rect(this._ShRect._total_index,
+					Shape_Rect snapshot = new Shape_Rect(this._ShRect._total_index,
 														   this._ShRect.zoomValue,
 														   this._ShRect.Left,
 														   this._ShRect.Top,
@@ -627,10 +627,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   Rect_State,
 														   this._ShRect.setLineSize,
 														   this._ShRect._Copystate);
-					_Move_Re.Key = this._ShRect.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShRect.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
+					undoEntry.Add(snapshot);
 					this._ShRect.Top = this._ShRect.Top + 1;
 				}
 				#endregion
@@ -651,7 +651,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShCircle = Ob;
 							Circle_State = Line_Style_Change(this._ShCircle);
-							Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
+							Shape_Circle snapshot = new Shape_Circle(this._ShCircle._total_index,
 												   this._ShCircle.zoomValue,
 												   this._ShCircle.Left,
 												   this._ShCircle.Top,
@@ -663,13 +663,13 @@ namespace Jalrevio.Enterprise.CARDS
 												   Circle_State,
 												   this._ShCircle.setLineSize,
 												   this._ShCircle._Copystate);
-							_Move_Re.Key = this._ShCircle.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 2;
-							List<object> D = new List<object>();
-							D.Add(_Move_Re);
+							snapshot.Key = this._ShCircle.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 2;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(D);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShCircle.Top = this._ShCircle.Top + 1;
@@ -680,7 +680,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShCircle = this.DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
 					Circle_State = Line_Style_Change(this._ShCircle);
-					Shape_Circle _Move_Re = new Shape_Circle(this._ShCircle._total_index,
+					Shape_Circle snapshot = new Shape_Circle(this._ShCircle._total_index,
 														   this._ShCircle.zoomValue,
 														   this._ShCircle.Left,
 														   this._ShCircle.Top,
@@ -692,10 +692,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   Circle_State,
 														   this._ShCircle.setLineSize,
 														   this._ShCircle._Copystate);
-					_Move_Re.Key = this._ShCircle.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShCircle.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
+					undoEntry.Add(snapshot);
 					this._ShCircle.Top = this._ShCircle.Top + 1;
 				}
 				#endregion
@@ -716,7 +716,7 @@ namespace Jalrevio.Enterprise.CARDS
 						if (count_Sum == 1)
 						{
 							this._ShText = Ob;
-							Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
+							Shape_Text snapshot = new Shape_Text(this._ShText._total_index,
 													this._ShText.zoomValue,
 													this._ShText.Left,
 													this._ShText.Top,
@@ -735,13 +735,13 @@ namespace Jalrevio.Enterprise.CARDS
 													this._ShText._txtContentType,
 													this._ShText._ContentValue,
 													this._ShText._columnm);
-							_Move_Re.Key = this._ShText.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 2;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShText.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 2;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShText.Top = this._ShText.Top + 1;
@@ -752,7 +752,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 
 					this._ShText = this.DicText_Back[Convert.ToInt16(selectedKeys[i])];
-					Shape_Text _Move_Re = new Shape_Text(this._ShText._total_index,
+					Shape_Text snapshot = new Shape_Text(this._ShText._total_index,
 														   this._ShText.zoomValue,
 														   this._ShText.Left,
 														   this._ShText.Top,
@@ -771,10 +771,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShText._txtContentType,
 														   this._ShText._ContentValue,
 														   this._ShText._columnm);
-					_Move_Re.Key = this._ShText.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShText.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
+					undoEntry.Add(snapshot);
 					this._ShText.Top = this._ShText.Top + 1;
 				}
 				#endregion
@@ -796,7 +796,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShImage = Ob;
 
-							Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
+							Shape_Image snapshot = new Shape_Image(this._ShImage._total_index,
 													 this._ShImage.zoomValue,
 													 this._ShImage.Left,
 													 this._ShImage.Top,
@@ -808,13 +808,13 @@ namespace Jalrevio.Enterprise.CARDS
 													 this._ShImage._imgContentType,
 													 this._ShImage._ContentValue,
 													 this._ShImage._columnm);
-							_Move_Re.Key = this._ShImage.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 2;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShImage.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 2;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShImage.Top = this._ShImage.Top + 1;
@@ -825,7 +825,7 @@ namespace Jalrevio.Enterprise.CARDS
 				{
 					this._ShImage = this.DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
-					Shape_Image _Move_Re = new Shape_Image(this._ShImage._total_index,
+					Shape_Image snapshot = new Shape_Image(this._ShImage._total_index,
 														   this._ShImage.zoomValue,
 														   this._ShImage.Left,
 														   this._ShImage.Top,
@@ -837,10 +837,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShImage._imgContentType,
 														   this._ShImage._ContentValue,
 														   this._ShImage._columnm);
-					_Move_Re.Key = this._ShImage.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShImage.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
+					undoEntry.Add(snapshot);
 					this._ShImage.Top = this._ShImage.Top + 1;
 				}
 				#endregion
@@ -862,7 +862,7 @@ namespace Jalrevio.Enterprise.CARDS
 						{
 							this._ShBar = Ob;
 
-							Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
+							Shape_Barcode snapshot = new Shape_Barcode(this._ShBar._total_index,
 																  this._ShBar.zoomValue,
 																  this._ShBar.Left,
 																  this._ShBar.Top,
@@ -878,13 +878,13 @@ namespace Jalrevio.Enterprise.CARDS
 																  this._ShBar._ContentValue,
 																  this._ShBar._columnm);
 
-							_Move_Re.Key = this._ShBar.Key;
-							_Move_Re.obj_state = "Down_1";
-							_Move_Re.space_state = 2;
-							List<object> L = new List<object>();
-							L.Add(_Move_Re);
+							snapshot.Key = this._ShBar.Key;
+							snapshot.obj_state = "Down_1";
+							snapshot.space_state = 2;
+							List<object> singleStep = new List<object>();
+							singleStep.Add(snapshot);
 
-							this.undo_in(L);
+							this.undo_in(singleStep);
 							this.Redo_Clear();
 
 							this._ShBar.Top = this._ShBar.Top + 1;
@@ -896,7 +896,7 @@ namespace Jalrevio.Enterprise.CARDS
 					this._ShBar = this.DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
 
 
-					Shape_Barcode _Move_Re = new Shape_Barcode(this._ShBar._total_index,
+					Shape_Barcode snapshot = new Shape_Barcode(this._ShBar._total_index,
 														   this._ShBar.zoomValue,
 														   this._ShBar.Left,
 														   this._ShBar.Top,
@@ -911,10 +911,10 @@ namespace Jalrevio.Enterprise.CARDS
 														   this._ShBar._BarContentType,
 														   this._ShBar._ContentValue,
 														   this._ShBar._columnm);
-					_Move_Re.Key = this._ShBar.Key;
-					_Move_Re.obj_state = "Down_1";
-					_Move_Re.space_state = 2;
-					undoEntry.Add(_Move_Re);
+					snapshot.Key = this._ShBar.Key;
+					snapshot.obj_state = "Down_1";
+					snapshot.space_state = 2;
+					undoEntry.Add(snapshot);
 					this._ShBar.Top = this._ShBar.Top + 1;
 				}
 				#endregion
@@ -1034,7 +1034,7 @@ namespace Jalrevio.Enterprise.CARDS
 						// The snapshot is taken after the shape is added, with obj_state "New". An
 						// undo of this entry therefore refers to a newly created shape, not a
 						// move.
-						Shape_Rect _Move_Re = new Shape_Rect(this.ShRect._total_index,
+						Shape_Rect snapshot = new Shape_Rect(this.ShRect._total_index,
 											   this.ShRect.zoomValue,
 											   this.ShRect.Left,
 											   this.ShRect.Top,
@@ -1048,14 +1048,14 @@ namespace Jalrevio.Enterprise.CARDS
 											   this.ShRect._Copystate);
 						// The snapshot gets the same transparent background as the live control,
 						// matching what is set at the top of this method.
-						_Move_Re.BackColor = Color.Transparent;
-						_Move_Re.Key = this.ShRect.Key;
-						_Move_Re.space_state = 1;
-						_Move_Re.obj_state = "New";
-						List<object> R = new List<object>();
-						R.Add(_Move_Re);
+						snapshot.BackColor = Color.Transparent;
+						snapshot.Key = this.ShRect.Key;
+						snapshot.space_state = 1;
+						snapshot.obj_state = "New";
+						List<object> singleStep = new List<object>();
+						singleStep.Add(snapshot);
 
-						this.undo_in(R);
+						this.undo_in(singleStep);
 
 						this.ShRect.BringToFront();
 						this.picCanvas1.Refresh();
@@ -1074,7 +1074,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 						int Rect_State = 0;
 						Rect_State = Line_Style_Change(this.ShRect);
-						Shape_Rect _Move_Re = new Shape_Rect(this.ShRect._total_index,
+						Shape_Rect snapshot = new Shape_Rect(this.ShRect._total_index,
 											   this.ShRect.zoomValue,
 											   this.ShRect.Left,
 											   this.ShRect.Top,
@@ -1086,14 +1086,14 @@ namespace Jalrevio.Enterprise.CARDS
 											   Rect_State,
 											   this.ShRect.setLineSize,
 											   this.ShRect._Copystate);
-						_Move_Re.BackColor = Color.Transparent;
-						_Move_Re.Key = this.ShRect.Key;
-						_Move_Re.space_state = 2;
-						_Move_Re.obj_state = "New";
-						List<object> R = new List<object>();
-						R.Add(_Move_Re);
+						snapshot.BackColor = Color.Transparent;
+						snapshot.Key = this.ShRect.Key;
+						snapshot.space_state = 2;
+						snapshot.obj_state = "New";
+						List<object> singleStep = new List<object>();
+						singleStep.Add(snapshot);
 
-						this.undo_in(R);
+						this.undo_in(singleStep);
 
 						this.ShRect.BringToFront();
 						this.picCanvas2.Refresh();
@@ -1125,7 +1125,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 						int Rect_State = 0;
 						Rect_State = Line_Style_Change(this.ShRect);
-						Shape_Rect _Move_Re = new Shape_Rect(this.ShRect._total_index,
+						Shape_Rect snapshot = new Shape_Rect(this.ShRect._total_index,
 											   this.ShRect.zoomValue,
 											   this.ShRect.Left,
 											   this.ShRect.Top,
@@ -1137,14 +1137,14 @@ namespace Jalrevio.Enterprise.CARDS
 											   Rect_State,
 											   this.ShRect.setLineSize,
 											   this.ShRect._Copystate);
-						_Move_Re.BackColor = Color.Transparent;
-						_Move_Re.Key = this.ShRect.Key;
-						_Move_Re.space_state = 1;
-						_Move_Re.obj_state = "New";
-						List<object> R = new List<object>();
-						R.Add(_Move_Re);
+						snapshot.BackColor = Color.Transparent;
+						snapshot.Key = this.ShRect.Key;
+						snapshot.space_state = 1;
+						snapshot.obj_state = "New";
+						List<object> singleStep = new List<object>();
+						singleStep.Add(snapshot);
 
-						this.undo_in(R);
+						this.undo_in(singleStep);
 
 						this.ShRect.BringToFront();
 						this.picCanvas1.Refresh();
@@ -1163,7 +1163,7 @@ namespace Jalrevio.Enterprise.CARDS
 
 						int Rect_State = 0;
 						Rect_State = Line_Style_Change(this.ShRect);
-						Shape_Rect _Move_Re = new Shape_Rect(this.ShRect._total_index,
+						Shape_Rect snapshot = new Shape_Rect(this.ShRect._total_index,
 											   this.ShRect.zoomValue,
 											   this.ShRect.Left,
 											   this.ShRect.Top,
@@ -1175,14 +1175,14 @@ namespace Jalrevio.Enterprise.CARDS
 											   Rect_State,
 											   this.ShRect.setLineSize,
 											   this.ShRect._Copystate);
-						_Move_Re.BackColor = Color.Transparent;
-						_Move_Re.Key = this.ShRect.Key;
-						_Move_Re.space_state = 2;
-						_Move_Re.obj_state = "New";
-						List<object> R = new List<object>();
-						R.Add(_Move_Re);
+						snapshot.BackColor = Color.Transparent;
+						snapshot.Key = this.ShRect.Key;
+						snapshot.space_state = 2;
+						snapshot.obj_state = "New";
+						List<object> singleStep = new List<object>();
+						singleStep.Add(snapshot);
 
-						this.undo_in(R);
+						this.undo_in(singleStep);
 
 						this.ShRect.BringToFront();
 						this.picCanvas2.Refresh();

@@ -46,22 +46,22 @@ namespace Jalrevio.Enterprise.CARDS
                                 var q = Line_Style_Change(_ShLine);
                                 // The snapshot is built from the current coordinates before Left
                                 // is decremented, so it keeps the position from before the move.
-                                Shape_Line old_line = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
+                                Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
                                         _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this,
                                         _ShLine.setLineColor, q, _ShLine.setLineSize, _ShLine._Copystate);
                                 // Only lines copy the separate flag into the snapshot, so undo
                                 // restores it together with the position.
-                                old_line.separate = _ShLine.separate;
-                                old_line.Key = _ShLine.Key;
+                                snapshot.separate = _ShLine.separate;
+                                snapshot.Key = _ShLine.Key;
                                 //_ShLine.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
+                                snapshot.obj_state = "Left_1";
                                 // space_state tags the snapshot with the face it belongs to (1
                                 // front, 2 back), so undo can pick the matching dictionary.
-                                old_line.space_state = 1;
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 // Only Left is changed here. For example, a Left of 120 becomes
                                 // 119.
@@ -82,17 +82,17 @@ namespace Jalrevio.Enterprise.CARDS
                         var ts = Line_Style_Change(_ShLine);
                         // The snapshot is taken before the decrement below, so it holds the
                         // position from before this move.
-                        Shape_Line new_line = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
+                        Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
                             _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this,
                             _ShLine.setLineColor, ts, _ShLine.setLineSize, _ShLine._Copystate);
-                        new_line.separate = _ShLine.separate;
-                        new_line.Key = _ShLine.Key;
+                        snapshot.separate = _ShLine.separate;
+                        snapshot.Key = _ShLine.Key;
                         //_ShLine.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
                         // The snapshot goes into the shared list, not straight onto the undo
                         // stack. It is pushed once, after all shape kinds are done.
-                        undoEntry.Add(new_line);
+                        undoEntry.Add(snapshot);
                         _ShLine.Left = _ShLine.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -117,17 +117,17 @@ namespace Jalrevio.Enterprise.CARDS
                                 var q = Line_Style_Change(_ShRect);
                                 // Rectangles and circles pass their fill colour as well as the
                                 // line colour and style, unlike lines.
-                                Shape_Rect old_line = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue,
+                                Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue,
                                         _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
                                         _ShRect.setLineColor, _ShRect.setFillColor, q, _ShRect.setLineSize, _ShRect._Copystate);
-                                old_line.Key = _ShRect.Key;
+                                snapshot.Key = _ShRect.Key;
                                 //_ShRect.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 1;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShRect.Left = _ShRect.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -138,15 +138,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShRect);
-                        Shape_Rect new_line = new Shape_Rect(
+                        Shape_Rect snapshot = new Shape_Rect(
                             _ShRect._total_index, _ShRect.zoomValue,
                             _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
                             _ShRect.setLineColor, _ShRect.setFillColor, ts, _ShRect.setLineSize, _ShRect._Copystate);
-                        new_line.Key = _ShRect.Key;
+                        snapshot.Key = _ShRect.Key;
                         //_ShRect.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
+                        undoEntry.Add(snapshot);
                         _ShRect.Left = _ShRect.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -167,17 +167,17 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 _ShCircle = v;
                                 var q = Line_Style_Change(_ShCircle);
-                                Shape_Circle old_line = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue,
+                                Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue,
                                         _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
                                         _ShCircle.setLineColor, _ShCircle.setFillColor, q, _ShCircle.setLineSize, _ShCircle._Copystate);
-                                old_line.Key = _ShCircle.Key;
+                                snapshot.Key = _ShCircle.Key;
                                 //_ShCircle.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 1;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShCircle.Left = _ShCircle.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -188,15 +188,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShCircle = DicCircle[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShCircle);
-                        Shape_Circle new_line = new Shape_Circle(
+                        Shape_Circle snapshot = new Shape_Circle(
                             _ShCircle._total_index, _ShCircle.zoomValue,
                             _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
                             _ShCircle.setLineColor, _ShCircle.setFillColor, ts, _ShCircle.setLineSize, _ShCircle._Copystate);
-                        new_line.Key = _ShCircle.Key;
+                        snapshot.Key = _ShCircle.Key;
                         //_ShCircle.location을 새로운 값으로 해서 Redo Data 정보 생성	
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
+                        undoEntry.Add(snapshot);
                         _ShCircle.Left = _ShCircle.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -219,20 +219,20 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 // Text shapes are copied without Line_Style_Change, because their
                                 // constructor takes no line style.
-                                Shape_Text old_line = new Shape_Text(_ShText._total_index, _ShText.zoomValue,
+                                Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue,
                                           _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this,
                                           _ShText.textName, _ShText.textSize, _ShText.setTextColor,
                                           _ShText.textContents, _ShText.setTextBackColor,
                                           _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate,
                                           _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                                old_line.Key = _ShText.Key;
+                                snapshot.Key = _ShText.Key;
                                 //_ShText.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 1;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShText.Left = _ShText.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -243,18 +243,18 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShText = DicText[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Text new_line = new Shape_Text(
+                        Shape_Text snapshot = new Shape_Text(
                             _ShText._total_index, _ShText.zoomValue,
                             _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this,
                           _ShText.textName, _ShText.textSize, _ShText.setTextColor,
                           _ShText.textContents, _ShText.setTextBackColor,
                           _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate,
                           _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                        new_line.Key = _ShText.Key;
+                        snapshot.Key = _ShText.Key;
                         //_ShText.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
+                        undoEntry.Add(snapshot);
                         _ShText.Left = _ShText.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
@@ -278,17 +278,17 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 // The image snapshot receives the same _simg reference the shape
                                 // holds.
-                                Shape_Image old_line = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue,
+                                Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue,
                                           _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this,
                                           _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                                old_line.Key = _ShImage.Key;
+                                snapshot.Key = _ShImage.Key;
                                 //_ShImage.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 1;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShImage.Left = _ShImage.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -299,15 +299,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Image new_line = new Shape_Image(
+                        Shape_Image snapshot = new Shape_Image(
                             _ShImage._total_index, _ShImage.zoomValue,
                             _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this,
                             _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                        new_line.Key = _ShImage.Key;
+                        snapshot.Key = _ShImage.Key;
                         //_ShImage.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
+                        undoEntry.Add(snapshot);
                         _ShImage.Left = _ShImage.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
@@ -332,20 +332,20 @@ namespace Jalrevio.Enterprise.CARDS
                                 // The barcode snapshot carries content type, value and column
                                 // along with its colours, so undo restores the same content
                                 // binding.
-                                Shape_Barcode old_line = new Shape_Barcode(_ShBar._total_index,
+                                Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index,
                                 _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom,
                                 this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents,
                                 _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType,
                                 _ShBar._ContentValue, _ShBar._columnm);
 
-                                old_line.Key = _ShBar.Key;
+                                snapshot.Key = _ShBar.Key;
                                 //_ShBar.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 1;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 1;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShBar.Left = _ShBar.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -356,18 +356,18 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Barcode new_line = new Shape_Barcode(
+                        Shape_Barcode snapshot = new Shape_Barcode(
                           _ShBar._total_index, _ShBar.zoomValue,
                           _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom,
                           this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents,
                           _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType,
                           _ShBar._ContentValue, _ShBar._columnm);
 
-                        new_line.Key = _ShBar.Key;
+                        snapshot.Key = _ShBar.Key;
                         //_ShBar.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 1;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 1;
+                        undoEntry.Add(snapshot);
                         _ShBar.Left = _ShBar.Left - 1;    //기존 x축 값에 -1 처리	
                     }
                     // An entry is pushed only when something was selected. With no selected shape,
@@ -400,18 +400,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 _ShLine = v;
                                 var q = Line_Style_Change(_ShLine);
-                                Shape_Line old_line = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
+                                Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
                                         _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this,
                                         _ShLine.setLineColor, q, _ShLine.setLineSize, _ShLine._Copystate);
-                                old_line.separate = _ShLine.separate;
-                                old_line.Key = _ShLine.Key;
+                                snapshot.separate = _ShLine.separate;
+                                snapshot.Key = _ShLine.Key;
                                 //_ShLine.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShLine.Left = _ShLine.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -422,15 +422,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShLine);
-                        Shape_Line new_line = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
+                        Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue,
                                     _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this,
                                     _ShLine.setLineColor, ts, _ShLine.setLineSize, _ShLine._Copystate);
-                        new_line.separate = _ShLine.separate;
-                        new_line.Key = _ShLine.Key;
+                        snapshot.separate = _ShLine.separate;
+                        snapshot.Key = _ShLine.Key;
                         //_ShLine.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShLine.Left = _ShLine.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -451,17 +451,17 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 _ShRect = v;
                                 var q = Line_Style_Change(_ShRect);
-                                Shape_Rect old_line = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue,
+                                Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue,
                                         _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
                                         _ShRect.setLineColor, _ShRect.setFillColor, q, _ShRect.setLineSize, _ShRect._Copystate);
-                                old_line.Key = _ShRect.Key;
+                                snapshot.Key = _ShRect.Key;
                                 //_ShRect.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShRect.Left = _ShRect.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -472,15 +472,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShRect);
-                        Shape_Rect new_line = new Shape_Rect(
+                        Shape_Rect snapshot = new Shape_Rect(
                             _ShRect._total_index, _ShRect.zoomValue,
                             _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
                             _ShRect.setLineColor, _ShRect.setFillColor, ts, _ShRect.setLineSize, _ShRect._Copystate);
-                        new_line.Key = _ShRect.Key;
+                        snapshot.Key = _ShRect.Key;
                         //_ShRect.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShRect.Left = _ShRect.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -501,17 +501,17 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 _ShCircle = v;
                                 var q = Line_Style_Change(_ShCircle);
-                                Shape_Circle old_line = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue,
+                                Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue,
                                         _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
                                         _ShCircle.setLineColor, _ShCircle.setFillColor, q, _ShCircle.setLineSize, _ShCircle._Copystate);
-                                old_line.Key = _ShCircle.Key;
+                                snapshot.Key = _ShCircle.Key;
                                 //_ShCircle.location를 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShCircle.Left = _ShCircle.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -522,15 +522,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShCircle = DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
                         var ts = Line_Style_Change(_ShCircle);
-                        Shape_Circle new_line = new Shape_Circle(
+                        Shape_Circle snapshot = new Shape_Circle(
                             _ShCircle._total_index, _ShCircle.zoomValue,
                             _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
                             _ShCircle.setLineColor, _ShCircle.setFillColor, ts, _ShCircle.setLineSize, _ShCircle._Copystate);
-                        new_line.Key = _ShCircle.Key;
+                        snapshot.Key = _ShCircle.Key;
                         //_ShCircle.location을 새로운 값으로 해서 Redo Data 정보 생성	
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShCircle.Left = _ShCircle.Left - 1;    //기존 x축 값에 -1 처리
                     }
 
@@ -551,20 +551,20 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 _ShText = v;
 
-                                Shape_Text old_line = new Shape_Text(_ShText._total_index, _ShText.zoomValue,
+                                Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue,
                                           _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this,
                                           _ShText.textName, _ShText.textSize, _ShText.setTextColor,
                                           _ShText.textContents, _ShText.setTextBackColor,
                                           _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate,
                                           _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                                old_line.Key = _ShText.Key;
+                                snapshot.Key = _ShText.Key;
                                 //_ShText.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShText.Left = _ShText.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -575,18 +575,18 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Text new_line = new Shape_Text(
+                        Shape_Text snapshot = new Shape_Text(
                             _ShText._total_index, _ShText.zoomValue,
                             _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this,
                           _ShText.textName, _ShText.textSize, _ShText.setTextColor,
                           _ShText.textContents, _ShText.setTextBackColor,
                           _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate,
                           _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                        new_line.Key = _ShText.Key;
+                        snapshot.Key = _ShText.Key;
                         //_ShText.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShText.Left = _ShText.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
@@ -608,17 +608,17 @@ namespace Jalrevio.Enterprise.CARDS
                                 _ShImage = v;
 
 
-                                Shape_Image old_line = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue,
+                                Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue,
                                           _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this,
                                           _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                                old_line.Key = _ShImage.Key;
+                                snapshot.Key = _ShImage.Key;
                                 //_ShImage.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShImage.Left = _ShImage.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -629,15 +629,15 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Image new_line = new Shape_Image(
+                        Shape_Image snapshot = new Shape_Image(
                             _ShImage._total_index, _ShImage.zoomValue,
                             _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this,
                             _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                        new_line.Key = _ShImage.Key;
+                        snapshot.Key = _ShImage.Key;
                         //_ShImage.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShImage.Left = _ShImage.Left - 1;    //기존 x축 값에 -1 처리	
                     }
 
@@ -659,20 +659,20 @@ namespace Jalrevio.Enterprise.CARDS
                                 _ShBar = v;
 
 
-                                Shape_Barcode old_line = new Shape_Barcode(_ShBar._total_index,
+                                Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index,
                                 _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom,
                                 this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents,
                                 _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType,
                                 _ShBar._ContentValue, _ShBar._columnm);
 
-                                old_line.Key = _ShBar.Key;
+                                snapshot.Key = _ShBar.Key;
                                 //_ShBar.location을 기존값으로 해서 Undo Data 정보 생성
-                                old_line.obj_state = "Left_1";
-                                old_line.space_state = 2;
+                                snapshot.obj_state = "Left_1";
+                                snapshot.space_state = 2;
 
-                                List<Object> undo_tmplist = new List<object>();
-                                undo_tmplist.Add(old_line);
-                                undo_in(undo_tmplist);
+                                List<Object> singleStep = new List<object>();
+                                singleStep.Add(snapshot);
+                                undo_in(singleStep);
                                 Redo_Clear();
                                 _ShBar.Left = _ShBar.Left - 1; //기존 x축 값에 -1 처리
                             }
@@ -683,17 +683,17 @@ namespace Jalrevio.Enterprise.CARDS
                     {
                         _ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
 
-                        Shape_Barcode new_line = new Shape_Barcode(
+                        Shape_Barcode snapshot = new Shape_Barcode(
                           _ShBar._total_index, _ShBar.zoomValue,
                           _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom,
                           this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents,
                           _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType,
                           _ShBar._ContentValue, _ShBar._columnm);
-                        new_line.Key = _ShBar.Key;
+                        snapshot.Key = _ShBar.Key;
                         //_ShBar.location을 새로운 값으로 해서 Redo Data 정보 생성
-                        new_line.obj_state = "Left_1";
-                        new_line.space_state = 2;
-                        undoEntry.Add(new_line);
+                        snapshot.obj_state = "Left_1";
+                        snapshot.space_state = 2;
+                        undoEntry.Add(snapshot);
                         _ShBar.Left = _ShBar.Left - 1;    //기존 x축 값에 -1 처리	
                     }
                     // As on the front, the undo entry is pushed only if at least one back-face

@@ -66,26 +66,26 @@ namespace Jalrevio.Enterprise.CARDS
                             // The snapshot is built before Left is changed, so undo restores the
                             // position from before the move. For example, with Left at 40 the
                             // snapshot holds 40 and the live line goes to 41.
-                            Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index,_ShLine.zoomValue,_ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
+                            Shape_Line snapshot = new Shape_Line(_ShLine._total_index,_ShLine.zoomValue,_ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                             
                             // Only lines carry separate into the snapshot; the other kinds copy no
                             // such field.
-                            _ShLine_Reverse.separate = _ShLine.separate;
+                            snapshot.separate = _ShLine.separate;
 
-                            _ShLine_Reverse.Key = _ShLine.Key;
+                            snapshot.Key = _ShLine.Key;
 
                             // Tags the snapshot as a one-step move to the right; undo_in and the
                             // redo code receive it with this tag.
-                            _ShLine_Reverse.obj_state = "Right_1";
+                            snapshot.obj_state = "Right_1";
                             // 1 marks the front side, matching SpaceSet 1, so the undo is applied
                             // to the front dictionaries.
-                            _ShLine_Reverse.space_state = 1;
+                            snapshot.space_state = 1;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShLine_Reverse);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
                             // Pushed right away as its own step, not added to undoEntry.
-                            undo_in(reversible_step_ob);
+                            undo_in(singleStep);
                             // A new edit invalidates anything that could be redone, so the redo
                             // history is cleared after every push.
                             Redo_Clear();
@@ -112,20 +112,20 @@ namespace Jalrevio.Enterprise.CARDS
                     this._ShLine = DicLine[Convert.ToInt16(selectedKeys[i])];
 
                     LineStyle = Line_Style_Change(_ShLine);
-                    Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index,_ShLine.zoomValue,_ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
+                    Shape_Line snapshot = new Shape_Line(_ShLine._total_index,_ShLine.zoomValue,_ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
 
 
-                    _ShLine_Reverse.separate = _ShLine.separate;
+                    snapshot.separate = _ShLine.separate;
 
-                    _ShLine_Reverse.Key = _ShLine.Key;
+                    snapshot.Key = _ShLine.Key;
 
-                    _ShLine_Reverse.obj_state = "Right_1";
-                    _ShLine_Reverse.space_state = 1;
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
                     // Collected into the shared batch and not pushed here, so all flagged shapes
                     // of all kinds undo together.
-                    undoEntry.Add(_ShLine_Reverse);
+                    undoEntry.Add(snapshot);
 
                   
                     // Shifts the flagged line one unit to the right, after its snapshot was taken
@@ -159,19 +159,19 @@ namespace Jalrevio.Enterprise.CARDS
                             // Line_Style_Change gives the style value passed to the constructor so
                             // the snapshot keeps the current line style.
                             LineStyle = Line_Style_Change(_ShRect);
-                            Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
+                            Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
                             
 
-                            _ShRect_Reverse.Key = _ShRect.Key;
+                            snapshot.Key = _ShRect.Key;
 
-                            _ShRect_Reverse.obj_state = "Right_1";
-                            _ShRect_Reverse.space_state = 1;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 1;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShRect_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -187,17 +187,17 @@ namespace Jalrevio.Enterprise.CARDS
                     // DicRect.
                     this._ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                     LineStyle = Line_Style_Change(_ShRect);
-                    Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
+                    Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
                     
 
-                    _ShRect_Reverse.Key = _ShRect.Key;
+                    snapshot.Key = _ShRect.Key;
 
-                    _ShRect_Reverse.obj_state = "Right_1";
-                    _ShRect_Reverse.space_state = 1;
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
-                    undoEntry.Add(_ShRect_Reverse);
+                    undoEntry.Add(snapshot);
 
 
                     _ShRect.Left = _ShRect.Left+1;
@@ -225,21 +225,21 @@ namespace Jalrevio.Enterprise.CARDS
                             this._ShCircle = c;
 
                             LineStyle = Line_Style_Change(_ShCircle);
-                            Shape_Circle _ShCircle_Reverse = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
+                            Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
                             
 
 
-                            _ShCircle_Reverse.Key = _ShCircle.Key;
-                            _ShCircle_Reverse.obj_state = "Right_1";
-                            _ShCircle_Reverse.space_state = 1;
+                            snapshot.Key = _ShCircle.Key;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 1;
 
 
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShCircle_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -255,20 +255,20 @@ namespace Jalrevio.Enterprise.CARDS
 
 
                     LineStyle = Line_Style_Change(_ShCircle);
-                    Shape_Circle _ShCircle_Reverse = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
                    
 
 
-                    _ShCircle_Reverse.Key = _ShCircle.Key;
+                    snapshot.Key = _ShCircle.Key;
 
-                    _ShCircle_Reverse.obj_state = "Right_1";
-                    _ShCircle_Reverse.space_state = 1;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
-                    undoEntry.Add(_ShCircle_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
                     _ShCircle.Left = _ShCircle.Left+1;
 
@@ -297,21 +297,21 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShText = d;
-                            Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                            Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
 
                            
 
 
 
-                            _ShText_Reverse.Key = _ShText.Key;
+                            snapshot.Key = _ShText.Key;
 
-                            _ShText_Reverse.obj_state = "Right_1";
-                            _ShText_Reverse.space_state = 1;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 1;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShText_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -326,20 +326,20 @@ namespace Jalrevio.Enterprise.CARDS
                     this._ShText = DicText[Convert.ToInt16(selectedKeys[i])];
 
 
-                    Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u,_ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                    Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u,_ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
 
 
 
 
-                    _ShText_Reverse.Key = _ShText.Key;
+                    snapshot.Key = _ShText.Key;
 
-                    _ShText_Reverse.obj_state = "Right_1";
-                    _ShText_Reverse.space_state = 1;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
-                    undoEntry.Add(_ShText_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
 
@@ -365,21 +365,21 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShImage = e;
-                            Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                            Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
                             
 
 
 
-                            _ShImage_Reverse.Key = _ShImage.Key;
+                            snapshot.Key = _ShImage.Key;
 
-                            _ShImage_Reverse.obj_state = "Right_1";
-                            _ShImage_Reverse.space_state = 1;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 1;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShImage_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -393,20 +393,20 @@ namespace Jalrevio.Enterprise.CARDS
                     // Int16 key lookup into DicImage; it throws on an unknown key.
                     this._ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
 
-                    Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                    Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
 
 
                    
-                    _ShImage_Reverse.Key = _ShImage.Key;
+                    snapshot.Key = _ShImage.Key;
 
-                    _ShImage_Reverse.obj_state = "Right_1";
-                    _ShImage_Reverse.space_state = 1;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
-                    undoEntry.Add(_ShImage_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
                     _ShImage.Left = _ShImage.Left+1;
@@ -429,20 +429,20 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShBar = f;
-                            Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                            Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
                             
 
-                            _ShBar_Reverse.Key = _ShBar.Key;
+                            snapshot.Key = _ShBar.Key;
 
 
-                            _ShBar_Reverse.obj_state = "Right_1";
-                            _ShBar_Reverse.space_state = 1;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 1;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShBar_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -455,19 +455,19 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     // Int16 key lookup into DicBarcode; it throws on an unknown key.
                     this._ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                    Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
                     
 
-                    _ShBar_Reverse.Key = _ShBar.Key;
+                    snapshot.Key = _ShBar.Key;
 
-                    _ShBar_Reverse.obj_state = "Right_1";
-                    _ShBar_Reverse.space_state = 1;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 1;
 
 
-                    undoEntry.Add(_ShBar_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
                     _ShBar.Left = _ShBar.Left + 1;
@@ -508,22 +508,22 @@ namespace Jalrevio.Enterprise.CARDS
                             LineStyle = Line_Style_Change(_ShLine);
                             
 
-                            Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
+                            Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
 
 
-                            _ShLine_Reverse.separate = _ShLine.separate;
+                            snapshot.separate = _ShLine.separate;
 
-                            _ShLine_Reverse.Key = _ShLine.Key;
+                            snapshot.Key = _ShLine.Key;
 
-                            _ShLine_Reverse.obj_state = "Right_1";
+                            snapshot.obj_state = "Right_1";
                             // 2 marks the back side so the undo is applied to the _Back
                             // dictionaries.
-                            _ShLine_Reverse.space_state = 2;
+                            snapshot.space_state = 2;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShLine_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -542,19 +542,19 @@ namespace Jalrevio.Enterprise.CARDS
                     this._ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
 
                     LineStyle = Line_Style_Change(_ShLine);
-                    Shape_Line _ShLine_Reverse = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
+                    Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, LineStyle, _ShLine.setLineSize, _ShLine._Copystate);
 
 
-                    _ShLine_Reverse.separate = _ShLine.separate;
+                    snapshot.separate = _ShLine.separate;
 
-                    _ShLine_Reverse.Key = _ShLine.Key;
+                    snapshot.Key = _ShLine.Key;
 
-                    _ShLine_Reverse.obj_state = "Right_1";
+                    snapshot.obj_state = "Right_1";
                     // Batched back-side snapshot, tagged with side 2.
-                    _ShLine_Reverse.space_state = 2;
+                    snapshot.space_state = 2;
 
 
-                    undoEntry.Add(_ShLine_Reverse);
+                    undoEntry.Add(snapshot);
 
 
                     _ShLine.Left = _ShLine.Left+1;
@@ -581,20 +581,20 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             this._ShRect = b;
                             LineStyle = Line_Style_Change(_ShRect);
-                            Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
+                            Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
 
 
 
-                            _ShRect_Reverse.Key = _ShRect.Key;
+                            snapshot.Key = _ShRect.Key;
 
-                            _ShRect_Reverse.obj_state = "Right_1";
-                            _ShRect_Reverse.space_state = 2;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 2;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShRect_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -609,16 +609,16 @@ namespace Jalrevio.Enterprise.CARDS
                     // Int16 key lookup into DicRect_Back; it throws on an unknown key.
                     this._ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                     LineStyle = Line_Style_Change(_ShRect);
-                    Shape_Rect _ShRect_Reverse = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
+                    Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, LineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
-                    _ShRect_Reverse.Key = _ShRect.Key;
+                    snapshot.Key = _ShRect.Key;
 
-                    _ShRect_Reverse.obj_state = "Right_1";
-                    _ShRect_Reverse.space_state = 2;
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 2;
 
 
 
-                    undoEntry.Add(_ShRect_Reverse);
+                    undoEntry.Add(snapshot);
 
 
 
@@ -646,21 +646,21 @@ namespace Jalrevio.Enterprise.CARDS
                             this._ShCircle = c;
 
                             LineStyle = Line_Style_Change(_ShCircle);
-                            Shape_Circle _ShCircle_Reverse = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
+                            Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
 
 
 
-                            _ShCircle_Reverse.Key = _ShCircle.Key;
-                            _ShCircle_Reverse.obj_state = "Right_1";
-                            _ShCircle_Reverse.space_state = 2;
+                            snapshot.Key = _ShCircle.Key;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 2;
 
 
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShCircle_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -679,21 +679,21 @@ namespace Jalrevio.Enterprise.CARDS
 
 
                     LineStyle = Line_Style_Change(_ShCircle);
-                    Shape_Circle _ShCircle_Reverse = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, LineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                      
 
 
 
 
-                    _ShCircle_Reverse.Key = _ShCircle.Key;
+                    snapshot.Key = _ShCircle.Key;
 
-                    _ShCircle_Reverse.obj_state = "Right_1";
-                    _ShCircle_Reverse.space_state = 2;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 2;
 
 
-                    undoEntry.Add(_ShCircle_Reverse);
+
+
+                    undoEntry.Add(snapshot);
                     
 
 
@@ -721,21 +721,21 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShText = d;
-                            Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                            Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
 
 
 
 
 
-                            _ShText_Reverse.Key = _ShText.Key;
+                            snapshot.Key = _ShText.Key;
 
-                            _ShText_Reverse.obj_state = "Right_1";
-                            _ShText_Reverse.space_state = 2;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 2;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShText_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -750,20 +750,20 @@ namespace Jalrevio.Enterprise.CARDS
                     this._ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
 
 
-                    Shape_Text _ShText_Reverse = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                    Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
 
 
 
                     
-                    _ShText_Reverse.Key = _ShText.Key;
+                    snapshot.Key = _ShText.Key;
 
-                    _ShText_Reverse.obj_state = "Right_1";
-                    _ShText_Reverse.space_state = 2;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 2;
 
 
-                    undoEntry.Add(_ShText_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
 
@@ -788,21 +788,21 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShImage = e;
-                            Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                            Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
 
 
 
 
-                            _ShImage_Reverse.Key = _ShImage.Key;
+                            snapshot.Key = _ShImage.Key;
 
-                            _ShImage_Reverse.obj_state = "Right_1";
-                            _ShImage_Reverse.space_state = 2;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 2;
 
 
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShImage_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -816,21 +816,21 @@ namespace Jalrevio.Enterprise.CARDS
                     // Int16 key lookup into DicImage_Back; it throws on an unknown key.
                     this._ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
 
-                    Shape_Image _ShImage_Reverse = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                    Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
 
 
 
 
                     
-                    _ShImage_Reverse.Key = _ShImage.Key;
+                    snapshot.Key = _ShImage.Key;
 
-                    _ShImage_Reverse.obj_state = "Right_1";
-                    _ShImage_Reverse.space_state = 2;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 2;
 
 
-                    undoEntry.Add(_ShImage_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
 
@@ -855,21 +855,21 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             this._ShBar = f;
-                            Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                            Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
 
 
                            
-                            _ShBar_Reverse.Key = _ShBar.Key;
+                            snapshot.Key = _ShBar.Key;
 
 
-                            _ShBar_Reverse.obj_state = "Right_1";
-                            _ShBar_Reverse.space_state = 2;
+                            snapshot.obj_state = "Right_1";
+                            snapshot.space_state = 2;
 
                             
-                            List<object> reversible_step_ob = new List<object>();
-                            reversible_step_ob.Add(_ShBar_Reverse);
-                            undo_in(reversible_step_ob);
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
 
@@ -882,20 +882,20 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     // Int16 key lookup into DicBarcode_Back; it throws on an unknown key.
                     this._ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Barcode _ShBar_Reverse = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                    Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
 
                     
 
 
-                    _ShBar_Reverse.Key = _ShBar.Key;
+                    snapshot.Key = _ShBar.Key;
 
-                    _ShBar_Reverse.obj_state = "Right_1";
-                    _ShBar_Reverse.space_state = 2;
-
-
+                    snapshot.obj_state = "Right_1";
+                    snapshot.space_state = 2;
 
 
-                    undoEntry.Add(_ShBar_Reverse);
+
+
+                    undoEntry.Add(snapshot);
 
 
                     _ShBar.Left = _ShBar.Left + 1;

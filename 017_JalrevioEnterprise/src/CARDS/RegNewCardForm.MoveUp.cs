@@ -58,19 +58,19 @@ namespace Jalrevio.Enterprise.CARDS
                             // The snapshot is taken before Top changes, so it holds the position
                             // the shape had before the nudge. The Key is copied onto it, which
                             // lets undo find the live shape it stands for.
-                            Shape_Line _redo = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
-                            _redo.separate = _ShLine.separate;
-                            _redo.Key = _ShLine.Key;
+                            Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
+                            snapshot.separate = _ShLine.separate;
+                            snapshot.Key = _ShLine.Key;
                             // "Up_1" tags the snapshot as an upward move of one unit. space_state
                             // records which face the shape belongs to, so undo applies it to the
                             // matching set of dictionaries.
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
                             // Unlike the selected-shape path, this pushes an undo entry and clears
                             // redo once for each matching shape, not once per face.
-                            undo_in(_templist);
+                            undo_in(singleStep);
                             Redo_Clear();
 
                             // Decreasing Top moves the shape up the canvas. For example, Top 40
@@ -90,14 +90,14 @@ namespace Jalrevio.Enterprise.CARDS
                     // missing from the dictionary would throw KeyNotFoundException here.
                     _ShLine = DicLine[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShLine);
-                    Shape_Line _redo2 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
-                    _redo2.separate = _ShLine.separate;
-                    _redo2.Key = _ShLine.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
+                    Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
+                    snapshot.separate = _ShLine.separate;
+                    snapshot.Key = _ShLine.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
                     // This is added to the shared list instead of being pushed at once, so every
                     // selected shape on the face becomes part of one undo step.
-                    undoEntry.Add(_redo2);
+                    undoEntry.Add(snapshot);
                     _ShLine.Top = _ShLine.Top - 1;
 
                 }
@@ -119,13 +119,13 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             _ShRect = _ShRect_back;
                             line_flg = Line_Style_Change(_ShRect);
-                            Shape_Rect _redo = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
-                            _redo.Key = _ShRect.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
+                            snapshot.Key = _ShRect.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShRect.Top = _ShRect.Top - 1;
                         }
@@ -137,11 +137,11 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     _ShRect = DicRect[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShRect);
-                    Shape_Rect _redo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
-                    _redo2.Key = _ShRect.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
-                    undoEntry.Add(_redo2);
+                    Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
+                    snapshot.Key = _ShRect.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
+                    undoEntry.Add(snapshot);
                     _ShRect.Top = _ShRect.Top - 1;
 
                 }
@@ -163,13 +163,13 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             _ShCircle = _Shcircle_back;
                             line_flg = Line_Style_Change(_ShCircle);
-                            Shape_Circle _redo = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
-                            _redo.Key = _ShCircle.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
+                            snapshot.Key = _ShCircle.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShCircle.Top = _ShCircle.Top - 1;
                         }
@@ -180,11 +180,11 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     _ShCircle = DicCircle[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShCircle);
-                    Shape_Circle _redo2 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
-                    _redo2.Key = _ShCircle.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
-                    undoEntry.Add(_redo2);
+                    Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    snapshot.Key = _ShCircle.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
+                    undoEntry.Add(snapshot);
                     _ShCircle.Top = _ShCircle.Top - 1;
 
                 }
@@ -210,13 +210,13 @@ namespace Jalrevio.Enterprise.CARDS
                             // Text snapshots pass no line style. Font name, size, colours, bold,
                             // italic and underline flags and the content binding are copied, so
                             // undo brings back the whole text shape.
-                            Shape_Text _redo = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                            _redo.Key = _ShText.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                            snapshot.Key = _ShText.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShText.Top = _ShText.Top - 1;
                         }
@@ -228,11 +228,11 @@ namespace Jalrevio.Enterprise.CARDS
                     _ShText = DicText[Convert.ToInt16(selectedKeys[i])];
                     // Same as for the unselected case: a text shape has no line style, so
                     // Line_Style_Change is not called.
-                    Shape_Text _redo2 = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                    _redo2.Key = _ShText.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
-                    undoEntry.Add(_redo2);
+                    Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                    snapshot.Key = _ShText.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
+                    undoEntry.Add(snapshot);
                     _ShText.Top = _ShText.Top - 1;
                 }
                 keyCount = 0;
@@ -255,13 +255,13 @@ namespace Jalrevio.Enterprise.CARDS
                             _ShImage = _Shimage_Id;
                             // Image snapshots pass the same _simg value as the live shape, not a
                             // new image.
-                            Shape_Image _redo = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                            _redo.Key = _ShImage.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                            snapshot.Key = _ShImage.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShImage.Top = _ShImage.Top - 1;
                         }
@@ -271,11 +271,11 @@ namespace Jalrevio.Enterprise.CARDS
                 for (int i = keyCount - 1; i >= 0; i--)
                 {
                     _ShImage = DicImage[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Image _redo2 = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                    _redo2.Key = _ShImage.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
-                    undoEntry.Add(_redo2);
+                    Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                    snapshot.Key = _ShImage.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
+                    undoEntry.Add(snapshot);
                     _ShImage.Top = _ShImage.Top - 1;
                 }
                 keyCount = 0;
@@ -298,13 +298,13 @@ namespace Jalrevio.Enterprise.CARDS
                             _ShBar = _BarImgList;
                             // Barcode snapshots copy the barcode name, its colours, the contents
                             // and the content binding along with the bounds.
-                            Shape_Barcode _redo = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
-                            _redo.Key = _ShBar.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 1;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                            snapshot.Key = _ShBar.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 1;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShBar.Top = _ShBar.Top - 1;
                         }
@@ -315,11 +315,11 @@ namespace Jalrevio.Enterprise.CARDS
                 for (int i = keyCount - 1; i >= 0; i--)
                 {
                     _ShBar = DicBarcode[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Barcode _redo2 = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
-                    _redo2.Key = _ShBar.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 1;
-                    undoEntry.Add(_redo2);
+                    Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                    snapshot.Key = _ShBar.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 1;
+                    undoEntry.Add(snapshot);
                     _ShBar.Top = _ShBar.Top - 1;
                 }
 
@@ -359,16 +359,16 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             _ShLine = _ShLine_back;
                             line_flg = Line_Style_Change(_ShLine);
-                            Shape_Line _redo = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
-                            _redo.separate = _ShLine.separate;
-                            _redo.Key = _ShLine.Key;
-                            _redo.obj_state = "Up_1";
+                            Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
+                            snapshot.separate = _ShLine.separate;
+                            snapshot.Key = _ShLine.Key;
+                            snapshot.obj_state = "Up_1";
                             // 2 marks the back face. It must match the dictionary set this shape
                             // was taken from.
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
 
                             _ShLine.Top = _ShLine.Top - 1;
@@ -381,12 +381,12 @@ namespace Jalrevio.Enterprise.CARDS
 
                     _ShLine = DicLine_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShLine);
-                    Shape_Line _redo2 = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
-                    _redo2.separate = _ShLine.separate;
-                    _redo2.Key = _ShLine.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Line snapshot = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, line_flg, _ShLine.setLineSize, _ShLine._Copystate);
+                    snapshot.separate = _ShLine.separate;
+                    snapshot.Key = _ShLine.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
 
                     _ShLine.Top = _ShLine.Top - 1;
 
@@ -409,13 +409,13 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             _ShRect = _ShRect_back;
                             line_flg = Line_Style_Change(_ShRect);
-                            Shape_Rect _redo = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
-                            _redo.Key = _ShRect.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
+                            snapshot.Key = _ShRect.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShRect.Top = _ShRect.Top - 1;
                         }
@@ -429,11 +429,11 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     _ShRect = DicRect_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShRect);
-                    Shape_Rect _redo2 = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
-                    _redo2.Key = _ShRect.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Rect snapshot = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this, _ShRect.setLineColor, _ShRect.setFillColor, line_flg, _ShRect.setLineSize, _ShRect._Copystate);
+                    snapshot.Key = _ShRect.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
                     _ShRect.Top = _ShRect.Top - 1;
 
                 }
@@ -455,13 +455,13 @@ namespace Jalrevio.Enterprise.CARDS
                         {
                             _ShCircle = _Shcircle_back;
                             line_flg = Line_Style_Change(_ShCircle);
-                            Shape_Circle _redo = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
-                            _redo.Key = _ShCircle.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
+                            snapshot.Key = _ShCircle.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShCircle.Top = _ShCircle.Top - 1;
                         }
@@ -472,11 +472,11 @@ namespace Jalrevio.Enterprise.CARDS
                 {
                     _ShCircle = DicCircle_Back[Convert.ToInt16(selectedKeys[i])];
                     line_flg = Line_Style_Change(_ShCircle);
-                    Shape_Circle _redo2 = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
-                    _redo2.Key = _ShCircle.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Circle snapshot = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this, _ShCircle.setLineColor, _ShCircle.setFillColor, line_flg, _ShCircle.setLineSize, _ShCircle._Copystate);
+                    snapshot.Key = _ShCircle.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
                     _ShCircle.Top = _ShCircle.Top - 1;
 
                 }
@@ -499,13 +499,13 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             _ShText = _Shtext_ID;
-                            Shape_Text _redo = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                            _redo.Key = _ShText.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                            snapshot.Key = _ShText.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShText.Top = _ShText.Top - 1;
                         }
@@ -515,11 +515,11 @@ namespace Jalrevio.Enterprise.CARDS
                 for (int i = keyCount - 1; i >= 0; i--)
                 {
                     _ShText = DicText_Back[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Text _redo2 = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
-                    _redo2.Key = _ShText.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Text snapshot = new Shape_Text(_ShText._total_index, _ShText.zoomValue, _ShText.Left, _ShText.Top, _ShText.Right, _ShText.Bottom, this, _ShText.textName, _ShText.textSize, _ShText.setTextColor, _ShText.textContents, _ShText.setTextBackColor, _ShText._b, _ShText._i, _ShText._u, _ShText._Copystate, _ShText._txtContentType, _ShText._ContentValue, _ShText._columnm);
+                    snapshot.Key = _ShText.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
                     _ShText.Top = _ShText.Top - 1;
                 }
                 keyCount = 0;
@@ -540,13 +540,13 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             _ShImage = _Shimage_Id;
-                            Shape_Image _redo = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                            _redo.Key = _ShImage.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                            snapshot.Key = _ShImage.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShImage.Top = _ShImage.Top - 1;
                         }
@@ -556,11 +556,11 @@ namespace Jalrevio.Enterprise.CARDS
                 for (int i = keyCount - 1; i >= 0; i--)
                 {
                     _ShImage = DicImage_Back[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Image _redo2 = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
-                    _redo2.Key = _ShImage.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Image snapshot = new Shape_Image(_ShImage._total_index, _ShImage.zoomValue, _ShImage.Left, _ShImage.Top, _ShImage.Right, _ShImage.Bottom, this, _ShImage._simg, _ShImage._Copystate, _ShImage._imgContentType, _ShImage._ContentValue, _ShImage._columnm);
+                    snapshot.Key = _ShImage.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
                     _ShImage.Top = _ShImage.Top - 1;
                 }
                 keyCount = 0;
@@ -581,13 +581,13 @@ namespace Jalrevio.Enterprise.CARDS
                         if (count_Sum == 1)
                         {
                             _ShBar = _BarImgList;
-                            Shape_Barcode _redo = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
-                            _redo.Key = _ShBar.Key;
-                            _redo.obj_state = "Up_1";
-                            _redo.space_state = 2;
-                            List<object> _templist = new List<object>();
-                            _templist.Add(_redo);
-                            undo_in(_templist);
+                            Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                            snapshot.Key = _ShBar.Key;
+                            snapshot.obj_state = "Up_1";
+                            snapshot.space_state = 2;
+                            List<object> singleStep = new List<object>();
+                            singleStep.Add(snapshot);
+                            undo_in(singleStep);
                             Redo_Clear();
                             _ShBar.Top = _ShBar.Top - 1;
                         }
@@ -598,11 +598,11 @@ namespace Jalrevio.Enterprise.CARDS
                 for (int i = keyCount - 1; i >= 0; i--)
                 {
                     _ShBar = DicBarcode_Back[Convert.ToInt16(selectedKeys[i])];
-                    Shape_Barcode _redo2 = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
-                    _redo2.Key = _ShBar.Key;
-                    _redo2.obj_state = "Up_1";
-                    _redo2.space_state = 2;
-                    undoEntry.Add(_redo2);
+                    Shape_Barcode snapshot = new Shape_Barcode(_ShBar._total_index, _ShBar.zoomValue, _ShBar.Left, _ShBar.Top, _ShBar.Right, _ShBar.Bottom, this, _ShBar.BarcodeName, _ShBar.BarcodeColor, _ShBar.BarcodeContents, _ShBar.BarcodeBackColor, _ShBar._Copystate, _ShBar._BarContentType, _ShBar._ContentValue, _ShBar._columnm);
+                    snapshot.Key = _ShBar.Key;
+                    snapshot.obj_state = "Up_1";
+                    snapshot.space_state = 2;
+                    undoEntry.Add(snapshot);
                     _ShBar.Top = _ShBar.Top - 1;
                 }
 
