@@ -354,14 +354,14 @@ namespace Jalrevio.Enterprise.CARDS
                                     // integer the Shape_Line constructor expects. The snapshot
                                     // must carry the same style, or undo would restore the line
                                     // with a different dash.
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
                                     // A separate Shape_Line built from the live line's geometry,
                                     // colour, size and copy state. The live control is removed
                                     // from the canvas below, and this snapshot keeps what undo
                                     // needs to rebuild it.
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     // The snapshot keeps the original Key, so undo can put the
                                     // object back under the same dictionary key.
@@ -383,10 +383,10 @@ namespace Jalrevio.Enterprise.CARDS
                                 }
                                 if (SpaceSet == 2)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     LL.Key = _ShLine.Key;
                                     LL.obj_state = "Del";
@@ -441,14 +441,14 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (SpaceSet == 1)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     // The rectangle snapshot also carries the fill colour, unlike
                                     // the line snapshot. The rectangle has no separate field to
                                     // copy.
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom,
-                                        this, _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                        this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Del";
                                     rect.space_state = 1;
@@ -463,11 +463,11 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 if (SpaceSet == 2)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom,
-                                        this, _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                        this, _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Del";
                                     rect.space_state = 2;
@@ -516,11 +516,11 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (SpaceSet == 1)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShCircle);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShCircle);
 
                                     Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom,
-                                        this, _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                        this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                                     circle.Key = _ShCircle.Key;
                                     circle.obj_state = "Del";
                                     circle.space_state = 1;
@@ -533,11 +533,11 @@ namespace Jalrevio.Enterprise.CARDS
                                 }
                                 if (SpaceSet == 2)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShCircle);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShCircle);
 
                                     Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom,
-                                        this, _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                        this, _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
                                     circle.Key = _ShCircle.Key;
                                     circle.obj_state = "Del";
                                     circle.space_state = 2;
@@ -935,10 +935,10 @@ namespace Jalrevio.Enterprise.CARDS
                                 // records 120 and the line moves to 119.
                                 if (_ShLine != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     LL.Key = _ShLine.Key;
                                     // obj_state names the direction and step of the nudge
@@ -999,11 +999,11 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 if (_ShRect != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
-                                        _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                        _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Left_1";
                                     rect.space_state = SpaceSet;
@@ -1049,17 +1049,17 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShCircle != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShCircle);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShCircle);
 
-                                    Shape_Circle rect = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
-                                        _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
-                                    rect.Key = _ShCircle.Key;
-                                    rect.obj_state = "Left_1";
-                                    rect.space_state = SpaceSet;
+                                    Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
+                                        _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                    circle.Key = _ShCircle.Key;
+                                    circle.obj_state = "Left_1";
+                                    circle.space_state = SpaceSet;
 
                                     List<object> cmd_r = new List<object>();
-                                    cmd_r.Add(rect);
+                                    cmd_r.Add(circle);
                                     undo_in(cmd_r);
                                     Redo_Clear();
 
@@ -1333,10 +1333,10 @@ namespace Jalrevio.Enterprise.CARDS
 
                                 if (_ShLine != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     LL.Key = _ShLine.Key;
                                     LL.obj_state = "Right_1";
@@ -1385,11 +1385,11 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShRect != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
-                                       _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                       _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Right_1";
@@ -1436,18 +1436,18 @@ namespace Jalrevio.Enterprise.CARDS
                             }
                             if (_ShCircle != null)
                             {
-                                int pk = 0;
-                                pk = Line_Style_Change(_ShCircle);
+                                int lineStyle = 0;
+                                lineStyle = Line_Style_Change(_ShCircle);
 
-                                Shape_Circle rect = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
-                                    _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
+                                    _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
-                                rect.Key = _ShCircle.Key;
-                                rect.obj_state = "Right_1";
-                                rect.space_state = SpaceSet;
+                                circle.Key = _ShCircle.Key;
+                                circle.obj_state = "Right_1";
+                                circle.space_state = SpaceSet;
 
                                 List<object> cmd_r = new List<object>();
-                                cmd_r.Add(rect);
+                                cmd_r.Add(circle);
                                 undo_in(cmd_r);
                                 Redo_Clear();
 
@@ -1718,10 +1718,10 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShLine != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     LL.Key = _ShLine.Key;
                                     LL.obj_state = "Up_1";
@@ -1770,11 +1770,11 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShRect != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
-                                        _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                        _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Up_1";
@@ -1821,18 +1821,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShCircle != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShCircle);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShCircle);
 
-                                    Shape_Circle rect = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
-                                       _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                    Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
+                                       _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
-                                    rect.Key = _ShCircle.Key;
-                                    rect.obj_state = "Up_1";
-                                    rect.space_state = SpaceSet;
+                                    circle.Key = _ShCircle.Key;
+                                    circle.obj_state = "Up_1";
+                                    circle.space_state = SpaceSet;
 
                                     List<object> cmd_r = new List<object>();
-                                    cmd_r.Add(rect);
+                                    cmd_r.Add(circle);
                                     undo_in(cmd_r);
                                     Redo_Clear();
 
@@ -2108,10 +2108,10 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShLine != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShLine);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShLine);
 
-                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, pk, _ShLine.setLineSize, _ShLine._Copystate);
+                                    Shape_Line LL = new Shape_Line(_ShLine._total_index, _ShLine.zoomValue, _ShLine.Left, _ShLine.Top, _ShLine.Right, _ShLine.Bottom, this, _ShLine.setLineColor, lineStyle, _ShLine.setLineSize, _ShLine._Copystate);
                                     LL.separate = _ShLine.separate;
                                     LL.Key = _ShLine.Key;
                                     LL.obj_state = "Down_1";
@@ -2160,11 +2160,11 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShRect != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShRect);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShRect);
 
                                     Shape_Rect rect = new Shape_Rect(_ShRect._total_index, _ShRect.zoomValue, _ShRect.Left, _ShRect.Top, _ShRect.Right, _ShRect.Bottom, this,
-                                        _ShRect.setLineColor, _ShRect.setFillColor, pk, _ShRect.setLineSize, _ShRect._Copystate);
+                                        _ShRect.setLineColor, _ShRect.setFillColor, lineStyle, _ShRect.setLineSize, _ShRect._Copystate);
 
                                     rect.Key = _ShRect.Key;
                                     rect.obj_state = "Down_1";
@@ -2213,18 +2213,18 @@ namespace Jalrevio.Enterprise.CARDS
                             {
                                 if (_ShCircle != null)
                                 {
-                                    int pk = 0;
-                                    pk = Line_Style_Change(_ShCircle);
+                                    int lineStyle = 0;
+                                    lineStyle = Line_Style_Change(_ShCircle);
 
-                                    Shape_Circle rect = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
-                                        _ShCircle.setLineColor, _ShCircle.setFillColor, pk, _ShCircle.setLineSize, _ShCircle._Copystate);
+                                    Shape_Circle circle = new Shape_Circle(_ShCircle._total_index, _ShCircle.zoomValue, _ShCircle.Left, _ShCircle.Top, _ShCircle.Right, _ShCircle.Bottom, this,
+                                        _ShCircle.setLineColor, _ShCircle.setFillColor, lineStyle, _ShCircle.setLineSize, _ShCircle._Copystate);
 
-                                    rect.Key = _ShCircle.Key;
-                                    rect.obj_state = "Down_1";
-                                    rect.space_state = SpaceSet;
+                                    circle.Key = _ShCircle.Key;
+                                    circle.obj_state = "Down_1";
+                                    circle.space_state = SpaceSet;
 
                                     List<object> cmd_r = new List<object>();
-                                    cmd_r.Add(rect);
+                                    cmd_r.Add(circle);
                                     undo_in(cmd_r);
                                     Redo_Clear();
 
