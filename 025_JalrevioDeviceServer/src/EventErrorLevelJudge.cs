@@ -3,7 +3,7 @@ using System;
 namespace Jalrevio.Device.Server
 {
     /// <summary>
-    /// イベント判定 (#673)
+    /// イベント判定
     /// </summary>
     public sealed class EventErrorLevelJudge
     {
@@ -29,20 +29,20 @@ namespace Jalrevio.Device.Server
             // type and Alarm on another.
             switch (controllerTypeEnum)
             {
-                case UsClient.enumDeviceType.IP_USERSCCARD: // #776
+                case UsClient.enumDeviceType.IP_USERSCCARD:
                     break;
-                case UsClient.enumDeviceType.PD_USERSMCCAPD: // #776
+                case UsClient.enumDeviceType.PD_USERSMCCAPD:
                     break;
-                case UsClient.enumDeviceType.PD_USERSMCENTPD: // #776
+                case UsClient.enumDeviceType.PD_USERSMCENTPD:
                     eel = GetErrorLevel_EL(status);
                     break;
-                case UsClient.enumDeviceType.PD_USERSMCENTPDB: // #776
+                case UsClient.enumDeviceType.PD_USERSMCENTPDB:
                     eel = GetErrorLevel_EL(status);
                     break;
-                case UsClient.enumDeviceType.IP_USERSMCIPREADER: // #776
+                case UsClient.enumDeviceType.IP_USERSMCIPREADER:
                     eel = GetErrorLevel_ITDC(status);
                     break;
-                case UsClient.enumDeviceType.IP_USERSMCIPREADER_B: // #776
+                case UsClient.enumDeviceType.IP_USERSMCIPREADER_B:
                     break;
                 case UsClient.enumDeviceType.PD_USERSCCARD:
                     eel = GetErrorLevel_STAR(status);
@@ -68,12 +68,12 @@ namespace Jalrevio.Device.Server
                 case UsClient.enumDeviceType.IP_USMCIPREADER_B:
                     eel = GetErrorLevel_STAR(status);
                     break;
-                case UsClient.enumDeviceType.CARD_READER: // #776
+                case UsClient.enumDeviceType.CARD_READER:
                     break;
                 case UsClient.enumDeviceType.PD_USERSMCG20_UDL:
                     eel = GetErrorLevel_IMDC(status);
                     break;
-                case UsClient.enumDeviceType.PD_USERSMCIPREADER: // # 776
+                case UsClient.enumDeviceType.PD_USERSMCIPREADER:
                     eel = GetErrorLevel_ITDC(status);
                     break;
                 case UsClient.enumDeviceType.LX_CMU:
@@ -178,13 +178,13 @@ namespace Jalrevio.Device.Server
         }
 
         /// <summary>
-        /// イベント判定（IMDCの場合）(#673)
+        /// イベント判定（IMDCの場合）
         ///  該当なし
         /// </summary>
         private EventErrorLevel GetErrorLevel_IMDC(String status)
         {
             // Every status is Normal for this family.
-            var eel = EventErrorLevel.Normal; // (#673)
+            var eel = EventErrorLevel.Normal;
             return eel;
         }
 

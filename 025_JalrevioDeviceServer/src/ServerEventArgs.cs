@@ -15,7 +15,6 @@ namespace Jalrevio.Device.Server
         private readonly String _status;
         private readonly enumEventType _eventType;
 
-        // (#535)
         private readonly CPacketResults _packetResults;
 
         public ServerEventArgs(Int32 site, Int32 loop, Int32 device, CUsPacket packet)
