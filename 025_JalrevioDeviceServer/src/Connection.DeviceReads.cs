@@ -15,99 +15,99 @@ namespace Jalrevio.Device.Server
 				// Convert.ToInt16 throws OverflowException outside -32768..32767. For example,
 				// loop 40000 ends in the catch below and returns a ResponseData built from null
 				// instead of reaching the device.
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				string text = devicetype;
 				// String switch matching is ordinal and case-sensitive, so "c34" matches no case.
 				// A null device type also matches no case.
 				switch (text)
 				{
 				case "C34":
-					RequestPacket.PacketITDC.MakeInit(num, num2, UsClient.enumDeviceType.adtC34);
+					RequestPacket.PacketITDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC34);
 					RequestPacket.PacketITDC.ControllerInfomationRead();
 					break;
 				case "C51":
-					RequestPacket.PacketITDC.MakeInit(num, num2, UsClient.enumDeviceType.adtC51);
+					RequestPacket.PacketITDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC51);
 					RequestPacket.PacketITDC.ControllerInfomationRead();
 					break;
 				case "CN4":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN4);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN4);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				case "C10":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC10);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC10);
 					RequestPacket.PacketMAC.ControllerInfomationRead();
 					break;
 				case "C11":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC11);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC11);
 					RequestPacket.PacketMAC.ControllerInfomationRead();
 					break;
 				case "CN5":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN5);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN5);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				case "CN3":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN3);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN3);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				case "CN6":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN6);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN6);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				case "C04":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC04);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC04);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "C29":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC29);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC29);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "C15":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC15);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC15);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "C37":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC37);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "C06":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC06);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "C54":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC54);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "CN1":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtCN1);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN1);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "CN2":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtCN2);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN2);
 					RequestPacket.PacketSTAR.ControllerInfomationRead();
 					break;
 				case "B30":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB30);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
 					RequestPacket.PacketFGR.ControllerInfomationRead();
 					break;
 				case "B97":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB97);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB97);
 					RequestPacket.PacketFGR.ControllerInfomationRead();
 					break;
 				case "B45":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB45);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB45);
 					RequestPacket.PacketFGR.ControllerInfomationRead();
 					break;
 				case "B62":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB62);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB62);
 					RequestPacket.PacketFGR.ControllerInfomationRead();
 					break;
 				case "BN2":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN2);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN2);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				case "BN7":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN7);
 					RequestPacket.PacketLX.ControllerInfomationRead();
 					break;
 				}
@@ -132,30 +132,30 @@ namespace Jalrevio.Device.Server
 		{
 			try
 			{
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				string text = devicetype;
 				// This switch only initialises the packet. The command is chosen separately below,
 				// so these two switches must agree on which packet family each type uses.
 				switch (text)
 				{
 				case "B30":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB30);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
 					break;
 				case "B97":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB97);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB97);
 					break;
 				case "B45":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB45);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB45);
 					break;
 				case "B62":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB62);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB62);
 					break;
 				case "BN2":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN2);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN2);
 					break;
 				case "BN7":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN7);
 					break;
 				}
 				if (bUseQuality)
@@ -202,28 +202,28 @@ namespace Jalrevio.Device.Server
 		{
 			try
 			{
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				string text = devicetype;
 				switch (text)
 				{
 				case "B30":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB30);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
 					break;
 				case "B97":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB97);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB97);
 					break;
 				case "B45":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB45);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB45);
 					break;
 				case "B62":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB62);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB62);
 					break;
 				case "BN2":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN2);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN2);
 					break;
 				case "BN7":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN7);
 					break;
 				}
 				if (bUseQuality)
@@ -272,8 +272,8 @@ namespace Jalrevio.Device.Server
 		{
 			try
 			{
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				// Flush runs before the device type is examined, so PacketFGR is flushed even when
 				// the request then goes out on PacketLX for BN2 or BN7.
 				RequestPacket.PacketFGR.Flush();
@@ -281,22 +281,22 @@ namespace Jalrevio.Device.Server
 				switch (text)
 				{
 				case "B30":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB30);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
 					break;
 				case "B97":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB97);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB97);
 					break;
 				case "B45":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB45);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB45);
 					break;
 				case "B62":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB62);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB62);
 					break;
 				case "BN2":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN2);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN2);
 					break;
 				case "BN7":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN7);
 					break;
 				}
 				// The same LX/FGR split as in TempFinger applies: the packet that receives the
@@ -343,98 +343,98 @@ namespace Jalrevio.Device.Server
 		{
 			try
 			{
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				// Each case pairs MakeInit and CardIDRead on the same packet object. Moving a type
 				// to another family means changing both lines together.
 				switch (devicetype)
 				{
 				case "C34":
-					RequestPacket.PacketITDC.MakeInit(num, num2, UsClient.enumDeviceType.adtC34);
+					RequestPacket.PacketITDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC34);
 					RequestPacket.PacketITDC.CardIDRead(cardid);
 					break;
 				case "C51":
-					RequestPacket.PacketITDC.MakeInit(num, num2, UsClient.enumDeviceType.adtC51);
+					RequestPacket.PacketITDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC51);
 					RequestPacket.PacketITDC.CardIDRead(cardid);
 					break;
 				case "CN4":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN4);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN4);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				case "C10":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC10);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC10);
 					RequestPacket.PacketMAC.CardIDRead(idDigit, cardid);
 					break;
 				case "C11":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC11);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC11);
 					RequestPacket.PacketMAC.CardIDRead(idDigit, cardid);
 					break;
 				case "CN5":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN5);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN5);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				case "CN3":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN3);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN3);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				case "CN6":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtCN6);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN6);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				case "C04":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC04);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC04);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C29":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC29);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC29);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C15":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC15);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC15);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C37":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC37);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC37);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C06":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC06);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC06);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "C54":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtC54);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC54);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "CN1":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtCN1);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN1);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "CN2":
-					RequestPacket.PacketSTAR.MakeInit(num, num2, UsClient.enumDeviceType.adtCN2);
+					RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtCN2);
 					RequestPacket.PacketSTAR.CardIDRead(cardid);
 					break;
 				case "B30":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB30);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
 					RequestPacket.PacketFGR.CardIDRead(cardid);
 					break;
 				case "B97":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB97);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB97);
 					RequestPacket.PacketFGR.CardIDRead(cardid);
 					break;
 				case "B45":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB45);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB45);
 					RequestPacket.PacketFGR.CardIDRead(cardid);
 					break;
 				case "B62":
-					RequestPacket.PacketFGR.MakeInit(num, num2, UsClient.enumDeviceType.adtB62);
+					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB62);
 					RequestPacket.PacketFGR.CardIDRead(cardid);
 					break;
 				case "BN2":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN2);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN2);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				case "BN7":
-					RequestPacket.PacketLX.MakeInit(num, num2, UsClient.enumDeviceType.adtBN7);
+					RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtBN7);
 					RequestPacket.PacketLX.CardIDRead(idDigit, cardid);
 					break;
 				default:
@@ -457,13 +457,13 @@ namespace Jalrevio.Device.Server
 		{
 			try
 			{
-				short num = Convert.ToInt16(loop);
-				short num2 = Convert.ToInt16(device);
+				short loopId = Convert.ToInt16(loop);
+				short deviceId = Convert.ToInt16(device);
 				string text = deviceType;
 				switch (text)
 				{
 				case "C10":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC10);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC10);
 					// The timeout is assigned after MakeInit and before the read command is built.
 					// This method never resets it, so it stays on PacketMAC for later requests.
 					RequestPacket.PacketMAC.Timeouts = 5000;
@@ -472,7 +472,7 @@ namespace Jalrevio.Device.Server
 					RequestPacket.PacketMAC.FingerDataRead(idDigit, cardID, fpIndex);
 					break;
 				case "C11":
-					RequestPacket.PacketMAC.MakeInit(num, num2, UsClient.enumDeviceType.adtC11);
+					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC11);
 					RequestPacket.PacketMAC.Timeouts = 5000;
 					RequestPacket.PacketMAC.FingerDataRead(idDigit, cardID, fpIndex);
 					break;
