@@ -17,10 +17,9 @@ namespace Jalrevio.Device.Server
 				// instead of reaching the device.
 				short loopId = Convert.ToInt16(loop);
 				short deviceId = Convert.ToInt16(device);
-				string text = devicetype;
 				// String switch matching is ordinal and case-sensitive, so "c34" matches no case.
 				// A null device type also matches no case.
-				switch (text)
+				switch (devicetype)
 				{
 				case "C34":
 					RequestPacket.PacketITDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC34);
@@ -134,10 +133,9 @@ namespace Jalrevio.Device.Server
 			{
 				short loopId = Convert.ToInt16(loop);
 				short deviceId = Convert.ToInt16(device);
-				string text = devicetype;
 				// This switch only initialises the packet. The command is chosen separately below,
 				// so these two switches must agree on which packet family each type uses.
-				switch (text)
+				switch (devicetype)
 				{
 				case "B30":
 					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
@@ -162,7 +160,7 @@ namespace Jalrevio.Device.Server
 				{
 					// BN2 and BN7 were initialised on PacketLX above, so they must be sent on
 					// PacketLX here. Every other type goes to PacketFGR.
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -175,7 +173,7 @@ namespace Jalrevio.Device.Server
 				}
 				else
 				{
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -204,8 +202,7 @@ namespace Jalrevio.Device.Server
 			{
 				short loopId = Convert.ToInt16(loop);
 				short deviceId = Convert.ToInt16(device);
-				string text = devicetype;
-				switch (text)
+				switch (devicetype)
 				{
 				case "B30":
 					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
@@ -228,7 +225,7 @@ namespace Jalrevio.Device.Server
 				}
 				if (bUseQuality)
 				{
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -245,7 +242,7 @@ namespace Jalrevio.Device.Server
 					// PacketFGR. Nothing here resets it, so it stays on the shared packet for
 					// later requests.
 					RequestPacket.PacketFGR.Timeouts = 5000;
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -277,8 +274,7 @@ namespace Jalrevio.Device.Server
 				// Flush runs before the device type is examined, so PacketFGR is flushed even when
 				// the request then goes out on PacketLX for BN2 or BN7.
 				RequestPacket.PacketFGR.Flush();
-				string text = devicetype;
-				switch (text)
+				switch (devicetype)
 				{
 				case "B30":
 					RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtB30);
@@ -303,7 +299,7 @@ namespace Jalrevio.Device.Server
 				// delete must be the one that MakeInit prepared.
 				if (bUseQuality)
 				{
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -316,7 +312,7 @@ namespace Jalrevio.Device.Server
 				}
 				else
 				{
-					switch (text)
+					switch (devicetype)
 					{
 					case "BN2":
 					case "BN7":
@@ -459,8 +455,7 @@ namespace Jalrevio.Device.Server
 			{
 				short loopId = Convert.ToInt16(loop);
 				short deviceId = Convert.ToInt16(device);
-				string text = deviceType;
-				switch (text)
+				switch (deviceType)
 				{
 				case "C10":
 					RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.adtC10);
