@@ -15,12 +15,12 @@ namespace Jalrevio.Device.Server
             {
                 // Convert.ToInt16 throws for values outside -32768..32767. The catch below turns
                 // that into ResponseData(null), which gives Reason_NotUsed and Succeed false.
-                short num = Convert.ToInt16(loop);
+                short loopId = Convert.ToInt16(loop);
                 // This cast does not throw, unlike the loop conversion. It keeps the low 16 bits,
                 // so 65537 is sent as 1.
                 this.RequestPacket.PacketIMDC.CommType = (short)commType;
                 // The device id is always 0 for this request; only the loop number varies.
-                this.RequestPacket.PacketIMDC.MakeInit(num, 0, enumDeviceType.dtLoopTwo);
+                this.RequestPacket.PacketIMDC.MakeInit(loopId, 0, enumDeviceType.dtLoopTwo);
                 this.RequestPacket.PacketIMDC.DeviceStatusRead();
                 ResponseData data = new ResponseData(this.ExecutePacket());
                 return data;
@@ -37,25 +37,23 @@ namespace Jalrevio.Device.Server
         /// </summary>
         public bool ApplicationProcessMessages(long DelayTime)
         {
-            DateTime time2;
-            long num;
-            DateTime now = DateTime.Now;
+            long elapsed;
+            DateTime start = DateTime.Now;
             while (true)
             {
                 try
                 {
                     this._usClient.ApplicationProcessMessage(200);
-                    time2 = DateTime.Now;
-                    // num is the elapsed time in whole milliseconds, so DelayTime is compared
+                    // elapsed is the time in whole milliseconds, so DelayTime is compared
                     // in milliseconds and is reached without rounding to whole seconds.
-                    num = (long)(time2 - now).TotalMilliseconds;
+                    elapsed = (long)(DateTime.Now - start).TotalMilliseconds;
                 }
                 catch
                 {
                     return false;
                 }
                 // A DelayTime of zero or less ends the wait after a single pump.
-                if (num >= DelayTime)
+                if (elapsed >= DelayTime)
                 {
                     return false;
                 }
