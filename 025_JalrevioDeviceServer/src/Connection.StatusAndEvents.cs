@@ -22,8 +22,7 @@ namespace Jalrevio.Device.Server
                 // The device id is always 0 for this request; only the loop number varies.
                 this.RequestPacket.PacketIMDC.MakeInit(loopId, 0, enumDeviceType.dtLoopTwo);
                 this.RequestPacket.PacketIMDC.DeviceStatusRead();
-                ResponseData data = new ResponseData(this.ExecutePacket());
-                return data;
+                return new ResponseData(this.ExecutePacket());
             }
             catch
             {
@@ -133,22 +132,21 @@ namespace Jalrevio.Device.Server
             {
                 short loopId = Convert.ToInt16(loop);
                 short deviceID = Convert.ToInt16(device);
-                string str = devicetype;
-                if (str != null)
+                if (devicetype != null)
                 {
-                    if (!(str == "CN3"))
+                    if (!(devicetype == "CN3"))
                     {
-                        if (str == "CN6")
+                        if (devicetype == "CN6")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX1510);
                             this.RequestPacket.PacketLX.FunctionEnglishNameWrite(flag, fncNo, funcName, funcNameLength);
                         }
-                        else if (str == "CN4")
+                        else if (devicetype == "CN4")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX500);
                             this.RequestPacket.PacketLX.FunctionEnglishNameWrite(flag, fncNo, funcName, funcNameLength);
                         }
-                        else if (str == "CN5")
+                        else if (devicetype == "CN5")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX1500);
                             this.RequestPacket.PacketLX.FunctionEnglishNameWrite(flag, fncNo, funcName, funcNameLength);
@@ -160,8 +158,7 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketLX.FunctionEnglishNameWrite(flag, fncNo, funcName, funcNameLength);
                     }
                 }
-                ResponseData data = new ResponseData(this.ExecutePacket());
-                return data;
+                return new ResponseData(this.ExecutePacket());
             }
             catch
             {
@@ -178,22 +175,21 @@ namespace Jalrevio.Device.Server
             {
                 short loopId = Convert.ToInt16(loop);
                 short deviceID = Convert.ToInt16(device);
-                string str = devicetype;
-                if (str != null)
+                if (devicetype != null)
                 {
-                    if (!(str == "CN3"))
+                    if (!(devicetype == "CN3"))
                     {
-                        if (str == "CN6")
+                        if (devicetype == "CN6")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX1510);
                             this.RequestPacket.PacketLX.FunctionImageNameWrite(flag, fncNo, funcName);
                         }
-                        else if (str == "CN4")
+                        else if (devicetype == "CN4")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX500);
                             this.RequestPacket.PacketLX.FunctionImageNameWrite(flag, fncNo, funcName);
                         }
-                        else if (str == "CN5")
+                        else if (devicetype == "CN5")
                         {
                             this.RequestPacket.PacketLX.MakeInit(loopId, deviceID, enumDeviceType.dtLX1500);
                             this.RequestPacket.PacketLX.FunctionImageNameWrite(flag, fncNo, funcName);
@@ -205,8 +201,7 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketLX.FunctionImageNameWrite(flag, fncNo, funcName);
                     }
                 }
-                ResponseData data = new ResponseData(this.ExecutePacket());
-                return data;
+                return new ResponseData(this.ExecutePacket());
             }
             catch
             {
@@ -341,7 +336,7 @@ namespace Jalrevio.Device.Server
         {
             get
             {
-                return (int) this._id;
+                return this._id;
             }
         }
 
