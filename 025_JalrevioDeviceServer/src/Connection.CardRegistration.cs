@@ -28,8 +28,8 @@ namespace Jalrevio.Device.Server
             {
                 // Convert.ToInt16 throws OverflowException for values outside -32768..32767. The
                 // catch below turns that into an empty response.
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
 
                 // The device code picks both the packet builder and the device type given to
                 // MakeInit. MakeInit runs before CardIDWrite, so the write is built for that loop
@@ -37,7 +37,7 @@ namespace Jalrevio.Device.Server
                 switch (deviceType)
                 {
                     case "C33":
-                        this.RequestPacket.PacketEL.MakeInit(loop1, device1, enumDeviceType.OUS_USER_EL);
+                        this.RequestPacket.PacketEL.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_EL);
                         this.RequestPacket.PacketEL.CardIDWrite(cardNumber, password, tsLift, outPut);
                         break;
                     default:
@@ -70,8 +70,8 @@ namespace Jalrevio.Device.Server
             }
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
 
                 switch (deviceType)
                 {
@@ -79,35 +79,35 @@ namespace Jalrevio.Device.Server
                     // so their useFinger value is ignored. Only C06, C54 and CN1 forward
                     // useFinger.
                     case "C04":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, "0");
                         break;
                     case "C29":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_M);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_M);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, "0");
                         break;
                     case "C15":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP_LITE);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP_LITE);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, "0");
                         break;
                     case "C37":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_LITE);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_LITE);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, "0");
                         break;
                     case "C06":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP_G2);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, useFinger);
                         break;
                     case "C54":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_G2);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, useFinger);
                         break;
                     case "CN1":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELP_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELP_G2);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, useFinger);
                         break;
                     case "CN2":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELD_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELD_G2);
                         this.RequestPacket.PacketSTAR.CardIDWrite(cardNumber, password, tsDoor, reader, "0");
                         break;
                     default:
@@ -134,38 +134,38 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
 
                 switch (deviceType)
                 {
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR);
                         // PadLeft makes the schedule at least two characters wide, so "3" becomes
                         // "03". Longer values pass through unchanged. A null tsDoor throws here
                         // and ends in the empty response.
                         this.RequestPacket.PacketFGR.CardIDWrite(cardNumber, password, tsDoor.PadLeft(2, '0'), reader, useFinger);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR_S);
                         this.RequestPacket.PacketFGR.CardIDWrite(cardNumber, password, tsDoor.PadLeft(2, '0'), reader, useFinger);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2);
                         this.RequestPacket.PacketFGR.CardIDWrite(cardNumber, password, tsDoor.PadLeft(2, '0'), reader, useFinger);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2_S);
                         this.RequestPacket.PacketFGR.CardIDWrite(cardNumber, password, tsDoor.PadLeft(2, '0'), reader, useFinger);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_LX);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_LX);
                         // Apart from idDigit, cardNumber and useFinger, the LX write is sent with
                         // fixed values: "0000" and a run of "0" flags.
                         this.RequestPacket.PacketLX.CardIDWrite(idDigit, cardNumber, "0000", "0", "0", "0", "0", "0", "0", useFinger, "0");
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JALLOBYS);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JALLOBYS);
                         this.RequestPacket.PacketLX.CardIDWrite(idDigit, cardNumber, "0000", "0", "0", "0", "0", "0", "0", useFinger, "0");
                         break;
                     default:
@@ -187,8 +187,8 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
 
                 string header = string.Empty;
                 if (devicetype == "BN2" || devicetype == "BN7")
@@ -205,36 +205,36 @@ namespace Jalrevio.Device.Server
                 switch (devicetype)
                 {
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR);
                         // Timeouts is assigned after MakeInit, so this value replaces whatever
                         // MakeInit left for this request.
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDWrite(cardid, password, timeschedule, reader, usefinger);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR_S);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDWrite(cardid, password, timeschedule, reader, usefinger);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDWrite(cardid, password, timeschedule, reader, usefinger);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2_S);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDWrite(cardid, password, timeschedule, reader, usefinger);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_LX);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_LX);
                         this.RequestPacket.PacketLX.Timeouts = 10000;
                         // The header computed above takes the place that the idDigit argument
                         // fills in the other overload.
                         this.RequestPacket.PacketLX.CardIDWrite(header, cardid, "0000", "0", "0", "0", "0", "0", "0", usefinger, "0");
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JALLOBYS);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JALLOBYS);
                         this.RequestPacket.PacketLX.Timeouts = 10000;
                         this.RequestPacket.PacketLX.CardIDWrite(header, cardid, "0000", "0", "0", "0", "0", "0", "0", usefinger, "0");
                         break;
@@ -264,105 +264,105 @@ namespace Jalrevio.Device.Server
             }
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
 
                 switch (deviceType)
                 {
                     case "C34":
-                        this.RequestPacket.PacketITDC.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ITDC);
+                        this.RequestPacket.PacketITDC.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ITDC);
                         // ITDC, STAR, FGR and EL deletes take only the card number. The LX and MAC
                         // deletes also take idDigit.
                         this.RequestPacket.PacketITDC.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C51":
-                        this.RequestPacket.PacketITDC.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ITDC_G2);
+                        this.RequestPacket.PacketITDC.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ITDC_G2);
                         this.RequestPacket.PacketITDC.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN4":
                         // CN4, CN5, CN3 and CN6 use the LX packet builder, each with its own
                         // device type.
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JALLOBYG);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JALLOBYG);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C10":
-                        this.RequestPacket.PacketMAC.MakeInit(loop1, device1, enumDeviceType.OUS_USER_MAC);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_MAC);
                         this.RequestPacket.PacketMAC.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C11":
-                        this.RequestPacket.PacketMAC.MakeInit(loop1, device1, enumDeviceType.OUS_USER_MAC_BOX);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_MAC_BOX);
                         this.RequestPacket.PacketMAC.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN5":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_DZP_1);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_DZP_1);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN3":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_NEWSDR);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_NEWSDR);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN6":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_NEWSDR_S1);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_NEWSDR_S1);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C04":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C29":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_M);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_M);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C15":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP_LITE);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP_LITE);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C37":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_LITE);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_LITE);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C06":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP_G2);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C54":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_G2);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN1":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELP_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELP_G2);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "CN2":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELD_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELD_G2);
                         this.RequestPacket.PacketSTAR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR);
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR_S);
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2);
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2_S);
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_LX);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_LX);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JALLOBYS);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JALLOBYS);
                         this.RequestPacket.PacketLX.CardIDDelete(idDigit, cardNumber);
                         return new ResponseData(ExecutePacket());
                     case "C33":
-                        this.RequestPacket.PacketEL.MakeInit(loop1, device1, enumDeviceType.OUS_USER_EL);
+                        this.RequestPacket.PacketEL.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_EL);
                         this.RequestPacket.PacketEL.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePacket());
                     default:
@@ -387,8 +387,8 @@ namespace Jalrevio.Device.Server
             }
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
                 string header = string.Empty;
 
                 if (deviceType == "BN2" || deviceType == "BN7")
@@ -403,39 +403,39 @@ namespace Jalrevio.Device.Server
                 switch (deviceType)
                 {
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR);
                         // The 10000 timeout is applied per request after MakeInit, the same as in
                         // the registration overload.
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR_S);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2_S);
                         this.RequestPacket.PacketFGR.Timeouts = 10000;
                         this.RequestPacket.PacketFGR.CardIDDelete(cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_LX);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_LX);
                         this.RequestPacket.PacketLX.Timeouts = 10000;
                         this.RequestPacket.PacketLX.CardIDDelete(header, cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JALLOBYS);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JALLOBYS);
                         this.RequestPacket.PacketLX.Timeouts = 10000;
                         this.RequestPacket.PacketLX.CardIDDelete(header, cardNumber);
                         return new ResponseData(ExecutePakcet());
                     case "C35":
-                        this.RequestPacket.PacketIMDC.MakeInit(loop1, device1, enumDeviceType.OUS_USER_IMDC);
+                        this.RequestPacket.PacketIMDC.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_IMDC);
                         // For IMDC the comm type is derived from the loop number through
                         // ConvertCode and narrowed to short. A value outside the short range
                         // throws and ends in the empty response.
@@ -465,42 +465,42 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                short loop1 = Convert.ToInt16(loop);
-                short device1 = Convert.ToInt16(device);
+                short loopId = Convert.ToInt16(loop);
+                short deviceId = Convert.ToInt16(device);
                 switch (devicetype)
                 {
                     case "C06":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELP_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELP_G2);
                         // The masterflag and fingerdata arguments are passed to the packet builder
                         // unchanged. Their format is whatever the builder and controller expect.
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "C54":
-                        this.RequestPacket.PacketSTAR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_ELD_G2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_ELD_G2);
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "CN1":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELP_G2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELP_G2);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "CN2":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_JELD_G2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_JELD_G2);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGR_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGR_S);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(loop1, device1, enumDeviceType.OUS_USER_FGRG2_S);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, enumDeviceType.OUS_USER_FGRG2_S);
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                 }

@@ -704,7 +704,7 @@ namespace Jalrevio.Device.Server
 
             try
             {
-                Socket sk = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
             }
             catch (Exception ex)
             {

@@ -48,16 +48,16 @@ namespace Jalrevio.Device.Server
         {
             get
             {
-                var tmp = new List<Connection>();
+                var inactive = new List<Connection>();
                 foreach (var conn in _connectionCollection.Values) {
                     if (!conn.IsConnect)
                     {
-                        tmp.Add(conn);
+                        inactive.Add(conn);
                     }
                 }
                 
                 // Empty array, not null, when every connection is up or none are registered.
-                return tmp.ToArray();
+                return inactive.ToArray();
             }
         }
 

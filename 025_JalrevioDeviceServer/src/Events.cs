@@ -44,9 +44,9 @@ namespace Jalrevio.Device.Server
         /// <param name="errorLevel">Whether this signals an error or not</param>
         public CardEventArgs(int site, int loop, int device, CCardEvent cardData, EventErrorLevel errorLevel)
         {   
-            // i_Type starts empty so that any device type not listed in the switch falls through
+            // typeCode starts empty so that any device type not listed in the switch falls through
             // to no status table, and StatusCode stays empty.
-            string i_Type = "";
+            string typeCode = "";
             // Every readonly field of a struct must be assigned before the constructor ends. The
             // flags are set false here so that only the C10 and C11 cases can turn them on.
             this._statusCode = "";
@@ -66,67 +66,67 @@ namespace Jalrevio.Device.Server
             switch (cardData.DevType)
             {
                 case enumDeviceType.WDT_READER:
-                    i_Type = "C04";
+                    typeCode = "C04";
                     break;
 
                 case enumDeviceType.WDT_SBUS_READER:
-                    i_Type = "C29";
+                    typeCode = "C29";
                     break;
 
                 case enumDeviceType.WDT_AREADER:
-                    i_Type = "C15";
+                    typeCode = "C15";
                     break;
 
                 case enumDeviceType.WDT_DES:
-                    i_Type = "C34";
+                    typeCode = "C34";
                     break;
 
                 case enumDeviceType.WDT_PC:
-                    i_Type = "C06";
+                    typeCode = "C06";
                     break;
 
                 case enumDeviceType.WDT_MDES:
                 // MDES and alarm-print devices share the C33 prefix, so they share the C33 status
                 // table too.
                 case enumDeviceType.WDT_ALARMPRINT:
-                    i_Type = "C33";
+                    typeCode = "C33";
                     break;
 
                 case enumDeviceType.WDT_WEB:
-                    i_Type = "C37";
+                    typeCode = "C37";
                     break;
 
                 case enumDeviceType.WDT_REMOTE_READER_I_TYPE:
-                    i_Type = "C51";
+                    typeCode = "C51";
                     break;
 
                 case enumDeviceType.WDT_REMOTE_READER_N_TYPE_I_TYPE:
-                    i_Type = "C54";
+                    typeCode = "C54";
                     break;
 
                 case enumDeviceType.WDT_CN_CARD_READER:
-                    i_Type = "CN1";
+                    typeCode = "CN1";
                     break;
 
                 case enumDeviceType.WDT_CN_CARD_READER_REMOTE:
-                    i_Type = "CN2";
+                    typeCode = "CN2";
                     break;
 
                 case enumDeviceType.WDT_CN_EX_CARD_READER:
-                    i_Type = "CN3";
+                    typeCode = "CN3";
                     break;
 
                 case enumDeviceType.WDT_CN_EX_CARD_READER_REMOTE:
-                    i_Type = "CN4";
+                    typeCode = "CN4";
                     break;
                 case enumDeviceType.WDT_CN_UPLUS_REMOTE_READER:
-                    i_Type = "CN6";
+                    typeCode = "CN6";
                     break;
                 case enumDeviceType.WDT_CN_REGISTER:
-                    i_Type = "CN5";
+                    typeCode = "CN5";
                     break;
                 case enumDeviceType.WDT_C10_EX_CARD_READER:
-                        i_Type = "C10";
+                        typeCode = "C10";
                     // C10 and C11 card events take both capture flags from fixed positions counted
                     // back from the end of Strings: sixth-from-last is the still-image flag and
                     // fifth-from-last the moving-picture flag. Strings must hold at least six
@@ -137,7 +137,7 @@ namespace Jalrevio.Device.Server
                         _movingpic = movingint != 0;
                         break;
                 case enumDeviceType.WDT_C11_EX_CARD_READER:
-                        i_Type = "C11";
+                        typeCode = "C11";
                     int stillimg = (cardData.Strings[cardData.Strings.Length - 6].ToString().Equals("1")) ? 1 : 0;
                         _stillimg = stillimg != 0;
                     int movingpic = (cardData.Strings[cardData.Strings.Length - 5].ToString().Equals("1")) ? 1 : 0;
@@ -150,7 +150,7 @@ namespace Jalrevio.Device.Server
             // Status is the reader-type prefix followed by the raw event number and state, e.g.
             // "C04" + "2" + "0" gives "C0420". For a device type with no mapping the prefix is
             // empty, so only the event number and state remain.
-            this._status = i_Type + cardData.EventNo + cardData.Status;
+            this._status = typeCode + cardData.EventNo + cardData.Status;
             // ReaderNo is converted to a number, so a value that does not parse as an integer
             // throws and no event record is built. The result is exposed as Equipment.
             this._readerNo = Convert.ToInt32(cardData.ReaderNo);
@@ -160,7 +160,7 @@ namespace Jalrevio.Device.Server
             // them. For example, "27" gives ADRS here but ABER in the C04 and CN groups. A key not
             // in the chosen table, or a device type in no group, leaves StatusCode as the empty
             // string.
-            if (i_Type == "C34" || i_Type == "C51" || i_Type == "C33")
+            if (typeCode == "C34" || typeCode == "C51" || typeCode == "C33")
             {
                 // The lookup key is EventNo followed by Status as text, e.g. EventNo "2" and
                 // Status "7" give "27". Keys are compared exactly and case-sensitively, so "2a"
@@ -243,7 +243,7 @@ namespace Jalrevio.Device.Server
                         break;
                 }
             }
-            else if (i_Type == "C04" || i_Type == "C29" || i_Type == "C06" || i_Type == "C54" || i_Type == "C15" || i_Type == "C37" || i_Type == "CN1" || i_Type == "CN2")
+            else if (typeCode == "C04" || typeCode == "C29" || typeCode == "C06" || typeCode == "C54" || typeCode == "C15" || typeCode == "C37" || typeCode == "CN1" || typeCode == "CN2")
             {
                 switch (cardData.EventNo + cardData.Status)
                 {
@@ -302,7 +302,7 @@ namespace Jalrevio.Device.Server
                         break;
                 }
             }
-            else if (i_Type == "CN3" || i_Type == "CN6" || i_Type == "CN4" || i_Type == "CN5")
+            else if (typeCode == "CN3" || typeCode == "CN6" || typeCode == "CN4" || typeCode == "CN5")
             {
                 // For the CN3, CN4, CN5 and CN6 family, EventNo "7" maps to ASMO whatever the
                 // state is, so the switch below is reached only for other event numbers. The "70"
@@ -402,7 +402,7 @@ namespace Jalrevio.Device.Server
                     }
                 }
             }
-            else if (i_Type == "C10" || i_Type == "C11")
+            else if (typeCode == "C10" || typeCode == "C11")
             {
                 // As in the CN extended family, EventNo "7" gives ASMO before any key lookup takes
                 // place. The "70" case below is never reached.
@@ -649,9 +649,9 @@ namespace Jalrevio.Device.Server
         /// <param name="errorLevel">Whether this signals an error or not</param>
         public InputEventArgs(int site, int loop, int device, CInputEvent inputEventData, EventErrorLevel errorLevel)
         {
-            // An unmapped device type leaves i_Type empty, which gives an empty StatusCode and a
+            // An unmapped device type leaves typeCode empty, which gives an empty StatusCode and a
             // Status that holds only the event number and state.
-            string i_Type = "";
+            string typeCode = "";
             this._type = string.Empty;
             this._site = site;
             this._loop = loop;
@@ -664,63 +664,63 @@ namespace Jalrevio.Device.Server
             switch (inputEventData.DevType)
             {
                 case enumDeviceType.WDT_READER:
-                    i_Type = "C04";
+                    typeCode = "C04";
                     break;
 
                 case enumDeviceType.WDT_SBUS_READER:
-                    i_Type = "C29";
+                    typeCode = "C29";
                     break;
 
                 case enumDeviceType.WDT_AREADER:
-                    i_Type = "C15";
+                    typeCode = "C15";
                     break;
 
                 case enumDeviceType.WDT_DES:
-                    i_Type = "C34";
+                    typeCode = "C34";
                     break;
 
                 case enumDeviceType.WDT_PC:
-                    i_Type = "C06";
+                    typeCode = "C06";
                     break;
 
                 case enumDeviceType.WDT_MDES:
                 // As with card events, MDES and alarm-print devices share the C33 prefix.
                 case enumDeviceType.WDT_ALARMPRINT:
-                    i_Type = "C33";
+                    typeCode = "C33";
                     break;
 
                 case enumDeviceType.WDT_WEB:
-                    i_Type = "C37";
+                    typeCode = "C37";
                     break;
 
                 case enumDeviceType.WDT_REMOTE_READER_I_TYPE:
-                    i_Type = "C51";
+                    typeCode = "C51";
                     break;
 
                 case enumDeviceType.WDT_REMOTE_READER_N_TYPE_I_TYPE:
-                    i_Type = "C54";
+                    typeCode = "C54";
                     break;
 
                 case enumDeviceType.WDT_CN_CARD_READER:
-                    i_Type = "CN1";
+                    typeCode = "CN1";
                     break;
 
                 case enumDeviceType.WDT_CN_CARD_READER_REMOTE:
-                    i_Type = "CN2";
+                    typeCode = "CN2";
                     break;
 
                 case enumDeviceType.WDT_CN_EX_CARD_READER:
-                    i_Type = "CN3";
+                    typeCode = "CN3";
                     break;
 
                 case enumDeviceType.WDT_CN_EX_CARD_READER_REMOTE:
-                    i_Type = "CN4";
+                    typeCode = "CN4";
                     break;
                 case enumDeviceType.WDT_CN_UPLUS_REMOTE_READER:
-                    i_Type = "CN6";
+                    typeCode = "CN6";
                     break;
                 case enumDeviceType.WDT_C10_EX_CARD_READER:
-                    i_Type = "C10";
+                    typeCode = "C10";
                     // For input events the capture flags sit at the last two characters of
                     // Strings, not at the card-event offsets. Second-from-last is the still-image
                     // flag and last is the moving-picture flag, so Strings needs at least two
@@ -731,7 +731,7 @@ namespace Jalrevio.Device.Server
                     _movingpic = movingint != 0;
                     break;
                 case enumDeviceType.WDT_C11_EX_CARD_READER:
-                    i_Type = "C11";
+                    typeCode = "C11";
                     int stillimg = (inputEventData.Strings[inputEventData.Strings.Length - 2].ToString().Equals("1")) ? 1 : 0;
                     _stillimg = stillimg != 0;
                     int movingpic = (inputEventData.Strings[inputEventData.Strings.Length - 1].ToString().Equals("1")) ? 1 : 0;
@@ -739,16 +739,16 @@ namespace Jalrevio.Device.Server
                     break;
                 // CN5 belongs to the CN extended input table, next to C10 and C11.
                 case enumDeviceType.WDT_CN_REGISTER:
-                    i_Type = "CN5";
+                    typeCode = "CN5";
                     break;
                 default:
                     break;
             }
-            this._status = i_Type + inputEventData.EventNo + inputEventData.Status;
+            this._status = typeCode + inputEventData.EventNo + inputEventData.Status;
             this._statusCode = "";
             // Input events use different keys from card events in each family. For example,
             // door-open is "60" for the C34, C51 and C33 group but "30" for the reader groups.
-            if (i_Type == "C34" || i_Type == "C51" || i_Type == "C33")
+            if (typeCode == "C34" || typeCode == "C51" || typeCode == "C33")
             {
                 switch (inputEventData.EventNo + inputEventData.Status)
                 {
@@ -780,7 +780,7 @@ namespace Jalrevio.Device.Server
                         break;
                 }
             }
-            else if (i_Type == "C04" || i_Type == "C29" || i_Type == "C06" || i_Type == "C54" || i_Type == "C15" || i_Type == "C37" || i_Type == "CN1" || i_Type == "CN2")
+            else if (typeCode == "C04" || typeCode == "C29" || typeCode == "C06" || typeCode == "C54" || typeCode == "C15" || typeCode == "C37" || typeCode == "CN1" || typeCode == "CN2")
             {
                 switch (inputEventData.EventNo + inputEventData.Status)
                 {
@@ -812,7 +812,7 @@ namespace Jalrevio.Device.Server
                         break;
                 }
             }
-            else if (i_Type == "CN3" || i_Type == "CN6" || i_Type == "CN4" || i_Type == "C10" || i_Type == "C11" || i_Type == "CN5")
+            else if (typeCode == "CN3" || typeCode == "CN6" || typeCode == "CN4" || typeCode == "C10" || typeCode == "C11" || typeCode == "CN5")
             {
                 switch (inputEventData.EventNo + inputEventData.Status)
                 {
