@@ -131,17 +131,13 @@ namespace Jalrevio.Device.Server
                     // back from the end of Strings: sixth-from-last is the still-image flag and
                     // fifth-from-last the moving-picture flag. Strings must hold at least six
                     // characters, or the index throws and no event record is built.
-                    int stillint = (cardData.Strings[cardData.Strings.Length - 6].ToString().Equals("1")) ? 1 : 0;
-                        _stillimg = stillint != 0;
-                    int movingint = (cardData.Strings[cardData.Strings.Length - 5].ToString().Equals("1")) ? 1 : 0;
-                        _movingpic = movingint != 0;
+                        _stillimg = cardData.Strings[cardData.Strings.Length - 6].ToString().Equals("1");
+                        _movingpic = cardData.Strings[cardData.Strings.Length - 5].ToString().Equals("1");
                         break;
                 case enumDeviceType.WDT_C11_EX_CARD_READER:
                         typeCode = "C11";
-                    int stillimg = (cardData.Strings[cardData.Strings.Length - 6].ToString().Equals("1")) ? 1 : 0;
-                        _stillimg = stillimg != 0;
-                    int movingpic = (cardData.Strings[cardData.Strings.Length - 5].ToString().Equals("1")) ? 1 : 0;
-                        _movingpic = movingpic != 0;
+                        _stillimg = cardData.Strings[cardData.Strings.Length - 6].ToString().Equals("1");
+                        _movingpic = cardData.Strings[cardData.Strings.Length - 5].ToString().Equals("1");
                         break;
                 default:
                     break;
@@ -725,17 +721,13 @@ namespace Jalrevio.Device.Server
                     // Strings, not at the card-event offsets. Second-from-last is the still-image
                     // flag and last is the moving-picture flag, so Strings needs at least two
                     // characters.
-                    int stillint = (inputEventData.Strings[inputEventData.Strings.Length - 2].ToString().Equals("1")) ? 1 : 0;
-                    _stillimg = stillint != 0;
-                    int movingint = (inputEventData.Strings[inputEventData.Strings.Length - 1].ToString().Equals("1")) ? 1 : 0;
-                    _movingpic = movingint != 0;
+                    _stillimg = inputEventData.Strings[inputEventData.Strings.Length - 2].ToString().Equals("1");
+                    _movingpic = inputEventData.Strings[inputEventData.Strings.Length - 1].ToString().Equals("1");
                     break;
                 case enumDeviceType.WDT_C11_EX_CARD_READER:
                     typeCode = "C11";
-                    int stillimg = (inputEventData.Strings[inputEventData.Strings.Length - 2].ToString().Equals("1")) ? 1 : 0;
-                    _stillimg = stillimg != 0;
-                    int movingpic = (inputEventData.Strings[inputEventData.Strings.Length - 1].ToString().Equals("1")) ? 1 : 0;
-                    _movingpic = movingpic != 0;
+                    _stillimg = inputEventData.Strings[inputEventData.Strings.Length - 2].ToString().Equals("1");
+                    _movingpic = inputEventData.Strings[inputEventData.Strings.Length - 1].ToString().Equals("1");
                     break;
                 // CN5 belongs to the CN extended input table, next to C10 and C11.
                 case enumDeviceType.WDT_CN_REGISTER:
