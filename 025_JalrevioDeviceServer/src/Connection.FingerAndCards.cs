@@ -20,8 +20,8 @@ namespace Jalrevio.Device.Server
 				// Convert.ToInt16 throws OverflowException for values outside -32768 to 32767. The
 				// catch turns that into an empty result, so an out-of-range loop or device number
 				// looks like a device failure.
-				Int16 _Loop = Convert.ToInt16(loop);
-				Int16 _Device = Convert.ToInt16(device);
+				Int16 loopId = Convert.ToInt16(loop);
+				Int16 deviceId = Convert.ToInt16(device);
 
 				// Device type matching is an exact, case-sensitive string comparison, so "cn4"
 				// matches nothing.
@@ -30,29 +30,29 @@ namespace Jalrevio.Device.Server
                     default:
                         return new ResponseData(null);
                     case "CN4":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN4);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN4);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "C10":
                         // C10 and C11 go through PacketMAC with the idDigit marker. The other
                         // models in this method use PacketLX.
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C10);
                         this.RequestPacket.PacketMAC.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "C11":
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C11);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C11);
                         this.RequestPacket.PacketMAC.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "CN5":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN5);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN5);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN2);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN2);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN7);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN7);
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     
@@ -80,8 +80,8 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
 
                 string carddigit = string.Empty;
                 
@@ -103,31 +103,31 @@ namespace Jalrevio.Device.Server
                     default:
                         return new ResponseData(null);
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B30);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B30);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B97);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B97);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B45);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B45);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B62);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B62);
                         this.RequestPacket.PacketFGR.CardIDRead(cardid);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN2);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN2);
                         this.RequestPacket.PacketLX.CardIDRead(carddigit, cardid);
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN7);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN7);
                         this.RequestPacket.PacketLX.CardIDRead(carddigit, cardid);
                         break;
                     case "C35":
-                        this.RequestPacket.PacketIMDC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C35);
+                        this.RequestPacket.PacketIMDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C35);
                         // C35 needs CommType set after MakeInit. Its value is derived from the
                         // loop number through ConvertCode.GetCommType, so the same loop always
                         // maps to the same comm type. MakeInit comes first in each case, which
@@ -162,8 +162,8 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
 
                 // Each case picks the packet family by model: FGR for B30, B97, B45 and B62,
                 // without idDigit; LX for BN2, BN7, CN4 and CN5; STAR for C06, C54, CN1 and CN2,
@@ -171,29 +171,29 @@ namespace Jalrevio.Device.Server
                 switch (devicetype)
                 {
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B30);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B30);
                         // The timeout is in milliseconds, so 5000 means 5 seconds. It must fit in
                         // Int16, which caps it at 32767, about 32.7 seconds.
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B97);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B97);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B45);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B45);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B62);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B62);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketFGR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN2);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN2);
                         // This sets the timeout on PacketFGR while the packet being built is
                         // PacketLX. The same holds for every non-B30/B97/B45/B62 case below, so
                         // the 5000 value here only affects PacketFGR.
@@ -201,47 +201,47 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN7);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN7);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "C06":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C06);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C06);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "C54": 
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C54);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C54);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "CN1":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN1);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN1);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "CN2":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN2);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketSTAR.FingerDataWrite(cardId, masterflag, fingerdata);
                         break;
                     case "CN4":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN4);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN4);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "C10":
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C10);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketMAC.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "C11":
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C11);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C11);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketMAC.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
                     case "CN5":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN5);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN5);
                         this.RequestPacket.PacketFGR.Timeouts = (Int16)(5000); //1000은 1초
                         this.RequestPacket.PacketLX.FingerDataWrite(idDigit, cardId, masterflag, fingerdata);
                         break;
@@ -294,8 +294,8 @@ namespace Jalrevio.Device.Server
             {
                 // A loop or device number outside the Int16 range is caught below and returned as
                 // an empty result, not as an exception.
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
                 
 
                 // Only C35 is supported. Every other device type skips the switch and gets an
@@ -303,7 +303,7 @@ namespace Jalrevio.Device.Server
                 switch (deviceType)
                 {
                     case "C35":
-                        this.RequestPacket.PacketIMDC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C35);
+                        this.RequestPacket.PacketIMDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C35);
                         this.RequestPacket.PacketIMDC.CommType = Convert.ToInt16(new ConvertCode().GetCommType(Convert.ToInt16(loop)));
                         this.RequestPacket.PacketIMDC.CardIdRegister(cardNumber,
                                                                     length,
@@ -343,14 +343,14 @@ namespace Jalrevio.Device.Server
 
             try
             {
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
 
                 // The device type is fixed to C35 whatever device is addressed. CardIdDataFileSave
                 // only builds the save command, and nothing here executes the packet or returns a
                 // response. Every failure, including a loop or device number out of Int16 range,
                 // is swallowed silently.
-                this.RequestPacket.PacketIMDC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C35);
+                this.RequestPacket.PacketIMDC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C35);
                 this.RequestPacket.PacketIMDC.CommType = Convert.ToInt16(new ConvertCode().GetCommType(Convert.ToInt16(loop)));
                 this.RequestPacket.PacketIMDC.CardIdDataFileSave();
             }
@@ -378,8 +378,8 @@ namespace Jalrevio.Device.Server
 
             try
             {
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
 
                 // A device type other than C10 or C11 gets an empty result without any packet
                 // being executed.
@@ -389,7 +389,7 @@ namespace Jalrevio.Device.Server
                         return new ResponseData(null);
                     case "C10":
                         //단말기 번호 주의해서 들어가기!
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C10);
                         // C10 and C11 master cards are sent with fixed values in the remaining
                         // MasterCardWrite fields. The masterFlag and masterIndex parameters are
                         // not used on this path, so the caller's values for them have no effect.
@@ -397,7 +397,7 @@ namespace Jalrevio.Device.Server
                         break;
                     case "C11":
                         //단말기 번호 주의해서 들어가기!
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C11);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C11);
                         this.RequestPacket.PacketMAC.MasterCardWrite(idDigit, cardid, password, useFinger, "0000000000", fingerCnt, "1", "1", "1", "0000", "0000", "0000", "0000", "0000");
                         break;
                 }
@@ -426,8 +426,8 @@ namespace Jalrevio.Device.Server
         {
             try
             {
-                Int16 _Loop = Convert.ToInt16(loop);
-                Int16 _Device = Convert.ToInt16(device);
+                Int16 loopId = Convert.ToInt16(loop);
+                Int16 deviceId = Convert.ToInt16(device);
 
                 // Unlisted device types do not build a packet and get an empty result without any
                 // packet being executed.
@@ -438,46 +438,46 @@ namespace Jalrevio.Device.Server
                     // The STAR and FGR models take only the card number and password. Digit
                     // marker, master flag, finger use and index are not sent to them.
                     case "C04":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C04);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C04);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "C29":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C29);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C29);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "C06":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C06);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C06);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "C54":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C54);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C54);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "CN1":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN1);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN1);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "CN2":
-                        this.RequestPacket.PacketSTAR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN2);
+                        this.RequestPacket.PacketSTAR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN2);
                         this.RequestPacket.PacketSTAR.MasterCardWrite(cardid, password);
                         break;
                     case "CN3":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN3);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN3);
                         // CN3 and CN6 always send "0" in the position where CN4, CN5, BN2 and BN7
                         // send useFinger, so the caller's useFinger is ignored for these two
                         // models.
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, "0", masterIndex);
                         break;
                     case "CN6":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN6);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN6);
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, "0", masterIndex);
                         break;
                     case "CN4":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN4);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN4);
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, useFinger, masterIndex);
                         break;
                     case "C10":
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C10);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C10);
                         // The MAC packet takes fourteen fields. Here the middle ones are blank
                         // strings, and masterFlag, useFinger and masterIndex go in positions 11 to
                         // 13. SendMasterCardToMac fills the same call in a different layout, so
@@ -485,35 +485,35 @@ namespace Jalrevio.Device.Server
                         this.RequestPacket.PacketMAC.MasterCardWrite(idDigit, cardid, password, "", "", "", "", "", "", "", masterFlag, useFinger, masterIndex, "");
                         break;
                     case "C11":
-                        this.RequestPacket.PacketMAC.MakeInit(_Loop, _Device, UsClient.enumDeviceType.C11);
+                        this.RequestPacket.PacketMAC.MakeInit(loopId, deviceId, UsClient.enumDeviceType.C11);
                         this.RequestPacket.PacketMAC.MasterCardWrite(idDigit, cardid, password, "", "", "", "", "", "", "", masterFlag, useFinger, masterIndex,"");
                         break;
                     case "CN5":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.CN5);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.CN5);
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, useFinger, masterIndex);
                         break;
                     case "BN2":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN2);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN2);
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, useFinger, masterIndex);
                         break;
                     case "BN7":
-                        this.RequestPacket.PacketLX.MakeInit(_Loop, _Device, UsClient.enumDeviceType.BN7);
+                        this.RequestPacket.PacketLX.MakeInit(loopId, deviceId, UsClient.enumDeviceType.BN7);
                         this.RequestPacket.PacketLX.MasterCardWrite(idDigit, cardid, password, masterFlag, useFinger, masterIndex);
                     break;
                     case "B30":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B30);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B30);
                         this.RequestPacket.PacketFGR.MasterCardWrite(cardid, password);
                         break;
                     case "B97":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B97);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B97);
                         this.RequestPacket.PacketFGR.MasterCardWrite(cardid, password);
                         break;
                     case "B45":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B45);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B45);
                         this.RequestPacket.PacketFGR.MasterCardWrite(cardid, password);
                         break;
                     case "B62":
-                        this.RequestPacket.PacketFGR.MakeInit(_Loop, _Device, UsClient.enumDeviceType.B62);
+                        this.RequestPacket.PacketFGR.MakeInit(loopId, deviceId, UsClient.enumDeviceType.B62);
                         this.RequestPacket.PacketFGR.MasterCardWrite(cardid, password);
                         break;
                    
