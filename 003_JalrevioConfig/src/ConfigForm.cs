@@ -795,12 +795,12 @@ namespace Jalrevio.Config
                 xmlWriter.WriteEndDocument();
             }
 
-            string filePath2 = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + "GALRIVEX_Setting";
+            string socketFilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + "GALRIVEX_Setting";
 
-            filePath2 = filePath2 + @"\" + "SocketSetting.xml";
+            socketFilePath = socketFilePath + @"\" + "SocketSetting.xml";
 
             // Relies on the folder created above for DBsetting.xml.
-            using (System.Xml.XmlTextWriter xmlWriter = new System.Xml.XmlTextWriter(filePath2, null))
+            using (System.Xml.XmlTextWriter xmlWriter = new System.Xml.XmlTextWriter(socketFilePath, null))
             {
 
                 xmlWriter.WriteStartDocument();
