@@ -100,7 +100,7 @@ namespace Jalrevio.Device.Server
 			// method does not catch.
 			bool result = _usClient.ConnectTest(_host, System.Convert.ToInt32(_port), 1500, out errMsg);
 			if(result)
-				return _usClient.ConnectServer(_host, _port, (short)_id);
+				return _usClient.ConnectServer(_host, _port, _id);
 			else
 				return false;
 		}
