@@ -224,16 +224,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // editing.
             if ((chDm.PsnJumin != null) && (chDm.PsnJumin.Trim().Length > 0))
             {
-                int fg = 0;
+                int juminDuplicates = 0;
                 if (this._psnid > 0)
                 {
-                    fg = data.getDuplicateJumin(chDm.PsnJumin, this._psnid, "Update");
+                    juminDuplicates = data.getDuplicateJumin(chDm.PsnJumin, this._psnid, "Update");
                 }
                 else
                 {
-                    fg = data.getDuplicateJumin(chDm.PsnJumin, this._psnid, "New");
+                    juminDuplicates = data.getDuplicateJumin(chDm.PsnJumin, this._psnid, "New");
                 }
-                if (fg > 0)
+                if (juminDuplicates > 0)
                 {
                     StarMessage message14 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasJumin");
                     StarMessageBox.Show(message14);
@@ -252,16 +252,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     this.tbxEmail.Focus();
                     return false;
                 }
-                int num2 = 0;
+                int emailDuplicates = 0;
                 if (this._psnid > 0)
                 {
-                    num2 = data.getDuplicateEmail(chDm.Email, this._psnid, "Update");
+                    emailDuplicates = data.getDuplicateEmail(chDm.Email, this._psnid, "Update");
                 }
                 else
                 {
-                    num2 = data.getDuplicateEmail(chDm.Email, this._psnid, "New");
+                    emailDuplicates = data.getDuplicateEmail(chDm.Email, this._psnid, "New");
                 }
-                if (num2 > 0)
+                if (emailDuplicates > 0)
                 {
                     StarMessage message16 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasEmail");
                     StarMessageBox.Show(message16);
@@ -269,20 +269,20 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     return false;
                 }
             }
-            int num3 = 0;
+            int mobileDuplicates = 0;
             // The mobile lookup takes a numeric mode, 1 when editing and 0 when adding, while the
             // ID and e-mail lookups take "Update" or "New".
             if (Func.ConvStr(chDm.MobilePhone).Length > 0)
             {
                 if (this._psnid > 0)
                 {
-                    num3 = data.getDuplicateMobilePhone(chDm.MobilePhone, this._psnid, 1);
+                    mobileDuplicates = data.getDuplicateMobilePhone(chDm.MobilePhone, this._psnid, 1);
                 }
                 else
                 {
-                    num3 = data.getDuplicateMobilePhone(chDm.MobilePhone, this._psnid, 0);
+                    mobileDuplicates = data.getDuplicateMobilePhone(chDm.MobilePhone, this._psnid, 0);
                 }
-                if (num3 > 0)
+                if (mobileDuplicates > 0)
                 {
                     StarMessage message17 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasPhoneMobile");
                     StarMessageBox.Show(message17);
