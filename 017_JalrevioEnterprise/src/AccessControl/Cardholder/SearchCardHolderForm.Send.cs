@@ -293,13 +293,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 								// type gets an unregister call, even one that matches no branch,
 								// and then rtnStr still holds the previous card id.
 								_selDeviceListDT = new CardHolderDAL().selDeviceList();
-								foreach (DataRow dr1 in _selDeviceListDT.Rows)
+								foreach (DataRow deviceRow in _selDeviceListDT.Rows)
 								{
-									_tmpSiteId = dr1["SITEID"].ToString();
-									_tmpLoopId = dr1["LOOPID"].ToString();
-									_tmpDeviceId = dr1["DEVICEID"].ToString();
-									_tmpDeviceType = dr1["DEVICETYPE"].ToString();
-									_tmpDeviceName = dr1["DEVICENAME"].ToString();
+									_tmpSiteId = deviceRow["SITEID"].ToString();
+									_tmpLoopId = deviceRow["LOOPID"].ToString();
+									_tmpDeviceId = deviceRow["DEVICEID"].ToString();
+									_tmpDeviceType = deviceRow["DEVICETYPE"].ToString();
+									_tmpDeviceName = deviceRow["DEVICENAME"].ToString();
 									#region >> 장치 카드번호 셋팅 <<
 									if (_tmpDeviceType == "C04"
 										|| _tmpDeviceType == "C05"

@@ -219,7 +219,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 {
                     // 기간제 사용자 처리 
                     StarMessage ovvSatrmessage1 = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-                    DialogResult returnResult1 = StarMessageBox.Show(ovvSatrmessage1);
+                    StarMessageBox.Show(ovvSatrmessage1);
                 }
 
                 // The combined finger string is built once before the loop and reused for every
@@ -687,15 +687,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         // fields stay empty and the connection check below
                                                         // fails.
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         // A reader type outside these pairs keeps bioCardID
@@ -802,15 +802,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader1Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -870,15 +870,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1130,15 +1130,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     m_BioDeviceType = "";
 
                                                     DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader1Bio));
-                                                    foreach (DataRow dr1 in dt.Rows)
+                                                    foreach (DataRow readerRow in dt.Rows)
                                                     {
-                                                        m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                        m_BioSiteID = dr1["SITEID"].ToString();
-                                                        m_BioLoopID = dr1["LOOPID"].ToString();
-                                                        m_DoorType = dr1["DoorType"].ToString();
-                                                        m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                        m_LoopName = dr1["LOOPNAME"].ToString();
-                                                        m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                        m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                        m_BioSiteID = readerRow["SITEID"].ToString();
+                                                        m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                        m_DoorType = readerRow["DoorType"].ToString();
+                                                        m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                        m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1198,15 +1198,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     m_BioDeviceType = "";
 
                                                     DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                    foreach (DataRow dr1 in dt.Rows)
+                                                    foreach (DataRow readerRow in dt.Rows)
                                                     {
-                                                        m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                        m_BioSiteID = dr1["SITEID"].ToString();
-                                                        m_BioLoopID = dr1["LOOPID"].ToString();
-                                                        m_DoorType = dr1["DoorType"].ToString();
-                                                        m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                        m_LoopName = dr1["LOOPNAME"].ToString();
-                                                        m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                        m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                        m_BioSiteID = readerRow["SITEID"].ToString();
+                                                        m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                        m_DoorType = readerRow["DoorType"].ToString();
+                                                        m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                        m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1273,15 +1273,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     m_BioDeviceType = "";
 
                                                     DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader3Bio));
-                                                    foreach (DataRow dr1 in dt.Rows)
+                                                    foreach (DataRow readerRow in dt.Rows)
                                                     {
-                                                        m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                        m_BioSiteID = dr1["SITEID"].ToString();
-                                                        m_BioLoopID = dr1["LOOPID"].ToString();
-                                                        m_DoorType = dr1["DoorType"].ToString();
-                                                        m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                        m_LoopName = dr1["LOOPNAME"].ToString();
-                                                        m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                        m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                        m_BioSiteID = readerRow["SITEID"].ToString();
+                                                        m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                        m_DoorType = readerRow["DoorType"].ToString();
+                                                        m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                        m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1341,15 +1341,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     m_BioDeviceType = "";
 
                                                     DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader4Bio));
-                                                    foreach (DataRow dr1 in dt.Rows)
+                                                    foreach (DataRow readerRow in dt.Rows)
                                                     {
-                                                        m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                        m_BioSiteID = dr1["SITEID"].ToString();
-                                                        m_BioLoopID = dr1["LOOPID"].ToString();
-                                                        m_DoorType = dr1["DoorType"].ToString();
-                                                        m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                        m_LoopName = dr1["LOOPNAME"].ToString();
-                                                        m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                        m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                        m_BioSiteID = readerRow["SITEID"].ToString();
+                                                        m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                        m_DoorType = readerRow["DoorType"].ToString();
+                                                        m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                        m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1448,15 +1448,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             m_BioLoopID = "";
 
                                                             DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader1Bio));
-                                                            foreach (DataRow dr1 in dt.Rows)
+                                                            foreach (DataRow readerRow in dt.Rows)
                                                             {
-                                                                m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                                m_BioSiteID = dr1["SITEID"].ToString();
-                                                                m_BioLoopID = dr1["LOOPID"].ToString();
-                                                                m_DoorType = dr1["DoorType"].ToString();
-                                                                m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                                m_LoopName = dr1["LOOPNAME"].ToString();
-                                                                m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                                m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                                m_BioSiteID = readerRow["SITEID"].ToString();
+                                                                m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                                m_DoorType = readerRow["DoorType"].ToString();
+                                                                m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                                m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1475,8 +1475,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             // The reader's site may differ from the
                                                             // controller's, so its connection is checked on its
                                                             // own before sending.
-                                                            var connection1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
-                                                            if (connection1 != null && connection1.IsConnect)
+                                                            var readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
                                                                          SendCardDataToBioDevice(Func.ConvInt(m_BioLoopID),
@@ -1519,15 +1519,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             m_BioDeviceType = "";
 
                                                             DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                            foreach (DataRow dr1 in dt.Rows)
+                                                            foreach (DataRow readerRow in dt.Rows)
                                                             {
-                                                                m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                                m_BioSiteID = dr1["SITEID"].ToString();
-                                                                m_BioLoopID = dr1["LOOPID"].ToString();
-                                                                m_DoorType = dr1["DoorType"].ToString();
-                                                                m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                                m_LoopName = dr1["LOOPNAME"].ToString();
-                                                                m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                                m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                                m_BioSiteID = readerRow["SITEID"].ToString();
+                                                                m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                                m_DoorType = readerRow["DoorType"].ToString();
+                                                                m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                                m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1549,8 +1549,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                                 DataViewGridCombo.SelectedRow.Cells["VSTCMPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTDEPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTPOSNAME"].Value.ToString(),
                                                                 Func.ConvInt(m_DeviceIDX), Func.ConvInt(m_BioDeviceID), m_BioDeviceName, m_BioDeviceType);
 
-                                                            var connection1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
-                                                            if (connection1 != null && connection1.IsConnect)
+                                                            var readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
                                                                          SendCardDataToBioDevice(Func.ConvInt(m_BioLoopID),
@@ -1590,15 +1590,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             m_BioDeviceType = "";
 
                                                             DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader3Bio));
-                                                            foreach (DataRow dr1 in dt.Rows)
+                                                            foreach (DataRow readerRow in dt.Rows)
                                                             {
-                                                                m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                                m_BioSiteID = dr1["SITEID"].ToString();
-                                                                m_BioLoopID = dr1["LOOPID"].ToString();
-                                                                m_DoorType = dr1["DoorType"].ToString();
-                                                                m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                                m_LoopName = dr1["LOOPNAME"].ToString();
-                                                                m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                                m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                                m_BioSiteID = readerRow["SITEID"].ToString();
+                                                                m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                                m_DoorType = readerRow["DoorType"].ToString();
+                                                                m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                                m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1620,8 +1620,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                                 DataViewGridCombo.SelectedRow.Cells["VSTCMPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTDEPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTPOSNAME"].Value.ToString(),
                                                                 Func.ConvInt(m_DeviceIDX), Func.ConvInt(m_BioDeviceID), m_BioDeviceName, m_BioDeviceType);
 
-                                                            var connection1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
-                                                            if (connection1 != null && connection1.IsConnect)
+                                                            var readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
                                                                          SendCardDataToBioDevice(Func.ConvInt(m_BioLoopID),
@@ -1659,15 +1659,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             m_BioDeviceType = "";
 
                                                             DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader4Bio));
-                                                            foreach (DataRow dr1 in dt.Rows)
+                                                            foreach (DataRow readerRow in dt.Rows)
                                                             {
-                                                                m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                                m_BioSiteID = dr1["SITEID"].ToString();
-                                                                m_BioLoopID = dr1["LOOPID"].ToString();
-                                                                m_DoorType = dr1["DoorType"].ToString();
-                                                                m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                                m_LoopName = dr1["LOOPNAME"].ToString();
-                                                                m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                                m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                                m_BioSiteID = readerRow["SITEID"].ToString();
+                                                                m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                                m_DoorType = readerRow["DoorType"].ToString();
+                                                                m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                                m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -1689,8 +1689,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                                 DataViewGridCombo.SelectedRow.Cells["VSTCMPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTDEPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTPOSNAME"].Value.ToString(),
                                                                 Func.ConvInt(m_DeviceIDX), Func.ConvInt(m_BioDeviceID), m_BioDeviceName, m_BioDeviceType);
 
-                                                            var connection1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
-                                                            if (connection1 != null && connection1.IsConnect)
+                                                            var readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
                                                                          SendCardDataToBioDevice(Func.ConvInt(m_BioLoopID),
@@ -1842,15 +1842,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -2018,15 +2018,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -2228,15 +2228,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")
@@ -2275,8 +2275,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             DataViewGridCombo.SelectedRow.Cells["VSTCMPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTDEPNAME"].Value.ToString(), DataViewGridCombo.SelectedRow.Cells["VSTPOSNAME"].Value.ToString(),
                                                             Func.ConvInt(m_DeviceIDX), Func.ConvInt(m_BioDeviceID), m_BioDeviceName, m_BioDeviceType);
 
-                                                        var connection1 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
-                                                        if (connection1 != null && connection1.IsConnect)
+                                                        var readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(m_BioSiteID)).
                                                                      SendCardDataToBioDevice(Func.ConvInt(m_BioLoopID),
@@ -2400,15 +2400,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         m_BioDeviceType = "";
 
                                                         DataTable dt = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(m_Reader2Bio));
-                                                        foreach (DataRow dr1 in dt.Rows)
+                                                        foreach (DataRow readerRow in dt.Rows)
                                                         {
-                                                            m_BioDeviceID = dr1["DEVICEID"].ToString();
-                                                            m_BioSiteID = dr1["SITEID"].ToString();
-                                                            m_BioLoopID = dr1["LOOPID"].ToString();
-                                                            m_DoorType = dr1["DoorType"].ToString();
-                                                            m_BioDeviceType = dr1["DEVICETYPE"].ToString();
-                                                            m_LoopName = dr1["LOOPNAME"].ToString();
-                                                            m_BioDeviceName = dr1["DEVICENAME"].ToString();
+                                                            m_BioDeviceID = readerRow["DEVICEID"].ToString();
+                                                            m_BioSiteID = readerRow["SITEID"].ToString();
+                                                            m_BioLoopID = readerRow["LOOPID"].ToString();
+                                                            m_DoorType = readerRow["DoorType"].ToString();
+                                                            m_BioDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            m_LoopName = readerRow["LOOPNAME"].ToString();
+                                                            m_BioDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (m_BioDeviceType == "B30" || m_BioDeviceType == "B45")

@@ -312,13 +312,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                             string sCARDID_LX = sPSCCARDNO.PadLeft(10, 'a');
 
                                             DataTable dtDevices = new CardHolderDAL().selDeviceList();
-                                            foreach (System.Data.DataRow dr1 in dtDevices.Rows)
+                                            foreach (System.Data.DataRow deviceRow in dtDevices.Rows)
                                             {
-                                                String sSiteId = dr1["SITEID"].ToString();
-                                                String sLoopId = dr1["LOOPID"].ToString();
-                                                String sDeviceId = dr1["DEVICEID"].ToString();
-                                                String sDeviceType = dr1["DEVICETYPE"].ToString();
-                                                String sDeviceName = dr1["DEVICENAME"].ToString();
+                                                String sSiteId = deviceRow["SITEID"].ToString();
+                                                String sLoopId = deviceRow["LOOPID"].ToString();
+                                                String sDeviceId = deviceRow["DEVICEID"].ToString();
+                                                String sDeviceType = deviceRow["DEVICETYPE"].ToString();
+                                                String sDeviceName = deviceRow["DEVICENAME"].ToString();
 
                                                 // Picks the padded form the device type expects for
                                                 // the removal; a type in none of these lists keeps
@@ -649,15 +649,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         // empty and the connection test below decides
                                                         // whether anything is sent.
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         // The bio card id is padded by the bio reader's
@@ -682,8 +682,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -753,15 +753,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER1_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
                                                         {
@@ -779,8 +779,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                             Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -815,15 +815,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -842,8 +842,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -931,15 +931,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -958,8 +958,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1040,15 +1040,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     string sTmpDeviceType = "";
 
                                                     DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER1_BIO));
-                                                    foreach (DataRow dr2 in dtDevice.Rows)
+                                                    foreach (DataRow readerRow in dtDevice.Rows)
                                                     {
-                                                        sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                        sTmpSsiteId = dr2["SITEID"].ToString();
-                                                        sTmpLoopId = dr2["LOOPID"].ToString();
-                                                        string sTmpDoorType = dr2["DoorType"].ToString();
-                                                        sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                        string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                        sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                        sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                        sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                        sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                        string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                        sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                        sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1067,8 +1067,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                     Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                    Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                    if (conn2 != null && conn2.IsConnect)
+                                                    Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                    if (readerConnection != null && readerConnection.IsConnect)
                                                     {
                                                         res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                         SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1103,15 +1103,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     string sTmpDeviceType = "";
 
                                                     DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                    foreach (DataRow dr2 in dtDevice.Rows)
+                                                    foreach (DataRow readerRow in dtDevice.Rows)
                                                     {
-                                                        sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                        sTmpSsiteId = dr2["SITEID"].ToString();
-                                                        sTmpLoopId = dr2["LOOPID"].ToString();
-                                                        string sTmpDoorType = dr2["DoorType"].ToString();
-                                                        sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                        string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                        sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                        sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                        sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                        sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                        string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                        sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                        sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1130,8 +1130,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                     Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                    Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                    if (conn2 != null && conn2.IsConnect)
+                                                    Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                    if (readerConnection != null && readerConnection.IsConnect)
                                                     {
                                                         res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                         SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1166,15 +1166,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     string sTmpDeviceType = "";
 
                                                     DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER3_BIO));
-                                                    foreach (DataRow dr2 in dtDevice.Rows)
+                                                    foreach (DataRow readerRow in dtDevice.Rows)
                                                     {
-                                                        sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                        sTmpSsiteId = dr2["SITEID"].ToString();
-                                                        sTmpLoopId = dr2["LOOPID"].ToString();
-                                                        string sTmpDoorType = dr2["DoorType"].ToString();
-                                                        sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                        string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                        sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                        sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                        sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                        sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                        string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                        sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                        sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1193,8 +1193,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                     Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                    Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                    if (conn2 != null && conn2.IsConnect)
+                                                    Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                    if (readerConnection != null && readerConnection.IsConnect)
                                                     {
                                                         res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                         SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1229,15 +1229,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     string sTmpDeviceType = "";
 
                                                     DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER4_BIO));
-                                                    foreach (DataRow dr2 in dtDevice.Rows)
+                                                    foreach (DataRow readerRow in dtDevice.Rows)
                                                     {
-                                                        sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                        sTmpSsiteId = dr2["SITEID"].ToString();
-                                                        sTmpLoopId = dr2["LOOPID"].ToString();
-                                                        string sTmpDoorType = dr2["DoorType"].ToString();
-                                                        sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                        string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                        sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                        sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                        sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                        sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                        string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                        sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                        string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                        sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                     }
 
                                                     if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1256,8 +1256,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                     dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                     Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                    Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                    if (conn2 != null && conn2.IsConnect)
+                                                    Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                    if (readerConnection != null && readerConnection.IsConnect)
                                                     {
                                                         res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                         SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1336,15 +1336,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             string sTmpDeviceType = "";
 
                                                             DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER1_BIO));
-                                                            foreach (DataRow dr2 in dtDevice.Rows)
+                                                            foreach (DataRow readerRow in dtDevice.Rows)
                                                             {
-                                                                sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                                sTmpSsiteId = dr2["SITEID"].ToString();
-                                                                sTmpLoopId = dr2["LOOPID"].ToString();
-                                                                string sTmpDoorType = dr2["DoorType"].ToString();
-                                                                sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                                string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                                sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                                sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                                sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                                sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                                string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                                sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                                sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1363,8 +1363,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                             Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                            if (conn2 != null && conn2.IsConnect)
+                                                            Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                                 SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1399,15 +1399,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             string sTmpDeviceType = "";
 
                                                             DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                            foreach (DataRow dr2 in dtDevice.Rows)
+                                                            foreach (DataRow readerRow in dtDevice.Rows)
                                                             {
-                                                                sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                                sTmpSsiteId = dr2["SITEID"].ToString();
-                                                                sTmpLoopId = dr2["LOOPID"].ToString();
-                                                                string sTmpDoorType = dr2["DoorType"].ToString();
-                                                                sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                                string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                                sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                                sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                                sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                                sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                                string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                                sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                                sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1426,8 +1426,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                             Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                            if (conn2 != null && conn2.IsConnect)
+                                                            Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                                 SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1462,15 +1462,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             string sTmpDeviceType = "";
 
                                                             DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER3_BIO));
-                                                            foreach (DataRow dr2 in dtDevice.Rows)
+                                                            foreach (DataRow readerRow in dtDevice.Rows)
                                                             {
-                                                                sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                                sTmpSsiteId = dr2["SITEID"].ToString();
-                                                                sTmpLoopId = dr2["LOOPID"].ToString();
-                                                                string sTmpDoorType = dr2["DoorType"].ToString();
-                                                                sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                                string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                                sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                                sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                                sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                                sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                                string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                                sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                                sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1489,8 +1489,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                             Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                            if (conn2 != null && conn2.IsConnect)
+                                                            Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                                 SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1525,15 +1525,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             string sTmpDeviceType = "";
 
                                                             DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER4_BIO));
-                                                            foreach (DataRow dr2 in dtDevice.Rows)
+                                                            foreach (DataRow readerRow in dtDevice.Rows)
                                                             {
-                                                                sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                                sTmpSsiteId = dr2["SITEID"].ToString();
-                                                                sTmpLoopId = dr2["LOOPID"].ToString();
-                                                                string sTmpDoorType = dr2["DoorType"].ToString();
-                                                                sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                                string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                                sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                                sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                                sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                                sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                                string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                                sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                                string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                                sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                             }
 
                                                             if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1552,8 +1552,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                             dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                             Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                            Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                            if (conn2 != null && conn2.IsConnect)
+                                                            Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                            if (readerConnection != null && readerConnection.IsConnect)
                                                             {
                                                                 res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                                 SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1666,15 +1666,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1693,8 +1693,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1782,15 +1782,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1809,8 +1809,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
@@ -1918,15 +1918,15 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         string sTmpDeviceType = "";
 
                                                         DataTable dtDevice = new RegDeviceDAL().selDeviceTransData(Func.ConvInt(sREADER2_BIO));
-                                                        foreach (DataRow dr2 in dtDevice.Rows)
+                                                        foreach (DataRow readerRow in dtDevice.Rows)
                                                         {
-                                                            sTmpDeviceId = dr2["DEVICEID"].ToString();
-                                                            sTmpSsiteId = dr2["SITEID"].ToString();
-                                                            sTmpLoopId = dr2["LOOPID"].ToString();
-                                                            string sTmpDoorType = dr2["DoorType"].ToString();
-                                                            sTmpDeviceType = dr2["DEVICETYPE"].ToString();
-                                                            string sTmpLoopName = dr2["LOOPNAME"].ToString();
-                                                            sTmpDeviceName = dr2["DEVICENAME"].ToString();
+                                                            sTmpDeviceId = readerRow["DEVICEID"].ToString();
+                                                            sTmpSsiteId = readerRow["SITEID"].ToString();
+                                                            sTmpLoopId = readerRow["LOOPID"].ToString();
+                                                            string sTmpDoorType = readerRow["DoorType"].ToString();
+                                                            sTmpDeviceType = readerRow["DEVICETYPE"].ToString();
+                                                            string sTmpLoopName = readerRow["LOOPNAME"].ToString();
+                                                            sTmpDeviceName = readerRow["DEVICENAME"].ToString();
                                                         }
 
                                                         if (sTmpDeviceType == "B30" || sTmpDeviceType == "B45")
@@ -1949,8 +1949,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         dmet = new ErrorListDM(Func.ConvInt(sPSCID), Func.ConvInt(sVSPID), name, "", sPSCCARDNO, Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTCMPNAME"].Value),
                                                         Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTDEPNAME"].Value), Func.ConvStr(this.gridSearch.Rows[Temp1i].Cells["VSTPOSNAME"].Value), Func.ConvInt(sDoorType), Func.ConvInt(sTmpDeviceId), sTmpDeviceName, sTmpDeviceType);
 
-                                                        Connection conn2 = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
-                                                        if (conn2 != null && conn2.IsConnect)
+                                                        Connection readerConnection = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId));
+                                                        if (readerConnection != null && readerConnection.IsConnect)
                                                         {
                                                             res = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sTmpSsiteId)).
                                                             SendCardDataToBioDevice(Func.ConvInt(sTmpLoopId), Func.ConvInt(sTmpDeviceId), sTmpDeviceType, sPSCCARDNO_LENG, sBioCardId,
