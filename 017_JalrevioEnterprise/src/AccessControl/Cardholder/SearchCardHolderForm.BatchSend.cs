@@ -131,10 +131,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             #endregion
             #region 등록해제 유무
             StarMessage stMsg2 = SysVariable.Localizer.GetLocalizableMessage("Qst_DeviceCardId_Delete");
-            DialogResult dr2 = StarMessageBox.Show(stMsg2);
+            DialogResult deleteAnswer = StarMessageBox.Show(stMsg2);
             // Yes means old cards are removed from every listed device before re-registering. No
             // sets m_skipUnregistCardId so the removal pass is skipped and only registration runs.
-            if(dr2==DialogResult.Yes)
+            if(deleteAnswer==DialogResult.Yes)
             {
                 m_skipUnregistCardId = false;   //Question에서 YES이면 등록해제 스킵 = false
             }
@@ -184,12 +184,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     }
                 }
             }
-            // The warning is only informational: its result dr3 is not checked, and such cards are
+            // The warning is only informational: its result is not checked, and such cards are
             // skipped one by one during the send.
             if (depCount > 0)
             {
                 StarMessage stMsg3 = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-                DialogResult dr3 = StarMessageBox.Show(stMsg3);
+                StarMessageBox.Show(stMsg3);
             }
             ArrayList connIds = new ArrayList();
             PollingDM pollingParam = new PollingDM();
