@@ -148,9 +148,9 @@ namespace Jalrevio.Enterprise.Application
                 return;
             }
 
-            bool flag = CheckLogin();
+            bool loggedIn = CheckLogin();
 
-            if (flag)
+            if (loggedIn)
             {
                 this.DialogResult = DialogResult.OK;
                 SaveOption();
@@ -159,7 +159,7 @@ namespace Jalrevio.Enterprise.Application
 
             if (Launcher.IsHook)
             {
-                if (flag)
+                if (loggedIn)
                 {
                     for (int i = Launcher.MainFrm._childForms.Count - 1; i >= 0; i--)
                     {

@@ -517,7 +517,7 @@ namespace Jalrevio.Enterprise.BaseForms
                 }
             }
 
-            bool flag = _selectedRows.Count > 0;
+            bool hasSelection = _selectedRows.Count > 0;
             // Tools excluded below for a given MenuId are skipped rather than disabled, so they
             // keep the disabled state set in OnLoad or SendDataToTaskForm.
             foreach (string actionId in _usableTool)
@@ -566,7 +566,7 @@ namespace Jalrevio.Enterprise.BaseForms
                                                 }
                                                 else
                                                 {
-                                                    MainFrame.EnableTool(flag, new String[] { actionId });
+                                                    MainFrame.EnableTool(hasSelection, new String[] { actionId });
                                                 }
                                             }
                                         }

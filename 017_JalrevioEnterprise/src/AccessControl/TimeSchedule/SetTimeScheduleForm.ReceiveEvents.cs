@@ -171,27 +171,27 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                             {
                                 resultCol = request.ReponsePacket.PacketResults;
 
-                                foreach (IPacketResult result1 in resultCol)
+                                foreach (IPacketResult packetResult in resultCol)
                                 {
                                     // HolidayNo values from the time schedule replies go into the
                                     // same HolGrpIdArr list that the holiday replies fill with
                                     // their IndexNo values below. Both sources end up mixed in one
                                     // list.
-                                    if (result1.Name.Equals("HolidayNo") == true)
+                                    if (packetResult.Name.Equals("HolidayNo") == true)
                                     {
-                                        dm.HolGrpIdArr.Add(result1.Value);
+                                        dm.HolGrpIdArr.Add(packetResult.Value);
                                     }
-                                    else if (result1.Name.Equals("IndexNo") == true)
+                                    else if (packetResult.Name.Equals("IndexNo") == true)
                                     {
                                         // TscId is overwritten on every IndexNo, so after the loop
                                         // it holds the value from the last successful reply that
                                         // carried an IndexNo.
-                                        dm.TscIdArr.Add(result1.Value);
-                                        dm.TscId = Jalrevio.Functions.Func.ConvInt(result1.Value);
+                                        dm.TscIdArr.Add(packetResult.Value);
+                                        dm.TscId = Jalrevio.Functions.Func.ConvInt(packetResult.Value);
                                     }
-                                    else if (result1.Name.Equals("TS") == true)
+                                    else if (packetResult.Name.Equals("TS") == true)
                                     {
-                                        dm.TSData.Add(result1.Value);
+                                        dm.TSData.Add(packetResult.Value);
                                     }
                                 }
                             }
@@ -272,17 +272,17 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                             {
                                 resultCol = resData7.ReponsePacket.PacketResults;
 
-                                foreach (IPacketResult result1 in resultCol)
+                                foreach (IPacketResult packetResult in resultCol)
                                 {
                                     // For holiday replies, IndexNo is treated as a holiday group
                                     // id and not as a time schedule id.
-                                    if (result1.Name.Equals("IndexNo") == true)
+                                    if (packetResult.Name.Equals("IndexNo") == true)
                                     {
-                                        dm.HolGrpIdArr.Add(result1.Value);
+                                        dm.HolGrpIdArr.Add(packetResult.Value);
                                     }
-                                    else if (result1.Name.Equals("HolidayData") == true)
+                                    else if (packetResult.Name.Equals("HolidayData") == true)
                                     {
-                                        dm.HolData.Add(result1.Value);
+                                        dm.HolData.Add(packetResult.Value);
                                     }
                                 }
                             }

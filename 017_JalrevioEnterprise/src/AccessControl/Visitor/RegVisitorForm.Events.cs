@@ -537,10 +537,10 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 					FreshVisitorCard(dt);
 
 					VisitorDM dm = new VisitorDM();
-					DataTable dt2 = new RegVisitorDAL().GetImageSize(Jalrevio.Functions.Func.ConvStr(cmbBCardType.Value));     // 카드 디자인 정보 Table
+					DataTable cardDesign = new RegVisitorDAL().GetImageSize(Jalrevio.Functions.Func.ConvStr(cmbBCardType.Value));     // 카드 디자인 정보 Table
 					// When this card type has no saved design, the sizes and images come from the
 					// defaults of a fresh VisitorDM.
-					if (dt2.Rows.Count == 0)
+					if (cardDesign.Rows.Count == 0)
 					{
 						tbxPicHori.Text = dm.PicHori.ToString() == null ? "0" : dm.PicHori.ToString();
 						tbxPicVerti.Text = dm.PicVerti.ToString() == null ? "0" : dm.PicVerti.ToString();
@@ -553,22 +553,22 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 					}
 					else
 					{
-						tbxPicHori.Text = dt2.Rows[0]["PIC_HORI"].ToString();
-						tbxPicVerti.Text = dt2.Rows[0]["PIC_VERT"].ToString();
+						tbxPicHori.Text = cardDesign.Rows[0]["PIC_HORI"].ToString();
+						tbxPicVerti.Text = cardDesign.Rows[0]["PIC_VERT"].ToString();
 
 						// A saved design must have non-null byte arrays for LOGO_IMG and ETC_IMG,
 						// because both are cast directly to byte[].
-						MemoryStream memoryStream4 = new MemoryStream((byte[])dt2.Rows[0]["LOGO_IMG"]);
+						MemoryStream memoryStream4 = new MemoryStream((byte[])cardDesign.Rows[0]["LOGO_IMG"]);
 						System.Drawing.Bitmap bmp4 = new System.Drawing.Bitmap(memoryStream4);
 						pbxLogo.Appearance.ImageBackground = bmp4;
-						tbxLogoHori.Text = dt2.Rows[0]["LOGO_HORI"].ToString();
-						tbxLogoVerti.Text = dt2.Rows[0]["LOGO_VERT"].ToString();
+						tbxLogoHori.Text = cardDesign.Rows[0]["LOGO_HORI"].ToString();
+						tbxLogoVerti.Text = cardDesign.Rows[0]["LOGO_VERT"].ToString();
 
-						MemoryStream memoryStream5 = new MemoryStream((byte[])dt2.Rows[0]["ETC_IMG"]);
+						MemoryStream memoryStream5 = new MemoryStream((byte[])cardDesign.Rows[0]["ETC_IMG"]);
 						System.Drawing.Bitmap bmp5 = new System.Drawing.Bitmap(memoryStream5);
 						pbxEtc.Appearance.ImageBackground = bmp5;
-						tbxEtcHori.Text = dt2.Rows[0]["ETC_HORI"].ToString();
-						tbxEtcVerti.Text = dt2.Rows[0]["ETC_VERT"].ToString();
+						tbxEtcHori.Text = cardDesign.Rows[0]["ETC_HORI"].ToString();
+						tbxEtcVerti.Text = cardDesign.Rows[0]["ETC_VERT"].ToString();
 					}
 
 					// The picture boxes are resized from the text boxes just filled in, so this

@@ -775,61 +775,61 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 }
             }
 
-            System.Data.DataTable dt1 = null;
+            System.Data.DataTable accountInfo = null;
             if (iVisitID != 0)
             {
-                dt1 = new CheckInOutVisitorDAL().getAccountInfoForCheckInOut(iVisitID, "1");
-                if (dt1.Rows.Count < 1)
+                accountInfo = new CheckInOutVisitorDAL().getAccountInfoForCheckInOut(iVisitID, "1");
+                if (accountInfo.Rows.Count < 1)
                 {
                     StarMessage message = SysVariable.Localizer.GetLocalizedMessage("info_ValidDateNotCardNumber");
                     StarMessageBox.Show(message);
                     InitializeCardInfo(false);
                     return;
                 }
-                else if (dt1.Rows.Count == 1)
+                else if (accountInfo.Rows.Count == 1)
                 {
-                    lblCardModeValue.Text = Func.ConvStr(dt1.Rows[0]["CARDMODENAME"]);
-                    lblCardNumberValue.Text = Func.ConvStr(dt1.Rows[0]["CARDNUM"]);
-                    lblPasswordValue.Text = Func.ConvStr(dt1.Rows[0]["CARDPASSWORD"]);
+                    lblCardModeValue.Text = Func.ConvStr(accountInfo.Rows[0]["CARDMODENAME"]);
+                    lblCardNumberValue.Text = Func.ConvStr(accountInfo.Rows[0]["CARDNUM"]);
+                    lblPasswordValue.Text = Func.ConvStr(accountInfo.Rows[0]["CARDPASSWORD"]);
 
-                    lblCompanyNameValue.Text = Func.ConvStr(dt1.Rows[0]["VSTCMPNAME"]);
-                    lblVisitorNameValue.Text = Func.ConvStr(dt1.Rows[0]["VSTNAME"]);
-                    lblPhoneMobileValue.Text = Func.ConvStr(dt1.Rows[0]["VSTPHONEMOBILE"]);
-                    lblEmailValue.Text = Func.ConvStr(dt1.Rows[0]["VSTEMAIL"]);
+                    lblCompanyNameValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTCMPNAME"]);
+                    lblVisitorNameValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTNAME"]);
+                    lblPhoneMobileValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTPHONEMOBILE"]);
+                    lblEmailValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTEMAIL"]);
                     // The VSTJUMIN value is decrypted only when the grid row's type code is "1".
                     // Other types are displayed as stored.
                     if (null != VSTYPECODE && VSTYPECODE.Equals("1"))
                     {
-                        lblJuminNoValue.Text = _encrypter.Decrypt(Func.ConvStr(dt1.Rows[0]["VSTJUMIN"]));
+                        lblJuminNoValue.Text = _encrypter.Decrypt(Func.ConvStr(accountInfo.Rows[0]["VSTJUMIN"]));
                     }
                     else
                     {
-                        lblJuminNoValue.Text = Func.ConvStr(dt1.Rows[0]["VSTJUMIN"]);
+                        lblJuminNoValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTJUMIN"]);
                     }
 
-                    lblVisitorTypeValue.Text = Func.ConvStr(dt1.Rows[0]["VSTTYPENAME"]);
-                    lblReserveNoValue.Text = Func.ConvStr(dt1.Rows[0]["RSVNAME"]);
-                    lblPurposeToVisitValue.Text = Func.ConvStr(dt1.Rows[0]["VSPURPOSE"]);
-                    lblDescriptionValue.Text = Func.ConvStr(dt1.Rows[0]["DESCRIPTION"]);
+                    lblVisitorTypeValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSTTYPENAME"]);
+                    lblReserveNoValue.Text = Func.ConvStr(accountInfo.Rows[0]["RSVNAME"]);
+                    lblPurposeToVisitValue.Text = Func.ConvStr(accountInfo.Rows[0]["VSPURPOSE"]);
+                    lblDescriptionValue.Text = Func.ConvStr(accountInfo.Rows[0]["DESCRIPTION"]);
 
-                    lblVisitStartDT.Text = Func.ConvStr(dt1.Rows[0]["VSSTARTDT"]);
-                    lblVisitEndDT.Text = Func.ConvStr(dt1.Rows[0]["VSENDDT"]);
+                    lblVisitStartDT.Text = Func.ConvStr(accountInfo.Rows[0]["VSSTARTDT"]);
+                    lblVisitEndDT.Text = Func.ConvStr(accountInfo.Rows[0]["VSENDDT"]);
 
-                    lblPscStartDT.Text = Func.ConvStr(dt1.Rows[0]["VALIDSTARTDT"]);
-                    lblPscEndDT.Text = Func.ConvStr(dt1.Rows[0]["VALIDENDDT"]);
+                    lblPscStartDT.Text = Func.ConvStr(accountInfo.Rows[0]["VALIDSTARTDT"]);
+                    lblPscEndDT.Text = Func.ConvStr(accountInfo.Rows[0]["VALIDENDDT"]);
 
-                    m_checkState = Func.ConvInt(dt1.Rows[0]["CHECKCARDSTATE"]);
-                    m_visitID = Func.ConvInt(dt1.Rows[0]["VSID"]);
-                    m_visitorID = Func.ConvInt(dt1.Rows[0]["VSTID"]);
+                    m_checkState = Func.ConvInt(accountInfo.Rows[0]["CHECKCARDSTATE"]);
+                    m_visitID = Func.ConvInt(accountInfo.Rows[0]["VSID"]);
+                    m_visitorID = Func.ConvInt(accountInfo.Rows[0]["VSTID"]);
 
-                    if (dt1.Rows[0]["VSTPHOTO"] == System.DBNull.Value)
+                    if (accountInfo.Rows[0]["VSTPHOTO"] == System.DBNull.Value)
                     {
                         pbxVisitor.Image = null;
                         m_visitor = null;
                     }
                     else
                     {
-                        m_visitor = (byte[])dt1.Rows[0]["VSTPHOTO"];
+                        m_visitor = (byte[])accountInfo.Rows[0]["VSTPHOTO"];
                         System.IO.MemoryStream stream = new System.IO.MemoryStream(m_visitor);
                         System.Drawing.Bitmap bitMap = new System.Drawing.Bitmap(stream);
                         pbxVisitor.Image = bitMap;
