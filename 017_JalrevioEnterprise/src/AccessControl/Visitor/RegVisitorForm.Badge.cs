@@ -793,7 +793,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                     {
                         imgReadBitmap = new Bitmap(tmpImage);
                     }
-                    this._fileName1 = dlg.FileName.Substring(iFileIndex + 1);
+                    this._juminCardFileName = dlg.FileName.Substring(iFileIndex + 1);
                     this.pbxJumin.Image = imgReadBitmap;
                     m_Stream.Close();
                 }
@@ -822,7 +822,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
                     {
                         imgReadBitmap = new Bitmap(tmpImage);
                     }
-                    this._fileName2 = dlg.FileName.Substring(iFileIndex + 1);
+                    this._visitingCardFileName = dlg.FileName.Substring(iFileIndex + 1);
                     this.pbxVisitingCard.Image = imgReadBitmap;
                     m_Stream.Close();
                 }

@@ -427,7 +427,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 				Bitmap bmp = new Bitmap(memoryStream);
 
 				_fileLength = Convert.ToInt32(memoryStream.Length);
-				_fileName4 = fileDailog.FileName.Substring(lastIdx + 1);
+				_logoFileName = fileDailog.FileName.Substring(lastIdx + 1);
 				pbxLogo.Appearance.ImageBackground = bmp;
 				memoryStream.Close();
 			}
@@ -448,7 +448,7 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 				Bitmap bmp = new Bitmap(memoryStream);
 
 				_fileLength = Convert.ToInt32(memoryStream.Length);
-				_fileName5 = fileDailog.FileName.Substring(lastIdx + 1);
+				_etcFileName = fileDailog.FileName.Substring(lastIdx + 1);
 				pbxEtc.Appearance.ImageBackground = bmp;
 				memoryStream.Close();
 			}

@@ -21,10 +21,10 @@ namespace Jalrevio.Enterprise.AccessControl.Visitor
 	public partial class RegVisitorForm
 	{
 		private string _fileName;
-		private string _fileName1;
-		private string _fileName2;
-		private string _fileName4;
-		private string _fileName5;
+		private string _juminCardFileName;
+		private string _visitingCardFileName;
+		private string _logoFileName;
+		private string _etcFileName;
 		/// <summary>What the running scan is for: "jumin" (ID card) or "visiting" (business card).</summary>
 		private string _scanStatus;
 
