@@ -132,7 +132,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
                 for (int j = 0; j < gridSearch.Rows[i].ChildBands[0].Rows.Count; j++)
                 {
                     gridSearch.Rows[i].ChildBands[0].Rows[j].Cells["DOORNAME"].Appearance.Image =
-                        DoorImageList.Images[((object)gridSearch.Rows[i].ChildBands[0].Rows[j].Cells["ICNGROUPID"].Value).ToString()];
+                        DoorImageList.Images[gridSearch.Rows[i].ChildBands[0].Rows[j].Cells["ICNGROUPID"].Value.ToString()];
                 }
             }
             
@@ -157,7 +157,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
                 // This instance is never filled or used; the check only needs the ACGID.
                 DeleteAccessGroupDM deleteAccessGrounpData = new DeleteAccessGroupDM();
 
-                if(new RegAccessGroupDAL().getCardHolderCount(Func.ConvInt(((object)SelectedRows[i].Cells["ACGID"].Value).ToString())) > 0)
+                if(new RegAccessGroupDAL().getCardHolderCount(Func.ConvInt(SelectedRows[i].Cells["ACGID"].Value.ToString())) > 0)
                 {
                     msg = SysVariable.Localizer.GetLocalizableMessage("Cmn_ExitCardHolderSearch");
                     msg.AddMessagePiece("@@Value1", SysVariable.Localizer.GetLocalizedForm("Cmn_AccessGroup"));
@@ -189,16 +189,16 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule.AccessGroup
                 {
                     headRow = SelectedRows[i];
                     deleteAccessGroupDM.Gubun = "A";
-                    deleteAccessGroupDM.AccessGroupID = ((object)SelectedRows[i].Cells["ACGID"].Value).ToString();
-                    deleteAccessGroupDM.AccessGroupName = ((object)SelectedRows[i].Cells["ACGNAME"].Value).ToString();
+                    deleteAccessGroupDM.AccessGroupID = SelectedRows[i].Cells["ACGID"].Value.ToString();
+                    deleteAccessGroupDM.AccessGroupName = SelectedRows[i].Cells["ACGNAME"].Value.ToString();
 
                     deleteAccessGroupData.Add(deleteAccessGroupDM);
                 }
                 else if (SelectedRows[i].Band.Index == 1 && SelectedRows[i].ParentRow != headRow)
                 {
                     deleteAccessGroupDM.Gubun = "D";
-                    deleteAccessGroupDM.AccessGroupID = ((object)SelectedRows[i].Cells["ACGID"].Value).ToString();
-                    deleteAccessGroupDM.DoorID = ((object)SelectedRows[i].Cells["DOORID"].Value).ToString();
+                    deleteAccessGroupDM.AccessGroupID = SelectedRows[i].Cells["ACGID"].Value.ToString();
+                    deleteAccessGroupDM.DoorID = SelectedRows[i].Cells["DOORID"].Value.ToString();
 
                     deleteAccessGroupData.Add(deleteAccessGroupDM);
                 }
