@@ -391,7 +391,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 					chk_Flag = false;
 
 					// Clearing a box turns off its zone and every later one, up to 24.
-					for (int i = 1; i <= 24; i++)
+					for (int i = 1; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -425,7 +425,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 2; i <= 24; i++)
+					for (int i = 2; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -469,7 +469,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 3; i <= 24; i++)
+					for (int i = 3; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -510,7 +510,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 4; i <= 24; i++)
+					for (int i = 4; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -550,7 +550,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 5; i <= 24; i++)
+					for (int i = 5; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -590,7 +590,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 6; i <= 24; i++)
+					for (int i = 6; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -630,7 +630,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 7; i <= 24; i++)
+					for (int i = 7; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -670,7 +670,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 8; i <= 24; i++)
+					for (int i = 8; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -710,7 +710,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 9; i <= 24; i++)
+					for (int i = 9; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -750,7 +750,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 10; i <= 24; i++)
+					for (int i = 10; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -790,7 +790,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 11; i <= 24; i++)
+					for (int i = 11; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -830,7 +830,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 12; i <= 24; i++)
+					for (int i = 12; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;
@@ -870,7 +870,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
 				{
 					chk_Flag = false;
 
-					for (int i = 13; i <= 24; i++)
+					for (int i = 13; i <= MaxZones; i++)
 						this.SetTimeZoneControl(false, i);
 
 					chk_Flag = true;

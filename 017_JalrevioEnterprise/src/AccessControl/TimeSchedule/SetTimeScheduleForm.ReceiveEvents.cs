@@ -78,7 +78,7 @@ namespace Jalrevio.Enterprise.AccessControl.TimeSchedule
                     // type for 10. The same count goes to the receive dialog below.
                     if (strDeviceType == "C34" || strDeviceType == "C51")
                     {
-                        DoorMax = 15;
+                        DoorMax = MaxScheduleIndex;
                     }
                     else
                     {
