@@ -396,13 +396,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                             cardholderDM.PassWord = batchReceiveData.password;
                             //지문템플릿의 코드
-                            //mantis 이슈 602번 : 지문 삭제 이슈
+                            //지문 삭제 이슈
                             if (strdevicetype == "C11" || strdevicetype == "C10")
                                 cardholderDM.ConfigFingerDataCodeValue = batchReceiveData.fingerdata;
                             else
                                 cardholderDM.ConfigFingerDataCodeValue = Func.ConvStr(batchReceiveData.fingerdata).Trim().Length > 0 ? "1" : "0";
 
-                            //mantis 이슈 602번 : 지문 삭제 이슈
+                            //지문 삭제 이슈
                             if (strdevicetype == "C11" || strdevicetype == "C10")
                             {
                                 if (batchReceiveData.fingerdata == "1")
