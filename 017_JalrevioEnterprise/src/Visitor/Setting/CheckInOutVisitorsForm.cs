@@ -963,8 +963,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 FileStream fsFidFile = new FileStream(m_fidPath, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(fsFidFile);
 
-                DataTable dt = new DataTable();
-                dt = dgridSearchId.DataSource as DataTable;
+                DataTable dt = dgridSearchId.DataSource as DataTable;
 
                 DataRow workRow = null;
                 while (sr.Peek() >= 0)
