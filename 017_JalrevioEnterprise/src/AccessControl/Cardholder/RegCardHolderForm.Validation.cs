@@ -92,38 +92,38 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             }
             if (chDm.PsnName == null)
             {
-                StarMessage message5 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
                 bt = SysVariable.Localizer.GetLocalizedForm("Cmn_EmployeeName");
-                message5.AddMessagePiece("@@Value", bt);
-                StarMessageBox.Show(message5);
+                message.AddMessagePiece("@@Value", bt);
+                StarMessageBox.Show(message);
                 this.tbxEmployeeName.Focus();
                 return false;
             }
             if (this.cbxLxNameYN.Checked && (this.tbxLX_NAME.Text.Length < 1))
             {
-                StarMessage message6 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
                 bt = SysVariable.Localizer.GetLocalizedForm("Cmn_LXDeviceName");
-                message6.AddMessagePiece("@@Value", bt);
-                StarMessageBox.Show(message6);
+                message.AddMessagePiece("@@Value", bt);
+                StarMessageBox.Show(message);
                 this.tbxLX_NAME.Focus();
                 return false;
             }
             // -1 in CmpId or DepId means no company or department was chosen.
             if (chDm.CmpId == -1)
             {
-                StarMessage message7 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
                 bt = SysVariable.Localizer.GetLocalizedForm("Cmn_Company");
-                message7.AddMessagePiece("@@Value", bt);
-                StarMessageBox.Show(message7);
+                message.AddMessagePiece("@@Value", bt);
+                StarMessageBox.Show(message);
                 this.cmbCompanyGrd.Focus();
                 return false;
             }
             if (chDm.DepId == -1)
             {
-                StarMessage message8 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Incorrect_Insert");
                 bt = SysVariable.Localizer.GetLocalizedForm("Cmn_Department");
-                message8.AddMessagePiece("@@Value", bt);
-                StarMessageBox.Show(message8);
+                message.AddMessagePiece("@@Value", bt);
+                StarMessageBox.Show(message);
                 this.cmbDepartmentGrd.Focus();
                 return false;
             }
@@ -140,10 +140,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // combo can take focus.
             if (chDm.PscCardInfo.Rows.Count == 0)
             {
-                StarMessage message9 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Card_Non");
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Card_Non");
                 bt = SysVariable.Localizer.GetLocalizedForm("Cmn_CardInfo");
-                message9.AddMessagePiece("@@Value", bt);
-                StarMessageBox.Show(message9);
+                message.AddMessagePiece("@@Value", bt);
+                StarMessageBox.Show(message);
                 this.tabCardHolder.Tabs[1].Selected = true;
                 this.cmbCardType.Focus();
                 return false;
@@ -152,26 +152,26 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // keeping the person's own number does not count as a duplicate.
             if (this._psnid == 0)
             {
-                StarMessage message10;
+                StarMessage message;
                 if (data.GetExistPsnNo(chDm.PsnNum).Length > 0)
                 {
-                    message10 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+                    message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
                     tabName = SysVariable.Localizer.GetLocalizedForm("Cmn_EmployeeNumber");
-                    message10.AddMessagePiece("@@Value", tabName);
-                    StarMessageBox.Show(message10);
+                    message.AddMessagePiece("@@Value", tabName);
+                    StarMessageBox.Show(message);
                     this.tbxEmployeeNum.Focus();
                     return false;
                 }
             }
             else
             {
-                StarMessage message13;
+                StarMessage message;
                 if (data.GetExistPsnNoUpdateMode(m_psnNo, chDm.PsnNum).Length > 0)
                 {
-                    message13 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+                    message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
                     tabName = SysVariable.Localizer.GetLocalizedForm("Cmn_EmployeeNumber");
-                    message13.AddMessagePiece("@@Value", tabName);
-                    StarMessageBox.Show(message13);
+                    message.AddMessagePiece("@@Value", tabName);
+                    StarMessageBox.Show(message);
                     this.tbxEmployeeNum.Focus();
                     return false;
                 }
@@ -183,17 +183,17 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // move focus.
             foreach (DataRow ds in chDm.PscCardInfo.Rows)
             {
-                StarMessage message11;
+                StarMessage message;
                 if (this._psnid == 0)
                 {
                     if (data.GetExistPscCardNo(ds["PSCCARDNO"].ToString()).Length <= 0)
                     {
                         continue;
                     }
-                    message11 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+                    message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
                     tabName = SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber");
-                    message11.AddMessagePiece("@@Value", tabName);
-                    StarMessageBox.Show(message11);
+                    message.AddMessagePiece("@@Value", tabName);
+                    StarMessageBox.Show(message);
                     return false;
                 }
                 if (Func.ConvStr(ds["IUFLAG"]) == "U")
@@ -204,18 +204,18 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                     {
                         continue;
                     }
-                    message11 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+                    message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
                     tabName = SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber");
-                    message11.AddMessagePiece("@@Value", tabName);
-                    StarMessageBox.Show(message11);
+                    message.AddMessagePiece("@@Value", tabName);
+                    StarMessageBox.Show(message);
                     return false;
                 }
                 if (data.GetExistPscCardNo(ds["PSCCARDNO"].ToString()).Length > 0)
                 {
-                    message11 = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
+                    message = SysVariable.Localizer.GetLocalizedMessage("Wrn_Redundancy_Exist");
                     tabName = SysVariable.Localizer.GetLocalizedForm("Cmn_CardNumber");
-                    message11.AddMessagePiece("@@Value", tabName);
-                    StarMessageBox.Show(message11);
+                    message.AddMessagePiece("@@Value", tabName);
+                    StarMessageBox.Show(message);
                     return false;
                 }
             }
@@ -235,8 +235,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 }
                 if (juminDuplicates > 0)
                 {
-                    StarMessage message14 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasJumin");
-                    StarMessageBox.Show(message14);
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasJumin");
+                    StarMessageBox.Show(message);
                     this.tbxJuminNumber.Focus();
                     return false;
                 }
@@ -247,8 +247,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             {
                 if (!this.checkEmailFormat(chDm.Email))
                 {
-                    StarMessage message15 = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotEmailFormat");
-                    StarMessageBox.Show(message15);
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotEmailFormat");
+                    StarMessageBox.Show(message);
                     this.tbxEmail.Focus();
                     return false;
                 }
@@ -263,8 +263,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 }
                 if (emailDuplicates > 0)
                 {
-                    StarMessage message16 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasEmail");
-                    StarMessageBox.Show(message16);
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasEmail");
+                    StarMessageBox.Show(message);
                     this.tbxEmail.Focus();
                     return false;
                 }
@@ -284,8 +284,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 }
                 if (mobileDuplicates > 0)
                 {
-                    StarMessage message17 = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasPhoneMobile");
-                    StarMessageBox.Show(message17);
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_HasPhoneMobile");
+                    StarMessageBox.Show(message);
                     this.tbxMobilePhone.Focus();
                     return false;
                 }
@@ -299,15 +299,15 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 {
                     if (chDm.ParId == 0)
                     {
-                        StarMessage message19 = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRuleWorkScheudle");
-                        StarMessageBox.Show(message19);
+                        StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRuleWorkScheudle");
+                        StarMessageBox.Show(message);
                         this.cmbPayRule.Focus();
                         return false;
                     }
                     if (chDm.WrsId == 0)
                     {
-                        StarMessage message20 = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRuleWorkScheudle");
-                        StarMessageBox.Show(message20);
+                        StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRuleWorkScheudle");
+                        StarMessageBox.Show(message);
                         this.cmbWorkSchedule.Focus();
                         return false;
                     }
@@ -315,8 +315,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             }
             else if (chDm.PsnIsApply && (chDm.ParId == 0))
             {
-                StarMessage message21 = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRule_Shift");
-                StarMessageBox.Show(message21);
+                StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Wrn_NotChoice_PayRule_Shift");
+                StarMessageBox.Show(message);
                 this.cmbPayRule.Focus();
                 return false;
             }
@@ -338,14 +338,14 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             }
             if (!this.rbtnReceiveFingerPrinter.Checked)
             {
-                StarMessage message2 = SysVariable.Localizer.GetLocalizableMessage("Wrn_ReceiveFp_Select");
-                StarMessageBox.Show(message2);
+                StarMessage message = SysVariable.Localizer.GetLocalizableMessage("Wrn_ReceiveFp_Select");
+                StarMessageBox.Show(message);
                 return false;
             }
             if ((this.cmbFPReader.SelectedItem == null) || (Func.ConvStr(this.cmbFPReader.SelectedItem.DataValue).Length <= 0))
             {
-                StarMessage message3 = SysVariable.Localizer.GetLocalizableMessage("Wrn_FpReader_Select");
-                StarMessageBox.Show(message3);
+                StarMessage message = SysVariable.Localizer.GetLocalizableMessage("Wrn_FpReader_Select");
+                StarMessageBox.Show(message);
                 this.cmbFPReader.Focus();
                 return false;
             }
