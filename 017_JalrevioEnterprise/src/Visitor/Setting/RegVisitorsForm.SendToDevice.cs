@@ -218,8 +218,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 if (updatedCnt > 0)
                 {
                     // 기간제 사용자 처리 
-                    StarMessage ovvSatrmessage1 = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-                    StarMessageBox.Show(ovvSatrmessage1);
+                    StarMessage availableOverMessage = Jalrevio.Enterprise.SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+                    StarMessageBox.Show(availableOverMessage);
                 }
 
                 // The combined finger string is built once before the loop and reused for every

@@ -129,20 +129,20 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 return null;
             }
 
-            StarMessage m1 = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
-            m1.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+            StarMessage actionQuestion = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+            actionQuestion.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
 
             // Any answer other than No goes on.
-            DialogResult msg = StarMessageBox.Show(m1);
-            if (msg == DialogResult.No)
+            DialogResult actionAnswer = StarMessageBox.Show(actionQuestion);
+            if (actionAnswer == DialogResult.No)
                 return null;
 
             // Yes clears m_skipUnregistCardId, so every card already stored for the holder is
             // first removed from each listed device; any other answer skips that removal.
-            StarMessage m3 = SysVariable.Localizer.GetLocalizableMessage("Qst_DeviceCardId_Delete");
+            StarMessage deleteQuestion = SysVariable.Localizer.GetLocalizableMessage("Qst_DeviceCardId_Delete");
 
-            DialogResult msg2 = StarMessageBox.Show(m3);
-            if (msg2 == DialogResult.Yes)
+            DialogResult deleteAnswer = StarMessageBox.Show(deleteQuestion);
+            if (deleteAnswer == DialogResult.Yes)
             {
                 this.m_skipUnregistCardId = false;
             }
@@ -200,8 +200,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // down skips cards whose own valid period does not contain the current time.
             if (checkAvailableTime > 0)
             {
-                StarMessage m4 = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-                StarMessageBox.Show(m4);
+                StarMessage availableOverMessage = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+                StarMessageBox.Show(availableOverMessage);
             }
 
             // Holds the id of every site whose polling was suspended, so each one can be resumed
