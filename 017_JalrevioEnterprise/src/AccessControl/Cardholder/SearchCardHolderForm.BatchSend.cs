@@ -122,16 +122,16 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             string unregistModel = string.Empty;
 
             #region 실행유무 확인
-            StarMessage stMsg = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
-            stMsg.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
-            DialogResult dr = StarMessageBox.Show(stMsg);
+            StarMessage actionQuestion = SysVariable.Localizer.GetLocalizedMessage("Qst_Action_Do");
+            actionQuestion.AddMessagePiece("@@ActionName", SysVariable.Localizer.GetLocalizedForm(e.ActionId));
+            DialogResult actionAnswer = StarMessageBox.Show(actionQuestion);
             // Answering No cancels the action and returns null, so nothing is suspended, sent or
             // logged.
-            if(dr == DialogResult.No) return _ActionResult;
+            if(actionAnswer == DialogResult.No) return _ActionResult;
             #endregion
             #region 등록해제 유무
-            StarMessage stMsg2 = SysVariable.Localizer.GetLocalizableMessage("Qst_DeviceCardId_Delete");
-            DialogResult deleteAnswer = StarMessageBox.Show(stMsg2);
+            StarMessage deleteQuestion = SysVariable.Localizer.GetLocalizableMessage("Qst_DeviceCardId_Delete");
+            DialogResult deleteAnswer = StarMessageBox.Show(deleteQuestion);
             // Yes means old cards are removed from every listed device before re-registering. No
             // sets m_skipUnregistCardId so the removal pass is skipped and only registration runs.
             if(deleteAnswer==DialogResult.Yes)
@@ -188,8 +188,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
             // skipped one by one during the send.
             if (depCount > 0)
             {
-                StarMessage stMsg3 = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
-                StarMessageBox.Show(stMsg3);
+                StarMessage availableOverMessage = SysVariable.Localizer.GetLocalizableMessage("Wrn_Available_Over");
+                StarMessageBox.Show(availableOverMessage);
             }
             ArrayList connIds = new ArrayList();
             PollingDM pollingParam = new PollingDM();
