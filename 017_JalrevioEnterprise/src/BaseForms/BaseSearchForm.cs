@@ -517,7 +517,7 @@ namespace Jalrevio.Enterprise.BaseForms
                 }
             }
 
-            bool flag = _selectedRows.Count > 0;
+            bool hasSelection = _selectedRows.Count > 0;
             // Tools excluded below for a given MenuId are skipped rather than disabled, so they
             // keep the disabled state set in OnLoad or SendDataToTaskForm.
             foreach (string actionId in _usableTool)
@@ -566,7 +566,7 @@ namespace Jalrevio.Enterprise.BaseForms
                                                 }
                                                 else
                                                 {
-                                                    MainFrame.EnableTool(flag, new String[] { actionId });
+                                                    MainFrame.EnableTool(hasSelection, new String[] { actionId });
                                                 }
                                             }
                                         }
@@ -716,7 +716,7 @@ namespace Jalrevio.Enterprise.BaseForms
             foreach (UltraGridRow row in rowCollection)
             {
 
-                // [4.3팀 수정] 5.24 (3일 - 정규형) #31177
+                // [4.3팀 수정] 5.24 (3일 - 정규형)
                 if (row.Cells.Exists("SELECT"))
                 {
                     _selectedRows.Add(row);
@@ -752,7 +752,7 @@ namespace Jalrevio.Enterprise.BaseForms
 
                 if (select)
                 {
-                    // [4.3팀 수정] 5.24 (3일 - 정규형) #31177
+                    // [4.3팀 수정] 5.24 (3일 - 정규형)
                     if (this.gridSearch.DisplayLayout.Bands.Count > 1 &&
                         this.gridSearch.DisplayLayout.Bands[1].Columns.Exists("SELECT"))
                     {

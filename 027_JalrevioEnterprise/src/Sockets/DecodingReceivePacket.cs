@@ -349,10 +349,10 @@ namespace Jalrevio.Enterprise.Sockets
                                     // byte comes first. For example, bytes 0x90 0x1F give 0x1F90 =
                                     // 8080. Values run from 0 to 65535, so
                                     // 0xFF 0xFF gives "65535".
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
@@ -368,8 +368,7 @@ namespace Jalrevio.Enterprise.Sockets
                         {
                             if (j >= 12)
                             {
-                                int num2 = j;
-                                switch (num2)
+                                switch (j)
                                 {
                                     case 0x13:
                                         break;
@@ -513,10 +512,10 @@ namespace Jalrevio.Enterprise.Sockets
                             case 9:
                             case 10:
                                 {
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
@@ -613,10 +612,10 @@ namespace Jalrevio.Enterprise.Sockets
                             // layout it is text.
                             case 12:
                                 {
-                                    ushort bytConvert9 = (ushort)(receivePacket[index + 1] & 0xff);
-                                    bytConvert9 = (ushort)(bytConvert9 << 8);
-                                    bytConvert9 = (ushort)(bytConvert9 | (receivePacket[index] & 0xff));
-                                    TempPacket[j] = Convert.ToString(bytConvert9);
+                                    ushort port = (ushort)(receivePacket[index + 1] & 0xff);
+                                    port = (ushort)(port << 8);
+                                    port = (ushort)(port | (receivePacket[index] & 0xff));
+                                    TempPacket[j] = Convert.ToString(port);
                                     index += i;
                                     j++;
                                     continue;
@@ -730,28 +729,28 @@ namespace Jalrevio.Enterprise.Sockets
         /// <returns></returns>
         public static byte[] ReceiveIncoder(byte[] sourcePacket)
         {
-            bool temp = false;
+            bool pairOpen = false;
             MemoryStream targetPacket = new MemoryStream();
             // Undoes the doubling: the first 0x10 of a pair is kept and the second is dropped. For
             // example, 01 10 10 02 gives 01 10 02, and 10 10 10 gives 10 10. A single 0x10
             // followed by another byte passes through unchanged.
             foreach (byte Element in sourcePacket)
             {
-                if ((temp == false) && (Element == 0x10))
+                if ((pairOpen == false) && (Element == 0x10))
                 {
                     targetPacket.WriteByte(Element);
-                    temp = true;
+                    pairOpen = true;
                 }
-                else if ((temp == true) && (Element == 0x10))
+                else if ((pairOpen == true) && (Element == 0x10))
                 {
                     // Clearing the flag after a dropped byte means a third 0x10 starts a new pair
                     // rather than being dropped too.
-                    temp = false;
+                    pairOpen = false;
                 }
                 else
                 {
                     targetPacket.WriteByte(Element);
-                    temp = false;
+                    pairOpen = false;
                 }
             }
             return targetPacket.ToArray();

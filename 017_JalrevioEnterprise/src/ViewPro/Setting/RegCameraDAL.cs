@@ -577,28 +577,25 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         {
             try
             {
-                StringBuilder sb = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
-                StringBuilder sb1 =  new StringBuilder(_selGetDVRCamera);
+                StringBuilder dvrQuery = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
+                StringBuilder cameraQuery =  new StringBuilder(_selGetDVRCamera);
 
-                DataTable table = SysVariable.QueryHelper.FillDataTable(sb.ToString());
-                table.TableName = "TABLE_LOOP";
-                DataTable table5 = null;
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(dvrQuery.ToString());
+                dvrTable.TableName = "TABLE_LOOP";
 
-                table5 = table;
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(cameraQuery.ToString());
+                cameraTable.TableName = "TABLE_DIALUP";
 
-                DataTable table2 = SysVariable.QueryHelper.FillDataTable(sb1.ToString());
-                table2.TableName = "TABLE_DIALUP";
-
-                DataSet set2 = new DataSet();
-                set2.Tables.Add(table5);
-                set2.Tables.Add(table2);
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add(dvrTable);
+                dataSet.Tables.Add(cameraTable);
 
                 // DataRelation.Add checks that every camera's DVRID exists in the recorder table
                 // and throws if it does not. The matching Milestone filters in both queries keep
                 // this true.
-                set2.Relations.Add("DATASET_CAMERA", set2.Tables[0].Columns["DVRID"], set2.Tables[1].Columns["DVRID"]);
+                dataSet.Relations.Add("DATASET_CAMERA", dataSet.Tables[0].Columns["DVRID"], dataSet.Tables[1].Columns["DVRID"]);
 
-                return set2;
+                return dataSet;
             }
             catch  // 전체 조회 오류
             {
@@ -616,10 +613,10 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
         {
             try
             {
-                StringBuilder sb = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
-                StringBuilder sb1 = new StringBuilder(_selGetDVRCamera);
-                OleDbParamList param = new OleDbParamList();
-                OleDbParamList param1 = new OleDbParamList();
+                StringBuilder dvrQuery = new StringBuilder(string.Format(_selGetDVR, SysVariable.Localizer.DefaultLanguageType));
+                StringBuilder cameraQuery = new StringBuilder(_selGetDVRCamera);
+                OleDbParamList dvrParams = new OleDbParamList();
+                OleDbParamList cameraParams = new OleDbParamList();
 
                 // The recorder table is narrowed to recorders owning a matching camera, and the
                 // camera table uses the same pattern. Every child row therefore still has a parent
@@ -629,35 +626,31 @@ namespace Jalrevio.Enterprise.ViewPro.Setting
                     // Only trailing spaces are trimmed. "Lobby " becomes "%Lobby%", which matches
                     // any name containing "Lobby". Wildcards typed by the user stay active.
                     string pattern = "%" + cameraName.TrimEnd() + "%";
-                    sb.Append(" WHERE DVRID IN (SELECT DVRID FROM SA_Video_DVR_Camera WHERE CAMERANAME LIKE ?)");
-                    param.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
-                    sb1.Append(" AND A.CAMERANAME LIKE ?");
-                    param1.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
+                    dvrQuery.Append(" WHERE DVRID IN (SELECT DVRID FROM SA_Video_DVR_Camera WHERE CAMERANAME LIKE ?)");
+                    dvrParams.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
+                    cameraQuery.Append(" AND A.CAMERANAME LIKE ?");
+                    cameraParams.Add(new OleDbParameter("P_CAMERANAME", OleDbType.VarWChar)).Value = pattern;
                 }
                 // ORDER BY must come after the optional filter clause, so it is appended last.
-                sb.Append(" ORDER BY DVRID");
-                sb1.Append(" ORDER BY CAMERAID");
+                dvrQuery.Append(" ORDER BY DVRID");
+                cameraQuery.Append(" ORDER BY CAMERAID");
 
                 // DVR
-                DataTable table = SysVariable.QueryHelper.FillDataTable(sb.ToString(), param);
+                DataTable dvrTable = SysVariable.QueryHelper.FillDataTable(dvrQuery.ToString(), dvrParams);
 
-                table.TableName = "TABLE_LOOP";
-
-                DataTable table5 = null;
-                
-                table5 = table;
+                dvrTable.TableName = "TABLE_LOOP";
 
                 // DVR Camera
-                DataTable table2 = SysVariable.QueryHelper.FillDataTable(sb1.ToString(), param1);
-                table2.TableName = "TABLE_DIALUP";
+                DataTable cameraTable = SysVariable.QueryHelper.FillDataTable(cameraQuery.ToString(), cameraParams);
+                cameraTable.TableName = "TABLE_DIALUP";
 
-                DataSet set2 = new DataSet();
-                set2.Tables.Add(table5);
-                set2.Tables.Add(table2);
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add(dvrTable);
+                dataSet.Tables.Add(cameraTable);
 
-                set2.Relations.Add("DATASET_CAMERA", set2.Tables[0].Columns["DVRID"], set2.Tables[1].Columns["DVRID"]);
+                dataSet.Relations.Add("DATASET_CAMERA", dataSet.Tables[0].Columns["DVRID"], dataSet.Tables[1].Columns["DVRID"]);
 
-                return set2;
+                return dataSet;
             }
             catch // 리스트 조회 오류
             {

@@ -430,7 +430,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 // caller never sees the exception itself.
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -449,11 +449,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
             // On success the result carries the group ID, which for a new group is the one read
             // back just after the insert.
-            var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
+            var successResult = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -576,11 +576,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 }
             }
 
-            var result2 = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
+            var successResult = new ActionResult("Info_Action_Succeed", antipassBackDoorGroupData.APBDoorGroupID);
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
@@ -634,7 +634,7 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
 
                 var result = new ActionResult("Err_Action_Failed");
 
-                ((StarMessage)result.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+                result.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
                 return result;
             }
@@ -651,11 +651,11 @@ namespace Jalrevio.Enterprise.Operation.Additional.AntipassBack
                 }
             }
 
-            var result2 = new ActionResult("Info_Action_Succeed");
+            var successResult = new ActionResult("Info_Action_Succeed");
 
-            ((StarMessage)result2.Message).AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
+            successResult.Message.AddMessagePiece("@@Value", antipassBackDoorGroupData.APBDoorGroupName);
 
-            return result2;
+            return successResult;
         }
 
         /// <summary>
