@@ -396,13 +396,13 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 
                             cardholderDM.PassWord = batchReceiveData.password;
                             //지문템플릿의 코드
-                            //지문 삭제 이슈
+                            // C10/C11 keep the finger code the device sends; other readers store 1 when it sent finger data, else 0
                             if (strdevicetype == "C11" || strdevicetype == "C10")
                                 cardholderDM.ConfigFingerDataCodeValue = batchReceiveData.fingerdata;
                             else
                                 cardholderDM.ConfigFingerDataCodeValue = Func.ConvStr(batchReceiveData.fingerdata).Trim().Length > 0 ? "1" : "0";
 
-                            //지문 삭제 이슈
+                            // C10/C11 keep the finger code list only when the device reports finger data
                             if (strdevicetype == "C11" || strdevicetype == "C10")
                             {
                                 if (batchReceiveData.fingerdata == "1")
