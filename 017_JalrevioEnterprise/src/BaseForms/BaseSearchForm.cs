@@ -716,7 +716,6 @@ namespace Jalrevio.Enterprise.BaseForms
             foreach (UltraGridRow row in rowCollection)
             {
 
-                // [4.3팀 수정] 5.24 (3일 - 정규형)
                 if (row.Cells.Exists("SELECT"))
                 {
                     _selectedRows.Add(row);
@@ -752,7 +751,6 @@ namespace Jalrevio.Enterprise.BaseForms
 
                 if (select)
                 {
-                    // [4.3팀 수정] 5.24 (3일 - 정규형)
                     if (this.gridSearch.DisplayLayout.Bands.Count > 1 &&
                         this.gridSearch.DisplayLayout.Bands[1].Columns.Exists("SELECT"))
                     {
