@@ -60,6 +60,7 @@ namespace DataMan
         private bool _IsImageBackup = false;
         private int nPtzImageCount = 0;
         private int currentTargetType = 0;
+        private readonly Dictionary<ushort, string> _configExportPaths = new Dictionary<ushort, string>();
 
         public StorageControlSession(
             string address,
@@ -1028,7 +1029,12 @@ namespace DataMan
                 Array.Copy(packet.PacketStream, Marshal.SizeOf(typeof(VNP_CMD_HEADER)), configExportData, 0, configExportData.Length);
                 VNP_CONFIG_EXPORT configExport = (VNP_CONFIG_EXPORT)ObjectByteArrayConverter.ByteArrayToObject(configExportData, typeof(VNP_CONFIG_EXPORT));
 
-                string path = ObjectByteArrayConverter.ByteArrayToString(configExport.file_name);
+                string path;
+                lock (_configExportPaths)
+                {
+                    _configExportPaths.TryGetValue(header.sequence, out path);
+                    _configExportPaths.Remove(header.sequence);
+                }
                 byte[] result = packet.PacketStream;
                 int srcPosition = Marshal.SizeOf(typeof(VNP_CMD_HEADER)) + Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT));
                 int len = (int)(header.length - Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT)));
@@ -2140,6 +2146,8 @@ namespace DataMan
                     Array.Copy(device.oid, configExport.oid, device.oid.Length);
             }
             Array.Copy(filePath, configExport.file_name, filePath.Length);
+            lock (_configExportPaths)
+                _configExportPaths[header.sequence] = ObjectByteArrayConverter.ByteArrayToString(configExport.file_name);
 
             _socketConnection.BeginSend<VNP_CMD_HEADER, VNP_CONFIG_EXPORT>(header, configExport);
         }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using DataMan.Enumerations;
@@ -170,6 +172,59 @@ namespace Jalrevio.Tests
             {
                 dataMan.Disconnect(2);
                 listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void StorageConfigExport_WritesTheFileThatWasAskedFor()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Type sessionType = typeof(DataMan.DataMan).Assembly.GetType("DataMan.StorageControlSession");
+            object session = Activator.CreateInstance(sessionType, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "4321", VNPE_MODE.MODE_NETI);
+            BlockingCollection<DeviceEventArgs> responses = new BlockingCollection<DeviceEventArgs>();
+            Action<DeviceEventArgs> add = responses.Add;
+            EventInfo response = sessionType.GetEvent("Response");
+            response.AddEventHandler(session, Delegate.CreateDelegate(response.EventHandlerType, add.Target, add.Method));
+            string asked = Path.GetTempFileName(), other = asked + ".other";
+            try
+            {
+                sessionType.GetMethod("Connect").Invoke(session, null);
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string body;
+                    ReadRequest(stream, out body);
+                    VNP_NVR nvr = new VNP_NVR { uid = 1, type = (byte)VNPE_OBJ_TYPE.OBJ_NVR };
+                    sessionType.GetMethod("RequestConfigExport").Invoke(session, new object[] { nvr, Encoding.UTF8.GetBytes(asked) });
+                    VNP_CMD_HEADER request = ReadRequest(stream, out body);
+
+                    VNP_CONFIG_EXPORT export = new VNP_CONFIG_EXPORT { type = nvr.type };
+                    ObjectByteArrayConverter.SetString(export.file_name, other);
+                    int exportSize = Marshal.SizeOf(typeof(VNP_CONFIG_EXPORT));
+                    byte[] config = Encoding.UTF8.GetBytes("channels=16");
+                    VNP_CMD_HEADER header = new VNP_CMD_HEADER
+                    {
+                        type = (byte)vnp_packetType.VNP_RESPONSE, command = request.command, sequence = request.sequence,
+                        rescode = (ushort)VNPE_RESPONSE_CODE.VNP_RES_OK, length = (uint)(exportSize + config.Length)
+                    };
+                    byte[] packet = new byte[HeaderSize + exportSize + config.Length];
+                    ObjectByteArrayConverter.ObjectToByteArray(header, ref packet);
+                    ObjectByteArrayConverter.ObjectToByteArray(export, ref packet, HeaderSize);
+                    Array.Copy(config, 0, packet, HeaderSize + exportSize, config.Length);
+                    stream.Write(packet, 0, packet.Length);
+                    Next(responses, ResponseCode.ConfigExport_OK);
+
+                    Assert.Equal("channels=16", File.ReadAllText(asked));
+                    Assert.False(File.Exists(other));
+                }
+            }
+            finally
+            {
+                sessionType.GetMethod("Disconnect").Invoke(session, null);
+                listener.Stop();
+                File.Delete(asked);
+                File.Delete(other);
             }
         }
     }
