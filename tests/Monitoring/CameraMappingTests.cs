@@ -52,6 +52,29 @@ namespace Jalrevio.Tests
             }
         }
 
+        // Loading the recorders and cameras again (ReSync) after a first load lists each row once.
+        [Fact]
+        public void RecorderAndCameraDataReloadedListsEachRowOnce()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR (DVRID, DVRNAME, MODELNAME, ISUSE, IPADDRESS, IPPORT, HTTPPORT, USERID, PASSWORD) VALUES (903, 'mon-nvr', 'NVR', 1, '10.0.0.3', '7000', 80, 'admin', 'pw')");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_VIDEO_DVR_CAMERA (DVRID, CAMERAID, CAMERANAME, ISUSE, ISPTZ) VALUES (903, 1, 'Hall', 1, false)");
+            try
+            {
+                var data = new Jalrevio.Enterprise.Application.DVRCameraAppData();
+                data.ReSync(System.DateTime.Now);
+                data.ReSync(System.DateTime.Now);
+
+                Assert.Equal(1, data.DVRDataList.Count(d => d.DVRID == 903));
+                Assert.Equal(1, data.CameraDataList.Count(c => c.DVRID == 903));
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR_CAMERA WHERE DVRID = 903");
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_VIDEO_DVR WHERE DVRID = 903");
+            }
+        }
+
         // The cameras Integrated Monitoring looks up for an event at the rig's reader 1.
         private static DataTable ReaderCameras()
         {

@@ -8,7 +8,7 @@ namespace Jalrevio.Enterprise.Application
 {
     /// <summary>
     /// Holds recorder and camera rows loaded from the database for the monitoring screens. Sync
-    /// replaces the contents, and ReSync adds to them and stamps ModifiedTime.
+    /// and ReSync replace the contents, and ReSync also stamps ModifiedTime.
     /// </summary>
     public sealed class DVRCameraAppData
     {
@@ -107,7 +107,7 @@ namespace Jalrevio.Enterprise.Application
                                     reader1.GetString(3),
                                     reader1.GetString(4),
                                     reader1.GetString(5),
-                                    reader1.GetInt32(6),
+                                    System.Convert.ToInt32(reader1.GetValue(6)),
                                     reader1.GetInt32(7),
                                     reader1.GetString(8),
                                     reader1.GetString(9) == null ? "" : reader1.GetString(9)
@@ -145,7 +145,7 @@ namespace Jalrevio.Enterprise.Application
         }
         /// <summary>
         /// Runs the base queries with no WHERE clause, so it covers every recorder and camera row.
-        /// It adds to the current lists without clearing them.
+        /// Like Sync, it clears the lists in place first.
         /// </summary>
         public void ReSync(System.DateTime modifiedTime)
         {
@@ -153,6 +153,8 @@ namespace Jalrevio.Enterprise.Application
             System.Data.IDataReader reader2 = null;
             try
             {
+                _DVRDataList.Clear();
+                _CameraDataList.Clear();
                 reader1 = SysVariable.QueryHelper.ExecuteReader(_selDVRInfo);
                 reader2 = SysVariable.QueryHelper.ExecuteReader(_selCameraInfo);
                 while (reader1.Read())
@@ -162,7 +164,7 @@ namespace Jalrevio.Enterprise.Application
                                     reader1.GetString(3),
                                     reader1.GetString(4),
                                     reader1.GetString(5),
-                                    reader1.GetInt32(6),
+                                    System.Convert.ToInt32(reader1.GetValue(6)),
                                     reader1.GetInt32(7),
                                     reader1.GetString(8),
                                     reader1.GetString(9)
