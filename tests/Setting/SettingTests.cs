@@ -224,5 +224,31 @@ namespace Jalrevio.Tests
                 SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPNAME = ?", p);
             }
         }
+
+        // A network loop saved again hands the module's server address to each of its controllers as their options.
+        [Fact]
+        public void ALoopSavedAgainGivesEachOfItsControllersTheServerAddress()
+        {
+            string name = "Loop " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
+            int loop = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_LOOP (LOOPNAME, SITEID, COMMTYPE) VALUES (?, 9, 'CMT2') RETURNING LOOPID", p));
+            var l = new OleDbParamList();
+            l.Add(new OleDbParameter("p_Loop", OleDbType.Integer)).Value = loop;
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICENAME, DEVICETYPE, SITEID, LOOPID, DEVICEID, ACTIVE) SELECT 'Test controller', 'C34', 9, ?, n, 1 FROM (VALUES (1), (2)) AS d(n)", l);
+            try
+            {
+                var data = new LoopDM { LoopId = loop, SiteId = 9, LoopName = name, ComType = "CMT2" };
+                data.CommSetUpdateTable = new System.Collections.Generic.Dictionary<string, string> { { "CommIpAddress", "127.0.0.1" }, { "CommPort", "7001" } };
+                Assert.True(new RegLoopDAL().Save(data).IsSucceed);
+                Assert.Equal(4, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM T_SYS_DEVICE_OPTION O JOIN T_SYS_DEVICE D ON D.DEVICEIDX = O.DEVICEIDX WHERE D.LOOPID = ? AND O.OPTIONCONFIG IN ('CommIpAddress', 'CommPort')", l)));
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE_OPTION WHERE DEVICEIDX IN (SELECT DEVICEIDX FROM T_SYS_DEVICE WHERE LOOPID = ?)", l);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE LOOPID = ?", l);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPNAME = ?", p);
+            }
+        }
     }
 }

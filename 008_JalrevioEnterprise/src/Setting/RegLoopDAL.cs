@@ -812,6 +812,7 @@ namespace Jalrevio.Enterprise.Setting
             {
                 result = true;
             }
+            rd.Close();
             return result;
         }
         /// <summary>
