@@ -572,6 +572,30 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An area saved again with the door list it was read with keeps its doors.
+        [Fact]
+        public void AnAreaSavedAgainWithItsDoorsAsReadKeepsThem()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const int idx = 9550;
+            string name = Unique("Area");
+            AddController(idx);
+            Sql("INSERT INTO SA_ACC_AREA (AREAID, AREANAME) VALUES (?, ?)", idx, name);
+            Sql("INSERT INTO SA_ACC_AREA_DOOR (AREAID, DEVICEIDX, DOORID) VALUES (?, ?, ?), (?, ?, ?)", idx, idx, idx, idx, idx, idx + 1);
+            try
+            {
+                var dal = new RegAreaDAL();
+                Assert.True(dal.Save(new AreaDM { AREAID = idx, AREANAME = name, DESCRIPTION = "renamed" }, dal.selAreaDoorList(idx)).IsSucceed);
+                Assert.Equal(2, Count("SELECT COUNT(*) FROM SA_ACC_AREA_DOOR WHERE AREAID = ?", idx));
+            }
+            finally
+            {
+                Sql("DELETE FROM SA_ACC_AREA_DOOR WHERE AREAID = ?", idx);
+                Sql("DELETE FROM SA_ACC_AREA WHERE AREAID = ?", idx);
+                RemoveController(idx);
+            }
+        }
+
         [Fact]
         public void PeopleInsideAnAreaAreListedAndForcedOut()
         {

@@ -104,7 +104,7 @@ namespace Jalrevio.Enterprise.Operation.Area
 
         /// <summary>
         /// The query has no WHERE clause here; selAreaDoorList appends the area filter. GUBUN is
-        /// returned empty so that Update can tell unchanged rows from rows marked 'U' or 'I'.
+        /// returned empty, marking the area's doors as unchanged.
         /// </summary>
         private readonly string _selAreaDoorList = @"
             SELECT DR.DOORNAME, BLD.BLDNAME, FLR.FLRNAME, DOOR.DEVICEIDX, DOOR.DOORID, 2 as ICNGROUPID, '' as GUBUN
@@ -366,14 +366,15 @@ namespace Jalrevio.Enterprise.Operation.Area
             SysVariable.QueryHelper.ExecuteNonQuery(tran, _delAreaDoor, paramList);
 
 
-            // 2. 수정, 신규등록된 '출입문들'만 저장
+            // 2. 그대로 둔, 수정, 신규등록된 '출입문들'만 저장
             foreach (DataRow row in dt.Rows)
             {
-                // Only rows marked 'U' or 'I' are inserted again. Rows with any other GUBUN,
-                // including the empty value that selAreaDoorList returns, are not in the area
+                // Unchanged rows (the empty value that selAreaDoorList returns) and rows marked
+                // 'U' or 'I' are inserted again. Rows with any other GUBUN are not in the area
                 // after the update.
                 switch (row["GUBUN"].ToString())
                 {
+                    case "":
                     case "U":
                     case "I" :
                         paramList = new QueryHelper.OleDbParamList();

@@ -198,7 +198,7 @@ namespace Jalrevio.Enterprise.Operation.Area
                 return null;
             }
 
-            // Update writes again only the doors marked 'U' or 'I': the doors kept on the form.
+            // The doors kept on the form are marked 'U'; Update writes them again with the added ('I') ones.
             DataTable areaDoors = (DataTable)this.gridAreaDoor.DataSource;
             foreach (DataRow door in areaDoors.Rows)
             {
