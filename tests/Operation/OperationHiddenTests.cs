@@ -244,6 +244,10 @@ namespace Jalrevio.Tests
 
                 Assert.True(new RegInRoomDAL().Delete(cmp, cmp, tag).IsSucceed);
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM AC_ACC_INROOM_LIST WHERE CMPID = ?", cmp));
+
+                // The in-room combo searched by a name lists the in-room lists of that name; without a search, every list.
+                Assert.Equal(new[] { cmp + 1 }, new RegInRoomDAL().selectInRoomCombo(0, new SearchInRoomDM(tag)).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["INROMID"])).ToArray());
+                Assert.Contains(new RegInRoomDAL().selectInRoomCombo(0, null).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["INROMID"]) == cmp + 1);
             }
             finally
             {

@@ -239,14 +239,16 @@ FROM C_PSN_COMPANY
                 string SQL;
                 if (search == null)
                 {
-                    SQL = string.Format(_SER_Sel_InRoomCombo, m_CmpId, "");
+                    SQL = string.Format(_Get_InRoomCombo, m_CmpId);
                     return SysVariable.QueryHelper.FillDataTable(SQL);
                 }
 
-                // The search object itself is formatted into the IN list, so the text of its
-                // ToString fills the list; with a null search the list is empty.
-                SQL = string.Format(_SER_Sel_InRoomCombo, m_CmpId, search);
-                return SysVariable.QueryHelper.FillDataTable(SQL);
+                // The IN list holds the ids of the groups whose name contains the searched name,
+                // as the search's sub table does.
+                SQL = string.Format(_SER_Sel_InRoomCombo, m_CmpId, "SELECT INROMID FROM AC_ACC_INROOM WHERE INROMNAME LIKE ?");
+                OleDbParamList param = new OleDbParamList();
+                param.Add(new OleDbParameter("p_INROMNAME", OleDbType.VarWChar)).Value = "%" + search.InRoomName + "%";
+                return SysVariable.QueryHelper.FillDataTable(SQL, param);
             }
             catch
             {
