@@ -138,6 +138,28 @@ namespace Jalrevio.Tests
                 form => ((PictureBox)form.Controls.Find("pbxVisitor", true).Single()).Image != null);
             Assert.True(shown);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE PHOTOTYPE = 'PICVST' AND VSTID = " + VisitorId(name))));
+
+            // Deleted on the form, he takes his pictures, user fields and his visit's card and card holder with him.
+            int vstId = VisitorId(name);
+            object vsId = SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(VSID) FROM V_VISIT_HISTORY WHERE VSTID = " + vstId);
+            string rows = string.Format("SELECT (SELECT COUNT(*) FROM V_VISIT_IMAGE WHERE VSTID = {0}) || ' ' || (SELECT COUNT(*) FROM V_VISIT_USERFIELD WHERE VSTID = {0})"
+                + " || ' ' || (SELECT COUNT(*) FROM V_VISIT_CARD WHERE VSID = {1}) || ' ' || (SELECT COUNT(*) FROM V_VISIT_CARDHOLDER WHERE VSID = {1})", vstId, vsId);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO V_VISIT_USERFIELD (VSTID, FIELDNO, FIELDTYPE, FIELDVALUE) VALUES (" + vstId + ", 1, 1, 'Gate 3')");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO V_VISIT_CARDHOLDER (VSID, PSNID) VALUES (" + vsId + ", 1)");
+            string before = "" + SysVariable.QueryHelper.ExecuteScalar(rows);
+            EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (new OperationTests.Answers("Yes"))
+                using (var form = Reopened(vstId))
+                {
+                    form.MenuId = "Menu_RegVisitorMgt";
+                    form.Show();
+                    Application.DoEvents();
+                    Press(form, "Tool_Delete");
+                }
+                return 0;
+            });
+            Assert.Equal("1 1 1 1 | 0 0 0 0 0", before + " | " + VisitorId(name) + " " + SysVariable.QueryHelper.ExecuteScalar(rows));
         }
 
         [Fact]

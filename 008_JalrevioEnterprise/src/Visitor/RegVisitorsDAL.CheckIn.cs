@@ -376,6 +376,9 @@ namespace Jalrevio.Enterprise.Visitor
                 DeleteVisitHeader(tran, vsData);        //기본방문자 정보
                 DeleteAllVisitCompany(tran, vsData);    //방문자회사
                 DeleteVisitReserve(tran, vsData);       //방문예약
+                // Cards and card holders hang on the visits, so they go before the history rows.
+                DeleteAllVisitCard(tran, vsData);
+                DeleteAllVisitCardHolder(tran, vsData);
                 DeleteAllVisitHistory(tran, vsData);    //방문이력
                 // Group reservations are deleted here only because this is a full delete; removing
                 // them while visits remain would leave a visit whose reservation was already gone.
@@ -384,6 +387,8 @@ namespace Jalrevio.Enterprise.Visitor
 
                 //방문 detail 삭제-------------------------------------------------
                 DeleteVisitDetail(tran, vsData);
+                DeleteVisitImage(tran, vsData);
+                DeleteVisitUserField(tran, vsData);
                 DeleteWebCardHolder(tran, vsData);
                 DeleteVisitImageConfig(tran, vsData);
 
@@ -441,6 +446,18 @@ namespace Jalrevio.Enterprise.Visitor
             OleDbParamList oledbParams = new OleDbParamList();
             oledbParams.Add(new OleDbParameter("visitorID", OleDbType.Integer)).Value = vsData.VisitorId;
             QueryHelper.ExecuteNonQuery(tran, _delAllVisitHistory, oledbParams);
+        }
+        private void DeleteAllVisitCard(OleDbTransaction tran, VisitorsDM vsData)
+        {
+            OleDbParamList oledbParams = new OleDbParamList();
+            oledbParams.Add(new OleDbParameter("visitorID", OleDbType.Integer)).Value = vsData.VisitorId;
+            QueryHelper.ExecuteNonQuery(tran, _delAllVisitCard, oledbParams);
+        }
+        private void DeleteAllVisitCardHolder(OleDbTransaction tran, VisitorsDM vsData)
+        {
+            OleDbParamList oledbParams = new OleDbParamList();
+            oledbParams.Add(new OleDbParameter("visitorID", OleDbType.Integer)).Value = vsData.VisitorId;
+            QueryHelper.ExecuteNonQuery(tran, _delAllVisitCardHolder, oledbParams);
         }
         private void DeleteVisitCard(OleDbTransaction tran, VisitorsDM vsData)
         {

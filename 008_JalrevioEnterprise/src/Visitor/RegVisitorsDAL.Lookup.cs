@@ -144,6 +144,10 @@ namespace Jalrevio.Enterprise.Visitor
 
         private static readonly string _delVisitCard = " \r\n                DELETE FROM V_VISIT_CARD\r\n                WHERE  1=1\r\n                AND    VSID = ? \r\n                ";
 
+        private static readonly string _delAllVisitCard = " \r\n                DELETE FROM V_VISIT_CARD\r\n                WHERE  VSID IN (SELECT VSID FROM V_VISIT_HISTORY WHERE VSTID = ?) \r\n                ";
+
+        private static readonly string _delAllVisitCardHolder = " \r\n                DELETE FROM V_VISIT_CARDHOLDER\r\n                WHERE  VSID IN (SELECT VSID FROM V_VISIT_HISTORY WHERE VSTID = ?) \r\n                ";
+
         private static readonly string _delVisitHeader = " \r\n                DELETE FROM V_VISIT_HEADER\r\n                WHERE  1=1\r\n                AND    VSTID = ? \r\n                ";
 
         /// <summary>
