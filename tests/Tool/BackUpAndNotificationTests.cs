@@ -89,6 +89,22 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
         }
 
+        // The Oracle backup, restore and schedule calls hand their connections back: they leave no session open.
+        [Fact]
+        public void OracleBackUpRestoreAndSchedulesLeaveNoSessionOpen()
+        {
+            const string sessions = "SELECT COUNT(*) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()";
+            System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
+            object before = SysVariable.QueryHelper.ExecuteScalar(sessions);
+            var oracle = new BackUp_Oracle();
+            Assert.True(oracle.BackUp("jalrevio.dmp") && oracle.Restore("jalrevio.dmp"));
+            oracle.CreateSchedule("DAILY", "1", "", "0300", "JOB1");
+            oracle.CreateSchedule2("DAILY", "1", "", "0300", "JOB2", "DATADEL", "30");
+            oracle.DropSchedule("JOB1");
+            System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
+            Assert.Equal(before, SysVariable.QueryHelper.ExecuteScalar(sessions));
+        }
+
         // The notification sender's settings, written to smscli.ini beside the program, read back (passwords encrypted).
         [Fact]
         public void NotificationSettingsAreSavedAndReadBack()

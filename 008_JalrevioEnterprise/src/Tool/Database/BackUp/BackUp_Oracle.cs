@@ -66,6 +66,11 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             {
                 throw ex;
             }
+            finally
+            {
+                if (conn != null)
+                    conn.Close();
+            }
 
             return value;
         }
@@ -89,6 +94,10 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
            
         }
@@ -116,6 +125,10 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             {
                 throw ex;
             }
+            finally
+            {
+                conn.Close();
+            }
 
         }
         public void DropSchedule(string JobName)
@@ -133,6 +146,10 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
@@ -161,6 +178,11 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (conn != null)
+                    conn.Close();
             }
 
             return value;
