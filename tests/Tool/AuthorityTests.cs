@@ -28,6 +28,21 @@ namespace Jalrevio.Tests
             DataRow user = table.Rows.Cast<DataRow>().Single(r => (string)r[11] == "Menu_RegUser");
             Assert.Equal(new object[] { 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 }, Enumerable.Range(1, 10).Select(i => (object)System.Convert.ToInt32(user[i])));
         }
+        // A role deleted (as the role form's Delete does) is gone, and its delete leaves no session open.
+        [Fact]
+        public void ADeletedRoleIsGoneAndLeavesNoSessionOpen()
+        {
+            string id = "r" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            var p = new OleDbParamList();
+            p.Add(new OleDbParameter("p0", id));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG, DESCRIPTION) VALUES (1, ?, 0, 0, '')", p);
+            object before = BackUpAndNotificationTests.OpenSessions();
+
+            Assert.True(new RegRoleDAL().Delete(id).IsSucceed);
+
+            Assert.Equal(before, BackUpAndNotificationTests.OpenSessions());
+            Assert.Equal(0, System.Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_AUTH_ROLE WHERE ROLEID = ?", p)));
+        }
         // The user form hides its name box: a user it saves is still read by the log-in (the name was stored NULL,
         // and the log-in's read of it ended the program).
         [Fact]

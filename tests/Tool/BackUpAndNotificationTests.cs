@@ -89,20 +89,24 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
         }
 
+        // The sessions this program holds open on its database, those its pool keeps idle closed first.
+        internal static object OpenSessions()
+        {
+            System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
+            return SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()");
+        }
+
         // The Oracle backup, restore and schedule calls hand their connections back: they leave no session open.
         [Fact]
         public void OracleBackUpRestoreAndSchedulesLeaveNoSessionOpen()
         {
-            const string sessions = "SELECT COUNT(*) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()";
-            System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
-            object before = SysVariable.QueryHelper.ExecuteScalar(sessions);
+            object before = OpenSessions();
             var oracle = new BackUp_Oracle();
             Assert.True(oracle.BackUp("jalrevio.dmp") && oracle.Restore("jalrevio.dmp"));
             oracle.CreateSchedule("DAILY", "1", "", "0300", "JOB1");
             oracle.CreateSchedule2("DAILY", "1", "", "0300", "JOB2", "DATADEL", "30");
             oracle.DropSchedule("JOB1");
-            System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
-            Assert.Equal(before, SysVariable.QueryHelper.ExecuteScalar(sessions));
+            Assert.Equal(before, OpenSessions());
         }
 
         // The notification sender's settings, written to smscli.ini beside the program, read back (passwords encrypted).

@@ -205,8 +205,8 @@ namespace Jalrevio.Enterprise.Tool.Authority
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
 
-            // The using block disposes the transaction on both paths. The connection opened above
-            // is never closed here.
+            // The using block disposes the transaction on both paths, and the finally closes the
+            // connection opened above.
             using (OleDbTransaction tran = conn.BeginTransaction())
             {
                 try
@@ -228,6 +228,10 @@ namespace Jalrevio.Enterprise.Tool.Authority
                     result = new ActionResult("Err_Action_Failed");
                     result.Message.AddMessagePiece("@@Value", roleId);
                     return result;
+                }
+                finally
+                {
+                    conn.Close();
                 }
             }
 
