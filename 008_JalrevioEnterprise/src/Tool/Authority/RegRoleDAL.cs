@@ -254,7 +254,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
             paramList.Add(new OleDbParameter("p_Desc", OleDbType.VarWChar)).Value = roleDm.Description;
 
             try { QueryHelper.ExecuteNonQuery(tran, _insRole, paramList); }
-            catch (Exception ex) { MessageBox.Show(ex.ToString()); }
+            catch (Exception ex) { MessageBox.Show(ex.ToString()); throw; }
             // Setting SaveKey to the inserted id means the next Save of this object takes the
             // Update path.
             roleDm.UpdateSaveKey(roleDm.RoleId);
