@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Functions;
 using Xunit;
@@ -132,6 +133,20 @@ namespace Jalrevio.Tests
             save(true);
             Assert.Equal(bio.DeviceName, save(false));
             Assert.Equal(bio.DeviceId, Func.ConvInt(new RegDoorDAL().GetDeviceDoorReader(device.DeviceId).Rows[0]["BioReader_2"]));
+        }
+
+        // Each picture column of the door icon drop-downs is headed by its own state: lock-open pictures under "Lock, open",
+        // unlock-close pictures under "Unlock, closed".
+        [Fact]
+        public void TheIconDropDownsHeadEachPictureByItsOwnState()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (RegDoorForm form = Open(NewController().DeviceId))
+            {
+                var columns = Field<UltraCombo>(form, "cmbIcon4").DisplayLayout.Bands[0].Columns;
+                Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_LockOpen", "Cmn_UnlockClose" }),
+                    new[] { columns["LOCKOPENIMAGE"].Header.Caption, columns["UNLOCKCLOSEIMAGE"].Header.Caption });
+            }
         }
 
         // A C34 (or the model given) saved as the controller form saves it, on site and loop 9.

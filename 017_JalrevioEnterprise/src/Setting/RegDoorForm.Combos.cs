@@ -48,10 +48,10 @@ namespace Jalrevio.Enterprise.Setting
             dt.Columns.Add("ICNGROUPID", typeof(string));
             dt.Columns.Add("LOCKCLOSEIMAGE", typeof(object));
             dt.Columns.Add("LOCKCLOSEIMAGELENGTH", typeof(int));
-            dt.Columns.Add("UNLOCKCLOSEIMAGE", typeof(object));
-            dt.Columns.Add("UNLOCKCLOSEIMAGELENGTH", typeof(int));
             dt.Columns.Add("LOCKOPENIMAGE", typeof(object));
             dt.Columns.Add("LOCKOPENIMAGELENGTH", typeof(int));
+            dt.Columns.Add("UNLOCKCLOSEIMAGE", typeof(object));
+            dt.Columns.Add("UNLOCKCLOSEIMAGELENGTH", typeof(int));
             dt.Columns.Add("UNLOCKOPENIMAGE", typeof(object));
             dt.Columns.Add("UNLOCKOPENIMAGELENGTH", typeof(int));
 
