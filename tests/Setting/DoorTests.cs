@@ -149,6 +149,22 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A C16 with two doors: door 1's exit reader switched on (number 2), then door 2's entry reader takes the next
+        // number, and door 2's exit reader the one after.
+        [Fact]
+        public void TheReadersOfAC16sTwoDoorsAreNumberedApart()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (RegDoorForm form = Open(NewController("C16").DeviceId))
+            {
+                Field<UltraComboEditor>(form, "uCmb_ReaderUse_Out_1").SelectedIndex = 1;
+                Field<UltraComboEditor>(form, "uCmb_ReaderUse_In_2").SelectedIndex = 1;
+                Field<UltraComboEditor>(form, "uCmb_ReaderUse_Out_2").SelectedIndex = 1;
+                Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { "In_1", "Out_1", "In_2", "Out_2" }
+                    .Select(r => Func.ConvInt(Field<UltraNumericEditor>(form, "unumReaderID_" + r).Value)).ToArray());
+            }
+        }
+
         // A C34 (or the model given) saved as the controller form saves it, on site and loop 9.
         private static DeviceDM NewController(string type = "C34")
         {

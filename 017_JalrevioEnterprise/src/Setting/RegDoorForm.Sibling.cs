@@ -371,9 +371,12 @@ namespace Jalrevio.Enterprise.Setting
                     case "C37":
                         if (uCmb_ReaderUse_In_2.SelectedIndex > 0)
                         {
-                            // Entry 2 is always numbered 2 here, whatever entry 1 and exit 1 hold,
-                            // so its number can match exit 1's when both are on.
-                            unumReaderID_In_2.Value = 2;
+                            // Entry 2 follows exit 1: with exit 1 at number 2, entry 2 becomes 3.
+                            // If exit 1 has no number, entry 2 takes 2.
+                            if (Func.ConvInt(unumReaderID_Out_1.Value) > 0)
+                                unumReaderID_In_2.Value = Func.ConvInt(unumReaderID_Out_1.Value) + 1;
+                            else
+                                unumReaderID_In_2.Value = 2;
 
                             utxt_ReaderName_In_2.Visible = true;
                             uCmb_ReaderType_In_2.Visible = true;
