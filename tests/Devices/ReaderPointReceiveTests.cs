@@ -50,6 +50,28 @@ namespace Jalrevio.Tests
                 .Concat(new[] { "Site " + site, "Loop " + site, device.DeviceName }), captions);
         }
 
+        // Input 32 of a CN5 and of a CN6 (a row as the controller keeps it) in the Receive window: both models offer each
+        // output only "00" and "01", and show outputs 1 to 4 only, as the reader-point form does.
+        [Fact]
+        public void InputThirtyTwoOfACN5OrCN6OffersTwoEntriesOnFourOutputs()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 159;
+            foreach (string type in new[] { "CN5", "CN6" })
+            {
+                DeviceDM device = Controller(site, type);
+                Scalar("INSERT INTO STD_SYS_DEVICE_READERPOINT (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, INPUTITEM, ISUSE) VALUES (?, 32, 32, 'Point 32', 'LOCAL', 1)", device.DeviceIdx);
+                object[] shown = InReceiveWindow(device, new List<string>(), received =>
+                {
+                    Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(received, "tabInput").SelectedTab = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(received, "tabInput").Tabs[1];
+                    Call(received, "GetDeviceInData", (object)32);
+                    return new object[] { Field<UltraComboEditor>(received, "uCmbOutput01").Items.Count, Field<UltraComboEditor>(received, "uCmbOutput04").Visible, Field<UltraComboEditor>(received, "uCmbOutput05").Visible };
+                });
+                Release(site);
+                Assert.Equal(new object[] { type, 2, true, false }, new[] { (object)type }.Concat(shown).ToArray());
+            }
+        }
+
         [Fact]
         public void TheReaderPointReceiveWindowListsTheControllersPointsAndSavesAndDeletesTheChosenOne()
         {

@@ -377,10 +377,10 @@ namespace Jalrevio.Enterprise.Setting
                 uCmbOutput14.Items.Clear();
                 uCmbOutput15.Items.Clear();
                 
-                // Only CN3 and CN6 models shrink the timing lists, and only for input 32. Every
-                // other model and input gets the full 00 to 99 range. The visibility branch
-                // further down tests CN3 and CN5, so the two groupings do not always agree.
-                if ((dr["DEVICE_TYPE"].ToString() == "CN3") || (dr["DEVICE_TYPE"].ToString() == "CN6"))
+                // Only CN3, CN5 and CN6 models shrink the timing lists, and only for input 32.
+                // Every other model and input gets the full 00 to 99 range. The visibility branch
+                // further down tests the same three models.
+                if ((dr["DEVICE_TYPE"].ToString() == "CN3") || (dr["DEVICE_TYPE"].ToString() == "CN5") || (dr["DEVICE_TYPE"].ToString() == "CN6"))
                 {
                     // m_inputNo is compared as text, so input 32 matches only when ConvStr gives
                     // exactly "32". For this input the lists hold just "00" and "01", which makes
@@ -470,8 +470,8 @@ namespace Jalrevio.Enterprise.Setting
                 this.uCmbOutput14.Value = ConvertLength(dr["OUPPUT_14"].ToString(), 2);
                 this.uCmbOutput15.Value = ConvertLength(dr["OUPPUT_15"].ToString(), 2);
 
-                // C34 and C51 show all fifteen output timings. CN3 and CN5 show only outputs 1 to
-                // 4 on input 32 and outputs 1 to 5 on other inputs. Every other model also shows
+                // C34 and C51 show all fifteen output timings. CN3, CN5 and CN6 show only outputs 1
+                // to 4 on input 32 and outputs 1 to 5 on other inputs. Every other model also shows
                 // outputs 1 to 5. Outputs 1 to 4 are never hidden here.
                 if ((dr["DEVICE_TYPE"].ToString() == "C34") || (dr["DEVICE_TYPE"].ToString() == "C51"))
                 {
@@ -500,7 +500,7 @@ namespace Jalrevio.Enterprise.Setting
                     this.uCmbOutput14.Visible = true;
                     this.uCmbOutput15.Visible = true;
                 }
-                else if ((dr["DEVICE_TYPE"].ToString() == "CN3") || (dr["DEVICE_TYPE"].ToString() == "CN5"))
+                else if ((dr["DEVICE_TYPE"].ToString() == "CN3") || (dr["DEVICE_TYPE"].ToString() == "CN5") || (dr["DEVICE_TYPE"].ToString() == "CN6"))
                 {
                     // Input 32 on these models hides output 5 as well, leaving only outputs 1 to
                     // 4.
