@@ -64,9 +64,9 @@ namespace Jalrevio.Tests
             return Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = '" + card + "'"));
         }
 
-        // A person with the card saved through the cardholder form (with what fill adds), then Batch Send from the search
-        // of his number; the messages shown.
-        private List<string> SaveAndBatchSend(string number, string card, Action<RegCardHolderForm> fill, Action<int> saved)
+        // A person with the card saved through the cardholder form (with what fill adds), then Batch Send (or Send, with
+        // the rows found ticked) from the search of his number; the messages shown.
+        private List<string> SaveAndBatchSend(string number, string card, Action<RegCardHolderForm> fill, Action<int> saved, string action = "BatchSend")
         {
             var messages = new List<string>();
             var people = new CardHolderTests(_ac);
@@ -84,7 +84,9 @@ namespace Jalrevio.Tests
                 {
                     CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = number;
                     CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
-                    CardHolderTests.Call(form, "SearchCardHolderForm_DataBatchSend", new ActionArgs("Tool_BatchSend", null));
+                    foreach (UltraGridRow row in CardHolderTests.Field<UltraGrid>(form, "gridSearch").Rows)
+                        row.Cells["SELECT"].Value = action == "Send";
+                    CardHolderTests.Call(form, "SearchCardHolderForm_Data" + action, new ActionArgs("Tool_" + action, null));
                     return 0;
                 }
             });
@@ -183,6 +185,27 @@ namespace Jalrevio.Tests
             ResponseData held = _connection.FaceDataRead("C11", _loop, 3, card.Length.ToString(), card.PadLeft(16, '0'), "0");
             Assert.True(held.Succeed, string.Join(" | ", messages));
             Assert.Equal("FACE-OF-" + card, held.ReponsePacket.PacketResults["FaceData"].Value);
+        }
+
+        // A card with bio use on and no finger kept (as a card received from a controller can be), sent with Send and with
+        // Batch Send to a C10 of its access group, goes onto the C10 and polling runs again (the send read the finger
+        // response that none had given and stopped, polling left suspended).
+        [Fact]
+        public void ACardWithBioUseAndNoFingerIsSentToAC10()
+        {
+            int mac = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 7, 'Mac 7', 'C10', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + mac + ", 1, 'Mac door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + mac + ", " + door + ", " + _ac.TscId + ")");
+            var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(Site, _loop, 7));
+            foreach (string action in new[] { "Send", "BatchSend" })
+            {
+                string card = NewCardNo();
+                List<string> messages = SaveAndBatchSend("N" + card, card, form => { }, pscid => SysVariable.QueryHelper.ExecuteNonQuery(
+                    "UPDATE C_PSN_CARDHOLDER_CARD_CONFIG SET CODEVALUE = '1' WHERE POCODE = 'BIOUSE' AND PSCID = " + pscid), action);
+                Assert.False(UsClientServer.Site(Site).PollingSuspended, action);
+                Assert.True(((List<List<KeyValuePair<string, string>>>)tables["CardID"]).Exists(r => r.Exists(p => p.Value == card.PadLeft(16, '0'))), action + ": " + string.Join(" | ", messages));
+            }
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
         }
 
         // A desk-scanner finger sent with the card to a C10 and received back from it on another person's Biometric tab

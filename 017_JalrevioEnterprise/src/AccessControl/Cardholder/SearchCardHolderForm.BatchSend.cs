@@ -1506,7 +1506,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                                     fingerSend = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(sSiteId)).SendFingerData(Func.ConvInt(sLoopId), Func.ConvInt(sDevId), sDeviceId, sCardNo_Len, CardFace, Func.ConvStr(item.Key), Func.ConvStr(item.Value));
                                                 }
 
-                                                if (fingerSend.ReponsePacket.PacketResults.Count > 0)
+                                                if (fingerSend != null && fingerSend.ReponsePacket.PacketResults.Count > 0)
                                                 {
                                                     logMessage = LogMessageSetting(fingerSend, logMessage, sDevAddr, sCardNo, "1", errorlist);
                                                 }
@@ -1587,7 +1587,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                                                     {
                                                         fingerSend = SysVariable.ServerConnectionManager.GetConnection(Func.ConvInt(tsSiteId)).SendFingerData(Func.ConvInt(tsLoopId), Func.ConvInt(tsDevId), tsDevType, sCardNo_Len, sBioCardNo, "0", sBioTemplate);
                                                     }
-                                                    if (fingerSend.ReponsePacket.PacketResults.Count > 0)
+                                                    if (fingerSend != null && fingerSend.ReponsePacket.PacketResults.Count > 0)
                                                     {
                                                         logMessage = LogMessageSetting(fingerSend, logMessage, tsDevAddr, sCardNo, "1", errorlist);
                                                     }

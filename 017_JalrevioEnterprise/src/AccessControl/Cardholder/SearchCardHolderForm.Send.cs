@@ -1680,10 +1680,10 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 													_localMsg = LogMessageSetting(_responseFP, _localMsg, _tmpDeviceName, _tmpPsnCardNo, "1", _errorListDM);
 												}
 												// When a face write runs, _responseFP holds the face
-												// response and is logged a second time here. If no
-												// response was assigned, _responseFP is null and
-												// this access fails.
-												if (_responseFP.ReponsePacket.PacketResults.Count > 0)
+												// response and is logged a second time here. With no
+												// finger and no face sent, _responseFP is null and
+												// nothing is logged.
+												if (_responseFP != null && _responseFP.ReponsePacket.PacketResults.Count > 0)
 												{
 													_localMsg = LogMessageSetting(_responseFP, _localMsg, _tmpDeviceName, _tmpPsnCardNo, "1", _errorListDM);
 												}
@@ -1749,7 +1749,7 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 														{
 															_responseFP = _connBio.SendFingerData(Func.ConvInt(_tmpBioLoopId), Func.ConvInt(_tmpBioDeviceId), _tmpBioDeviceType, _tmpPsnCardNo_len, _tmpBioCardId, "0", _tmpEncFingerData);
 														}
-														if (_responseFP.ReponsePacket.PacketResults.Count > 0)
+														if (_responseFP != null && _responseFP.ReponsePacket.PacketResults.Count > 0)
 														{
 															_localMsg = LogMessageSetting(_responseFP, _localMsg, _tmpBioDeviceName, _tmpPsnCardNo, "1", _errorListDM);
 														}
