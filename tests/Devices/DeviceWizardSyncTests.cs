@@ -180,6 +180,47 @@ namespace Jalrevio.Tests
             Assert.Equal(1, listed);
         }
 
+        // A loop's answer to the search comes on the connection's thread to every wizard that listens, also after one
+        // was closed (the closed one's handler threw, so the answer reached no wizard opened after it).
+        [Fact]
+        public void ALoopAnswerReachesTheWizardOpenedAfterAnotherWasClosed()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            const short site = 153;
+            Release(site);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
+            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE, MACADDRESS, IPADDRESS, IPPORT) VALUES (?, ?, 1, ?, 'CMT2', '00:08:DC:00:01:53', '127.0.0.1', '5000')", (int)site, "Loop " + site, (int)site);
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            UsClientServer.Device(site, site, 1);
+            if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
+
+            int listed = CardHolderTests.WithMessages(new List<string>(), () =>
+            {
+                new SetWizardForm { MenuId = "Menu_SetWizard" }.Show();
+                Application.OpenForms.OfType<SetWizardForm>().First().Close();
+                using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
+                    Click(form, "btnNext_Click");
+                    Field<UltraOptionSet>(form, "optComm").Value = "CMT2";
+                    Click(form, "btnNext_Click");
+                    Click(form, "btnNext_Click");
+                    var answer = new System.Threading.Thread(() => connection.RequestLoopStatus(site));
+                    answer.Start();
+                    answer.Join();
+                    Application.DoEvents();
+                    return Field<UltraGrid>(form, "gridNetworkDetectIMDC").Rows.Count;
+                }
+            });
+            Release(site);
+
+            Assert.Equal(1, listed);
+        }
+
         [Fact]
         public void APortTypedInTheWizardsLoopGridKeepsEveryDigit()
         {

@@ -462,9 +462,15 @@ namespace Jalrevio.Enterprise.Setting.Wizzard
         {
             // These subscriptions are on ServerConnectionManager, which keeps a reference to this
             // form while they stay attached. They are made in OnLoad, before base.OnLoad raises
-            // the Load event.
+            // the Load event, and removed when the form is let go: a closed form's handler would
+            // fail on the connection's thread and stop the replies reaching later subscribers.
             ServerConnectionManager.ReplyToLoopStatusRequest += this.ServerConnectionManager_ExecutionReplyEvent;
             ServerConnectionManager.ReplyToIOStatusRequest += this.ServerConnectionManager_ReplyToIOStatusRequest;
+            this.Disposed += delegate
+            {
+                ServerConnectionManager.ReplyToLoopStatusRequest -= this.ServerConnectionManager_ExecutionReplyEvent;
+                ServerConnectionManager.ReplyToIOStatusRequest -= this.ServerConnectionManager_ReplyToIOStatusRequest;
+            };
             base.OnLoad(e);
         }
 
