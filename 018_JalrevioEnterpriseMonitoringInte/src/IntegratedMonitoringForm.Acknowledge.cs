@@ -508,6 +508,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 					// Reason_SiteNotConnection and nothing is acknowledged.
 					if (conn != null && conn.IsConnect)
 					{
+						result = conn.InitialzeAPB(new DoorInfo().getDeviceType(device.SiteId, device.LoopId, device.DeviceId), device.LoopId, device.DeviceId);
 						isAckAlarm = _alarmAcker.AckAlarmEvent(Convert.ToDateTime(this.gridAlarmEvent.Selected.Rows[i].Cells[1].Value),
 														Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[8].Value),
 														strNotes,
@@ -515,11 +516,11 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
 						if ((result.Succeed) && (isAckAlarm != false))
                         {
-                            // Cells are addressed by index here, so columns 0, 21 and 22 must stay
+                            // Cells are addressed by index here, so columns 0, 22 and 23 must stay
                             // Acknowledge, AcknowledgeFlag and Notes.
                             this.gridAlarmEvent.Selected.Rows[i].Cells[0].Value = _imgAckAlarmEvent;	// Acknowledged Event Alarm Image
-                            this.gridAlarmEvent.Selected.Rows[i].Cells[21].Value = true;				// AcknowlegeFlag
-                            this.gridAlarmEvent.Selected.Rows[i].Cells[22].Value = strNotes;			// Alarm acknowledege Notes
+                            this.gridAlarmEvent.Selected.Rows[i].Cells[22].Value = true;				// AcknowlegeFlag
+                            this.gridAlarmEvent.Selected.Rows[i].Cells[23].Value = strNotes;			// Alarm acknowledege Notes
                             listMessage = LogMessageSetting(result.Succeed, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[9].Value), listMessage, revokeAction, result.Reason, "");
                         }
                         else

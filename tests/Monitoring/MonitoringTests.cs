@@ -194,6 +194,39 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An anti-passback alarm revoked from its row menu: the controller's anti-passback is reset and the alarm is
+        // acknowledged, in the list and in the event table.
+        [Fact]
+        public void AnAntipassbackAlarmRevokedFromItsRowMenuIsAcknowledged()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        // A card refused at the door's reader for anti-passback; the new alarm is the selected row.
+                        UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "3");
+                        WaitFor(() => alarms.Rows.Count > 0);
+                        var rowMenu = Field<ContextMenuStrip>(form, "ctmArmEvtGridRow");
+                        typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(rowMenu, new object[] { new ToolStripItemClickedEventArgs(rowMenu.Items[2]) });
+                        WaitFor(() => true.Equals(alarms.Rows[0].Cells["ACKALARM"].Value), 5000);
+                        object[] result = { alarms.Rows[0].Cells["EVENTTYPECODE"].Value, alarms.Rows[0].Cells["ACKALARM"].Value };
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { "AAPI", true }, seen);
+                Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
+            }
+        }
+
         // A right-click on an alarm row opens its menu, whose first item acknowledges the row; one on a column head opens
         // the column chooser, and a column ticked off there is hidden when the chooser closes, shown when ticked again.
         [Fact]
