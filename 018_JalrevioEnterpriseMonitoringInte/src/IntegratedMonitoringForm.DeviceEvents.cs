@@ -971,10 +971,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring {
 
             ImageList iconImageList = new ImageList();
 
-            while (instance.Read()) {
-                // Adding with a key does not replace images already added; lookups by key then
-                // depend on ImageList key matching.
-                iconImageList.Images.Add(instance.GetString(0), (Image)Jalrevio.Enterprise.Functions.Data.Convert.BytesToBitmap(instance.GetValue(1) as byte[]));
+            try {
+                while (instance.Read()) {
+                    // Adding with a key does not replace images already added; lookups by key then
+                    // depend on ImageList key matching.
+                    iconImageList.Images.Add(instance.GetString(0), (Image)Jalrevio.Enterprise.Functions.Data.Convert.BytesToBitmap(instance.GetValue(1) as byte[]));
+                }
+            }
+            finally {
+                instance.Dispose();
             }
 
             return iconImageList;

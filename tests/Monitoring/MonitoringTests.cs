@@ -227,6 +227,30 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The icon list read for the plan leaves no reader (and its connection) open.
+        [Fact]
+        public void LoadingTheIconListLeavesNoReaderOpen()
+        {
+            LogInForIntegratedMonitoring();
+            var owned = (System.Collections.IList)typeof(System.Data.OleDb.OleDbDataReader).GetField("Owned", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Func<int> open = () => { lock (owned) return owned.Cast<object>().Count(o => ((System.Data.OleDb.OleDbConnection)o.GetType().GetProperty("Value").GetValue(o, null)).State != ConnectionState.Closed); };
+            int left = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                {
+                    // Readers dropped before are collected and their connections given back at the next open.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    SysVariable.QueryHelper.ExecuteScalar("SELECT 1");
+                    int before = open();
+                    form.GetIconImageList().Dispose();
+                    return open() - before;
+                }
+            });
+
+            Assert.Equal(0, left);
+        }
+
         // A right-click on an alarm row opens its menu, whose first item acknowledges the row; one on a column head opens
         // the column chooser, and a column ticked off there is hidden when the chooser closes, shown when ticked again.
         [Fact]
