@@ -153,10 +153,9 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
             else
             {
-                // When no "retire" element exists, only a local object is built here; nothing in
-                // this method writes it to the configuration file, while the runtime settings
-                // below are still updated.
+                // When no "retire" element exists, it is added under "setup".
                 _retireElement = new StarXmlElement("retire", _retireAttributeList);
+                _XmlManager.SetElement(SysConstant.Path.ConfigFile, "setup", _retireElement);
             }
 
             // Saved after the tie above, so this equals DeleteIDUse.
@@ -181,9 +180,9 @@ namespace Jalrevio.Enterprise.Tool.Option
             }
             else
             {
-                // As with "retire", a missing "delid" element only yields a local object here; the
-                // runtime settings below are still updated.
+                // As with "retire", a missing "delid" element is added under "setup".
                 _DelidElement = new StarXmlElement("delid", _DelidAttributeList);
+                _XmlManager.SetElement(SysConstant.Path.ConfigFile, "setup", _DelidElement);
             }
 
             SysEnv.Application.DeleteIDUse = chkDelIdUse.Checked;

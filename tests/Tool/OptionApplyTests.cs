@@ -49,6 +49,36 @@ namespace Jalrevio.Tests
                 File.WriteAllText(SysConstant.Path.ConfigFile, config);
             }
         }
+        // A configuration file without the retire and delete-ID settings: the retire page's Apply adds them with the
+        // times and use set on the page.
+        [Fact]
+        public void TheRetirePageAddsMissingSettingsToTheConfigurationFile()
+        {
+            string config = File.ReadAllText(SysConstant.Path.ConfigFile);
+            try
+            {
+                File.WriteAllText(SysConstant.Path.ConfigFile, System.Text.RegularExpressions.Regex.Replace(config, @"<(retire|delid) [^>]*/>", ""));
+                EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var page = new SetRetireScheduleForm())
+                    {
+                        ((UltraCheckEditor)page.Controls.Find("chkRetireUse", true).Single()).Checked = true;
+                        page.Controls.Find("mskRetireTime", true).Single().Text = "04:30";
+                        page.Controls.Find("mskDelIdTime", true).Single().Text = "05:15";
+                        page.Apply();
+                    }
+                    return 0;
+                });
+
+                Func<string, string, string> read = (element, name) => new XmlFileManager().GetAttribute(SysConstant.Path.ConfigFile, element, name);
+                Assert.Equal(new[] { "true", "04:30", "true", "05:15" }, new[] { read("retire", "isuse"), read("retire", "settime"), read("delid", "isuse"), read("delid", "settime") });
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ConfigFile, config);
+            }
+        }
+
         // The retire and lock-mode pages load their stored settings without marking themselves changed: OK on the
         // options untouched applied them, and the retire page's Apply switched the retired card-ID delete on.
         [Fact]
