@@ -165,6 +165,27 @@ namespace Jalrevio.Tests
             }
         }
 
+        // The reader combo made for one controller lists that controller's readers only.
+        [Fact]
+        public void TheReaderComboOfAControllerListsItsReadersOnly()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DeviceDM device = NewController();
+            DeviceDM other = NewController();
+            foreach (DeviceDM d in new[] { device, other })
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, READERID, READERNAME) VALUES (" + d.DeviceId + ", 1, '" + d.DeviceName + "')");
+            string[] listed = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var combo = new UltraCombo())
+                {
+                    Jalrevio.Enterprise.Functions.Control.ControlData.MakeReaderCombo(combo, device.DeviceId.ToString());
+                    return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["READERNAME"])).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { device.DeviceName }, listed);
+        }
+
         // A C34 (or the model given) saved as the controller form saves it, on site and loop 9.
         private static DeviceDM NewController(string type = "C34")
         {

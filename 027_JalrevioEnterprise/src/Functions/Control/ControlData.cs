@@ -546,8 +546,8 @@ namespace Jalrevio.Enterprise.Functions.Control {
 			// setting 'Layout'
 			gridCombo.SetLayout();
 
-			// GetReader is called without deviceID, so the list does not depend on that argument.
-			gridCombo.SetControlData(new GridComboDAL().GetReader(), "READERIDX", "READERNAME");
+			// The READERIDX value is filtered by deviceID in the DAL, as for the door combo.
+			gridCombo.SetControlData(new GridComboDAL().GetReader(deviceID), "READERIDX", "READERNAME");
         }
 
         /// <summary>

@@ -344,6 +344,7 @@ namespace Jalrevio.Enterprise.Functions.Control
         private readonly string _selReader = @"
             SELECT READERIDX, READERNAME
             FROM   T_SYS_DEVICE_DR_RD
+            WHERE  DEVICEIDX LIKE ?
             ";
 
         /// <summary>
@@ -750,9 +751,12 @@ namespace Jalrevio.Enterprise.Functions.Control
             return SysVariable.QueryHelper.FillDataTable(_selBuildingFloor);            
         }
 
-        public DataTable GetReader()
+        public DataTable GetReader(string sDeviceID)
         {
-            return SysVariable.QueryHelper.FillDataTable(_selReader);            
+            Jalrevio.Data.QueryHelper.OleDbParamList paramList = new Jalrevio.Data.QueryHelper.OleDbParamList();
+            paramList.Add(new System.Data.OleDb.OleDbParameter("p_DEVICEID", System.Data.OleDb.OleDbType.VarChar)).Value = sDeviceID;
+
+            return SysVariable.QueryHelper.FillDataTable(_selReader, paramList);            
         }
     }
 
