@@ -61,6 +61,34 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An input and an output of the same number whose time schedules have holiday groups: vdio_ts.db keeps the
+        // input's groups in its I_H columns and the output's in its O_H columns.
+        [Fact]
+        public void TheInputAndOutputSchedulesHolidayGroupsAreWrittenToTheirOwnColumns()
+        {
+            int deviceIdx = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar(
+                "INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICESECTION, DEVICETYPE, DEVICENAME, ACTIVE) VALUES (112, 2, ?, 'C', 'C35', 'Imdc', 1) RETURNING DEVICEIDX",
+                Params(new Random().Next(1, 255))));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, TSCID, ISUSE, INPUTNAME) VALUES (?, 1, 9201, 1, 'In')", Params(deviceIdx));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, TSCID, OUTPUTNAME) VALUES (?, 1, 9202, 'Out')", Params(deviceIdx));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_HOL_TIMECODE (TSCID, HOLGRPID) VALUES (9201, 11), (9202, 21), (9202, 22)");
+            try
+            {
+                var files = new Jalrevio.Enterprise.Functions.Data.ConfigFileManager();
+                files.MakeConfigFile("!VDIO_TS", new Jalrevio.Enterprise.Functions.Data.DeviceProtocol().GetDataTableVDIOTS(deviceIdx), "vdio_ts.db");
+                string[] lines = files.GetConfigFileData(System.Windows.Forms.Application.StartupPath + @"\Config" + "\\" + "vdio_ts.db").Split('\n');
+
+                Assert.Contains("#\tNUM\tI_TS\tI_H1\tI_H2\tI_H3\tO_TS\tO_H1\tO_H2\tO_H3\tM\t", lines);
+                Assert.Contains("REC\t1\t9201\t11\t0\t0\t9202\t21\t22\t0\t0\t", lines);
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_HOL_TIMECODE WHERE TSCID IN (9201, 9202)");
+                foreach (string table in new[] { "T_SYS_DEVICE_OUT", "T_SYS_DEVICE_IN", "T_SYS_DEVICE" })
+                    SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM " + table + " WHERE DEVICEIDX = ?", Params(deviceIdx));
+            }
+        }
+
         /// <summary>Clicks Send with the three boxes ticked (as the form opens) and returns the message it shows.</summary>
         private static string Send(int deviceIdx)
         {

@@ -194,9 +194,8 @@ namespace Jalrevio.Enterprise.Functions.Data
         }
 
         /// <summary>
-        /// For "!VDIO_TS", up to three holiday group IDs per row are copied into I_H1..I_H3 before
-        /// writing. Any rows beyond the third are ignored. The O_TS lookup writes to those same I_H
-        /// columns, so where it returns rows, its values replace the ones taken from I_TS.
+        /// For "!VDIO_TS", up to three holiday group IDs per row are copied into I_H1..I_H3 (from
+        /// I_TS) and O_H1..O_H3 (from O_TS) before writing. Any rows beyond the third are ignored.
         /// </summary>
         public void MakeConfigFile(String sProtocolHeader, DataTable dtConfig, String sFileName)
         {
@@ -211,8 +210,8 @@ namespace Jalrevio.Enterprise.Functions.Data
 
                     foreach (DataRow row in dtConfig.Rows)
                     {
-                        // dtConfig must contain I_TS, O_TS and I_H1..I_H3, or the access throws
-                        // and becomes the action-failed error.
+                        // dtConfig must contain I_TS, O_TS, I_H1..I_H3 and O_H1..O_H3, or the access
+                        // throws and becomes the action-failed error.
                         dtInput = (new DeviceProtocol()).GetHolidayTimeScheduleList(Func.ConvInt(row["I_TS"].ToString()));
                         if (dtInput.Rows.Count > 0)
 
@@ -240,13 +239,13 @@ namespace Jalrevio.Enterprise.Functions.Data
                                 switch (i)
                                 {
                                     case 0:
-                                        row["I_H1"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
+                                        row["O_H1"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
                                         break;
                                     case 1:
-                                        row["I_H2"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
+                                        row["O_H2"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
                                         break;
                                     case 2:
-                                        row["I_H3"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
+                                        row["O_H3"] = dtOutput.Rows[i]["HOLGRPID"].ToString();
                                         break;
                                 }
                             }
