@@ -521,16 +521,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                             this.gridAlarmEvent.Selected.Rows[i].Cells[0].Value = _imgAckAlarmEvent;	// Acknowledged Event Alarm Image
                             this.gridAlarmEvent.Selected.Rows[i].Cells[22].Value = true;				// AcknowlegeFlag
                             this.gridAlarmEvent.Selected.Rows[i].Cells[23].Value = strNotes;			// Alarm acknowledege Notes
-                            listMessage = LogMessageSetting(result.Succeed, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[9].Value), listMessage, revokeAction, result.Reason, "");
+                            listMessage = LogMessageSetting(result.Succeed, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[10].Value), listMessage, revokeAction, result.Reason, "");
                         }
                         else
                         {
-                            listMessage = LogMessageSetting(false, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[9].Value), listMessage, revokeAction, result.Reason, "");
+                            listMessage = LogMessageSetting(false, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[10].Value), listMessage, revokeAction, result.Reason, "");
                         }
 					}
 					else
 					{
-						listMessage = LogMessageSetting(false, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[9].Value), listMessage, revokeAction, "Reason_SiteNotConnection", "");
+						listMessage = LogMessageSetting(false, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[10].Value), listMessage, revokeAction, "Reason_SiteNotConnection", "");
 					}
 				}
 			}
