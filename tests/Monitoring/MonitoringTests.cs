@@ -232,8 +232,6 @@ namespace Jalrevio.Tests
         public void LoadingTheIconListLeavesNoReaderOpen()
         {
             LogInForIntegratedMonitoring();
-            var owned = (System.Collections.IList)typeof(System.Data.OleDb.OleDbDataReader).GetField("Owned", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Func<int> open = () => { lock (owned) return owned.Cast<object>().Count(o => ((System.Data.OleDb.OleDbConnection)o.GetType().GetProperty("Value").GetValue(o, null)).State != ConnectionState.Closed); };
             int left = EnterpriseFixture.OnOwnThread(() =>
             {
                 using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
@@ -242,9 +240,9 @@ namespace Jalrevio.Tests
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
                     SysVariable.QueryHelper.ExecuteScalar("SELECT 1");
-                    int before = open();
+                    long before = Convert.ToInt64(BackUpAndNotificationTests.OpenSessions());
                     form.GetIconImageList().Dispose();
-                    return open() - before;
+                    return (int)(Convert.ToInt64(BackUpAndNotificationTests.OpenSessions()) - before);
                 }
             });
 

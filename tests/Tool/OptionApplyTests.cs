@@ -49,6 +49,7 @@ namespace Jalrevio.Tests
                 File.WriteAllText(SysConstant.Path.ConfigFile, config);
             }
         }
+
         // A configuration file without the retire and delete-ID settings: the retire page's Apply adds them with the
         // times and use set on the page.
         [Fact]
