@@ -149,20 +149,28 @@ namespace Jalrevio.Tests
             }
         }
 
-        // A C16 with two doors: door 1's exit reader switched on (number 2), then door 2's entry reader takes the next
-        // number, and door 2's exit reader the one after.
+        // A C16 with two doors, its readers switched on ("-" off) in the order given: whichever goes first, each reader on
+        // takes the number after the reader on before it (door 1's entry, door 1's exit, door 2's entry, door 2's exit),
+        // so no two share one.
         [Fact]
         public void TheReadersOfAC16sTwoDoorsAreNumberedApart()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            using (RegDoorForm form = Open(NewController("C16").DeviceId))
+            int device = NewController("C16").DeviceId;
+            Func<string[], int[]> numbers = (steps) =>
             {
-                Field<UltraComboEditor>(form, "uCmb_ReaderUse_Out_1").SelectedIndex = 1;
-                Field<UltraComboEditor>(form, "uCmb_ReaderUse_In_2").SelectedIndex = 1;
-                Field<UltraComboEditor>(form, "uCmb_ReaderUse_Out_2").SelectedIndex = 1;
-                Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { "In_1", "Out_1", "In_2", "Out_2" }
-                    .Select(r => Func.ConvInt(Field<UltraNumericEditor>(form, "unumReaderID_" + r).Value)).ToArray());
-            }
+                using (RegDoorForm form = Open(device))
+                {
+                    foreach (string step in steps)
+                        Field<UltraComboEditor>(form, "uCmb_ReaderUse_" + step.TrimStart('-')).SelectedIndex = step.StartsWith("-") ? 0 : 1;
+                    return new[] { "In_1", "Out_1", "In_2", "Out_2" }
+                        .Select(r => Func.ConvInt(Field<UltraNumericEditor>(form, "unumReaderID_" + r).Value)).ToArray();
+                }
+            };
+            Assert.Equal(new[] { 1, 2, 3, 4 }, numbers(new[] { "Out_1", "In_2", "Out_2" }));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, numbers(new[] { "In_2", "Out_2", "Out_1" }));
+            Assert.Equal(new[] { 1, 2, 0, 3 }, numbers(new[] { "In_2", "-In_2", "Out_1", "Out_2" }));
+            Assert.Equal(new[] { 1, 0, 2, 3 }, numbers(new[] { "In_2", "-In_2", "Out_2", "In_2" }));
         }
 
         // The reader combo made for one controller lists that controller's readers only.

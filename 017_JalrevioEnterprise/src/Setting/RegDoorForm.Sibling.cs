@@ -294,6 +294,12 @@ namespace Jalrevio.Enterprise.Setting
                                 unumReaderID_Out_1.Value = 2;
                             else
                                 unumReaderID_Out_1.Value = 1;
+                            // Entry 2 and exit 2, when on, are numbered again by their own rules, so they
+                            // follow exit 1 and neither keeps the number exit 1 has just taken.
+                            if (uCmb_ReaderUse_In_2.SelectedIndex > 0)
+                                uCmb_ReaderUse_In_2_ValueChanged(sender, e);
+                            if (uCmb_ReaderUse_Out_2.SelectedIndex > 0)
+                                uCmb_ReaderUse_Out_2_ValueChanged(sender, e);
 
                             utxt_ReaderName_Out_1.Visible = true;
                             uCmb_ReaderType_Out_1.Visible = true;
@@ -377,6 +383,9 @@ namespace Jalrevio.Enterprise.Setting
                                 unumReaderID_In_2.Value = Func.ConvInt(unumReaderID_Out_1.Value) + 1;
                             else
                                 unumReaderID_In_2.Value = 2;
+                            // Exit 2, when on, follows entry 2's new number.
+                            if (uCmb_ReaderUse_Out_2.SelectedIndex > 0)
+                                uCmb_ReaderUse_Out_2_ValueChanged(sender, e);
 
                             utxt_ReaderName_In_2.Visible = true;
                             uCmb_ReaderType_In_2.Visible = true;
@@ -451,9 +460,12 @@ namespace Jalrevio.Enterprise.Setting
                         if (uCmb_ReaderUse_Out_2.SelectedIndex > 0)
                         {
                             // Exit 2 follows entry 2: with entry 2 at number 2, exit 2 becomes 3.
-                            // If entry 2 has no number, exit 2 falls back to 2.
+                            // If entry 2 has no number, exit 2 follows exit 1, as entry 2 would; with
+                            // neither numbered, exit 2 falls back to 2.
                             if (Func.ConvInt(unumReaderID_In_2.Value) > 0)
                                 unumReaderID_Out_2.Value = Func.ConvInt(unumReaderID_In_2.Value) + 1;
+                            else if (Func.ConvInt(unumReaderID_Out_1.Value) > 0)
+                                unumReaderID_Out_2.Value = Func.ConvInt(unumReaderID_Out_1.Value) + 1;
                             else
                                 unumReaderID_Out_2.Value = 2;
 
