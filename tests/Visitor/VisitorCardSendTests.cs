@@ -16,6 +16,7 @@ namespace Jalrevio.Tests
 {
     // Check-in on RegVisitorsForm sends the visitor's card to the controllers of the visitor's access group (UsClient
     // stand-in), padded as the controller takes it, and check-out removes it; the group's doors are listed and the visit history captioned.
+    // Send from the visitor search sends a checked-in visitor's card again.
     [Collection("config.xml")]
     public class VisitorCardSendTests : IClassFixture<EnterpriseFixture>
     {
@@ -112,6 +113,70 @@ namespace Jalrevio.Tests
             Assert.False(OnController(site, "aa" + card));
             Assert.Equal("Front " + tag, doors);
             Assert.Equal(card + ": Card number, VSID hidden True", history);
+        }
+
+        // A checked-in visitor with bio use on and no finger kept, sent again with Send from the visitor search to a C10 of
+        // his access group, goes onto the C10 and polling runs again (the send read the finger response that none had
+        // given and stopped, polling left suspended).
+        [Fact]
+        public void AVisitorWithBioUseAndNoFingerIsSentFromTheSearchToAC10()
+        {
+            const short site = 134;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), name = "Bio " + tag;
+            string card = "6" + (Environment.TickCount % 10000000).ToString("D7");
+            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
+            Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
+            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C10', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Mac " + tag, (int)site);
+            int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
+            Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
+            Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
+            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
+            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, ?, ?, 1)", acgId, deviceIdx, doorId);
+            string user = "desk" + tag;
+            Scalar("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG) VALUES (1, ?, false, 0)", user);
+            Scalar("INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) SELECT SYSID, ?, MENUID, TOOLID, ISUSED FROM C_AUTH_ROLE_MENU WHERE ROLEID = 'admin'", user);
+            Scalar("INSERT INTO C_AUTH_LOGIN (ROLEID, SYSID, CMPID, LOGINID, LOGINNAME, LOGINPASSWORD, BIOUSE) VALUES (?, 1, ?, ?, ?, 'pw', 0)", user, cmpId, user, user);
+            Assert.True(EnterpriseFixture.LogIn(user, "pw"));
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+
+            var messages = new List<string>();
+            try
+            {
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        form.Controls.Find("tbxCardNumber", true).Single().Text = card;
+                        ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)form.Controls.Find("chkBioInfoUse", true).Single()).Checked = true;
+                        ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)form.Controls.Find("dteVisitEndDate", true).Single()).Value = DateTime.Today.AddDays(1);
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                    }
+                    using (var form = new SearchVisitorsForm())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
+                            row.Cells["SELECT"].Value = true;
+                        CardHolderTests.Call(form, "SearchVisitorsForm_DataSend", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null));
+                    }
+                    return 0;
+                });
+                Assert.False(UsClientServer.Site(site).PollingSuspended, string.Join(" | ", messages));
+                Assert.True(OnController(site, card.PadLeft(16, '0')), string.Join(" | ", messages));
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+                EnterpriseFixture.LogIn("admin", "admin");
+            }
         }
     }
 }

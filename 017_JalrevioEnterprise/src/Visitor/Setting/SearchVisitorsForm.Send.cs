@@ -1902,9 +1902,10 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                         }
 
                                                         // When face data was not sent, res1 here is the
-                                                        // last fingerprint result; the face result is
+                                                        // last fingerprint result (null, and nothing is
+                                                        // logged, with no finger kept); the face result is
                                                         // already logged above.
-                                                        if (!(sDEVICEMODE == "C11" && sFaceIsUse == "1") && ((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
+                                                        if (!(sDEVICEMODE == "C11" && sFaceIsUse == "1") && res1 != null && ((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
                                                         {
                                                             TransResult = LogMessageSetting(res1, TransResult, sPCMNAME, sPSCCARDNO, "1", dmet);
                                                         }
@@ -1981,7 +1982,7 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                                                 }
 
 
-                                                                if (((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
+                                                                if (res1 != null && ((UsClient.IPacketResults)((UsClient.IUsPacket)res1.ReponsePacket).PacketResults).Count > 0)
                                                                 {
                                                                     TransResult = LogMessageSetting(res1, TransResult, sTmpDeviceName, sPSCCARDNO, "1", dmet);
                                                                 }
