@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
+using Jalrevio.Enterprise;
 using Jalrevio.Enterprise.Setting;
 using Jalrevio.Functions;
 using Xunit;
@@ -132,6 +133,65 @@ namespace Jalrevio.Tests
             save(true);
             Assert.Equal(bio.DeviceName, save(false));
             Assert.Equal(bio.DeviceId, Func.ConvInt(new RegDoorDAL().GetDeviceDoorReader(device.DeviceId).Rows[0]["BioReader_2"]));
+        }
+
+        // Each picture column of the door icon drop-downs is headed by its own state: lock-open pictures under "Lock, open",
+        // unlock-close pictures under "Unlock, closed".
+        [Fact]
+        public void TheIconDropDownsHeadEachPictureByItsOwnState()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (RegDoorForm form = Open(NewController().DeviceId))
+            {
+                var columns = Field<UltraCombo>(form, "cmbIcon4").DisplayLayout.Bands[0].Columns;
+                Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_LockOpen", "Cmn_UnlockClose" }),
+                    new[] { columns["LOCKOPENIMAGE"].Header.Caption, columns["UNLOCKCLOSEIMAGE"].Header.Caption });
+            }
+        }
+
+        // A C16 with two doors, its readers switched on ("-" off) in the order given: whichever goes first, each reader on
+        // takes the number after the reader on before it (door 1's entry, door 1's exit, door 2's entry, door 2's exit),
+        // so no two share one.
+        [Fact]
+        public void TheReadersOfAC16sTwoDoorsAreNumberedApart()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            int device = NewController("C16").DeviceId;
+            Func<string[], int[]> numbers = (steps) =>
+            {
+                using (RegDoorForm form = Open(device))
+                {
+                    foreach (string step in steps)
+                        Field<UltraComboEditor>(form, "uCmb_ReaderUse_" + step.TrimStart('-')).SelectedIndex = step.StartsWith("-") ? 0 : 1;
+                    return new[] { "In_1", "Out_1", "In_2", "Out_2" }
+                        .Select(r => Func.ConvInt(Field<UltraNumericEditor>(form, "unumReaderID_" + r).Value)).ToArray();
+                }
+            };
+            Assert.Equal(new[] { 1, 2, 3, 4 }, numbers(new[] { "Out_1", "In_2", "Out_2" }));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, numbers(new[] { "In_2", "Out_2", "Out_1" }));
+            Assert.Equal(new[] { 1, 2, 0, 3 }, numbers(new[] { "In_2", "-In_2", "Out_1", "Out_2" }));
+            Assert.Equal(new[] { 1, 0, 2, 3 }, numbers(new[] { "In_2", "-In_2", "Out_2", "In_2" }));
+        }
+
+        // The reader combo made for one controller lists that controller's readers only.
+        [Fact]
+        public void TheReaderComboOfAControllerListsItsReadersOnly()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            DeviceDM device = NewController();
+            DeviceDM other = NewController();
+            foreach (DeviceDM d in new[] { device, other })
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, READERID, READERNAME) VALUES (" + d.DeviceId + ", 1, '" + d.DeviceName + "')");
+            string[] listed = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var combo = new UltraCombo())
+                {
+                    Jalrevio.Enterprise.Functions.Control.ControlData.MakeReaderCombo(combo, device.DeviceId.ToString());
+                    return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["READERNAME"])).ToArray();
+                }
+            });
+
+            Assert.Equal(new[] { device.DeviceName }, listed);
         }
 
         // A C34 (or the model given) saved as the controller form saves it, on site and loop 9.

@@ -205,8 +205,8 @@ namespace Jalrevio.Enterprise.Tool.Authority
             OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
             conn.Open();
 
-            // The using block disposes the transaction on both paths. The connection opened above
-            // is never closed here.
+            // The using block disposes the transaction on both paths, and the finally closes the
+            // connection opened above.
             using (OleDbTransaction tran = conn.BeginTransaction())
             {
                 try
@@ -229,6 +229,10 @@ namespace Jalrevio.Enterprise.Tool.Authority
                     result.Message.AddMessagePiece("@@Value", roleId);
                     return result;
                 }
+                finally
+                {
+                    conn.Close();
+                }
             }
 
             result = new ActionResult("Info_Action_Succeed");
@@ -250,7 +254,7 @@ namespace Jalrevio.Enterprise.Tool.Authority
             paramList.Add(new OleDbParameter("p_Desc", OleDbType.VarWChar)).Value = roleDm.Description;
 
             try { QueryHelper.ExecuteNonQuery(tran, _insRole, paramList); }
-            catch (Exception ex) { MessageBox.Show(ex.ToString()); }
+            catch (Exception ex) { MessageBox.Show(ex.ToString()); throw; }
             // Setting SaveKey to the inserted id means the next Save of this object takes the
             // Update path.
             roleDm.UpdateSaveKey(roleDm.RoleId);
