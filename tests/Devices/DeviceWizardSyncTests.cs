@@ -28,17 +28,36 @@ namespace Jalrevio.Tests
             Application.DoEvents();
         }
 
+        // Site and loop numbered site, the loop's network module (MAC 00:08:DC:00:01:<site - 100>) on this machine, and the
+        // site's server connected.
+        private static Connection NetworkLoop(short site)
+        {
+            Release(site);
+            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
+            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE, MACADDRESS, IPADDRESS, IPPORT) VALUES (?, ?, 1, ?, 'CMT2', ?, '127.0.0.1', '5000')", (int)site, "Loop " + site, (int)site, "00:08:DC:00:01:" + (site - 100));
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+            return connection;
+        }
+
+        // The wizard shown, its site step passed with the given site and its communication step with the given type.
+        private static void ToLoops(SetWizardForm form, short site, string commType)
+        {
+            form.Show();
+            Application.DoEvents();
+            typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
+            Click(form, "btnNext_Click");
+            Field<UltraOptionSet>(form, "optComm").Value = commType;
+            Click(form, "btnNext_Click");
+        }
+
         [Fact]
         public void TheWizardsNetworkSearchListsTheLoopsControllersAndSaveWritesThem()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 150;
-            Release(site);
-            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
-            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE, MACADDRESS, IPADDRESS, IPPORT) VALUES (?, ?, 1, ?, 'CMT2', '00:08:DC:00:01:50', '127.0.0.1', '5000')", (int)site, "Loop " + site, (int)site);
-            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
-            SysVariable.ServerConnectionManager.Add(connection);
-            Assert.True(connection.Connect());
+            NetworkLoop(site);
             UsClientServer.Device(site, site, 1);
             UsClientServer.Device(site, site, 2);
             var messages = new List<string>();
@@ -50,12 +69,7 @@ namespace Jalrevio.Tests
             {
                 using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
-                    Click(form, "btnNext_Click");
-                    Field<UltraOptionSet>(form, "optComm").Value = "CMT2";
-                    Click(form, "btnNext_Click");
+                    ToLoops(form, site, "CMT2");
                     Click(form, "btnNext_Click");
                     Field<UltraComboEditor>(form, "cmbEndDeviceIDNW").Value = 5;
                     Click(form, "btnAutoDetectNW_Click");
@@ -108,12 +122,7 @@ namespace Jalrevio.Tests
             {
                 using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
-                    Click(form, "btnNext_Click");
-                    Field<UltraOptionSet>(form, "optComm").Value = "CMT1";
-                    Click(form, "btnNext_Click");
+                    ToLoops(form, site, "CMT1");
                     UltraGrid loops = Field<UltraGrid>(form, "gridSerialLoop");
                     UltraGridCell use = loops.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["LOOPID"].Value) == site).Cells["SELECT"];
                     use.Value = true;
@@ -187,12 +196,7 @@ namespace Jalrevio.Tests
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             const short site = 153;
-            Release(site);
-            Scalar("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE, IPADDRESS, IPPORT) VALUES (?, ?, 1, '127.0.0.1', '7001')", (int)site, "Site " + site);
-            Scalar("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE, MACADDRESS, IPADDRESS, IPPORT) VALUES (?, ?, 1, ?, 'CMT2', '00:08:DC:00:01:53', '127.0.0.1', '5000')", (int)site, "Loop " + site, (int)site);
-            var connection = new Connection(site, "Site" + site, "127.0.0.1", "7001", "", "test");
-            SysVariable.ServerConnectionManager.Add(connection);
-            Assert.True(connection.Connect());
+            var connection = NetworkLoop(site);
             UsClientServer.Device(site, site, 1);
             if (SysVariable.g_SocketManager == null) SysVariable.g_SocketManager = new Jalrevio.Enterprise.Sockets.SocketManager();
 
@@ -202,12 +206,7 @@ namespace Jalrevio.Tests
                 Application.OpenForms.OfType<SetWizardForm>().First().Close();
                 using (var form = new SetWizardForm { MenuId = "Menu_SetWizard" })
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    typeof(SetWizardForm).GetField("m_siteID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, (int)site);
-                    Click(form, "btnNext_Click");
-                    Field<UltraOptionSet>(form, "optComm").Value = "CMT2";
-                    Click(form, "btnNext_Click");
+                    ToLoops(form, site, "CMT2");
                     Click(form, "btnNext_Click");
                     var answer = new System.Threading.Thread(() => connection.RequestLoopStatus(site));
                     answer.Start();

@@ -28,6 +28,7 @@ namespace Jalrevio.Tests
             DataRow user = table.Rows.Cast<DataRow>().Single(r => (string)r[11] == "Menu_RegUser");
             Assert.Equal(new object[] { 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 }, Enumerable.Range(1, 10).Select(i => (object)System.Convert.ToInt32(user[i])));
         }
+
         // A role deleted (as the role form's Delete does) is gone, and its delete leaves no session open.
         [Fact]
         public void ADeletedRoleIsGoneAndLeavesNoSessionOpen()

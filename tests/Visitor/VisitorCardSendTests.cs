@@ -37,6 +37,29 @@ namespace Jalrevio.Tests
             return cards != null && cards.Exists(r => r.Exists(p => p.Key == "CardID" && p.Value == card));
         }
 
+        // A host company whose access group opens the door of a controller of the type given (address 3 on loop 1 of the
+        // site), its desk user logged in, and the site's server connected.
+        private static void HostDesk(short site, string tag, string deviceType, string deviceName)
+        {
+            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
+            Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
+            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (?, ?, ?, 1, 3, '1') RETURNING DEVICEIDX", deviceType, deviceName, (int)site);
+            int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
+            Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
+            Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
+            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
+            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, ?, ?, 1)", acgId, deviceIdx, doorId);
+            // A desk user of the host company: its access groups are the ones the visitor form offers.
+            string user = "desk" + tag;
+            Scalar("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG) VALUES (1, ?, false, 0)", user);
+            Scalar("INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) SELECT SYSID, ?, MENUID, TOOLID, ISUSED FROM C_AUTH_ROLE_MENU WHERE ROLEID = 'admin'", user);
+            Scalar("INSERT INTO C_AUTH_LOGIN (ROLEID, SYSID, CMPID, LOGINID, LOGINNAME, LOGINPASSWORD, BIOUSE) VALUES (?, 1, ?, ?, ?, 'pw', 0)", user, cmpId, user, user);
+            Assert.True(EnterpriseFixture.LogIn(user, "pw"));
+            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
+            SysVariable.ServerConnectionManager.Add(connection);
+            Assert.True(connection.Connect());
+        }
+
         [Fact]
         public void TheHeadOfficeIsOfferedTheAccessGroupsOfTheVisitsCompany()
         {
@@ -61,23 +84,7 @@ namespace Jalrevio.Tests
             const short site = 133;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string card = "5" + (Environment.TickCount % 10000000).ToString("D7");
-            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
-            Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
-            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C34', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Door ctl " + tag, (int)site);
-            int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
-            Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
-            Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
-            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
-            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, ?, ?, 1)", acgId, deviceIdx, doorId);
-            // A desk user of the host company: its access groups are the ones the visitor form offers.
-            string user = "desk" + tag;
-            Scalar("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG) VALUES (1, ?, false, 0)", user);
-            Scalar("INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) SELECT SYSID, ?, MENUID, TOOLID, ISUSED FROM C_AUTH_ROLE_MENU WHERE ROLEID = 'admin'", user);
-            Scalar("INSERT INTO C_AUTH_LOGIN (ROLEID, SYSID, CMPID, LOGINID, LOGINNAME, LOGINPASSWORD, BIOUSE) VALUES (?, 1, ?, ?, ?, 'pw', 0)", user, cmpId, user, user);
-            Assert.True(EnterpriseFixture.LogIn(user, "pw"));
-            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
-            SysVariable.ServerConnectionManager.Add(connection);
-            Assert.True(connection.Connect());
+            HostDesk(site, tag, "C34", "Door ctl " + tag);
 
             bool sent = false;
             string doors = null, history = null;
@@ -124,22 +131,7 @@ namespace Jalrevio.Tests
             const short site = 134;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6), name = "Bio " + tag;
             string card = "6" + (Environment.TickCount % 10000000).ToString("D7");
-            int cmpId = Int("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", "Host " + tag);
-            Scalar("INSERT INTO T_SYS_LOOP (SITEID, LOOPID, LOOPNAME, ACTIVE) SELECT ?, 1, ?, 1 WHERE NOT EXISTS (SELECT 1 FROM T_SYS_LOOP WHERE LOOPID = 1)", (int)site, "Loop " + tag);
-            int deviceIdx = Int("INSERT INTO T_SYS_DEVICE (DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES ('C10', ?, ?, 1, 3, '1') RETURNING DEVICEIDX", "Mac " + tag, (int)site);
-            int doorId = Int("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (?, 1, ?) RETURNING DOORID", deviceIdx, "Front " + tag);
-            Scalar("INSERT INTO T_SYS_DEVICE_DR_RD (DEVICEIDX, DOORID, READERID) VALUES (?, ?, 1)", deviceIdx, doorId);
-            Scalar("INSERT INTO SA_ACC_COMPANYDOOR (CMPID, DOORID, DEVICEIDX) VALUES (?, ?, ?)", cmpId, doorId, deviceIdx);
-            int acgId = Int("INSERT INTO SA_ACC_ACCESSGROUP (ACGNAME, CMPID) VALUES (?, ?) RETURNING ACGID", "Guests " + tag, cmpId);
-            Scalar("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (?, ?, ?, 1)", acgId, deviceIdx, doorId);
-            string user = "desk" + tag;
-            Scalar("INSERT INTO C_AUTH_ROLE (SYSID, ROLEID, TEMPLATEFG, ALLCOMPANYFG) VALUES (1, ?, false, 0)", user);
-            Scalar("INSERT INTO C_AUTH_ROLE_MENU (SYSID, ROLEID, MENUID, TOOLID, ISUSED) SELECT SYSID, ?, MENUID, TOOLID, ISUSED FROM C_AUTH_ROLE_MENU WHERE ROLEID = 'admin'", user);
-            Scalar("INSERT INTO C_AUTH_LOGIN (ROLEID, SYSID, CMPID, LOGINID, LOGINNAME, LOGINPASSWORD, BIOUSE) VALUES (?, 1, ?, ?, ?, 'pw', 0)", user, cmpId, user, user);
-            Assert.True(EnterpriseFixture.LogIn(user, "pw"));
-            var connection = new Connection(site, "Site" + site, "127.0.0.1", "5000", "", "test");
-            SysVariable.ServerConnectionManager.Add(connection);
-            Assert.True(connection.Connect());
+            HostDesk(site, tag, "C10", "Mac " + tag);
 
             var messages = new List<string>();
             try
