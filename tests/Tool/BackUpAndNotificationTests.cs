@@ -41,7 +41,8 @@ namespace Jalrevio.Tests
             }
         }
 
-        // The form's Restore with a file that is no backup: refused, and the rows and the log-in are still there.
+        // The form's Restore with a file that is no backup: refused, and the rows and the log-in are still there. Before it,
+        // Back up now with that file's name typed without its extension asks first, and answered No leaves the file be.
         [Fact]
         public void AFileThatIsNoBackupIsRefusedAndLeavesTheDatabaseAsItWas()
         {
@@ -66,6 +67,9 @@ namespace Jalrevio.Tests
                             Form form = frame.MdiChildren.OfType<BackUpForm>().Single();
                             // The form refuses to restore while another window (the start page) is open, so it is closed first.
                             foreach (Form other in frame._childForms.Where(f => f != form).ToList()) other.Close();
+                            CardHolderTests.Field<Control>(form, "TE_File_Path").Text = Path.GetTempPath();
+                            CardHolderTests.Field<Control>(form, "TE_File_Name").Text = Path.GetFileNameWithoutExtension(file);
+                            CardHolderTests.Field<UltraButton>(form, "BN_BackUp").PerformClick();
                             CardHolderTests.Field<Control>(form, "txtRestoreFilePath").Text = file;
                             CardHolderTests.Field<UltraButton>(form, "BN_Restore").PerformClick();
                             form.Close();
@@ -77,13 +81,15 @@ namespace Jalrevio.Tests
                         }
                     }
                     return 0;
-                });
+                }, "Back up already exists?");
+                Assert.Equal("this is no backup file 123", File.ReadAllText(file));
             }
             finally
             {
                 File.Delete(file);
             }
 
+            Assert.Contains("Back up already exists?", messages);
             Assert.Equal("Restoring the database failed.", messages.Last());
             Assert.Equal(before, Convert.ToString(SysVariable.QueryHelper.ExecuteScalar(rows)));
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));

@@ -285,7 +285,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
      			message = SysVariable.Localizer.GetLocalizedMessage("Wrn_File_err");
 				this.TE_File_Name.Focus();
 			}
-			else if (new BackUpDAL().IsExist_File(this.TE_File_Path.Text + this.TE_File_Name.Text))
+			else if (new BackUpDAL().IsExist_File(this.TE_File_Path.Text + f))
 			{
 				message = SysVariable.Localizer.GetLocalizedMessage("Qst_BackUp_Exist");
 				DialogResult result = StarMessageBox.Show(message);
