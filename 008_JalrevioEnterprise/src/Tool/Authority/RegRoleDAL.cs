@@ -87,6 +87,9 @@ namespace Jalrevio.Enterprise.Tool.Authority
                 UpdateAuthUser(tran, roleDm);
 
                 tran.Commit();
+                // Setting SaveKey to the inserted id once it is committed means the next Save of
+                // this object takes the Update path.
+                roleDm.UpdateSaveKey(roleDm.RoleId);
             }
             catch
             {
@@ -255,9 +258,6 @@ namespace Jalrevio.Enterprise.Tool.Authority
 
             try { QueryHelper.ExecuteNonQuery(tran, _insRole, paramList); }
             catch (Exception ex) { MessageBox.Show(ex.ToString()); throw; }
-            // Setting SaveKey to the inserted id means the next Save of this object takes the
-            // Update path.
-            roleDm.UpdateSaveKey(roleDm.RoleId);
         }
 
         /// <history>
