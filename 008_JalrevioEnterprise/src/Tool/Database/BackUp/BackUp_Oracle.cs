@@ -211,7 +211,7 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             {
                 string query = string.Format(_Job_sub, (jobname ?? "").Replace("'", "''"));
 
-                result = SysVariable.QueryHelper.ExecuteScalar(query).ToString();
+                result = Convert.ToString(SysVariable.QueryHelper.ExecuteScalar(query));
             }
             catch
             {
