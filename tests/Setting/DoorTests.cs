@@ -136,17 +136,63 @@ namespace Jalrevio.Tests
         }
 
         // Each picture column of the door icon drop-downs is headed by its own state: lock-open pictures under "Lock, open",
-        // unlock-close pictures under "Unlock, closed".
+        // unlock-close pictures under "Unlock, closed". A door icon group picked shows each state's picture (state n is n
+        // pixels wide) in its own box: state 2 (unlocked, closed) under "Unlock, closed", state 3 (locked, open) under
+        // "Lock, open".
         [Fact]
         public void TheIconDropDownsHeadEachPictureByItsOwnState()
         {
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
-            using (RegDoorForm form = Open(NewController().DeviceId))
+            string name = "Icon " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int group = NewDoorIconGroup(name);
+            try
             {
-                var columns = Field<UltraCombo>(form, "cmbIcon4").DisplayLayout.Bands[0].Columns;
-                Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_LockOpen", "Cmn_UnlockClose" }),
-                    new[] { columns["LOCKOPENIMAGE"].Header.Caption, columns["UNLOCKCLOSEIMAGE"].Header.Caption });
+                using (RegDoorForm form = Open(NewController().DeviceId))
+                {
+                    var columns = Field<UltraCombo>(form, "cmbIcon4").DisplayLayout.Bands[0].Columns;
+                    Assert.Equal(SysVariable.Localizer.GetLocalizedForm(new[] { "Cmn_LockOpen", "Cmn_UnlockClose" }),
+                        new[] { columns["LOCKOPENIMAGE"].Header.Caption, columns["UNLOCKCLOSEIMAGE"].Header.Caption });
+
+                    Field<UltraCombo>(form, "cmbIcon1").Value = group;
+                    Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { "picLockClose1", "picUnlockClose1", "picLockOpen1", "picUnlockOpen1" }
+                        .Select(box => ((System.Drawing.Image)Field<UltraPictureBox>(form, box).Image).Width).ToArray());
+                }
             }
+            finally
+            {
+                Execute("DELETE FROM SA_OPT_ICON WHERE ICNGROUPID = ?", group);
+                Execute("DELETE FROM SA_OPT_ICON_GROUP WHERE ICNGROUPID = ?", group);
+                Execute("DELETE FROM SA_OPT_ICON_IMAGE WHERE ICNFILENAME LIKE ?", name + "%");
+            }
+        }
+
+        private static void Execute(string sql, params object[] values)
+        {
+            var p = new Jalrevio.Data.QueryHelper.OleDbParamList();
+            foreach (object value in values)
+                p.Add(new System.Data.OleDb.OleDbParameter("p", value is string ? System.Data.OleDb.OleDbType.VarWChar
+                    : value is byte[] ? System.Data.OleDb.OleDbType.Binary : System.Data.OleDb.OleDbType.Integer)).Value = value;
+            SysVariable.QueryHelper.ExecuteNonQuery(sql, p);
+        }
+
+        // A door icon group (type D1) as the icon registration stores it, its state n picture n pixels wide.
+        private static int NewDoorIconGroup(string name)
+        {
+            Execute("INSERT INTO SA_OPT_ICON_GROUP (ICNDEFAULT, ICNTYPE, ICNGROUPNAME) VALUES ('0', 'D1', ?)", name);
+            int group = Func.ConvInt(SysVariable.QueryHelper.FillDataTable("SELECT ICNGROUPID FROM SA_OPT_ICON_GROUP WHERE ICNGROUPNAME = '" + name + "'").Rows[0][0]);
+            for (int state = 1; state <= 4; state++)
+            {
+                byte[] png;
+                using (var bitmap = new System.Drawing.Bitmap(state, 1))
+                using (var stream = new System.IO.MemoryStream())
+                {
+                    bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    png = stream.ToArray();
+                }
+                Execute("INSERT INTO SA_OPT_ICON_IMAGE (ICNIMAGE, ICNFILELENGTH, ICNFILENAME) VALUES (?, ?, ?)", png, png.Length, name + state);
+                Execute("INSERT INTO SA_OPT_ICON (ICNGROUPID, ICNIMAGEID, ICNSTATE) SELECT ?, ICNIMAGEID, ? FROM SA_OPT_ICON_IMAGE WHERE ICNFILENAME = ?", group, state, name + state);
+            }
+            return group;
         }
 
         // A C16 with two doors, its readers switched on ("-" off) in the order given: whichever goes first, each reader on
