@@ -44,22 +44,33 @@ namespace Jalrevio.Tests
             }
         }
 
-        // A controller is found by the device search on a part of its name.
+        // A controller is found by the device search on a part of its name; found by the search on its name and section,
+        // its row shows its "Fingerprint only" setting (Auth Fingerprint) as stored, not its fingerprint status.
         [Fact]
         public void ControllerIsFoundByTheSearchOnAPartOfItsName()
         {
             string name = "Ctrl " + Guid.NewGuid().ToString("N").Substring(0, 8);
             var p = new OleDbParamList();
             p.Add(new OleDbParameter("p_Name", OleDbType.VarWChar)).Value = name;
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICENAME, DEVICETYPE, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (?, 'C34', 9, 9, 1, 1)", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_SITE (SITEID, SITENAME, ACTIVE) VALUES (188, 'Site 188', 1)");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_LOOP (LOOPID, LOOPNAME, ACTIVE, SITEID, COMMTYPE) VALUES (188, 'Loop 188', 1, 188, 'CMT1')");
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICENAME, DEVICETYPE, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (?, 'C34', 188, 188, 1, 1)", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO STD_SYS_DEVICE_OPTION (DEVICEIDX, OPTIONCODE, OPTIONVALUE) SELECT DEVICEIDX, 'Auth Fingerprint', '1' FROM T_SYS_DEVICE WHERE DEVICENAME = ?", p);
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO STD_SYS_DEVICE_OPTION (DEVICEIDX, OPTIONCODE, OPTIONVALUE) SELECT DEVICEIDX, 'Fingerprint Status', '0' FROM T_SYS_DEVICE WHERE DEVICENAME = ?", p);
             try
             {
                 DataTable found = new SearchDeviceDAL().Search("DEVICENAME", name.Substring(5)).Tables[0];
                 Assert.Equal(new[] { name }, found.Rows.Cast<DataRow>().Select(r => Func.ConvStr(r["DEVICENAME"])).ToArray());
+
+                DataRow row = new SearchDeviceDAL().Search(new SearchDeviceDM(name.Substring(5), "A")).Tables[1].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { name, "True", "0" }, new[] { Func.ConvStr(row["DEVICENAME"]), Func.ConvStr(row["FingerprintOnly"]), Func.ConvStr(row["FingerprintStatus"]) });
             }
             finally
             {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM STD_SYS_DEVICE_OPTION WHERE DEVICEIDX IN (SELECT DEVICEIDX FROM T_SYS_DEVICE WHERE DEVICENAME = ?)", p);
                 SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE DEVICENAME = ?", p);
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_LOOP WHERE LOOPID = 188");
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_SITE WHERE SITEID = 188");
             }
         }
 

@@ -321,7 +321,7 @@ namespace Jalrevio.Enterprise.Setting
                            CASE WHEN optioncode = 'Door Open Alarm Time' THEN optionvalue END AS DoorOpenDelayTime,
                            CASE WHEN optioncode = 'Output Time' THEN optionvalue END AS OutputOperationTime,
                            CASE WHEN optioncode = 'Fingerprint RegMethod' THEN optionvalue END AS FingerprintRegMethod,
-                           CASE WHEN optioncode = 'Fingerprint Status' THEN optionvalue END AS FingerprintOnly,
+                           CASE WHEN optioncode = 'Auth Fingerprint' THEN optionvalue END AS FingerprintOnly,
                            CASE WHEN optioncode = 'Authentication Setp' THEN optionvalue END AS AuthenticationStep,
                            CASE WHEN optioncode = 'Reg Op Mode' THEN optionvalue END AS RegOpMode,
                            CASE WHEN optioncode = 'Fingerprint Status' THEN optionvalue END AS FingerprintStatus,
