@@ -12,7 +12,8 @@ using OleDbType = System.Data.OleDb.OleDbType;
 namespace Jalrevio.Tests
 {
     // Card return registration (MgtCardDiscordForm over MgtCardDiscordDAL): a checked-in visit whose card validity has
-    // ended is listed; Save with no row ticked writes nothing, the ticked row is saved as returned with its reason.
+    // ended is listed to a user of the visit's company; Save with no row ticked writes nothing, the ticked row is saved
+    // as returned with its reason.
     [Collection("config.xml")]
     public class CardReturnTests : IClassFixture<EnterpriseFixture>
     {
@@ -22,30 +23,41 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             string name = "Late " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string states = null;
-            int visitorId = VisitorCheckInTests.RegisterWithCard(name);
+            var company = new OleDbParamList();
+            company.Add(new OleDbParameter("p", OleDbType.VarWChar)).Value = "Host " + name;
+            int cmpId = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO C_PSN_COMPANY (CMPNAME, CMPSEQ) VALUES (?, 1) RETURNING CMPID", company));
+            int visitorId = VisitorCheckInTests.RegisterWithCard(name, form => CardHolderTests.Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbCompanyName").Value = cmpId);
             VisitorCheckInTests.CheckIn(visitorId);
             SysVariable.QueryHelper.ExecuteNonQuery("UPDATE V_VISIT_CARD SET VALIDENDDT = now() - interval '1 day' WHERE VSID IN (SELECT VSID FROM V_VISIT_HISTORY WHERE VSTID = ?)", Params(visitorId));
 
-            EnterpriseFixture.OnOwnThread(() =>
+            SysEnv.Application.SetCompany(cmpId, "Host " + name);
+            try
             {
-                using (VisitorRegistrationTests.CloseMessageBoxes())
-                using (var form = new MgtCardDiscordForm { MenuId = "Menu_EndCard_Reg" })
+                EnterpriseFixture.OnOwnThread(() =>
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                    ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("gridList", true).Single();
-                    Assert.Equal(1, grid.Rows.Count);
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                    states = "" + SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(CHECKCARDSTATE) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId));
-                    grid.Rows[0].Cells["SELECT"].Value = true;
-                    grid.Rows[0].Cells["CHECKCARDREASON"].Value = "returned late";
-                    VisitorRegistrationTests.Press(form, "Tool_Save");
-                    states += "," + grid.Rows.Count;
-                }
-                return 0;
-            });
+                    using (VisitorRegistrationTests.CloseMessageBoxes())
+                    using (var form = new MgtCardDiscordForm { MenuId = "Menu_EndCard_Reg" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                        var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("gridList", true).Single();
+                        Assert.Equal(1, grid.Rows.Count);
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        states = "" + SysVariable.QueryHelper.ExecuteScalar("SELECT MAX(CHECKCARDSTATE) FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId));
+                        grid.Rows[0].Cells["SELECT"].Value = true;
+                        grid.Rows[0].Cells["CHECKCARDREASON"].Value = "returned late";
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        states += "," + grid.Rows.Count;
+                    }
+                    return 0;
+                });
+            }
+            finally
+            {
+                SysEnv.Application.SetCompany(0, null);
+            }
 
             DataTable visit = SysVariable.QueryHelper.FillDataTable("SELECT CHECKCARDSTATE, CHECKCARDREASON FROM V_VISIT_HISTORY WHERE VSTID = ?", Params(visitorId));
             Assert.Equal("1,0", states);
