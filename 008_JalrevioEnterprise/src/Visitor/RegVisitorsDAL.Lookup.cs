@@ -598,12 +598,24 @@ namespace Jalrevio.Enterprise.Visitor
             VisitorsDM visitorsDM = new VisitorsDM();
 
             // One VisitorsDM instance is reused for every visitor, with its id and name
-            // overwritten before each Delete call.
+            // overwritten before his rows are deleted. They are deleted as Delete deletes them,
+            // but on the caller's transaction, so a failure undoes every visitor's delete.
             foreach (VisitorsDM.stVisitor _visitorsDM in structVisitorData)
             {
                 visitorsDM.VisitorId = _visitorsDM._VisitorId;
                 visitorsDM.VisitorName = _visitorsDM._VisitorName;
-                Delete(visitorsDM);
+                DeleteVisitHeader(tran, visitorsDM);
+                DeleteAllVisitCompany(tran, visitorsDM);
+                DeleteVisitReserve(tran, visitorsDM);
+                DeleteAllVisitCard(tran, visitorsDM);
+                DeleteAllVisitCardHolder(tran, visitorsDM);
+                DeleteAllVisitHistory(tran, visitorsDM);
+                DeleteGroupReserve(tran, visitorsDM);
+                DeleteVisitDetail(tran, visitorsDM);
+                DeleteVisitImage(tran, visitorsDM);
+                DeleteVisitUserField(tran, visitorsDM);
+                DeleteWebCardHolder(tran, visitorsDM);
+                DeleteVisitImageConfig(tran, visitorsDM);
             }
         }
 
