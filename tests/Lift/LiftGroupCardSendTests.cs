@@ -14,7 +14,8 @@ using Xunit;
 namespace Jalrevio.Tests
 {
     // A lift access group chosen for a cardholder's card on RegCardHolderForm, saved and sent: the lift controller
-    // of the UsClient stand-in keeps the card with the group's schedule and one flag per relay (1 = the group's floor).
+    // of the UsClient stand-in keeps the card with the group's schedule and one flag per relay (1 = the group's floor);
+    // the card lost and sent again with Send from the cardholder search, its lifts go to no other card sent with it.
     [Collection("config.xml")]
     public class LiftGroupCardSendTests : IClassFixture<AccessControlFixture>
     {
@@ -54,7 +55,7 @@ namespace Jalrevio.Tests
             var connection = new Connection(Site, "Site" + Site, "127.0.0.1", "5000", "", "test");
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
-            string card = "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535);
+            string card = "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535), other = "2" + card.Substring(1);
             // The new card is not first deleted from every controller (those of other sites are not connected).
             var messages = new List<string>();
             var people = new CardHolderTests(_ac);
@@ -69,6 +70,21 @@ namespace Jalrevio.Tests
                     CardHolderTests.Call(people, "EnterCard", form, card, true);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
                     CardHolderTests.Call(form, "RegCardHolderForm_SendToDevice", new ActionArgs("Tool_Send", null));
+                    // Another person, his card of no lift group.
+                    CardHolderTests.Call(people, "EnterPerson", form, "L" + card + "N", "No lift " + card);
+                    groups.SelectedIndex = -1;
+                    CardHolderTests.Call(people, "EnterCard", form, other, true);
+                    Assert.True(((ActionResult)CardHolderTests.Call(form, "RegCardHolderForm_DataSave", new ActionArgs("Tool_Save", null))).IsSucceed, string.Join(" | ", messages));
+                }
+                // The lift group's card lost, both are sent with Send from the search.
+                LiftOutputTests.Scalar("UPDATE AC_PSN_CARDHOLDER_CARD SET PSCLOSS = true WHERE PSCID = (SELECT PSCID FROM C_PSN_CARDHOLDER_CARD WHERE PSCCARDNO = ?)", card);
+                using (var form = new SearchCardHolderForm())
+                {
+                    CardHolderTests.Field<UltraTextEditor>(form, "tbxEmployeeNum").Text = "L" + card;
+                    CardHolderTests.Call(form, "btnSearch_Click", form, EventArgs.Empty);
+                    foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
+                        row.Cells["SELECT"].Value = true;
+                    CardHolderTests.Call(form, "SearchCardHolderForm_DataSend", new ActionArgs("Tool_Send", null));
                 }
                 return 0;
             }, SysVariable.Localizer.GetLocalizedMessage("Qst_DeviceCardId_Delete").Message);
@@ -82,6 +98,8 @@ namespace Jalrevio.Tests
             List<KeyValuePair<string, string>> held = ((List<List<KeyValuePair<string, string>>>)tables["CardID"]).Single(r => r.Exists(p => p.Value == card.PadLeft(10, 'a')));
             Assert.Equal(_ac.TscId.ToString("00"), held.Single(p => p.Key == "TS").Value);
             Assert.Equal("011", held.Single(p => p.Key == "Output").Value);
+            // The other person's card is not put on the lift controller (the lost card's lifts were kept for it).
+            Assert.DoesNotContain((List<List<KeyValuePair<string, string>>>)tables["CardID"], r => r.Exists(p => p.Value == other.PadLeft(10, 'a')));
         }
     }
 }

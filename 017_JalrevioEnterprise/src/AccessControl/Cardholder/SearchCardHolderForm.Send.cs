@@ -384,11 +384,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 							#region Lift 정보
 							_tmpLiftGroupID = Func.ConvInt(drPsn["LIFTGROUPID"]);
 							_dtLift = new CardHolderDAL().GetLiftDevice(_tmpLiftGroupID);
+							_tmpLiftDeviceType = string.Empty;
 							if (_dtLift != null && _dtLift.Rows.Count > 0)
 							{
 								// A lift device is marked by setting this type to C33. The flag
-								// and _liftInfo carry over to later rows in this loop until the
-								// lift block clears the flag.
+								// is set for this row alone: a row whose lift group has no
+								// devices clears it, so no earlier row's _liftInfo is sent.
 								_tmpLiftDeviceType = "C33";
 								_liftInfo.liftId = new int[_dtLift.Rows.Count];
 								_liftInfo.tscId = new string[_dtLift.Rows.Count];

@@ -400,12 +400,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                         // Lift devices of this row's lift group; when any exist
                                         // the lift step below runs for this row.
                                         dtDeviceList = new CardHolderDAL().GetLiftDevice(lifttable_GRID); // LIFT의 IO 권한 설정 시 필요.
+                                        sLiftDeviceType = string.Empty;
 
                                         if (dtDeviceList != null && dtDeviceList.Rows.Count > 0)
                                         {
                                             // Only this marker enables the lift step; it is
-                                            // cleared again after the lift step so the next row
-                                            // must set it anew.
+                                            // cleared for each row first, so a row must set it
+                                            // anew.
                                             sLiftDeviceType = "C33";
                                             stLift.liftId = new int[dtDeviceList.Rows.Count];
                                             stLift.tscId = new string[dtDeviceList.Rows.Count];
