@@ -208,6 +208,31 @@ namespace Jalrevio.Tests
             SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
         }
 
+        // A card with a door on an R505V2 (C05), which the communication server takes no card for, sent with Send and with
+        // Batch Send: the send stops, and polling runs again and the progress closes (polling left suspended, the progress
+        // left open).
+        [Fact]
+        public void PollingRunsAgainWhenTheSendStops()
+        {
+            int r505 = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 8, 'R505', 'C05', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + r505 + ", 1, 'R505 door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + r505 + ", " + door + ", " + _ac.TscId + ")");
+            try
+            {
+                foreach (string action in new[] { "Send", "BatchSend" })
+                {
+                    string card = NewCardNo();
+                    Exception stopped = Record.Exception(() => SaveAndBatchSend("R" + card, card, form => { }, pscid => { }, action));
+                    Assert.False(UsClientServer.Site(Site).PollingSuspended, action + ": " + stopped);
+                    Assert.False(Application.OpenForms.OfType<Jalrevio.Enterprise.Common.Popup.Progressing>().Any(), action);
+                }
+            }
+            finally
+            {
+                SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_ACCESSGROUPDOOR WHERE DOORID = " + door);
+            }
+        }
+
         // A desk-scanner finger sent with the card to a C10 and received back from it on another person's Biometric tab
         // is the same finger (both ways go through the template converter, the NGNConvDll stand-in; they threw
         // DllNotFoundException).

@@ -170,5 +170,53 @@ namespace Jalrevio.Tests
                 EnterpriseFixture.LogIn("admin", "admin");
             }
         }
+
+        // A visitor checked in at a door whose controller is then registered as an R505V2 (C05), which the communication
+        // server takes no card for, sent again with Send from the visitor search: the send stops, and polling runs again
+        // and the progress closes (polling left suspended, the progress left open).
+        [Fact]
+        public void PollingRunsAgainWhenTheSendFromTheSearchStops()
+        {
+            const short site = 135;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), name = "R505 " + tag;
+            string card = "7" + (Environment.TickCount % 10000000).ToString("D7");
+            HostDesk(site, tag, "C04", "R505 " + tag);
+
+            var messages = new List<string>();
+            try
+            {
+                Exception stopped = Record.Exception(() => CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var form = new RegVisitorsForm { MenuId = "Menu_RegVisitorMgt" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        form.Controls.Find("tbxCardNumber", true).Single().Text = card;
+                        VisitorRegistrationTests.Press(form, "Tool_Save");
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                    }
+                    Scalar("UPDATE T_SYS_DEVICE SET DEVICETYPE = 'C05' WHERE DEVICENAME = ?", "R505 " + tag);
+                    using (var form = new SearchVisitorsForm())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
+                            row.Cells["SELECT"].Value = true;
+                        CardHolderTests.Call(form, "SearchVisitorsForm_DataSend", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null));
+                    }
+                    return 0;
+                }));
+                Assert.False(UsClientServer.Site(site).PollingSuspended, stopped + " | " + string.Join(" | ", messages));
+                Assert.False(Application.OpenForms.OfType<Jalrevio.Enterprise.Common.Popup.Progressing>().Any());
+            }
+            finally
+            {
+                SysVariable.ServerConnectionManager.Remove(site);
+                EnterpriseFixture.LogIn("admin", "admin");
+            }
+        }
     }
 }

@@ -1636,16 +1636,17 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
                 _ActionResult.MenuId = MenuId;
                 _ActionResult.ActionCode = "Tool_Send";
             }
-            // This can only apply after a send, because prgs is created only in the send branch.
+            }
+            finally
+            {
+            // This can only apply after a send, or one stopped by an exception, because prgs is
+            // created only in the send branch.
             if (prgs != null && prgs.Value != skipCount)
             {
                 prgs.Value = skipCount;
                 Application.DoEvents();
             }
 
-            }
-            finally
-            {
             // Every connection that was suspended is resumed, both after a send and when a later
             // suspend failed.
             foreach (int connId in connIds)

@@ -207,6 +207,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			_pollingDM.Succeed = true;
 			bool _pollingfailed = false;
 
+			try
+			{
 			//각 Site Polling Suspend 요청
 			if (SysVariable.gPollingStop == true)
 			{
@@ -1803,19 +1805,24 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			}
 
 
+			}
+			finally
+			{
 			if (_progress != null && _progress.Value != _tmpErrCount)
 			{
 				_progress.Value = _tmpErrCount;
 				System.Windows.Forms.Application.DoEvents();
 			}
 
-			// Polling resumes on every suspended site, on both the success and failure paths.
+			// Polling resumes on every suspended site, on both the success and failure paths,
+			// and when the send stops on an exception.
 			foreach (int id in aryConnectId)
 			{
 				SysVariable.ServerConnectionManager.GetConnection(id).LoopPollingResume();
 			}
 			this.Focus();
 			this.Cursor = Cursors.Default;
+			}
 
 			if (_pollingfailed == true)
 			{

@@ -213,6 +213,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // suspend.
             pollingResult.Succeed = true;
 
+            try
+            {
             // When gPollingStop is off no site is suspended and PollingSiteList stays empty.
             if (SysVariable.gPollingStop)
             {
@@ -2039,6 +2041,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 resultUI.ActionCode = "Tool_Send";
             }
 
+            }
+            finally
+            {
             if (p != null)
             {
                 if (p.Value != dataCount)
@@ -2048,13 +2053,14 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 }
             }
             // Resuming runs on both paths, so every site suspended above is restarted even when
-            // suspending a later site failed.
+            // suspending a later site failed or the send stopped on an exception.
             foreach (int iSiteID in PollingSiteList)
             {
                 SysVariable.ServerConnectionManager.GetConnection(iSiteID).LoopPollingResume();
             }
             this.Focus();
             this.Cursor = Cursors.Default;
+            }
             if (bFlag)
             {
                 return resultUI;
