@@ -105,10 +105,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
 			// This counts duplicates across the whole batch and is never reset per event. The pane
 			// activation at the end compares it with the batch size, so the pane activates only if
-			// at least one event was really added.
+			// at least one event was really added. Each event is added when its own check leaves
+			// the count where it was before that event (chkOldData).
 			int chkNewData = 0;
 			foreach (ActionResult actResult in e.ApplicationEvents)
 			{
+				int chkOldData = chkNewData;
 				// newRow is a field because gridApplicationEvent_AfterRowInsert reads it. It must
 				// be filled before AddNew is called below.
 				eventTable = null;
@@ -143,7 +145,7 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 							chkNewData++;
 						}
 					}
-					if (chkNewData == 0)
+					if (chkNewData == chkOldData)
 					{
 						gridApplicationEvent.BeginUpdate();
 

@@ -357,12 +357,25 @@ namespace Jalrevio.Tests
                     Jalrevio.Enterprise.Action.Logger.WriteLog(new Jalrevio.Enterprise.Action.ActionResult("Info_Save_Succeed") { MenuId = "Menu_RegTitle", ActionCode = "Tool_Save" });
                     UltraGrid grid = Field<UltraGrid>(form, "gridApplicationEvent");
                     WaitFor(() => grid.Rows.Count > 0);
+                    // Two actions of a client whose clock is a minute ahead: the first one is read again with the
+                    // second, ahead of it in the same batch, and is already listed.
+                    try
+                    {
+                        Jalrevio.Enterprise.Action.Logger.WriteLog(new Jalrevio.Enterprise.Action.ActionResult(DateTime.Now.AddMinutes(1), "mon-ahead", "Mon Ahead", 0, "", "Menu_RegTitle", "Tool_Save", "Info_Save_Succeed", ""));
+                        WaitFor(() => grid.Rows.Count > 1);
+                        Jalrevio.Enterprise.Action.Logger.WriteLog(new Jalrevio.Enterprise.Action.ActionResult(DateTime.Now.AddMinutes(1).AddSeconds(2), "mon-ahead", "Mon Ahead", 0, "", "Menu_RegTitle", "Tool_Save", "Info_Save_Succeed", ""));
+                        WaitFor(() => grid.Rows.Count > 2, 15000);
+                    }
+                    finally
+                    {
+                        SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_EVT_APPLICATION WHERE LOGINID = 'mon-ahead'");
+                    }
                     form.Close();
                     return grid.Rows.Count;
                 }
             });
 
-            Assert.Equal(1, rows);
+            Assert.Equal(3, rows);
         }
 
         [Fact]
