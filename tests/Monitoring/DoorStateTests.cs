@@ -16,26 +16,56 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
             using (var rig = new MonitoringRig())
             {
-                Assert.True(rig.Connect().IsConnect);
-                SimDevice device = UsClientServer.Device(MonitoringRig.Site, 1, 1);
-                device.RaiseIOStatus("00000000", "00000000");
-                string state = EnterpriseFixture.OnOwnThread(() =>
+                // A second C34 on the same site and loop (device 2), with its own output 1 and input 3.
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICEIDX, DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (902, 'C34', 'mon-ctrl-2', 901, 1, 2, 1)");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, DOORID, INPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (902, 3, 3, 'Mon Input B', 0, 3, 901, 1, 1, 1)");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_OUT (DEVICEIDX, OUTPUTNO, OUTPUTREALNO, OUTPUTNAME, DOORID, OUTPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (902, 1, '1', 'Mon Output B', 0, '3', 901, 1, 1, 1)");
+                // The output and input rows are refreshed only when the program's Image folder, which the test
+                // host's folder lacks, has the disconnected picture.
+                var imageFolder = typeof(Jalrevio.Enterprise.SysConstant.Path).GetField("ImageFolder");
+                object programImages = imageFolder.GetValue(null);
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jv-mon-image") + System.IO.Path.DirectorySeparatorChar;
+                System.IO.Directory.CreateDirectory(folder);
+                using (var blank = new System.Drawing.Bitmap(16, 16))
+                    blank.Save(folder + "dev_io_discon.png", System.Drawing.Imaging.ImageFormat.Png);
+                imageFolder.SetValue(null, folder);
+                try
                 {
-                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    Assert.True(rig.Connect().IsConnect);
+                    SimDevice device = UsClientServer.Device(MonitoringRig.Site, 1, 1);
+                    device.RaiseIOStatus("00000000", "00000000");
+                    string[] state = EnterpriseFixture.OnOwnThread(() =>
                     {
-                        form.Show();
-                        Application.DoEvents();
-                        UltraGridRow door = Field<UltraGrid>(form, "gridDoor").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Door");
-                        // The lock output of the rig's C34 (door type 1) goes on with its contact input closed.
-                        device.RaiseIOStatus("00000000", "10000000");
-                        WaitFor(() => Convert.ToString(door.Cells["DESCRIPTION"].Value) == "4");
-                        string code = Convert.ToString(door.Cells["DESCRIPTION"].Value);
-                        form.Close();
-                        return code;
-                    }
-                });
+                        using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            UltraGridRow door = Field<UltraGrid>(form, "gridDoor").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Door");
+                            UltraGridRow outputB = Field<UltraGrid>(form, "gridRelay").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Output B");
+                            UltraGridRow inputB = Field<UltraGrid>(form, "gridInput").Rows.Cast<UltraGridRow>().Single(r => Convert.ToString(r.Cells["NAME"].Value) == "Mon Input B");
+                            string[] before = { Convert.ToString(outputB.Cells["DESCRIPTION"].Value), Convert.ToString(inputB.Cells["DESCRIPTION"].Value) };
+                            // The lock output of the rig's C34 (door type 1) goes on with its contact input closed; its
+                            // input 3 goes on.
+                            device.RaiseIOStatus("00100000", "10000000");
+                            WaitFor(() => Convert.ToString(door.Cells["DESCRIPTION"].Value) == "4");
+                            // Device 2 reported nothing: its output and input keep what they showed.
+                            string[] codes = { Convert.ToString(door.Cells["DESCRIPTION"].Value),
+                                Convert.ToString(outputB.Cells["DESCRIPTION"].Value) == before[0] ? "kept" : "changed",
+                                Convert.ToString(inputB.Cells["DESCRIPTION"].Value) == before[1] ? "kept" : "changed" };
+                            form.Close();
+                            return codes;
+                        }
+                    });
 
-                Assert.Equal("4", state);
+                    Assert.Equal(new[] { "4", "kept", "kept" }, state);
+                }
+                finally
+                {
+                    imageFolder.SetValue(null, programImages);
+                    Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE_OUT WHERE DEVICEIDX = 902");
+                    Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = 902");
+                    Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE DEVICEIDX = 902");
+                }
             }
         }
 

@@ -88,15 +88,16 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                 img1 = new Bitmap(imgFile);
             }
 
-            // The loop does not stop at the first match. Every row with the same site and loop is
-            // updated, each by its own point number.
+            // The loop does not stop at the first match. Every row of the same site, loop and device
+            // is updated, each by its own point number.
             foreach (UltraGridRow rowDoor in grid.Rows)
             {
 
-                // Only site and loop are matched. Cells 1 and 2 have to convert to int for every
-                // row, matching or not.
+                // Site, loop and device (cells 1 to 3) are matched. Cells 1 and 2 have to convert
+                // to int for every row, matching or not.
                 if (Convert.ToInt32(rowDoor.Cells[1].Value) == intSite &&
-                    Convert.ToInt32(rowDoor.Cells[2].Value) == intLoop)
+                    Convert.ToInt32(rowDoor.Cells[2].Value) == intLoop &&
+                    Convert.ToInt32(rowDoor.Cells[3].Value) == intDevice)
                 {
                     // Cell 5 holds the point number as text, "1" to "15". A row with any other
                     // value matches no case and keeps its previous icon and code.

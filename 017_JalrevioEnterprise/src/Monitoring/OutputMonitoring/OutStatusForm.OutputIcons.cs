@@ -125,10 +125,10 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
             // a change to the image list shows up on the next refresh.
             foreach (UltraGridRow row in grid.Rows)
             {
-                // Only rows whose site (cell 1) and loop (cell 2) match the reporting controller
-                // are updated. intDevice is not used to filter, so every matching row on that site
-                // and loop gets its output from this one state string.
-                if (Convert.ToInt32(row.Cells[1].Value) == intSite && Convert.ToInt32(row.Cells[2].Value) == intLoop)
+                // Only rows whose site (cell 1), loop (cell 2) and device (cell 3) match the
+                // reporting controller are updated, so another device on that site and loop keeps
+                // its own output state.
+                if (Convert.ToInt32(row.Cells[1].Value) == intSite && Convert.ToInt32(row.Cells[2].Value) == intLoop && Convert.ToInt32(row.Cells[3].Value) == intDevice)
                 {
                     // Cell 5 holds the output number as text, "1" to "15", and picks which
                     // character of Output_data applies. For example, a row with "3" and
