@@ -132,23 +132,37 @@ namespace Jalrevio.Tests
             });
         }
 
+        // The holiday's day leaves the company's holiday-off schedule (every weekday).
         [Fact]
-        public void ATAHolidayIsSavedOnceADateAndFoundInItsSearch()
+        public void ATAHolidayIsSavedOnceADateTakingItsDayFromTheScheduleAndFoundInItsSearch()
         {
             string tag;
             int kim, lee;
             var company = RetireFormTests.Company(out tag, out kim, out lee);
+            var code = new WorkCodeDM { CmpId = company.CMPId, WrcName = "Day" + tag, WrcType = 1, WrcStartTime = "0900", WrcStartPcn = 1, WrcEndTime = "1800", WrcEndPcn = 1,
+                                        ShiftClosingTime = "0300", ShiftClosingPcn = 2, WrcDescription = "" };
+            Assert.True(new WorkCodeDAL().Save(code).IsSucceed);
+            var set = new WorkScheduleSetDM(-1, 7);
+            for (int i = 0; i < 7; i++) { set.WssWeekDay[i] = i + 1; set.WrcId[i] = code.WrcId; }
+            var schedule = new WorkScheduleDAL().Save(new WorkScheduleDM { CmpId = company.CMPId, WrsName = "Daily" + tag, WrsIsHolidayOff = true, WrsDescription = "" }, set);
+            Assert.True(schedule.IsSucceed);
+            var day = new DateTime(DateTime.Today.Year, 12, 25);   // within the years the schedule is dated
+            Func<int> shifts = () => Convert.ToInt32(RetireFormTests.Scalar("SELECT COUNT(*) FROM A_OM_SCHEDULE_SHIFT WHERE SHFID = ? AND CONVERT(CHAR(10),SCHDATE,126) = ?",
+                                                                             Convert.ToInt32(schedule.ResultValue), day.ToString("yyyy-MM-dd")));
+            Assert.Equal(1, shifts());
+
             Save(() => new RegTAHolidayForm(), "Menu_RegTAHoliday", company, form =>
             {
                 Find<Control>(form, "tbxHolName").Text = "Hol" + tag;
-                Find<DateTimePicker>(form, "dtpHolDate").Value = new DateTime(2025, 12, 25);
+                Find<DateTimePicker>(form, "dtpHolDate").Value = day;
                 VisitorRegistrationTests.Press(form, "Tool_Save");
                 VisitorRegistrationTests.Press(form, "Tool_New");
                 Find<Control>(form, "tbxHolName").Text = "Other" + tag;
-                Find<DateTimePicker>(form, "dtpHolDate").Value = new DateTime(2025, 12, 25);
+                Find<DateTimePicker>(form, "dtpHolDate").Value = day;
                 VisitorRegistrationTests.Press(form, "Tool_Save");   // the date is taken: refused
             });
             Assert.Equal(1, Convert.ToInt32(RetireFormTests.Scalar("SELECT COUNT(*) FROM A_OM_HOLIDAY WHERE CMPID = ?", company.CMPId)));
+            Assert.Equal(0, shifts());
             EnterpriseFixture.OnOwnThread(() =>
             {
                 using (var search = new SearchTAHolidayForm())

@@ -342,11 +342,9 @@ namespace Jalrevio.Enterprise.TimeAttendance
 						foreach (DataRow shfIdRow in shfIdTable.Rows)
 						{   // 선택한 휴일의 스케줄을 삭제한다.
 							delParams[1].Value = shfIdRow["SHFID"];
-							// Unlike the lookup above, the delete passes the date through
-							// ToShortDateString, whose output follows the current culture; the
-							// delete matches the CHAR(10) style-126 text only when that culture's
-							// short date has the same yyyy-MM-dd shape.
-							delParams[2].Value = holidayDm.HolDate.ToShortDateString();
+							// The same yyyy-MM-dd text as the lookup above, matched against the
+							// CHAR(10) style-126 form of SCHDATE.
+							delParams[2].Value = string.Format("{0:yyyy-MM-dd}", holidayDm.HolDate);
 							QueryHelper.ExecuteNonQuery(tran, _delScheduleShift, delParams);
 						}
 					}
@@ -412,10 +410,8 @@ namespace Jalrevio.Enterprise.TimeAttendance
 							insParams[1].Value = wrsInfoRow["WRSID"];
 							// WRSTYPE is always written as 0 for a restored shift.
 							insParams[2].Value = 0;
-							// ToShortDateString depends on the current culture, while the
-							// existence check above uses yyyy-MM-dd; both must describe the same
-							// day for the check and the insert to agree.
-							insParams[3].Value = holidayDm.OldHolDate.ToShortDateString();
+							// The same yyyy-MM-dd day as the existence check above.
+							insParams[3].Value = string.Format("{0:yyyy-MM-dd}", holidayDm.OldHolDate);
 							insParams[4].Value = wrsInfoRow["WRCID"];
 							insParams[5].Value = wrsInfoRow["WRCSEQ"];
 							QueryHelper.ExecuteNonQuery(tran, _insSchedule, insParams);
