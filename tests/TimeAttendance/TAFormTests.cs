@@ -132,9 +132,10 @@ namespace Jalrevio.Tests
             });
         }
 
-        // The holiday's day leaves the company's holiday-off schedule (every weekday).
+        // The holiday's day leaves the company's holiday-off schedule (every weekday) and comes back when the holiday is
+        // deleted from its search, as from its form.
         [Fact]
-        public void ATAHolidayIsSavedOnceADateTakingItsDayFromTheScheduleAndFoundInItsSearch()
+        public void ATAHolidayIsSavedOnceADateTakingItsDayFromTheScheduleAndDeletedFromItsSearchGivingItBack()
         {
             string tag;
             int kim, lee;
@@ -165,14 +166,23 @@ namespace Jalrevio.Tests
             Assert.Equal(0, shifts());
             EnterpriseFixture.OnOwnThread(() =>
             {
-                using (var search = new SearchTAHolidayForm())
+                using (VisitorRegistrationTests.CloseMessageBoxes())
+                using (var search = new SearchTAHolidayForm { MenuId = "Task_RegTAHoliday_3" })
                 {
+                    search.Show();
+                    Application.DoEvents();
                     Find<Control>(search, "tbxHolName").Text = "Hol" + tag;
                     ((IButtonControl)Find<Control>(search, "btnSearch")).PerformClick();
-                    Assert.Equal("Hol" + tag, ((System.Data.DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(search, "gridSearch").DataSource).Rows.Cast<System.Data.DataRow>().Single()["HOLNAME"]);
+                    var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(search, "gridSearch");
+                    Assert.Equal("Hol" + tag, ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Single()["HOLNAME"]);
+                    grid.Rows[0].Cells["SELECT"].Value = true;   // ticked, as its click does
+                    search.SelectedRowsList.Add(grid.Rows[0]);
+                    Assert.True((bool)CardHolderTests.Call(search, "OnDoAction", "Tool_Delete"));
                 }
                 return 0;
             });
+            Assert.Equal(0, Convert.ToInt32(RetireFormTests.Scalar("SELECT COUNT(*) FROM A_OM_HOLIDAY WHERE CMPID = ?", company.CMPId)));
+            Assert.Equal(1, shifts());
         }
     }
 }

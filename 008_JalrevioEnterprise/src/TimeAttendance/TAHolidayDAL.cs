@@ -689,14 +689,25 @@ namespace Jalrevio.Enterprise.TimeAttendance
 		private void DeleteTAHoliday(OleDbTransaction tran, System.Collections.Generic.List<TAHolidayDM.stTAHolidayDM> structHolidayData)
 		{
 			// One parameter object is reused for every row; only its value changes per delete, and
-			// any failure rolls back the whole batch.
+			// any failure rolls back the whole batch. Each holiday's company and date are read
+			// before its delete so that its schedule is recovered, as Delete does.
 			OleDbParamList delParams = new OleDbParamList();
 			delParams.Add(new OleDbParameter("p_holId", OleDbType.Integer));
 			foreach (TAHolidayDM.stTAHolidayDM holidayInfo in structHolidayData)
 			{         
 				delParams[0].Value = holidayInfo._holidayId;
+				DataTable holidayTable = QueryHelper.FillDataTable(tran, _selTAHoliday + " WHERE HOLID = ? ", delParams);
 				
 				QueryHelper.ExecuteNonQuery(tran, _delTAHoliday, delParams);
+
+				// 휴일 스케줄 회복
+				foreach (DataRow holidayRow in holidayTable.Rows)
+				{
+					TAHolidayDM holidayDm = new TAHolidayDM();
+					holidayDm.CmpId = Func.ConvInt(holidayRow["CMPID"]);
+					holidayDm.OldHolDate = Convert.ToDateTime(holidayRow["HOLDATE"]);
+					OffScheduleRecovery(tran, holidayDm);
+				}
 			}		
 		}
 		#endregion
