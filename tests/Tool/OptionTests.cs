@@ -84,6 +84,49 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A sound picked for an event the client file has no element for is saved with its copy; a sound whose file
+        // is gone by Apply is reported with its event.
+        [Fact]
+        public void AnEventWithoutAnElementKeepsItsAlarmSoundAndAFailedCopyIsReported()
+        {
+            string client = File.ReadAllText(SysConstant.Path.ClientFile), wav = Path.GetTempFileName(), copy = SysConstant.Path.SoundFolder + "ASSR.wav";
+            var messages = new List<string>();
+            string failedEvent = null;
+            try
+            {
+                new XmlFileManager().RemoveElement(SysConstant.Path.ClientFile, "events", "event", "id", "ASSR");
+                CardHolderTests.WithMessages(messages, () =>
+                {
+                    using (var page = new Jalrevio.Enterprise.Tool.Option.Alarm.SetAlarmSoundForm())
+                    {
+                        var rows = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(page, "gridAlarmSound").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>();
+                        foreach (var pick in new[] { new[] { "ASSR", wav }, new[] { "ASSO", wav + ".gone" } })   // as the open-file button sets them
+                        {
+                            var row = rows.Single(r => r.Cells["ID"].Value.ToString() == pick[0]);
+                            row.Cells["ISUSE"].Value = true;
+                            row.Cells["SOUNDFILE"].Tag = pick[1];
+                            row.Cells["SOUNDFILE"].Value = Path.GetFileName(pick[1]);
+                        }
+                        failedEvent = rows.Single(r => r.Cells["ID"].Value.ToString() == "ASSO").Cells["TEXT"].Value.ToString();
+                        page.Apply();
+                    }
+                    return 0;
+                });
+
+                Assert.Equal(new[] { "1", Path.GetFileName(wav) }, new[] { "alm", "almfile" }.Select(a => new XmlFileManager().GetAttribute(SysConstant.Path.ClientFile, "event", "id", "ASSR", a)));
+                Assert.True(File.Exists(copy));
+                StarMessage failed = SysVariable.Localizer.GetLocalizedMessage("Err_Action_Failed");
+                failed.AddMessagePiece("@@Value", failedEvent);
+                Assert.Equal(new[] { failed.Message }, messages);
+            }
+            finally
+            {
+                File.WriteAllText(SysConstant.Path.ClientFile, client);
+                File.Delete(wav);
+                File.Delete(copy);
+            }
+        }
+
         // Map alarms saved in another order than the list shows are all shown checked, and loading them leaves the
         // page unchanged.
         [Fact]

@@ -417,11 +417,22 @@ namespace Jalrevio.Enterprise.Tool.Option.Alarm
             // Common Option
             foreach (UltraGridRow row in gridAlarmSound.Rows)
             {
-                // Any failure on one row (missing element, copy error, null cell value) is
-                // swallowed so the remaining rows are still saved.
+                // A failure on one row (copy error, null cell value) is shown with the row's event
+                // and the remaining rows are still saved.
                 try
                 {
                     element = xmlManager.GetElement(SysConstant.Path.ClientFile,"event", "id", row.Cells[1].Value.ToString());
+                    // An event without an element gets a new one with the settings of an event
+                    // without one (not monitored, black, no popup), as the colour page does.
+                    if (element == null)
+                    {
+                        XmlFileManager.StarXmlAttributeList attList = new XmlFileManager.StarXmlAttributeList();
+                        attList.Add("id", row.Cells[1].Value.ToString());
+                        attList.Add("mon", "0");
+                        attList.Add("color", "0,0,0");
+                        attList.Add("popup", "0");
+                        element = new XmlFileManager.StarXmlElement("event", attList);
+                    }
                     // A row is saved as in use only when its check box is set, the row carries no
                     // Tag, and its CODE cell is not empty; in every other case the event is
                     // written with alarm off and no file name.
@@ -462,7 +473,11 @@ namespace Jalrevio.Enterprise.Tool.Option.Alarm
                     }
                 }
                 catch
-                { }
+                {
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage("Err_Action_Failed");
+                    message.AddMessagePiece("@@Value", row.Cells[2].Value.ToString());
+                    Jalrevio.Forms.StarMessageBox.Show(message);
+                }
             }
             // Set after every row has been handled, so whatever reads this flag sees the finished
             // settings file.
