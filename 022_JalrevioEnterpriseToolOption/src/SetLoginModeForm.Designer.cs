@@ -123,7 +123,12 @@ namespace Jalrevio.Enterprise.Tool.Option
 
             if (this.ValidateDataAction(setValue))
             {
-                new LoginModeDAL().Update(setValue);
+                if (!new LoginModeDAL().Update(setValue))
+                {
+                    StarMessage message = SysVariable.Localizer.GetLocalizedMessage(@"Err_Action_Failed");
+                    message.AddMessagePiece(@"@@Value", SysVariable.Localizer.GetLocalizedForm("Option_SetLoginMode"));
+                    StarMessageBox.Show(message);
+                }
             }
             else
             {

@@ -215,5 +215,34 @@ namespace Jalrevio.Tests
             Assert.StartsWith(expected.Message.Split('@')[0], messages[0]);
             Assert.Equal(1, Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("SELECT LOGINMODE FROM AC_AUTH_LOGINMODE")));
         }
+
+        // A login mode whose save fails (the database cannot be reached by then) is reported, not left as if saved.
+        [Fact]
+        public void ALoginModeThatFailsToSaveIsReported()
+        {
+            var messages = new List<string>();
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var page = new SetLoginModeForm())
+                {
+                    Find<UltraComboEditor>(page, "cmbLoginMode").Value = 1;
+                    var helper = SysVariable.QueryHelper;
+                    SysVariable.QueryHelper = new Jalrevio.Data.QueryHelper.OleDbQueryHelper(helper.DefaultConnectionString.Replace(SysEnv.Database.DBName, "jv_gone"));
+                    try
+                    {
+                        page.Apply();
+                    }
+                    finally
+                    {
+                        SysVariable.QueryHelper = helper;
+                    }
+                }
+                return 0;
+            });
+
+            StarMessage failed = SysVariable.Localizer.GetLocalizedMessage("Err_Action_Failed");
+            failed.AddMessagePiece("@@Value", SysVariable.Localizer.GetLocalizedForm("Option_SetLoginMode"));
+            Assert.Equal(new[] { failed.Message }, messages);
+        }
     }
 }
