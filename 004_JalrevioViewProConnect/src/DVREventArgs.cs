@@ -53,11 +53,17 @@ namespace Jalrevio.ViewPro.Connect
 
 	public sealed class DVRGetPresetListEventArgs : IEventArgs
 	{
+		/// <summary>ID of the connection whose camera the list is of.</summary>
+		public int ConnectionId { get; }
+		/// <summary>The camera whose presets the list holds.</summary>
+		public int CameraId { get; }
 		/// <summary>Handle of the preset list, read with DVRConnection.DVRGetPresetCount and DVRGetPreset.</summary>
 		public int PresetList { get; }
 
 		public DVRGetPresetListEventArgs(AxXNSSDKDEVICELib._DXnsSdkDeviceEvents_OnGetPresetListEvent e)
 		{
+			ConnectionId = e.nDeviceID;
+			CameraId = e.nControlID;
 			PresetList = e.hPresetList;
 		}
 	}

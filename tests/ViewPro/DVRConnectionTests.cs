@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Jalrevio.Enterprise;
+using Jalrevio.Enterprise.Common.Popup;
 using Jalrevio.ViewPro.Connect;
 using Xunit;
 
@@ -177,6 +181,40 @@ namespace Jalrevio.Tests
             Assert.Equal("Door", conn.DVRGetPreset(list.PresetList, 0, ref number));
             Assert.Equal(1, number);
             recorder.Stop();
+        }
+
+        // A camera's preset window lists that camera's presets: the list another camera's window asks for reaches
+        // every window and took its place, so picking a preset moved or overwrote the wrong camera's.
+        [Fact]
+        public void APresetWindowKeepsItsCamerasListWhenAnotherCamerasListArrives()
+        {
+            var recorder = Recorder();
+            if (SysVariable.DVRConnectionManager == null) SysVariable.DVRConnectionManager = new DVRConnManager();
+            var conn = Connected(SysVariable.DVRConnectionManager, recorder);
+            int h = conn.hDevice;
+            Assert.Equal(0, conn.DvrSetPreset(h, 1, 1, "Door"));
+            Assert.Equal(0, conn.DvrSetPreset(h, 2, 5, "Gate"));
+
+            string[] listed = EnterpriseFixture.OnOwnThread(() =>
+            {
+                using (var window = new PopPreset(conn, 1))
+                {
+                    window.Show();
+                    var grid = (UltraGrid)typeof(PopPreset).GetField("grdPresetList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    Assert.True(WaitFor(() => grid.Rows.Count == 1));
+                    bool arrived = false;
+                    DVRGetPresetListEventHandler other = e => arrived = true;
+                    SysVariable.DVRConnectionManager.DVRGetPresetList += other;
+                    Assert.Equal(0, conn.DVRGetPresetList(h, 2));
+                    Assert.True(WaitFor(() => arrived));
+                    SysVariable.DVRConnectionManager.DVRGetPresetList -= other;
+                    return grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["PRESETNM"].Text).ToArray();
+                }
+            });
+            SysVariable.DVRConnectionManager.Remove(conn.ID);
+            recorder.Stop();
+
+            Assert.Equal(new[] { "Door" }, listed);
         }
 
         [Fact]

@@ -167,11 +167,14 @@ namespace Jalrevio.Enterprise.Common.Popup {
         }
 
         /// <summary>
-        /// Raised by the connection manager for any device, possibly off the UI thread; it is
-        /// marshalled to the UI thread before the grid is touched. The handler does not check which
-        /// camera the list belongs to.
+        /// Raised by the connection manager for any device, possibly off the UI thread; a list of
+        /// another recorder or camera is ignored, this camera's is marshalled to the UI thread before
+        /// the grid is touched.
         /// </summary>
         private void DVRConnectionManager_DVRGetPresetList(DVRGetPresetListEventArgs e) {
+            if (e.ConnectionId != DVRConn.ID || e.CameraId != CameraID)
+                return;
+
             if (InvokeRequired) {
                 DVRGetPresetListEventHandler d = new DVRGetPresetListEventHandler(DVRConnectionManager_DVRGetPresetList);
                 this.Invoke(d, new object[] { e });
