@@ -55,7 +55,7 @@ namespace Jalrevio.Tests
             var connection = new Connection(Site, "Site" + Site, "127.0.0.1", "5000", "", "test");
             SysVariable.ServerConnectionManager.Add(connection);
             Assert.True(connection.Connect());
-            string card = "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535), other = "2" + card.Substring(1);
+            string card = "1" + new Random().Next(10, 99) + new Random().Next(10000, 65535), other = "20" + card.Substring(2);
             // The new card is not first deleted from every controller (those of other sites are not connected).
             var messages = new List<string>();
             var people = new CardHolderTests(_ac);
