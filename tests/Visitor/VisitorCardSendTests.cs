@@ -149,16 +149,7 @@ namespace Jalrevio.Tests
                         VisitorRegistrationTests.Press(form, "Tool_Save");
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
                     }
-                    using (var form = new SearchVisitorsForm())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
-                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
-                            row.Cells["SELECT"].Value = true;
-                        CardHolderTests.Call(form, "SearchVisitorsForm_DataSend", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null));
-                    }
+                    SendFromTheSearch(name);
                     return 0;
                 });
                 Assert.False(UsClientServer.Site(site).PollingSuspended, string.Join(" | ", messages));
@@ -168,6 +159,21 @@ namespace Jalrevio.Tests
             {
                 SysVariable.ServerConnectionManager.Remove(site);
                 EnterpriseFixture.LogIn("admin", "admin");
+            }
+        }
+
+        // The visitor search finds the visitors by name, ticks them all and sends them with Send.
+        static void SendFromTheSearch(string name)
+        {
+            using (var form = new SearchVisitorsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Controls.Find("tbxVisitorName", true).Single().Text = name;
+                ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
+                    row.Cells["SELECT"].Value = true;
+                CardHolderTests.Call(form, "SearchVisitorsForm_DataSend", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null));
             }
         }
 
@@ -197,16 +203,7 @@ namespace Jalrevio.Tests
                         ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnCheckIn", true).Single()).PerformClick();
                     }
                     Scalar("UPDATE T_SYS_DEVICE SET DEVICETYPE = 'C05' WHERE DEVICENAME = ?", "R505 " + tag);
-                    using (var form = new SearchVisitorsForm())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        form.Controls.Find("tbxVisitorName", true).Single().Text = name;
-                        ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("btnSearch", true).Single()).PerformClick();
-                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in CardHolderTests.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "gridSearch").Rows)
-                            row.Cells["SELECT"].Value = true;
-                        CardHolderTests.Call(form, "SearchVisitorsForm_DataSend", new Jalrevio.Enterprise.Action.ActionArgs("Tool_Send", null));
-                    }
+                    SendFromTheSearch(name);
                     return 0;
                 }));
                 Assert.False(UsClientServer.Site(site).PollingSuspended, stopped + " | " + string.Join(" | ", messages));
