@@ -207,6 +207,8 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			_pollingDM.Succeed = true;
 			bool _pollingfailed = false;
 
+			try
+			{
 			//각 Site Polling Suspend 요청
 			if (SysVariable.gPollingStop == true)
 			{
@@ -384,11 +386,12 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 							#region Lift 정보
 							_tmpLiftGroupID = Func.ConvInt(drPsn["LIFTGROUPID"]);
 							_dtLift = new CardHolderDAL().GetLiftDevice(_tmpLiftGroupID);
+							_tmpLiftDeviceType = string.Empty;
 							if (_dtLift != null && _dtLift.Rows.Count > 0)
 							{
 								// A lift device is marked by setting this type to C33. The flag
-								// and _liftInfo carry over to later rows in this loop until the
-								// lift block clears the flag.
+								// is set for this row alone: a row whose lift group has no
+								// devices clears it, so no earlier row's _liftInfo is sent.
 								_tmpLiftDeviceType = "C33";
 								_liftInfo.liftId = new int[_dtLift.Rows.Count];
 								_liftInfo.tscId = new string[_dtLift.Rows.Count];
@@ -1802,19 +1805,24 @@ namespace Jalrevio.Enterprise.AccessControl.Cardholder
 			}
 
 
+			}
+			finally
+			{
 			if (_progress != null && _progress.Value != _tmpErrCount)
 			{
 				_progress.Value = _tmpErrCount;
 				System.Windows.Forms.Application.DoEvents();
 			}
 
-			// Polling resumes on every suspended site, on both the success and failure paths.
+			// Polling resumes on every suspended site, on both the success and failure paths,
+			// and when the send stops on an exception.
 			foreach (int id in aryConnectId)
 			{
 				SysVariable.ServerConnectionManager.GetConnection(id).LoopPollingResume();
 			}
 			this.Focus();
 			this.Cursor = Cursors.Default;
+			}
 
 			if (_pollingfailed == true)
 			{

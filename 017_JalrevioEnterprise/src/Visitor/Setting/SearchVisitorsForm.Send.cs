@@ -213,6 +213,8 @@ namespace Jalrevio.Enterprise.Visitor.Setting
             // suspend.
             pollingResult.Succeed = true;
 
+            try
+            {
             // When gPollingStop is off no site is suspended and PollingSiteList stays empty.
             if (SysVariable.gPollingStop)
             {
@@ -400,12 +402,13 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                                         // Lift devices of this row's lift group; when any exist
                                         // the lift step below runs for this row.
                                         dtDeviceList = new CardHolderDAL().GetLiftDevice(lifttable_GRID); // LIFT의 IO 권한 설정 시 필요.
+                                        sLiftDeviceType = string.Empty;
 
                                         if (dtDeviceList != null && dtDeviceList.Rows.Count > 0)
                                         {
                                             // Only this marker enables the lift step; it is
-                                            // cleared again after the lift step so the next row
-                                            // must set it anew.
+                                            // cleared for each row first, so a row must set it
+                                            // anew.
                                             sLiftDeviceType = "C33";
                                             stLift.liftId = new int[dtDeviceList.Rows.Count];
                                             stLift.tscId = new string[dtDeviceList.Rows.Count];
@@ -2038,6 +2041,9 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 resultUI.ActionCode = "Tool_Send";
             }
 
+            }
+            finally
+            {
             if (p != null)
             {
                 if (p.Value != dataCount)
@@ -2047,13 +2053,14 @@ namespace Jalrevio.Enterprise.Visitor.Setting
                 }
             }
             // Resuming runs on both paths, so every site suspended above is restarted even when
-            // suspending a later site failed.
+            // suspending a later site failed or the send stopped on an exception.
             foreach (int iSiteID in PollingSiteList)
             {
                 SysVariable.ServerConnectionManager.GetConnection(iSiteID).LoopPollingResume();
             }
             this.Focus();
             this.Cursor = Cursors.Default;
+            }
             if (bFlag)
             {
                 return resultUI;
