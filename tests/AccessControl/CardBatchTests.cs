@@ -169,13 +169,20 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A controller of the given type on the loop, with its door 1 in the access group; the door's id is returned.
+        private int DoorOfTheGroup(int deviceId, string name, string type, out int deviceIdx)
+        {
+            deviceIdx = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", " + deviceId + ", '" + name + "', '" + type + "', 1) RETURNING DEVICEIDX"));
+            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + deviceIdx + ", 1, '" + name + " door') RETURNING DOORID"));
+            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + deviceIdx + ", " + door + ", " + _ac.TscId + ")");
+            return door;
+        }
+
         [Fact]
         public void AFaceReceivedFromAFaceTerminalIsSentBackWithTheCard()
         {
             // A C11 face terminal on the loop, with a door in the access group.
-            int face = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 3, 'Face', 'C11', 1) RETURNING DEVICEIDX"));
-            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + face + ", 1, 'Face door') RETURNING DOORID"));
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + face + ", " + door + ", " + _ac.TscId + ")");
+            int face, door = DoorOfTheGroup(3, "Face", "C11", out face);
 
             string card = NewCardNo();
             // The face as the terminal's face receive keeps it for the card on that terminal.
@@ -193,9 +200,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void ACardWithBioUseAndNoFingerIsSentToAC10()
         {
-            int mac = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 7, 'Mac 7', 'C10', 1) RETURNING DEVICEIDX"));
-            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + mac + ", 1, 'Mac door') RETURNING DOORID"));
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + mac + ", " + door + ", " + _ac.TscId + ")");
+            int door = DoorOfTheGroup(7, "Mac 7", "C10", out _);
             var tables = (IDictionary)typeof(SimDevice).GetField("_tables", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsClientServer.Device(Site, _loop, 7));
             foreach (string action in new[] { "Send", "BatchSend" })
             {
@@ -214,9 +219,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void PollingRunsAgainWhenTheSendStops()
         {
-            int r505 = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 8, 'R505', 'C05', 1) RETURNING DEVICEIDX"));
-            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + r505 + ", 1, 'R505 door') RETURNING DOORID"));
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + r505 + ", " + door + ", " + _ac.TscId + ")");
+            int door = DoorOfTheGroup(8, "R505", "C05", out _);
             try
             {
                 foreach (string action in new[] { "Send", "BatchSend" })
@@ -239,9 +242,7 @@ namespace Jalrevio.Tests
         [Fact]
         public void AFingerSentToAC10IsReceivedBackTheSame()
         {
-            int mac = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE (SITEID, LOOPID, DEVICEID, DEVICENAME, DEVICETYPE, ACTIVE) VALUES (" + Site + ", " + _loop + ", 4, 'Mac', 'C10', 1) RETURNING DEVICEIDX"));
-            int door = Convert.ToInt32(SysVariable.QueryHelper.ExecuteScalar("INSERT INTO T_SYS_DEVICE_DR (DEVICEIDX, DOORNO, DOORNAME) VALUES (" + mac + ", 1, 'Mac door') RETURNING DOORID"));
-            SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO SA_ACC_ACCESSGROUPDOOR (ACGID, DEVICEIDX, DOORID, TSCID) VALUES (" + _ac.AcgId + ", " + mac + ", " + door + ", " + _ac.TscId + ")");
+            int mac, door = DoorOfTheGroup(4, "Mac", "C10", out mac);
             string[] cards = { NewCardNo(), NewCardNo() };
             var messages = new List<string>();
             var people = new CardHolderTests(_ac);
