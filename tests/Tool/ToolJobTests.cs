@@ -313,6 +313,23 @@ namespace Jalrevio.Tests
             }
         }
 
+        // A cell that fails conversion (text in the gender number column) fails the cardholder import: its message is
+        // shown and nothing is put in (the row was put in without its gender, and the import succeeded).
+        [Fact]
+        public void ACardholderCellThatFailsConversionFailsTheImport()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] columns = { "P_STR_CMPNAME", "P_STR_PSNNO", "P_STR_PSNNAME", "P_N_PSNGENDER" };
+            var rows = new System.Data.DataTable();
+            foreach (string column in columns)
+                rows.Columns.Add(column);
+            rows.Rows.Add("ALL", "I" + tag, "Grace", "F");
+            var messages = new List<string>();
+            Assert.False(CardHolderTests.WithMessages(messages, () => new Jalrevio.Enterprise.Tool.Database.ExportImportDAL().ImportDatabase(columns, rows, 0)));
+            Assert.Single(messages);
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM C_PSN_CARDHOLDER WHERE PSNNO = ?", "I" + tag));
+        }
+
         // Visitor import (behind the visitor licence): the file's visitors are put in as visitors of the type chosen.
         [Fact]
         public void VisitorsAreImportedFromAFileAsVisitorsOfTheTypeChosen()

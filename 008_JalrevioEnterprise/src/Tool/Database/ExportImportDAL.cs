@@ -621,7 +621,8 @@ namespace Jalrevio.Enterprise.Tool.Database
 
         /// <summary>
         /// Imports each row through the ImportPersonData stored procedure inside the caller's
-        /// transaction. Returns false if any row's procedure call failed.
+        /// transaction. Returns false if any cell failed to convert or any row's procedure call
+        /// failed.
         /// </summary>
         private bool ImportDB(OleDbTransaction trans, string[] ParamNames, DataTable dtimport)
         {
@@ -651,8 +652,8 @@ namespace Jalrevio.Enterprise.Tool.Database
             string paramName = string.Empty;
 
             // The parameter list is built once and reused for every row. A column that fails to
-            // convert keeps the value from the previous row rather than resetting to DBNull, so
-            // that earlier value is sent for this row.
+            // convert keeps the value from the previous row rather than resetting to DBNull; the
+            // import then fails and the caller rolls it back.
             foreach (DataRow dr in dtimport.Rows)
             {
                 rowCount++;
@@ -705,10 +706,10 @@ namespace Jalrevio.Enterprise.Tool.Database
                     }
                     catch (Exception e)
                     {
-                        // Conversion errors only pop up and get logged; they do not fail the
-                        // import. As an example of the log format, row 12, column 3 writes "Line
-                        // 0012(03) <message>".
+                        // Conversion errors pop up, get logged and fail the import. As an example
+                        // of the log format, row 12, column 3 writes "Line 0012(03) <message>".
                         System.Windows.Forms.MessageBox.Show(e.Message.ToString());
+                        rtn = false;
                         resultText = e.Message;
                         resultText = string.Format("Line {0:0000}({1:00}) {2}", rowCount, i + 1, resultText);
                         SysLog.LogWrite(SysConstant.Path.LogImportFile, resultText);
@@ -806,6 +807,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                     catch (Exception e)
                     {
                         System.Windows.Forms.MessageBox.Show(e.Message.ToString());
+                        rtn = false;
                         resultText = e.Message;
                         resultText = string.Format("Line {0:0000}({1:00}) {2}", rowCount, i + 1, resultText);
                         SysLog.LogWrite(SysConstant.Path.LogImportFile, resultText);
@@ -909,6 +911,7 @@ namespace Jalrevio.Enterprise.Tool.Database
                     catch (Exception e)
                     {
                         System.Windows.Forms.MessageBox.Show(e.Message.ToString());
+                        rtn = false;
                         resultText = e.Message;
                         resultText = string.Format("Line {0:0000}({1:00}) {2}", rowCount, i + 1, resultText);
                         SysLog.LogWrite(SysConstant.Path.LogImportFile, resultText);
