@@ -360,6 +360,20 @@ namespace Jalrevio.Tests
             Assert.Equal(typeId, Int("SELECT C.VSTTYPEID FROM V_VISIT_DETAIL D JOIN V_VISIT_COMPANY C ON C.VSTID = D.VSTID WHERE D.VSTNAME = ? AND D.VSTEMAIL = 'ada@example.org'", "Ada " + tag));
         }
 
+        // A visitor cell that fails conversion (text in the company number column) fails the import: nothing is put in.
+        [Fact]
+        public void AVisitorCellThatFailsConversionFailsTheImport()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            int typeId = Int("INSERT INTO V_VISIT_TYPE (VSTTYPECODE, CMPID, VSTTYPENAME) VALUES ('1', 0, ?) RETURNING VSTTYPEID", "Guests " + tag);
+            var rows = new System.Data.DataTable();
+            rows.Columns.Add("P_STR_VISITORNAME");
+            rows.Columns.Add("P_N_CMPID");
+            rows.Rows.Add("Ada " + tag, "x");
+            Assert.False(CardHolderTests.WithMessages(new List<string>(), () => new Jalrevio.Enterprise.Tool.Visitor.ExportImportDAL().ImportDatabase("1", typeId, 0, new[] { "P_STR_VISITORNAME", "P_N_CMPID" }, rows)));
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM V_VISIT_DETAIL WHERE VSTNAME = ?", "Ada " + tag));
+        }
+
         // The video bridge client takes its port from SocketSetting.xml, the file the configuration program writes
         // it into (not from DBsetting.xml beside it).
         [Fact]

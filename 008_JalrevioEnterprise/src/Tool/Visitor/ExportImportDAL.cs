@@ -584,8 +584,8 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                 conn = new OleDbConnection(SysVariable.QueryHelper.DefaultConnectionString);
                 conn.Open();
                 trans = conn.BeginTransaction();
-                // ImportDB writes no message on failure. Whatever went wrong is only in the import
-                // log, and the caller gets false.
+                // ImportDB shows a message only for a cell that fails conversion. Whatever went
+                // wrong is in the import log, and the caller gets false.
                 if (ImportDB(trans, VisitorTypeGubun, VisitorTypeID, CompanyID, ParamNames, dtImporting))
                 {
                     trans.Commit();
@@ -722,9 +722,9 @@ namespace Jalrevio.Enterprise.Tool.Visitor
             bool result = true;
             string log;
             string paramname = string.Empty;
-            // Parameter values are not reset between rows. A column missing from ParamNames, or a
-            // row whose conversion failed, sends the previous row's value (or DBNull for the first
-            // row) to the procedure.
+            // Parameter values are not reset between rows. A column missing from ParamNames sends
+            // the previous row's value (or DBNull for the first row) to the procedure; so does a
+            // cell whose conversion failed, which fails the import.
             foreach (DataRow dr in dtimport.Rows)
             {
                 rw++;
@@ -779,7 +779,7 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                                     case OleDbType.Integer:
                                         // Going through ToString means an empty cell throws a
                                         // FormatException here. That is caught below, logged
-                                        // against its row and column, and the import carries on.
+                                        // against its row and column, and fails the import.
                                         paramminfo[index].Value = Convert.ToInt32(dr[k].ToString());
                                         break;
                                     case OleDbType.Date:
@@ -793,10 +793,12 @@ namespace Jalrevio.Enterprise.Tool.Visitor
                     }
                     catch (Exception e)
                     {
-                        // A conversion error shows a message box for each bad cell and is then
-                        // logged as "Line rrrr(cc)". For example, row 12, column 3 is logged as
-                        // "Line 0012(03) ...". The row is still sent to the procedure afterwards.
+                        // A conversion error shows a message box for each bad cell, fails the
+                        // import and is logged as "Line rrrr(cc)". For example, row 12, column 3
+                        // is logged as "Line 0012(03) ...". The remaining cells and rows are still
+                        // tried.
                         System.Windows.Forms.MessageBox.Show(e.Message.ToString());
+                        result = false;
                         log = e.Message;
                         log = string.Format("Line {0:0000}({1:00}) {2}", rw, k + 1, log);
 
