@@ -52,10 +52,15 @@ namespace Jalrevio.Tests
                     grid.ActiveRow = grid.Rows[0];
                     Assert.Equal("Master One", CardHolderTests.Field<UltraTextEditor>(form, "tbxMSTName").Text);
                     Assert.True(((ActionResult)CardHolderTests.Call(form, "RegMasterCardForm_DataDelete", new ActionArgs("Tool_Delete", null))).IsSucceed);
+                    // Once its holder is retired the card's number is free, and is stored as a new master card.
+                    SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO A_OM_RETIRE (PSNID, RETTYPE) VALUES (" + psnid + ", 2)");
+                    Assert.True(Save(form, "25500001", "Holder's Card").IsSucceed);
                     return 0;
                 }
             });
-            Assert.Equal(1, AccessControlFixture.Count(Cards, _ac.CmpId));
+            Assert.Equal(2, AccessControlFixture.Count(Cards, _ac.CmpId));
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM A_OM_RETIRE WHERE PSNID = " + psnid);
+            SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM SA_ACC_MASTERCARD WHERE MSTNO = '25500001'");
             SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM C_PSN_CARDHOLDER WHERE PSNID = " + psnid);
         }
 

@@ -84,19 +84,12 @@ FROM C_PSN_COMPANY
 
         #region SQL
         /// <summary>
-        /// Counts matches in two places and adds them: master cards with this number, plus
-        /// cardholder cards that are in use (PSCUSE = 1) and carry the same card number. A total
-        /// above zero means the number is taken somewhere. Save treats any non-zero total as an
-        /// existing master card, so a number held only by an active cardholder card is sent to
-        /// Update, not Insert. Parameter order matters: the subquery's PSCCARDNO placeholder comes
-        /// first in the text and MSTNO second.
+        /// Counts the master cards with this number. A total above zero means the master card
+        /// exists, and Save updates it; otherwise Save inserts it. A cardholder card with the same
+        /// number is the form's check before saving, not this one.
         /// </summary>
         private readonly string _selExistMasterCardNo = @"
-            SELECT  COUNT(MSTNO) + 
-                         (SELECT count(*) from dbo.C_PSN_CardHolder_Card a,dbo.AC_PSN_CardHolder_Card b
-                           WHERE a.PSCID=b.PSCID AND a.PSNID=b.PSNID
-                             AND PSCCARDNO = ?
-                             AND PSCUSE = 1)
+            SELECT  COUNT(MSTNO)
             FROM    SA_ACC_MASTERCARD A 
             WHERE   MSTNO = ?
             ";
@@ -666,7 +659,6 @@ FROM C_PSN_COMPANY
             bool value = false;
 
             OleDbParamList parameters = new OleDbParamList();
-            parameters.Add(new OleDbParameter("CARDNO", OleDbType.VarWChar)).Value = MasterCardNO;
             parameters.Add(new OleDbParameter("MSTNO", OleDbType.VarWChar)).Value = MasterCardNO;
 
             try
