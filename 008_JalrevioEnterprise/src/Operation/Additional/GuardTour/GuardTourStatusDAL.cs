@@ -322,6 +322,9 @@ AND		GTH.GTHID = ?
         public void StartGuardTour(DataTable dt)
         {
             OleDbParamList paramList = new OleDbParamList();
+            OleDbConnection conn = new OleDbConnection(SysEnv.Database.ConnectString);
+            conn.Open();
+            OleDbTransaction tran = conn.BeginTransaction();
 
             try
             {
@@ -359,17 +362,27 @@ AND		GTH.GTHID = ?
 
                     // FillDataTable is used here only to run the INSERT, and the table it returns
                     // is discarded.
-                    QueryHelper.FillDataTable(_insGuardTourStatus, paramList);
+                    QueryHelper.FillDataTable(tran, _insGuardTourStatus, paramList);
                     // The list is cleared so the next row binds its own nineteen values from the
                     // first marker onward, instead of adding them after this row's values.
                     paramList.Clear();
                 }
+                tran.Commit();
             }
             catch (Exception ex)
             {
-                // Any failure is shown to the user and not rethrown. Rows inserted before the
-                // failure stay in place because no transaction is used.
+                // Any failure is shown to the user, the rows inserted before it are rolled back, so
+                // no partial tour stays, and the failure goes on to the caller.
+                if (tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 MessageBox.Show(ex.ToString());
+                throw;
+            }
+            finally
+            {
+                conn.Dispose();
             }
         }
 
