@@ -410,9 +410,7 @@ namespace Jalrevio.Data
 
 			if (list.Count > 0)
 			{
-				// RemoveAll clears the element's attributes and children but leaves the empty
-				// element in place.
-				list[0].RemoveAll();
+				list[0].ParentNode.RemoveChild(list[0]);
 			}
 
 			doc.Save(path);
@@ -443,8 +441,8 @@ namespace Jalrevio.Data
 
 				if (targetElement != null)
 				{
-					// Only empties the matched element, and saves only if one matched.
-					targetElement.RemoveAll();
+					// Saves only if one matched.
+					targetElement.ParentNode.RemoveChild(targetElement);
 					doc.Save(path);
 				}
 			}

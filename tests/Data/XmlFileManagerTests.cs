@@ -108,5 +108,15 @@ namespace Jalrevio.Tests
             _xml.ClearChildElement(_path, "sites");
             Assert.Empty(_xml.GetChildElementList(_path, "sites"));
         }
+
+        [Fact]
+        public void RemoveElementTakesTheElementOutOfTheFile()
+        {
+            _xml.RemoveElement(_path, "setup");
+            _xml.RemoveElement(_path, "site", "id", "1");
+
+            Assert.Null(_xml.GetElement(_path, "setup"));
+            Assert.Null(_xml.GetElement(_path, "site"));
+        }
     }
 }
