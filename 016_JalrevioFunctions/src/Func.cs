@@ -372,12 +372,12 @@ namespace Jalrevio.Functions
             string strReturn;
 
 
-            // Input is fixed width with no separator. Normally it is HHMM; when dispType is 3 it
-            // is HHHMM, so hours can exceed 99. A shorter or "0" input gives "00:00" for type 1
-            // and "" otherwise.
+            // Input is fixed width with no separator: HHMM, or for dispType 3 also HHHMM, so hours
+            // can exceed 99 (four characters are HHMM there too). A shorter or "0" input gives
+            // "00:00" for type 1 and "" otherwise.
             if (strTime != null && strTime.Trim() != "" && strTime != "0" && strTime.Length >= 4)
             {
-                if (dispType != 3) //Reports를 제외하고
+                if (dispType != 3 || strTime.Length < 5) //Reports를 제외하고
                 {
                     strHour = strTime.Substring(0, 2);
                     strMin = strTime.Substring(2, 2);

@@ -55,6 +55,7 @@ namespace Jalrevio.Tests
         {
             Assert.Equal("09:30", Func.StringToTimeDisp("0930", 1));
             Assert.Equal("100:30", Func.StringToTimeDisp("10030", 3));
+            Assert.Equal("12:30", Func.StringToTimeDisp("1230", 3));
             Assert.Equal("00:00", Func.StringToTimeDisp("0", 1));
             Assert.Equal("", Func.StringToTimeDisp("", 2));
             Assert.Equal("0930", Func.TimeToString("09:30"));
