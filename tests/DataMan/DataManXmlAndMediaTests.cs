@@ -33,6 +33,22 @@ namespace Jalrevio.Tests
         }
 
         [Fact]
+        public void NonAsciiTextOfBeginNodeAndObjToXml_ReadsBackAsTheSameUtf8Bytes()
+        {
+            VNP_USER user = new VNP_USER();
+            ObjectByteArrayConverter.SetString(user.name, "Café 관리자");
+            ObjectByteArrayConverter.SetString(user.password, "비밀é");
+            XMLHelper xml = new XMLHelper("LIST");
+            xml.BeginNode("USER", user);
+
+            VNP_USER back = new XMLHelper(xml.XmlToArray()).GetXmlByNames("USER").XmlToObj<VNP_USER>();
+            VNP_USER backEx = new XMLHelper(XMLHelperEx.ObjToXml(user, "USER").XmlToArray()).XmlToObj<VNP_USER>();
+
+            Assert.Equal(user.name, back.name);
+            Assert.Equal("비밀é", ObjectByteArrayConverter.ByteArrayToString(backEx.password));
+        }
+
+        [Fact]
         public void XmlHelper_FindsChildrenByNameAndAttributeFilter_AndRejectsBadXml()
         {
             XMLHelper list = new XMLHelper(Encoding.UTF8.GetBytes(

@@ -564,7 +564,7 @@ namespace DataMan.Utility
                                         if (attr.Length > 0)
                                         {
                                             byte[] buf = new byte[attr[0].SizeConst];
-                                            byte[] passbyte = Encoding.Default.GetBytes(passStr);
+                                            byte[] passbyte = Encoding.UTF8.GetBytes(passStr);
                                             // If the encoded text is too long for the marshalled
                                             // size, characters are cut from the end until it fits.
                                             // For example, 13 bytes for SizeConst 10 gives an
@@ -574,7 +574,7 @@ namespace DataMan.Utility
                                             {
                                                 int temp = passbyte.Length - attr[0].SizeConst;
                                                 temp = temp / 2 + temp % 2 + 1;
-                                                passbyte = Encoding.Default.GetBytes(passStr.Substring(0, Math.Max(0, passStr.Length - temp)));
+                                                passbyte = Encoding.UTF8.GetBytes(passStr.Substring(0, Math.Max(0, passStr.Length - temp)));
                                             }
                                             // Min keeps the copy inside buf when the trim still
                                             // leaves more bytes than SizeConst.
@@ -582,7 +582,7 @@ namespace DataMan.Utility
                                             info.SetValue(instance, buf);
                                         }
                                         else
-                                            info.SetValue(instance, Encoding.Default.GetBytes(passStr));
+                                            info.SetValue(instance, Encoding.UTF8.GetBytes(passStr));
                                     }
                                     else
                                     {
@@ -613,13 +613,13 @@ namespace DataMan.Utility
                                                     else if (attr.Length > 0)
                                                     {
                                                         byte[] buf = new byte[attr[0].SizeConst];
-                                                        byte[] passbyte = Encoding.Default.GetBytes(xAttr.Value);
+                                                        byte[] passbyte = Encoding.UTF8.GetBytes(xAttr.Value);
                                                         if (passbyte.Length > attr[0].SizeConst)
                                                         {
                                                             int temp = passbyte.Length - attr[0].SizeConst;
 
                                                             temp = temp / 2 + temp % 2 + 1;
-                                                            passbyte = Encoding.Default.GetBytes(xAttr.Value.Substring(0,xAttr.Value.Length-temp));
+                                                            passbyte = Encoding.UTF8.GetBytes(xAttr.Value.Substring(0,xAttr.Value.Length-temp));
                                                         }
                                                         // As in the password branch, Min keeps the copy inside
                                                         // buf when the trim still leaves more bytes than
@@ -628,7 +628,7 @@ namespace DataMan.Utility
                                                         info.SetValue(instance, buf);
                                                     }
                                                     else
-                                                        info.SetValue(instance, Encoding.Default.GetBytes(xAttr.Value));
+                                                        info.SetValue(instance, Encoding.UTF8.GetBytes(xAttr.Value));
                                                 }
                                                 catch(FormatException ex) {
                                                     Diagnostics.SolralixDebug.WriteLine(string.Format("Exception : {0} - {1}",
