@@ -1,7 +1,10 @@
 using System;
+using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
 using Jalrevio.Enterprise.Monitoring.OutputMonitoring;
 using UsClient;
 using Xunit;
@@ -100,6 +103,58 @@ namespace Jalrevio.Tests
                 });
 
                 Assert.Equal(new[] { "4", "1" }, states);
+            }
+        }
+
+        // Device 1's input 12 and device 11's input 2 on the same site and loop: their ids run together alike
+        // ("9011112"). Each going on changes the icon of its own item in the input list.
+        [Fact]
+        public void TwoInputsWhoseIdsRunTogetherAlikeEachChangeTheirOwnIconInOutputMonitoringsList()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (new MonitoringRig())
+            {
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE (DEVICEIDX, DEVICETYPE, DEVICENAME, SITEID, LOOPID, DEVICEID, ACTIVE) VALUES (902, 'C34', 'mon-ctrl-11', 901, 1, 11, 1)");
+                Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("INSERT INTO T_SYS_DEVICE_IN (DEVICEIDX, INPUTNO, INPUTREALNO, INPUTNAME, DOORID, INPUTTYPE, BLFID, ICNGROUPID, ISUSE, USEPLAN) VALUES (901, 12, 12, 'Mon Input 12', 0, 3, 901, 1, 1, 1), (902, 2, 2, 'Mon Input B', 0, 3, 901, 1, 1, 1)");
+                try
+                {
+                    bool[] changed = EnterpriseFixture.OnOwnThread(() =>
+                    {
+                        using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                        {
+                            form.Show();
+                            Application.DoEvents();
+                            // The inputs' icon group (1) with its "on" picture.
+                            Field<ImageList>(form, "_imlIcon").Images.Add("12", new Bitmap(16, 16));
+                            UltraListView list = Field<UltraListView>(form, "lvInput");
+                            typeof(OutStatusForm).GetMethod("InitStatusListView", Member).Invoke(form, new object[] { list, 'I', Field<DataTable>(form, "_dtAllInput") });
+                            UltraListViewItem[] items = new[] { "Mon Input 12", "Mon Input B" }.Select(n => list.Items.Cast<UltraListViewItem>().Single(i => Convert.ToString(i.Value) == n)).ToArray();
+                            Image before = new Bitmap(4, 4);
+                            foreach (UltraListViewItem item in items) item.Appearance.Image = before;
+                            // Each input's status row edited to "on", as the status check leaves it.
+                            foreach (string[] point in new[] { new[] { "1", "12" }, new[] { "11", "2" } })
+                            {
+                                DataTable status = new DataTable();
+                                foreach (string column in new[] { "SITEID", "LOOPID", "DEVID", "INOUTNO", "VALUE" }) status.Columns.Add(column);
+                                DataRow row = status.Rows.Add("901", "1", point[0], point[1], "0");
+                                row.AcceptChanges();
+                                row.BeginEdit();
+                                row["VALUE"] = "1";
+                                typeof(OutStatusForm).GetMethod("SetIOImage", Member).Invoke(form, new object[] { 'I', row, Field<UltraGrid>(form, "gridInput").DataSource, list });
+                            }
+                            bool[] seen = items.Select(i => i.Appearance.Image != before).ToArray();
+                            form.Close();
+                            return seen;
+                        }
+                    });
+
+                    Assert.Equal(new[] { true, true }, changed);
+                }
+                finally
+                {
+                    Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE_IN WHERE DEVICEIDX = 902");
+                    Jalrevio.Enterprise.SysVariable.QueryHelper.ExecuteNonQuery("DELETE FROM T_SYS_DEVICE WHERE DEVICEIDX = 902");
+                }
             }
         }
     }

@@ -152,10 +152,10 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
                 if (deviceRow.Length != 0) {
                     UltraListViewItem deviceItem = new UltraListViewItem();
                     foreach (UltraListViewItem item in listview.Items) {
-                        // The list item key is the four ids joined with no separator. For example,
-                        // site 1, loop 12, device 3, point 4 gives "11234". The keys given to the
-                        // list items must be built the same way.
-                        if (item.Key == deviceRow[0]["SITEID"].ToString() + deviceRow[0]["LOOPID"].ToString() + deviceRow[0]["DEVID"].ToString() + deviceRow[0]["INOUTNO"].ToString()) {
+                        // The list item key is the four ids joined with "_". For example, site 1,
+                        // loop 12, device 3, point 4 gives "1_12_3_4". The keys given to the list
+                        // items must be built the same way.
+                        if (item.Key == deviceRow[0]["SITEID"].ToString() + "_" + deviceRow[0]["LOOPID"].ToString() + "_" + deviceRow[0]["DEVID"].ToString() + "_" + deviceRow[0]["INOUTNO"].ToString()) {
                             // If no item matches, deviceItem stays a new item that is not in the
                             // list. Setting its image then has no visible effect.
                             deviceItem = item;
@@ -200,7 +200,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring {
             // The door item is matched with the same joined-id key used for the input and output
             // list items.
             foreach (UltraListViewItem item in lvDoor.Items) {
-                if (item.Key == pRow["SITEID"].ToString() + pRow["LOOPID"].ToString() + pRow["DEVID"].ToString() + pRow["INOUTNO"].ToString()) {
+                if (item.Key == pRow["SITEID"].ToString() + "_" + pRow["LOOPID"].ToString() + "_" + pRow["DEVID"].ToString() + "_" + pRow["INOUTNO"].ToString()) {
                     deviceItem = item;
                     break;
                 }

@@ -53,13 +53,13 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         for (int idx = 0; idx < dataSource.Rows.Count; idx++)
                         {
                             UltraListViewItem listviewItem = new UltraListViewItem();
-                            // The key joins SITEID, LOOPID, DEVID and INOUTNO as text with no
-                            // separator. For example, 1, 12, 3 and 4 give "11234". SetListViewItem
-                            // builds the same string to find items, so both places must change
-                            // together.
-                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString()
-                                + dataSource.Rows[idx]["LOOPID"].ToString()
-                                + dataSource.Rows[idx]["DEVID"].ToString()
+                            // The key joins SITEID, LOOPID, DEVID and INOUTNO as text with "_"
+                            // between them. For example, 1, 12, 3 and 4 give "1_12_3_4", which site 11,
+                            // loop 2 cannot give. SetListViewItem, SetIOImage and SetDoorImage build
+                            // the same string to find items, so these places must change together.
+                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString() + "_"
+                                + dataSource.Rows[idx]["LOOPID"].ToString() + "_"
+                                + dataSource.Rows[idx]["DEVID"].ToString() + "_"
                                 + dataSource.Rows[idx]["INOUTNO"].ToString();
                             listviewItem.Value = dataSource.Rows[idx]["NAME"].ToString();
 
@@ -94,9 +94,9 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         for (int idx = 0; idx < dataSource.Rows.Count; idx++)
                         {
                             UltraListViewItem listviewItem = new UltraListViewItem();
-                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString()
-                                + dataSource.Rows[idx]["LOOPID"].ToString()
-                                + dataSource.Rows[idx]["DEVID"].ToString()
+                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString() + "_"
+                                + dataSource.Rows[idx]["LOOPID"].ToString() + "_"
+                                + dataSource.Rows[idx]["DEVID"].ToString() + "_"
                                 + dataSource.Rows[idx]["INOUTNO"].ToString();
                             listviewItem.Value = dataSource.Rows[idx]["NAME"].ToString();
 
@@ -131,9 +131,9 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         for (int idx = 0; idx < dataSource.Rows.Count; idx++)
                         {
                             UltraListViewItem listviewItem = new UltraListViewItem();
-                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString()
-                                + dataSource.Rows[idx]["LOOPID"].ToString()
-                                + dataSource.Rows[idx]["DEVID"].ToString()
+                            listviewItem.Key = dataSource.Rows[idx]["SITEID"].ToString() + "_"
+                                + dataSource.Rows[idx]["LOOPID"].ToString() + "_"
+                                + dataSource.Rows[idx]["DEVID"].ToString() + "_"
                                 + dataSource.Rows[idx]["INOUTNO"].ToString();
                             listviewItem.Value = dataSource.Rows[idx]["NAME"].ToString();
 
@@ -409,11 +409,11 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
                         {
                             StatusArgs devKey = (StatusArgs)listview.Items[viewIndex].Tag;
 
-                            // Builds the same concatenated key that InitStatusListView stores in
+                            // Builds the same "_"-joined key that InitStatusListView stores in
                             // Item.Key.
-                            string key = dataSource.Rows[dataSourceIndex][siteidIndex].ToString()
-                                        + dataSource.Rows[dataSourceIndex][loopidIndex].ToString()
-                                        + dataSource.Rows[dataSourceIndex][deviceidIndex].ToString()
+                            string key = dataSource.Rows[dataSourceIndex][siteidIndex].ToString() + "_"
+                                        + dataSource.Rows[dataSourceIndex][loopidIndex].ToString() + "_"
+                                        + dataSource.Rows[dataSourceIndex][deviceidIndex].ToString() + "_"
                                         + dataSource.Rows[dataSourceIndex][ioIndex].ToString();
 
                             if (listview.Items[viewIndex].Key == key)
