@@ -157,5 +157,33 @@ namespace Jalrevio.Tests
                 }
             }
         }
+
+        // The door grid's icons set all at once: each door row gets a picture of the form's icon list.
+        [Fact]
+        public void SettingTheDoorGridsIconsGivesEachDoorAPictureInOutputMonitoring()
+        {
+            Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
+            using (new MonitoringRig())
+            {
+                int[] rows = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new OutStatusForm { MenuId = "Menu_OutputMonitoring" })
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Field<ImageList>(form, "_imlIcon").Images.Add("9011", new Bitmap(16, 16));
+                        DataTable doors = (DataTable)Field<UltraGrid>(form, "gridDoor").DataSource;
+                        foreach (DataRow row in doors.Rows) row["ICON"] = DBNull.Value;
+                        typeof(OutStatusForm).GetMethod("SetGridIcon", Member).Invoke(form, new object[] { 'D' });
+                        int[] counts = { doors.Rows.Count, doors.Rows.Cast<DataRow>().Count(r => r["ICON"] is Image) };
+                        form.Close();
+                        return counts;
+                    }
+                });
+
+                Assert.True(rows[0] > 0);
+                Assert.Equal(rows[0], rows[1]);
+            }
+        }
     }
 }

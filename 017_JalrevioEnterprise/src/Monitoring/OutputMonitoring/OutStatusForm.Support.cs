@@ -510,7 +510,7 @@ namespace Jalrevio.Enterprise.Monitoring.OutputMonitoring
         private void SetGridIcon(char deviceTypeCode)
         {
             UltraGrid employeeGrid = null;
-            ImageList icon = null;
+            ImageList icon = _imlIcon;
 
             if (deviceTypeCode == 'D')
                 employeeGrid = gridDoor;
