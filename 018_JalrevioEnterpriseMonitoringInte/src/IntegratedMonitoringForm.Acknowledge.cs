@@ -287,13 +287,16 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 				
 			// The acknowledge menu items and toolbar tools stay disabled while this runs. They are
 			// re-enabled after the summary log, because the catch-all below lets execution always
-			// reach that point.
-			ctmArmEvtGridRow.Items[0].Enabled = false;
-			ctmArmEvtGridRow.Items[1].Enabled = false;
-			_tbrManager.Tools[TOOL_ACKSELECT].SharedProps.Enabled = false;
-			_tbrManager.Tools[TOOL_ACKPARTIAL].SharedProps.Enabled = false;
-			_tbrManager.Tools[TOOL_ACKALL].SharedProps.Enabled = false;
-			_tbrManager.Tools[TOOL_ACKDETAIL].SharedProps.Enabled = false;
+			// reach that point. Both changes run on the UI thread, as do the row marks below.
+			this.Invoke(new MethodInvoker(delegate
+			{
+				ctmArmEvtGridRow.Items[0].Enabled = false;
+				ctmArmEvtGridRow.Items[1].Enabled = false;
+				_tbrManager.Tools[TOOL_ACKSELECT].SharedProps.Enabled = false;
+				_tbrManager.Tools[TOOL_ACKPARTIAL].SharedProps.Enabled = false;
+				_tbrManager.Tools[TOOL_ACKALL].SharedProps.Enabled = false;
+				_tbrManager.Tools[TOOL_ACKDETAIL].SharedProps.Enabled = false;
+			}));
 
 			try
 			{
@@ -342,9 +345,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 // counts as acknowledged because the server call succeeded.
                                 try
                                 {
-                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    this.Invoke(new MethodInvoker(delegate
+                                    {
+                                        row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                        row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                        row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    }));
                                 }
                                 catch
 								{
@@ -397,9 +403,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 #region AcknowledgeTime 확인
                                 try
                                 {
-                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    this.Invoke(new MethodInvoker(delegate
+                                    {
+                                        row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                        row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                        row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    }));
                                 }
                                 catch
 								{
@@ -426,9 +435,12 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
                                 #region AcknowledgeTime 확인
                                 try
                                 {
-                                    row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
-                                    row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
-                                    row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    this.Invoke(new MethodInvoker(delegate
+                                    {
+                                        row.Cells["ICON"].Value = _imgAckAlarmEvent;				// Acknowledged Event Alarm Image
+                                        row.Cells["ACKALARM"].Value = true;						// AcknowlegeFlag
+                                        row.Cells["ACKTEXT"].Value = strNotes;							// Alarm acknowledege Notes
+                                    }));
                                 }
                                 catch
 								{
@@ -457,13 +469,18 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 
             Logger.WriteLog(actResultNoAction);
 
-			_tbrManager.Tools[TOOL_ACKSELECT].SharedProps.Enabled = true;
-			_tbrManager.Tools[TOOL_ACKPARTIAL].SharedProps.Enabled = true;
-			_tbrManager.Tools[TOOL_ACKALL].SharedProps.Enabled = true;
-			_tbrManager.Tools[TOOL_ACKDETAIL].SharedProps.Enabled = true;
+			// A form closed while this ran has no handle left to run on, and nothing to give back.
+			if (this.IsHandleCreated)
+				this.Invoke(new MethodInvoker(delegate
+				{
+					_tbrManager.Tools[TOOL_ACKSELECT].SharedProps.Enabled = true;
+					_tbrManager.Tools[TOOL_ACKPARTIAL].SharedProps.Enabled = true;
+					_tbrManager.Tools[TOOL_ACKALL].SharedProps.Enabled = true;
+					_tbrManager.Tools[TOOL_ACKDETAIL].SharedProps.Enabled = true;
 
-			ctmArmEvtGridRow.Items[0].Enabled = true;
-			ctmArmEvtGridRow.Items[1].Enabled = true;
+					ctmArmEvtGridRow.Items[0].Enabled = true;
+					ctmArmEvtGridRow.Items[1].Enabled = true;
+				}));
 		}
 
 		/// <summary>
@@ -519,10 +536,15 @@ namespace Jalrevio.Enterprise.Monitoring.IntegratedMonitoring
 						if ((result.Succeed) && (isAckAlarm != false))
                         {
                             // Cells are addressed by index here, so columns 0, 22 and 23 must stay
-                            // Acknowledge, AcknowledgeFlag and Notes.
-                            this.gridAlarmEvent.Selected.Rows[i].Cells[0].Value = _imgAckAlarmEvent;	// Acknowledged Event Alarm Image
-                            this.gridAlarmEvent.Selected.Rows[i].Cells[22].Value = true;				// AcknowlegeFlag
-                            this.gridAlarmEvent.Selected.Rows[i].Cells[23].Value = strNotes;			// Alarm acknowledege Notes
+                            // Acknowledge, AcknowledgeFlag and Notes. They are set on the UI thread,
+                            // unless the form has closed meanwhile.
+                            if (this.IsHandleCreated)
+                                this.Invoke(new MethodInvoker(delegate
+                                {
+                                    this.gridAlarmEvent.Selected.Rows[i].Cells[0].Value = _imgAckAlarmEvent;	// Acknowledged Event Alarm Image
+                                    this.gridAlarmEvent.Selected.Rows[i].Cells[22].Value = true;				// AcknowlegeFlag
+                                    this.gridAlarmEvent.Selected.Rows[i].Cells[23].Value = strNotes;			// Alarm acknowledege Notes
+                                }));
                             listMessage = LogMessageSetting(result.Succeed, Convert.ToString(this.gridAlarmEvent.Selected.Rows[i].Cells[10].Value), listMessage, revokeAction, result.Reason, "");
                         }
                         else

@@ -227,6 +227,52 @@ namespace Jalrevio.Tests
             }
         }
 
+        // An anti-passback alarm revoked from its row menu and a refused card's alarm acknowledged by the toolbar's
+        // tool: their rows are marked, and the menu given back, on the form's own thread.
+        [Fact]
+        public void AlarmsRevokedAndAcknowledgedAreMarkedOnTheFormsThread()
+        {
+            LogInForIntegratedMonitoring();
+            using (var rig = new MonitoringRig())
+            {
+                rig.Connect();
+                object[] seen = EnterpriseFixture.OnOwnThread(() =>
+                {
+                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
+                    {
+                        form.Show();
+                        WaitFor(() => false, 2500);
+                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
+                        foreach (string status in new[] { "3", "1" })
+                        {
+                            int before = alarms.Rows.Count;
+                            UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", status);
+                            WaitFor(() => alarms.Rows.Count > before);
+                        }
+                        var rowMenu = Field<ContextMenuStrip>(form, "ctmArmEvtGridRow");
+                        var threads = new System.Collections.Concurrent.ConcurrentBag<int>();
+                        ((DataTable)alarms.DataSource).ColumnChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                        rowMenu.Items[0].EnabledChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                        // The newest alarm (the refused card) is on top.
+                        alarms.Selected.Rows.Clear();
+                        alarms.Selected.Rows.Add(alarms.Rows[1]);
+                        typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(rowMenu, new object[] { new ToolStripItemClickedEventArgs(rowMenu.Items[2]) });
+                        WaitFor(() => true.Equals(alarms.Rows[1].Cells["ACKALARM"].Value), 5000);
+                        alarms.Selected.Rows.Clear();
+                        alarms.Selected.Rows.Add(alarms.Rows[0]);
+                        VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
+                        WaitFor(() => true.Equals(alarms.Rows[0].Cells["ACKALARM"].Value) && rowMenu.Items[0].Enabled, 5000);
+                        object[] result = { alarms.Rows[1].Cells["EVENTTYPECODE"].Value, alarms.Rows[0].Cells["ACKALARM"].Value, alarms.Rows[1].Cells["ACKALARM"].Value,
+                                            threads.Count > 0, threads.All(t => t == System.Threading.Thread.CurrentThread.ManagedThreadId) };
+                        form.Close();
+                        return result;
+                    }
+                });
+
+                Assert.Equal(new object[] { "AAPI", true, true, true, true }, seen);
+            }
+        }
+
         // The icon list read for the plan leaves no reader (and its connection) open.
         [Fact]
         public void LoadingTheIconListLeavesNoReaderOpen()
