@@ -15,7 +15,8 @@ namespace Jalrevio.Tests
     public class BackUpScheduleTests : IClassFixture<EnterpriseFixture>
     {
         // The backup and delete jobs show their schedules when the form opens again: days between backups, months
-        // of data kept, and start times before 01:00 (held by the agent as the numbers 3000 and 4500).
+        // of data kept, and start times before 01:00 (held by the agent as the numbers 3000 and 4500); each can then
+        // be deleted and made again as shown.
         [Fact]
         public void TheScheduledJobsShowTheirSchedulesWhenTheFormOpensAgain()
         {
@@ -40,9 +41,24 @@ namespace Jalrevio.Tests
                         Find<UltraButton>(form, "ultraButton2").PerformClick();
                     }
                     using (var form = new BackUpForm())
-                        return string.Join(" ", new[] { "scheduleTime1", "ultraComboEditor1", "ultraMaskedEdit1", "ultraComboEditor7" }.Select(name => Find<Control>(form, name).Text));
+                    {
+                        string texts = string.Join(" ", new[] { "scheduleTime1", "ultraComboEditor1", "ultraMaskedEdit1", "ultraComboEditor7" }.Select(name => Find<Control>(form, name).Text));
+                        // Each job is deleted and made again with the schedule it opened with.
+                        form.Show();
+                        Find<UltraButton>(form, "BN_Delete1").PerformClick();
+                        Find<UltraButton>(form, "BN_Create1").PerformClick();
+                        UltraTabControl tabs = Find<UltraTabControl>(form, "ultraTabControl1");
+                        tabs.SelectedTab = tabs.Tabs[1];
+                        Find<UltraButton>(form, "ultraButton1").PerformClick();
+                        Find<UltraButton>(form, "ultraButton2").PerformClick();
+                        return texts;
+                    }
                 });
                 Assert.Equal("00:30 2 00:45 3", shown);
+                string created = SysVariable.Localizer.GetLocalizedMessage("Info_Schedule_Created").Message;
+                string deleted = SysVariable.Localizer.GetLocalizedMessage("Info_Schedule_Delete").Message;
+                Assert.Equal(new[] { created, created, deleted, created, deleted, created }, messages);
+                Assert.Equal(2, agent.JobServer.Jobs.Item("Access_Daily_Full_").JobSchedules.Item(1).Schedule.FrequencyInterval);
             }
             finally
             {
