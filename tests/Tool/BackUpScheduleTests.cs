@@ -67,5 +67,32 @@ namespace Jalrevio.Tests
                         agent.JobServer.Jobs.Remove(job);
             }
         }
+
+        // Delete removes the job of the kind chosen: with Weekly chosen (no weekly job) it has nothing to remove, and
+        // once Daily is chosen again it removes the daily backup job.
+        [Fact]
+        public void DeleteRemovesTheJobOfTheKindChosen()
+        {
+            var messages = new List<string>();
+            var agent = new SQLDMO.SQLServer2Class();
+            agent.Connect(SysEnv.Database.HostName, SysEnv.Database.UserName, SysEnv.Database.Password);
+            CardHolderTests.WithMessages(messages, () =>
+            {
+                using (var form = new BackUpForm())
+                {
+                    form.Show();
+                    Find<UltraButton>(form, "BN_Create1").PerformClick();
+                    Find<RadioButton>(form, "radioButton2").Checked = true;
+                    Find<UltraButton>(form, "BN_Delete1").PerformClick();
+                    Find<RadioButton>(form, "radioButton1").Checked = true;
+                    Find<UltraButton>(form, "BN_Delete1").PerformClick();
+                }
+                return 0;
+            });
+            bool kept = Enumerable.Range(1, agent.JobServer.Jobs.Count).Any(i => agent.JobServer.Jobs.Item(i).Name == "Access_Daily_Full_");
+            if (kept)
+                agent.JobServer.Jobs.Remove("Access_Daily_Full_");
+            Assert.False(kept);
+        }
     }
 }

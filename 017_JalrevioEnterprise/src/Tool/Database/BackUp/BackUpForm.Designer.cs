@@ -989,6 +989,12 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
             this.BN_BackUp.Click += new System.EventHandler(this.BN_BackUp_Click);
             this.BN_Create1.Click += new System.EventHandler(this.BN_Create1_Click);
             this.BN_Delete1.Click += new System.EventHandler(this.BN_Delete1_Click);
+            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton7.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
+            this.radioButton8.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
+            this.radioButton9.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             this.ultraButton1.Click += new System.EventHandler(this.ultraButton1_Click);
             this.ultraButton2.Click += new System.EventHandler(this.ultraButton2_Click);

@@ -223,6 +223,20 @@ namespace Jalrevio.Enterprise.Tool.Database.BackUp
 		#endregion
 
 		#region Event Handlers
+		/// <summary>
+		/// Each kind (daily, weekly, monthly) has its own job: choosing a kind shows its job, if there is one,
+		/// and the Create or Delete button for it, so Delete removes the job shown.
+		/// </summary>
+		private void radioButton1_CheckedChanged(object sender, EventArgs e)
+		{
+			Select_Schedule(Job_Name1, true);
+		}
+
+		private void radioButton8_CheckedChanged(object sender, EventArgs e)
+		{
+			Select_Schedule(Job_Name2, false);
+		}
+
 		private void TE_File_Name_TextChanged(object sender, EventArgs e)
 		{
 			this.Backup_Restore_Button();
