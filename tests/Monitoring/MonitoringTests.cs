@@ -29,6 +29,20 @@ namespace Jalrevio.Tests
         }
 
         // Pumps the form's messages until the condition holds (at most the given time).
+        // The threads on which the alarm list's cells and the row menu's first item are changed from now on.
+        private static System.Collections.Concurrent.ConcurrentBag<int> ThreadsOfChanges(Form form)
+        {
+            var threads = new System.Collections.Concurrent.ConcurrentBag<int>();
+            ((DataTable)Field<UltraGrid>(form, "gridAlarmEvent").DataSource).ColumnChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            Field<ContextMenuStrip>(form, "ctmArmEvtGridRow").Items[0].EnabledChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            return threads;
+        }
+
+        private static bool AllOnThisThread(System.Collections.Concurrent.ConcurrentBag<int> threads)
+        {
+            return threads.Count > 0 && threads.All(t => t == System.Threading.Thread.CurrentThread.ManagedThreadId);
+        }
+
         private static void WaitFor(Func<bool> condition, int milliseconds = 20000)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -175,27 +189,29 @@ namespace Jalrevio.Tests
                         // The newest alarm is on top.
                         object[] result = { alarms.Rows[1].Cells["PSNNAME"].Value, alarms.Rows[1].Cells["PSNPHOTO"].Value is System.Drawing.Image,
                                             alarms.Rows[0].Cells["DORNAME"].Value, marked == null ? null : marked.Text, marked != null && marked.isAlarm };
-                        // Both selected (T_EVT_ALARM and T_EVT_IO), acknowledged by the toolbar's tool.
+                        // Both selected (T_EVT_ALARM and T_EVT_IO), acknowledged by the toolbar's tool; the rows are marked
+                        // and the row menu given back on the form's own thread.
+                        var threads = ThreadsOfChanges(form);
                         foreach (UltraGridRow row in alarms.Rows) alarms.Selected.Rows.Add(row);
                         VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
-                        WaitFor(() => alarms.Rows.Cast<UltraGridRow>().All(r => true.Equals(r.Cells["ACKALARM"].Value)), 5000);
+                        WaitFor(() => alarms.Rows.Cast<UltraGridRow>().All(r => true.Equals(r.Cells["ACKALARM"].Value)) && Field<ContextMenuStrip>(form, "ctmArmEvtGridRow").Items[0].Enabled, 5000);
                         // The icon column draws each row's picture, not its type name.
                         DataGridView view = alarms.Controls.OfType<DataGridView>().First();
                         result = result.Concat(alarms.Rows.Cast<UltraGridRow>().Select(r => r.Cells["ACKALARM"].Value))
-                            .Concat(view.Rows.Cast<DataGridViewRow>().Select(r => (object)(r.Cells["ICON"].FormattedValue is Image))).ToArray();
+                            .Concat(view.Rows.Cast<DataGridViewRow>().Select(r => (object)(r.Cells["ICON"].FormattedValue is Image))).Concat(new object[] { AllOnThisThread(threads) }).ToArray();
                         form.Close();
                         return result;
                     }
                 });
 
-                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true, true, true, true, true }, seen);
+                Assert.Equal(new object[] { MonitoringRig.HolderName, true, "Mon Door", "Mon Door", true, true, true, true, true, true }, seen);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_IO WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
             }
         }
 
         // An anti-passback alarm revoked from its row menu: the controller's anti-passback is reset and the alarm is
-        // acknowledged, in the list and in the event table.
+        // acknowledged, in the list (on the form's own thread) and in the event table.
         [Fact]
         public void AnAntipassbackAlarmRevokedFromItsRowMenuIsAcknowledged()
         {
@@ -214,62 +230,17 @@ namespace Jalrevio.Tests
                         UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", "3");
                         WaitFor(() => alarms.Rows.Count > 0);
                         var rowMenu = Field<ContextMenuStrip>(form, "ctmArmEvtGridRow");
+                        var threads = ThreadsOfChanges(form);
                         typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(rowMenu, new object[] { new ToolStripItemClickedEventArgs(rowMenu.Items[2]) });
                         WaitFor(() => true.Equals(alarms.Rows[0].Cells["ACKALARM"].Value), 5000);
-                        object[] result = { alarms.Rows[0].Cells["EVENTTYPECODE"].Value, alarms.Rows[0].Cells["ACKALARM"].Value };
+                        object[] result = { alarms.Rows[0].Cells["EVENTTYPECODE"].Value, alarms.Rows[0].Cells["ACKALARM"].Value, AllOnThisThread(threads) };
                         form.Close();
                         return result;
                     }
                 });
 
-                Assert.Equal(new object[] { "AAPI", true }, seen);
+                Assert.Equal(new object[] { "AAPI", true, true }, seen);
                 Assert.Equal(1, MonitoringRig.Count("SELECT COUNT(*) FROM T_EVT_ALARM WHERE ACK = 1 AND DEVICEIDX = ?", MonitoringRig.DeviceIdx));
-            }
-        }
-
-        // An anti-passback alarm revoked from its row menu and a refused card's alarm acknowledged by the toolbar's
-        // tool: their rows are marked, and the menu given back, on the form's own thread.
-        [Fact]
-        public void AlarmsRevokedAndAcknowledgedAreMarkedOnTheFormsThread()
-        {
-            LogInForIntegratedMonitoring();
-            using (var rig = new MonitoringRig())
-            {
-                rig.Connect();
-                object[] seen = EnterpriseFixture.OnOwnThread(() =>
-                {
-                    using (var form = new IntegratedMonitoringForm { MenuId = "Menu_IntegratedMonitoring" })
-                    {
-                        form.Show();
-                        WaitFor(() => false, 2500);
-                        UltraGrid alarms = Field<UltraGrid>(form, "gridAlarmEvent");
-                        foreach (string status in new[] { "3", "1" })
-                        {
-                            int before = alarms.Rows.Count;
-                            UsClientServer.Device(MonitoringRig.Site, 1, 1).RaiseCardEvent(MonitoringRig.CardNo, "1", "2", status);
-                            WaitFor(() => alarms.Rows.Count > before);
-                        }
-                        var rowMenu = Field<ContextMenuStrip>(form, "ctmArmEvtGridRow");
-                        var threads = new System.Collections.Concurrent.ConcurrentBag<int>();
-                        ((DataTable)alarms.DataSource).ColumnChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
-                        rowMenu.Items[0].EnabledChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
-                        // The newest alarm (the refused card) is on top.
-                        alarms.Selected.Rows.Clear();
-                        alarms.Selected.Rows.Add(alarms.Rows[1]);
-                        typeof(ToolStrip).GetMethod("OnItemClicked", Member).Invoke(rowMenu, new object[] { new ToolStripItemClickedEventArgs(rowMenu.Items[2]) });
-                        WaitFor(() => true.Equals(alarms.Rows[1].Cells["ACKALARM"].Value), 5000);
-                        alarms.Selected.Rows.Clear();
-                        alarms.Selected.Rows.Add(alarms.Rows[0]);
-                        VideoSettingTests.Tool(form, "Form_Mon_Tool_AckSelectAlarmEvent");
-                        WaitFor(() => true.Equals(alarms.Rows[0].Cells["ACKALARM"].Value) && rowMenu.Items[0].Enabled, 5000);
-                        object[] result = { alarms.Rows[1].Cells["EVENTTYPECODE"].Value, alarms.Rows[0].Cells["ACKALARM"].Value, alarms.Rows[1].Cells["ACKALARM"].Value,
-                                            threads.Count > 0, threads.All(t => t == System.Threading.Thread.CurrentThread.ManagedThreadId) };
-                        form.Close();
-                        return result;
-                    }
-                });
-
-                Assert.Equal(new object[] { "AAPI", true, true, true, true }, seen);
             }
         }
 
