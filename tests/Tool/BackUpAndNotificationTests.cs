@@ -95,11 +95,20 @@ namespace Jalrevio.Tests
             Assert.True(EnterpriseFixture.LogIn("admin", "admin"));
         }
 
-        // The sessions this program holds open on its database, those its pool keeps idle closed first.
+        // The sessions this program holds open on its database, those its pool keeps idle closed first. A session
+        // closed a moment before is still listed until its server process ends, so the count is read until it settles.
         internal static object OpenSessions()
         {
             System.Data.OleDb.OleDbConnection.ReleaseObjectPool();
-            return SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()");
+            object count = null, last;
+            for (int i = 0; i < 50; i++)
+            {
+                last = count;
+                count = SysVariable.QueryHelper.ExecuteScalar("SELECT COUNT(*) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()");
+                if (Equals(count, last)) break;
+                System.Threading.Thread.Sleep(100);
+            }
+            return count;
         }
 
         // The Oracle backup, restore and schedule calls hand their connections back: they leave no session open.
